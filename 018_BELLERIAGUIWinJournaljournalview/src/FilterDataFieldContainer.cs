@@ -1,0 +1,37 @@
+using System.Xml.Serialization;
+using BELLERIA.BLL.Common;
+
+namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
+{
+    /// <summary>
+    /// One field of a filter preset. XMLValue holds the field's filter value as XML text.
+    /// </summary>
+    public class FilterDataFieldContainer
+    {
+        private string fieldName_;
+        private bool checked_;
+        private string xmlValue_;
+        private EnvironmentHelper.EnvironmentVariableType environmentVariable_;
+
+        public string FieldName { get { return fieldName_; } set { fieldName_ = value; } }
+
+        public bool Checked { get { return checked_; } set { checked_ = value; } }
+
+        public string XMLValue { get { return xmlValue_; } set { xmlValue_ = value; } }
+
+        public EnvironmentHelper.EnvironmentVariableType EnvironmentVariable { get { return environmentVariable_; } set { environmentVariable_ = value; } }
+
+
+        /// <summary>
+        /// The public parameterless constructor is what XmlSerializer uses on load. Fields absent
+        /// from the XML keep these defaults, with EnvironmentVariable set to None.
+        /// </summary>
+        public FilterDataFieldContainer()
+        {
+            fieldName_ = string.Empty;
+            checked_ = false;
+            xmlValue_ = string.Empty;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Windows.Forms;
+using BELLERIA.BLL.Common.Types;
+
+namespace TelleMex
+{
+    public partial class TableReader : Form
+    {
+        /// <summary>
+        /// Обработка кнопки чтения строк из таблицы
+        /// </summary>
+        /// <param name="sender">Источник события</param>
+        /// <param name="e">Аргументы события</param>
+        private void buttonDoRows_Click(object sender, EventArgs e)
+        {
+            // Читаем строки таблицы, начиная с активной ячейки
+            ReadRows(excelApp.ActiveCell);          
+        }
+    }
+}

@@ -1,0 +1,80 @@
+namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
+{
+    partial class PARTCOLLMENURESTRICTControlOnTab
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PARTCOLLMENURESTRICTControlOnTab));
+            this.rowCollectionControlPARTCOLLMENURESTRICT = new RowCollectionControl(this.GUIObjectManager);
+            this.labelProcessInfo = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // rowCollectionControlPARTCOLLMENURESTRICT
+            // 
+            resources.ApplyResources(this.rowCollectionControlPARTCOLLMENURESTRICT, "rowCollectionControlPARTCOLLMENURESTRICT");
+            this.rowCollectionControlPARTCOLLMENURESTRICT.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rowCollectionControlPARTCOLLMENURESTRICT.Location = new System.Drawing.Point(0, 0);
+            this.rowCollectionControlPARTCOLLMENURESTRICT.Name = "rowCollectionControlPARTCOLLMENURESTRICT";
+            this.rowCollectionControlPARTCOLLMENURESTRICT.Size = new System.Drawing.Size(639, 362);
+            this.rowCollectionControlPARTCOLLMENURESTRICT.TabIndex = 1;
+            this.rowCollectionControlPARTCOLLMENURESTRICT.Visible = false;
+            this.rowCollectionControlPARTCOLLMENURESTRICT.ShowEditPanel = false;
+            this.rowCollectionControlPARTCOLLMENURESTRICT.ExternalRowEditor = true;
+            this.rowCollectionControlPARTCOLLMENURESTRICT.RowLoadStyle = true;
+            // 
+            // labelProcessInfo
+            // 
+            resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            this.labelProcessInfo.AutoSize = true;
+            this.labelProcessInfo.Location = new System.Drawing.Point(15, 15);
+            this.labelProcessInfo.Name = "labelProcessInfo";
+            this.labelProcessInfo.Size = new System.Drawing.Size(54, 13);
+            this.labelProcessInfo.TabIndex = 3;
+            this.labelProcessInfo.Text = "Loading...";
+            // 
+            // $this
+            resources.ApplyResources(this, "$this");
+            // PARTCOLLMENURESTRICTControlOnTab
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.labelProcessInfo);
+            this.Controls.Add(this.rowCollectionControlPARTCOLLMENURESTRICT);
+            this.Name = "PARTCOLLMENURESTRICT";
+            this.Size = new System.Drawing.Size(639, 362);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private RowCollectionControl rowCollectionControlPARTCOLLMENURESTRICT;
+
+        private System.Windows.Forms.Label labelProcessInfo;
+
+    }
+}

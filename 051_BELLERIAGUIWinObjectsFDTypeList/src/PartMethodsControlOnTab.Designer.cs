@@ -1,0 +1,74 @@
+namespace BELLERIA.GUI.Win.Objects.FDTypeList
+{
+  partial class PartMethodsControlOnTab
+  {
+    /// <summary>
+    /// Required designer variable.
+    /// </summary>
+    private System.ComponentModel.IContainer components = null;
+
+    /// <summary>
+    /// Clean up any resources being used.
+    /// </summary>
+    /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+    protected override void Dispose(bool disposing)
+    {
+      if (disposing && (components != null))
+      {
+        components.Dispose();
+      }
+      base.Dispose(disposing);
+    }
+
+    #region Component Designer generated code
+
+    /// <summary> 
+    /// Required method for Designer support - do not modify 
+    /// the contents of this method with the code editor.
+    /// </summary>
+    private void InitializeComponent()
+    {
+      System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PartMethodsControlOnTab));
+      this.rowCollectionControlPartMethods = new RowCollectionControl(this.GUIObjectManager);
+      this.labelProcessInfo = new System.Windows.Forms.Label();
+      this.SuspendLayout();
+      //
+      // rowCollectionControlPartMethods
+      // 
+      resources.ApplyResources(this.rowCollectionControlPartMethods, "rowCollectionControlPartMethods");
+      this.rowCollectionControlPartMethods.Dock = System.Windows.Forms.DockStyle.Fill;
+      this.rowCollectionControlPartMethods.Location = new System.Drawing.Point(0, 0);
+      this.rowCollectionControlPartMethods.Name = "rowCollectionControlPartMethods";
+      this.rowCollectionControlPartMethods.ShowEditPanel = false;
+      this.rowCollectionControlPartMethods.Size = new System.Drawing.Size(639, 362);
+      this.rowCollectionControlPartMethods.ExternalRowEditor = true;
+      this.rowCollectionControlPartMethods.RowLoadStyle = true;
+      this.rowCollectionControlPartMethods.TabIndex = 1;
+      this.rowCollectionControlPartMethods.Visible = false;
+      // 
+      // labelProcessInfo
+      // 
+      resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+      this.labelProcessInfo.AutoSize = true;
+      this.labelProcessInfo.Location = new System.Drawing.Point(15, 15);
+      this.labelProcessInfo.Name = "labelProcessInfo";
+      this.labelProcessInfo.Size = new System.Drawing.Size(54, 13);
+      this.labelProcessInfo.TabIndex = 3;
+      this.labelProcessInfo.Text = "Loading...";
+      // 
+      // PartMethods
+      //
+      resources.ApplyResources(this, "$this");
+      this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+      this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+      this.Controls.Add(this.labelProcessInfo); 
+      this.Controls.Add(this.rowCollectionControlPartMethods);
+      this.Name = "PartMethods";
+      this.Size = new System.Drawing.Size(639, 362);
+      this.ResumeLayout(false);
+      this.PerformLayout();
+
+    }
+    #endregion
+  }
+}

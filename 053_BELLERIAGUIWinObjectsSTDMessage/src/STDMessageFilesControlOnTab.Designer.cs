@@ -1,0 +1,73 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace BELLERIA.GUI.Win.Objects.STDMessage {
+    partial class STDMessageFilesControlOnTab {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.STDMessage.STDMessageFilesControlOnTab));
+            this.rowCollectionControlSTDMessageFiles = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.labelProcessInfo = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // rowCollectionControlSTDMessageFiles
+            // 
+            resources.ApplyResources(this.rowCollectionControlSTDMessageFiles, "rowCollectionControlSTDMessageFiles");
+            this.rowCollectionControlSTDMessageFiles.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rowCollectionControlSTDMessageFiles.Location = new System.Drawing.Point(0, 0);
+            this.rowCollectionControlSTDMessageFiles.Name = "rowCollectionControlSTDMessageFiles";
+            this.rowCollectionControlSTDMessageFiles.Size = new System.Drawing.Size(639, 362);
+            this.rowCollectionControlSTDMessageFiles.TabIndex = 1;
+            this.rowCollectionControlSTDMessageFiles.Visible = false;
+            this.rowCollectionControlSTDMessageFiles.ShowEditPanel = false;
+            this.rowCollectionControlSTDMessageFiles.ExternalRowEditor = true;
+            this.rowCollectionControlSTDMessageFiles.RowLoadStyle = true;
+            // 
+            // labelProcessInfo
+            // 
+            resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            this.labelProcessInfo.AutoSize = true;
+            this.labelProcessInfo.Location = new System.Drawing.Point(15, 15);
+            this.labelProcessInfo.Name = "labelProcessInfo";
+            this.labelProcessInfo.Size = new System.Drawing.Size(54, 13);
+            this.labelProcessInfo.TabIndex = 3;
+            this.labelProcessInfo.Text = "Loading...";
+            // 
+            // STDMessageFilesControlOnTab
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.labelProcessInfo);
+            this.Controls.Add(this.rowCollectionControlSTDMessageFiles);
+            this.Name = "STDMessageFiles";
+            this.Size = new System.Drawing.Size(639, 362);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        
+        #endregion
+    }
+}

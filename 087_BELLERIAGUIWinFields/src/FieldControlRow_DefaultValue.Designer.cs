@@ -1,0 +1,50 @@
+namespace BELLERIA.GUI.Win.Fields
+{
+    partial class FieldControlRow_DefaultValue
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.panelFieldMain.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // panelFieldMain
+            // 
+            this.panelFieldMain.Size = new System.Drawing.Size(220, 46);
+            // 
+            // FieldControlRow_DefaultValue
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.Name = "FieldControlRow_DefaultValue";
+            this.Size = new System.Drawing.Size(220, 46);
+            this.panelFieldMain.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,428 @@
+namespace BELLERIA.GUI.Win.Objects.FDUserSettings
+{
+	#region Using directives
+
+	using System;
+	using System.Collections;
+	using System.ComponentModel;
+	using System.Drawing;
+	using System.Windows.Forms;
+
+	using BELLERIA.Interfaces;
+	using BELLERIA.Common;
+	using BELLERIA.GUI.GUIEvents;
+	using BELLERIA.GUI.Win.Common;
+	using BELLERIA.GUI.Win.Objects;
+
+	using BELLERIA.BLL.Document;
+	using BELLERIA.BLL.Fields;
+	using BELLERIA.BLL.General;
+	using BELLERIA.BLL.Objects.FDUserSettings;
+
+	using BELLERIA.GUI.Win.Fields;
+
+	#endregion
+
+	/// <summary>
+	/// FDUSWorkplaceRowControl - FDUSWorkplaceRowControl class.
+	/// </summary>	
+	public class FDUSWorkplaceRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	{
+		private System.Windows.Forms.Panel FDUserSettingsRowPanelMain;
+		public FieldControlDocument fieldControlApplicationRef;
+		public FieldControlString fieldControlApplicationCode;
+
+		public FDUSWorkplaceRowControl()
+			: this((IGUIObjectManager)null)
+		{
+		}
+
+		/// <summary>
+		/// Stored by setPropertiesPrefix but not read anywhere in this class.
+		/// </summary>
+		protected string prop_extra_prefix = string.Empty;
+
+		/// <summary>
+		/// Custom constructor using manager
+		/// </summary>
+		public FDUSWorkplaceRowControl(IGUIObjectManager manager)
+			: base(manager)
+		{
+			InitializeComponent();
+			// Localization needs a manager and runtime resources, so it is skipped in the designer
+			// and for the parameterless constructor, which passes a null manager.
+			if ((!DesignMode) && (manager != null))
+			{
+				Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+			}
+		}
+
+		public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+		{
+			if (rowToEdit == null)
+			{
+				// The language and layout path come from the parent collection's document when
+				// there is no row yet, and from the row itself otherwise; with both rowToEdit and
+				// parentRowCollection null this throws.
+				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDUSWorkplace", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+			}
+			else
+			{
+				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDUSWorkplace", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+			}
+
+
+			// The layout helper must exist before base.Init runs, because propertiesFileName and
+			// propertiesFullFileName read layoutHelper_ without a null check.
+			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
+
+		}
+
+
+		public void setPropertiesPrefix(string prefix)
+		{
+			prop_extra_prefix = prefix;
+		}
+		/// <summary>
+		/// Name of layout properties file
+		/// </summary>
+		protected override string propertiesFileName
+		{
+			get
+			{
+				return layoutHelper_.GetSettingsFileName();
+			}
+		}
+
+		protected override string propertiesFullFileName
+		{
+			get
+			{
+				return layoutHelper_.FileName;
+			}
+		}
+
+		protected override void ControlCollectionSetValues(IRow Row)
+		{
+			// The row must be an FDUSWorkplace; any other row type fails this cast.
+			fieldControlApplicationRef.FieldValue = (IField)((FDUSWorkplace)Row).FIELD_ApplicationRef;
+			fieldControlApplicationRef.DocumentTypeMode = DocumentTypeMode;
+			fieldControlApplicationRef.DocumentStructName = DocumentStructName;
+
+			fieldControlApplicationCode.FieldValue = (IField)((FDUSWorkplace)Row).FIELD_ApplicationCode;
+			fieldControlApplicationCode.DocumentTypeMode = DocumentTypeMode;
+			fieldControlApplicationCode.DocumentStructName = DocumentStructName;
+
+			// The fields are bound before the base call, so base logic sees both controls already
+			// pointing at the new row's fields.
+			base.ControlCollectionSetValues(Row);
+		}
+
+		public override IFieldControl GetFieldControl(string fieldName)
+		{
+			IFieldControl fieldControl = null;
+			// Unknown field names return null rather than throwing.
+			switch (fieldName)
+			{
+				case "ApplicationRef":
+					fieldControl = fieldControlApplicationRef;
+					break;
+				case "ApplicationCode":
+					fieldControl = fieldControlApplicationCode;
+					break;
+			}
+			return fieldControl;
+		}
+
+
+		protected override void ControlCollectionChangeValues(IRow Row)
+		{
+
+			// Rebinds the existing controls to another row's fields instead of recreating them.
+			fieldControlApplicationRef.ChangeField(((FDUSWorkplace)Row).FIELD_ApplicationRef, Row);
+			fieldControlApplicationCode.ChangeField(((FDUSWorkplace)Row).FIELD_ApplicationCode, Row);
+			base.ControlCollectionChangeValues(Row);
+		}
+
+		protected override void ControlCollectionInit()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDUSWorkplaceRowControl));
+			string fieldNamePlusSpace = string.Empty;
+			string fieldCaptionToolTip = string.Empty;
+			string fieldEditToolTip = string.Empty;
+
+
+			{
+				fieldCaptionToolTip = resources.GetString("fieldControlApplicationRef.FieldCaptionToolTip");
+				fieldEditToolTip = resources.GetString("fieldControlApplicationRef.FieldEditToolTip");
+				fieldControlApplicationRef.XmlValue = "";
+				fieldControlApplicationRef.ParentControl = this;
+				// Read-only state, null permission and caption come from the row's field
+				// definition, not from the designer values set in InitializeComponent.
+				fieldControlApplicationRef.ControlInit(this.GUIManager, Row, ((FDUSWorkplace)Row).FIELD_ApplicationRef, this.ReadOnly, this.Manager, ((FDUSWorkplace)Row).FIELD_ApplicationRef.AllowDBNull, ((FDUSWorkplace)Row).FIELD_ApplicationRef.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+				fieldControlApplicationRef.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
+				fieldControlApplicationRef.OnSetError += new System.EventHandler(fieldControl_OnSetError);
+				// FieldControls is keyed by the field's Name; adding the same field twice without
+				// clearing first would collide on that key.
+				FieldControls.Add(((FDUSWorkplace)Row).FIELD_ApplicationRef.Name, fieldControlApplicationRef);
+
+				// The document control is optional; when present it is notified so it can track
+				// this field control for the row.
+				if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlApplicationRef, ((FDUSWorkplace)Row).FIELD_ApplicationRef);
+
+			}
+
+			{
+				fieldCaptionToolTip = resources.GetString("fieldControlApplicationCode.FieldCaptionToolTip");
+				fieldEditToolTip = resources.GetString("fieldControlApplicationCode.FieldEditToolTip");
+				fieldControlApplicationCode.XmlValue = "";
+				fieldControlApplicationCode.ParentControl = this;
+				fieldControlApplicationCode.ControlInit(this.GUIManager, Row, ((FDUSWorkplace)Row).FIELD_ApplicationCode, this.ReadOnly, this.Manager, ((FDUSWorkplace)Row).FIELD_ApplicationCode.AllowDBNull, ((FDUSWorkplace)Row).FIELD_ApplicationCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+				fieldControlApplicationCode.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
+				fieldControlApplicationCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
+				FieldControls.Add(((FDUSWorkplace)Row).FIELD_ApplicationCode.Name, fieldControlApplicationCode);
+
+				if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlApplicationCode, ((FDUSWorkplace)Row).FIELD_ApplicationCode);
+
+			}
+			base.ControlCollectionInit();
+		}
+
+		protected override bool doControlCollectionClear()
+		{
+			bool result = true;
+			try
+			{
+				// Only the OnDataChanged handler is detached here; each control is removed from
+				// the main panel and disposed before the dictionary is emptied.
+				foreach (DictionaryEntry entry in FieldControls)
+				{
+					FieldControlBase ctl = (FieldControlBase)entry.Value;
+					ctl.OnDataChanged -= new FieldEventHandler(ctl_OnDataChanged);
+					this.FDUserSettingsRowPanelMain.Controls.Remove(ctl);
+					ctl.Dispose();
+				}
+
+				FieldControls.Clear();
+			}
+			catch
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		protected override bool ControlCollectionValidate()
+		{
+			bool result = true;
+
+			// The && short-circuits, so once the application reference fails, the application code
+			// is not validated at all and only the first invalid field reports its error.
+			result = result && fieldControlApplicationRef.ValidateFieldValue();
+			result = result && fieldControlApplicationCode.ValidateFieldValue();
+			// Runs whether validation passed or failed; the result returned is decided before this
+			// call.
+			AfterControlCollectionValidate();
+			return result;
+		}
+
+		private void panelMain_Enter(object sender, System.EventArgs e)
+		{
+			// Entering the panel in the designer must not raise item selection.
+			if (DesignMode) return;
+
+			// Announces this row as the active content item whenever focus enters the main panel.
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Content, this));
+		}
+
+		#region IRowControl Members
+
+		protected override Panel PanelMain
+		{
+			get
+			{
+				return FDUserSettingsRowPanelMain;
+			}
+		}
+
+		protected override void doLocalize(LocalizeParameters localizeParameters)
+		{
+			base.doLocalize(localizeParameters);
+
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDUSWorkplaceRowControl));
+
+			// The summary template is set only when a row is bound; without one it is applied on a
+			// later localize call.
+			if (Row != null) Row.SummaryTemplate = resources.GetString("SummaryTemplate");
+
+			// Localize can run from the constructor before a row exists, so each field control is
+			// checked before use.
+			if (fieldControlApplicationRef != null)
+			{
+				fieldControlApplicationRef.InterfaceResourceSet = resources;
+				fieldControlApplicationRef.Localize(localizeParameters);
+			}
+
+			if (fieldControlApplicationCode != null)
+			{
+				fieldControlApplicationCode.InterfaceResourceSet = resources;
+				fieldControlApplicationCode.Localize(localizeParameters);
+			}
+
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			// Only the designer container is disposed here; the field controls are disposed by the
+			// base class or by doControlCollectionClear.
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private System.ComponentModel.IContainer components = null;
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.FDUserSettingsRowPanelMain = new System.Windows.Forms.Panel();
+			this.fieldControlApplicationRef = new BELLERIA.GUI.Win.Fields.FieldControlDocument(this.GUIObjectManager);
+			this.fieldControlApplicationCode = new BELLERIA.GUI.Win.Fields.FieldControlString(this.GUIObjectManager);
+			this.FDUserSettingsRowPanelMain.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// FDUserSettingsRowPanelMain
+			// 
+			this.FDUserSettingsRowPanelMain.AutoScroll = true;
+			this.FDUserSettingsRowPanelMain.Controls.Add(this.fieldControlApplicationRef);
+			this.FDUserSettingsRowPanelMain.Controls.Add(this.fieldControlApplicationCode);
+			this.FDUserSettingsRowPanelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.FDUserSettingsRowPanelMain.Location = new System.Drawing.Point(0, 0);
+			this.FDUserSettingsRowPanelMain.Name = "FDUserSettingsRowPanelMain";
+			this.FDUserSettingsRowPanelMain.Size = new System.Drawing.Size(734, 320);
+			this.FDUserSettingsRowPanelMain.TabIndex = 0;
+			this.FDUserSettingsRowPanelMain.Enter += new System.EventHandler(this.panelMain_Enter);
+			// 
+			// fieldControlApplicationRef
+			// 
+			this.fieldControlApplicationRef.AllowNull = true;
+			this.fieldControlApplicationRef.FieldCaption = SystemUtils.StringFromBase64String("0J/RgNC40LvQvtC20LXQvdC40LU=");
+			this.fieldControlApplicationRef.IsFieldReadOnly = false;
+			this.fieldControlApplicationRef.Location = new System.Drawing.Point(20, 20);
+			this.fieldControlApplicationRef.Name = "fieldControlApplicationRef";
+			this.fieldControlApplicationRef.Row = null;
+			this.fieldControlApplicationRef.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlApplicationRef.TabIndex = 1;
+			this.fieldControlApplicationRef.Value = null;
+			// 
+			// fieldControlApplicationCode
+			// 
+			this.fieldControlApplicationCode.AllowNull = true;
+			this.fieldControlApplicationCode.FieldCaption = SystemUtils.StringFromBase64String("0JrQvtC0INCf0YDQuNC70L7QttC10L3QuNGP");
+			this.fieldControlApplicationCode.IsFieldReadOnly = false;
+			this.fieldControlApplicationCode.Location = new System.Drawing.Point(20, 70);
+			this.fieldControlApplicationCode.Name = "fieldControlApplicationCode";
+			this.fieldControlApplicationCode.Row = null;
+			this.fieldControlApplicationCode.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlApplicationCode.TabIndex = 1;
+			this.fieldControlApplicationCode.Value = null;
+			// 
+			// FDUSWorkplaceRowControl
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.FDUserSettingsRowPanelMain);
+			this.Name = "FDUSWorkplaceRowControl";
+			this.Size = new System.Drawing.Size(734, 320);
+			this.Controls.SetChildIndex(this.FDUserSettingsRowPanelMain, 0);
+			this.FDUserSettingsRowPanelMain.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+
+		#region Custom Code Methods
+
+		/// <summary>
+		/// Method which gets called inside Init method after the controls are initiated
+		/// </summary>
+		protected override void AfterInit_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method can contain code for additional checks before closing
+		/// </summary>
+		protected override void BeforeClose_CustomCode(CancelEventArgs args)
+		{
+
+		}
+
+		/// <summary>
+		/// Method can contain code which will be triggered after the control's validation
+		/// </summary>
+		protected override void AfterControlCollectionValidate_CustomCode()
+		{
+
+		}
+
+		protected override void AfterFormDesign_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method which gets called inside SetButtons method in the end
+		/// </summary>
+		protected override void AfterSetButtons_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method which gets called after a row is deleted
+		/// </summary>
+		protected override void AfterDelete_CustomCode()
+		{
+
+		}
+		/// <summary>
+		/// Method which gets called during toolbar Edit button press
+		/// </summary>
+		protected override void AfterEdit_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method which gets called during row selection (right after the selection changes to this row)
+		/// </summary>
+		protected override void AfterSelection_CustomCode()
+		{
+
+		}
+
+		protected override void BeforeEdit_CustomCode()
+		{
+
+		}
+		#endregion
+
+
+
+
+	}
+}

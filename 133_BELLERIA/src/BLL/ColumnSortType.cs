@@ -1,0 +1,23 @@
+namespace BELLERIA.BLL
+{
+    /// <summary>
+    /// Тип сортировки колонки
+    /// </summary>
+	public enum ColumnSortType
+	{
+        /// <summary>
+        /// сортировка как строка
+        /// </summary>
+		AsString,
+
+        /// <summary>
+        /// сортировка как число
+        /// </summary>
+        AsNumeric,
+
+        /// <summary>
+        /// сортировка как дата
+        /// </summary>
+        AsDate
+	}
+}

@@ -1,0 +1,22 @@
+using System.Resources;
+using System.Windows.Forms;
+
+using BELLERIA.BLL.Common;
+using BELLERIA.BLL.ReportDocument;
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Objects.FDRoles;
+using BELLERIA.BLL.View;
+using BELLERIA.Common;
+using BELLERIA.GUI.Common.LocalizeTools;
+using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.Win.Fields;
+using Utils = BELLERIA.BLL.Common.BLLCommon.Utils;
+
+
+namespace BELLERIA.GUI.Win.Objects.FDRoles
+{
+    public partial class FDRolesActivityControlTab : RowCollectionControlBase
+    {
+    }
+}

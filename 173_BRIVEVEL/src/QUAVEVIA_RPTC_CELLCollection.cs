@@ -1,0 +1,9 @@
+using System;
+using System.Data;
+using System.Data.SqlTypes;
+using BELLERIA.Common;
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Fields;
+using BELLERIA.Constants;
+using System.Collections.Generic;
+using System.Linq;

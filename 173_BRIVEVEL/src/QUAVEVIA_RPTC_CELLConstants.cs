@@ -1,0 +1,11 @@
+using System;
+using System.Data;
+using System.Data.SqlTypes;
+using System.Text;
+using BELLERIA.Common;
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Fields;
+using BELLERIA.Constants;
+using BELLERIA.BLL.Common;
+using System.Collections.Generic;
+using System.Globalization;

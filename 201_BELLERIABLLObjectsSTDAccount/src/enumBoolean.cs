@@ -1,0 +1,31 @@
+using System.Data.Common;
+using System.Resources;
+using BELLERIA.BLL.Common.Types;
+using BELLERIA.BLL.DocumentBase;
+using BELLERIA.BLL.FieldRow;
+using BELLERIA.BLL.FieldDateTime;
+using BELLERIA.BLL.FieldMemoLocalized;
+using BELLERIA.BLL.FieldEnum;
+using BELLERIA.BLL.GalbeTec;
+using BELLERIA.BLL.FieldString;
+using BELLERIA.BLL.FieldDate;
+using BELLERIA.SystemUtils;
+
+namespace BELLERIA.BLL.Objects.STDAccount {
+	#region Enums
+	
+	/// <summary>
+	/// The default value of this enum is No, because No is 0.
+	/// </summary>
+	public enum enumBoolean
+	{
+		/// <summary>
+		/// Yes is -1, not 1, so an integer 1 does not map to any member.
+		/// </summary>
+		Yes = -1,
+		No = 0,
+	}
+	
+	#endregion // Enums
+	
+}

@@ -1,0 +1,32 @@
+using System.Data.Common;
+using System.Resources;
+using BELLERIA.BLL.Common.Types;
+using BELLERIA.BLL.DocumentBase;
+using BELLERIA.BLL.FieldRow;
+using BELLERIA.BLL.FieldDateTime;
+using BELLERIA.BLL.FieldMemoLocalized;
+using BELLERIA.BLL.FieldEnum;
+using BELLERIA.BLL.GalbeTec;
+using BELLERIA.BLL.FieldString;
+using BELLERIA.BLL.FieldDate;
+using BELLERIA.SystemUtils;
+
+namespace BELLERIA.BLL.Objects.STDAccount {
+	#region Enums
+	
+	/// <summary>
+	/// The default value is Nesuschestvenno, because it is 0.
+	/// </summary>
+	public enum enumGender
+	{
+		/// <summary>
+		/// The values run from -1 to 1, so sorting by value puts Zhenskij first.
+		/// </summary>
+		Zhenskij = -1,
+		Nesuschestvenno = 0,
+		Muzhskoj = 1,
+	}
+	
+	#endregion // Enums
+	
+}

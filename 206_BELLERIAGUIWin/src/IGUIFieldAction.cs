@@ -1,0 +1,80 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+
+using BELLERIA.BLL.Document;
+using BELLERIA.GUI.Win.Journals.Views;
+using BELLERIA.BLL;
+
+namespace BELLERIA.GUI.Win
+{
+    /// <summary>
+    /// Действия которые доступны для выбранного поля или строки
+    /// </summary>
+    public interface IGUIFieldAction
+    {
+        /// <summary>
+        /// An action bound to one field and the row control that shows it.
+        /// </summary>
+        IGUIManager GUIManager
+        {
+            get;
+        }
+
+        IDocumentManager Manager
+        {
+            get;
+        }
+
+        /// <summary>
+        /// Read-only here and fixed by Init.
+        /// </summary>
+        bool ReadOnly
+        {
+            get;
+        }
+
+        /// <summary>
+        /// Must be called before RunAction; it binds the action to a single field.
+        /// </summary>
+        void Init(IGUIManager guiManager, IDocumentManager manager, IField field, IRowControl rowControl, bool ReadOnly);
+
+        /// <summary>
+        /// The result is reported through OnOK or OnCancel.
+        /// </summary>
+        void RunAction();
+
+        void Close();
+
+        event EventHandler OnOK;
+
+        event EventHandler OnCancel;
+
+        bool Initialized { get; }
+        /// <summary>
+        /// Режим диалога по умолчанию включен
+        /// </summary>
+        bool DialogStyle { get; set; }
+
+        Image GetIcon();
+
+        string Name { get; }
+
+        string Caption { get; }
+
+        /// <summary>
+        /// Tells whether the action builds its own UI.
+        /// </summary>
+        bool SelfCreate { get; }
+
+        /// <summary>
+        /// Добавляет свою кнопку на панель menu
+        /// </summary>
+        ToolStripItem AddToolStripButton(ToolStrip menu);
+
+        /// <summary>
+        /// событие отмены, вызывается на тех же событиях что и Cancel кнопка обработки диалогов
+        /// </summary>
+        bool CancelEvent { get; }
+    }
+}

@@ -1,0 +1,2 @@
+namespace BELLERIA.GUI.Win.Objects.STDPosition {
+}

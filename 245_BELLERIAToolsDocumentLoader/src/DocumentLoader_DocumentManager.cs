@@ -1,0 +1,80 @@
+using System;
+
+namespace BELLERIA.Tools.DocumentLoader
+{
+    /// <summary>
+    /// Static holder for the single document manager the tool uses; every call goes through the one
+    /// shared instance, so it is not meant for concurrent use.
+    /// </summary>
+    internal class DocumentLoader_DocumentManager
+    {
+        #region Instance
+        private static BELLERIA.BLL.IDocumentManager documentManager = null;
+        #endregion
+        #region JobWorkLogNR.Lingue_MSG
+        private static string MESSAGE_DOCMANAGER_CONNECTED = System.String.Empty;
+        #endregion
+        public static bool DocumentManager_Init(DocumentLoader_Parameters parameters, out string error)
+        {
+            // The message is assigned here rather than at declaration, so it is only set once Init
+            // has run.
+            DocumentLoader_DocumentManager.MESSAGE_DOCMANAGER_CONNECTED = "Document manager connected";
+
+            DocumentManager_Create(parameters, out error);
+
+            // Success is judged by the live connection state, not by the result of
+            // DocumentManager_Create, which never returns true.
+            return DocumentManager_Connected();
+        }
+        public static bool DocumentManager_Connected()
+        {
+            bool connected = false;
+            if (DocumentLoader_DocumentManager.documentManager != null)
+            {
+                // Any exception while reading Connected is treated as not connected.
+                try { connected = DocumentLoader_DocumentManager.documentManager.Connected; }
+                catch { }
+            }
+            return connected;
+        }
+        public static void DocumentManager_Dispose()
+        {
+            // Dispose is skipped when no manager was ever created, for example when parameter
+            // checks fail before Init.
+            if (DocumentLoader_DocumentManager.documentManager != null)
+            {
+                (DocumentLoader_DocumentManager.documentManager as IDisposable).Dispose();
+            }
+        }
+        public static BELLERIA.BLL.IDocumentManager DocumentManager { get { return DocumentLoader_DocumentManager.documentManager; } }
+
+        public static bool DocumentManager_Create(DocumentLoader_Parameters parameters, out string error)
+        {
+            bool Ok = false;
+            // Each call replaces the shared instance without disposing the previous one.
+            DocumentLoader_DocumentManager.documentManager = new BELLERIA.BLL.DocumentManager();
+
+            DocumentLoader_DocumentManager.documentManager.ConfigurationFileConnect(parameters.Sites_file);
+
+            error = System.String.Empty;
+
+            // The password parameter is not passed; an empty string is sent in its place.
+            BELLERIA.BLL.LoginResult result = DocumentLoader_DocumentManager.documentManager.Login(parameters.Site, parameters.User, System.String.Empty, false);
+            if (result == BELLERIA.BLL.LoginResult.OK)
+            {
+                // The interface culture is taken from the running thread only after a successful
+                // login.
+                DocumentLoader_DocumentManager.documentManager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
+            }
+            else if (result == BELLERIA.BLL.LoginResult.ERROR)
+                error = "ERROR_CONNECT_DATAENGINE_OR_DATABASE";
+            else if (result == BELLERIA.BLL.LoginResult.INVALID)
+                error = "ERROR_LOGIN_DATABASE";
+            else
+                error = "ERROR_CONNECT_DATABASE_UNKNOWN";
+            return Ok;
+
+        }
+
+    }
+}

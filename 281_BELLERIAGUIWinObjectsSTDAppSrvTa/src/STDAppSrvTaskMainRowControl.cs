@@ -1,0 +1,27 @@
+using System;
+using System.Windows.Forms;
+
+using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
+using BELLERIA.BLL.DocumentBase;
+using BELLERIA.BLL.Objects.STDAppSrvTask;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.Win.DocumentControl;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.FormLayout;
+using BELLERIA.GUI.Win.RowControlBase;
+using BELLERIA.GUI.Common.LocalizeTools;
+using BELLERIA.GUI.Win.DocumentStatusControl;
+using BELLERIA.Resources;
+
+namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
+{
+    public partial class STDAppSrvTaskMainRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+    {
+        /// <summary>
+        /// Starts empty. setPropertiesPrefix overwrites it with whatever string it is given, null
+        /// included, so anything reading it must accept null.
+        /// </summary>
+        protected string prop_extra_prefix = String.Empty;
+    } 
+}

@@ -1,0 +1,121 @@
+using System;
+using BELLERIA.BLL;
+
+namespace BELLERIA.Tools.DocumentSaver
+{
+    /// <summary>
+    /// Static holder for the one document manager the tool uses; Init must run before the
+    /// DocumentManager property is read, or it stays null.
+    /// </summary>
+    class DocumentSaver_DocumentManager
+    {
+        private static IDocumentManager documentManager = null;
+
+        private static String MESSAGE_DOCMANAGER_CONNECTED = String.Empty;
+
+        /// <summary>
+        /// Returns the connected state, not the create result, because DocumentManager_Create
+        /// always returns false.
+        /// </summary>
+        public static bool DocumentManager_Init(DocumentSaver_Parameters parameters, out String error)
+        {
+            MESSAGE_DOCMANAGER_CONNECTED = "Document manager connected";
+
+            // create, connect
+            //
+            DocumentManager_Create(parameters, out error);
+
+            // connected
+            return DocumentManager_Connected();
+        }
+
+        //
+        // DocumentManager object in connected state
+        //
+        public static bool DocumentManager_Connected()
+        {
+            bool result = false;
+
+            // Reads Connected only when a manager exists and treats any exception from it as not
+            // connected.
+            if (documentManager != null)
+            {
+                try
+                {
+                    result = documentManager.Connected;
+                }
+                catch
+                {
+                }
+            }
+
+            return result;
+        }
+
+        /// <summary>
+        /// Leaves the static field set after disposing, so Connected must not be queried again
+        /// after this call.
+        /// </summary>
+        public static void DocumentManager_Dispose()
+        {
+            if (documentManager != null)
+            {
+                (documentManager as IDisposable).Dispose();
+            }
+        }
+
+        public static IDocumentManager DocumentManager
+        {
+            get
+            {
+                return documentManager;
+            }
+        }
+
+
+        public static bool DocumentManager_Create(DocumentSaver_Parameters parameters, out String error)
+        {
+            bool result = false;
+
+            documentManager = new DocumentManager();
+            documentManager.ConfigurationFileConnect(parameters.Sites_file);
+
+            error = String.Empty;
+
+
+
+            // Logs in with an empty password and false flag; the Password parameter is not passed
+            // here.
+            LoginResult LResult = documentManager.Login(parameters.Site, parameters.User, String.Empty, false);
+            switch (LResult)
+            {
+                case LoginResult.OK:
+                    {
+                        // Culture is set only on a successful login, taken from the calling
+                        // thread.
+                        documentManager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
+                        break;
+                    }
+                case LoginResult.DATAENGINE:
+                    {
+                        error = "ERROR_CONNECT_DATAENGINE_OR_DATABASE";
+                        break;
+                    }
+                case LoginResult.DATABASE:
+                    {
+                        error = "ERROR_LOGIN_DATABASE";
+                        break;
+                    }
+                // Any login result other than OK, DATAENGINE or DATABASE maps to the unknown-error
+                // text.
+                default:
+                    {
+                        error = "ERROR_CONNECT_DATABASE_UNKNOWN";
+                        break;
+                    }
+            }
+
+            return result;
+        }
+    }
+}

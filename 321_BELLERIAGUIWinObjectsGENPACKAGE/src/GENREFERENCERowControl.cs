@@ -1,0 +1,473 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Text;
+using System.Windows.Forms;
+using System.Resources;
+using BELLERIA.GUI.Win.RowCollection;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.Win.RowCollectionControlBase;
+using BELLERIA.GUI.Win.Objects;
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Objects.GENPACKAGE;
+using BELLERIA.GUI.Common;
+
+namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
+{
+	/// <summary>
+	/// Row editor for one GENREFERENCE entry: four field controls (Name, RefClassID, VersionMajor,
+	/// VersionMinor) inside one docked panel, which PanelMain returns to the base class.
+	/// </summary>
+	public class GENREFERENCERowControl: BELLERIA.GUI.Win.RowCollectionControlBase.PieceRowControlBase, IRowControl
+	{
+		/// <summary>
+		/// Parameterless constructor for the designer; with a null manager the constructor below
+		/// skips localization.
+		/// </summary>
+		public GENREFERENCERowControl() : this(null)
+		{
+		}
+
+		protected string prop_extra_prefix = string.Empty;
+
+		private System.Windows.Forms.Panel GENPACKAGERowPanelMain;
+		public  BELLERIA.GUI.Win.Fields.FieldControlString  fieldControlName ;
+		public  BELLERIA.GUI.Win.Fields.FieldControlString  fieldControlRefClassID ;
+		public  BELLERIA.GUI.Win.Fields.FieldControlInt  fieldControlVersionMajor ;
+		public  BELLERIA.GUI.Win.Fields.FieldControlInt  fieldControlVersionMinor ;
+
+		private System.ComponentModel.IContainer components = null;
+
+		public GENREFERENCERowControl(IGUIObjectManager manager):
+			base(manager)
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+
+			// Localizing needs the manager's resources, so it is skipped in the designer and when
+			// no manager was given.
+			if (DesignMode == false && manager != null)
+			{
+                Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+			}
+		}
+
+        public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+        {        
+            // With no row to edit, the language and layout path come from the parent collection's
+            // document instead, so parentRowCollection must be non-null in that case.
+            if (rowToEdit==null)
+            {
+                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltRow, "GENREFERENCE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+            }
+            else
+            {
+                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltRow, "GENREFERENCE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            }
+            
+            // The layout helper must exist before base.Init runs, because propertiesFileName and
+            // propertiesFullFileName read it.
+            base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
+        }
+
+
+        /// <summary>
+        /// Only stores the prefix; nothing in this file reads prop_extra_prefix.
+        /// </summary>
+        public void setPropertiesPrefix(string prefix)
+        {	
+            prop_extra_prefix = prefix;
+        }
+
+        protected override string propertiesFileName
+        {
+            get
+            {
+                return layoutHelper_.GetSettingsFileName();
+            }
+        }
+
+        protected override string propertiesFullFileName
+        {
+            get
+            {
+                return  layoutHelper_.FileName;
+            }
+        }
+
+		/// <summary>
+		/// Row must be a GENREFERENCE; otherwise the "as" cast yields null and the first field
+		/// access throws.
+		/// </summary>
+		protected override void ControlCollectionSetValues(BELLERIA.BLL.Document.IRow Row)
+		{
+			 // Each field gets its value plus the document's type mode and struct name before the
+			 // base class handles the row.
+			 fieldControlName.FieldValue = (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name;
+			 fieldControlName.DocumentTypeMode = this.DocumentTypeMode;
+			 fieldControlName.DocumentStructName = this.DocumentStructName;
+			 fieldControlRefClassID.FieldValue = (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID;
+			 fieldControlRefClassID.DocumentTypeMode = this.DocumentTypeMode;
+			 fieldControlRefClassID.DocumentStructName = this.DocumentStructName;
+			 fieldControlVersionMajor.FieldValue = (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor;
+			 fieldControlVersionMajor.DocumentTypeMode = this.DocumentTypeMode;
+			 fieldControlVersionMajor.DocumentStructName = this.DocumentStructName;
+			 fieldControlVersionMinor.FieldValue = (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor;
+			 fieldControlVersionMinor.DocumentTypeMode = this.DocumentTypeMode;
+			 fieldControlVersionMinor.DocumentStructName = this.DocumentStructName;
+			base.ControlCollectionSetValues(Row);
+
+		}
+
+		/// <summary>
+		/// Maps a field name to its control; any unknown name, including a different letter case,
+		/// returns null.
+		/// </summary>
+		public override BELLERIA.GUI.Win.Fields.IFieldControl GetFieldControl(string fieldName)
+		{
+			 BELLERIA.GUI.Win.Fields.IFieldControl result = null;
+			
+			switch(fieldName)
+			{
+			   case "Name":
+				   result = fieldControlName;
+				   break;
+			   case "RefClassID":
+				   result = fieldControlRefClassID;
+				   break;
+			   case "VersionMajor":
+				   result = fieldControlVersionMajor;
+				   break;
+			   case "VersionMinor":
+				   result = fieldControlVersionMinor;
+				   break;
+			   default:
+				   break;
+			}
+
+			return result;
+		}
+
+		/// <summary>
+		/// Pushes the edited values from each field control back into the row's fields, then lets
+		/// the base class finish.
+		/// </summary>
+		protected override void ControlCollectionChangeValues(BELLERIA.BLL.Document.IRow Row)
+		{
+			 fieldControlName.ChangeField((Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name, Row);
+			 fieldControlRefClassID.ChangeField((Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID, Row);
+			 fieldControlVersionMajor.ChangeField((Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor, Row);
+			 fieldControlVersionMinor.ChangeField((Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor, Row);
+			base.ControlCollectionChangeValues(Row);
+		}
+		
+		/// <summary>
+		/// Wires every field control to the current row: tooltips from resources, init, change and
+		/// error events, registration in FieldControls, and a subscription with the document
+		/// control when one exists.
+		/// </summary>
+		protected override void ControlCollectionInit()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GENREFERENCERowControl));
+			string setting;
+			string fieldCaptionToolTip=string.Empty;
+			string fieldEditToolTip=string.Empty;
+            
+			fieldCaptionToolTip = resources.GetString("fieldControlName.FieldCaptionToolTip");
+			fieldEditToolTip = resources.GetString("fieldControlName.FieldEditToolTip");
+			fieldControlName.XmlValue = "";
+			fieldControlName.ParentControl = this;
+			// Nullability and caption come from the row field, not from the designer values set in
+			// InitializeComponent.
+			fieldControlName.ControlInit(GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name.Caption,toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+			fieldControlName.OnDataChanged+=new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
+			fieldControlName.OnSetError+=new EventHandler(fieldControl_OnSetError);
+			// FieldControls is keyed by the row field's Name; adding the same key twice would
+			// throw, so this runs once per control set.
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name.Name, fieldControlName);
+			// The document control is optional; without it the fields are not subscribed.
+			if(documentControl_!= null) documentControl_.SubScribe_Field(Row, fieldControlName, (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_Name);
+
+			fieldCaptionToolTip = resources.GetString("fieldControlRefClassID.FieldCaptionToolTip");
+			fieldEditToolTip = resources.GetString("fieldControlRefClassID.FieldEditToolTip");
+			fieldControlRefClassID.XmlValue = "";
+			fieldControlRefClassID.ParentControl = this;
+			fieldControlRefClassID.ControlInit(GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID.Caption,toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+			fieldControlRefClassID.OnDataChanged+=new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
+			fieldControlRefClassID.OnSetError+=new EventHandler(fieldControl_OnSetError);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID.Name, fieldControlRefClassID);
+			if(documentControl_!= null) documentControl_.SubScribe_Field(Row, fieldControlRefClassID, (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_RefClassID);
+
+			fieldCaptionToolTip = resources.GetString("fieldControlVersionMajor.FieldCaptionToolTip");
+			fieldEditToolTip = resources.GetString("fieldControlVersionMajor.FieldEditToolTip");
+			fieldControlVersionMajor.XmlValue = "";
+			fieldControlVersionMajor.ParentControl = this;
+			fieldControlVersionMajor.ControlInit(GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor.Caption,toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+			fieldControlVersionMajor.OnDataChanged+=new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
+			fieldControlVersionMajor.OnSetError+=new EventHandler(fieldControl_OnSetError);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor.Name, fieldControlVersionMajor);
+			if(documentControl_!= null) documentControl_.SubScribe_Field(Row, fieldControlVersionMajor, (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMajor);
+
+			fieldCaptionToolTip = resources.GetString("fieldControlVersionMinor.FieldCaptionToolTip");
+			fieldEditToolTip = resources.GetString("fieldControlVersionMinor.FieldEditToolTip");
+			fieldControlVersionMinor.XmlValue = "";
+			fieldControlVersionMinor.ParentControl = this;
+			fieldControlVersionMinor.ControlInit(GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor.Caption,toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+			fieldControlVersionMinor.OnDataChanged+=new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
+			fieldControlVersionMinor.OnSetError+=new EventHandler(fieldControl_OnSetError);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor.Name, fieldControlVersionMinor);
+			if(documentControl_!= null) documentControl_.SubScribe_Field(Row, fieldControlVersionMinor, (Row as BELLERIA.BLL.Objects.GENPACKAGE.GENREFERENCE).FIELD_VersionMinor);
+
+			base.ControlCollectionInit();
+            
+		}
+		
+		/// <summary>
+		/// Unhooks, removes and disposes every registered field control, then empties the registry.
+		/// Any exception stops the loop and returns false, which can leave some controls still
+		/// registered.
+		/// </summary>
+		protected override bool doControlCollectionClear()
+		{
+			bool ResultValue=true;
+			try
+			{
+				foreach (DictionaryEntry pair in FieldControls)
+				{
+					BELLERIA.GUI.Win.Fields.FieldControlBase fieldControl = (BELLERIA.GUI.Win.Fields.FieldControlBase)pair.Value;
+					// Only OnDataChanged is unhooked here; the OnSetError handler added in
+					// ControlCollectionInit stays attached.
+					fieldControl.OnDataChanged-=new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
+					this.GENPACKAGERowPanelMain.Controls.Remove(fieldControl);
+					fieldControl.Dispose();
+				}
+                FieldControls.Clear();
+			}
+			catch
+			{
+				ResultValue=false;
+			}
+			return ResultValue;
+		}
+
+		/// <summary>
+		/// Uses short-circuit AND: once one field fails, the later fields are not validated.
+		/// AfterControlCollectionValidate still runs either way.
+		/// </summary>
+		protected override bool ControlCollectionValidate()
+		{
+			bool Result=true;
+			Result=Result&&fieldControlName.ValidateFieldValue();
+			Result=Result&&fieldControlRefClassID.ValidateFieldValue();
+			Result=Result&&fieldControlVersionMajor.ValidateFieldValue();
+			Result=Result&&fieldControlVersionMinor.ValidateFieldValue();
+
+			AfterControlCollectionValidate();
+			return Result;
+		}
+
+		private void panelMain_Enter(object sender, System.EventArgs e)
+		{
+			// This is to avoid excutation of this handler in the designer
+			if (DesignMode == true) return;
+
+			// Entering the panel reports this row as the active item.
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.aitRow,this));
+		}
+
+		protected override System.Windows.Forms.Panel PanelMain
+		{
+			get
+			{
+				return GENPACKAGERowPanelMain;
+			}
+		}
+
+		protected override void doLocalize(LocalizeParameters localizeParameters)
+		{
+			base.doLocalize(localizeParameters);
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(GENREFERENCERowControl));
+			// The summary template is set only when a row is attached.
+			if(Row!=null)Row.SummaryTemplate=resources.GetString("SummaryTemplate");
+
+			// The field controls can still be null here, because the constructor calls Localize
+			// and field creation happens in InitializeComponent; the null checks guard against
+			// this.
+			if(fieldControlName!=null)
+			{
+				fieldControlName.InterfaceResourceSet=resources;
+				fieldControlName.Localize(localizeParameters);
+			}
+			if(fieldControlRefClassID!=null)
+			{
+				fieldControlRefClassID.InterfaceResourceSet=resources;
+				fieldControlRefClassID.Localize(localizeParameters);
+			}
+			if(fieldControlVersionMajor!=null)
+			{
+				fieldControlVersionMajor.InterfaceResourceSet=resources;
+				fieldControlVersionMajor.Localize(localizeParameters);
+			}
+			if(fieldControlVersionMinor!=null)
+			{
+				fieldControlVersionMinor.InterfaceResourceSet=resources;
+				fieldControlVersionMinor.Localize(localizeParameters);
+			}
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.GENPACKAGERowPanelMain = new System.Windows.Forms.Panel();
+			this.fieldControlName = new BELLERIA.GUI.Win.Fields.FieldControlString(this.GUIObjectManager);
+			this.fieldControlRefClassID = new BELLERIA.GUI.Win.Fields.FieldControlString(this.GUIObjectManager);
+			this.fieldControlVersionMajor = new BELLERIA.GUI.Win.Fields.FieldControlInt(this.GUIObjectManager);
+			this.fieldControlVersionMinor = new BELLERIA.GUI.Win.Fields.FieldControlInt(this.GUIObjectManager);
+			this.GENPACKAGERowPanelMain.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// GENPACKAGERowPanelMain
+			// 
+			this.GENPACKAGERowPanelMain.AutoScroll = true;
+            this.GENPACKAGERowPanelMain.Controls.Add(this.fieldControlName);
+            this.GENPACKAGERowPanelMain.Controls.Add(this.fieldControlRefClassID);
+            this.GENPACKAGERowPanelMain.Controls.Add(this.fieldControlVersionMajor);
+            this.GENPACKAGERowPanelMain.Controls.Add(this.fieldControlVersionMinor);
+			this.GENPACKAGERowPanelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.GENPACKAGERowPanelMain.Location = new System.Drawing.Point(0, 0);
+			this.GENPACKAGERowPanelMain.Name = "GENPACKAGERowPanelMain";
+			this.GENPACKAGERowPanelMain.Size = new System.Drawing.Size(734, 320);
+			this.GENPACKAGERowPanelMain.TabIndex = 0;
+			this.GENPACKAGERowPanelMain.Enter += new System.EventHandler(this.panelMain_Enter);
+			// 
+			// fieldControlName
+			// 
+			this.fieldControlName.AllowNull = true;
+			this.fieldControlName.FieldCaption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QsNC30LLQsNC90LjQtQ==");
+			this.fieldControlName.IsFieldReadOnly = false;
+			this.fieldControlName.Location = new System.Drawing.Point(20, 20);
+            this.fieldControlName.Name = "fieldControlName";
+			this.fieldControlName.Row = null;
+			this.fieldControlName.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlName.TabIndex = 1;
+			this.fieldControlName.Value = null;
+			// 
+			// fieldControlRefClassID
+			// 
+			this.fieldControlRefClassID.AllowNull = true;
+			this.fieldControlRefClassID.FieldCaption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQu9Cw0YHRgSDRgdGB0YvQu9C60Lg=");
+			this.fieldControlRefClassID.IsFieldReadOnly = false;
+			this.fieldControlRefClassID.Location = new System.Drawing.Point(20, 70);
+            this.fieldControlRefClassID.Name = "fieldControlRefClassID";
+			this.fieldControlRefClassID.Row = null;
+			this.fieldControlRefClassID.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlRefClassID.TabIndex = 1;
+			this.fieldControlRefClassID.Value = null;
+			// 
+			// fieldControlVersionMajor
+			// 
+			this.fieldControlVersionMajor.AllowNull = true;
+			this.fieldControlVersionMajor.FieldCaption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QvtC80LXRgCDQstC10YDRgdC40Lg=");
+			this.fieldControlVersionMajor.IsFieldReadOnly = false;
+			this.fieldControlVersionMajor.Location = new System.Drawing.Point(20, 120);
+            this.fieldControlVersionMajor.Name = "fieldControlVersionMajor";
+			this.fieldControlVersionMajor.Row = null;
+			this.fieldControlVersionMajor.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlVersionMajor.TabIndex = 1;
+			this.fieldControlVersionMajor.Value = null;
+			// 
+			// fieldControlVersionMinor
+			// 
+			this.fieldControlVersionMinor.AllowNull = true;
+			this.fieldControlVersionMinor.FieldCaption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC00LLQtdGA0YHQuNGP");
+			this.fieldControlVersionMinor.IsFieldReadOnly = false;
+			this.fieldControlVersionMinor.Location = new System.Drawing.Point(20, 170);
+            this.fieldControlVersionMinor.Name = "fieldControlVersionMinor";
+			this.fieldControlVersionMinor.Row = null;
+			this.fieldControlVersionMinor.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlVersionMinor.TabIndex = 1;
+			this.fieldControlVersionMinor.Value = null;
+			// 
+			// GENREFERENCERowControl
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.GENPACKAGERowPanelMain);
+			this.Name = "GENREFERENCERowControl";
+			this.Size = new System.Drawing.Size(734, 320);
+			this.Controls.SetChildIndex(this.GENPACKAGERowPanelMain, 0);
+			this.GENPACKAGERowPanelMain.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+		/// <summary>
+		/// The following *_CustomCode overrides are empty hooks that the base class calls.
+		/// </summary>
+		protected override void AfterInit_CustomCode()
+		{
+
+		}
+
+		protected override void BeforeClose_CustomCode(System.ComponentModel.CancelEventArgs args)
+		{
+
+		}
+
+		protected override void AfterControlCollectionValidate_CustomCode()
+		{
+
+		}
+
+		protected override void AfterFormDesign_CustomCode() 
+		{ 
+
+		}
+
+		protected override void AfterSetButtons_CustomCode()
+		{
+		
+		}
+
+		protected override void AfterDelete_CustomCode()
+		{
+		
+		}
+
+		protected override void AfterEdit_CustomCode()
+		{
+		
+		}
+
+		protected override void AfterSelection_CustomCode()
+		{
+		
+		}
+		protected override void BeforeEdit_CustomCode()
+		{
+		
+		}
+	}
+}

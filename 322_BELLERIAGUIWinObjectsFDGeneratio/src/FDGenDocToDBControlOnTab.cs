@@ -1,0 +1,407 @@
+namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
+{
+	using System.Drawing;
+	using System.Windows.Forms;
+    using System.ComponentModel;
+
+    using BELLERIA.GUI.GUIEvents;
+
+	using BELLERIA.Common;
+    using BELLERIA.BLL.Document;
+    using BELLERIA.GUI.Win.Common;
+
+    /// <summary>
+    /// Tab page that hosts the grid of FDGenDocToDB rows. Loading is deferred until ShowData is
+    /// called, and every editing event of the inner grid is re-raised from this control.
+    /// </summary>
+    public class FDGenDocToDBControlOnTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+	{
+        private RowCollectionControl rowCollectionControlFDGenDocToDB;
+        private System.Windows.Forms.Label labelProcessInfo;
+
+        #region Initialization
+        public delegate void OnEndHandler();
+        private BackgroundWorker init_worker = null;
+
+        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+
+        private bool loaded_ = false;
+
+        /// <summary>
+        /// The parameterless constructor leaves manager null, so the grid is created disabled and
+        /// no localization runs.
+        /// </summary>
+        public FDGenDocToDBControlOnTab():this((BELLERIA.GUI.IGUIObjectManager)null,(BELLERIA.GUI.IDocumentControl)null)
+		{
+		}
+
+        public FDGenDocToDBControlOnTab(BELLERIA.GUI.IGUIObjectManager manager, BELLERIA.GUI.IDocumentControl documentControl)
+            : base(manager)
+        {
+            this.documentControl_ = documentControl;
+            this.InitializeComponent();
+            // Localization and the language hook need a manager. Without one, the grid is shown
+            // but disabled, so nothing in it can be edited.
+            if (!this.DesignMode && manager != null) {
+                this.rowCollectionControlFDGenDocToDB.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
+                this.Localize(new BELLERIA.GUI.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+            } else if (manager == null) {
+                // Designer code creates the grid hidden. It is made visible here so the layout
+                // still shows when there is no manager.
+                this.rowCollectionControlFDGenDocToDB.Enabled = false;
+                this.rowCollectionControlFDGenDocToDB.Visible = true;
+            }
+        }
+
+        private void rowControl_OnLanguageChanged(object sender, BELLERIA.GUI.GUIEvents.LanguageChangedArgument e)
+        {
+            this.Rise_OnLanguageChanged(sender, e);
+        }
+        #endregion
+
+        /// <summary>
+        /// Becomes true only after OnEnd_Loading has run on the UI thread. ShowData uses it to skip
+        /// repeated loads.
+        /// </summary>
+        public bool Loaded
+        {
+            get { return this.loaded_; }
+        }
+
+        public void ShowData() {
+            this.ShowData(true);
+        }
+
+        /// <summary>
+        /// With synchronized false, the controls are built on a BackgroundWorker and the call
+        /// returns at once. Loaded stays false until OnEnd_Loading runs. A second call while the
+        /// worker runs does nothing, because init_worker is already set.
+        /// </summary>
+        public void ShowData(bool synchronized) {
+            if (this.loaded_) return;
+            if (synchronized) {
+                this.InitFDControls();
+            } else {
+                if (this.init_worker == null) {
+                    this.init_worker = new BackgroundWorker();
+                    this.init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    this.init_worker.RunWorkerAsync();
+                }
+            }
+        }
+
+
+        /// <summary>
+        /// Runs on a pool thread. Culture is per thread, so both cultures must be set to the
+        /// interface culture before InitFDControls. Otherwise resources would be loaded in the pool
+        /// thread's default language.
+        /// </summary>
+        private void init_worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // change thread culture info 
+            System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
+            // init controls
+            this.InitFDControls();
+        }
+
+		/// <summary>
+		/// Can be reached from the worker thread. It marshals itself onto the UI thread with a
+		/// synchronous Invoke, because the label, the grid and loaded_ must only be touched there.
+		/// </summary>
+		private void OnEnd_Loading() {
+            if (this.InvokeRequired)
+            {
+                OnEndHandler cl = new OnEndHandler(this.OnEnd_Loading);
+                this.Invoke(cl);
+            }
+            else
+            {
+                this.labelProcessInfo.Visible = false;
+                this.rowCollectionControlFDGenDocToDB.Visible = true;
+                this.loaded_ = true;
+                this.Refresh();
+                // If the tab already has focus, selection is re-announced now that the grid
+                // exists, so listeners see this control as the active item.
+                if (Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+            }
+		}
+        
+        /// <summary>
+        /// Builds the grid for both load paths. It needs manager_, documentControl_ and SessionInfo
+        /// to be non-null, so calling it on an instance built without a manager fails.
+        /// </summary>
+        private void InitFDControls() {
+            this.typeName_ = "FDGenDocToDB";
+            // The layout file is keyed by the table editor type, the document mode and the
+            // language, so each combination keeps its own saved layout.
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TableEditor, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            this.SettingsFile = layoutHelper_.FileName;
+            
+            // The settings file and resources must be assigned before Init, so the grid can read
+            // its saved layout while it initialises.
+            this.rowCollectionControlFDGenDocToDB.ExternalRowEditor = this.ExternalRowEditor;
+            this.rowCollectionControlFDGenDocToDB.SettingsFile = layoutHelper_.FileName;
+            this.rowCollectionControlFDGenDocToDB.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBControlOnTab));
+
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBControlOnTab));
+            
+            this.rowCollectionControlFDGenDocToDB.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, this.immediatelySave_); 
+            // OnItemSelect is subscribed twice, here and below, so each item selection from the
+            // grid is re-raised twice.
+            this.rowCollectionControlFDGenDocToDB.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
+			this.rowCollectionControlFDGenDocToDB.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterSelection);
+			this.rowCollectionControlFDGenDocToDB.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterAdd);
+			this.rowCollectionControlFDGenDocToDB.OnAfterDelete += new BELLERIA.GUI.GUIEvents.RowCollectionRowInfoEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterDelete);
+			this.rowCollectionControlFDGenDocToDB.OnAfterEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterEdit);
+			this.rowCollectionControlFDGenDocToDB.OnBeforeAdd += new BELLERIA.GUI.GUIEvents.RowCancelEventHandler(this.rowCollectionControlFDGenDocToDB_OnBeforeAdd);
+			this.rowCollectionControlFDGenDocToDB.OnBeforeDelete += new BELLERIA.GUI.GUIEvents.RowCancelEventHandler(this.rowCollectionControlFDGenDocToDB_OnBeforeDelete);
+			this.rowCollectionControlFDGenDocToDB.OnBeforeEdit += new BELLERIA.GUI.GUIEvents.RowCancelEventHandler(this.rowCollectionControlFDGenDocToDB_OnBeforeEdit);
+			this.rowCollectionControlFDGenDocToDB.OnCancelAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnCancelAdd);
+			this.rowCollectionControlFDGenDocToDB.OnCancelDelete += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnCancelDelete);
+			this.rowCollectionControlFDGenDocToDB.OnCancelEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnCancelEdit);
+			this.rowCollectionControlFDGenDocToDB.OnExternalCancelEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalCancelEdit);
+			this.rowCollectionControlFDGenDocToDB.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalStartEdit);
+			this.rowCollectionControlFDGenDocToDB.OnExternalCancelAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalCancelAdd);
+			this.rowCollectionControlFDGenDocToDB.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalStartAdd);
+			this.rowCollectionControlFDGenDocToDB.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalCancelView);
+			this.rowCollectionControlFDGenDocToDB.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalStartView);
+			this.rowCollectionControlFDGenDocToDB.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterRowCollectionSelection);
+			this.rowCollectionControlFDGenDocToDB.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDGenDocToDB_OnItemSelect);
+			this.rowCollectionControlFDGenDocToDB.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlFDGenDocToDB_OnLanguageChanged);
+
+            // This second Localize passes the multi-language flag, which is known only after the
+            // manager is available. The constructor call leaves it out.
+            this.Localize(new BELLERIA.GUI.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
+
+            // The lock on this serialises the end of loading. Because OnEnd_Loading uses a
+            // blocking Invoke, the worker waits here until the UI thread has finished.
+            lock (this) {
+                this.OnEnd_Loading();
+            }
+		}
+
+        private void Piece_OnItemSelect(object sender, ActiveItemArgument e)
+        {
+            this.Rise_OnItemSelect(e);
+        }
+
+		#region Localisation
+        /// <summary>
+        /// A new resource manager is created on every call so that resources resolve against the
+        /// current UI culture. It is also handed to the grid so that its captions use the same set.
+        /// </summary>
+        protected override void doLocalize(BELLERIA.GUI.LocalizeParameters localizeParameters)
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBControlOnTab));
+            // control local
+            if (localizeParameters.LocalizeInterface) {
+                resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            }
+            this.rowCollectionControlFDGenDocToDB.InterfaceResourceSet = resources;
+            this.rowCollectionControlFDGenDocToDB.Localize(localizeParameters);
+        }
+        #endregion
+
+		#region row controls manage
+		/// <summary>
+		/// The handlers below only forward grid events to the tab's listeners. The External* events
+		/// pass the grid itself as the sender, so listeners can call FinishAdd, FinishEdit or
+		/// FinishDelete back on it.
+		/// </summary>
+		private void rowCollectionControlFDGenDocToDB_OnAfterAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnAfterAdd(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnAfterDelete(object sender, BELLERIA.GUI.GUIEvents.RowCollectionRowInfoEventArgument e)
+		{
+			Rise_OnAfterDelete(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnAfterEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnAfterEdit(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnAfterRowCollectionSelection(object sender, BELLERIA.GUI.GUIEvents.RowCollectionEventArgument e)
+		{
+			// The cast assumes the sender is the inner grid, which is the only control subscribed
+			// to this event.
+			Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnAfterSelection(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnBeforeAdd(object sender, BELLERIA.GUI.GUIEvents.RowCancelEventArgument e)
+		{
+			Rise_OnBeforeAdd(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnBeforeDelete(object sender, BELLERIA.GUI.GUIEvents.RowCancelEventArgument e)
+		{
+			Rise_OnBeforeDelete(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnBeforeEdit(object sender, BELLERIA.GUI.GUIEvents.RowCancelEventArgument e)
+		{
+			Rise_OnBeforeEdit(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnCancelAdd(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnCancelDelete(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnCancelDelete(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnCancelEdit(e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnExternalCancelAdd((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnExternalCancelEdit((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnExternalCancelView((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnExternalStartAdd((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnExternalStartEdit((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+		{
+			Rise_OnExternalStartView((BELLERIA.GUI.IRowCollectionControl)sender, e);
+		}
+
+		private void rowCollectionControlFDGenDocToDB_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
+		{
+			Rise_OnItemSelect(e);
+		}
+
+        private void rowCollectionControlFDGenDocToDB_OnLanguageChanged(object sender, BELLERIA.GUI.GUIEvents.LanguageChangedArgument e)
+        {
+            this.Rise_OnLanguageChanged(sender, e);
+        }
+		#endregion
+		
+		#region RowCollectionControlBase implementation
+        /// <summary>
+        /// The external row editor reports its dialog result through these overrides. They forward
+        /// it to the grid, which completes or rolls back the pending operation.
+        /// </summary>
+        public override void FinishAdd(IRow row, System.Windows.Forms.DialogResult result)
+        {
+            this.rowCollectionControlFDGenDocToDB.FinishAdd(row, result);
+        }
+
+        public override void FinishEdit(IRow row, System.Windows.Forms.DialogResult result)
+        {
+            this.rowCollectionControlFDGenDocToDB.FinishEdit(row, result);
+        }
+
+        public override void FinishDelete(IRowInfo rowinfo, System.Windows.Forms.DialogResult result)
+        {
+            this.rowCollectionControlFDGenDocToDB.FinishDelete(rowinfo, result);
+        }
+
+        /// <summary>
+        /// Swaps the data shown by the grid without rebuilding the controls.
+        /// </summary>
+        public override void ChangeRowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection)
+        {
+            this.rowCollectionControlFDGenDocToDB.ChangeRowCollection(rowCollection);
+        }
+		#endregion
+
+
+        #region Component Designer generated code
+
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBControlOnTab));
+            this.rowCollectionControlFDGenDocToDB = new RowCollectionControl(this.GUIObjectManager);
+            this.labelProcessInfo = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // rowCollectionControlFDGenDocToDB
+            // 
+            resources.ApplyResources(this.rowCollectionControlFDGenDocToDB, "rowCollectionControlFDGenDocToDB");
+            this.rowCollectionControlFDGenDocToDB.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rowCollectionControlFDGenDocToDB.Location = new System.Drawing.Point(0, 0);
+            this.rowCollectionControlFDGenDocToDB.Name = "rowCollectionControlFDGenDocToDB";
+            this.rowCollectionControlFDGenDocToDB.Size = new System.Drawing.Size(639, 362);
+            this.rowCollectionControlFDGenDocToDB.TabIndex = 1;
+            this.rowCollectionControlFDGenDocToDB.Visible = false;
+            this.rowCollectionControlFDGenDocToDB.ShowEditPanel = false;
+            this.rowCollectionControlFDGenDocToDB.ExternalRowEditor = true;
+            this.rowCollectionControlFDGenDocToDB.RowLoadStyle = true;
+            // 
+            // labelProcessInfo
+            // 
+            resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            this.labelProcessInfo.AutoSize = true;
+            this.labelProcessInfo.Location = new System.Drawing.Point(15, 15);
+            this.labelProcessInfo.Name = "labelProcessInfo";
+            this.labelProcessInfo.Size = new System.Drawing.Size(54, 13);
+            this.labelProcessInfo.TabIndex = 3;
+            this.labelProcessInfo.Text = "Loading...";
+            // 
+            // FDGenDocToDB
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.labelProcessInfo);
+            this.Controls.Add(this.rowCollectionControlFDGenDocToDB);
+            this.Name = "FDGenDocToDB";
+            this.Size = new System.Drawing.Size(639, 362);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion
+        #endregion
+    }
+}

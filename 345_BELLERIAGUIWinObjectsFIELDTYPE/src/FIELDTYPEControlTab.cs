@@ -1,0 +1,333 @@
+using System;
+using System.Windows.Forms;
+using System.ComponentModel;
+
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.Common.LocalizeTools;
+using BELLERIA.GUI.GUIEvents;
+
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.FieldBase;
+using BELLERIA.BLL.FieldString;
+using BELLERIA.BLL.FieldInt;
+using BELLERIA.BLL.FieldStringLocalized;
+using BELLERIA.BLL.GalbeTec;
+
+using BELLERIA.BLL.Objects.FIELDTYPE;
+using System.ComponentModel.Design;
+
+namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
+{
+	/// <summary>
+	/// Класс GUI компонента отображения коллекции объектов FIELDTYPE
+	/// </summary>
+	public class FIELDTYPEControlTab : RowCollectionControlBase
+	{
+		private FIELDTYPEControlOnTab FIELDTYPEControl;
+
+		public FIELDTYPEControlTab() : this(null, null) {}
+
+		// вспомогательные, чтобы закрузка контента рабочего пространства была асинхронной
+		// (чтобы остальные не ждали закрузки тяжелого контрола)
+		BackgroundWorker init_worker = null;
+		bool tabControlsInited_ = false;
+		BLL.Document.IRow last_row = null;
+		bool components_created = false;
+		LocalizeParameters localizeParameters_in = null;
+		bool loaded_ = false;
+		GUIRowCollectionAccess currentAllows = null;
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary>
+		/// When a GUI object manager is present outside the designer, child controls are built
+		/// through FDInitializeComponents so they are created once and flagged; otherwise
+		/// InitializeComponent runs directly and components_created stays false.
+		/// </summary>
+		public FIELDTYPEControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
+		{
+			GUIObjectManager_ = guiObjectManager;
+			documentControl_ = documentControl;
+			if(!DesignMode && GUIObjectManager_ != null)
+				FDInitializeComponents();
+			else
+				InitializeComponent();
+		}
+
+		/// <summary>
+		/// Однократное создание вложенных контролов
+		/// </summary>
+		private void FDInitializeComponents()
+		{
+			// Guard against building the child control twice, since both the constructor and the
+			// loading paths call this method.
+			if(components_created == false)
+			{
+				System.Diagnostics.Debug.WriteLine("FIELDTYPEControlTab - controls created");
+
+				InitializeComponent();
+				// Localization requested before the children existed was only stored by
+				// doLocalize; it is applied here now that FIELDTYPEControl exists.
+				if(localizeParameters_in != null)
+					laterDoLocalize();
+				Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false));
+				
+				// слушаем события
+				FIELDTYPEControl.OnLanguageChanged += new LanguageChanged(Control_OnLanguageChanged);
+
+				components_created = true;
+			}
+		}
+
+		private void Control_OnLanguageChanged(object sender, LanguageChangedArgument e)
+		{
+			Rise_OnLanguageChanged(sender, e);
+		}
+
+		/// <summary>
+		/// свойство - завершена ли загрузка контрола
+		/// </summary>
+		public bool Loaded
+		{
+			get 
+			{
+				return loaded_;
+			}
+		}
+		public void ShowData() 
+		{
+			ShowData(true);
+		}
+
+		/// <summary>
+		/// With synchronized false, loading runs on a BackgroundWorker that is created only once,
+		/// so repeated calls while it runs start no second load.
+		/// </summary>
+		public void ShowData(bool synchronized)
+		{
+			if(loaded_)
+			{
+				// если загрузка была уже завершена, нужно только показать список
+			}
+			else if(synchronized)
+			{
+				// синхронное выполенение
+				InitFDControls();
+			}
+			else
+			{
+				// асинхронное выполнение
+				if(init_worker == null)
+				{
+					init_worker = new BackgroundWorker();
+					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerAsync(); 
+				} 
+			}
+		}
+
+		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
+		{
+			// The worker thread does not share the UI thread's culture, so it is set from the
+			// manager before loading so resources and formatting match the interface language.
+			Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
+			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+            InitFDControls();
+		}
+		/// <summary>
+		/// вызывается после окончания загрузки
+		/// асинхронная операция! не порти интерфейс!
+		/// </summary>
+		private void OnEnd_Loading()
+		{
+			// синхронизируем выполнения на случай визуальной закрузки вбывающей намного быстрее чем фоновая
+			if(this.InvokeRequired)
+			{
+				// When reached from the worker thread, the call is marshalled to the UI thread,
+				// because loaded_ and Refresh touch the control.
+				OnEndHandler notifyMeD = new OnEndHandler(OnEnd_Loading);
+				this.Invoke(notifyMeD, new object[]{});
+			}
+			else
+			{
+				// Set only on the UI thread, so Loaded turns true only after the list has been
+				// shown.
+				this.loaded_ = true;
+				// Refresh - обязательно!
+				Refresh();
+				// если закрузка прошла при открытом окне, то нужно присвоить принудительно выбранность
+				if(this.Focused)
+					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.rowCollectionControl, this));
+			}
+		}
+		public delegate void OnEndHandler();
+
+		/// <summary>
+		/// Асинхронная по необзодимости закрузка
+		/// </summary>
+		private void InitFDControls()
+		{
+			FDInitializeComponents();
+			checkAllows();
+
+			// инициализация файла настроек по умолчанию
+			if(manager_.SessionInfo.PathLayouts.EndsWith("\\"))
+				SettingsFile = manager_.SessionInfo.PathLayouts + "FIELDTYPE.FIELDTYPETabControl_" + documentControl_.Mode + "_.xml";
+			else
+				SettingsFile = manager_.SessionInfo.PathLayouts + "\\FIELDTYPE.FIELDTYPETabControl_" + documentControl_.Mode + "_.xml";
+
+			// On an empty collection last_row keeps its previous value.
+			if(rowCollection_.Count > 0)
+				last_row = rowCollection_[0];
+
+			FIELDTYPEControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEControlTab));
+			// readOnly_ is passed here after checkAllows, so missing edit rights make the list
+			// read-only.
+			FIELDTYPEControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
+
+			// устанавливаем активным контрол даже если в данный момент фокус другой
+			((IActiveItem)(FIELDTYPEControl)).OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
+
+			((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+			FIELDTYPEControl.ShowData();
+			// Serializes the end of loading when the synchronous and background paths overlap.
+			lock(this)
+			{
+				OnEnd_Loading();
+			}
+		}
+
+		/// <summary>
+		/// Прогружает табы - визуализует компоненты для редактирования
+		/// </summary>
+		private void InitTabControls(BELLERIA.BLL.Document.IRow row)
+		{
+			FDInitializeComponents();
+			checkAllows();
+
+			if(rowCollection_.Count > 0)
+				last_row = rowCollection_[0];
+		}
+
+		/// <summary>
+		/// смена строки, если вкладки уже были инициированы
+		/// </summary>
+		private void ChangeTabControls(BELLERIA.BLL.Document.IRow row)
+		{
+			{
+				last_row = row;
+			}
+		}
+
+		/// <summary>
+		/// Проверка разрешений документа на коллекцию
+		/// </summary>
+		private bool checkAllows()
+		{
+			// Rights are read once and cached; later calls reuse currentAllows. The presence check
+			// uses typeName_ while the lookup uses rowCollection_.TypeName.
+			if(currentAllows == null)
+			{
+				if(documentControl_ != null)
+				{
+					if(documentControl_.AllowedCollections.ContainsKey(typeName_))
+					{
+						currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+						// Rights can only make the panel read-only, never lift a read-only flag
+						// set earlier.
+						if(!readOnly_)
+							readOnly_ = !currentAllows.AllowEdit;
+					}
+				}
+			}
+			return currentAllows != null;
+		}
+
+		private void Piece_OnItemSelect(object sender, ActiveItemArgument e)
+		{
+			Rise_OnItemSelect(e);
+		}
+		/// <summary>
+		/// Локализация 
+		/// </summary>
+		/// <param name="localizeParameters"></param>
+		protected override void doLocalize(LocalizeParameters localizeParameters)
+		{
+			// пробуем с запозданием
+			localizeParameters_in = localizeParameters;
+			// Before the children exist the parameters are only kept, and FDInitializeComponents
+			// applies them later.
+			if(components_created)
+				laterDoLocalize();
+		}
+		private void laterDoLocalize()
+		{
+			// локализация
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEControlTab));
+			FIELDTYPEControl.Localize(localizeParameters_in);
+		}
+
+		public override void ChangeRowCollection(IRowCollection rowCollection)
+		{
+			// last_row is taken from the collection that is still current, before
+			// base.ChangeRowCollection replaces it.
+			if(rowCollection_.Count > 0)
+				last_row = rowCollection_[0];
+
+			base.ChangeRowCollection (rowCollection);
+		}
+		public override void ChangeRow(IRow row)
+		{
+			base.ChangeRow (row);
+			last_row = row;
+			FIELDTYPEControl.ChangeRow(row);
+		}
+
+		private void FIELDTYPERowControl_onTab_OnLanguageChanged(object sender, LanguageChangedArgument e)
+		{
+			// именно так передаем из RowControl этот event в CollectionControl
+			Rise_OnLanguageChanged(sender, e);
+		}
+
+
+		protected override void Dispose( bool disposing )
+		{
+			if( disposing )
+			{
+				if (components!=null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
+		}
+
+		private void InitializeComponent()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEControlTab));
+			this.FIELDTYPEControl = new FIELDTYPEControlOnTab(this.GUIObjectManager, this.DocumentControl);
+			this.SuspendLayout();
+			// 
+			// FIELDTYPEControl
+			// 
+			this.FIELDTYPEControl.Dock = DockStyle.Fill;
+			this.FIELDTYPEControl.Location = new System.Drawing.Point(0, 0);
+			this.FIELDTYPEControl.Name = "FIELDTYPEControl";
+			this.FIELDTYPEControl.Visible = true;
+			this.FIELDTYPEControl.Size = new System.Drawing.Size(518, 258);
+			this.FIELDTYPEControl.TabIndex = 0;
+			// Show always editor
+			this.FIELDTYPEControl.ExternalRowEditor = true;
+			// 
+			// FIELDTYPEControlTab
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.FIELDTYPEControl);
+			this.Name = "FIELDTYPEControlTab";
+			this.Size = new System.Drawing.Size(518, 258);
+			this.FIELDTYPEControl.ResumeLayout(false);
+			this.ResumeLayout(false);
+		}
+	}
+}

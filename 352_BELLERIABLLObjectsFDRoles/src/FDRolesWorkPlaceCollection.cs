@@ -1,0 +1,15 @@
+using System.Data.Common;         
+using System.Linq.Expressions;
+
+using BELLERIA.Common;	 
+using BELLERIA.BLL.Common.Types;
+using BELLERIA.Constants;
+using BELLERIA.Interfaces; 
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Document.Events;
+
+#pragma warning disable 0169
+#pragma warning disable 0219
+namespace BELLERIA.BLL.Objects.FDRoles
+{
+}

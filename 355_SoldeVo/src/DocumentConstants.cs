@@ -1,0 +1,44 @@
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Document.Properties;
+using BELLERIA.BLL.Interfaces;
+using BELLERIA.BLL.RelationFieldManager;
+using BELLERIA.Common.ResourceManager;
+using FD.DataAccess.Abstract;
+using FD.DataAccess.Abstract.Specification;
+using FD.DataAccess.Abstract.Specification.Security;
+using BELLERIA.GUI.Win;
+
+using System;
+using System.Collections.Generic;
+
+namespace SoldeVo
+{
+    /// <summary>
+    /// Rights tied to one status and mode. The allow flags start true from the base class, while
+    /// Mode starts null and StatusID starts Guid.Empty.
+    /// </summary>
+    public class DocumentStatusModeMap : DocumentAllows, IWPDocumentStatusModeAllows
+    {
+        public string Mode { get; set; }
+        public Guid StatusID { get; set; }
+        public DocumentStatusModeMap() : base()
+        { }
+    }
+
+    public class AllowedDocument : DocumentAllows, IWPAllowedDocument
+    {
+        public string TypeName { get; set; }
+        public Dictionary<Guid, IWPDocumentStatusModeAllows> StatusModeMap { get; set; }
+
+        /// <summary>
+        /// Starts with an empty name and an empty, non-null map, so entries can be added without a
+        /// null check.
+        /// </summary>
+        public AllowedDocument()
+        {
+            TypeName = string.Empty;
+            StatusModeMap = new Dictionary<Guid, IWPDocumentStatusModeAllows>();
+        }
+    }
+
+}
