@@ -12,9 +12,6 @@ using BELLERIA.GUI.Common.Types;
 using InterfaceStyle;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED.Properties;
-using BELLERIA.GUI.Win.CommonControls;
-using BELLERIA.GUI.Win.Settings.Common;
 
 
 

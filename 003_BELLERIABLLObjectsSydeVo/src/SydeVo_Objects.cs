@@ -1,7 +1,5 @@
 using System;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Collections;
-using BELLERIA.BLL.Document.FieldDataTypes;
 using BELLERIA.BLL.Document.Events;
 using BLL_interfaces;
 

@@ -20,7 +20,6 @@ using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Forms;
-using BELLERIA.GUI.Win.Forms.Utilities;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Win.Document;
 

@@ -13,7 +13,6 @@ using System.Security.Policy;
 using System.ComponentModel;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.Utils;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common.Types;
 using System.Runtime.InteropServices;

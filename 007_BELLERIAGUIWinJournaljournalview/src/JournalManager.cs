@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using BELLERIA.Interfaces;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.CommonControls;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
 {

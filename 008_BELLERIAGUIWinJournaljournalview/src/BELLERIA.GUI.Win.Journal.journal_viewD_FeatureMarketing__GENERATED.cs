@@ -18,7 +18,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common.IconManager;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Journal.journal_viewD_FeatureMarketing__GENERATED;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Common.LocalizeTools;
 

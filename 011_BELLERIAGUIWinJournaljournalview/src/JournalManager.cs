@@ -9,7 +9,6 @@ using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Journal.journal_viewD_User__GENERATED;
-using BELLERIA.GUI.Win.CommonControls;
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED

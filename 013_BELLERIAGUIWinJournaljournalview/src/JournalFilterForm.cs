@@ -8,8 +8,6 @@ using BELLERIA.BLL.Journal.journal_viewFDGeneratorTaskMain__GENERATED;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Fields.Field4Filter;
-using BELLERIA.GUI.Win.LayoutHelper;
 using Resources = BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm.Resource;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED

@@ -16,9 +16,7 @@ using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.Common.IconManager;
-using BELLERIA.Common.Utils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Field;
 using BELLERIA.BLL;
 using BELLERIA.Resources;
 

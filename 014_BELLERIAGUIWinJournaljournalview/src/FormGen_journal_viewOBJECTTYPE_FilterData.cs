@@ -10,7 +10,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common.EnvironmentHelper;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED.Properties;
 
 using BELLERIA.GUI.Common.LocalizeTools;
 #endregion

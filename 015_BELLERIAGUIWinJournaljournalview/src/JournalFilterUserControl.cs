@@ -14,7 +14,6 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.CommonControls;
 using BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Journal.journal_viewQ_Document;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;

@@ -14,17 +14,14 @@ using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.Types;
 
-using BELLERIA.Common.Utils;
 
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FDEnumerators;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL;
 using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.ControlSettingsBase;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Project_DOCS
 {

@@ -3,9 +3,7 @@ using System.Collections.Specialized;
 using System.Linq;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.PublicData;
 using BELLERIA.BLL;
-using BELLERIA.BLL.ObjectAreas;
 
 namespace BELLERIA.GUI.Win.Objects.SydeVo
 {

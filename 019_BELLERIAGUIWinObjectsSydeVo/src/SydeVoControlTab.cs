@@ -5,7 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
-using BELLERIA.GUI.Win.Common.Misc;
 
 #endregion Using directives
 

@@ -20,9 +20,7 @@ using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.CommonButtons;
 
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.FieldControlDateTime;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.FieldControlEnum;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.BLL.Objects.SydeVo;

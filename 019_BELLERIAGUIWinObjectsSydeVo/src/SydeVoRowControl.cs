@@ -10,13 +10,9 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.FieldInt;
 	using BELLERIA.BLL.FieldString;
-	using BELLERIA.BLL.FieldDateTime;
-	using BELLERIA.BLL.FieldEnum;
-	using BELLERIA.BLL.FieldRow;
 	using BELLERIA.GUI;
 	using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Common;
-	using BELLERIA.GUI.Win.NumeratorButton;
 	using BELLERIA.GUI.Win.Fields;
 	using BELLERIA.GUI.Win.Common.CommonButtons;
 	using BELLERIA.GUI.Win.DocumentStatusControl;

@@ -7,7 +7,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.SydeVo

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Domain;
 using BELLERIA.GUI.Common;
 
 

@@ -13,13 +13,10 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using System.Diagnostics;
 using System.Collections.Specialized;
-using BELLERIA.GUI.UIEvents;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Win.Forms;
 using BELLERIA.GUI.Win.Fields;
 using Microsoft.Reporting.WinForms;
-using BELLERIA.GUI.Win.Common.Layout;
-using BELLERIA.GUI.Win.Common.Actions;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Items;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using System.ComponentModel;
 using BELLERIA.BLL.Document.Events;

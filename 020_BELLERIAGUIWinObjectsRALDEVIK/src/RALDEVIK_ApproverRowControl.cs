@@ -16,7 +16,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.SupportCollection;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

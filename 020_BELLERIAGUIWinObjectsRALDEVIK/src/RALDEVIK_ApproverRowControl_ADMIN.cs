@@ -13,19 +13,13 @@ using System.Xml.Serialization;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.Referencies;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
 using System.Linq;
-using BELLERIA.GUI.Win.Handlers;
 using System.Collections.Generic;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.ControlHandlers;
 using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.DataFilters;
-using BELLERIA.BLL.Document.DataFilter;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Handlers.SearchLookup;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.Common;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIEvents.BaseGUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Interfaces;

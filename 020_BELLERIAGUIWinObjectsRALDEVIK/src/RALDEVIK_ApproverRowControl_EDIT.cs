@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.MessageBox;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.RALDEVIK;
@@ -15,15 +14,12 @@ using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIInterface;
 using BELLERIA.GUI.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.GUIInterface;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Interfaces;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

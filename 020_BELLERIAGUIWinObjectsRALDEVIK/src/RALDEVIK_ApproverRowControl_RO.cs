@@ -9,9 +9,7 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Linkage;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Fields.Linkage;
 
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

@@ -16,7 +16,6 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 	using BELLERIA.GUI.Win.Common.MessageBox;
     using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Win.Common.ObjectRights;
-    using BELLERIA.GUI.ToolTip;
 
 
 	/// <summary>

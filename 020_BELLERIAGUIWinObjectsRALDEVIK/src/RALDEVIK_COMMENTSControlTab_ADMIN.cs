@@ -10,7 +10,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.GUI.GDControls;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 

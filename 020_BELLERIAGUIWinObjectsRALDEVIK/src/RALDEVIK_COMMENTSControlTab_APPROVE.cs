@@ -10,7 +10,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Common.Local;
 
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

@@ -3,9 +3,6 @@ using System.Collections;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.PieceRowControlBase;
-using BELLERIA.GUI.Win.Common.AccessRights;
-using BELLERIA.GUI.Win.Common.AccessRights.WinForm.ControlDictionary;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.GUI.Common.LocalizeTools;
@@ -15,7 +12,6 @@ using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -6,7 +6,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -9,7 +9,6 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
 	using BELLERIA.Resources;
 	using BELLERIA.BLL.Document;
-	using BELLERIA.SystemUtils;
 	using BELLERIA.GUI.GUIEvents;
 
     public partial class RALDEVIK_DATAControlTab_EDIT : BELLERIA.GUI.Win.RowCollection.RowCollectionControlBase

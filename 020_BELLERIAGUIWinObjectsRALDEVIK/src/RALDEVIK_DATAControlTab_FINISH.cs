@@ -1,10 +1,7 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Interfaces.ObjectBlocked;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.BLL.Validation;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.DocumentStatusControl;
-using BELLERIA.GUI.Win.FieldControl;
 using BELLERIA.GUI.Win.RowControl;
 using System;
 using System.ComponentModel;
@@ -13,7 +10,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.MessageBox;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

@@ -12,8 +12,6 @@ using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.SystemUtils;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

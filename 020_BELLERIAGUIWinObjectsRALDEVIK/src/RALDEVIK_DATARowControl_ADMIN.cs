@@ -10,7 +10,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Dialog;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.RALDEVIK;
 

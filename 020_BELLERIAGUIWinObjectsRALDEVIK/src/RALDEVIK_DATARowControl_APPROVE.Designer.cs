@@ -11,8 +11,6 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Editors;
-using BELLERIA.GUI.Win.Documents;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK 

@@ -10,7 +10,6 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.GUI.Win.Localization;
 using BELLERIA.Common;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

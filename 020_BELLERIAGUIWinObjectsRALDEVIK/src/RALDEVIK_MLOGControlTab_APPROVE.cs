@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldBase;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

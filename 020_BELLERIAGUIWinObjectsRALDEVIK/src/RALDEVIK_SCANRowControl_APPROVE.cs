@@ -9,7 +9,6 @@ using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Localization;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Objects;

@@ -10,7 +10,6 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.SystemUtils;
 using System.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

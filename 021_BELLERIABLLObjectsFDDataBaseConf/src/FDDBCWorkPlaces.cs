@@ -7,7 +7,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields; 
-using BELLERIA.BLL.ObjectsRefType; 
 
 namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 {

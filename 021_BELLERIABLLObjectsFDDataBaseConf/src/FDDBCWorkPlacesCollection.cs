@@ -9,11 +9,7 @@ using System.Linq.Expressions;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldMemo;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldGuid;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.FieldFile;
 using BELLERIA.BLL.FieldStringLocalized;
 using BELLERIA.Interfaces;
 

@@ -8,7 +8,6 @@ using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using FD.Constants;
 
 namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 {

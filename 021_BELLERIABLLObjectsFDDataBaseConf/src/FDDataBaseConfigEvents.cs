@@ -4,7 +4,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDDataBaseConfig;
 using BELLERIA.Common;
-using FD.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.External;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;

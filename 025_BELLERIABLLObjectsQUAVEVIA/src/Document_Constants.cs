@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.External;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

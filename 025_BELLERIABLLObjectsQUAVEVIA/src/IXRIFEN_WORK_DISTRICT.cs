@@ -8,17 +8,13 @@ using System.Security.Cryptography;
 using System.ComponentModel;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Interfaces;
-using BELLERIA.BLL.Document.AttributesDef;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Rights;
 
 using BELLERIA.Constants;
 using BELLERIA.Objects;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Data;
 
 using System.Data.Common;
 using System.Data.SqlTypes;
@@ -30,12 +26,7 @@ using System.Resources;
 using BELLERIA.BLL.Common;
 using System.Linq.Expressions;
 
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.FieldString;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

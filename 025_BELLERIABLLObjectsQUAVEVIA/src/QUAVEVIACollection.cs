@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA
 {

@@ -4,8 +4,6 @@ using System.Xml.Serialization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
-using BELLERIA.BLL.Fields.EventCollection;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 

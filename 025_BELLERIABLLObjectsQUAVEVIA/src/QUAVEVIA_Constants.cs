@@ -9,7 +9,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA
 {

@@ -7,13 +7,9 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Users;
-using BELLERIA.BLL.Journals;
-using BELLERIA.BLL.Reports;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
 using FDDBDataset.Document;
 using BELLERIA.Constants;
-using BELLERIA.Common.Logger;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

@@ -6,12 +6,10 @@ using System.Data.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Reports;
 using BELLERIA.BLL.Common;
 using System.ComponentModel;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
 using BELLERIA.Constants;
-using BELLERIA.Common.Logger;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

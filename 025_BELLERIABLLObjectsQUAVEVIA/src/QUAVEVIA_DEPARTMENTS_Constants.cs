@@ -8,9 +8,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Users;
-using BELLERIA.BLL.Journals;
-using BELLERIA.BLL.Reports;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
 using BELLERIA.Constants;
 

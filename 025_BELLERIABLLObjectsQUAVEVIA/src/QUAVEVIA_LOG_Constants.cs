@@ -1,14 +1,6 @@
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.BLL.FieldGuid;
 using BELLERIA.Interfaces;
-using BELLERIA.Common.Utils;
 using BELLERIA.Constants;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

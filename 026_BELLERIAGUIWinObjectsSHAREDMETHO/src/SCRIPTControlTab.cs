@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
-using BELLERIA.BLL.Objects.SHAREDMETHOD.Constants;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Common.Utils;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using Microsoft.Reporting.WinForms;
 

@@ -9,7 +9,6 @@ using System.Diagnostics;
 
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.ControlInterface;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;

@@ -10,9 +10,6 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Common;
 	using BELLERIA.GUI.Win.Common;
-	using BELLERIA.GUI.Win.Interface;
-	using BELLERIA.GUI.Win.User.ObjectsBase;
-	using BELLERIA.GUI.Win.FieldControls;
 
 	/// <summary>
 	/// STDCryptoProviderControl association with document control

@@ -8,14 +8,10 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Documents;
-using FD.DocumentProviders;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIDocument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.ControlSettingBase;
 
 namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.GUIDocument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;

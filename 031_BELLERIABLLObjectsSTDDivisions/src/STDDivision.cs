@@ -8,7 +8,6 @@ using System.Data.Common;
 
 
 
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.BLL.Objects.STDDivisions

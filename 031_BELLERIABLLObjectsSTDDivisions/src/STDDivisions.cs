@@ -10,17 +10,11 @@ using BELLERIA.BLL;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Enumeration;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Field;
-using BELLERIA.BLL.Document.Search;
-using BELLERIA.BLL.Document.QueryObjects;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Fields;
 
-using BELLERIA.BLL.Objects.STDDivisions.Parts;
-using BELLERIA.BLL.Objects.STDDivisions.Rows;
 using BELLERIA.BLL.Objects.STDDivisions;
 
 namespace BELLERIA.BLL.Objects.STDDivisions

@@ -10,7 +10,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.SystemUtils;
 using BELLERIA.Common;
 using BELLERIA.Constants;
 

@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Document.MatrixCollections;
 using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Fields;
@@ -7,13 +6,7 @@ using BELLERIA.BLL.Document;
 using System.Linq;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Document.Messages;
-using BELLERIA.BLL.Document.Types.Interfaces;
-using BELLERIA.BLL.Document.Versions;
-using BELLERIA.BLL.DataBaseObjects;
-using BELLERIA.BLL.Objects.Common.Accounts.Accounts;
 using BELLERIA.Common;
-using BELLERIA.BLL.Objects.Common.Assets.Cash_Flow_Items;
 
 namespace BELLERIA.BLL.Objects.STDDivisions
 {

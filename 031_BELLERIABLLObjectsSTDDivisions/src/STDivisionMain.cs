@@ -5,20 +5,11 @@ using System.Collections.Generic;
 using System.Data;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Document.Filters;
-using BELLERIA.BLL.Document.Properties;
 using System.Data.SqlTypes;
 using System.Globalization;
-using BELLERIA.BLL.Document.Messages;
-using BELLERIA.BLL.Document.Types;
-using BELLERIA.BLL.Document.Types.Interfaces;
-using BELLERIA.BLL.Document.Versions;
-using BELLERIA.BLL.DataBaseObjects;
-using BELLERIA.BLL.MFDJournals;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Enums;
 
 namespace BELLERIA.BLL.Objects.STDDivisions
 {

@@ -7,7 +7,6 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.STDSMTPServer

@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldEnum;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.STDSMTPServer

@@ -7,7 +7,6 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Document.Events;
-	using BELLERIA.BLL.Objects.RALDEVIK.DataViewLibraries;
 	using BELLERIA.Constants;
 	using BELLERIA.Common;
 

@@ -3,9 +3,6 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
     using System;
     using System.Collections.Generic;
     using BELLERIA.BLL.Common;
-    using BELLERIA.BLL.Common.RS;
-    using BELLERIA.BLL.Document.DataSets;
-    using BELLERIA.BLL.Document.DataSets.RecordSources;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Document;

@@ -5,7 +5,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using DataTable = System.Data.DataTable;
 using DataRow = System.Data.DataRow;
-using BELLERIA.BLL.Objects.Parameters;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK
 {

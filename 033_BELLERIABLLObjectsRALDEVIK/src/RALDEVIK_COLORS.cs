@@ -8,12 +8,8 @@ using FDCINTERVAL = BELLERIA.BLL.Common.FDInterval;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.SystemUtils.Documents;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Expressions;
-using BELLERIA.Interfaces.Common;
-using BELLERIA.Constants.Common;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK
 {

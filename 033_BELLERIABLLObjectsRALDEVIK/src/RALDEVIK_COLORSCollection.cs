@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.CommonTypes;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK

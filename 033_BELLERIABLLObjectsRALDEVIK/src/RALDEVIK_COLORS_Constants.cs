@@ -4,8 +4,6 @@ using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.Interfaces.Common;
-using BELLERIA.Constants.Common;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK 
 {

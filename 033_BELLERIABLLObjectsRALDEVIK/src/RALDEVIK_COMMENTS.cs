@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.CommonTypes;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK

@@ -8,12 +8,8 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 	using System.Linq;
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Document;
-	using BELLERIA.BLL.Document.DataSets;
-	using BELLERIA.BLL.Document.DataSets.Labels;
 	using BELLERIA.BLL.Document.Events;
-	using BELLERIA.BLL.Common.RS;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.BLL.Interface;
 	using BELLERIA.Interfaces;
 using System.Globalization;
 	/// <summary>

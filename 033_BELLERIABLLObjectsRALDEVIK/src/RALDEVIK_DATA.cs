@@ -3,7 +3,6 @@ using System.Resources;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Table;
 
 using BELLERIA.BLL.Common;
 

@@ -10,7 +10,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Data;
 using BELLERIA.BLL.Objects;
 
 using FDFilter_operand = BELLERIA.Constants.FilterOperand;

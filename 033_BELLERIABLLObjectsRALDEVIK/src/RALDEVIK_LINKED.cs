@@ -7,7 +7,6 @@ using System.Text;
 using System.Resources;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common.Types;

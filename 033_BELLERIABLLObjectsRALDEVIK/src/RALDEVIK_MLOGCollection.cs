@@ -15,7 +15,6 @@ using fd_raldevik = BELLERIA.BLL.Objects.RALDEVIK;
 	
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
-using BELLERIA.Common.Extentions;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK
 {

@@ -6,9 +6,6 @@ using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
 using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.FieldFile;
 using IXRIFEN.Resources;
 using BELLERIA.GUI.Win.Actions.GUIDocumentActionBase;
 

@@ -1,13 +1,10 @@
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using FD.Constants;
 using IXRIFEN.GUI.Helper;
 using IXRIFEN.Resources;
 using Microsoft.Office.Interop.Excel;

@@ -5,7 +5,6 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.JSON;
-using IXRIFEN.GUI.Helper.DimensionEditor;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Collections.Generic;

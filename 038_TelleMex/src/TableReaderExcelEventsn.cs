@@ -1,5 +1,4 @@
 using IXRIFEN.GUI.Helper;
-using IXRIFEN.GUI.Helpers;
 using Microsoft.Office.Interop.Excel;
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,4 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.IXRIFEN.StatReport;
-using FD.Interfaces;
 using IXRIFEN.Resources.IXRIFEN.Strings;
 using Excel = Microsoft.Office.Interop.Excel;
 using System;

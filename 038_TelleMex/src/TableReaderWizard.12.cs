@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using BELLERIA.GUI.Win.Base.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.JSON;

@@ -6,10 +6,6 @@ using System.Media;
 using IXRIFEN.Resources;
 using TelleMex.Properties;
 
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldFile;
 using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
 using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
 using BELLERIA.BLL.Objects.IXRIFEN_REPORT;

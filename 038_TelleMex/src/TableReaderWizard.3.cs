@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using FD.Jsonable;
-using FD.Interfaces;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.BRARELOR;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using TelleMex.Helper;
 using NORSANEX.EXCEL.ADDIN.Interop;
-using FD.Core;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using Microsoft.Office.Interop.Excel;
 using IXRIFEN.GUI.Helper;

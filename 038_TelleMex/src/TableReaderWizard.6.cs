@@ -10,7 +10,6 @@ using System;
 using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Constants;
-using BELLERIA.BLL.DocumentBase;
 
 namespace TelleMex
 {

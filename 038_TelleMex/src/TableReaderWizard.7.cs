@@ -5,10 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win.Actions.GUIDocumentActionBase;
 using BELLERIA.GUI.Win.Actions.GUIRowActionBase;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.Interfaces.Excel;
-using FD.Helper;
-using FD.Interfaces;
-using BELLERIA.GUI.Win.Observers;
 using Microsoft.Office.Interop.Excel;
 using IXRIFEN.Resources;
 using excel = Microsoft.Office.Interop.Excel;
@@ -16,19 +12,15 @@ using BELLERIA.Resources;
 using IXRIFEN.GUI.Helper;
 using System.Net.Http;
 using System.Xml.Serialization;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using System.CodeDom.Compiler;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using System.Net.Http.Headers;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL;
 using Jsonable = FD.Jsonable;
-using FD.Constants;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Utils.Sql;
 
 namespace TelleMex
 {

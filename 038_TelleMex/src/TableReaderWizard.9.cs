@@ -2,8 +2,6 @@ using Microsoft.Office.Interop.Excel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.Constans;
-using BELLERIA.BLL.IXRIFEN.ReportLogic;
 using IXRIFEN.GUI.Helper;
 using IXRIFEN.Resources.IXRIFEN.Strings;
 

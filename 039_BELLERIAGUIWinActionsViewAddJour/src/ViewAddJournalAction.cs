@@ -1,16 +1,12 @@
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enums;
 using BELLERIA.BLL.Objects.FDJournal;
-using BELLERIA.BLL.Objects.FDJournal.Mandatory;
-using BELLERIA.BLL.Objects.FDJournal.Variables;
 using BELLERIA.BLL.Objects.FDSTATUS;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.BLL.RowType;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.Interfaces.ChooserDialog;
 using BELLERIA.Interfaces;
 using System;
 using System.Drawing;

@@ -1,7 +1,6 @@
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Actions;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Actions;
 using BELLERIA.GUI.Win.Fields;

@@ -4,7 +4,6 @@ using System.Drawing;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
-using FD.Interfaces;
 using BELLERIA.GUI.Win.Actions;
 
 using IXRIFEN.BLL;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using IXRIFEN.JSON;
 using BELLERIA.JSON;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
@@ -11,8 +10,6 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win;
 
 using IXRIFEN.BLL.GridHelpers;
-using FD.Constants;
-using FD.DB;
 using IXRIFEN.Excel;
 
 namespace IXRIFEN.GUI.Action.TablePreview

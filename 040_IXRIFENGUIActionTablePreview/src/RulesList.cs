@@ -6,7 +6,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win;
-using FD.Constants;
 using BELLERIA.JSON;
 
 using BELLERIA.BLL.Objects.PRIVONEX;

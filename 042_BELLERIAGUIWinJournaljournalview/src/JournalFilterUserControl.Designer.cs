@@ -1,6 +1,5 @@
 namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
 {
-    using BELLERIA.GUI.Win.Common.CommonControls;
     using BELLERIA.GUI.Win.Fields;
 
     partial class JournalFilterUserControl

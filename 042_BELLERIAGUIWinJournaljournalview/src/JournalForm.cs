@@ -24,7 +24,6 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Types;
 using BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Common.LocalizeTools;

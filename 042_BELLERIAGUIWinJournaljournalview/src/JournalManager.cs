@@ -18,7 +18,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication;
 using BELLERIA.GUI.Win.Common ;
-using BELLERIA.GUI.Win.Common.Types ;
 using BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication.Properties ;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication

@@ -14,9 +14,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
-    using BELLERIA.BLL.Fields.Events;
     using BELLERIA.Constants;
-    using BELLERIA.SystemUtils;
 
     #region Class STDMessageAccRec
 

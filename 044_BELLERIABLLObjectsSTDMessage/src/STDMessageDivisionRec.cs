@@ -11,9 +11,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
-    using BELLERIA.BLL.Fields.Events;
     using BELLERIA.Constants;
-    using BELLERIA.SystemUtils;
 
     #region Class STDMessageDivisionRec
 

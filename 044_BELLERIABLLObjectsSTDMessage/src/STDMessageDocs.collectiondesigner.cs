@@ -1,15 +1,8 @@
 using System;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Types;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Search;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Types;
-using BELLERIA.BLL.Document.Filter.Comparing;
-using BELLERIA.BLL.Document.Filter;
-using BELLERIA.BLL.FilterField;
 using BELLERIA.BLL.Objects.STDMessage;
-using BELLERIA.BLL.ValueObject;
 using BELLERIA.Constants;
 using System.Linq;
 using System.Collections.Generic;

@@ -1,10 +1,7 @@
 using System;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Types;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Search;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Types;
 using BELLERIA.BLL.Objects.STDMessage.Resources;
 
 

@@ -10,12 +10,10 @@ using System.Globalization;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Serialization;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Interface;
 using BELLERIA.BLL.Common.Types;
 
 #pragma warning disable 1591

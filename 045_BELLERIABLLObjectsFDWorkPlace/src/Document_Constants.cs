@@ -1,38 +1,11 @@
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldBinary.Internal;
-using BELLERIA.BLL.FieldDancingControl.Internal;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.GalbeTec.Internal;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldEnum.Internal;
-using BELLERIA.BLL.FieldImage;
-using BELLERIA.BLL.FieldImage.Internal;
-using BELLERIA.BLL.FieldImageLocalized;
-using BELLERIA.BLL.FieldImageLocalized.Internal;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldInt.Internal;
-using BELLERIA.BLL.FieldIntLocalized;
-using BELLERIA.BLL.FieldIntLocalized.Internal;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.BLL.FieldMemo.Internal;
-using BELLERIA.BLL.FieldMemoLocalized;
-using BELLERIA.BLL.FieldMemoLocalized.Internal;
-using BELLERIA.BLL.FieldNull;
-using BELLERIA.BLL.FieldNull.Internal;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldRow.Internal;
-using BELLERIA.BLL.FieldRowField;
-using BELLERIA.BLL.FieldRowField.Internal;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldString.Internal;
 using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldStringLocalized.Internal;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.BLL.Objects.FDWorkPlace.Resources;
-using BELLERIA.BLL.Objects.FDWorkPlace.Struct;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -41,7 +14,6 @@ using System.Resources;
 using System.Text;
 using System.Xml.XPath;
 using BELLERIA.BLL;
-using BELLERIA.BLL.FieldAssociation;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {

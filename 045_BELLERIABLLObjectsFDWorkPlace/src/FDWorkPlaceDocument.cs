@@ -9,16 +9,10 @@ using System.Linq.Expressions;
 using System.Text;
 using System.ComponentModel;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Fields.Filters;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Document.DB;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types.Expression;
-using BELLERIA.BLL.Document.Report;
-using BELLERIA.BLL.Document.Report.Fields;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.DataAccess;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDWorkPlace.Resources;
 using BELLERIA.Common;

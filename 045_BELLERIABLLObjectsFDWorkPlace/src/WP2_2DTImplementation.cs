@@ -4,7 +4,6 @@ using System.Collections.Generic;
 
 //+ PROTECTED REGION ID(usings9733) ENABLED START
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.SystemUtils;
 //- PROTECTED REGION END
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Interfaces;

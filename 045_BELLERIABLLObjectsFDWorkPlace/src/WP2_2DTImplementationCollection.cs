@@ -6,12 +6,10 @@ using System.Linq;
 //+ PROTECTED REGION ID(usings9732) ENABLED START
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Interfaces.StandartDictionaries;
 using BELLERIA.BLL.Fields;
 //- PROTECTED REGION END
 
 using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.Common.Types.TypedRecords;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Interfaces;
 
-using BELLERIA.BLL.Common.Types.TypedRecords;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {

@@ -9,7 +9,6 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.Constants;
-    using BELLERIA.Services.Common;
     using BELLERIA.Interfaces;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Common;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Filter;
 using BELLERIA.BLL.Document.Events;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace

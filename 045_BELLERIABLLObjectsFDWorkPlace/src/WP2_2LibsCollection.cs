@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using System.Collections.Generic;
 				using System.Linq;
 using BELLERIA.BLL.Fields;
-using BELLERIA.DataAccess;
 using BELLERIA.Common;
 using BELLERIA.Constants;
  

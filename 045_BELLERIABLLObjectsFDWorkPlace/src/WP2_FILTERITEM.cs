@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 
-using BELLERIA.BLL.Design.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.SearchCriteria;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Interfaces;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces.DB;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {

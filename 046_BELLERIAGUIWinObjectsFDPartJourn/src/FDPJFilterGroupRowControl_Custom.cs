@@ -2,9 +2,7 @@ using System.ComponentModel;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Exceptions;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Documents;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.FDPartJournal

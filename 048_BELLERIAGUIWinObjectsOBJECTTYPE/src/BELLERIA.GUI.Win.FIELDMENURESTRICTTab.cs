@@ -7,14 +7,11 @@ using System.Xml.Serialization;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.RowControlSet;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Resources.Properties;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -7,7 +7,6 @@ using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Interfaces;
-using BELLERIA.BLL.Document.Query;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -14,9 +14,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using BELLERIA.BLL.Objects.OBJECTTYPE;
     using BELLERIA.GUI.Win.RowCollection;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.BLL.Enumerators;
     using BELLERIA.Interfaces;
-    using BELLERIA.GUI.Win.Edit;
     /// <summary>
     /// Summary description for RowControl.
     /// </summary>

@@ -7,7 +7,6 @@ using System.Threading;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.RowCollectionControl;
@@ -16,8 +15,6 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldEnum;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Threading;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 

@@ -5,14 +5,9 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldStringLocalized;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.BLL.FieldMemoLocalized;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

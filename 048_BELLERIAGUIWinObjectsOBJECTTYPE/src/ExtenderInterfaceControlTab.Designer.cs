@@ -8,24 +8,19 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using BELLERIA.Resources;
 
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.TreeCollection;
     using BELLERIA.GUI.Win.RowCollection;
 
     using BELLERIA.GUI.Common.LocalizeTools;
 
     using BELLERIA.GUI.GUIEvents;
 
-    using BELLERIA.Common.TagValueFilter;
 
-    using BELLERIA.SystemUtils;
-    using BELLERIA.Common.FilterUtils;
 
     using BELLERIA.Common.ExecutionResult;
 
     using BELLERIA.BLL.Common;
 
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Agregation;
     using BELLERIA.Common.IconManager;
 
     using BELLERIA.GUI.Win.Common.MessageBox;

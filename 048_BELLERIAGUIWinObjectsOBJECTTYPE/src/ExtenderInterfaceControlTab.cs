@@ -10,12 +10,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using BELLERIA.Interfaces;
 
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.TreeCollection;
     using BELLERIA.GUI.Win.RowCollection;
     using BELLERIA.GUI.Win.RowCollectionControlBase;
     using BELLERIA.GUI.GUIEvents;
 
-    using BELLERIA.SystemUtils;
 
     using BELLERIA.BLL.Document;
 

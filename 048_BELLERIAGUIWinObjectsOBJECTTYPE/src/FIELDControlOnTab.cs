@@ -3,7 +3,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
-using BELLERIA.GUI.Win.Localize;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -6,12 +6,9 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlInt;
-using BELLERIA.GUI.Win.FieldControlMemo;
 
 using System.Windows.Forms;
 using System.Threading;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;

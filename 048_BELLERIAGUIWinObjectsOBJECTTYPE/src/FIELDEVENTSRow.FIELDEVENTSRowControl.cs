@@ -18,7 +18,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Documents;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

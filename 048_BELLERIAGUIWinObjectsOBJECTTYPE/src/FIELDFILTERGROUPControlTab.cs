@@ -11,7 +11,6 @@ using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.GUI.GuiParams;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

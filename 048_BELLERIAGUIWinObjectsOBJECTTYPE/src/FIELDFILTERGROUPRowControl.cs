@@ -14,7 +14,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Common;
-using BELLERIA.Common.Format;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

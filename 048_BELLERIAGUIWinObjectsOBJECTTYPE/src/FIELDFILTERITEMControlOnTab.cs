@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.FIELDFILTERITEM;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
@@ -9,7 +8,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.GUI.Win.FieldControlEnum;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

@@ -9,7 +9,6 @@ using BELLERIA.Common;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.CommonTypes;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.Fields;

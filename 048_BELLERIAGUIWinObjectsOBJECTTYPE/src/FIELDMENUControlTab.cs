@@ -5,7 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
@@ -17,11 +16,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.TreeCollection;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Objects.OBJECTTYPE;

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Threading;
 
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;

@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.SystemUtils;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -14,15 +13,12 @@ using BELLERIA.Resources;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Core;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.LocalizedFields;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.GUI.Win.Row;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

@@ -5,7 +5,6 @@ using System.Drawing;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.RowCollectionWithEditor;
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 

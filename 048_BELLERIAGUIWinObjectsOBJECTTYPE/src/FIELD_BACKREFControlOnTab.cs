@@ -9,7 +9,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

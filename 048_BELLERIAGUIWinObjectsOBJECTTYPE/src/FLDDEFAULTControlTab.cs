@@ -10,8 +10,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Settings;
-using BELLERIA.BLL.Session;
 using BELLERIA.BLL;
 using Microsoft.Reporting.WinForms;
 

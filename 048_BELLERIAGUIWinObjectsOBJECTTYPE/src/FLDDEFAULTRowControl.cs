@@ -12,7 +12,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

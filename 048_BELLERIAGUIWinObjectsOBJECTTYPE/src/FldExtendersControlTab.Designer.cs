@@ -9,8 +9,6 @@ using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Classification;
-using BELLERIA.BLL.Security;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -12,11 +12,9 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Common.MessageBox;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Common.IconManager;
 using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

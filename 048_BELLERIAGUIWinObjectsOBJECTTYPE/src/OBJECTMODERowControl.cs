@@ -1,13 +1,11 @@
 #pragma warning disable
 using System;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Security;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
 using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE

@@ -8,7 +8,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

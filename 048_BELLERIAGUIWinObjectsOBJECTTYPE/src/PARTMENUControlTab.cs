@@ -5,12 +5,9 @@ using System.Windows.Forms;
 using System.Threading;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Abstract;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.GUI.Common.Abstract;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Document;
 
 using Document = BELLERIA.BLL.Document;
 

@@ -16,8 +16,6 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.Settings;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Resources;

@@ -5,7 +5,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 using TreeCollectionLib;
-using BELLERIA.GUI.Common.FormLayout;
 using static BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.BLL.Common;
 

@@ -16,19 +16,14 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlBase;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.TreeCollection;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Interfaces.Objects.OBJECTTYPE;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using System.Threading;
 
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

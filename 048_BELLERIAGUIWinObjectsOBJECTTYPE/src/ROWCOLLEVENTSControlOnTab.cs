@@ -3,25 +3,16 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
-using BELLERIA.SystemUtils;
-using BELLERIA.SystemUtils.Config;
-using BELLERIA.Interfaces.FieldConstants;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.ObjectRights;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Common.MessageBox;
 using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.LocalizeTools;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlBase;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlInt;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -1,11 +1,8 @@
 #pragma warning disable CS0108
 
-using BELLERIA.BLL.Client;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.BLL.Roles.MetaDesc;
-using BELLERIA.BLL.Roles.Props;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
@@ -13,9 +10,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.Win.Controls;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.FormValidator;
-using BELLERIA.GUI.Win.UI;
-using BELLERIA.GUI.Win.UI.UIRowCollectionView;
 using DBCommon = BELLERIA.GUI.Win.Resources.DBCommon;
 using DBStrings = BELLERIA.GUI.Win.Resources.DBStrings;
 using IRow = BELLERIA.BLL.Document.IRow;

@@ -12,7 +12,6 @@ using BELLERIA.BLL;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common;
 using System.Diagnostics;
-using BELLERIA.GUI.Win.ControlSettings;
 //---
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {

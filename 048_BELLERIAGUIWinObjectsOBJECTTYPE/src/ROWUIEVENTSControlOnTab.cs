@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollection.RowCollectionControl;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.Resources;

@@ -6,25 +6,18 @@ using System.Text;
 using System.Windows.Forms;
 
 using BELLERIA.Resources;
-using BELLERIA.Exceptions;
 using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.BLL.Tables;
-using BELLERIA.BLL.Tables.CIV;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Events;
-using BELLERIA.GUI.Win.Common.Types;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.TableAccess.Common;
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.GUI.Win.Constants;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Interfaces;

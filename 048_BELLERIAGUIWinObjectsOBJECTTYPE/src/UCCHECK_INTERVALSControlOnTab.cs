@@ -14,7 +14,6 @@ using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

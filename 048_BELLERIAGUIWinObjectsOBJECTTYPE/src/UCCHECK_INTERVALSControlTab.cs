@@ -5,31 +5,17 @@ using System.Windows.Forms;
 using System.Threading;
 
 using BELLERIA.Common;
-using BELLERIA.Common.Db;
-using BELLERIA.Common.Db.Data;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Db;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlMemo;
-using BELLERIA.GUI.Win.FieldControlDate;
-using BELLERIA.GUI.Win.FieldControlDateTime;
 using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlInt;
-using BELLERIA.GUI.Win.FieldControlFloat;
-using BELLERIA.GUI.Win.FieldControlBool;
-using BELLERIA.GUI.Win.FieldControlSelect;
-using BELLERIA.GUI.Win.FieldControlExt;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlStringLocalized;
-using BELLERIA.GUI.Win.FieldControlMemoLocalized;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

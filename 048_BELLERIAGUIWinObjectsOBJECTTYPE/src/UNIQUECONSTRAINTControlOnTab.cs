@@ -3,12 +3,10 @@ using System.ComponentModel;
 using System.Threading;
 
 using FDBaseClasses;
-using BELLERIA.GUI.GUIInterfaces;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enums;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 

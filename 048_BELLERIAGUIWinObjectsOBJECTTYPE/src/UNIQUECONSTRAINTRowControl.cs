@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Documents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;

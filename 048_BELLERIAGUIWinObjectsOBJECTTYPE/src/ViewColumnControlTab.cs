@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.Resources;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.GUIEvents;

@@ -16,7 +16,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Common;

@@ -15,7 +15,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.BLL.Objects.FDJournal;
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal

@@ -10,7 +10,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.DocumentControl;
 
 using ctrl = BELLERIA.GUI.Win.Common.Control;
-using BELLERIA.BLL.Document.Field;
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {

@@ -10,11 +10,9 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.FDJournal;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Exceptions;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.BLL.Enum;
 using BELLERIA.Common;
 using BELLERIA.Resources;
 

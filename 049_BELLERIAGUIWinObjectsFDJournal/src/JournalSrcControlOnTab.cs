@@ -8,16 +8,13 @@ using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Objects.FDJournal.Properties;
 using BELLERIA.GUI.GUIEvents;
 
 using FDResources = BELLERIA.Resources.FDResources.FDResources;
-using BELLERIA.Resources.FDResources;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.BLL.Objects.FDJournal;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Message;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Common.ExecutionResult;
 

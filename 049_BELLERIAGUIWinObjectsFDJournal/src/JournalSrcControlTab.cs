@@ -7,15 +7,11 @@ using System.Diagnostics;
 using System.Threading;
 using BELLERIA.GUI.GUIEvents;
 using System.Resources;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.RowReferenceHolder;
-using BELLERIA.GUI.Win.RowReferenceHolderEx;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal

@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using FD.SystemUtils;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.Win;
-using FD.SystemUtils.Logs;
 
 namespace ZalveVel
 {

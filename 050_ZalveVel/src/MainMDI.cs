@@ -11,17 +11,12 @@ using System.ComponentModel;
 using System.Drawing;
 using BELLERIA.Common;
 using System.Data;
-using BELLERIA.BLL.Arm;
-using FD.Bll.BLLTypes.Base;
 using System.Globalization;
 using System.Linq;
 using BELLERIA.Resources.FD.GUI.AWP;
 using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.GUI.Win.ConfigurationProviderXML;
-using FD.XmlPack;
-using FD.SystemUtils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Statuses;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.GUI.Win;
@@ -29,15 +24,8 @@ using BELLERIA.GUI.Win.Common.WPUtils;
 
 using BELLERIA.GUI.GUIEvents;
 using System.Threading;
-using BELLERIA.GUI.Win.Common.Data;
-using BELLERIA.GUI.Win.CommonDocumentForms;
 
-using BELLERIA.BLL.Common.Object.Tools;
-using BELLERIA.GUI.Win.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.Common.Object.Version;
-using BELLERIA.GUI.Win.Journal.JournalV;
-using BELLERIA.BLL.BLLTypes;
 
 namespace ZalveVel;
 

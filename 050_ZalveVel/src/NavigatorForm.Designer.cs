@@ -1,6 +1,5 @@
 namespace ZalveVel
 {
-    using FD.Constants.IXRIFEN;
     partial class NavigatorForm
     {
         /// <summary>

@@ -1,7 +1,6 @@
 namespace ZalveVel
 {
 	using BELLERIA;
-	using FD.Constants.IXRIFEN;
 	using BELLERIA.BLL;
 	using BELLERIA.GUI.Win;
 	using System;
@@ -9,7 +8,6 @@ namespace ZalveVel
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using FD.Interfaces;
 	using BELLERIA.GUI.Win.Interfaces;
 
 	public partial class NavigatorForm : ToolWindow, IWorkPlaceNavigatorForm

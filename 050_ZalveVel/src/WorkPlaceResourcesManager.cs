@@ -5,7 +5,6 @@ using System.Drawing;
 using BELLERIA.Common;
 using System.Windows.Forms;
 using System.Diagnostics;
-using FD.SystemUtils;
 
 namespace ZalveVel
 {

@@ -5,11 +5,9 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Controls;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Common;
 using RowCollectionControl = BELLERIA.GUI.Win.RowCollection.RowCollectionControl;
-using BELLERIA.SystemService;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {

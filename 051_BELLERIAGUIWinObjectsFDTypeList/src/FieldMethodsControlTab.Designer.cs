@@ -6,14 +6,10 @@ using System.ComponentModel;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Contract;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlMemo;
-using BELLERIA.GUI.Win.FieldControlGuid;
 using BELLERIA.GUI.GUIEvents;
 
 

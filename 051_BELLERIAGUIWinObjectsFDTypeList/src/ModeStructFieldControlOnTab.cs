@@ -2,10 +2,8 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.ObjectRights;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList

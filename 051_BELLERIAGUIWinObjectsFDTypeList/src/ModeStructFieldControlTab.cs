@@ -8,8 +8,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Object.FDTypeList;
-using BELLERIA.GUI.Win.FXP.FDTypeList;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList

@@ -7,16 +7,9 @@ using System.Threading;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Common;
-using BELLERIA.BLL.Exceptions;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldMemoLocalized;
-using BELLERIA.BLL.FieldGuid;
  using BELLERIA.Resources;
- using BELLERIA.Resources.Properties;
- using BELLERIA.SystemUtils;
  using BELLERIA.Common.IconManager;
  using BELLERIA.BLL.Common;
  

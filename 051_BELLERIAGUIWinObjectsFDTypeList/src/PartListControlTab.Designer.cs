@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Objects.FDTypeList;
-using BELLERIA.SystemUtils;
 
 #pragma warning disable CA1416 // This call site is reachable on all platforms. 'Name' is unsupported on: 'android', 'ios', 'maccatalyst', 'tvos'
 namespace BELLERIA.GUI.Win.Objects.FDTypeList

@@ -8,7 +8,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.FieldControlRow.ChooseObject;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;

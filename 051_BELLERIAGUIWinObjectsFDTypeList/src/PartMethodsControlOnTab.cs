@@ -3,10 +3,8 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 
-using BELLERIA.Localization;
 using BELLERIA.Common.IconManager;
 
-using BELLERIA.SystemUtils;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;

@@ -10,7 +10,6 @@ using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Etc;
 using BELLERIA.Common.IconManager;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {

@@ -7,28 +7,20 @@ using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.FieldBase;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlGuid;
-using BELLERIA.GUI.Win.FieldControlInt;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.BLL.FieldGuid;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.Resources;
-using BELLERIA.Interfaces.Document;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {

@@ -5,11 +5,8 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Description;
 using System.ComponentModel;
-using BELLERIA.BLL.DocumentBase;
 using System.Threading;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {

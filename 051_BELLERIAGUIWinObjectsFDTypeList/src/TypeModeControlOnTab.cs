@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.Common.IconManager;
 using BELLERIA.Resources;
 

@@ -6,7 +6,6 @@ using System.Diagnostics;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Parameters;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDTypeList;
 

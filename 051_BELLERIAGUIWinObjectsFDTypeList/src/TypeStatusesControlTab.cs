@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
@@ -13,7 +12,6 @@ using System.Threading;
 using BELLERIA.BLL.Common;
 using BELLERIA.Resources;
 using System.ComponentModel.Design;
-using BELLERIA.GUI.Common.FormLayout;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {

@@ -5,8 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Control;
-using BELLERIA.Interfaces.ClassificationInterfaces.DocumentDescriptionInterfaces;
 using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 

@@ -6,9 +6,7 @@ using System.Diagnostics;
 using System.Threading;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Dialogs;
 
-using BELLERIA.Resources.FD.BLL.Objects;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.MessageBox;

@@ -1,9 +1,7 @@
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDMessage;
-using BELLERIA.SystemUtils;
 using BELLERIA.Resources;
-using BELLERIA.GUI.DesignTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common.IconManager;

@@ -6,7 +6,6 @@ using System.Diagnostics ;
 
 using BELLERIA.Interfaces ;
 using BELLERIA.Resources ;
-using BELLERIA.SystemUtils ;
 using BELLERIA.BLL.Document ;
 using BELLERIA.BLL.Common.Utils ;
 using BELLERIA.GUI.GUIEvents ;

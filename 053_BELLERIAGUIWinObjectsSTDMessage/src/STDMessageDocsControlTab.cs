@@ -8,9 +8,6 @@ using System.Threading;
 using BELLERIA.Resources;
 
 using BELLERIA.Common.IconManager;
-using BELLERIA.Common.IconManager.GuiObject.RowCollection;
-using BELLERIA.Common.IconManager.GuiObject.Row;
-using BELLERIA.Common.IconManager.GuiObject.ListColumn;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;

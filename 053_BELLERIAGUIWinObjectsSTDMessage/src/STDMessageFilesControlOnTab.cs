@@ -16,15 +16,9 @@ using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlImage;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlGuid;
-using BELLERIA.GUI.Win.FieldControlFile;
-using BELLERIA.GUI.Win.FieldControlDateTime;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.Common.IconManager;
-using BELLERIA.Resources.FDResource;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage {

@@ -4,12 +4,9 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Objects.STDMessage.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.BLL.Objects.STDMessage.Common;
 using BELLERIA.BLL.Objects.STDMessage;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.BLL.Document.Storage.SQL;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {

@@ -5,14 +5,12 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Journal.ExtenderBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
-using FD.Constants;
 using IXRIFEN.GUI.Helper;
 using IXRIFEN.GUI.NewReport;
 using IXRIFEN.Report.Helper;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using FD.Interfaces;
 using BELLERIA.BLL.Common;
 using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
 

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Resources;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.STDSMTPServer.Localization;
 
 namespace BELLERIA.BLL.Objects.STDSMTPServer
 {

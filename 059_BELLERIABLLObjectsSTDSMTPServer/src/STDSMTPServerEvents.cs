@@ -2,24 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldBlob;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.BLL.FieldEnum;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldLinkSet;
-using BELLERIA.BLL.FieldLookup;
-using BELLERIA.BLL.FieldMoney;
-using BELLERIA.BLL.FieldNumeric;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldBase.Enums;
-using BELLERIA.BLL.FieldBoolean;
-using BELLERIA.BLL.FieldReference;
-using BELLERIA.BLL.FieldEntityValue;
-using BELLERIA.BLL.Document.QueryConstructor;
-using BELLERIA.SystemUtils;
-using BELLERIA.BLL.Objects.STDSMTPServer.Rows;
 
 
 using System.Resources;

@@ -4,7 +4,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using System.Data;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.ObjectsTypes;
 
 namespace BELLERIA.BLL.Objects.STDSMTPServer
 {

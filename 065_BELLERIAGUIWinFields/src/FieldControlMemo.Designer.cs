@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Classes;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL;
 using BELLERIA.Common.ResourceManager;

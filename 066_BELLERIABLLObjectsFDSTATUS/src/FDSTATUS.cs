@@ -8,7 +8,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using System.Data;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Document.Exceptions;
 
 namespace BELLERIA.BLL.Objects.FDSTATUS
 {

@@ -8,7 +8,6 @@ using System.Globalization;
 using BELLERIA.BLL.Objects.FDSTATUS.Resources;
 using System.Data.Common;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Document.Exceptions;
 
 namespace BELLERIA.BLL.Objects.FDSTATUS
 {

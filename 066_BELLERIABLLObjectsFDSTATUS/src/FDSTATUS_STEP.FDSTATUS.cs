@@ -9,7 +9,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Enums;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Journal;

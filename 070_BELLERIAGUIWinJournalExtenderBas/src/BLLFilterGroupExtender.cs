@@ -1,5 +1,4 @@
 using System;
-using BELLERIA.Controls.Common;
 using BELLERIA.BLL;
 
 namespace BELLERIA.GUI.Win.Journal.ExtenderBase

@@ -1,12 +1,7 @@
 using System;
-using BELLERIA.Interfaces.GUIElements;
-using BELLERIA.Controls.Common;
-using BELLERIA.Data;
 using System.Windows.Forms;
 using BELLERIA.BLL;
-using BELLERIA.ADO.GUI.Misc;
 using System.Resources;
-using BELLERIA.ADO.GUI.Misc.Common;
 
 namespace BELLERIA.GUI.Win.Journal.ExtenderBase
 {

@@ -6,11 +6,9 @@ using System.Linq.Expressions;
 
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Docs;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.FieldUnion;
 using System.Globalization;
 
 namespace BELLERIA.BLL.Objects.FDUsers

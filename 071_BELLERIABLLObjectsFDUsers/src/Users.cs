@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BL = BELLERIA.BLL.BusinessLogic;
-using BELLERIA.BLL.Document.Journal;
 
 using BELLERIA.BLL.Common;
 

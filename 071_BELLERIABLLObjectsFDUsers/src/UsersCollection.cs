@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Journal;
 using Events = BELLERIA.BLL.Document.Events;
 using System.Data;
 

@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 
 using BL = BELLERIA.BLL.BusinessLogic;
-using BELLERIA.BLL.Document.Journal;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDUsers.Resources;
 using System.Text;

@@ -10,10 +10,8 @@ using System.Linq.Expressions;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Const;
 using BELLERIA.Common;
 
-using BELLERIA.Data.DataProcessing;
 using System.Data.SqlClient;
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 { 

@@ -8,12 +8,10 @@ using System.Linq.Expressions;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Registers;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 using BELLERIA.Constants;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.RowFilter;
 using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD

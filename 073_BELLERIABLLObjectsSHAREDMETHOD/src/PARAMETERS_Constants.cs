@@ -3,7 +3,6 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD {
     using BELLERIA.Constants;
     using System.Collections.Generic;
     using BELLERIA.BLL.Common;
-    using BELLERIA.Expressions;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document;
     using System;

@@ -1,7 +1,6 @@
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Registers;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 
 
@@ -13,7 +12,6 @@ using System.Linq.Expressions;
 
 
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.RowFilter;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 {

@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Registers;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 using System.Data;
 using BELLERIA.BLL.Fields;

@@ -1,13 +1,7 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldEnum;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.SystemUtils;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common.Types;
 

@@ -1,13 +1,8 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldMemo;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 {

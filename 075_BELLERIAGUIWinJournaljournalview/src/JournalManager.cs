@@ -10,11 +10,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
      using BELLERIA.BLL;
      using BELLERIA.BLL.Document;
      using BELLERIA.BLL.Document.Events;
-     using BELLERIA.BLL.FieldBase;
      using BELLERIA.GUI.Win;
      using BELLERIA.GUI.Win.Common;
      using BELLERIA.GUI.Win.Common.CommonButtons;
-     using BELLERIA.GUI.Win.FieldControlBase;
      using BELLERIA.GUI.Win.Common.FormLayout;
      using BELLERIA.GUI.Win.Journal;
      #endregion

@@ -14,10 +14,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using FD.Interfaces;
 using BELLERIA.BLL.Objects.STDCountry;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 
 namespace BELLERIA.GUI.Win.Objects.STDCountry

@@ -15,7 +15,6 @@ using BELLERIA.Constants;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Common.CommonControls;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Interfaces;

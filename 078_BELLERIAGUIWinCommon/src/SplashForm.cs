@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.Common.SplashScreen.Properties;
 
 namespace BELLERIA.GUI.Win.Common
 {

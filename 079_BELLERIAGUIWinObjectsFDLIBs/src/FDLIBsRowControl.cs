@@ -7,13 +7,8 @@ using System.Windows.Forms;
 
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enums;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDLIBs;
-using BELLERIA.BLL.Reflections;
-using BELLERIA.BLL.Query;
-using BELLERIA.BLL.Rights;
-using BELLERIA.BLL.Search;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
@@ -23,7 +18,6 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.Interfaces;
-using BELLERIA.Interfaces.FDLIBs;
 
 using BELLERIA.Common;
 

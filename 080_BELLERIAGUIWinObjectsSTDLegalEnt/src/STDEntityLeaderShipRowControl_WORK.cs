@@ -2,32 +2,23 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Collections;
-using BELLERIA.BLL.Common.Object;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.ObjectEvents;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.STDLegalEntity;
-using BELLERIA.BLL.Objects.User;
-using BELLERIA.BLL.Query;
-using BELLERIA.BLL.Structure;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.Win.Objects.User;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.BLL.IObjectImplement;
 using System.IO;
 using BELLERIA.Common;
-using BELLERIA.BLL.Objects.SystemUtils.FileManager;
 using BELLERIA.GUI.Win;
 using BELLERIA.Resources;
 using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.Document.ExecutorActionManagement;
 
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {

@@ -17,7 +17,6 @@ using BELLERIA.GUI.Win.Forms;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.GUI.Win.Tools;
 using BELLERIA.GUI.Win.Objects.STDLegalEntity;
 
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity

@@ -12,7 +12,6 @@ using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Common.FormLayout;
 
 using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.BLL.Document.Utils;
 
 using BELLERIA.Common.ExecutionResult;
 using BELLERIA.GUI.Win.DocumentControl;

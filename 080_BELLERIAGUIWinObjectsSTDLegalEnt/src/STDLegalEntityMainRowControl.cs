@@ -5,7 +5,6 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
     using System.Windows.Forms;
     using System.ComponentModel;
     using BELLERIA.GUI.Win.Fields;
-    using FD.SystemUtils;
     using BELLERIA.Common;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.BLL.Document;

@@ -15,14 +15,11 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 	using BELLERIA.BLL;
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.GUI.Win.CommonInt;
 	using BELLERIA.GUI.Win.Fields;
-	using BELLERIA.SystemUtils;
 	using BELLERIA.GUI.Win.Common;
 	using BELLERIA.Common;
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Common.LocalizeTools;
-	using BELLERIA.GUI.Win.Pieces;
 	using BELLERIA.Interfaces;
 	/// <summary>
 	/// Row editor for one STDLegalEntityOfficialAddress row in WORK mode, with three field editors:

@@ -4,7 +4,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 
-using BELLERIA.BLL.Document.Filters;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.STDLegalEntity;

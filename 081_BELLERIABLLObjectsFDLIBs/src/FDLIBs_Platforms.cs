@@ -6,11 +6,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Document.Interfaces;
-using BELLERIA.BLL.Document.Interfaces.Handlers;
 using System.Data.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Data.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDLIBs
 {

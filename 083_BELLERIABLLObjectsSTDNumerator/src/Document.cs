@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldGuid;
 using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Collection;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Interface;
 using System.Resources;
 using BELLERIA.Common;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Resources;
-using BELLERIA.BLL.Document.Interfaces;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;

@@ -4,7 +4,6 @@ using System.Data.Common;
 // Core
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Interfaces;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.Constants;

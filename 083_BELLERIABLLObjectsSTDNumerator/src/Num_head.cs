@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Resources;
-using BELLERIA.BLL.Dictionary;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using System.Data;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Interface;
 using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDNumerator

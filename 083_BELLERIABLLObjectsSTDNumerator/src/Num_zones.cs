@@ -5,9 +5,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
 using BELLERIA.Common;
-using BELLERIA.IDBDataAccess;
 using System.Data.Common;
-using BELLERIA.BLL.FieldDataFilter;
 using System.Linq.Expressions;
 
 namespace BELLERIA.BLL.Objects.STDNumerator

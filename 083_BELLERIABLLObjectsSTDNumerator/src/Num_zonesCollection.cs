@@ -11,8 +11,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
 using BELLERIA.Constants;
 using BELLERIA.Common;
-using BELLERIA.IDBDataAccess;
-using BELLERIA.BLL.FieldDataFilter;
 
 namespace BELLERIA.BLL.Objects.STDNumerator
 {

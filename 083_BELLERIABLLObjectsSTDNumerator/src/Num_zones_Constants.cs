@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Collections.Generic;
 using BELLERIA.Constants;
 using BELLERIA.Common;
-using BELLERIA.IDBDataAccess;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;

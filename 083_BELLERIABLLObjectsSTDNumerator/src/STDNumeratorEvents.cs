@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;

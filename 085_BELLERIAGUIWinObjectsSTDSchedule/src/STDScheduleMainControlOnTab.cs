@@ -5,17 +5,10 @@ using System.Resources;
 using System.Windows.Forms;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeParameters;
-using BELLERIA.GUI.Win.FormLayout;
-using BELLERIA.GUI.Win.LayoutHelper;
-using BELLERIA.GUI.Win.LocalizableBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.FieldControlBase;
-using BELLERIA.GUI.Win.ObjectRights;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDSchedule;
-using BELLERIA.BLL.Objects.STDSchedule.Enums;
 
 namespace BELLERIA.GUI.Win.Objects.STDSchedule
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.ComponentModel;
 
-using BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATED.Properties;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;

@@ -13,20 +13,14 @@ using BELLERIA.BLL.Objects.FDLanguages;
 using BELLERIA.GUI.Win.Controls;
 using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Controls.PagerPanel;
-using BELLERIA.GUI.Win.Common.Print;
-using BELLERIA.BLL.Document.Search;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.GUI.Win.Search;
 using System.Resources;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Controls.Toolbar;
 using System.Collections;
-using BELLERIA.SystemUtils;
 using System.ComponentModel.Design;
 using BELLERIA.Common;
 

@@ -9,7 +9,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Interfaces;
-using FD.Interfaces;
 using System;
 using System.Collections;
 using System.Collections.Generic;

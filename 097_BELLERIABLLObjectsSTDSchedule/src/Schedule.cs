@@ -16,7 +16,6 @@ namespace BELLERIA.BLL.Objects.STDSchedule
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Common;
     using BELLERIA.Constants;
-    using BELLERIA.SystemBusinessLogic;
     using BELLERIA.Common;
     using BELLERIA.BLL.Common.Types;
 

@@ -8,12 +8,6 @@ using System.Collections.Generic;
 using BELLERIA;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.BLL.FieldInterval;
-using BELLERIA.BLL.FieldDate;
 using BELLERIA.BLL.FieldInt;
 
 namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Dorabotka_GENERATED

@@ -8,25 +8,16 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDInstall;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldEnum;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldMemo;
 
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.Common.Win;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlInt;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.FDInstall
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.Common;
-using BELLERIA.Common.LocalizeTools;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
@@ -17,7 +16,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDInstall;
-using BELLERIA.IocoreDocumentExternalControls.FDInstall.Interfaces;
 using BELLERIA.BLL.Common.Utils;
 
 namespace BELLERIA.GUI.Win.Objects.FDInstall

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIHelper;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 

@@ -6,15 +6,10 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDInstall;
 using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.Settings;
-using BELLERIA.BLL.Clip;
-using BELLERIA.Common.Clip;
 
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.Document.Clip;
-using BELLERIA.Common.Icon;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.Resources;

@@ -7,7 +7,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDDataBaseConfig;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
-using BELLERIA.BLL.Enumeration;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig

@@ -6,10 +6,8 @@ using BELLERIA.Common;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIObjects;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
 

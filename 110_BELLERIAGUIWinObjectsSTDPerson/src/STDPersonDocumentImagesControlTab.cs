@@ -3,17 +3,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Entity;
-using BELLERIA.BLL.Enums;
-using BELLERIA.BLL.Types;
 using BELLERIA.Interfaces;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interface;
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.Win.Programs;
 using Objects.GUIControls.STDPerson;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson

@@ -11,12 +11,9 @@ using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Design;
-using BELLERIA.GUI.Win.Export;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.Interfaces;
-using BELLERIA.SystemUtils;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 

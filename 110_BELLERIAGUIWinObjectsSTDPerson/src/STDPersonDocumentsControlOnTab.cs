@@ -8,18 +8,15 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.FieldControl;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 using BELLERIA.GUI.Win.Interfaces;
-using FD.Interfaces;
 
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Primitive;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {

@@ -13,8 +13,6 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.GUI.Win.GUIIcons;
-using BELLERIA.GUI.Win.Common.PropertiesSettings;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;

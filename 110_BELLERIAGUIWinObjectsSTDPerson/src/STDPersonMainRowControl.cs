@@ -13,14 +13,11 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.Resources;
 using BELLERIA.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.GUIManagerLib;
 using BELLERIA.GUI.Win.GUIManager;
-using BELLERIA.GUI.Win.Common.ControlLocalizableLib;
 using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Fields.FieldControlString;
@@ -31,7 +28,6 @@ using BELLERIA.GUI.Win.Fields.FieldControlMemo;
 using BELLERIA.GUI.Win.Fields.FieldControlChildExField;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.IconManager;
 using Microsoft.Win32;
 #endregion
 #region Using Slot.User

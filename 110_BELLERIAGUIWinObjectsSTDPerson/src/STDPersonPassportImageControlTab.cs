@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BELLERIA.GUI;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;

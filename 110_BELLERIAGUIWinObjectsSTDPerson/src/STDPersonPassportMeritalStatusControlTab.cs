@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Diagnostics;
 
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
@@ -13,10 +12,8 @@ using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Init;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Common;
-using BELLERIA.BLL.Globals;
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
     /// <summary>

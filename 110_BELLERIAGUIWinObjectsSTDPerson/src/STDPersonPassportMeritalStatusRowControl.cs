@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.BLL.Queries;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.BLL.Common.Utils;
 

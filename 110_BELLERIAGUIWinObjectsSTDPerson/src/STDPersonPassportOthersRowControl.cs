@@ -12,12 +12,10 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Common;
 
-using BELLERIA.SystemUtils;
 
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Settings;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Common.LocalizeTools;
 using System.Threading;
 

@@ -10,10 +10,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDPerson;
-using BELLERIA.BLL.Tools;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Lookup;
 using BELLERIA.BLL;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson

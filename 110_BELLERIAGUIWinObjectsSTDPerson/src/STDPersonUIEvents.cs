@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.GUIActions;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Resources;
 

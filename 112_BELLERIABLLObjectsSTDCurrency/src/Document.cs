@@ -2,10 +2,7 @@ namespace BELLERIA.BLL.Objects.STDCurrency
 {
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
-    using BELLERIA.Constants.UI;
-    using BELLERIA.BLL.FieldDef;
     using BELLERIA.BLL.Common;
-    using BELLERIA.UI.Common.Parsing.BackgroundCompilation;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -1,16 +1,10 @@
 using System;
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
-using BELLERIA.BLL.Document.Fields;
 using static BELLERIA.Constants.Enums;
 using static BELLERIA.BLL.Common.Types.CommonEnums;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common.Types;
 using System.Collections.Generic;
-using BELLERIA.BLL.Document.Rows;
-using BELLERIA.BLL.Document.RowCollections;
-using BELLERIA.BLL.Document.Fields.FieldBase;
-using BELLERIA.BLL.Document.Rows.RowException;
 
 namespace BELLERIA.BLL.Objects.STDCurrency
 {

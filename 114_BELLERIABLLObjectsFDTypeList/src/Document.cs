@@ -6,10 +6,6 @@ using System.Data;
 using System.Globalization;
 
 using BELLERIA.Common;
-using BELLERIA.Constants.Fields;
-using BELLERIA.Constants.Document;
-using BELLERIA.Constants.Parts;
-using BELLERIA.Constants.Fields.Common;
 
 using BELLERIA.Interfaces;
 

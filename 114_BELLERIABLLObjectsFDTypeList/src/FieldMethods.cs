@@ -11,7 +11,6 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Objects;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.BLL.Types;
 	
 
 	public partial class FieldMethods : Row, IRow, IRowEvents

@@ -9,7 +9,6 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
 
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.BLL.Types;
 
 
     public static class FieldMethods_Constants

@@ -3,13 +3,9 @@ using System.Resources;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.FieldsXml;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Query;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Exceptions;
-using BELLERIA.BLL.FieldsSpecial;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Query;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 

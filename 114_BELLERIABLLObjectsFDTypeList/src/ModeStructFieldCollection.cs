@@ -8,10 +8,7 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Flow;
-using BELLERIA.BLL.Common.LocalizationSystem;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.Common.Report;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.BussinesObjectBase;
 using BELLERIA.BLL.Fields;
 using System;
 using System.Linq;

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
-using BELLERIA.SystemUtils.Operations;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;

@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
-using BELLERIA.SystemUtils.Operations;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 

@@ -15,9 +15,7 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Fields;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils.Operations;
 
 using BELLERIA.Common;
 namespace BELLERIA.BLL.Objects.FDTypeList

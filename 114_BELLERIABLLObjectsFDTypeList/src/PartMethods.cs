@@ -5,8 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
-using FD.Constants;
-using FD.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -7,11 +7,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
     using System.Globalization;
     using System.Data;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Document.Utils;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Constants;
-    using BELLERIA.BLL.Version;
     using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Common;
 

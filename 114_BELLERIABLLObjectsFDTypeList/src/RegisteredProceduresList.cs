@@ -4,12 +4,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
     using System.Collections.Generic;
     using System.Data;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Document.Utils;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Constants;
-    using BELLERIA.Constants.SDQueryConstants;
-    using BELLERIA.BLL.Version;
     using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Common;
 

@@ -10,14 +10,11 @@ using BELLERIA.BLL.Document;
 
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.BlobBinData;
-using BELLERIA.BLL.Managers;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 
 
-using BELLERIA.BLL.Common.Extraction;
 namespace BELLERIA.BLL.Objects.FDTypeList
 {
 	/// <summary>

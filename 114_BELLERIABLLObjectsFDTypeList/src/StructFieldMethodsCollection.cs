@@ -7,13 +7,10 @@ using BELLERIA.BLL.Objects.FDTypeList.Resources;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Extraction.Common;
 
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Managers;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Messages;
 
 using System.Linq;
 

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Log;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.FDTypeList

@@ -10,16 +10,10 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.SystemUtils;
 using BELLERIA.Constants;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldStringLocalized;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldMemoLocalized;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldGuid;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

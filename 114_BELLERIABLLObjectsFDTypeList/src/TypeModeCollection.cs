@@ -7,7 +7,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 using System.Data;
 using System.Data.Common;
 

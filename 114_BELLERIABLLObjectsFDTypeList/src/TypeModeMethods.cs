@@ -14,7 +14,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.JoinParam;
 
 
 

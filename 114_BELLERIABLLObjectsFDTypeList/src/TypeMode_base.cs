@@ -4,8 +4,6 @@ using System.Text;
 using System.Data.Common;
 using System.Resources;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Queries;
-using BELLERIA.BLL.Db;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.FDTypeList

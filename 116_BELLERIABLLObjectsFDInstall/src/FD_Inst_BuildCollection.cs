@@ -10,8 +10,6 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.DB;
-using BELLERIA.BLL.FDQueries;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.FDInstall;
 using BELLERIA.Common;

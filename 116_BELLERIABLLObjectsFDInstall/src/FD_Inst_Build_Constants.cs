@@ -6,7 +6,6 @@ using System.Resources;
 
 using BELLERIA.BLL.Objects.FDInstall.Resources;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 
 using BELLERIA.Constants;
 using BELLERIA.BLL.Fields;

@@ -7,18 +7,11 @@ using System.Resources;
 using System.Linq;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types.SalaryCalc;
-using BELLERIA.BLL.Core;
-using BELLERIA.BLL.Core.Info;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Journals;
-using BELLERIA.BLL.Objects.Resources;
 
-using BELLERIA.BLL.Core.InfoClasses;
 
-using BELLERIA.SystemUtils;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common.Types;
 using SYSTEM.System.Security.Cryptography;

@@ -8,14 +8,9 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.DB;
-using BELLERIA.BLL.Filters;
-using BELLERIA.SystemUtils;
-using BELLERIA.BLL.Job;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.FDInstall;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.FDInstall

@@ -7,13 +7,8 @@ using BELLERIA.BLL.Document;
 using BC = BELLERIA.BLL.Common; 
 using BELLERIA.Common;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.Document.Arguments;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Journals;
-using BELLERIA.BLL.Descriptions.Common;
-using BELLERIA.BLL.Descriptions;
 using BELLERIA.BLL.Objects.FDInstall;
-using BELLERIA.BLL.Descriptions.Fields;
 using System.ComponentModel;
 
 

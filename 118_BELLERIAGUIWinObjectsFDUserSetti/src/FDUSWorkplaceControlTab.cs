@@ -5,14 +5,10 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
-using BELLERIA.BLL.Common.Filter;
-using BELLERIA.GUI.Win.Common.Filters;
 using BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.GUI.Win.Common.LoadProgress;
 
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.BLL.Document.Rights;
 
 namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 {

@@ -16,7 +16,6 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.BLL.General;
 	using BELLERIA.BLL.Objects.FDUserSettings;
 
 	using BELLERIA.GUI.Win.Fields;

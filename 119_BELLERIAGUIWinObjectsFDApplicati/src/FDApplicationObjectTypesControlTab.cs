@@ -1,6 +1,5 @@
 using System;
 using BELLERIA.Resources;
-using BELLERIA.Common.Localization;
 using System.ComponentModel;
 
 namespace BELLERIA.GUI.Win.Objects.FDApplication

@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Common.Events;
 using System;
 using System.Collections.Specialized;
 using System.Linq;

@@ -15,14 +15,8 @@ namespace   BELLERIA.BLL.Objects.STDLegalEntity {
     using System.Collections.Generic;
     using System.Data;
     using System.Globalization;
-    using BELLERIA.BLL.BaseTypes;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Field;
-    using BELLERIA.BLL.Field.Types;
-    using BELLERIA.Constants.DocumentsAndParts;
     using BELLERIA.BLL.Document.Events;
-    using BELLERIA.SystemUtils;
-    using BELLERIA.BLL.Field.Enum;
     
     
     public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IObjectSubscriber, BELLERIA.BLL.Document.IDocument, IEventable, BELLERIA.IFDCustomObjects {

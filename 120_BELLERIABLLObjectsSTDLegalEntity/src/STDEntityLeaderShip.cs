@@ -5,10 +5,8 @@ using System.Data.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Constants; 
 using BELLERIA.BLL.Fields; 
 using BELLERIA.Common;
-using BELLERIA.Interfaces.Common;
 
 namespace BELLERIA.BLL.Objects.STDLegalEntity
 {

@@ -11,19 +11,7 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Common;
-using BELLERIA.BLL.Document.Common.ObjectLibrary;
-using BELLERIA.BLL.ViewModels;
-using BELLERIA.BLL.Common.Errors;
-using BELLERIA.BLL.Objects.Support.Errors;
-using BELLERIA.BLL.Expressions;
-using BELLERIA.BLL.Enums;
-using BELLERIA.BLL.Reports;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Journals.Common;
-using BELLERIA.BLL.Document.XmlRepresentationObject;
-using BELLERIA.BLL.Reports.SVGI.Core.Common;
-using BELLERIA.BLL.Document.Common.Types;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.STDLegalEntity

@@ -3,7 +3,6 @@ using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Objects.Common.Implementation;
 using BELLERIA.BLL.Objects.STDLegalEntity.Resources;
 using BELLERIA.Common;
 using BELLERIA.Constants;

@@ -6,19 +6,10 @@ using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.Common;
-using BELLERIA.BLL.Document.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enums;
-using BELLERIA.BLL.Common.Errors;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Journals.Common;
-using BELLERIA.BLL.Document.Common.ObjectLibrary;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.XmlRepresentationObject;
-using BELLERIA.BLL.Document.Common.Types;
-using BELLERIA.BLL.Reports.StandardBlankReports.Support;
 using BELLERIA.Common;
-using BELLERIA.BLL.Reports.SVGI.Core.Common;
 using BELLERIA.BLL.Objects.STDLegalEntity.Resources;
 
 namespace BELLERIA.BLL.Objects.STDLegalEntity

@@ -2,17 +2,13 @@ using System;
 using System.Data;
 using System.Data.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Utils;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Forms;
-using BELLERIA.BLL.Document.Search;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.STDLegalEntity;
 using BELLERIA.BLL.Common;
 using System.Linq;
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using System.Linq.Expressions;
 
 namespace BELLERIA.BLL.Objects.STDLegalEntity

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.CommonControls;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Interfaces;
 

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.BRARELOR;
-using FD.ErrLog;
-using FD.Constants;
 using BELLERIA.BLL.Common;
 
 namespace IXRIFEN.GUI.Helper

@@ -9,8 +9,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using FD.ErrLog;
-using FD.Constants;
 using BELLERIA.BLL.Common;
 
 

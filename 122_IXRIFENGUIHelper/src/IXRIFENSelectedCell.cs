@@ -1,6 +1,5 @@
 namespace IXRIFEN.GUI.Helper
 {
-    using IXRIFEN.Interfaces;
 
     /// <summary>
     /// Identifies a cell by report, piece, table, row and header codes, all empty by default.

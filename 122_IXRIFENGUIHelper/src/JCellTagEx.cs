@@ -3,9 +3,7 @@ namespace IXRIFEN.GUI.Helper
     using BELLERIA.BLL.Objects.QUAVEVIA;
     using BELLERIA.BLL.Objects.SELTAREN;
     using BELLERIA.BLL.Objects.PRIVONEX;
-    using BELLERIA.BLL.Objects.PRIVONEX.BaseForm_5;
     using BELLERIA.JSON;
-    using BELLERIA.JSON.JsonRules;
     using IXRIFEN.BLL.GridHelpers;
     using System;
     using System.Collections.Generic;

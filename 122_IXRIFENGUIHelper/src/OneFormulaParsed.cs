@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common.Types;
-using FD.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Field;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
 using IXRIFEN.Resources.IXRIFEN.Strings;

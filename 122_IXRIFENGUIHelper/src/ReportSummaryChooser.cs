@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BELLERIA.GUI.Win;
 using System.Windows.Forms;
-using FD.SystemUtils.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;

@@ -9,10 +9,8 @@ using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Document.Numerator;
 using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win;
-using IXRIFEN.Interfaces;
 
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;

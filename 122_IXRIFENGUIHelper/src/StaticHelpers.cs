@@ -2,7 +2,6 @@ using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.IF;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
 using BELLERIA.BLL.Objects.IXRIFEN_REPORT;

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using BELLERIA.Localization;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;

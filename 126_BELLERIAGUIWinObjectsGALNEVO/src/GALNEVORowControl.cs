@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Properties;
 using BELLERIA.GUI.Win.Fields;
 
 

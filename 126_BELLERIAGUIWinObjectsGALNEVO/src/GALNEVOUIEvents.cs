@@ -3,7 +3,6 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
     using BELLERIA.BLL;
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI.Win.Fields;
-    using BELLERIA.GUI.Win.GUIActions;
     using System.Windows.Forms;
     using System.Collections.Generic;
 

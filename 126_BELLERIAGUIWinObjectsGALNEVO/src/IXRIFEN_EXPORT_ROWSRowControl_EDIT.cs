@@ -9,7 +9,6 @@ using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces.GUIEvents;
 using BELLERIA.GUI.GUIEvents;
 using System.Windows.Forms;
 using BELLERIA.Common;

@@ -6,13 +6,10 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.ComponentModel;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Main;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.Common.Enums;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.Utils;
 
 
 

@@ -11,7 +11,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.ObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
 {

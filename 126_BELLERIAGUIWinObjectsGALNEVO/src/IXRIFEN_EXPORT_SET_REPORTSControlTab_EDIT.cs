@@ -4,11 +4,9 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Field;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.BLL.DocTypes;
 using System.Diagnostics;
 
 

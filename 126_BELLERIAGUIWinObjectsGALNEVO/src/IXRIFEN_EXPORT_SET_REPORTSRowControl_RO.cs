@@ -3,17 +3,14 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BELLERIA.BLL.Base;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Objects.GALNEVO.Interfaces;
 using Form = BELLERIA.GUI.Win.Common.Form;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.Interfaces;
 
 #endregion

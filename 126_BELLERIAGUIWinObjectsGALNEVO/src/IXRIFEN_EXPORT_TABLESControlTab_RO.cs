@@ -6,21 +6,15 @@ using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.GUIObjectManagers;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Interfaces;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlFile;
 using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlMemo;
 
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO

@@ -1,6 +1,5 @@
 using System;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Constants;
 using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Objects.STDSheduleType.Resources;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using BELLERIA.BLL.Constants;
-using BELLERIA.BLL.Document.Type;
 using BELLERIA.BLL.Objects.STDSheduleType.Resources;
 using BELLERIA.BLL.Fields;
 using System.Resources;

@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELLERIA.Common.Core;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.Types;
-using BELLERIA.BLL.Processes.Types;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.BRARELOR

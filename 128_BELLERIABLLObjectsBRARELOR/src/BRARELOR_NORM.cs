@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.Common.Core;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;

@@ -4,9 +4,7 @@ using System.Data.Common;
 using System.Xml.XPath;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.SystemUtils;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.Utils;
 
 namespace BELLERIA.BLL.Objects.BRARELOR
 {

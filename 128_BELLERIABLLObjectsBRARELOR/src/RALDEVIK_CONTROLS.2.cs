@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Text;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;

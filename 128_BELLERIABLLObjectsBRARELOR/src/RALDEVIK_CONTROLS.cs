@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enumerables;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Indexes;
-using BELLERIA.BLL.Maps;
 using BELLERIA.Common;
 using BELLERIA.Constants;
 

@@ -8,9 +8,7 @@ using BELLERIA.Common;
 using BELLERIA.Constants;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Document.Binds.BindList;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Document.Locks;
 
 
 namespace BELLERIA.BLL.Objects.BRARELOR

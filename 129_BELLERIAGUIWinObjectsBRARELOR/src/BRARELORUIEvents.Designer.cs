@@ -3,7 +3,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
 {

@@ -9,12 +9,9 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Security;
 using BELLERIA.BLL.Objects;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.SecurityUtils;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.Common;
 

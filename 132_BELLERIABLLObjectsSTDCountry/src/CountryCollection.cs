@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Document.Query;
 
 #line hidden
 

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Interfaces;
-using BELLERIA.SystemUtils;
 
 using System.Drawing;
 

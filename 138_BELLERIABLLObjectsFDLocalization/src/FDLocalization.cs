@@ -10,7 +10,6 @@ using System.Resources;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Security;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 

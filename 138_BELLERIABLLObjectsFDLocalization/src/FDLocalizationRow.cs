@@ -5,10 +5,8 @@ using System.Data.Common;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Security;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Document.Queries;
 
 namespace BELLERIA.BLL.Objects.FDLocalization
 {

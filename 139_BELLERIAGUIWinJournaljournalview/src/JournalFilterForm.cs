@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Directories;
 using BELLERIA.BLL.Fields;
 using System.Xml.Serialization;
 using static BELLERIA.GUI.Win.KeyComboBox;

@@ -8,12 +8,10 @@ using BELLERIA.Constants;
 
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.CommonControls;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;

@@ -10,7 +10,6 @@ using System.Threading;
 using System.IO;
 using System.Reflection;
 
-using BELLERIA.GUI.Win.DocumentControlFormBase;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
@@ -18,7 +17,6 @@ using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.DocumentContentControl;
-using BELLERIA.GUI.Win.RowDetailControl;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Win.RowReferenceControl;
 using BELLERIA.GUI.Win.DocumentReferenceControl;

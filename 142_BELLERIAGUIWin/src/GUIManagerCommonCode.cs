@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Row;
 using BELLERIA.GUI.Win.Journal;
 
 using BELLERIA.BLL.Document;

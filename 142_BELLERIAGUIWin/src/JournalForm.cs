@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Globalization;
 
-using BELLERIA.Resources.FD.GUI.Win.GUIManager;
 
-using FD.Interfaces;
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.GUI.Win.Row;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.BLL.Document;

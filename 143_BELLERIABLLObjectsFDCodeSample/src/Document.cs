@@ -14,7 +14,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Fields;
 
 // Entities
 namespace BELLERIA.BLL.Objects.FDCodeSample

@@ -5,10 +5,8 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
   using BELLERIA;
   using BELLERIA.BLL;
   using BELLERIA.BLL.Document;
-  using BELLERIA.BLL.Document.Base;
   using BELLERIA.Constants;
   using BELLERIA.Interfaces;
-  using BELLERIA.SystemUtils;
   
   /// <summary>
   /// Routes field, row, collection and document subscriptions for the code-sample rows by type name

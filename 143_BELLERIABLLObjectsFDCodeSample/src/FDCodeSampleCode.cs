@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlTypes;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Fields;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;

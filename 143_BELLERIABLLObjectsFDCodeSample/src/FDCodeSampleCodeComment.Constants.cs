@@ -7,7 +7,6 @@ using System.Globalization;
 using System.Resources; 
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;

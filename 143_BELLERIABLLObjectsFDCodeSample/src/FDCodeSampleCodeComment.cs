@@ -3,7 +3,6 @@ using System.Data.Common;
 using System.Collections.Generic;
 using System.Security.Cryptography;
                        
-using BELLERIA.Mediator;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events; 

@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Data;
 
-using BELLERIA.Mediator;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Types; 
-using BELLERIA.BLL.Document.Interfaces;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDCodeSample.Resources;
 

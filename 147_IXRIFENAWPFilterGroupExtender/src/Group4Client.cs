@@ -2,7 +2,6 @@ using System;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using FD.Constants;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win;
 

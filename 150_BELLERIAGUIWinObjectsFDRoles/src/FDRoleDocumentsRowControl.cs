@@ -8,7 +8,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.UIStructEvents;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.FDRoles;
 using BELLERIA.GUI.Win.Fields;

@@ -2,10 +2,8 @@ using System.Resources;
 using System.Windows.Forms;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.ReportDocument;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDRoles;
-using BELLERIA.BLL.View;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;

@@ -10,8 +10,6 @@ using BELLERIA.GUI;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Field;
-using BELLERIA.BLL.Enum;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Common;

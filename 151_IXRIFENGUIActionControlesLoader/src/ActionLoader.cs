@@ -4,23 +4,19 @@ using BELLERIA.GUI.Win.Actions.GUIDocumentActionBase;
 using BELLERIA.BLL;
 
 using BELLERIA.BLL.Actions;
-using BELLERIA.BLL.AttributeTypes;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FACTORIES;
 using BELLERIA.BLL.Objects;
 using System.Windows.Forms;
 
 
 
 // Для поисковой системы
-using FD.Search.Interface;
 
 
 // Для работы с отчетами
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common;
 using AD = BELLERIA.BLL.AttributesDefinition;
-using FD.Constants.Utils;
 using System.Drawing;
 
 namespace IXRIFEN.GUI.Action.ControlesLoader

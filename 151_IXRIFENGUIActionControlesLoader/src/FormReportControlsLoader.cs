@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using IXRIFEN.GUI.Action.ControlesLoader;
-using FD.Interfaces;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using IXRIFEN.Report.Helper;

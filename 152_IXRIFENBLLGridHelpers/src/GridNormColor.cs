@@ -4,7 +4,6 @@ using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
 using IXRIFEN.Report.Helper;
-using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO_CHECKDATA;
 
 namespace IXRIFEN.BLL.GridHelpers
 {

@@ -4,27 +4,18 @@ using System.Resources;
 using System.Globalization;
 using System.Collections.Generic;
 
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Access;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Save;
-using BELLERIA.BLL.Document.Status;
-using BELLERIA.BLL.Document.LogBll;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.Logging;
-using BELLERIA.BLL.SQL;
 
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Constants.Logging;
 
 using BELLERIA.BLL.Objects.STDMail;
 using BELLERIA.BLL.Objects.STDMail.Resources;
-using BELLERIA.BLL.Keys;
 using BELLERIA.Interfaces;
 
 

@@ -5,7 +5,6 @@ using System.Globalization;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Status;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Interfaces;
 

@@ -4,18 +4,11 @@ using System.Resources;
 using System.Dynamic;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Access;
-using BELLERIA.BLL.Document.Save;
-using BELLERIA.BLL.Document.Status;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Keys;
 using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.Logging;
 using BELLERIA.BLL.Objects.STDMail.Resources;
-using BELLERIA.SystemUtils;
 using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.STDMail

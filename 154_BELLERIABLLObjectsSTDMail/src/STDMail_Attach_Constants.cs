@@ -5,18 +5,13 @@ using System.Resources;
 using System.Globalization;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.Keys;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.SQL;
-using BELLERIA.BLL.Logging;
 
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Constants.Logging;
 
 
 namespace BELLERIA.BLL.Objects.STDMail

@@ -9,12 +9,9 @@ using System.Resources;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Items;
 using BELLERIA.BLL.Objects.SELROTRO;
-using BELLERIA.BLL.Objects.SELROTRO.Events;
 using BELLERIA.BLL.Objects.SELROTRO.Resources;
 using BELLERIA.Common;
-using BELLERIA.Utiles;
 
 namespace BELLERIA.BLL.Objects
 {

@@ -1,4 +1,3 @@
-using BELLERIA.BLL.FileSystem;
 using System;
 using System.Collections.Concurrent;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Objects.SELTAREN.Resources;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Document;

@@ -4,10 +4,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Journals;
-using BELLERIA.SystemUtils;
-using BELLERIA.BLL.CalculatedProperties;
-using BELLERIA.Types;
 using System.Xml.Serialization;
 using BELLERIA.Interfaces;
 

@@ -5,10 +5,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using System.Linq;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Journals;
 using System.ComponentModel;
-using BELLERIA.SystemUtils;
-using BELLERIA.BLL.Filters;
 
 namespace BELLERIA.BLL.Objects.SELTAREN
 {

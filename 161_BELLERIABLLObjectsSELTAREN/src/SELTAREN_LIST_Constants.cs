@@ -3,7 +3,6 @@ using System.Text;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Objects.SELTAREN.Resources;
 using BELLERIA.BLL.Common;
 

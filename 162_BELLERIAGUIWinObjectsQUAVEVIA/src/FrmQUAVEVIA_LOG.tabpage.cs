@@ -6,37 +6,24 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.BLL.FieldInt;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.GUI.Win.FieldControlMemo;
-using BELLERIA.BLL.FieldMemo;
 using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.Common;
 using BELLERIA.BLL;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.GUI.Win.FieldControlInt;
-using BELLERIA.GUI.Win.FieldControlDateTime;
 using BELLERIA.GUI.Win.RowCollection;
 using Microsoft.Reporting.WinForms;
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.Common.IconManager;
 using ExecutionResult = BELLERIA.Common.ExecutionResult;
 using ResourceManager = BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.Common.Utils;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.BLL.DocumentBase;
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
     public partial class QUAVEVIA_LOGControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase

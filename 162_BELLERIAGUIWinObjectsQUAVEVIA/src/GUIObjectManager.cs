@@ -1,10 +1,7 @@
-using BELLERIA.GUI.Win.Common.ControlClasses;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.DocumentStatusControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.FieldsInternal;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.Interfaces;
 using System;

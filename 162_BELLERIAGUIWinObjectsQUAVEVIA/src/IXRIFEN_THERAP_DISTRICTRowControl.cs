@@ -11,8 +11,6 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Objects.QUAVEVIA;
     using BELLERIA.GUI.GUIEvents;
-    using BELLERIA.GUI.Win.ControlSettingBase;
-    using BELLERIA.GUI.Win.FormLayout;
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.GUI.Win.Common.MessageBox;
     using BELLERIA.Resources;

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Objects.QUAVEVIA.Common;
 using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA

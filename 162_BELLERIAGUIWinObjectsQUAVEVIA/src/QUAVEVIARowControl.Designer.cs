@@ -5,7 +5,6 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 	using BELLERIA.GUI.Win.Common;
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Win.Fields;
-	using BELLERIA.GUI.Win.Common.Extensions;
 	using BELLERIA.Common;
 	using BELLERIA.BLL.Document;
 	using BELLERIA.GUI.Win.Common.ObjectRights;

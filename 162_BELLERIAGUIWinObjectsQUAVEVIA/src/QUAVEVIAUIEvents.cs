@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using System.Windows.Forms;

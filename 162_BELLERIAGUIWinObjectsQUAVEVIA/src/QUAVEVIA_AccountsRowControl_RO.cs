@@ -8,12 +8,10 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
-using BELLERIA.BLL.Document.Interfaces;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common.IconManager;
 
-using BELLERIA.GUI.IApplication;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 
 using BELLERIA.GUI.Win.Objects;

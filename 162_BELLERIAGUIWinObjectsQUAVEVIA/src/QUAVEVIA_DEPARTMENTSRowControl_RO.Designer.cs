@@ -7,15 +7,9 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.CommonButtons;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.Tools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.QUAVEVIA;
-using BELLERIA.GUI.Win.Documents;
-using BELLERIA.Localization;
-using BELLERIA.GUI.Common.ObjectRights;
-using BELLERIA.GUI.Win.Rows;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.Common;
 

@@ -1,6 +1,5 @@
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
-    using BELLERIA.GUI.Win.Common.Controls.Localization;
 
     /// <summary>
     /// Panel that shows the record tree and, for add, edit or view, swaps in a single-row editor on

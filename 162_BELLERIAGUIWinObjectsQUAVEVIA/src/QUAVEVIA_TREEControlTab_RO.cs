@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Reflection;
 
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.

@@ -5,13 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_THERAPY_TYPE;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
 {

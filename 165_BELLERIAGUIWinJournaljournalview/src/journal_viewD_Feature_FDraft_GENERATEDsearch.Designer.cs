@@ -14,21 +14,12 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlDateTime;
 using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldDateTime;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.GUI.Win.ControlSettingsBase;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.CommonControls;
 
 using BELLERIA.BLL.Journal.journal_viewD_Feature_FDraft_GENERATED;
 

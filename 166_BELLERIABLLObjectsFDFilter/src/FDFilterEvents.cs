@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Action;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.FDFilter
 {

@@ -6,9 +6,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Managers;
 using System.Linq;
-using BELLERIA.BLL.Droid;
 using BELLERIA.BLL.Common;
 
 namespace BELLERIA.BLL.Objects.FDFilter

@@ -5,10 +5,7 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Managers;
-using BELLERIA.BLL.Droid;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Enumerators;
 using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDFilter

@@ -5,8 +5,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Managers;
-using BELLERIA.BLL.Droid;
 using BELLERIA.BLL.Common;
 using System.Resources;
 using BELLERIA.BLL.Objects.FDFilter.Resources;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Objects.FDFilter.Resources;
 using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Objects.FDJournal;

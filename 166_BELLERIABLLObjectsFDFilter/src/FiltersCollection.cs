@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Collections.Concurrent;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Objects.FDFilter.Resources;
 using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Objects.FDJournal;

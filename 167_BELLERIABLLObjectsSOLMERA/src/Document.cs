@@ -8,19 +8,10 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.SOLMERA;
-using BELLERIA.BLL.Resources;
 using static BELLERIA.BLL.Common.SystemUtils;
-using BELLERIA.BLL.Document.Errors;
-using BELLERIA.Common.Types;
 using static BELLERIA.BLL.Common.ConstantsExceptions;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Journal;
-using BELLERIA.SystemUtils.Errors;
-using BELLERIA.Services;
-using BELLERIA.SystemUtils;
-using BELLERIA.SystemUtils.IO;
-using BELLERIA.SystemUtils.Report;
 using DocumentType = BELLERIA.BLL.Document.DocumentType;
 
 #endregion

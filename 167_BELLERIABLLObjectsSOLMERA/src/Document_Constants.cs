@@ -7,7 +7,6 @@ using System.Resources;
 using System.Text;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.SOLMERA;
-using BELLERIA.BLL.Resources;
 #endregion
 namespace BELLERIA.BLL.Objects.SOLMERA
 {

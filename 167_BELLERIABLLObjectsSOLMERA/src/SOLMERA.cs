@@ -5,18 +5,12 @@ using System.Data;
 using System.Text;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Errors;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Common.Types;
 using static BELLERIA.BLL.Common.ConstantsExceptions;
 using BELLERIA.BLL.Document.Events;
 using System.Globalization;
 using System.Resources;
-using BELLERIA.BLL.Document.Journal;
-using BELLERIA.BLL.Document.RowBridges;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.Resources;
-using BELLERIA.SystemUtils.Report;
 #endregion
 namespace BELLERIA.BLL.Objects.SOLMERA
 {

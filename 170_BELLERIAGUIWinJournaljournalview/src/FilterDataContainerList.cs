@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common.Types;
 using System.Diagnostics;
-using BELLERIA.Common.Utils;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 {

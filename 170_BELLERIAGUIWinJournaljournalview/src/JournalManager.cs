@@ -11,7 +11,6 @@ using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED;
 using BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED.Properties;
 using BELLERIA.BLL;
-using BELLERIA.Common.Utils;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 {

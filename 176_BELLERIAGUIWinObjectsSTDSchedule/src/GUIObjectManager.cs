@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Reflection;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.LayoutHelper.Interfaces;
 using BELLERIA.GUI.Win.Fields;
 using ILayoutHelperTab = BELLERIA.GUI.Win.Common.LayoutHelper.Base.ILayoutHelperTab;
 

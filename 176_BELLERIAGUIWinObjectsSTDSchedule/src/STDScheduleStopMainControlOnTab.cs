@@ -10,7 +10,6 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.Resources;
 

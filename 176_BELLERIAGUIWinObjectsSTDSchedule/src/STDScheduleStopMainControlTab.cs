@@ -9,7 +9,6 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
     using BELLERIA.Common;
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI.GUIEvents;
-    using BELLERIA.GUI.Document;
     using BELLERIA.BLL.Common;
 
     #endregion

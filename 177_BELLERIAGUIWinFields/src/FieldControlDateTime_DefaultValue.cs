@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldDefaults;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;

@@ -6,11 +6,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Journal;
-using BELLERIA.BLL.Journal.DocSelector;
-using BELLERIA.BLL.Journal.JournalCommandQueue;
-using BELLERIA.BLL.Journal.Service;
 using BELLERIA.Constants;
-using BELLERIA.GUI.JournalModal;
 using BELLERIA.GUI.Win.Common.FormLayout;
 
 

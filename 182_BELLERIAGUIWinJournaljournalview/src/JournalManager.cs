@@ -9,7 +9,6 @@ using System.Xml.Serialization;
 using BELLERIA.BLL.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED.Properties;
 using BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED;
 using System.ComponentModel;
 using BELLERIA.GUI.Common.Types;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Plan;
-using BELLERIA.BLL.Types;
 
 namespace BELLERIA.GUI.Win.PathBuilder
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Support;
 using BELLERIA.BLL.Fields;
 using System.Data;
 using System.Globalization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Support;
 using BELLERIA.BLL.Fields;
 using System.Data;
 using System.Globalization;

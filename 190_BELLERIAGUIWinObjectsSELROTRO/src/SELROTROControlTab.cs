@@ -10,7 +10,6 @@ using System.Threading;
 using FDBLL_SELROTRO = BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIInterfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.DocumentControl;
 

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Fields;
 using F = BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Control;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Document;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using Microsoft.Win32;
 using System.Collections.Generic;
-using BELLERIA.GUI.Win.Common.FDGrid.Properties;
 
 namespace BELLERIA.GUI.Win.Common.FDGrid
 {

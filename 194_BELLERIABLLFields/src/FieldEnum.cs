@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Document;
-using FD.Interfaces;
 using System;
 using System.Data;
 using System.Data.Common;

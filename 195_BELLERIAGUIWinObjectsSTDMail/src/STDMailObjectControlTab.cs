@@ -14,10 +14,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Objects.STDMail;
-using BELLERIA.GUI.Win.Objects.STDMail.Reports;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail {
 	public partial class STDMailObjectControlTab : DocumentControlBase, IViewsInfo {

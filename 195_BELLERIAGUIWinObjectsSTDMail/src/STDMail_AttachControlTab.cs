@@ -5,7 +5,6 @@ using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;

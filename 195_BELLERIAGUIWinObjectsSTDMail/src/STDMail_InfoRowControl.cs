@@ -8,8 +8,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.STDMail;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.ResourceNames;
-using BELLERIA.BLL.Main.GUIMessages;
 using BELLERIA.Common;
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {

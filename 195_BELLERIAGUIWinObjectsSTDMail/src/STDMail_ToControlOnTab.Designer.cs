@@ -11,8 +11,6 @@ using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.Common.Access;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {

@@ -13,8 +13,6 @@ using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.RowCollection;
 using System.Threading;
 using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.Common.Access;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {

@@ -8,7 +8,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.Common.Collection;
 using BELLERIA.Common;
 using BELLERIA.Common.ExecutionResult;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using BELLERIA.BLL.Document;
-using BELLERIA.Resources.FD.BLL.Fields.FieldGUIDDefaultValue;
 
 namespace BELLERIA.BLL.Fields
 {

@@ -14,7 +14,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.FDLocalization
 {

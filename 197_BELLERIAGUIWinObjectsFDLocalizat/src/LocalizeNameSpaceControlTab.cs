@@ -7,15 +7,11 @@ using System.ComponentModel;
 #region BELLERIA Assemblies
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.BLL.Events;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDLocalization;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.GUIDocuments;
-using BELLERIA.SystemUtils;
-using BELLERIA.Resources.Properties;
 
 #endregion
 

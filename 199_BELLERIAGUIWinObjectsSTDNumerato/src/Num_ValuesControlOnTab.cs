@@ -16,7 +16,6 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI;
 
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.STDNumerator
 {

@@ -5,7 +5,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.FireInfo;
 
 #nullable disable
 

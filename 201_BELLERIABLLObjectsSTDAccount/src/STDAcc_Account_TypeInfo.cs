@@ -8,18 +8,10 @@ using System.Linq.Expressions;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Info;
-using BELLERIA.BLL.Document.Process;
-using BELLERIA.BLL.Document.TableVersion;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Upgrade;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.DB;
 using BELLERIA.Interfaces;
-using BELLERIA.Objects.Proxies.ObjectRef;
-using BELLERIA.Security.Rights;
-using BELLERIA.Data.Filters;
 
 using BELLERIA.BLL.Objects.STDAccount.Resources;
 

@@ -1,15 +1,7 @@
 using System.Data.Common;
 using System.Resources;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.BLL.FieldMemoLocalized;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldDate;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.STDAccount {
 	#region Enums

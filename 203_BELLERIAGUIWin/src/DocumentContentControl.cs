@@ -4,12 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.DataModel.Entities.Document;
-using BELLERIA.DataModel.Service;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Pub.BaseTypes;
-using BELLERIA.Pub.Utils;
 
 #endregion
 

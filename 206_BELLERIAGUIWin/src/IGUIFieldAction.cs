@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Journals.Views;
 using BELLERIA.BLL;
 
 namespace BELLERIA.GUI.Win

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Journals.Views;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Fields;
 

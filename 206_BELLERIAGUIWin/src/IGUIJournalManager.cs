@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Journals.Views;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Fields;

@@ -1,7 +1,6 @@
 using System;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Journals.Views;
 using System.Windows.Forms;
 using System.Drawing;
 using BELLERIA.BLL;

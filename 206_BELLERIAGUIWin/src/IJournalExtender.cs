@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Journals.Views;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL;

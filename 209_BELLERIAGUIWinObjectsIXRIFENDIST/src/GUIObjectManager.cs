@@ -1,5 +1,3 @@
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.GUI.Win.Fields;
 using System;
 using System.Collections.Specialized;

@@ -6,15 +6,12 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win.DocumentStatusControl;
 using System.ComponentModel;
 using System.Threading;
 using System.Diagnostics;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.Objects.IXRIFEN_DISTRICT_DICT;
 
 namespace BELLERIA.GUI.Win.Objects.IXRIFEN_DISTRICT_DICT

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
-using FD.Constants;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common.Types;
 

@@ -7,21 +7,12 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Filters;
 
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.FieldString;
 
 using BELLERIA.Common;
-using BELLERIA.Data.Common.Utils.Locker;
 using _doc = BELLERIA.BLL.Objects.FDGenerationPack;
-using BELLERIA.Data.Common.Exceptions;
-using BELLERIA.Data.Common.Utils.Logger;
 using System.Data.Common;
-using BELLERIA.Constants.Common.Categories;
-using BELLERIA.Constants.Common.Documents;
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack
 {

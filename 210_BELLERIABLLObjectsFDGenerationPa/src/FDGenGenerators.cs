@@ -10,8 +10,6 @@ using BELLERIA.BLL.Interfaces;
 using System.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Rows;
-using BELLERIA.BLL.RowCollections;
 
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack

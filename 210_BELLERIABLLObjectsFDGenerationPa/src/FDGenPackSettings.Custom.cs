@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Journals;
 using BELLERIA.BLL.Objects.FDGenerationPack.Resources;
 
 using System;

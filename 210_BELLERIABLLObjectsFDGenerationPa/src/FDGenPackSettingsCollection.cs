@@ -4,11 +4,6 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
     using System.Collections.Generic;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
-    using BELLERIA.BLL.Document.Fields;
-    using BELLERIA.Interfaces.Document;
-    using BELLERIA.BLL.Fields.Constants;
-    using BELLERIA.BLL.Objects.FDGenerationPack.Interfaces;
-    using BELLERIA.SystemUtils;
     
     // DOCUMENT - FDGenerationPack
     // TABLE - FDGenPackSettings

@@ -5,12 +5,8 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
     using System.Resources;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
-    using BELLERIA.BLL.Document.Fields;
     using BELLERIA.BLL.Fields;
-    using BELLERIA.BLL.Fields.Constants;
     using BELLERIA.Constants;
-    using BELLERIA.BLL.Objects.FDGenerationPack.Interfaces;
-    using BELLERIA.SystemUtils;
     
     // DOCUMENT - FDGenerationPack
     // TABLE - FDGenPackWP

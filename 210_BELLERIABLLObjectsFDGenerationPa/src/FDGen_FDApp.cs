@@ -4,7 +4,6 @@ using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Const;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;

@@ -4,7 +4,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Const;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack

@@ -6,8 +6,6 @@ using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Rows;
-using BELLERIA.BLL.RowCollections;
 
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack

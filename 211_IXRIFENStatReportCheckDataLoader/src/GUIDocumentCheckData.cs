@@ -4,7 +4,6 @@ using System.Drawing;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.SQL.Exceptions;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Actions.GUIDocumentActionBase;
 using IXRIFEN.Excel;

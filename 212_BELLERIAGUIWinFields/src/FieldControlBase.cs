@@ -7,16 +7,13 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL;
-using BELLERIA.GUI.GUIHints;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.Resources;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.ControlSettingBase;
 
 namespace BELLERIA.GUI.Win.Fields
 {

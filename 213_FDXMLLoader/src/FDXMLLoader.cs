@@ -12,7 +12,6 @@ using BELLERIA.BLL;
 using BELLERIA.Common.ResourceManager;
 using System.Runtime.InteropServices.ComTypes;
 using BELLERIA.Common;
-using BELLERIA.BLL.ConfigurationProvider.ConfigurationController;
 namespace FDXMLLoader
 {
     public partial class FDXMLLoader : Form

@@ -4,30 +4,12 @@ using System.Data;
 using System.Text;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Fields;
-using BELLERIA.BLL.Document.Filter;
-using BELLERIA.BLL.Document.Rows;
-using BELLERIA.BLL.Document.Rows.Conditions;
-using BELLERIA.BLL.Document.Rows.Conditions.Comparing;
-using BELLERIA.BLL.Document.Rows.Conditions.Logizing;
-using BELLERIA.BLL.Document.RowsCollection;
-using BELLERIA.BLL.Document.RowsCollection.Paging;
-using BELLERIA.BLL.Document.RowsCollection.Ordering;
-using BELLERIA.BLL.Document.RowsCollection.Summaring;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.Types.Range;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.Document.FieldsCollection;
 using BELLERIA.BLL.Objects.FDDBSettings.Resources;
 using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.Specification;
 using BELLERIA.Common;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.Constants.FieldStyle;
-using BELLERIA.Constants.FormWindowState;
 
 namespace BELLERIA.BLL.Objects.FDDBSettings
 {

@@ -6,7 +6,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldSettings;
 using BELLERIA.GUI.Common;
 using System.Resources;
 

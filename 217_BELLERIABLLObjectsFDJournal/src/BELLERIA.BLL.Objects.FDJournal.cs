@@ -8,7 +8,6 @@ using System.ComponentModel;
 
 
 using asdCommon = BELLERIA.Common.SystemUtils;
-using BELLERIA.BLL.Types;
 
 
 namespace BELLERIA.BLL.Objects.FDJournal

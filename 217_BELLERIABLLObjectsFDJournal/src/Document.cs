@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Exceptions;
 
 namespace BELLERIA.BLL.Objects.FDJournal
 {

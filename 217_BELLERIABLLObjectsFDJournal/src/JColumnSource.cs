@@ -7,7 +7,6 @@ using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.FDJournal;
 

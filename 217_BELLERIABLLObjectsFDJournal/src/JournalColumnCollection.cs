@@ -12,7 +12,6 @@ using BELLERIA.Common;
 using BELLERIA.Constants;
 using BELLERIA.Interfaces;
 
-using BELLERIA.BLL.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Types;

@@ -6,9 +6,7 @@ using BELLERIA.Common;
 
 using BELLERIA.Constants;
 using BELLERIA.Interfaces;
-using BELLERIA.Interfaces.Attributes;
 
-using BELLERIA.BLL.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Types;

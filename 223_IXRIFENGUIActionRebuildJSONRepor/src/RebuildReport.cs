@@ -3,7 +3,6 @@ using System.Drawing;
 using BELLERIA.JSON;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using FD.Interfaces;
 using BELLERIA.GUI.Win;
 using BELLERIA.Utils;
 using IXRIFEN.Report.Helper;

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

@@ -11,14 +11,11 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.Document.Struct;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.Resources;
-using BELLERIA.BLL.Exceptions;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.TreeCollection;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

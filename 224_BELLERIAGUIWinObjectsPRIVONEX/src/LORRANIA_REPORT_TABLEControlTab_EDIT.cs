@@ -12,7 +12,6 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX{
 	using BELLERIA.BLL.Objects.PRIVONEX;
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Win.RowCollectionControlBase;
-	using BELLERIA.GUI.Win.FieldControlFile;
 
 	#endregion
 	/// <summary>

@@ -4,10 +4,8 @@ using System.ComponentModel;
 
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.SystemUtils;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

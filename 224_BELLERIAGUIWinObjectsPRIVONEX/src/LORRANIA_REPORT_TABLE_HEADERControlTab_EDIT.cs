@@ -7,20 +7,12 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Journal;
-using BELLERIA.SystemUtils;
 using BELLERIA.Common;
-using BELLERIA.Imaging;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.FunctionLib;
-using BELLERIA.GUI.GUIManagement;
 using BLL_LIB = BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.Common.MultilingualString;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.TreeCollection;
-using BELLERIA.SystemUtils.Serialize;
 using BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

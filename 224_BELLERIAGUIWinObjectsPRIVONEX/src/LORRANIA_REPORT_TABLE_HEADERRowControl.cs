@@ -8,11 +8,8 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Tools;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.Interfaces.RepConstructor;
-using BELLERIA.Constants.PRIVONEX;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

@@ -10,15 +10,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.BLL.Document;
     using BELLERIA.Common;
-    using BELLERIA.Utils.ShellUtils;
-    using BELLERIA.BLL.FormTemplate;
-    using BELLERIA.BLL.ProtocolTemplate;
-    using BELLERIA.BLL.Services;
     using BELLERIA.BLL.Objects.PRIVONEX;
-    using BELLERIA.BLL.Objects.PRIVONEX.UserObjects;
-    using BELLERIA.BLL.Objects.Journals;
     using BELLERIA.BLL.Objects.Common;
-    using BELLERIA.BLL.Objects.ESigning;
 
 /// <summary>
 /// Read-only row editor for one LORRANIA_REPORT_TABLE_HEADER row; its twelve field controls are listed

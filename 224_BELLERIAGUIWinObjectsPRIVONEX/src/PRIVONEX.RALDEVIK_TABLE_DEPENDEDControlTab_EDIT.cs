@@ -4,11 +4,9 @@ using System.Windows.Forms;
 using System.Threading;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Processor.Interfaces;
 using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.TreeCollection;
 
 using System.Diagnostics;
 

@@ -11,7 +11,6 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	using BELLERIA.BLL.Document;
 	using BELLERIA.Resources;
 	using BELLERIA.GUI.Common;
-	using BELLERIA.SystemUtils;
 
     // 
 	// Represents the tab control for all rows in a collection

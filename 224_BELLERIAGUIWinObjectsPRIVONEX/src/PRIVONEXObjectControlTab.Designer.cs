@@ -13,18 +13,15 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO;
-using FD.Constants;
 using BELLERIA.Common.ExecutionResult;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using System.IO;
-using BELLERIA.BLL.CommonRoutines;
 using BELLERIA.BLL;
 using System.Drawing;
 
 using System.Diagnostics;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Win.Objects.IXRIFEN_STAT_COMMON.Report;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

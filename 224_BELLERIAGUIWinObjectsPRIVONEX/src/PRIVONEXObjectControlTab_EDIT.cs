@@ -10,19 +10,16 @@ using System.Diagnostics;
 
 using BELLERIA.Common;
 using BELLERIA.Common.ExecutionResult;
-using FD.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.Common.ObjectUI;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Journal.journal_view;
 
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Components;
 using BELLERIA.BLL.Common.Utils;
 
 

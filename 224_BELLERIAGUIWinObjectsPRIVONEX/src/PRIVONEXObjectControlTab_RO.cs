@@ -7,7 +7,6 @@ using System.Windows.Forms;
 
 using BELLERIA;
 
-using FD.Interfaces;
 
 using BELLERIA.Resources.FD.Common;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
@@ -21,7 +20,6 @@ using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.Common.MessageBox;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 

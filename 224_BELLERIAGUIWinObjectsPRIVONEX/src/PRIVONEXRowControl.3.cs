@@ -4,37 +4,26 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.DocumentProcessing;
-using BELLERIA.BLL.FieldCollection;
-using BELLERIA.BLL.FieldRow;
 
 using BELLERIA.Constants;
 
 using BELLERIA.Common;
 using BELLERIA.Common.IconManager;
-using BELLERIA.Common.UI.Colors;
 
-using BELLERIA.Services;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Interfaces;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.FontEntry;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectAccessEditor;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.Print;
 using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.FieldControlBase.Export;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 using BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO;
 
-using BELLERIA.Resources.Properties;
 
 using DateFieldControl = BELLERIA.GUI.Win.FieldControlDateTime.Date.DateFieldControl;
 

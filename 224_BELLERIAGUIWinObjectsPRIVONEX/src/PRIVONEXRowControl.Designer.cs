@@ -1,6 +1,4 @@
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIMessageHandlers;
-using BELLERIA.GUI.GUIModule;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common.ObjectRights;

@@ -15,10 +15,8 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.ReportViewer;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

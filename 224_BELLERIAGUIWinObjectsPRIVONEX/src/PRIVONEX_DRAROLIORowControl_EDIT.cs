@@ -9,7 +9,6 @@ using BELLERIA.Resources;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enumeration;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.GUI.Win.FieldControlRow;
@@ -19,7 +18,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.MessageBox;
 
-using BELLERIA.GUI.GUIManagers;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.GUI.Win.Fields;

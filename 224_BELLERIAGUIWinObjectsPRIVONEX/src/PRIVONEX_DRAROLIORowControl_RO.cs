@@ -6,8 +6,6 @@ using BELLERIA.BLL.Document;
 
 using BELLERIA.BLL.Fields;
 
-using BELLERIA.BLL.FieldEnums;
-using BELLERIA.BLL.FieldDocs;
 
 using BELLERIA.BLL.Objects.PRIVONEX;
 

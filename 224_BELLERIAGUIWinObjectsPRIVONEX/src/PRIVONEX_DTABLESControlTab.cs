@@ -9,17 +9,9 @@ using BELLERIA.GUI.Win.Common;
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Common.LocalizeTools;
-    using BELLERIA.BLL.FieldRow;
-    using BELLERIA.BLL.FieldEnum;
-    using BELLERIA.BLL.FieldMemo;
     using BELLERIA.BLL.FieldString;
-    using BELLERIA.BLL.FieldDateTime;
     using BELLERIA.BLL.FieldInt;
-    using BELLERIA.BLL.GalbeTec;
-    using BELLERIA.BLL.FieldDate;
     using BELLERIA.Resources;
-    using BELLERIA.GUI.Win.Common.IconManager;
-    using BELLERIA.BLL.FieldFile;
 
     /// <summary>
     /// Hosts a row list and an in-place row editor docked in the same space; exactly one of the two

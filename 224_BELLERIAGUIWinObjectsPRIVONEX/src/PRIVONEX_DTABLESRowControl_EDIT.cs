@@ -14,7 +14,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Constants;

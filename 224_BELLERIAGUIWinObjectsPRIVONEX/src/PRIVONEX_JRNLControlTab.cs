@@ -11,7 +11,6 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Interfaces.GUI;
 using Process = System.Diagnostics.Process;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

@@ -9,7 +9,6 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     using BELLERIA.Constants;
     using BELLERIA.Resources;
     using BELLERIA.BLL.Common;
-    using BELLERIA.SystemUtils;
     using System.Threading;
     using System.ComponentModel;
     using BELLERIA.GUI.GUIEvents;

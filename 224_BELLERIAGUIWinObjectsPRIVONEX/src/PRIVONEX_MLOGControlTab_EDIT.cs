@@ -5,10 +5,8 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Threading;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Types;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.ActionHandler;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
@@ -17,7 +15,6 @@ using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.ControlSettingFile;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

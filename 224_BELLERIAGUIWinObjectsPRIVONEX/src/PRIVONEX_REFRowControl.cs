@@ -2,7 +2,6 @@
 
 using System;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Constants.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
@@ -11,10 +10,8 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
-using BELLERIA.Constants.Document;
 #endregion
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

@@ -7,11 +7,9 @@ using System.Collections;
 using System.Resources;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIEvents.Arguments;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.ControlLocalizeTools;
 using BELLERIA.GUI.Win.Objects.FDocControlRows;
 
 
@@ -21,12 +19,10 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Journal;
 
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Common.Fields;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.Common.PerformanceHelper;
 using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

@@ -6,7 +6,6 @@ using System.Resources;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.GUIEvents;
@@ -15,7 +14,6 @@ using BELLERIA.GUI.Common;
 
 using LayoutHelper = BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.FormStatistic;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

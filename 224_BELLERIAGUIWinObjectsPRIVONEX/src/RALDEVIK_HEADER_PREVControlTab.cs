@@ -11,16 +11,11 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlBase;
-using BELLERIA.GUI.Win.FieldControlDateTime;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlFile;
 using BELLERIA.GUI.Win.Journal;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

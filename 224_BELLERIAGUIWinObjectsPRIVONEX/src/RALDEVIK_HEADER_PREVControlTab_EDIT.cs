@@ -6,7 +6,6 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.GUI.Win.ObjectControl;
 using BELLERIA.Resources;
 
 using System;

@@ -13,13 +13,8 @@ using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.BLL.FieldDateTime;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldFile;
 using BELLERIA.BLL.Common.Types;
 
 using BELLERIA.GUI.Common.LocalizeTools;
@@ -27,12 +22,8 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlMemo;
-using BELLERIA.GUI.Win.FieldControlDateTime;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlFile;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

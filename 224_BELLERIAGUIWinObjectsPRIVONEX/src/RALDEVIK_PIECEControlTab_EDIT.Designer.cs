@@ -10,15 +10,10 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.DB.Common;
-using BELLERIA.GUI.Application;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Busines;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Interfaces;
-using BELLERIA.Interfaces.SecurityManager;
-using BELLERIA.SecurityManager.Classes;
 using BELLERIA.Utils;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

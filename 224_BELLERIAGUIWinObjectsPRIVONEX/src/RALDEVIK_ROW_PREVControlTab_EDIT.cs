@@ -6,7 +6,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
 using System.Threading;
-using FD.Constants;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
 using System.Threading;
 using System.Diagnostics;

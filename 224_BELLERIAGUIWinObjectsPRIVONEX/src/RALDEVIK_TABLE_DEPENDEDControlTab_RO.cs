@@ -3,15 +3,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common.Utils;
 
 using System.Diagnostics;

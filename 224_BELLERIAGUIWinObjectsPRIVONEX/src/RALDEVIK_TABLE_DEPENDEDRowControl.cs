@@ -1,6 +1,5 @@
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.ResourceLocalizer;
 using BELLERIA.GUI.Win.Objects;
 
 using System;
@@ -9,7 +8,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.Constants;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.GUIDocumentControl;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.DocumentControl;

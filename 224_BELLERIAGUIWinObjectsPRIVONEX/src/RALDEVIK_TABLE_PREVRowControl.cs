@@ -13,7 +13,6 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.DocumentControl;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.SystemWF.Interfaces;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;

@@ -25,7 +25,6 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Types;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
@@ -34,7 +33,6 @@ using WeifenLuo.WinFormsUI.Docking;
 
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.ControlSettingBase;
 
 #endregion usings
 

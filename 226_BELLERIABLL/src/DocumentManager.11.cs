@@ -8,7 +8,6 @@ using System.Collections.Concurrent;
 
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.ACL;
 using BELLERIA.BLL;
 using BELLERIA;
 using BELLERIA.Resources.FD.BLL.DocumentManager;

@@ -1,12 +1,7 @@
-using BELLERIA.BLL.ACL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.FDObject;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Enum;
-using BELLERIA.BLL.Session;
 using BELLERIA.Common;
-using FD.Constants;
 using BELLERIA.Resources.FD.BLL.DocumentManager;
 using System;
 using System.Collections.Concurrent;

@@ -19,20 +19,15 @@ using BELLERIA.Common;
 
 using BELLERIA.BLL.Document;
 
-using BELLERIA.BLL.ACL;
 
 using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Session;
 
 using BELLERIA.Resources.FD.BLL.DocumentManager;
 using FDParameter = BELLERIA.BLL.Document.FDParameter;
-using BELLERIA.Common.DataEngines;
-using BELLERIA.BLL.DocumentBase;
 using Serilog.Context;
 using Serilog.Formatting.Compact;
 using Serilog.Enrichers;
-using BELLERIA.BLL.DocumentManagerCommon;
 
 namespace BELLERIA.BLL {
     public partial class DocumentManager : IDocumentManager, IEventable, IFDCustomObjects, IFDLogger, IDisposable {

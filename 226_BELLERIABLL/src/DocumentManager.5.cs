@@ -5,15 +5,9 @@ using System.Data;
 using System.Reflection;
 
 using BELLERIA.BLL;
-using BELLERIA.BLL.ACL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentManagerCommon;
-using BELLERIA.BLL.Session;
 using BELLERIA.Common;
-using FD.Constants;
-using FD.CustomAttributesProvider;
-using FD.Interfaces;
 
 namespace BELLERIA.BLL
 {

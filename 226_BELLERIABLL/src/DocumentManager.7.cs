@@ -3,19 +3,12 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 
-using BELLERIA.BLL.ACL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
-using FD.CustomAttributesProvider;
-using FD.Interfaces;
 using BELLERIA.Common;
 using System.Reflection;
-using BELLERIA.BLL.Session;
-using FD.Constants.CommonPropertyName;
 using System.Collections.Concurrent;
-using FD.Constants.RowLayer;
-using FD.Constants.RowsType;
 
 #nullable enable
 

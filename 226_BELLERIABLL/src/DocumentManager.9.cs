@@ -2,18 +2,13 @@ using System;
 using System.Collections;
 using System.Collections.Concurrent;
 using System.Data;
-using FD.Constants;
-using FD.DocumentManagerLogger;
-using FD.DocumentManagerCommon.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA;
 using BELLERIA.Resources.FD.BLL.DocumentManager;
 using System.Reflection;
-using FD.ConfigurationProviderXML;
 using System.Linq;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using FD.Interfaces;
 
 namespace BELLERIA.BLL
 {

@@ -2,8 +2,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
-using FD.Constants;
-using FD.ICommon;
 using BELLERIA.Resources.FD.BLL.DocumentManager;
 using System;
 using System.Collections;

@@ -4,11 +4,8 @@ using System.Data;
 
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Exceptions;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDPartJournal.Resources;
-using BELLERIA.SystemUtils;
-using BELLERIA.Constants.Enums;
 
 namespace BELLERIA.BLL.Objects.FDPartJournal {
 		/// <summary>

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Objects.FDPartJournal;
 using BELLERIA.BLL.Objects.FDPartJournal.Resources;
-using BELLERIA.SystemUtils;
-using BELLERIA.Constants.Enums;
 
 namespace BELLERIA.BLL.Objects.FDPartJournal {
 		/// <summary>

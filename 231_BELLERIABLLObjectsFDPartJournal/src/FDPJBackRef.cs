@@ -8,8 +8,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using BELLERIA.Constants.Common;
-using BELLERIA.Constants.Common.ConstSubsystems;
 
 namespace BELLERIA.BLL.Objects.FDPartJournal
 {

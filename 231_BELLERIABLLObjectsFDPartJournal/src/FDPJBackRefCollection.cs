@@ -8,13 +8,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Document.Xml;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Common;
-using BELLERIA.Constants.Common;
-using BELLERIA.Constants.Common.ConstSubsystems;
-using BELLERIA.Interfaces.Contracts;
-using BELLERIA.ISystemUtils;
 
 namespace BELLERIA.BLL.Objects.FDPartJournal
 {

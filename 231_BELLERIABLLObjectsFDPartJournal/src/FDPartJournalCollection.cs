@@ -6,7 +6,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDPartJournal;
-using BELLERIA.Common.Database;
 
 using BELLERIA.Common;
 

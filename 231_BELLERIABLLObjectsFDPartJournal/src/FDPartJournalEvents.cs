@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDPartJournal;
-using BELLERIA.Common.Database;
-using BELLERIA.BLL.KeyFieldDictionary;
 
 
 

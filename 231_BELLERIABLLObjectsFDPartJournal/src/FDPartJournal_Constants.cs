@@ -7,10 +7,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.Common.Exceptions;
-using BELLERIA.Common.Types;
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Tree;
 
 namespace BELLERIA.BLL.Objects.FDPartJournal
 {

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDWorkPlace;
-using BELLERIA.FDConfig;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.Common;
 using System.Threading;
 

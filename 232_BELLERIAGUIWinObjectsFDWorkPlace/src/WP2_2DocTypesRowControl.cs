@@ -1,6 +1,4 @@
-using BELLERIA.DocumentTypes.Common.Base;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.CommonButtons;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
@@ -10,14 +8,12 @@ using BELLERIA.GUI.Win.DocumentStatusControl;
 using System.Windows.Forms;
 using System;
 using System.Resources;
-using BELLERIA.Log;
 using System.ComponentModel;
 using BELLERIA.BLL.Objects.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.CommonTypes;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Common.MessageBox;
 

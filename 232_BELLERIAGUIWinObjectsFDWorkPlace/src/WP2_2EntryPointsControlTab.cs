@@ -7,15 +7,12 @@ using System.Diagnostics;
 using System.Resources;
 
 using BELLERIA.BLL;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.BLL.Document;
 using BELLERIA.Interfaces; 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 

@@ -5,11 +5,7 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Repository;
-using BELLERIA.BLL.Localize;
-using BELLERIA.BLL.Import;
 using BELLERIA.BLL.Objects.FDWorkPlace;
-using BELLERIA.GUI.Win.IconManager;
 using BELLERIA.Resources;
 
 using DocumentControlBase = BELLERIA.GUI.Win.DocumentControlBase.DocumentControlBase;

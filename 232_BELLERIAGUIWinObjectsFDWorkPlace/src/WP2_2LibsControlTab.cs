@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Threading;
 
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;

@@ -8,9 +8,6 @@ using BELLERIA.GUI.Win.Common.MessageBox;
 using System.Drawing;
 using System.Collections;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.EditorForms;
-using BELLERIA.GUI.Win.FormControls;
-using BELLERIA.GUI.Win.ControlSettings;
 using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.Interfaces;
 

@@ -9,22 +9,14 @@ using BELLERIA.Resources;
 using BELLERIA.BLL.Common.Utils;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.Enums;
 
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Resources;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Draw;
-using BELLERIA.GUI.Win.Enums;
-using BELLERIA.GUI.Win.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 
-using BELLERIA.DocumentControl.Win;
-using BELLERIA.DocumentControl.Win.Enums;
 
 using BELLERIA.BLL.Objects.FDWorkPlace;
 

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.Setting;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.ControlSettingBase;
 
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {

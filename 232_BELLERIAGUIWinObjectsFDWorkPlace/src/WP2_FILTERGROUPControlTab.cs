@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
 using BELLERIA.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Document;

@@ -1,7 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Interfaces;

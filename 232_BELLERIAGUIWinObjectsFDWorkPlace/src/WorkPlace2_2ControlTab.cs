@@ -10,7 +10,6 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 using System.Diagnostics;
-using BELLERIA.BLL.Document.Common;
 
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {

@@ -13,10 +13,8 @@ using BELLERIA.BLL.Objects.FDWorkPlace;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Actions;
-using BELLERIA.GUI.Win.Localization;
 
 using BELLERIA.Interfaces;
-using BELLERIA.Interfaces.Security;
 
 using BELLERIA.GUI.Win.DocumentControl;
 
@@ -24,17 +22,13 @@ using Microsoft.Reporting.WinForms;
 
 using BELLERIA.Common;
 
-using BELLERIA.BLL.DocumentBase;
 
 
-using BELLERIA.BLL.DocumentCommon;
 
 using BELLERIA.BLL.Objects;
 
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.GUIAutomation;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace

@@ -8,7 +8,6 @@ using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY.Properties;
 
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY

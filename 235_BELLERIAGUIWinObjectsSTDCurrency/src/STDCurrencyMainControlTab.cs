@@ -8,7 +8,6 @@ using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Navigator;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.Common.FormLayout;

@@ -12,23 +12,16 @@ using BELLERIA.BLL.Objects.FDSTATUS;
 using BELLERIA.Common.ExecutionResult;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.FieldControl;
 
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Enums;
-using BELLERIA.BLL.Users;
-using BELLERIA.GUI.Win.Common.DocumentUITools.ObjectRights;
-using BELLERIA.BLL.Common.Trace;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.RowControlControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.FDSTATUS
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.GUI.Win.Objects.FDSTATUS

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;

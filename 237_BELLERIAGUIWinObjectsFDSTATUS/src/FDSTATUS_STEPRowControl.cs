@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;

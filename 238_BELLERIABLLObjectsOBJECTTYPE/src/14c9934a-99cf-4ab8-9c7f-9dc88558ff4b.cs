@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Enums;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
@@ -16,7 +15,6 @@ using System.Text;
 using System.Resources;
 using System.Globalization;
 using BELLERIA.BLL.Objects.OBJECTTYPE.Resources;
-using BELLERIA.BLL.Document.Common;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

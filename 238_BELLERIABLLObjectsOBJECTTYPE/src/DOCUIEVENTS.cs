@@ -3,7 +3,6 @@ using BELLERIA.Constants;
 using System.Linq.Expressions;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Filters;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common.Types;

@@ -6,8 +6,6 @@ using System.Linq;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Filters;
-using BELLERIA.BLL.Common.SortClause;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -1,7 +1,6 @@
 using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Filters;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;

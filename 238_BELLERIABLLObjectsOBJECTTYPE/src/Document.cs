@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.BLL.Document.Field;
 using BELLERIA.Constants;
 using System.Globalization;
 

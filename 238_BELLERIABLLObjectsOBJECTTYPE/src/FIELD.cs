@@ -14,11 +14,8 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.BLL.FType;
 
-using BELLERIA.BLL.Filters;
 
-using BELLERIA.BLL.Document.ManagerBased;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -2,9 +2,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Generators;
 
-using BELLERIA.BLL.FType;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

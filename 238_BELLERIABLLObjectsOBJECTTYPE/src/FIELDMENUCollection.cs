@@ -11,8 +11,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
-using BELLERIA.BLL.Fields.Common;
-using BELLERIA.BLL.Document.Common;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -9,8 +9,6 @@ using BELLERIA.Common;
 using BELLERIA.Constants;
 
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Fields.Common;
-using BELLERIA.BLL.Document.Common;
 
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

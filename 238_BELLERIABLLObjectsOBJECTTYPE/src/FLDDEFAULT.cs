@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using BELLERIA.BLL.Document;
 
-using BELLERIA.SystemUtils;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
@@ -12,7 +11,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE.Resources;
 
 #region QUERY_NAMESPACE
 using System.Linq.Expressions;
-using BELLERIA.BLL.Query;
 #endregion
 
 

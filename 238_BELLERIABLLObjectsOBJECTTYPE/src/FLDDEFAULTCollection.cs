@@ -1,14 +1,12 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 
 using System.Linq;
 using System.Linq.Expressions;
-using BELLERIA.BLL.Query;
 
 using System.ComponentModel;
 

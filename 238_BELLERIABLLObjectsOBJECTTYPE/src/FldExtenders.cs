@@ -4,20 +4,14 @@ using System.Data;
 using Microsoft.Win32;
 using System.Linq.Expressions;
 
-using BELLERIA.Interfaces.Attributes;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.FDSort;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Dictionaries;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Custom;
-using BELLERIA.BLL.Document.FDJournalHelpers;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using BELLERIA.Common;
 
-using BELLERIA.BLL.Common.Query;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 
-using BELLERIA.Interfaces.Attributes;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.FDSort;
-using BELLERIA.BLL.Document.FDFilter;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Query;
 
 using BELLERIA.Common;
 

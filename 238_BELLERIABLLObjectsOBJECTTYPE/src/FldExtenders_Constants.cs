@@ -6,19 +6,13 @@ using System.Linq;
 using Microsoft.Win32;
 using System.Linq.Expressions;
 
-using BELLERIA.Interfaces.Attributes;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.FDSort;
-using BELLERIA.BLL.Document.FDFilter;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Dictionaries;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Custom;
 
 using BELLERIA.Common;
 
-using BELLERIA.BLL.Common.Query;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -5,15 +5,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
     using System.Collections.Generic;
     using System.Resources;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Document.Exceptions;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Common;
 	using BELLERIA.Objects;
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Common.Utils;
-	using BELLERIA.BLL.Document.Parcelling;
-	using BELLERIA.Objects.Common;
 	using BELLERIA.BLL.Common.Types;
 
     /// <summary>

@@ -3,10 +3,8 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Exceptions;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.ObjectManager;
 using BELLERIA.Common;
 using BELLERIA.Constants;
 

@@ -11,11 +11,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.DBUtils;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Tasks;
-using BELLERIA.DBUtils.EventArguments;
-using BELLERIA.FieldHelper;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Dictionay;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Constants;

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using Fields = BELLERIA.BLL.Fields;
-using BELLERIA.BLL.FilterTree;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
 using System.Linq;
@@ -14,7 +13,6 @@ using DbTypes = System.Data.SqlDbType;
 using System.Data.Common;
 using System.Linq.Expressions;
 using System.ComponentModel;
-using BELLERIA.BLL.Report;
 using BELLERIA.BLL.Objects;
 using System.Xml.Serialization;
 #endregion

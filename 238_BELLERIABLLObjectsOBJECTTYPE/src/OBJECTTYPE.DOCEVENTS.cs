@@ -6,8 +6,6 @@ using BELLERIA.Constants;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.References;
-using BELLERIA.BLL.Document.Caching;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;

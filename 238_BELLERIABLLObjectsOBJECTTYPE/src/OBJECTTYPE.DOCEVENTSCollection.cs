@@ -11,8 +11,6 @@ using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.References;
-using BELLERIA.BLL.Document.Caching;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

@@ -2,17 +2,12 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Interfaces;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Enums;
 using ValdeLor.Utils;
 using ValdeLor.Utils.Connection;
 using ValdeLorConst;
 using ValdeLorConst.Postgresql;
-using BELLERIA.BLL.Document.Expression.Select;
-using BELLERIA.BLL.Document.Expression;
-using BELLERIA.BLL.FieldBase;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

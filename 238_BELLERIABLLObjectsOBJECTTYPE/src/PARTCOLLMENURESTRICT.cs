@@ -5,15 +5,9 @@ using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Base;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Value;
-using BELLERIA.BLL.Value.Base;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Base;
 using BELLERIA.BLL.Common;
-using BELLERIA.Constants.Base;
-using BELLERIA.BLL.Documents.Utils;
 using BELLERIA.BLL.Objects;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

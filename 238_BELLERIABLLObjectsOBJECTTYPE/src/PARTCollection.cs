@@ -12,7 +12,6 @@ using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.BLL.Fields;
 
-using BELLERIA.BLL.Documents;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

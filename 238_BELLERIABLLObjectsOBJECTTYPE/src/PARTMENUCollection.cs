@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Storages.XML;
 using System.Data;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;

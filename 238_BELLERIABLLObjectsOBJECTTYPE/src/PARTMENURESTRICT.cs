@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Storages.XML;
 using System.Data;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;

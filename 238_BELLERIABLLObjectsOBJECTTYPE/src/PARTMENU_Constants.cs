@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Fields;
 using System.Data;
-using BELLERIA.Communal;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Storages.XML;
 using BELLERIA.BLL.Common;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

@@ -4,8 +4,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using Document=BELLERIA.BLL.Objects.OBJECTTYPE.Document;
-using BELLERIA.SystemUtils;
-using BELLERIA.SystemUtils.Data.Data;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using System.Data;

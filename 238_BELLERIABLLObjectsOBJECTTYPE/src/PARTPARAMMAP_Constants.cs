@@ -6,9 +6,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using Document = BELLERIA.BLL.Objects.OBJECTTYPE.Document;
-using BELLERIA.SystemUtils;
 using System.Data;
-using BELLERIA.BLL.Common.Properties;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;
 

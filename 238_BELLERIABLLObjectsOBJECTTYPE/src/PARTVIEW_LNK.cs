@@ -9,7 +9,6 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	using System.Collections.Generic;
 	using BELLERIA.BLL.Fields;
 	using BELLERIA.BLL.Common;
-	using BELLERIA.SystemUtils;
 
 	/// <summary>
 	/// Ссылка на представление

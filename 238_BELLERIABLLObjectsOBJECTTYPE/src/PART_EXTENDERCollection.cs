@@ -6,7 +6,6 @@ using BELLERIA.Interfaces;
 using Common = BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
-using BELLERIA.BLL.Document.Attributes;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common.Utils;
 

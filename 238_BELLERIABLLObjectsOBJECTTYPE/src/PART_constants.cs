@@ -11,11 +11,8 @@ using BELLERIA.Common;
 using BELLERIA.Common.SystemUtils;
 
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Attributes;
 
-using BELLERIA.BLL.Asserts;
 
-using BELLERIA.BLL.Common.Utils.Interfaces;
 
 using FД = BELLERIA.BLL;
 using BELLERIA.BLL.Document;
@@ -23,11 +20,8 @@ using BELLERIA.BLL.Fields;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Common.Attributes;
 
-using BELLERIA.BLL.Documents;
 
-using BELLERIA.BLL.Types;
 using BELLERIA.BLL.Objects;
 
 using BELLERIA.BLL.Objects.OBJECTTYPE;

@@ -1,7 +1,6 @@
 using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Attributes;
 using System.Collections.Generic;
 using BELLERIA.Interfaces;
 using Common = BELLERIA.BLL.Common;

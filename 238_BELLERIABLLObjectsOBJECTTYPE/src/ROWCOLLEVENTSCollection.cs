@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
 using System.Runtime.CompilerServices;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;

@@ -5,11 +5,8 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Arrays;
-using BELLERIA.BLL.Fields.Events;
 using System.Text;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Journals;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

@@ -6,22 +6,11 @@ using System.Linq.Expressions;
 using System.Text;
 
 using BELLERIA.Constants;
-using BELLERIA.BLL.Tasks;
-using BELLERIA.BLL.ServerCallBack;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.DBUtils.SqlMark;
 using BELLERIA.Common;
-using BELLERIA.DBUtils;
-using BELLERIA.LogUtils;
-using BELLERIA.XmlUtils;
-using BELLERIA.BLL.FlowUtils;
-using BELLERIA.DBUtils.DBTable;
-using BELLERIA.BLL.Security;
-using BELLERIA.ObjectMapping;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Exceptions;
 using BELLERIA.BLL.Fields;
 
 

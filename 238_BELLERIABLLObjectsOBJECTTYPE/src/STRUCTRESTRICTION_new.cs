@@ -7,7 +7,6 @@ using BELLERIA.BLL.Common.Types;
 using System.Data;
 using System.Data.Common;
 
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;

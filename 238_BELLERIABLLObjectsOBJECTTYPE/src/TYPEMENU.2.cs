@@ -14,7 +14,6 @@ using BELLERIA.Constants;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Types.Interface;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 

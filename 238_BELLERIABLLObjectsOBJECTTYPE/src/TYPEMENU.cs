@@ -12,7 +12,6 @@ using BELLERIA.Constants;
 using BELLERIA.Common;
 
 using enumBoolean = BELLERIA.Const.Enum.Boolean;
-using BELLERIA.Constants.Enum;
 #endregion
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

@@ -10,7 +10,6 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Enumerators;
 
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

@@ -2,15 +2,10 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using System.Resources;
-using BELLERIA.BLL.Common.Tables;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.BLL.Objects.OBJECTTYPE.DocumentStructure;
-using BELLERIA.BLL.Objects.OBJECTTYPE.EventHandlers;
-using BELLERIA.BLL.Objects.OBJECTTYPE.RowEvents;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

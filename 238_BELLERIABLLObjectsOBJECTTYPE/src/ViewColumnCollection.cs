@@ -5,9 +5,6 @@ using System.Linq;
 using System.ComponentModel;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Objects.OBJECTTYPE.DocumentStructure;
-using BELLERIA.BLL.Objects.OBJECTTYPE.EventHandlers;
-using BELLERIA.BLL.Objects.OBJECTTYPE.RowEvents;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -5,9 +5,7 @@ using System.Globalization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Tables;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Objects.OBJECTTYPE.DocumentStructure;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

@@ -10,8 +10,6 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Fields;
 	using BELLERIA.BLL.Document.Events;
-	using BELLERIA.BLL.MSSQLDataDocument;
-	using BELLERIA.BLL.Document.Base;
 	using BELLERIA.BLL.Common.Utils;
 
 	using BELLERIA.BLL.Common;

@@ -5,7 +5,6 @@ namespace BELLERIA.GUI.Win.Objects.STDMessageDict
     using BELLERIA.GUI.Win.Common.ObjectRights;
     using BELLERIA.GUI.Win.DocumentControl;
     using BELLERIA.GUI.Win.Fields;
-    using BELLERIA.Interfaces.Business;
     using BELLERIA.GUI.Win.DocumentStatusControl;
     using BELLERIA.GUI.Win.Interfaces;
     using System.Reflection;

@@ -7,7 +7,6 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.STDMessageDict;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 

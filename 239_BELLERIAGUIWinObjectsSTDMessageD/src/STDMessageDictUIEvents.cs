@@ -9,8 +9,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Common;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Setting;
-using BELLERIA.GUI.Win.Common.Objects;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldDefaults;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.GUIEvents;
 

@@ -5,8 +5,6 @@ using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
-using BLL.Document.Property;
-using BELLERIA.BLL.Document.Property;
 
 
 namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod

@@ -6,8 +6,6 @@ using BELLERIA.BLL.Fields;
 using System.Data;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
-using BLL.Document.Property;
-using BELLERIA.BLL.Document.Property;
 
 namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
 {

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldStringLocalized;

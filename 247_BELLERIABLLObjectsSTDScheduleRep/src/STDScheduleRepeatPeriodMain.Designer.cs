@@ -4,9 +4,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Comments;
-using BLL.Document.Property;
-using BELLERIA.BLL.Document.Property;
 
 namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod

@@ -8,12 +8,10 @@ using System.Globalization;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.BLL.SystemDocuments;
 namespace BELLERIA.BLL.Objects.FDUserSettings
 {
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Xml.Schema;
 using System.Resources;
-using BELLERIA.BLL.Common.Language;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -5,14 +5,12 @@ using System.Data;
 using System.Data.Common;
 using System.ComponentModel;
 using System.Resources;
-using BELLERIA.BLL.Common.Language;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDUserSettings;
-using BELLERIA.SystemUtils.IO;
 using System.Linq.Expressions;
 
 namespace BELLERIA.BLL.Objects.FDUserSettings

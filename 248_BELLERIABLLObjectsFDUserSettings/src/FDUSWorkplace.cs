@@ -6,10 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Interfaces;
 using System.Collections.Generic;
-using BELLERIA.Constants.SQLCode;
-using BELLERIA.Interfaces.Data;
-using BELLERIA.BLL.Document.Lookup;
-using BELLERIA.DataUtils;
 
 namespace BELLERIA.BLL.Objects.FDUserSettings
 {

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using System.Data;
-using BELLERIA.Interfaces.Data;
 
 
 namespace BELLERIA.BLL.Objects.FDUserSettings

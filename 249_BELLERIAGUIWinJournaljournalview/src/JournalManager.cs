@@ -8,7 +8,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Common.Utils;
 using BELLERIA.Constants;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using IXRIFEN.ExcelInterrop.Creator;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL;
 using BELLERIA.Constants;
-using BELLERIA.SystemUtils;
 
 using BELLERIA.GUI.Win.ConfigurationProviderXML;
 

@@ -18,7 +18,6 @@ using System.Threading;
 using System.Globalization;
 using System.IO;
 
-using BELLERIA.GUI.Win.Common.CommonControls;
 
 using BELLERIA.GUI.Win.ConfigurationProviderXML;
 using BELLERIA.GUI.Win.Interfaces;

@@ -6,10 +6,8 @@ using BELLERIA.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common.Types;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
 namespace BELLERIA.BLL.Objects.FIELDTYPE
 {
 	/// <summary>

@@ -4,10 +4,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using System;
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common.Types;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
 namespace BELLERIA.BLL.Objects.FIELDTYPE
 {
 	/// <summary>

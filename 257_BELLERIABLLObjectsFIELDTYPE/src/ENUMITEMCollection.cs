@@ -13,7 +13,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FIELDTYPE;
 using BELLERIA.BLL.Objects.FIELDTYPE.Resources;
 using BELLERIA.Common;
-using BELLERIA.DataAccessLayer;
 
 
 namespace BELLERIA.BLL.Objects.FIELDTYPE

@@ -8,12 +8,9 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 	using BELLERIA.BLL.Fields;
 	using BELLERIA.Common;
 
-	using BELLERIA.BLL.Document.Rules; 
 
 	using BELLERIA.BLL.Common;
 
-	using BELLERIA.BLL.Interpreter;
-	using BELLERIA.BLL.Interpreter.Classes;
 
 	using BELLERIA.BLL.Objects.FDApplication;
 using LanguageResourcesType;

@@ -4,8 +4,6 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
     using System.Collections.Generic;
     using BELLERIA;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Document.Fields;
-    using FD.Constants;
 
     /// <summary>
     /// Subscriber for FIELDTYPE, ENUMITEM and FIELDTYPEKEY objects. It keeps business actions in

@@ -10,14 +10,10 @@ using BELLERIA.BLL.Objects.FDCodeSample;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.Resources;
-using BELLERIA.CommonModels;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.Common.LookAndFeelControlGroup;
 using static BELLERIA.Resources.Keys;
 using static BELLERIA.Resources.Values;
-using BELLERIA.DbAccess;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample

@@ -6,7 +6,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.CommonModels;
 using BELLERIA.BLL.Objects.FDCodeSample;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
@@ -14,11 +13,8 @@ using BELLERIA.GUI.Win.RowCollection;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.BLL.Document.Span;
-using BELLERIA.BLL.Document.DocHandler;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.SystemUtils;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample

@@ -14,12 +14,8 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.CommonModels;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Resources;
-using BELLERIA.DbAccess;
-using BELLERIA.GUI.Win.Common.LookAndFeelControlGroup;
 using static BELLERIA.BLL.FieldEnum;
 using static BELLERIA.Resources.Values;
 

@@ -7,15 +7,11 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.FDCodeSample;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldMemo;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.Common.ExecutionResult;
 
-using BELLERIA.SystemUtils;
 
 using BELLERIA.Resources;
 using BELLERIA.Interfaces;
@@ -27,12 +23,8 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlMemo;
-using BELLERIA.GUI.Win.FieldControlInt;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlBase;
 
-using BELLERIA.GUI.Win.TreeCollection;
 using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 

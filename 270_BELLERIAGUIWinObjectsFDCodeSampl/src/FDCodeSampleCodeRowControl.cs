@@ -15,7 +15,6 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Collections;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample

@@ -7,24 +7,17 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.MetaObject;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Objects;
-using BELLERIA.GUI.Objects.FDCodeSample;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlInt;
-using BELLERIA.GUI.Win.FieldControlMemo;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 #endregion
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 {

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;	
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.RowWrap;
 using System.Resources;
 
 namespace BELLERIA.BLL.Objects.FDJournalsAccess

@@ -8,20 +8,15 @@ using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.Utils;
 using BELLERIA.Common.IconManager;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.GUI.Win.ControlSettingsBase;
 using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Common.EnvironmentHelper;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDateTime;
 using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.Win.Common.CommonButtons;
@@ -31,11 +26,7 @@ using System.Data.SqlClient;
 
 using WeifenLuo = System.Windows;    // for namespace WeifenLuo.WinFormsUI.Docking
 using BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED.Properties;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.GUI.Win.CommonControls;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Reflection;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Common.Data;
-using BELLERIA.GUI.Db;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccount

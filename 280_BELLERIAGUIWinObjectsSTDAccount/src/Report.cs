@@ -6,13 +6,6 @@ using System.Runtime.CompilerServices;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Events;
-using BELLERIA.BLL.Path;
-using BELLERIA.BLL.Field;
-using BELLERIA.BLL.Lookup;
-using BELLERIA.BLL.ChildEx;
-using BELLERIA.BLL.Link;
-using BELLERIA.BLL.Piece;
 using BELLERIA.Common;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Common;

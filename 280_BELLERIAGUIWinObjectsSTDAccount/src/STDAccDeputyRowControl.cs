@@ -13,7 +13,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Interfaces.Document;
 using IConstObjectRights = BELLERIA.Interfaces.IUserInterface.IConstObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccount

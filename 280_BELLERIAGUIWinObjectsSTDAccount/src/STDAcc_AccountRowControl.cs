@@ -9,18 +9,12 @@ using BELLERIA.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.TXException;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Activation;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.GUIInterfaces;
-using BELLERIA.GUI.Common.CommonResources;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Common.DBIDDocumentObject;
-using BELLERIA.GUI.Common.FormMessageBox;
 
 using BllSTDAccount = BELLERIA.BLL.Objects.STDAccount;
 using FR = BELLERIA.Resources.FormRes;

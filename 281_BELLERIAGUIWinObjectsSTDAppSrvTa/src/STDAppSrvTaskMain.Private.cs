@@ -6,19 +6,16 @@ using System.ComponentModel;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.STDAppSrvTask;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.FormLayout;
 using BELLERIA.GUI.Win.RowControlBase;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 using System.Collections.Generic;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.DocumentStatusControl;
 
 

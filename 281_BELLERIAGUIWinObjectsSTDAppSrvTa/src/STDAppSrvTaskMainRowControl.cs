@@ -3,12 +3,10 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Objects.STDAppSrvTask;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.FormLayout;
 using BELLERIA.GUI.Win.RowControlBase;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.DocumentStatusControl;

@@ -1,6 +1,5 @@
 using BELLERIA.Interfaces;
 using System;
-using BELLERIA.Interfaces.Fields;
 namespace BELLERIA.BLL.Fields
 {
     /// <summary>

@@ -9,12 +9,8 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.Resources;
-using BELLERIA.GUI.TOOLS;
-using BELLERIA.LanguageTools.Interface;
 using BELLERIA.Common;
-using BELLERIA.BLL.Reports;
 
 
 namespace BELLERIA.GUI.Win.Objects.SOLMERA

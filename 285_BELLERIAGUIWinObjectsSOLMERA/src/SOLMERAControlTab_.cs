@@ -9,7 +9,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.Resources;
 using BELLERIA.Common;
 

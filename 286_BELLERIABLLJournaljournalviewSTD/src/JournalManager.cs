@@ -5,7 +5,6 @@ using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
 using BELLERIA;
-using BELLERIA.BLL.Db.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED.Properties;
 

@@ -9,7 +9,6 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Interfaces;
 using BELLERIA.Common;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;

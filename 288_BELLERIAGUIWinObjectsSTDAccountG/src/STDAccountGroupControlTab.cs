@@ -21,8 +21,6 @@ using BELLERIA.GUI.Win.RowCollection;
 
 using BELLERIA.Common.IconManager;
 
-using BELLERIA.GUI.Common.ExecutionResult;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccountGroup

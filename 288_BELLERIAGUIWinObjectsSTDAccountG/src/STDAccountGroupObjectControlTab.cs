@@ -1,10 +1,7 @@
 namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 {
-using BELLERIA.GUI.Common.ObjectWithId;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Objects;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.Forms;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using Microsoft.Reporting.WinForms;
 using System;

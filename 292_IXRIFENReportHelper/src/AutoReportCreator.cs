@@ -9,7 +9,6 @@ using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using IXRIFEN.Report.JSON;
-using IXRIFEN.Report.BLL;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.RALDEVIK;

@@ -6,8 +6,6 @@ using IXRIFEN.Resources.IXRIFEN.Strings;
 using IXRIFEN.Report.Helper;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.DocumentStructs;
-using BELLERIA.BLL.ObjectManagement;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.JSON;

@@ -4,10 +4,8 @@ using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
-using FD.FDParameter;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 
-using IXRIFEN.Resources.IXRIFEN.Constants;
 
 namespace IXRIFEN.Report.Helper
 {

@@ -4,7 +4,6 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Common.ExecutionResult;
-using FD.Constants;
 using BELLERIA.JSON;
 using IXRIFEN.Resources.IXRIFEN.Strings;
 using NPOI.HSSF.UserModel;

@@ -10,8 +10,6 @@ using BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 
-using FD.Constants;
-using FD.SystemUtils;
 using IXRIFEN.Resources.IXRIFEN.Strings;
 
 namespace IXRIFEN.Report.Helper

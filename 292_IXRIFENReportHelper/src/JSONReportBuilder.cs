@@ -9,7 +9,6 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Common;
 using BELLERIA.JSON;
-using IXRIFEN.Interfaces;
 
 namespace IXRIFEN.Report.Helper
 {

@@ -2,18 +2,13 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Mail;
 using BELLERIA.BLL.Common.Types;
-using FD.FDParameter;
-using FD.Jsonable;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.Common.Security;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.RALDEVIK;
 
 using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 
-using IXRIFEN.Resources.IXRIFEN.Constants;
 using IXRIFEN.Resources.IXRIFEN.MailSubsystem;
 
 namespace IXRIFEN.Report.Helper

@@ -4,11 +4,8 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
-using BELLERIA.BLL.Objects.PRIVONEX.PeriodicityHelpers;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.GalbeTec;
-using IXRIFEN.Interfaces;
 
 namespace IXRIFEN.Report.Helper
 {

@@ -4,9 +4,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.BLL.Common;
-using FD.FDParameter;
 
-using IXRIFEN.Resources.IXRIFEN.Constants;
 
 namespace IXRIFEN.Report.Helper
 {

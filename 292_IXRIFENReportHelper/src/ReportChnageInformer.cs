@@ -1,13 +1,10 @@
 using System;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.Objects.IXRIFEN_DISTRICT_DICT;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.BLL.Objects.SELTAREN;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
-using BELLERIA.BLL.Objects.PRIVONEX.PeriodicityHelpers;
 
 namespace IXRIFEN.Report.Helper
 {

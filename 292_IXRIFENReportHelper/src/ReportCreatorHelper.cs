@@ -5,23 +5,13 @@ using System.Linq;
 using System.Data;
 using ExecutionResult.ExecutionResult;
 using BELLERIA.JSON;
-using FD.FDParameter;
-using FD.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Field;
-using BELLERIA.BLL.EntityExtension;
-using BELLERIA.BLL.EntityExtension.Extension;
 
 using IXRIFEN.Resources.IXRIFEN.Strings;
-using IXRIFEN.Interfaces;
-using IXRIFEN.Interfaces.Managers;
-using IXRIFEN.Constants;
 
-using BELLERIA.BLL.Objects.IXRIFEN_SUBREPORT;
 using BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.BRIVEVEL;
-using BELLERIA.BLL.Objects.IXRIFEN_DISTRICT_DICT;
 using System.Security.Cryptography;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.RALDEVIK;

@@ -1,4 +1,3 @@
-using FD.FDParameter;
 using IXRIFEN.Resources;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Objects.PRIVONEX;

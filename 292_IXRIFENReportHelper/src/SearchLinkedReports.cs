@@ -7,26 +7,17 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Meta;
-using BELLERIA.BLL.DocumentBase;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.FieldRow;
-using FD.FDParameter;
-using FD.Jsonable;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.SELROTRO;
-using BELLERIA.BLL.Objects.IXRIFEN_DISTRICT_DICT;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.BLL.Objects.SELTAREN;
 
 using STORM = BELLERIA.BLL.Objects.PRIVONEX;
 
-using IXRIFEN.Resources.IXRIFEN.Constants;
 using IXRIFEN.Resources.IXRIFEN.Strings;
-using IXRIFEN.Interfaces;
-using BELLERIA.BLL.IReports;
 using BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Common.Utils;
 

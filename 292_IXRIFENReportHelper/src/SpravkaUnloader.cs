@@ -2,8 +2,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.SELTAREN;
 using BELLERIA.JSON;
-using FD.SystemUtils;
-using IXRIFEN.Interfaces.IXRIFENSpravkaUnloader;
 using IXRIFEN.Resources.IXRIFEN.Report.Helper;
 using NPOI.SS.UserModel;
 using System;

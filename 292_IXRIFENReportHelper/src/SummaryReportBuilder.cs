@@ -8,7 +8,6 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using FD.Constants;
 using BELLERIA.JSON;
 using IXRIFEN;
 using IXRIFEN.Resources.IXRIFEN.Report.Helper;

@@ -1,4 +1,3 @@
-using BELLERIA.Common.CryptoProvider;
 using System;
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;

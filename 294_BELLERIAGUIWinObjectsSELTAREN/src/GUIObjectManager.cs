@@ -1,6 +1,5 @@
 using System;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Fields;
 using System.Reflection;

@@ -9,7 +9,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.BLL.Common.EnvironmentHelper;
 using BELLERIA.Constants;
-using BELLERIA.Common.Utils;
 
 // BLL
 using BELLERIA.BLL;

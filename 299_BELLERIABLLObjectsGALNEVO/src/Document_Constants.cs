@@ -5,11 +5,9 @@ using System.Text;
 using System.Xml.Serialization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Config;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.GALNEVO.Resources;
 using System.Globalization;
-using BELLERIA.BLL.Document.Common.Types;
 
 namespace BELLERIA.BLL.Objects.GALNEVO
 {

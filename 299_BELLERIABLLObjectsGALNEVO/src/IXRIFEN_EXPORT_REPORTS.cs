@@ -7,13 +7,9 @@ using System.Text;
 
 using BELLERIA.BLL.Common;
 
-using BELLERIA.BLL.Common.Value;
-using BELLERIA.BLL.Common.WorkFlow;
-using BELLERIA.BLL.Compiler;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
 
 using BELLERIA.BLL.Objects.GALNEVO.Resources;
 using BELLERIA.Common;

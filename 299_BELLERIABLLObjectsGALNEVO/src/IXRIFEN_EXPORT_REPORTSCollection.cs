@@ -4,11 +4,9 @@ using System.Data;
 using System.Linq;
 using System.Linq.Expressions;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.WorkFlow;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
 using BELLERIA.BLL.Objects.GALNEVO.Resources;
 using BELLERIA.Common;
 

@@ -2,7 +2,6 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 {
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Objects.GALNEVO;
-    using BELLERIA.BLL.Document.Collections;
     using BELLERIA.BLL.Fields;
     using System;
     using System.Collections.Generic;

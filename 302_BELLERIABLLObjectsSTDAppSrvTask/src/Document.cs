@@ -6,11 +6,7 @@ using System.Linq.Expressions;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.ModuleConnect;
-using BELLERIA.BLL.U;
 using BELLERIA.Common;
-using BELLERIA.BLL.Field;
-using BELLERIA.BLL.Universal;
 using BELLERIA.BLL;
 
 namespace BELLERIA.BLL.Objects.STDAppSrvTask {

@@ -6,9 +6,7 @@ using System.Resources;
 
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Mental;
 using BELLERIA.Constants;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.STDAccountGroup
 {

@@ -5,9 +5,7 @@ using System.Globalization;
 using System.Resources;
 
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Mental;
 using BELLERIA.BLL.Objects.STDAccountGroup.Resources;
-using BELLERIA.SystemUtils;
 
 
 

@@ -5,11 +5,8 @@ using System.Data.Common;
 using System.Linq;
 using System.Linq.Expressions;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Serialization;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Definition;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils;
 
 
 namespace BELLERIA.BLL.Objects.STDAccountGroup

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Resources;
 
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Mental;
 
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.STDAccountGroup
 {

@@ -8,7 +8,6 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.CommonControls;
 
 using BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED;
 

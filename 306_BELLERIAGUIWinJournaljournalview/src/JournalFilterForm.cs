@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using BELLERIA.Common;
-using FD.Constants;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;

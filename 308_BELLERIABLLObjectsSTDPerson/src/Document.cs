@@ -1,6 +1,5 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.ProfiDoc.Framework.Core;
 using System;
 using System.Collections.Generic;
 using System.Data;

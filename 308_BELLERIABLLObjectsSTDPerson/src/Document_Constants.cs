@@ -1,4 +1,3 @@
-using BELLERIA.ProfiDoc.Framework.Core;
 using System;
 using System.Collections.Generic;
 using System.Globalization;

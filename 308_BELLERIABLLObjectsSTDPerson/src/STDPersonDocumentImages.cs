@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Document.Exceptions;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.STDPerson;

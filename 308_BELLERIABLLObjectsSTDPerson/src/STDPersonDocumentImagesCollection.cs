@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Document.Exceptions;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using System.ComponentModel;

@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Objects.STDPerson.Collections;
-using BELLERIA.BLL.Journal.Columns;
-using BELLERIA.BLL.Join;
-using BELLERIA.BLL.SearchCondition;
-using BELLERIA.BLL.FDParameter;
 using BELLERIA.Common;
 
-using BELLERIA.BLL.Objects.STDPerson.Collections.Base;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;

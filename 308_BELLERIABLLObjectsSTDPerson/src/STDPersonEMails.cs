@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Annotations;
 using BELLERIA.BLL.Document.Events;
 using System.Data.Common;
 using BELLERIA.BLL.Common.Types;

@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Fields.Events;
 
 namespace BELLERIA.BLL.Objects.STDPerson
 {

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.STDPerson.Resources;
 using BELLERIA.Constants;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.STDPerson
 {

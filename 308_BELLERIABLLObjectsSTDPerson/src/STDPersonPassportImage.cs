@@ -7,13 +7,11 @@ using System.Globalization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Helpers;
 
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Objects.STDPerson.Resources;
 using BELLERIA.BLL.Commands;
 

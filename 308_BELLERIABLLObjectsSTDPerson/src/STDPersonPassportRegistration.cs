@@ -5,12 +5,10 @@ using System.Linq.Expressions;
 using System.Resources;
 using System.Data;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Expressions;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Constants.Common;
 
 
 namespace BELLERIA.BLL.Objects.STDPerson {

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Collections.Generic;
-using BELLERIA.BLL.Exceptions;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Expressions;
 using System.Linq.Expressions;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;

@@ -12,7 +12,6 @@ using System.Resources;
 using ourMessageBox = System.Windows.Forms.MessageBox;
 using BELLERIA.Resources;
 using BELLERIA.Constants;
-using BELLERIA.Common.Utils;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common;
 

@@ -7,13 +7,10 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Domains;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.LocalizeTools;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.SystemUtils.LogErrors;
 
 namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 {

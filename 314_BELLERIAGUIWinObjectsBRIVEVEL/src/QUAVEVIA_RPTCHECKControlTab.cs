@@ -5,9 +5,7 @@ using System.Threading;
 
 using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Domains;
 using BELLERIA.BLL.Objects.BRIVEVEL;
-using BELLERIA.GUI.Win.LocalizeTools;
 using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;

@@ -2,7 +2,6 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 {
     using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.DocumentControlWrapper;
     using BELLERIA.Resources;
     using System;
     using System.Collections;
@@ -14,7 +13,6 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     using System.Windows.Forms;
     using BELLERIA.GUI.Win.DocumentControl;
 
-    using BELLERIA.BLL.FieldRow;
     using System;
     using System.Collections;
     using System.Data;

@@ -6,8 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Expressions;
-using BELLERIA.BLL.Objects.GENPACKAGE.EnumTypes;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.GENPACKAGE

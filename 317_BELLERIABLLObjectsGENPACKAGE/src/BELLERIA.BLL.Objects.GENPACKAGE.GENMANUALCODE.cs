@@ -4,8 +4,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Expressions;
-using BELLERIA.BLL.Objects.GENPACKAGE.EnumTypes;
 using BELLERIA.BLL.Objects.GENPACKAGE.Resources;
 using BELLERIA.Common;
 

@@ -7,7 +7,6 @@ using System.Resources;
 using BELLERIA.BLL.Objects.GENPACKAGE.Resources;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Expressions;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;

@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using SystemUtils = BELLERIA.Common.SystemUtils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Enums;
-using BELLERIA.BLL.Documents;
 using BELLERIA.BLL.Document.Events;
 using Exceptions = BELLERIA.EX;
 using System.Resources;

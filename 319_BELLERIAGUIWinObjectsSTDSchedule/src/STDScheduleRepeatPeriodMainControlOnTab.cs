@@ -5,11 +5,9 @@ using System.ComponentModel;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.GUIObjects;
 using BELLERIA.GUI.Common;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.STDScheduleRepeatPeriod;
-using BELLERIA.BLL.DataServices;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.Resources;

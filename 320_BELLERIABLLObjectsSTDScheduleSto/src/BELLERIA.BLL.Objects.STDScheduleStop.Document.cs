@@ -6,7 +6,6 @@ using System.Globalization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Objects.STDScheduleStop.Resources;
 using STDScheduleStopMain_DefView = BELLERIA.BLL.Objects.STDScheduleStop.Resources.STDScheduleStopMain_DefView;
 using viewSTDScheduleStopMain = BELLERIA.BLL.Objects.STDScheduleStop.Resources.viewSTDScheduleStopMain;
 

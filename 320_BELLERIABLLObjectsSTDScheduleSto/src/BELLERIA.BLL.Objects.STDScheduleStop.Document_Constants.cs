@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using BELLERIA.BLL.Common;
 using System.Globalization;
-using BELLERIA.BLL.Objects.STDScheduleStop.Resources;
 using STDScheduleStopMain_DefView = BELLERIA.BLL.Objects.STDScheduleStop.Resources.STDScheduleStopMain_DefView;
 using viewSTDScheduleStopMain = BELLERIA.BLL.Objects.STDScheduleStop.Resources.viewSTDScheduleStopMain;
 

@@ -4,7 +4,6 @@ using System.Data;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using System.Globalization;
-using BELLERIA.BLL.Objects.STDScheduleStop.Resources;
 using STDScheduleStopMain_DefView = BELLERIA.BLL.Objects.STDScheduleStop.Resources.STDScheduleStopMain_DefView;
 using viewSTDScheduleStopMain = BELLERIA.BLL.Objects.STDScheduleStop.Resources.viewSTDScheduleStopMain;
 

@@ -7,7 +7,6 @@ using System.ComponentModel;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldStringLocalized;
 using BELLERIA.BLL.FieldInt;

@@ -9,7 +9,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
   using System.Threading;
   using BELLERIA.BLL;
   using BELLERIA.BLL.Document;
-  using BELLERIA.GUI.Singleton;
   using BELLERIA.GUI.Win.Common.LayoutHelper;
   using BELLERIA.GUI.Win.Common;
   using BELLERIA.GUI.GUIEvents;

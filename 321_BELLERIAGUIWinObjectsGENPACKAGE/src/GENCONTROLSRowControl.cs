@@ -8,14 +8,12 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.Data.Mapping;
 using BELLERIA.BLL.Objects.GENPACKAGE;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Controls;
-using BELLERIA.GUI.Win.Controls.Tree;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common.MessageBox;
 

@@ -11,7 +11,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE {
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.GUI.Win.Fields;
     using BELLERIA.BLL.Common.Utils;
-    using BELLERIA.GUI.Win.Editor;
     using BELLERIA.GUI.Common;
     
 

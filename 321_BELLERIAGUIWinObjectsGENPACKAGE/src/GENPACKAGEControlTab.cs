@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using BELLERIA.Common;
 using BELLERIA.Resources;
-using BELLERIA.SystemUtils;
 using BELLERIA.Interfaces;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;

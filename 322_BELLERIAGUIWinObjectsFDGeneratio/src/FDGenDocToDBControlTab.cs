@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.GUIObjectManager;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.ObjectRights;
 using BELLERIA.GUI.Win.RowControl;
 using BELLERIA.GUI.Win.RowCollectionControl;
 

@@ -7,11 +7,9 @@ using System.Data;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Field;
 using BELLERIA.BLL.Objects.FDGenerationPack;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.Localization;
 using BELLERIA.GUI.Win.Fields;
 using LocalizeTools;
 using MessageBox = BELLERIA.GUI.Win.Common.MessageBox.MessageBox;

@@ -2,11 +2,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using BELLERIA.Common.Localize.InterfaceHelperEx;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using ComponentResourceManager = System.ComponentModel.ComponentResourceManager;
-using BELLERIA.Common.Util;
 using System.ComponentModel;
 
 namespace BELLERIA.GUI.Win.Objects.FDGenerationPack

@@ -2,7 +2,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowsManagerBase;
 using BELLERIA.GUI.Win.Fields;
 using System;
 using System.Collections;

@@ -4,7 +4,6 @@ using System.Data.SqlTypes;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.PRIVONEX
 {

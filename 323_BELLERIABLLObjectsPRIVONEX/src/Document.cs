@@ -5,19 +5,10 @@ using System.Data.Common;
 using System.Globalization;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldDate;
-using BELLERIA.BLL.FieldDateTime;
-using BELLERIA.BLL.GalbeTec;
-using BELLERIA.BLL.FieldEnum;
-using BELLERIA.BLL.FieldFile;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldMemo;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldRow;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Document.Module;
 using BELLERIA.Constants;
 
 

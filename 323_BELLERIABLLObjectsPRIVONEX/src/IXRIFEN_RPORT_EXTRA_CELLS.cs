@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Attributes;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 

@@ -7,7 +7,6 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
     using System.Data;
     using System.Linq.Expressions;
 
-    using BELLERIA.SystemUtils;
     using BELLERIA.BLL.Common;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document;

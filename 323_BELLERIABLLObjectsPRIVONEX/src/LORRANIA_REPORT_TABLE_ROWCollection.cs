@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Linq;
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;

@@ -10,7 +10,6 @@ using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using System.Globalization;
-using BELLERIA.SystemUtils;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;

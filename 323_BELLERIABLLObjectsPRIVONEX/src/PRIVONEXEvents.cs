@@ -15,20 +15,10 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 	
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Document.Events;
-	using BELLERIA.BLL.Document.Interfaces;
-	using BELLERIA.BLL.Document.Utils;
-	using BELLERIA.BLL.FieldBase;
 	
 	
 	using BELLERIA.BLL.FieldString;
-	using BELLERIA.BLL.FieldMemo;
 	using BELLERIA.BLL.FieldInt;
-	using BELLERIA.BLL.FieldEnum;
-	using BELLERIA.BLL.FieldRow;
-	using BELLERIA.BLL.GalbeTec;
-	using BELLERIA.BLL.FieldDate;
-	using BELLERIA.BLL.FieldDateTime;
-	using BELLERIA.BLL.FieldFile;
 	// Класс для работы с событиями объекта типа PRIVONEX
 	public class PRIVONEXEvents :  IObjectSubscriber, IDisposable
 	{

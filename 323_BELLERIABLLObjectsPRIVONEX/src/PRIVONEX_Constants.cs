@@ -6,7 +6,6 @@ using System.Resources;
 using System.Text;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.PRIVONEX
 {

@@ -1,6 +1,5 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Query;
 using BELLERIA.Common;
 using BELLERIA.Interfaces;
 using System;

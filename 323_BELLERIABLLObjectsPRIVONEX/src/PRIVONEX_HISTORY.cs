@@ -5,13 +5,10 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
     using System.Runtime.CompilerServices;
     using System.Linq.Expressions;
     using BELLERIA.Common;
-    using BELLERIA.SystemUtils;
     using BELLERIA.Constants;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.EFDBContext;
     using BELLERIA.BLL.Common.Types;
-    using BELLERIA.BLL.Query;
 
     /// <summary>
     /// PRIVONEX_HISTORY (Истории отчётов по статистике)

@@ -6,7 +6,6 @@ using System.Resources;
 using System.Data;
 using System.Data.Common;
 using BELLERIA.Common;
-using BELLERIA.BLL.UIFactory;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;

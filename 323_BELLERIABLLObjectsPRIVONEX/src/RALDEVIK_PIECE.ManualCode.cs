@@ -2,7 +2,6 @@ using BELLERIA.BLL;
 using System.Data.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Events;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.PRIVONEX;

@@ -7,7 +7,6 @@ using System.Data;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Document.Exceptions;
 using BELLERIA.BLL.Document.Events;
 
 using System.Linq;

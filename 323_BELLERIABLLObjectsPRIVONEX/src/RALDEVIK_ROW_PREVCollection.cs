@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document;
 using System.Linq;
 using System.Linq.Expressions;
 using BELLERIA.Common;
-using BELLERIA.BLL.Document.GalbeTecs;
 using BELLERIA.BLL.Document.Events;
 
 namespace BELLERIA.BLL.Objects.PRIVONEX

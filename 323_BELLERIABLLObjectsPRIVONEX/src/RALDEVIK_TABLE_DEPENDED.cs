@@ -6,7 +6,6 @@ using System.Data.Common;
 using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.GalbeTecs;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;

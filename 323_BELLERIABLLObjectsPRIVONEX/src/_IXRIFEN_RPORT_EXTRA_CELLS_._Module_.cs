@@ -3,7 +3,6 @@
 */
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Attributes;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 

@@ -15,7 +15,6 @@ namespace BELLERIA.BLL.Fields
     using BELLERIA.BLL.Common;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
-    using FD.Constants;
     using BELLERIA.BLL.Fields;
     using Resources = BELLERIA.Resources;
 

@@ -1,6 +1,5 @@
 using System.Collections.Specialized;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.IDocumentControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.STDDivisions
 {

@@ -14,7 +14,6 @@ using BELLERIA.BLL.Objects.STDDivisions;
 using BELLERIA.GUI.Win.Common;
 
 
-using BELLERIA.GUI.Win.FormLayout;
 using BELLERIA.GUI.Win.Common.MessageBox;
 
 

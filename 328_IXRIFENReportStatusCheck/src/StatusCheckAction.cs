@@ -2,7 +2,6 @@ using System;
 using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Actions.Base;
-using BELLERIA.BLL.DocumentBase;
 namespace IXRIFEN.Report.StatusCheck
 {
     /// <summary>

@@ -12,7 +12,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Load;
 using BELLERIA.BLL.Objects.FDJournalsAccess;
 using BELLERIA.GUI.Win.Objects.FDJournalsAccess;
 

@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using FD.Interfaces;
 using System.Windows.Forms;
-using FD.Constants;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL; 
 

@@ -8,28 +8,14 @@ using System.Globalization;
 
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Objects;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.BLL.FieldBase;
-using BELLERIA.BLL.FieldGuid;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldMemo;
-using BELLERIA.BLL.FieldMemoLocalized;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldDecimal;
-using BELLERIA.BLL.FieldDataTime;
-using BELLERIA.BLL.FieldBool;
-using BELLERIA.BLL.FieldBinary;
-using BELLERIA.BLL.FieldFile;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.FieldRowCollection;
-using BELLERIA.BLL.FieldUserProps;
-using BELLERIA.BLL.FieldDocType;
 
 
 namespace BELLERIA.BLL.Objects.FDApplication

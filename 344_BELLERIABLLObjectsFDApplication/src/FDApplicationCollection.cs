@@ -5,23 +5,16 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.SystemUtils.Utilities;
 using BELLERIA.BLL.Document;
 using System.Linq;
 using System.Linq.Expressions;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Common.Interfaces;
-using BELLERIA.Interfaces.Common;
-using BELLERIA.Interfaces.Journal;
-using BELLERIA.BLL.Common.Document.Events;
 using System.Data;
 using BELLERIA.Constants;
 using System.ComponentModel;
-using BELLERIA.BLL.Classes.Documents;
 
 using Objects_Document = BELLERIA.BLL.Document;
 using FDNavigation = BELLERIA.Common.Interfaces.FDNavigation;
-using BELLERIA.BLL.Common.Journal;
 
 
 namespace BELLERIA.BLL.Objects.FDApplication

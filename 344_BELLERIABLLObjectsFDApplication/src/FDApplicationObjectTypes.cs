@@ -7,15 +7,8 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Interfaces.Common;
-using BELLERIA.Interfaces.Enums;
-using BELLERIA.BLL.Common.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.Common.Interfaces;
-using BELLERIA.SystemUtils.Utilities.ContextStorage;
 using System.Linq.Expressions;
-using BELLERIA.Constants.DomainConstants;
-using BELLERIA.BLL.Classes.Documents;
 
 using BELLERIA.Constants;
 using Objects_Document = BELLERIA.BLL.Document;

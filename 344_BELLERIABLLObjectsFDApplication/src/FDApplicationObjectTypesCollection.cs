@@ -6,14 +6,10 @@ using System.Data.Common;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.FilterObjects;
-using BELLERIA.BLL.Common.BuildResults;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Utils;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;
 using BELLERIA.Interfaces;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.FDApplication
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common;
 using System.Globalization;
-using BELLERIA.Interfaces.Common;
 
 
 namespace BELLERIA.BLL.Objects.FDApplication

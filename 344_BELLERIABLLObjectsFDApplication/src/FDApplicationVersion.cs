@@ -1,14 +1,10 @@
 using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Utils;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.BuildResults;
-using BELLERIA.BLL.Common.FilterObjects;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Interfaces;
-using BELLERIA.SystemUtils;
 
 namespace BELLERIA.BLL.Objects.FDApplication
 {

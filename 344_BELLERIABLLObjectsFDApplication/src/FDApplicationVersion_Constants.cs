@@ -7,7 +7,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Utils;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDApplication.Resources;
 

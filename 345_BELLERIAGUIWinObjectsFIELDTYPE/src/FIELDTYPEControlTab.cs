@@ -7,11 +7,9 @@ using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.GalbeTec;
 
 using BELLERIA.BLL.Objects.FIELDTYPE;
 using System.ComponentModel.Design;

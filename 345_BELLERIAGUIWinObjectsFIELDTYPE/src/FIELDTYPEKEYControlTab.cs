@@ -5,7 +5,6 @@ using System.ComponentModel;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Interfaces.Security;
 
 using BELLERIA.BLL.Document;
 

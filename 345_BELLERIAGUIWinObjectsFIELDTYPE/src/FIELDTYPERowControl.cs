@@ -7,7 +7,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.Errors;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
 using BELLERIA.Resources;
@@ -16,7 +15,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FIELDTYPE;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Dialogs;
 using BELLERIA.GUI.Win.Fields;
 using FIELD_TYPE = BELLERIA.BLL.Objects.FIELDTYPE.FIELDTYPE;
 

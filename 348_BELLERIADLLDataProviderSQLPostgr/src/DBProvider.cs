@@ -11,7 +11,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.Common;
-using FD.Interfaces;
 using BELLERIA.Resources.FD.DLL.DataPrivider;
 
 using Npgsql;

@@ -6,25 +6,19 @@ using System.Diagnostics;
 using System.IO;
 using WeifenLuo.WinFormsUI.Docking;
 using BELLERIA.Constants;
-using BELLERIA.Common.Utils;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.CommonControls;
 using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Common.Types;
 
 using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.GUI.Win.ControlSettingsBase;
 
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Win.FieldControlRow;
 
-using BELLERIA.BLL.FieldBase;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldRow;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 
-using FD.Constants;
 using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;

@@ -5,7 +5,6 @@ using System.Text;
 using System.ComponentModel;
 
 using BELLERIA.Constants;
-using BELLERIA.Common.Utils;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Types;

@@ -7,9 +7,7 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Security;
 
-using BELLERIA.BLL.Objects.Reports;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDFilter

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
 
-using BELLERIA.GUI.Win.Objects.FieldBase;
 using BELLERIA.GUI.Win.Objects.FDFilter;
 
 using BELLERIA.GUI.GUIEvents;

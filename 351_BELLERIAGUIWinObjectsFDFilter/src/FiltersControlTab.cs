@@ -10,7 +10,6 @@ using System.Threading;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using System.Diagnostics;
-using FD.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.FDFilter
 {

@@ -9,21 +9,12 @@ using System.Globalization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldMemoLocalized;
 using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.GalbeTec;
 using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.QuickReflectionLib;
 using BELLERIA.Common;
-using BELLERIA.BLL.Controls.Journal;
-using BELLERIA.SDK.ComBridge;
-using BELLERIA.BLL.Dataset;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.FieldRow;
-using BELLERIA.BLL.Document.ActiveQuery;
 using BELLERIA.BLL.Objects.FDRoles.Resources;
 using BELLERIA;
-using BELLERIA.BLL.FieldEnum;
 
 namespace BELLERIA.BLL.Objects.FDRoles
 {		

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using System.Data;
 using  BELLERIA.BLL.Fields;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Schema;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 

@@ -1,12 +1,4 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.IBLLClass;
-using BELLERIA.IBLLFieldClass;
-using BELLERIA.IBLLMetadata;
-using BELLERIA.IBLLRowClass;
-using BELLERIA.IBLLDocClass;
-using BELLERIA.IBLLMessage;
-using BELLERIA.IBLLDocument;
-using BELLERIA.IMetadataClass;
 using System;
 using System.Collections.Generic;
 

@@ -7,7 +7,6 @@ using BELLERIA.Common;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using IXRIFEN.GUI.StatReportTree.Properties;
 
 namespace IXRIFEN.GUI.StatReportTree
 {

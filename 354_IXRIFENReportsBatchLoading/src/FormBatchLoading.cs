@@ -7,32 +7,23 @@ using System.IO;
 
 using BELLERIA;
 using BELLERIA.BLL;
-using FD.Constants;
-using FD.Interfaces;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Reports;
-using BELLERIA.BLL.Objects.Admin;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.DocumentBase;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.GUI.Win.ConfigurationProviderXML;
 
 using IXRIFEN.Resources.IXRIFEN.Strings;
-using IXRIFEN.Interfaces.Common;
 using IXRIFEN.Report.Helper;
 
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.BRARELOR;
-using BELLERIA.BLL.Objects.QUAVEVIA_SVRInt;
 using BELLERIA.BLL.Objects.QUAVEVIA;
-using BELLERIA.BLL.Objects.BRARELOR_SVRInt;
 using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.Common.Utils;
 using BELLERIA.GUI.Win;
 using IXRIFEN.GUI.Helper.Common;
 

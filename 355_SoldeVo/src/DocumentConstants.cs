@@ -1,11 +1,6 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Document.Properties;
 using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.RelationFieldManager;
 using BELLERIA.Common.ResourceManager;
-using FD.DataAccess.Abstract;
-using FD.DataAccess.Abstract.Specification;
-using FD.DataAccess.Abstract.Specification.Security;
 using BELLERIA.GUI.Win;
 
 using System;

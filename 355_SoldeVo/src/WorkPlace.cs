@@ -11,15 +11,9 @@ namespace SoldeVo
 	using BELLERIA.BLL;
 	using BELLERIA.BLL.Common;
 	using BELLERIA.GUI.Win;
-	using BELLERIA.GUI.Win.Common.Interfaces;
-	using FD.Constants;
-	using BELLERIA.GUI.Win.Common.ButtonInterfaces;
 	using BELLERIA.Common;
 	using BELLERIA.Common.IconManager;
 	using BELLERIA.GUI.Win.Common.WPUtils;
-	using BELLERIA.BLL.ConfigurationProviderBase;
-	using BELLERIA.GUI.Win.ConfigurationsProviderXML;
-	using BELLERIA.GUI.DocumentControl;
 	using BELLERIA.Utils;
 	using System.Collections.Generic;
 	using System.ComponentModel;
@@ -31,23 +25,14 @@ namespace SoldeVo
 	using BELLERIA.BLL.Common.Types;
 	using BELLERIA.Common;
 	using BELLERIA.Common.IconManager;
-	using FD.Constants;
 	using BELLERIA.GUI.Win;
-	using BELLERIA.GUI.Win.ACL;
-	using BELLERIA.GUI.Win.Common.ButtonInterfaces;
-	using BELLERIA.GUI.Win.Common.Interfaces;
 	using BELLERIA.GUI.Win.Common.WPUtils;
 	using BELLERIA.GUI.Win.GUIManager;
-	using FD.Interfaces;
 	using BELLERIA.Resources.FD.GUI.AWP;
 	using SoldeVo.Properties;
-	using BELLERIA.GUI.Win.Service;
-	using BELLERIA.GUI.Common.ViewControl;
-	using BELLERIA.BLL.ACL;
 	using BELLERIA.Common.ResourceManager;
 	using BELLERIA.GUI.Win.Interfaces;
 	using System.Resources;
-	using BELLERIA.GUI.Win.GUI_Misc;
 
 
 

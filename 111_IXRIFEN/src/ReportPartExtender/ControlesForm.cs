@@ -1,8 +1,6 @@
-using IXRIFEN.BLL.DocumentBase;
 using IXRIFEN.BLL.GridHelpers;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using IXRIFEN.GUI.Helper.Common;
-using IXRIFEN.Report.Controls.RowCollectionControls;
 using IXRIFEN.Report.Helper;
 using IXRIFEN.Report.Helper.ControleProcessor;
 using NPOI.HSSF.UserModel;

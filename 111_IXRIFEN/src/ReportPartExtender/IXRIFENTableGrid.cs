@@ -12,7 +12,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.JSON;
 
 using IXRIFEN.BLL.GridHelpers;
-using IXRIFEN.Resources.Properties;
 using IXRIFEN.Report.Helper;
 using TheArtOfDev.HtmlRenderer.Core.Dom;
 using TheArtOfDev.HtmlRenderer.WinForms;

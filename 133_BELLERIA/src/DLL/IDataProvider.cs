@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using BELLERIA.Common.Exceptions;
-using BELLERIA.BLL.ConfigurationProvider.IConfClasses;
 using BELLERIA.BLL.ConfigurationProvider;
-using BELLERIA.Exceptions;
-using BELLERIA.BLL.EnumProvider;
 
 namespace BELLERIA.DLL
 {

@@ -5,8 +5,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.DocumentBase.Events;
 using static BELLERIA.Common.SystemUtils;
             
 

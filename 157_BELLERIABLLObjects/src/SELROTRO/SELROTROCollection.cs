@@ -7,8 +7,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Types;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.DocumentBase;
-using BELLERIA.BLL.DocumentBase.Events;
 using BELLERIA.BLL.Document.Events;
 using System.ComponentModel;
 using static BELLERIA.Common.SystemUtils;

@@ -2,7 +2,6 @@ using System;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using FD.Interfaces;
 
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewBRARELOR__GENERATED

@@ -6,12 +6,10 @@ using System.Drawing;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Controls;
-using BELLERIA.GUI.Win.Settings;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL;
-using FD.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using static BELLERIA.GUI.Win.KeyComboBox;

@@ -12,9 +12,7 @@ using BELLERIA.BLL.Fields;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Commands;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.CommonButtons;
 using BELLERIA.GUI.Win.Common.FormLayout;
 
 

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.CommonButtons;
 using System.Text;
 using WeifenLuo.WinFormsUI.Docking;
 using BELLERIA.Common;

@@ -7,12 +7,6 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 //
-using BELLERIA.BLL.Jsonable.MIEC;
-using FD.Jsonable;
-using FD.Jsonable.MIEC;
-using FD.Jsonable.MIEC.Base;
-using FD.Jsonable.MIEC.BasePante;
-using FD.Jsonable.MIEC.ExtendedPante28;
 
 
 namespace IXRIFEN.Report.Helper.Actions

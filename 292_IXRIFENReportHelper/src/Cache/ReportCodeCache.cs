@@ -6,7 +6,6 @@ using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 
-using IXRIFEN.Objects;
 
 namespace IXRIFEN.Report.Helper.Cache
 {

@@ -4,8 +4,6 @@ using System.Data;
 using NPOI.SS.UserModel;
 //
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Exceptions;
-using BELLERIA.BLL.Common.Parameters;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 //
@@ -17,7 +15,6 @@ using BELLERIA.BLL.Objects.BRARELOR;
 //
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.SELROTRO;
-using BELLERIA.BLL.Objects.IXRIFEN_DISTRICT_DICT;
 using IXRIFEN.Report.Helper.Cache;
 //
 namespace IXRIFEN.Report.Helper.CalculateMethodics

@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using IXRIFEN.Objects;
 using IXRIFEN.Resources;
 
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Diagnostics;
 
-using IXRIFEN.Objects;
 using IXRIFEN.Resources;
 using BELLERIA.BLL.Common ;
 using BELLERIA.BLL.Objects.IXRIFEN_REPORT;

@@ -6,14 +6,10 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
     using BELLERIA.BLL.Objects.RALDEVIK;
     using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Actions.GUIRowCollectionActionBase;
-    using BELLERIA.GUI.Win.Common.CommonControls;
     using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
     using BELLERIA.GUI.Win.Interfaces;
-    using FD.Interfaces;
     using IXRIFEN.GUI.Helper.Actions.CalculateMethodics;
     using IXRIFEN.GUI.Helper.Common;
-    using IXRIFEN.GUI.Helper.Objects.RALDEVIK;
-    using IXRIFEN.Interfaces;
     using IXRIFEN.Report.Helper;
     using System;
     using System.Diagnostics;

@@ -21,7 +21,7 @@ namespace BELLERIA.BLL.Document
 	///		-DocumentCell - события контролов документов
 	///		-DocumentStatus - события статуса документа
 	/// </summary>
-	public class Events
+	namespace Events
 	{
 		/// <summary>
 		/// Base for all cancellable arguments: handlers set Cancel to block the action, and can

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
-using BELLERIA.IFDEvents;
 using BELLERIA.JSON;
 
 namespace BELLERIA.BLL.Document

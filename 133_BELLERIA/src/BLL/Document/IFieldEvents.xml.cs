@@ -1,4 +1,3 @@
-using BELLERIA.Exceptions;
 
 namespace BELLERIA.BLL.Document
 {

@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Document.PlayerObjects;
 
 namespace BELLERIA.BLL.Document
 {

@@ -1,5 +1,4 @@
 using System.Collections;
-using BELLERIA.BLL.Document.PlayerObjects;
 
 namespace BELLERIA.BLL.Document
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections;
-using BELLERIA.BLL.ConfigurationProvider.IConfClasses;
-using BELLERIA.Common.Exceptions;
-using BELLERIA.Exceptions;
 
 namespace BELLERIA.BLL.Document
 {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml;
 using BELLERIA;
-using BELLERIA.BLL.ConfigurationProvider.IConfClasses;
 using BELLERIA.JSON;
 
 namespace BELLERIA.BLL.Document

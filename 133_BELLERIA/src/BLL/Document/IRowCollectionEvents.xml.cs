@@ -1,5 +1,4 @@
 using System.Runtime.CompilerServices;
-using BELLERIA.Exceptions;
 
 namespace BELLERIA.BLL.Document
 {

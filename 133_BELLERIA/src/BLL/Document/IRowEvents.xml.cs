@@ -1,6 +1,5 @@
 using System.Runtime.CompilerServices;
 using BELLERIA;
-using BELLERIA.Exceptions;
 
 namespace BELLERIA.BLL.Document
 {

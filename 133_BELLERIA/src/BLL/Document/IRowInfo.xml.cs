@@ -1,5 +1,4 @@
 using System;
-using BELLERIA.Exceptions;
 
 namespace BELLERIA.BLL.Document
 {

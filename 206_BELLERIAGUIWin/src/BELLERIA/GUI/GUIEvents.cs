@@ -11,9 +11,8 @@ namespace BELLERIA.GUI
     /// field, active item, row, document and journal notifications. The nested classes only carry
     /// data and hold no logic.
     /// </summary>
-    public class GUIEvents
+    namespace GUIEvents
     {
-        public GUIEvents() { }
 
         #region Localize
 

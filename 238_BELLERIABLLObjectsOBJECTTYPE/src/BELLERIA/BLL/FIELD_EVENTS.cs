@@ -14,10 +14,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Interfaces;
-using BELLERIA.BLL.Document.Interfaces;
-using BELLERIA.BLL.Common.Sys;
-using BELLERIA.BLL.Common.Exceptions;
-using BELLERIA.BLL.Document.Docflow;
 
 namespace BELLERIA.BLL
 {

@@ -13,7 +13,6 @@ using BELLERIA.Common;
 using BELLERIA.Constants;
 using System.Globalization;
 using BELLERIA.BLL.Objects.BRIVEVEL;
-using BELLERIA.Messages.Interface;
 
 namespace BELLERIA.BLL.Objects.BRIVEVEL
 {

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using BELLERIA.Resources;
-using FD.SystemUtils;
 using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Common.ExecutionResult;

@@ -4,14 +4,11 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.ControlSettingBase;
 using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.SystemUtils;
 using BELLERIA.GUI;
-using BELLERIA.GUI.Win.FieldControlBase;
 using BELLERIA.GUI.Win.FieldControlString;
 using BELLERIA.GUI.Common.LocalizeTools;
 
