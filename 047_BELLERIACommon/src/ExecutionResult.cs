@@ -3,7 +3,7 @@ using System.Data;
 using System.Data.Common;
 
 using BELLERIA.Constants;
-using BELLERIA.FDParameter;
+using static BELLERIA.FDParameter;
 using BELLERIA.BLL;
 
 namespace BELLERIA.Common

@@ -1,4 +1,5 @@
 using BELLERIA.BLL.Document;
+using Events = BELLERIA.BLL.Document.Events;
 
 namespace BELLERIA
 {

@@ -265,7 +265,7 @@ namespace BELLERIA.Tools.Common
                         // RemoveEmptyEntries drops empty pieces, so "key=" gives one part and is
                         // ignored, and a value that itself holds "=" gives more than two parts and
                         // is ignored too.
-                        String[] argKeyValue = arg.Split("=", StringSplitOptions.RemoveEmptyEntries);
+                        String[] argKeyValue = arg.Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
 
                         if (argKeyValue.Length == 2)
                         {
@@ -341,7 +341,7 @@ namespace BELLERIA.Tools.Common
                         {
                             foreach (String arg in args)
                             {
-                                String[] argKeyValue = arg.Split("=", StringSplitOptions.RemoveEmptyEntries);
+                                String[] argKeyValue = arg.Split(new[] { "=" }, StringSplitOptions.RemoveEmptyEntries);
 
                                 if (argKeyValue.Length == 2)
                                 {

@@ -9,7 +9,7 @@ using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
-using BELLERIA.FDEnum;
+using static BELLERIA.FDEnum;
 
 namespace BELLERIA.BLL
 {

@@ -4,7 +4,7 @@ using System.Security.Principal;
 using System.Diagnostics;
 
 using BELLERIA.BLL.ConfigurationProvider;
-using BELLERIA.FDEnum;
+using static BELLERIA.FDEnum;
 
 namespace BELLERIA.BLL
 {

@@ -1,6 +1,6 @@
 using System;
 
-using BELLERIA.FDEnum;
+using static BELLERIA.FDEnum;
 
 namespace BELLERIA.BLL
 {

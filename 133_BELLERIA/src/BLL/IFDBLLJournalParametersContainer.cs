@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 
-using BELLERIA.FDEnum;
+using static BELLERIA.FDEnum;
 using BELLERIA.Constants;
 using BELLERIA;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using BELLERIA.FDEnum;
+using static BELLERIA.FDEnum;
 using BELLERIA.Constants;
 using BELLERIA;
 

@@ -1,0 +1,18 @@
+#!/usr/bin/env bash
+# Builds every project into bin/ and runs all tests (xunit under Mono, inside Xvfb).
+# The tests use the PostgreSQL database made by db/create.sh (default name zalvevel_test, see README).
+set -uo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build ZalveVel.sln -m -nologo -clp:ErrorsOnly || exit 1
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+tests=$(ls bin/*.Tests.dll)
+cd bin
+xvfb-run -a mono "$runner" $(basename -a $tests) -noshadow -parallel none 2>&1 | tee ../TestResults.log
+cd ..
+total=$(grep -oE 'Total: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')
+failed=$(grep -oE 'Failed: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')
+errors=$(grep -oE 'Errors: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')
+skipped=$(grep -oE 'Skipped: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')
+echo "$((total - failed - skipped)) passed, $((failed + errors)) failed, $skipped skipped"
+[ "$total" -gt 0 ] && [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ]
