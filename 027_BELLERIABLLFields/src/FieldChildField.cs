@@ -5,7 +5,7 @@ using System.Text.RegularExpressions;
 
 using BELLERIA.BLL.Document;
 
-using BELLERIA.Resources.FD.BLL.Fields;
+using BELLERIA.Common.ResourceManager;
 
 namespace BELLERIA.BLL.Fields
 {
@@ -178,18 +178,18 @@ namespace BELLERIA.BLL.Fields
 
                 if (!isValid)
                 {
-                    errorMessage = FieldString.Resource.VALUE_NOTCORRECT;
+                    errorMessage = FieldString_ResourceManager.GetString(FieldString_ResourceManager.VALUE_NOTCORRECT);
                 }
             }
 
             return isValid;
         }
 
-        protected override System.Resources.ResourceManager FieldDefaultsResourceManager
+        protected override CommonResourceManager FieldDefaultsResourceManager
         {
             get
             {
-                return FieldStringDefaultValue.Resource.ResourceManager;
+                return FieldStringDefaultValue_ResourceManager.Instance();
             }
         }
 

@@ -19,7 +19,7 @@ namespace BELLERIA.BLL.Fields
 		public FieldPassword() : base()
 		{
 		}
-		public FieldPassword(string fname, object[] fvalue) : base(fname, fvalue)
+		public FieldPassword(string fname, params object[] fvalue) : base(fname, fvalue)
 		{
 		}
 
@@ -336,7 +336,7 @@ namespace BELLERIA.BLL.Fields
 				result = regex.IsMatch(checkValue);
 				if (!result)
 				{
-					errorMessage = Resources.FD.BLL.Fields.FieldString.Resource.VALUE_NOTCORRECT;
+					errorMessage = BELLERIA.Common.ResourceManager.FieldString_ResourceManager.GetString(BELLERIA.Common.ResourceManager.FieldString_ResourceManager.VALUE_NOTCORRECT);
 				}
 
 			}
@@ -348,12 +348,12 @@ namespace BELLERIA.BLL.Fields
 		/// <summary>
 		/// Via this property Default metadata is taken
 		/// </summary>
-		protected override System.Resources.ResourceManager FieldDefaultsResourceManager =>
-			Resources.FD.BLL.Fields.FieldStringDefaultValue.Resource.ResourceManager;
+		protected override BELLERIA.Common.ResourceManager.CommonResourceManager FieldDefaultsResourceManager =>
+			BELLERIA.Common.ResourceManager.FieldStringDefaultValue_ResourceManager.Instance();
 
 		/// <summary>
 		/// Returns type of special field
 		/// </summary>
-		public override SpecialTypeEnum SpecialType => SpecialTypeEnum.Password;
+		public override SpecialTypeEnum SpecialType => SpecialTypeEnum.Encoded;
 	}
 }

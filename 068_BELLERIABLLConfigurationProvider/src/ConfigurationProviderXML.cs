@@ -226,7 +226,7 @@ namespace BELLERIA.BLL.ConfigurationProvider
 									reader.MoveToAttribute(i);
 									if (!std_attributes.Contains(reader.Name))
 									{
-										ISiteDescriptionAttribute attribute = new SiteDescriptionAttribute(false, string.Empty, false, reader.Name, false, SiteDescriptionAttributeType.External, false);
+										ISiteDescriptionAttribute attribute = new SiteDescriptionAttribute(false, string.Empty, false, reader.Name, false, SiteDescriptionAttributeType.type_string, false);
 										attribute.Value = cp.Decrypt(reader.Value, kw + reader.Name);
 										sd.Attributes.Add(reader.Name, attribute);
 									}
@@ -251,7 +251,7 @@ namespace BELLERIA.BLL.ConfigurationProvider
 									reader.MoveToAttribute(i);
 									if (!std_attributes.Contains(reader.Name))
 									{
-										ISiteDescriptionAttribute attribute = new SiteDescriptionAttribute(false, string.Empty, false, reader.Name, false, SiteDescriptionAttributeType.External, false);
+										ISiteDescriptionAttribute attribute = new SiteDescriptionAttribute(false, string.Empty, false, reader.Name, false, SiteDescriptionAttributeType.type_string, false);
 										attribute.Value = reader.Value;
 										sd.Attributes.Add(reader.Name, attribute);
 									}
@@ -410,6 +410,12 @@ namespace BELLERIA.BLL.ConfigurationProvider
 		/// The library GUID comes from the assembly that contains this class.
 		/// </summary>
 		Guid IFDLibrary.FDLibraryGUID => SystemUtils.GetAssemblyGUID(Assembly.GetExecutingAssembly());
+
+		/// <summary>
+		/// Checks the settings file named by key and returns its version; empty when the file is
+		/// not a BELLERIA settings file.
+		/// </summary>
+		string IFDLibrary.FDLibraryCheck(string key) => FileCheck(key) ? FileVersion : string.Empty;
 
         #endregion
 

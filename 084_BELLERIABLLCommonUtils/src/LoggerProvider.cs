@@ -117,6 +117,7 @@ namespace BELLERIA.BLL.Common.Utils
         {
           try
           {
+            File.AppendAllText(parameters_.LogFileName, sData + Environment.NewLine);
           }
           catch
           {
@@ -126,6 +127,7 @@ namespace BELLERIA.BLL.Common.Utils
         {
           try
           {
+            File.WriteAllText(parameters_.LogFileName, sData + Environment.NewLine);
           }
           catch
           {

@@ -12,7 +12,7 @@ namespace BELLERIA.BLL.Fields
     /// </summary>
     public class FieldMemoLocalized : FieldMemo, IField
     {
-        public FieldMemoLocalized(string fieldName, object[] fvalue)
+        public FieldMemoLocalized(string fieldName, params object[] fvalue)
             : base(fieldName, fvalue)
         {
         }

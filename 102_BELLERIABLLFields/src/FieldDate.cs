@@ -13,7 +13,7 @@ namespace BELLERIA.BLL.Fields
             // constructor here must set it.
             common_db_type = System.Data.DbType.Date;
         }
-        public FieldDate(string fname, object[] fvalue)
+        public FieldDate(string fname, params object[] fvalue)
                   : base(fname, fvalue)
         {
             common_db_type = System.Data.DbType.Date;

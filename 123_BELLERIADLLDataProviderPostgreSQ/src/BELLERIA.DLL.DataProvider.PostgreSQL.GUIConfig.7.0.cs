@@ -268,7 +268,7 @@ namespace BELLERIA.DLL.DataProvider.PostgreSQL.GUIConfig
 			{
 				siteDescription_.Attributes.Add(ATTRIBUTE_SCHEMA_NAME,
 					new SiteDescriptionAttribute(false, "", true, ATTRIBUTE_SCHEMA_NAME, false,
-					SiteDescriptionAttributeType.SiteDescriptionAttributeType_String, false));	
+					SiteDescriptionAttributeType.type_string, false));	
 			}
 			siteDescription_.Attributes[ATTRIBUTE_SCHEMA_NAME].Value = textBoxSchema.Text;
 			
@@ -306,13 +306,13 @@ namespace BELLERIA.DLL.DataProvider.PostgreSQL.GUIConfig
 			{
 				siteDescription.Attributes.Add(ATTRIBUTE_SCHEMA_NAME,
 					new SiteDescriptionAttribute(false, "", true, ATTRIBUTE_SCHEMA_NAME, false,
-					SiteDescriptionAttributeType.SiteDescriptionAttributeType_String, false));	
+					SiteDescriptionAttributeType.type_string, false));	
 			}
 			if (!siteDescription.Attributes.ContainsKey(ATTRIBUTE_PROT))
 			{
 				siteDescription.Attributes.Add(ATTRIBUTE_PROT,
 					new SiteDescriptionAttribute(false, "5432", false, ATTRIBUTE_PROT, false,
-					SiteDescriptionAttributeType.SiteDescriptionAttributeType_Int, false));
+					SiteDescriptionAttributeType.type_integer, false));
 			}
 
 			textBoxSchema.Text = siteDescription.Attributes[ATTRIBUTE_SCHEMA_NAME].Value;

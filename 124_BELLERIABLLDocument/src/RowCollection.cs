@@ -6,6 +6,7 @@ using System.Data;
 using System.Xml;
 using BELLERIA.Common;
 using BELLERIA.JSON;
+using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using WINT = System.Int32; //WORNING_INTEGER
 

@@ -27,7 +27,7 @@ namespace BELLERIA.BLL.Fields
 		/// </summary>
 		/// <param name="fname">Имя поля.</param>
 		/// <param name="fvalue">Массив значений поля.</param>
-		public FieldDateTime(string fname, Object[] fvalue) : base(fname, fvalue)
+		public FieldDateTime(string fname, params Object[] fvalue) : base(fname, fvalue)
 		{
 		}
 		
@@ -98,11 +98,11 @@ namespace BELLERIA.BLL.Fields
 		/// <summary>
 		/// Менеджер ресурсов для значения по умолчанию поля.
 		/// </summary>
-		protected override System.Resources.ResourceManager FieldDefaultsResourceManager
+		protected override BELLERIA.Common.ResourceManager.CommonResourceManager FieldDefaultsResourceManager
 		{
 			get
 			{
-				return Resources.FD.BLL.Fields.FieldDateTimeDefaultValue.Resource.ResourceManager;
+				return BELLERIA.Common.ResourceManager.FieldDateTimeDefaultValue_ResourceManager.Instance();
 			}
 		}
 

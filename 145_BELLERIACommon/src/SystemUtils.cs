@@ -621,7 +621,7 @@ namespace BELLERIA.Common
         /// AssemblyVersionAttribute
         /// </param>
         /// <returns>assembly object type empty if failed.</returns>
-        public static object GetAssemblyAttribute(Assembly asm, object assemblyAttribute)
+        public static object GetAssemblyAttribute(this Assembly asm, object assemblyAttribute)
         {
             // Only the runtime type of assemblyAttribute is used, so any instance of that
             // attribute class works as a key.
@@ -643,7 +643,7 @@ namespace BELLERIA.Common
         /// <returns>
         /// TClass - either returns GUID.Empty if not found or the GUID value.
         /// </returns>
-        public static Guid GetAssemblyGUID(Assembly asm)
+        public static Guid GetAssemblyGUID(this Assembly asm)
         {
             Guid guid = Guid.Empty;
 

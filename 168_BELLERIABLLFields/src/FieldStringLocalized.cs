@@ -10,7 +10,7 @@ namespace BELLERIA.BLL.Fields
         {
         }
 
-        public FieldStringLocalized(string fieldName, object[] fvalue)
+        public FieldStringLocalized(string fieldName, params object[] fvalue)
             : base(fieldName, fvalue)
         {
         }

@@ -7,8 +7,7 @@ using System.Data.Common;
 using System.Diagnostics;
 using System.Globalization;
 using BELLERIA.BLL.ConfigurationProvider;
-using BELLERIA.FDEnum;
-using BELLERIA.Interfaces;
+using static BELLERIA.FDEnum;
 using BELLERIA.Common;
 using System.Reflection;
 using BELLERIA.BLL.Common;
@@ -49,7 +48,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
         private const string GETVERSION_COMMENT = "Comment";
         private const string GETVERSION_OWNER = "Owner";
 
-        FDEventLevel eventLevel_ = FDEventLevel.Information;
+        FDEventLevel eventLevel_ = FDEventLevel.EventLevel_ApplicationUserInfo;
 
         #region ERROR_CODE
         protected long ERROR_CONNECT_CODE = 101;
@@ -79,14 +78,14 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
                 if (attributesTemplate_ == null) 
                 {
                     attributesTemplate_ = new Dictionary<string, ISiteDescriptionAttribute>();
-                    attributesTemplate_.Add("NTsecurity", new SiteDescriptionAttribute(false, "false", true, "NTsecurity", false, SiteDescriptionAttributeType.BOOLEAN, true));
-                    attributesTemplate_.Add("ARMsecurity", new SiteDescriptionAttribute(false, "false", true, "ARMsecurity", false, SiteDescriptionAttributeType.BOOLEAN, true));
-                    attributesTemplate_.Add("NameDB", new SiteDescriptionAttribute(false, "", true, "NameDB", false, SiteDescriptionAttributeType.STRING, false));
-                    attributesTemplate_.Add("SQLpassword", new SiteDescriptionAttribute(false, "", true, "SQLpassword", false, SiteDescriptionAttributeType.STRING, false, true));
-                    attributesTemplate_.Add("SQLuser", new SiteDescriptionAttribute(false, "sa", true, "SQLuser", false, SiteDescriptionAttributeType.STRING, false));
-                    attributesTemplate_.Add("ServerDB", new SiteDescriptionAttribute(false, "", true, "ServerDB", false, SiteDescriptionAttributeType.STRING, false));
-                    attributesTemplate_.Add("Time", new SiteDescriptionAttribute(false, "150", true, "Time", false, SiteDescriptionAttributeType.INTEGER, false));
-                    attributesTemplate_.Add("NameProvider", new SiteDescriptionAttribute(false, "BELLERIA.DLL.DataProvider.SQL.Microsoft", true, "NameProvider", false, SiteDescriptionAttributeType.STRING, false));
+                    attributesTemplate_.Add("NTsecurity", new SiteDescriptionAttribute(false, "false", true, "NTsecurity", false, SiteDescriptionAttributeType.type_boolean, true));
+                    attributesTemplate_.Add("ARMsecurity", new SiteDescriptionAttribute(false, "false", true, "ARMsecurity", false, SiteDescriptionAttributeType.type_boolean, true));
+                    attributesTemplate_.Add("NameDB", new SiteDescriptionAttribute(false, "", true, "NameDB", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("SQLpassword", new SiteDescriptionAttribute(false, "", true, "SQLpassword", false, SiteDescriptionAttributeType.type_string, false, true));
+                    attributesTemplate_.Add("SQLuser", new SiteDescriptionAttribute(false, "sa", true, "SQLuser", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("ServerDB", new SiteDescriptionAttribute(false, "", true, "ServerDB", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("Time", new SiteDescriptionAttribute(false, "150", true, "Time", false, SiteDescriptionAttributeType.type_integer, false));
+                    attributesTemplate_.Add("NameProvider", new SiteDescriptionAttribute(false, "BELLERIA.DLL.DataProvider.SQL.Microsoft", true, "NameProvider", false, SiteDescriptionAttributeType.type_string, false));
                 }
                 return attributesTemplate_;
             }
@@ -3136,51 +3135,51 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
 
             switch (operand)
             {
-                case BLL.FDFilter_operand.EQUAL: op = "="; break;
-                case BLL.FDFilter_operand.GREATER_THAN: op = ">"; break;
-                case BLL.FDFilter_operand.GREATER_THAN_OR_EQUAL: op = ">="; break;
-                case BLL.FDFilter_operand.LESS_THAN: op = "<"; break;
-                case BLL.FDFilter_operand.LESS_THAN_OR_EQUAL: op = "<="; break;
-                case BLL.FDFilter_operand.NOT_EQUAL: op = "<>"; break;
+                case BLL.FDFilter_operand.equal: op = "="; break;
+                case BLL.FDFilter_operand.greater: op = ">"; break;
+                case BLL.FDFilter_operand.greater_or_equal: op = ">="; break;
+                case BLL.FDFilter_operand.less: op = "<"; break;
+                case BLL.FDFilter_operand.less_or_equal: op = "<="; break;
+                case BLL.FDFilter_operand.not_equal: op = "<>"; break;
             }
 
             switch (operand)
             {
-                case BLL.FDFilter_operand.MUST_NOT_HAVE_ALL_TEXT:
+                case BLL.FDFilter_operand.not_contains:
                     part_filter = part_filter + " [" + field + "] NOT LIKE '%" + value.ToString().Replace("'", "''") + "%'";
                     break;
-                case BLL.FDFilter_operand.MUST_HAVE_ALL_TEXT:
+                case BLL.FDFilter_operand.contains:
                     part_filter = part_filter + " [" + field + "] like '%" + value.ToString().Replace("'", "''") + "%'";
                     break;
-                case BLL.FDFilter_operand.EQUAL:
-                case BLL.FDFilter_operand.NOT_EQUAL:
-                case BLL.FDFilter_operand.LESS_THAN:
-                case BLL.FDFilter_operand.GREATER_THAN:
-                case BLL.FDFilter_operand.LESS_THAN_OR_EQUAL:
-                case BLL.FDFilter_operand.GREATER_THAN_OR_EQUAL:
+                case BLL.FDFilter_operand.equal:
+                case BLL.FDFilter_operand.not_equal:
+                case BLL.FDFilter_operand.less:
+                case BLL.FDFilter_operand.greater:
+                case BLL.FDFilter_operand.less_or_equal:
+                case BLL.FDFilter_operand.greater_or_equal:
                     if (value != null)
                         part_filter = part_filter + " [" + field + "]" + op + safeGetFilterValue(value) + " ";
                     else
-                        if (operand == BLL.FDFilter_operand.NOT_EQUAL)
+                        if (operand == BLL.FDFilter_operand.not_equal)
                             part_filter = part_filter + " NOT [" + field + "] IS NULL ";
                         else
                             part_filter = part_filter + " [" + field + "] IS NULL ";
                     break;
-                case BLL.FDFilter_operand.IS_NULL:
+                case BLL.FDFilter_operand.equal_null:
                     part_filter = part_filter + " [" + field + "] IS NULL ";
                     break;
-                case BLL.FDFilter_operand.IS_NOT_NULL:
+                case BLL.FDFilter_operand.not_null:
                     part_filter = part_filter + " NOT [" + field + "] IS NULL ";
                     break;
-                case BLL.FDFilter_operand.CUSTOM:
+                case BLL.FDFilter_operand.plain_string:
 
                     part_filter = part_filter + " " + field + " ";
 
                     break;
-                case BLL.FDFilter_operand.IN:
+                case BLL.FDFilter_operand.in_block:
                     part_filter = part_filter + " [" + field + "] IN (" + value.ToString() + ") ";
                     break;
-                case BLL.FDFilter_operand.NOT_IN:
+                case BLL.FDFilter_operand.not_in_block:
                     part_filter = part_filter + " [" + field + "] NOT IN (" + value.ToString() + ") ";
                     break;
             }
@@ -3192,9 +3191,9 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
             switch (operand)
             {
                 case BLL.FDFilterGroup_operand.AND: return "AND"; 
-                case BLL.FDFilterGroup_operand.NOT_AND: return "AND NOT";
+                case BLL.FDFilterGroup_operand.AND_NOT: return "AND NOT";
                 case BLL.FDFilterGroup_operand.OR: return "OR";
-                case BLL.FDFilterGroup_operand.NOT_OR: return "OR NOT";
+                case BLL.FDFilterGroup_operand.OR_NOT: return "OR NOT";
                 default:
                     return "AND";
             }
@@ -3225,23 +3224,23 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
                 }
 
                 if ((filter.Rigth_values != null) &&
-                    !(filter.Operand == BLL.FDFilter_operand.IN) &&
-                    !(filter.Operand == BLL.FDFilter_operand.NOT_IN))
+                    !(filter.Operand == BLL.FDFilter_operand.in_block) &&
+                    !(filter.Operand == BLL.FDFilter_operand.not_in_block))
                 {
                     switch (filter.Operand)
 					{
-						case BLL.FDFilter_operand.EQUAL:
-						case BLL.FDFilter_operand.LESS_THAN_OR_EQUAL:
-						case BLL.FDFilter_operand.GREATER_THAN_OR_EQUAL:
-							filter.Operand = BLL.FDFilter_operand.IN;
+						case BLL.FDFilter_operand.equal:
+						case BLL.FDFilter_operand.less_or_equal:
+						case BLL.FDFilter_operand.greater_or_equal:
+							filter.Operand = BLL.FDFilter_operand.in_block;
 							break;
-						case BLL.FDFilter_operand.NOT_EQUAL:
-						case BLL.FDFilter_operand.LESS_THAN:
-						case BLL.FDFilter_operand.GREATER_THAN:
-							filter.Operand = BLL.FDFilter_operand.NOT_IN;
+						case BLL.FDFilter_operand.not_equal:
+						case BLL.FDFilter_operand.less:
+						case BLL.FDFilter_operand.greater:
+							filter.Operand = BLL.FDFilter_operand.not_in_block;
 							break;
 						default:
-							filter.Operand = BLL.FDFilter_operand.IN;
+							filter.Operand = BLL.FDFilter_operand.in_block;
 							break;
 					}
                 }
@@ -3249,10 +3248,10 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
                 if ((filter.Rigth_values != null) && 
                     !string.IsNullOrWhiteSpace(filter.Rigth_values.Part))
                 {
-                    if ((filter.Operand == BLL.FDFilter_operand.IN) ||
-                        (filter.Operand == BLL.FDFilter_operand.NOT_IN))
+                    if ((filter.Operand == BLL.FDFilter_operand.in_block) ||
+                        (filter.Operand == BLL.FDFilter_operand.not_in_block))
                     {
-                        if (filter.Operand == BLL.FDFilter_operand.IN)
+                        if (filter.Operand == BLL.FDFilter_operand.in_block)
                             tmp_filter = tmp_filter + filter.Left_value + " IN ";
                         else
                             tmp_filter = tmp_filter + filter.Left_value + " NOT IN ";

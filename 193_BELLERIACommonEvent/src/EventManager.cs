@@ -8,7 +8,7 @@ namespace BELLERIA.Common.Event
     using System.IO;
     using System.Reflection;
     using Event;
-    using FDEnum;
+    using static FDEnum;
     using BLL;
     using ResourceManager = BELLERIA.Common.ResourceManager.EventManager_ResourceManager;
     using EventableBaseResource = BELLERIA.Common.ResourceManager.EventableBase_ResourceManager;
@@ -41,7 +41,7 @@ namespace BELLERIA.Common.Event
         /// <summary>
         /// Уровень событий для этого журнала
         /// </summary>
-        private FDEventLevel eventLevel_ = FDEventLevel.informationSysLevel;
+        private FDEventLevel eventLevel_ = FDEventLevel.EventLevel_ApplicationSysInfo;
 
         #endregion
 
@@ -333,23 +333,23 @@ namespace BELLERIA.Common.Event
             // without a case here yields an empty caption.
             switch (event_.EventLevel)
             {
-                case FDEventLevel.applicationErrorLevel:
+                case FDEventLevel.EventLevel_ApplicationError:
                     event_value_str = EventableBaseResource.GetString(@"EVENTLEVEL_ApplicationErrorCaption");
                     break;
 
-                case FDEventLevel.informationSysLevel:
+                case FDEventLevel.EventLevel_ApplicationSysInfo:
                     event_value_str = EventableBaseResource.GetString(@"EVENTLEVEL_ApplicationSysInfoCaption");
                     break;
 
-                case FDEventLevel.informationUserLevel:
+                case FDEventLevel.EventLevel_ApplicationUserInfo:
                     event_value_str = EventableBaseResource.GetString(@"EVENTLEVEL_ApplicationUserInfoCaption");
                     break;
 
-                case FDEventLevel.warningLevel:
+                case FDEventLevel.EventLevel_ApplicationWarning:
                     event_value_str = EventableBaseResource.GetString(@"EVENTLEVEL_ApplicationWarningCaption");
                     break;
 
-                case FDEventLevel.exceptionLevel:
+                case FDEventLevel.EventLevel_Exception:
                     event_value_str = EventableBaseResource.GetString(@"EVENTLEVEL_ExceptionCaption");
                     break;
             }
@@ -438,7 +438,7 @@ namespace BELLERIA.Common.Event
         {
             // An exception is always registered under code 1, with its stack trace as the only
             // format argument. A null exception throws here on StackTrace.
-            return this.EventToList(FDEventLevel.exceptionLevel,
+            return this.EventToList(FDEventLevel.EventLevel_Exception,
                     null,
                     string.Empty,
                     1,

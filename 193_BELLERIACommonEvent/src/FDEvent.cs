@@ -82,7 +82,7 @@ namespace BELLERIA.Common.Event
         /// <summary>
         /// Уровень регистрации события для этого события
         /// </summary>
-        private Enum.FDEventLevel eventLevel_ = Enum.FDEventLevel.exceptionLevel;
+        private Enum.FDEventLevel eventLevel_ = Enum.FDEventLevel.EventLevel_Exception;
 
         #endregion
 

@@ -39,7 +39,7 @@ namespace BELLERIA.BLL.Fields
                 return ValueText;
             }
         }
-        public FieldEnum(string fname, object[] fvalue)
+        public FieldEnum(string fname, params object[] fvalue)
             :base(fname, fvalue)
         {
         }
@@ -249,19 +249,19 @@ namespace BELLERIA.BLL.Fields
         {
             // A required field fails only when Value is -1, the "no value" code. Code 0 or a code
             // missing from the table still passes here.
-            if (!Required || System.Convert.ToInt32(Value) != -1)
+            if (AllowDBNull || System.Convert.ToInt32(Value) != -1)
             {
                 return base.Validate(ref errorMessage);
             }
-            errorMessage = FieldName + " - " + ((Culture.GetResMgrCulture() == "ru-RU") ? "Поле обязательно" : "Field is required");
+            errorMessage = FieldName + " - " + ((System.Globalization.CultureInfo.CurrentUICulture.Name == "ru-RU") ? "Поле обязательно" : "Field is required");
             return false;
         }
 
-        protected override System.Resources.ResourceManager FieldDefaultsResourceManager
+        protected override BELLERIA.Common.ResourceManager.CommonResourceManager FieldDefaultsResourceManager
         {
             get
             {
-                return BELLERIA.Resources.FD.BLL.Fields.FieldEnumDefaultValue.Resource.ResourceManager;
+                return BELLERIA.Common.ResourceManager.FieldEnumDefaultValue_ResourceManager.Instance();
             }
         }
     }

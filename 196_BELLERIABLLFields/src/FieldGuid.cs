@@ -10,7 +10,7 @@ namespace BELLERIA.BLL.Fields
         {
         }
 
-        public FieldGuid(string fname, object[] fvalue) : base(fname, fvalue) { }
+        public FieldGuid(string fname, params object[] fvalue) : base(fname, fvalue) { }
         public FieldGuid(string fname, object[] fvalue, bool serviceField) : base(fname, fvalue, serviceField) { }
 
         public override Type ViewType
@@ -96,9 +96,9 @@ namespace BELLERIA.BLL.Fields
             Value = new Guid(value);
         }
 
-        protected override System.Resources.ResourceManager FieldDefaultsResourceManager
+        protected override BELLERIA.Common.ResourceManager.CommonResourceManager FieldDefaultsResourceManager
         {
-            get => Resource.ResourceManager;
+            get => BELLERIA.Common.ResourceManager.FieldGUIDDefaultValue_ResourceManager.Instance();
         }
     }
 }

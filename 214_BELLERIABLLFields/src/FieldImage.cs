@@ -101,7 +101,7 @@ namespace BELLERIA.BLL.Fields
       }
     }
 
-    public FieldImage(string fName, object[] fValue) : base(fName, fValue)
+    public FieldImage(string fName, params object[] fValue) : base(fName, fValue)
     {
       FieldImage_construct(fName, ref fValue);
     }
@@ -254,7 +254,7 @@ namespace BELLERIA.BLL.Fields
         {
           if (!string.IsNullOrWhiteSpace(e.Reason))
           {
-            Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Critical));
+            Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
           }
           return;
         }
@@ -552,7 +552,7 @@ namespace BELLERIA.BLL.Fields
     {
       get
       {
-        return PartialTypeEnum.psByte;
+        return PartialTypeEnum.Byte;
       }
     }
 
@@ -596,7 +596,7 @@ namespace BELLERIA.BLL.Fields
     {
       get
       {
-        return SpecialTypeEnum.sptImage;
+        return SpecialTypeEnum.BIGData;
       }
     }
 
@@ -608,6 +608,15 @@ namespace BELLERIA.BLL.Fields
       this.partname = null;
 
       base.CleanResources(force);
+    }
+
+    public override bool FieldForJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)
+    {
+      // Written only with partial data, as base64 text in the FieldForXML format that
+      // FieldFromJSON reads back.
+      if (parent != null && WithPartial)
+        (parent as BELLERIA.JSON.IFDJsonableConstructor).AddProperty(this.Name, System.Data.DbType.String, typeof(string), this.FieldForXML());
+      return true;
     }
 
     public override bool FieldFromJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)

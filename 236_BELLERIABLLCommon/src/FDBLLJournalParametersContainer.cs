@@ -242,11 +242,11 @@ namespace BELLERIA.BLL.Common
       }
     }
     /// <summary>
-    /// Gives an unsorted, visible, non-system column with the default string type.
+    /// Gives a visible, non-system column sorted as a string, with the default string type.
     /// </summary>
     public IFDJournalParameterColumn AddJournalColumn(String Name, String DefaultCaption)
     {
-      return AddJournalColumn(Name, DefaultCaption, ColumnSortType.Not, true, false);
+      return AddJournalColumn(Name, DefaultCaption, ColumnSortType.AsString, true, false);
     }
     #endregion
     #region ViewColumns

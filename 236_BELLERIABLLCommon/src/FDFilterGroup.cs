@@ -200,7 +200,7 @@ namespace BELLERIA.BLL.Common
             {
                 foreach (FDFilterGroup g in childGroups_)
                 {
-                    g.Dispose();
+                    (g as IFDDisposable).Dispose();
                 }
                 childGroups_.Clear();
                 childGroups_ = null;
@@ -209,7 +209,7 @@ namespace BELLERIA.BLL.Common
             {
                 foreach (FDFilterItem f in filters_)
                 {
-                    f.Dispose();
+                    (f as IFDDisposable).Dispose();
                 }
                 filters_.Clear();
                 filters_ = null;

@@ -28,7 +28,7 @@ namespace BELLERIA.BLL.Common
         }
         public FDFilterItem()
         {
-            Operand = FDFilter_operand.EQUAL;
+            Operand = FDFilter_operand.equal;
             internalID = Guid.NewGuid();
         }
         public override void FDDisposable_CleanResources(bool force)

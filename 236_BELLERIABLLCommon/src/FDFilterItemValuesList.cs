@@ -19,7 +19,7 @@ namespace BELLERIA.BLL.Common
         {
             internalID = Guid.NewGuid();
             parentID = Guid.Empty;
-            Operand = FDFilter_operand.EQUAL;
+            Operand = FDFilter_operand.equal;
         }
         /// <summary>
         /// Argument order is selectField, part, field, unlike AddFilterValuesList which passes part
@@ -44,7 +44,7 @@ namespace BELLERIA.BLL.Common
             Value = value;
             internalID = Guid.NewGuid();
             parentID = Guid.Empty;
-            Operand = FDFilter_operand.EQUAL;
+            Operand = FDFilter_operand.equal;
         }
 
         public override void FDDisposable_CleanResources(bool force)

@@ -40,7 +40,7 @@ namespace BELLERIA.BLL.Common
       Name = String.Empty;
       System = false;
       Visible = false;
-      SortType = ColumnSortType.Not;
+      SortType = ColumnSortType.AsString;
       ViewDbType = DbType.String;
       Sequence = 0;
     }

@@ -36,7 +36,7 @@ namespace BELLERIA.BLL.Common
         {
             // Every progress, warning and error message goes through this one event; subscribers
             // tell them apart only by the event type in the argument.
-            Rise_InfoEvent(new InfoEventArg(message, InfoEventArg.InfoEventType.Information));
+            Rise_InfoEvent(new InfoEventArg(message, InfoEventArg.InfoEventType.info));
         }
 
         /// <summary>
@@ -46,7 +46,7 @@ namespace BELLERIA.BLL.Common
         /// <param name="message"></param>
         protected void Info(string message, int counter)
         {
-            Rise_InfoEvent(new InfoEventArg(message, 0, InfoEventArg.InfoEventType.Information, counter));
+            Rise_InfoEvent(new InfoEventArg(message, 0, InfoEventArg.InfoEventType.info, counter));
         }
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace BELLERIA.BLL.Common
         /// <param name="message"></param>
         protected void Warning(string message)
         {
-            Rise_InfoEvent(new InfoEventArg(message, InfoEventArg.InfoEventType.Warning));
+            Rise_InfoEvent(new InfoEventArg(message, InfoEventArg.InfoEventType.warning));
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace BELLERIA.BLL.Common
         /// <param name="message"></param>
         protected void Error(string message)
         {
-            Rise_InfoEvent(new InfoEventArg(message, InfoEventArg.InfoEventType.Error));
+            Rise_InfoEvent(new InfoEventArg(message, InfoEventArg.InfoEventType.error));
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace BELLERIA.BLL.Common
         {
             // An empty Information message is sent so handlers always receive a non-null argument
             // even when there is nothing to say.
-            OnCancel?.Invoke(this, new InfoEventArg(string.Empty, InfoEventArg.InfoEventType.Information));
+            OnCancel?.Invoke(this, new InfoEventArg(string.Empty, InfoEventArg.InfoEventType.info));
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace BELLERIA.BLL.Common
         /// </summary>
         protected void Rise_OnOk()
         {
-            OnOk?.Invoke(this, new InfoEventArg(string.Empty, InfoEventArg.InfoEventType.Information));
+            OnOk?.Invoke(this, new InfoEventArg(string.Empty, InfoEventArg.InfoEventType.info));
         }
 
         /// <summary>

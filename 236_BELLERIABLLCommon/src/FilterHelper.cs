@@ -247,7 +247,7 @@ namespace BELLERIA.BLL.Common
             }
             else
             {
-                root_filter = (BELLERIA.BLL.Common.FDFilterGroup)Filter.AddFilterGroup(GroupOperand);
+                root_filter = (BELLERIA.BLL.Common.FDFilterGroup)Filter.AddFilterGroup(GroupOperand, 0, null, (string)null);
                 root_group_filter = Filter;
             }
 

@@ -87,38 +87,38 @@ namespace BELLERIA.BLL.Common
             int i = 0;
             // Sequence numbers follow the order in which columns are added, starting from 0, so
             // inserting a column shifts every later sequence.
-            columns.Add(GetDefaultViewColumnByName("documentid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_name", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_description", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_typename", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_statusid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_statusname", culture, DbType.String, ColumnSortType.None, i++));
+            columns.Add(GetDefaultViewColumnByName("documentid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_name", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_description", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_typename", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_statusid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_statusname", culture, DbType.String, ColumnSortType.AsString, i++));
 
-            columns.Add(GetDefaultViewColumnByName("document_created", culture, DbType.DateTime, ColumnSortType.Descending, i++));
-            columns.Add(GetDefaultViewColumnByName("document_changed", culture, DbType.DateTime, ColumnSortType.Descending, i++));
-            columns.Add(GetDefaultViewColumnByName("document_lockuserid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_lockusername", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_locksessionid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerdocumenttype", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerdocumentid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerpartname", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerrowid", culture, DbType.Guid, ColumnSortType.None, i++));
-            // The archived flag sorts ascending while the creation and change dates sort
-            // descending.
-            columns.Add(GetDefaultViewColumnByName("document_archived", culture, DbType.Int64, ColumnSortType.Ascending, i++));
+            columns.Add(GetDefaultViewColumnByName("document_created", culture, DbType.DateTime, ColumnSortType.AsDate, i++));
+            columns.Add(GetDefaultViewColumnByName("document_changed", culture, DbType.DateTime, ColumnSortType.AsDate, i++));
+            columns.Add(GetDefaultViewColumnByName("document_lockuserid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_lockusername", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_locksessionid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerdocumenttype", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerdocumentid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerpartname", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerrowid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            // The archived flag sorts as a number while the creation and change dates sort as
+            // dates.
+            columns.Add(GetDefaultViewColumnByName("document_archived", culture, DbType.Int64, ColumnSortType.AsNumeric, i++));
 
-            columns.Add(GetDefaultViewColumnByName("row_description", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("rowid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("row_typename", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("created", culture, DbType.DateTime, ColumnSortType.Descending, i++));
-            columns.Add(GetDefaultViewColumnByName("changed", culture, DbType.DateTime, ColumnSortType.Descending, i++));
+            columns.Add(GetDefaultViewColumnByName("row_description", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("rowid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("row_typename", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("created", culture, DbType.DateTime, ColumnSortType.AsDate, i++));
+            columns.Add(GetDefaultViewColumnByName("changed", culture, DbType.DateTime, ColumnSortType.AsDate, i++));
 
             // The optional parent columns are always last, so their sequence depends on which of
             // them are present.
             if (hasparent)
-                columns.Add(GetDefaultViewColumnByName("row_parentrowid", culture, DbType.Guid, ColumnSortType.None, i++));
+                columns.Add(GetDefaultViewColumnByName("row_parentrowid", culture, DbType.Guid, ColumnSortType.AsString, i++));
             if (istree)
-                columns.Add(GetDefaultViewColumnByName("row_parenttreerowid", culture, DbType.Guid, ColumnSortType.None, i++));
+                columns.Add(GetDefaultViewColumnByName("row_parenttreerowid", culture, DbType.Guid, ColumnSortType.AsString, i++));
             return columns;
         }
 
@@ -126,23 +126,23 @@ namespace BELLERIA.BLL.Common
         {
             List<BELLERIA.BLL.IFDJournalParameterColumn> columns = new List<BELLERIA.BLL.IFDJournalParameterColumn>();
             int i = 0;
-            columns.Add(GetDefaultViewColumnByName("documentid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_name", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_description", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_typename", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_statusid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_statusname", culture, DbType.String, ColumnSortType.None, i++));
+            columns.Add(GetDefaultViewColumnByName("documentid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_name", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_description", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_typename", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_statusid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_statusname", culture, DbType.String, ColumnSortType.AsString, i++));
 
-            columns.Add(GetDefaultViewColumnByName("document_created", culture, DbType.DateTime, ColumnSortType.Descending, i++));
-            columns.Add(GetDefaultViewColumnByName("document_changed", culture, DbType.DateTime, ColumnSortType.Descending, i++));
-            columns.Add(GetDefaultViewColumnByName("document_lockuserid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_lockusername", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_locksessionid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerdocumenttype", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerdocumentid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerpartname", culture, DbType.String, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_ownerrowid", culture, DbType.Guid, ColumnSortType.None, i++));
-            columns.Add(GetDefaultViewColumnByName("document_archived", culture, DbType.Int64, ColumnSortType.Ascending, i++));
+            columns.Add(GetDefaultViewColumnByName("document_created", culture, DbType.DateTime, ColumnSortType.AsDate, i++));
+            columns.Add(GetDefaultViewColumnByName("document_changed", culture, DbType.DateTime, ColumnSortType.AsDate, i++));
+            columns.Add(GetDefaultViewColumnByName("document_lockuserid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_lockusername", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_locksessionid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerdocumenttype", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerdocumentid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerpartname", culture, DbType.String, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_ownerrowid", culture, DbType.Guid, ColumnSortType.AsString, i++));
+            columns.Add(GetDefaultViewColumnByName("document_archived", culture, DbType.Int64, ColumnSortType.AsNumeric, i++));
 
             return columns;
         }

@@ -14,6 +14,6 @@ namespace BELLERIA.BLL.Common
 
         public string Name { get; set; } = string.Empty;
 
-        public ViewStatusInfo_enum StatusInfo { get; set; } = ViewStatusInfo_enum.OK;
+        public ViewStatusInfo_enum StatusInfo { get; set; } = ViewStatusInfo_enum.succed;
     }
 }

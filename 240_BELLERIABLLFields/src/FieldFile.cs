@@ -16,7 +16,7 @@ namespace BELLERIA.BLL.Fields
 	/// </summary>
 	public class FieldFile : FieldBase, BELLERIA.BLL.Document.IField
 	{
-		public FieldFile(string fname, object[] fvalue) : base(fname, fvalue)
+		public FieldFile(string fname, params object[] fvalue) : base(fname, fvalue)
 		{
 			 FieldFile_construct(fname, ref fvalue, false);
 		}
@@ -526,7 +526,7 @@ namespace BELLERIA.BLL.Fields
 				{
 					if (!string.IsNullOrWhiteSpace(e.Reason))
 					{
-						Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+						Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 					}
 					return false;
 				}
@@ -586,7 +586,7 @@ namespace BELLERIA.BLL.Fields
 				{
 					if (!string.IsNullOrWhiteSpace(e.Reason))
 					{
-						Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+						Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 					}
 					return;
 				}
@@ -1102,13 +1102,13 @@ namespace BELLERIA.BLL.Fields
 		//PartialType defines Partial Data capable fields cind (now field can suport full data method or dosc)
 		public override PartialTypeEnum PartialType
 		{
-			get { return PartialTypeEnum.FileField; }
+			get { return PartialTypeEnum.Byte; }
 		}
 
 		//SpecialType defines field cind (now only file and imgae are the special fields)
 		public override SpecialTypeEnum SpecialType
 		{
-			get { return SpecialTypeEnum.File; }
+			get { return SpecialTypeEnum.BIGData; }
 		}
 
 		public override void Dispose()
@@ -1139,6 +1139,22 @@ namespace BELLERIA.BLL.Fields
 
 			base .Dispose ();
 		}
+
+        /// <inheritdoc/>
+        public override bool FieldForJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)
+        {
+            // Written only with partial data, the way FieldFromJSON reads it back: the name under
+            // Name + "_FN", the bytes under Name as Base64 (null when there is no data).
+            if (parent != null && WithPartial)
+            {
+                if (file_inbd && !file_loaded)
+                    LoadFileToArray();
+                var constructor = parent as BELLERIA.JSON.IFDJsonableConstructor;
+                constructor.AddProperty(this.Name + file_name_postfix, DbType.String, typeof(string), file_name);
+                constructor.AddProperty(this.Name, DbType.String, typeof(string), filedata == null ? null : Convert.ToBase64String(filedata));
+            }
+            return true;
+        }
 
         /// <inheritdoc/>
         public override bool FieldFromJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)

@@ -18,7 +18,7 @@ namespace BELLERIA.BLL.Fields
 
         #region Constructors
         public FieldInterval() : base() { }
-        public FieldInterval(string fname, object[] fvalue) : base(fname, fvalue) { }
+        public FieldInterval(string fname, params object[] fvalue) : base(fname, fvalue) { }
         /// <summary>
         /// Passes serviceField through to FieldInt unchanged; the bounds keep their defaults in
         /// every constructor.

@@ -35,7 +35,7 @@ namespace BELLERIA.BLL.Fields
         protected bool bdEmptyChecked = false;
         protected long lastBDSize = 0;
 
-        public FieldMemo(string fieldName, object[] fvalue) : base(fieldName, fvalue)
+        public FieldMemo(string fieldName, params object[] fvalue) : base(fieldName, fvalue)
         {
         }
 
@@ -320,9 +320,9 @@ namespace BELLERIA.BLL.Fields
                 return -1;
         }
 
-        public override PartialTypeEnum PartialType => PartialTypeEnum.Memo;
+        public override PartialTypeEnum PartialType => PartialTypeEnum.UnicodeString;
 
-        public override SpecialTypeEnum SpecialType => SpecialTypeEnum.Memo;
+        public override SpecialTypeEnum SpecialType => SpecialTypeEnum.BIGData;
 
         public override bool FieldFromJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)
         {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using System.Linq;
 using Newtonsoft.Json;
-using BELLERIA.FDParameter;
 
 namespace BELLERIA.JSON
 {
@@ -23,8 +22,8 @@ namespace BELLERIA.JSON
         /// <returns>Новый объект JSON</returns>
         public static IFDJsonable CreateRootElement(JsonableElementType jsonableType, string typeName, string IDPropertyName)
         {
-            // Any value other than Element produces a collection.
-            if (jsonableType == JsonableElementType.Element)
+            // Any value other than row produces a collection.
+            if (jsonableType == JsonableElementType.row)
             {
                 JsonableElement lje = new JsonableElement(typeName);
                 // The identifier property name is set on the root only. The collection form can
@@ -51,7 +50,7 @@ namespace BELLERIA.JSON
         {
             // Creates the root without an identifier property name, so lookups on it fall back to
             // scanning items.
-            if (jsonableType == JsonableElementType.Element)
+            if (jsonableType == JsonableElementType.row)
                 return new JsonableElement(typeName);
             else
                 return new JsonableCollection(typeName);
@@ -139,7 +138,7 @@ namespace BELLERIA.JSON
             // other branch returns the match inside A.
             if (nestingLast)
             {
-                if (root_object.JsonableType == JsonableElementType.Collection)
+                if (root_object.JsonableType == JsonableElementType.collection)
                 {
                     foreach (IFDJsonableElement jt in (root_object as IFDJsonableCollection).Items)
                     {
@@ -178,7 +177,7 @@ namespace BELLERIA.JSON
             }
             else
             {
-                if (root_object.JsonableType == JsonableElementType.Collection)
+                if (root_object.JsonableType == JsonableElementType.collection)
                 {
                     // Depth-first order: each item is tested and then descended into before the
                     // next sibling is looked at, so a match inside an earlier item wins over a
@@ -249,7 +248,7 @@ namespace BELLERIA.JSON
             // pair.
             if (nestingLast)
             {
-                if (root_object.JsonableType == JsonableElementType.Collection)
+                if (root_object.JsonableType == JsonableElementType.collection)
                 {
                     foreach (IFDJsonableElement jt in (root_object as IFDJsonableCollection).Items)
                     {
@@ -284,7 +283,7 @@ namespace BELLERIA.JSON
             }
             else
             {
-                if (root_object.JsonableType == JsonableElementType.Collection)
+                if (root_object.JsonableType == JsonableElementType.collection)
                 {
                     foreach (IFDJsonableElement jt in (root_object as IFDJsonableCollection).Items)
                     {
@@ -358,7 +357,7 @@ namespace BELLERIA.JSON
         {
             IFDJsonableElement je = null;
 
-            if (root_object.JsonableType == JsonableElementType.Collection)
+            if (root_object.JsonableType == JsonableElementType.collection)
             {
                 // When Key is the collection's identifier property, the lookup goes through
                 // ItemsDictionary and typeName is not checked. A missing id returns null at once,

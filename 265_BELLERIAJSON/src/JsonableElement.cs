@@ -91,10 +91,10 @@ namespace BELLERIA.JSON
         }
         #endregion
         #region constructors..
-        public   JsonableElement(String typeName, IFDJsonable parent)
+        public   JsonableElement(String typeName, IFDJsonable parent = null)
         {
             typeName_ = typeName;
-            jsonableType_ = JsonableElementType.Object;
+            jsonableType_ = JsonableElementType.row;
             properties_ = new List<IFDJsonableProperty>();
             collections_ = new List<IFDJsonableCollection>();
             collectionsDict_ = new Dictionary<string, IFDJsonableCollection>();
@@ -112,7 +112,7 @@ namespace BELLERIA.JSON
         {
             // The copy keeps the source's parent reference but is not added to that parent's
             // collections, so it is not indexed there.
-            JsonableElement newJE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.Object, typeName_);
+            JsonableElement newJE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, typeName_);
             newJE.parent_ = this.parent_;
             newJE.CodePropertyName = this.CodePropertyName;
             if (recursive)
@@ -583,7 +583,7 @@ namespace BELLERIA.JSON
         public override IFDJsonable CreateElement(JsonableElementType jsonableType, string typeName)
         {
             // Only collections can be created beneath an element; every other kind returns null.
-            if(jsonableType==JsonableElementType.ObjectArray)
+            if(jsonableType==JsonableElementType.collection)
             {
                 return AddCollection(typeName);
             }

@@ -122,7 +122,7 @@ namespace BELLERIA.Common
             bool ret = false;
             if (!File.Exists(fileName))
             {
-                error = string.Format(BELLERIA.Resources.FD.Common.CustomAttributesProvider.Resource.ERROR_FILE_NOT_FOUND,fileName);
+                error = string.Format(BELLERIA.Common.ResourceManager.CustomAttributesProvider_ResourceManager.GetString(BELLERIA.Common.ResourceManager.CustomAttributesProvider_ResourceManager.ERROR_FILE_NOT_FOUND),fileName);
                 return ret;
             }
             try

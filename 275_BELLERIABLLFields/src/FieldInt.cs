@@ -5,7 +5,7 @@ namespace BELLERIA.BLL.Fields
         public FieldInt()
         {
         }
-        public FieldInt(string fname, object[] fvalue) : base(fname, fvalue)
+        public FieldInt(string fname, params object[] fvalue) : base(fname, fvalue)
         {
         }
         public FieldInt(string fname, object[] fvalue, bool serviceField) : base(fname, fvalue, serviceField)

@@ -1,4 +1,3 @@
-using BELLERIA.Interfaces;
 using System;
 namespace BELLERIA.BLL.Fields
 {

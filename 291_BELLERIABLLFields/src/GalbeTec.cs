@@ -206,7 +206,7 @@ namespace BELLERIA.BLL.Fields
         /// </summary>
         /// <param name="fname">имя поля</param>
         /// <param name="fvalue">параметры поля: тип документа, родительская строка, id документа</param>
-        public GalbeTec(string fname, object[] fvalue)
+        public GalbeTec(string fname, params object[] fvalue)
             : base(fname, fvalue)
         {
             InitGalbeTec(fname, fvalue, false);
@@ -1391,17 +1391,27 @@ namespace BELLERIA.BLL.Fields
         /// <summary>
         /// Менеджер ресурсов для значений по умолчанию.
         /// </summary>
-        protected override ResourceManager FieldDefaultsResourceManager
+        protected override BELLERIA.Common.ResourceManager.CommonResourceManager FieldDefaultsResourceManager
         {
             get
             {
-                return BELLERIA.Resources.FD.BLL.Fields.GalbeTecDefaultValue.Resource.ResourceManager;
+                return BELLERIA.Common.ResourceManager.GalbeTecDefaultValue_ResourceManager.Instance();
             }
         }
 
         #endregion
 
         #region загрузка и выгрузка
+
+        /// <summary>
+        /// Пишет поле в JSON строкой в формате FieldForXML, как её читает FieldFromJSON.
+        /// </summary>
+        public override bool FieldForJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)
+        {
+            if (parent != null)
+                (parent as BELLERIA.JSON.IFDJsonableConstructor).AddProperty(Name, System.Data.DbType.String, typeof(string), FieldForXML());
+            return true;
+        }
 
         /// <summary>
         /// Читает поле из JSON

@@ -8,6 +8,8 @@ namespace BELLERIA.GUI.Common
     [System.Serializable]
     public class ControlPropertiesPack : StringPack
     {
+        public Size Size { get; set; }
+        public Point Location { get; set; }
         /// <summary>
         /// Applies the stored Size and Location to the form; ReadFromForm captures them for a later
         /// restore.

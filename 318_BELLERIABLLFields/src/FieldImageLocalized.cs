@@ -6,7 +6,7 @@ namespace BELLERIA.BLL.Fields
     {
         #region Constructors
 
-        public FieldImageLocalized(string fName, object[] fValue)
+        public FieldImageLocalized(string fName, params object[] fValue)
             : base(fName, fValue)
         {
         }

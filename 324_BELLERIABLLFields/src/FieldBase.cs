@@ -1,6 +1,6 @@
-using IFDDisposable_ = FD.IFDDisposable;
-using IFDFilter_ = FD.IFDFilter;
-using IFDFilterGroup_ = FD.IFDFilterGroup;
+using IFDDisposable_ = BELLERIA.IFDDisposable;
+using IFDFilter_ = BELLERIA.IFDFilter;
+using IFDFilterGroup_ = BELLERIA.IFDFilterGroup;
 namespace BELLERIA.BLL.Fields
 {
     using System;
@@ -16,7 +16,7 @@ namespace BELLERIA.BLL.Fields
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
-    using Resources = BELLERIA.Resources;
+    using BELLERIA.Common.ResourceManager;
 
     /// <summary>
     /// Базовый класс для всех полей
@@ -253,7 +253,7 @@ namespace BELLERIA.BLL.Fields
                     // silently.
                     if (!string.IsNullOrWhiteSpace(e.Reason))
                     {
-                        Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.First));
+                        Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.info));
                     }
                     return;
                 }
@@ -445,11 +445,11 @@ namespace BELLERIA.BLL.Fields
 
         #region Default values logic:
 
-        protected virtual System.Resources.ResourceManager FieldDefaultsResourceManager
+        protected virtual CommonResourceManager FieldDefaultsResourceManager
         {
             get
             {
-                return Resources.FD.BLL.Fields.FieldBaseDefaultValue.Resource.ResourceManager;
+                return new CommonResourceManager();
             }
         }
         /// <summary>
@@ -473,10 +473,10 @@ namespace BELLERIA.BLL.Fields
             int i = 1;
             do
             {
-                defaultCaption = ReadResource(Resources.FD.BLL.Fields.FieldBaseDefaultValue.Resource.DEFAULTVALUE_CAPTION + i.ToString());
-                defaultValue = ReadResource(Resources.FD.BLL.Fields.FieldBaseDefaultValue.Resource.DEFAULTVALUE_VALUE + i.ToString());
-                String defaultNeedControlString = ReadResource(Resources.FD.BLL.Fields.FieldBaseDefaultValue.Resource.DEFAULTVALUE_NEEDCONTROL + i.ToString());
-                defaultFieldType = ReadResource(Resources.FD.BLL.Fields.FieldBaseDefaultValue.Resource.DEFAULTVALUE_FIELDTYPE + i.ToString());
+                defaultCaption = ReadResource(FieldBaseDefaultValue_ResourceManager.DEFAULTVALUE_CAPTION + i.ToString());
+                defaultValue = ReadResource(FieldBaseDefaultValue_ResourceManager.DEFAULTVALUE_VALUE + i.ToString());
+                String defaultNeedControlString = ReadResource(FieldBaseDefaultValue_ResourceManager.DEFAULTVALUE_NEEDCONTROL + i.ToString());
+                defaultFieldType = ReadResource(FieldBaseDefaultValue_ResourceManager.DEFAULTVALUE_FIELDTYPE + i.ToString());
                 // Only the exact string "0" turns control off. A missing key or any other text
                 // leaves it on.
                 if (defaultNeedControlString == "0")
@@ -560,7 +560,7 @@ namespace BELLERIA.BLL.Fields
                     {
                         result = false;
                         // Значение не может быть NULL
-                        errorMessage = Resources.FD.BLL.Fields.FieldBase.Resource.VALUE_NOTBENULL;
+                        errorMessage = FieldBase_ResourceManager.GetString(FieldBase_ResourceManager.VALUE_NOTBENULL);
                         return result;
                     }
                 }
@@ -573,7 +573,7 @@ namespace BELLERIA.BLL.Fields
                         {
                             result = false;
                             // Значение не соответствует шаблону
-                            errorMessage = Resources.FD.BLL.Fields.FieldBase.Resource.ERROR_VALUE_REGEXP;
+                            errorMessage = FieldBase_ResourceManager.GetString(FieldBase_ResourceManager.ERROR_VALUE_REGEXP);
                         }
             }
 
@@ -866,14 +866,14 @@ namespace BELLERIA.BLL.Fields
         {
             get
             {
-                return PartialTypeEnum.ptByteArray;
+                return PartialTypeEnum.Byte;
             }
         }
         public virtual StorageTypeEnum StorageType
         {
             get
             {
-                return StorageTypeEnum.Database;
+                return StorageTypeEnum.DB;
             }
         }
 
@@ -1028,7 +1028,7 @@ namespace BELLERIA.BLL.Fields
                 if (filter_ != null)
                     args.Filter = filter_;
                 else
-                    args.Filter = new FDFilter(FDFilterGroup_operand.fdfgoAnd);
+                    args.Filter = new FDFilter(FDFilterGroup_operand.AND);
                 Rise_OnFieldFilter(this, args);
                 return args.Filter;
             }
@@ -1295,6 +1295,19 @@ namespace BELLERIA.BLL.Fields
         #endregion
 
         #region BELLERIA.Jsonable
+
+        public virtual bool FieldForJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)
+        {
+            // The value goes out under the field name, as FieldFromJSON reads it back. Special
+            // fields are written only when partial data is asked for.
+            if (parent == null || (SpecialField && !WithPartial))
+                return true;
+            System.Data.DbType dbType;
+            if (!BELLERIA.JSON.TypeMapper.TypeMap.TryGetValue(PrimaryStorageType, out dbType))
+                dbType = System.Data.DbType.Object;
+            (parent as BELLERIA.JSON.IFDJsonableConstructor).AddProperty(Name, dbType, PrimaryStorageType, FieldValue);
+            return true;
+        }
 
         public virtual bool FieldFromJSON(BELLERIA.JSON.IFDJsonableElement parent, bool WithPartial)
         {

@@ -6,7 +6,7 @@ using System.Resources;
 using System.Text.RegularExpressions;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.Resources;
+using BELLERIA.Common.ResourceManager;
 using BELLERIA.BLL.Document.Events;
 using Events = BELLERIA.BLL.Document.Events;
 
@@ -103,11 +103,11 @@ namespace BELLERIA.BLL.Fields
             RefTypeName_=string.Empty;
       }
 
-      protected override ResourceManager FieldDefaultsResourceManager
+      protected override CommonResourceManager FieldDefaultsResourceManager
       {
          get
          {
-            return BELLERIA.Resources.FD.BLL.Fields.FieldRowDefaultValue.Resource.ResourceManager;
+            return FieldRowDefaultValue_ResourceManager.Instance();
          }
       }
 
@@ -125,7 +125,7 @@ namespace BELLERIA.BLL.Fields
          Init2( fname, parent_row, RowInfo, false);
       }
 
-      public  FieldRow(string fname, Object[] fvalue):base( fname, fvalue)
+      public  FieldRow(string fname, params Object[] fvalue):base( fname, fvalue)
       {
          InitRow(fname, fvalue, false);
       }
@@ -579,7 +579,7 @@ namespace BELLERIA.BLL.Fields
                fieldValue_=row.ID;
             }
             else
-               summary=BELLERIA.Resources.FD.BLL.Fields.FieldRow.Resource.INVALID_REFERENCE;
+               summary=FieldRow_ResourceManager.GetString(FieldRow_ResourceManager.INVALID_REFERENCE);
          }
       }
 
@@ -1291,7 +1291,7 @@ namespace BELLERIA.BLL.Fields
 
             if(!result)
             {
-               errorMessage = Resources.FD.BLL.Fields.FieldString.Resource.VALUE_NOTCORRECT;
+               errorMessage = FieldString_ResourceManager.GetString(FieldString_ResourceManager.VALUE_NOTCORRECT);
             }
          }
          return result;
@@ -1309,6 +1309,17 @@ namespace BELLERIA.BLL.Fields
 
          base.CleanResources(force);
       }
+      /// <summary>
+      /// Writes the property named after the field as a string in the FieldForXML format, as
+      /// FieldFromJSON reads it back.
+      /// </summary>
+      public override bool FieldForJSON(JSON.IFDJsonableElement parent, bool WithPartial)
+      {
+         if (parent != null)
+            (parent as JSON.IFDJsonableConstructor).AddProperty(Name, DbType.String, typeof(string), FieldForXML());
+         return true;
+      }
+
       /// <summary>
       /// Reads the property named after the field as a string in the FieldForXML format. A missing
       /// property leaves the field unchanged, and the method always returns true.

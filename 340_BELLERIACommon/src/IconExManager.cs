@@ -1,4 +1,5 @@
 using System.Drawing;
+using FD = BELLERIA; // the resource class keeps its original FD.Common.IconManager.Properties path here
 namespace BELLERIA.Common
 {
   /// <summary>

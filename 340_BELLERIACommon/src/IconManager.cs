@@ -6,7 +6,7 @@ namespace BELLERIA.Common
     /// Every property swallows all exceptions and returns null, so callers must allow for a null
     /// picture. Resources typed as Icon are converted; those typed as Bitmap are passed through.
     /// </summary>
-    public static class IconManager
+    public static partial class IconManager
     {
         public static Image NewStar_Image
         { 

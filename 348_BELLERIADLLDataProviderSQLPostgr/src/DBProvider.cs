@@ -15,7 +15,7 @@ using BELLERIA.Resources.FD.DLL.DataPrivider;
 
 using Npgsql;
 
-using FDEventLevel = FD.FDEnum.FDEventLevel;
+using FDEventLevel = BELLERIA.FDEnum.FDEventLevel;
 
 namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
 {
@@ -3114,61 +3114,61 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
             string _first = String.Empty;
             switch (operand)
             {
-                case FDFilter_operand.EQUALS:
+                case FDFilter_operand.equal:
                     _cmp = "=";
                     break;
-                case FDFilter_operand.GREAT:
+                case FDFilter_operand.greater:
                     _cmp = ">";
                     break;
-                case FDFilter_operand.GREATOREQUAL:
+                case FDFilter_operand.greater_or_equal:
                     _cmp = ">=";
                     break;
-                case FDFilter_operand.LESS:
+                case FDFilter_operand.less:
                     _cmp = "<";
                     break;
-                case FDFilter_operand.LESSOREQUAL:
+                case FDFilter_operand.less_or_equal:
                     _cmp = "<=";
                     break;
-                case FDFilter_operand.NOTEQUALS:
+                case FDFilter_operand.not_equal:
                     _cmp = "<>";
                     break;
             }
 
             switch (operand)
             {
-                case FDFilter_operand.NOTLIKE:
+                case FDFilter_operand.not_contains:
                     _first += " " + field + " NOT LIKE '%" + value.ToString().Replace("'", "''") + "%'";
                     break;
-                case FDFilter_operand.LIKE:
+                case FDFilter_operand.contains:
                     _first += " " + field + " like '%" + value.ToString().Replace("'", "''") + "%'";
                     break;
-                case FDFilter_operand.EQUALS:
-                case FDFilter_operand.NOTEQUALS:
-                case FDFilter_operand.LESS:
-                case FDFilter_operand.GREAT:
-                case FDFilter_operand.LESSOREQUAL:
-                case FDFilter_operand.GREATOREQUAL:
+                case FDFilter_operand.equal:
+                case FDFilter_operand.not_equal:
+                case FDFilter_operand.less:
+                case FDFilter_operand.greater:
+                case FDFilter_operand.less_or_equal:
+                case FDFilter_operand.greater_or_equal:
                     if (value != null)
                         _first += " " + field + _cmp + safeGetFilterValue(value) + " ";
                     else
-                        if (operand == FDFilter_operand.NOTEQUALS)
+                        if (operand == FDFilter_operand.not_equal)
                         _first += " NOT " + field + " IS NULL ";
                     else
                             _first += " " + field + " IS NULL ";
                     break;
-                case FDFilter_operand.ISNULL:
+                case FDFilter_operand.equal_null:
                     _first += " " + field + " IS NULL ";
                     break;
-                case FDFilter_operand.ISNOTNULL:
+                case FDFilter_operand.not_null:
                     _first += " NOT " + field + " IS NULL ";
                     break;
-                case FDFilter_operand.RAW:
+                case FDFilter_operand.plain_string:
                     _first += " " + field + " ";
                     break;
-                case FDFilter_operand.IN:
+                case FDFilter_operand.in_block:
                     _first += " " + field + " IN (" + value.ToString() + ") ";
                     break;
-                case FDFilter_operand.NOTIN:
+                case FDFilter_operand.not_in_block:
                     _first += " " + field + " NOT IN (" + value.ToString() + ") ";
                     break;
             }
@@ -3181,11 +3181,11 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
             {
                 case FDFilterGroup_operand.AND:
                     return "AND";
-                case FDFilterGroup_operand.ANDNOT:
+                case FDFilterGroup_operand.AND_NOT:
                     return "AND NOT";
                 case FDFilterGroup_operand.OR:
                     return "OR";
-                case FDFilterGroup_operand.ORNOT:
+                case FDFilterGroup_operand.OR_NOT:
                     return "OR NOT";
             }
             return "AND";
@@ -3207,31 +3207,31 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                     result += " " + _FDFilterGroup_operand2string(operand) + " ";
                 }
                 if (item.Rigth_values != null
-                    && item.Operand != FDFilter_operand.IN
-                    && item.Operand != FDFilter_operand.NOTIN)
+                    && item.Operand != FDFilter_operand.in_block
+                    && item.Operand != FDFilter_operand.not_in_block)
                 {
                     switch (item.Operand)
                     {
-                        case FDFilter_operand.EQUALS:
-                        case FDFilter_operand.LESSOREQUAL:
-                        case FDFilter_operand.GREATOREQUAL:
-                            item.Operand = FDFilter_operand.IN;
+                        case FDFilter_operand.equal:
+                        case FDFilter_operand.less_or_equal:
+                        case FDFilter_operand.greater_or_equal:
+                            item.Operand = FDFilter_operand.in_block;
                             break;
-                        case FDFilter_operand.NOTEQUALS:
-                        case FDFilter_operand.LESS:
-                        case FDFilter_operand.GREAT:
-                            item.Operand = FDFilter_operand.NOTIN;
+                        case FDFilter_operand.not_equal:
+                        case FDFilter_operand.less:
+                        case FDFilter_operand.greater:
+                            item.Operand = FDFilter_operand.not_in_block;
                             break;
                         default:
-                            item.Operand = FDFilter_operand.IN;
+                            item.Operand = FDFilter_operand.in_block;
                             break;
                     }
                 }
                 if (item.Rigth_values != null && !String.IsNullOrWhiteSpace(item.Rigth_values.Part))
                 {
-                    if (item.Operand == FDFilter_operand.IN || item.Operand == FDFilter_operand.NOTIN)
+                    if (item.Operand == FDFilter_operand.in_block || item.Operand == FDFilter_operand.not_in_block)
                     {
-                        if (item.Operand == FDFilter_operand.IN)
+                        if (item.Operand == FDFilter_operand.in_block)
                             result += (item.Left_value) + " IN ";
                         else
                             result += (item.Left_value) + " NOT IN ";
@@ -3288,7 +3288,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
         #endregion Запросы к СУБД
 
         public FDEventLevel EventLevel { get { return eventLevel_; } set { eventLevel_ = value; } }
-        private FDEventLevel eventLevel_ = FDEventLevel.FULL;
+        private FDEventLevel eventLevel_ = FDEventLevel.EventLevel_ApplicationSysInfo;
 
         public int ProviderPartialDataSize { get { return 100000; } }
 
@@ -3327,15 +3327,15 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                 if (attributesTemplate_ == null)
                 {
                     attributesTemplate_ = new Dictionary<string, ISiteDescriptionAttribute>();
-                    attributesTemplate_.Add("NTsecurity", new SiteDescriptionAttribute(false, "false", true, "NTsecurity", false, SiteDescriptionAttributeType.CHECKBOX, true));
-                    attributesTemplate_.Add("ARMsecurity", new SiteDescriptionAttribute(false, "false", true, "ARMsecurity", false, SiteDescriptionAttributeType.CHECKBOX, true));
-                    attributesTemplate_.Add("NameDB", new SiteDescriptionAttribute(false, "", true, "NameDB", false, SiteDescriptionAttributeType.TEXT, false));
-                    attributesTemplate_.Add("SQLpassword", new SiteDescriptionAttribute(false, "", true, "SQLpassword", false, SiteDescriptionAttributeType.TEXT, false, true));
-                    attributesTemplate_.Add("SQLuser", new SiteDescriptionAttribute(false, "postgres", true, "SQLuser", false, SiteDescriptionAttributeType.TEXT, false));
-                    attributesTemplate_.Add("ServerDB", new SiteDescriptionAttribute(false, "", true, "ServerDB", false, SiteDescriptionAttributeType.TEXT, false));
-                    attributesTemplate_.Add("Time", new SiteDescriptionAttribute(false, "150", true, "Time", false, SiteDescriptionAttributeType.NUMERIC, false));
-                    attributesTemplate_.Add("Port", new SiteDescriptionAttribute(false, "5432", true, "Port", false, SiteDescriptionAttributeType.NUMERIC, false));
-                    attributesTemplate_.Add("NameProvider", new SiteDescriptionAttribute(false, "FD.DLL.DataProvider.SQL.Microsoft", true, "NameProvider", false, SiteDescriptionAttributeType.TEXT, false));
+                    attributesTemplate_.Add("NTsecurity", new SiteDescriptionAttribute(false, "false", true, "NTsecurity", false, SiteDescriptionAttributeType.type_boolean, true));
+                    attributesTemplate_.Add("ARMsecurity", new SiteDescriptionAttribute(false, "false", true, "ARMsecurity", false, SiteDescriptionAttributeType.type_boolean, true));
+                    attributesTemplate_.Add("NameDB", new SiteDescriptionAttribute(false, "", true, "NameDB", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("SQLpassword", new SiteDescriptionAttribute(false, "", true, "SQLpassword", false, SiteDescriptionAttributeType.type_string, false, true));
+                    attributesTemplate_.Add("SQLuser", new SiteDescriptionAttribute(false, "postgres", true, "SQLuser", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("ServerDB", new SiteDescriptionAttribute(false, "", true, "ServerDB", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("Time", new SiteDescriptionAttribute(false, "150", true, "Time", false, SiteDescriptionAttributeType.type_integer, false));
+                    attributesTemplate_.Add("Port", new SiteDescriptionAttribute(false, "5432", true, "Port", false, SiteDescriptionAttributeType.type_integer, false));
+                    attributesTemplate_.Add("NameProvider", new SiteDescriptionAttribute(false, "FD.DLL.DataProvider.SQL.Microsoft", true, "NameProvider", false, SiteDescriptionAttributeType.type_string, false));
                 }
                 return attributesTemplate_;
             }

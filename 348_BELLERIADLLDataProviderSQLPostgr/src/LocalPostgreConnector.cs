@@ -221,7 +221,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
 
                 // The log file path is always quoted; the data path is quoted only when it
                 // contains a space.
-                if (pgDataDirectory.Contains(' '))
+                if (pgDataDirectory.Contains(" "))
                     processStartInfo.Arguments = "-D \"" + pgDataDirectory + "\" -l \"" + pgLogFile + "\" start";
                 else
                     processStartInfo.Arguments = "-D " + pgDataDirectory + " -l \"" + pgLogFile + "\" start";
@@ -454,7 +454,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                 else
                     processStartInfo.EnvironmentVariables.Add("PATH", pgPath);
 
-                if (pgDataDirectory.Contains(' '))
+                if (pgDataDirectory.Contains(" "))
                     processStartInfo.Arguments = "-D \"" + pgDataDirectory + "\" stop";
                 else
                     processStartInfo.Arguments = "-D " + pgDataDirectory + " stop";

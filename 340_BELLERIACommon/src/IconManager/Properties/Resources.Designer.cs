@@ -1,5 +1,8 @@
-namespace BELLERIA.Common.IconManager.Properties
+namespace BELLERIA.Common
 {
+  // Nested in the class IconManager, so that IconManager.Properties.Resources and the members of
+  // IconManager resolve under the same name.
+  public static partial class IconManager { public static class Properties {
   [System.CodeDom.Compiler.GeneratedCode("System.Resources.Tools.StronglyTypedResourceBuilder", "16.0.0.0")]
   [System.Diagnostics.DebuggerNonUserCode]
   public class Resources
@@ -119,4 +122,5 @@ namespace BELLERIA.Common.IconManager.Properties
 
     public static System.Drawing.Icon Xml => (System.Drawing.Icon) Resources.ResourceManager.GetObject(nameof (Xml), Resources.resourceCulture);
   }
+}}
 }

@@ -1,0 +1,94 @@
+// Stand-in for Microsoft.Office.Interop.Excel: Excel is a host program and is not on this machine. This is a stand-in,
+// not Excel. It holds only the members the program calls; NPOI reads and writes the workbook files.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Excel
+{
+    /// <summary>An Excel instance: the workbooks it has open and its active workbook, sheet, cell and selection.</summary>
+    public class Application
+    {
+        public Application()
+        {
+            Workbooks = new Workbooks();
+        }
+
+        public Workbooks Workbooks { get; }
+
+        /// <summary>There is no Excel window here to show; the setting is kept.</summary>
+        public bool Visible { get; set; }
+
+        /// <summary>The stand-in shows no prompts; the setting is kept.</summary>
+        public bool DisplayAlerts { get; set; }
+
+        /// <summary>Number display settings; cell values are read and written as values, so they are only kept.</summary>
+        public bool UseSystemSeparators { get; set; } = true;
+
+        public string DecimalSeparator { get; set; }
+
+        public string ThousandsSeparator { get; set; }
+
+        /// <summary>The workbook opened last, or null when none is open.</summary>
+        public Workbook ActiveWorkbook => Workbooks.Active;
+
+        public dynamic ActiveSheet => ActiveWorkbook?.ActiveSheet;
+
+        public Sheets Worksheets => ActiveWorkbook?.Sheets;
+
+        public Range ActiveCell => ActiveWorkbook?.ActiveSheet.ActiveCell;
+
+        /// <summary>The range last selected on the active sheet, else its active cell.</summary>
+        public dynamic Selection => ActiveWorkbook?.ActiveSheet.Selection;
+
+        /// <summary>Closes the open workbooks without saving them.</summary>
+        public void Quit()
+        {
+            Workbooks.Close();
+        }
+    }
+
+    /// <summary>The class a program creates for a new Excel instance.</summary>
+    [ProgId("Excel.Application")]
+    public class ApplicationClass : Application
+    {
+    }
+
+    /// <summary>The workbooks open in one instance, numbered from 1.</summary>
+    public class Workbooks
+    {
+        private readonly List<Workbook> open = new List<Workbook>();
+
+        internal Workbook Active => open.Count > 0 ? open[open.Count - 1] : null;
+
+        public int Count => open.Count;
+
+        /// <summary>A workbook by its number (from 1) or its file name.</summary>
+        public Workbook this[object index]
+        {
+            get
+            {
+                if (index is string name)
+                    return open.Find(w => string.Equals(w.Name, name, StringComparison.OrdinalIgnoreCase))
+                        ?? throw new ArgumentException("No open workbook is named " + name + ".");
+                return open[Convert.ToInt32(index) - 1];
+            }
+        }
+
+        /// <summary>Opens the workbook file at path; readOnly true keeps Save from writing to it. Other options are not used.</summary>
+        public Workbook Open(string path, object updateLinks = null, object readOnly = null, params object[] options)
+        {
+            Workbook workbook = new Workbook(path, readOnly is bool ro && ro);
+            open.Add(workbook);
+            return workbook;
+        }
+
+        /// <summary>Closes every open workbook without saving it.</summary>
+        public void Close()
+        {
+            foreach (Workbook workbook in open)
+                workbook.Book.Close();
+            open.Clear();
+        }
+    }
+}
