@@ -5,7 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win

@@ -4,7 +4,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.BLL;
 using System.Drawing;
 using System.Globalization;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win
 {

@@ -85,11 +85,11 @@ namespace BELLERIA.BLL.Document
         /// <summary>
         ///     Тип строки в виде перечисления
         /// </summary>
-        protected RowDataType rowDataType_ = RowDataType.Null;
+        protected RowDataType rowDataType_ = RowDataType.Unknown;
         /// <summary>
         ///     Тип строки (Основная, переведенная, копия, синтетическая)
         /// </summary>
-        protected RowType rowType_ = RowType.Unknown;
+        protected RowType rowType_ = RowType.unknown;
         /// <summary>
         ///     Имя типа строки
         /// </summary>
@@ -231,7 +231,7 @@ namespace BELLERIA.BLL.Document
             changed_ = new FieldDateTime("Changed", new object[] { DateTime.Now }, true);
             fieldAdd("Changed", changed_);
             // Row type is decided last so that it reflects the template flag set above.
-            if (isTemplate_) rowType_ = RowType.Template; else rowType_ = RowType.Full;
+            if (isTemplate_) rowType_ = RowType.template; else rowType_ = RowType.normal;
             onload = false;
         }
         #endregion
@@ -949,12 +949,12 @@ namespace BELLERIA.BLL.Document
                 bool isLastRow_Changed = false;
                 try
                 {
-                    if (this.Document as Document != null && (this.Document as Document).documentStateMode_ == DocumentStateModeResult.DOC_AS_ROW) return false;
+                    if (this.Document as Document != null && (this.Document as Document).documentStateMode_ == DocumentStateModeResult.loaded_from_XML) return false;
                     // The RowID filter is built once per row and reused on later checks.
                     if (filterRowChanged == null)
                     {
                         filterRowChanged = FilterHelper.CreateSimpleFilter("RowID",
-                                        FDFilter_operand.EQUAL, this.ID);
+                                        FDFilter_operand.equal, this.ID);
                     }
                     DataView last_dv = manager_.RowDefView(typeName_,
                         filterRowChanged);
@@ -1051,7 +1051,7 @@ namespace BELLERIA.BLL.Document
             if (isDeleted) return false;
             if (isTemplate_) return true;
             onload = true;
-            if (singlerow) rowType_ = RowType.SingleRow;
+            if (singlerow) rowType_ = RowType.single;
             // ID comes from an "ID" column, else from a "<TypeName>id" column; a refresh keeps the
             // existing ID.
             if (drv.DataView.Table.Columns.Contains("ID") && !Is_refresh_row_data_)
@@ -1312,7 +1312,7 @@ namespace BELLERIA.BLL.Document
                 {
                     if (!string.IsNullOrWhiteSpace(arg.Reason))
                     {
-                        Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.ERROR));
+                        Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.error));
                     }
                     return false;
                 }
@@ -1329,13 +1329,13 @@ namespace BELLERIA.BLL.Document
                     // success, so callers can read the last outcome.
                     if (!exec.Success)
                     {
-                        Rise_OnInformation(this, new InfoEventArg(exec.Message, InfoEventArg.InfoEventType.WARNING));
+                        Rise_OnInformation(this, new InfoEventArg(exec.Message, InfoEventArg.InfoEventType.warning));
                         return false;
                     }
                 }
                 if (res)
                 {
-                    if (document_.DocumentStateMode == DocumentStateModeResult.DOC_AS_ROW && rowType_ != RowType.SingleRow)
+                    if (document_.DocumentStateMode == DocumentStateModeResult.loaded_from_XML && rowType_ != RowType.single)
                     {
                         // Save localized RowDefinitions for LOC_LANGUAGES
                         if (localizedRows != null && localizedRows.Count > 0 && manager_.MultiLanguage_System)
@@ -1352,7 +1352,7 @@ namespace BELLERIA.BLL.Document
                                 if (!exec.Success)
                                 {
                                     Rise_OnInformation(this, new InfoEventArg(exec.Message,
-                                        InfoEventArg.InfoEventType.WARNING));
+                                        InfoEventArg.InfoEventType.warning));
                                     return false;
                                 }
                             }
@@ -1366,7 +1366,7 @@ namespace BELLERIA.BLL.Document
                     {
                         (parent_ as RowCollection).Rise_OnChange(parent_, new RowCollectionArgs(parent_));
                     }
-                    if (recursive && rowType_ != RowType.SingleRow)
+                    if (recursive && rowType_ != RowType.single)
                     {
                         bool rec = true;
                         foreach (RowCollection row in PieceList)
@@ -1382,7 +1382,7 @@ namespace BELLERIA.BLL.Document
                 // A default object name keeps the document name in step with this row's summary,
                 // for documents not stored as rows; a non-system language row updates the
                 // localized document definition instead.
-                if (res && isdefault_objectname && document_ != null && document_.DocumentStateMode != DocumentStateModeResult.DOC_AS_ROW && document_.DocumentStateMode != DocumentStateModeResult.DOC_AS_ROWS)
+                if (res && isdefault_objectname && document_ != null && document_.DocumentStateMode != DocumentStateModeResult.loaded_from_XML && document_.DocumentStateMode != DocumentStateModeResult.loading_xml)
                 {
                     if (document_ != null)
                         if (document_.SystemLanguage == document_.Manager.Language2SystemLanguage(language_))
@@ -1526,7 +1526,7 @@ namespace BELLERIA.BLL.Document
                             if (!string.IsNullOrWhiteSpace(lngLang))
                             {
                                 string lng = string.Empty;
-                                if (Manager == null && (document_.DocumentStateMode == DocumentStateModeResult.DOC_AS_ROW || document_.DocumentStateMode == DocumentStateModeResult.DOC_AS_ROWS))
+                                if (Manager == null && (document_.DocumentStateMode == DocumentStateModeResult.loaded_from_XML || document_.DocumentStateMode == DocumentStateModeResult.loading_xml))
                                 {
                                     lng = lngLang;
                                 }
@@ -1545,7 +1545,7 @@ namespace BELLERIA.BLL.Document
                                     }
                                     this.CopyTo(rowxml);
                                     rowxml.language_ = lng;
-                                    rowxml.rowType_ = RowType.SingleRow;
+                                    rowxml.rowType_ = RowType.single;
                                     foreach (XmlAttribute atr in xmlLangRow.Attributes)
                                     {
                                         if (atr.Name == "Summary") rowxml.summary_ = atr.Value;
@@ -2090,7 +2090,7 @@ namespace BELLERIA.BLL.Document
             // The manager is asked for stored data only for documents not kept as rows; otherwise
             // only create can give a result.
             if (this.document_ != null)
-                if (this.document_.DocumentStateMode != DocumentStateModeResult.DOC_AS_ROW && document_.DocumentStateMode != DocumentStateModeResult.DOC_AS_ROWS)
+                if (this.document_.DocumentStateMode != DocumentStateModeResult.loaded_from_XML && document_.DocumentStateMode != DocumentStateModeResult.loading_xml)
                     row = (Row)Manager.RowGetLocalized(language_, this, row_template);
             if (localizedRows == null) localizedRows = new Dictionary<string, IRow>();
             // Stored data wins over the template; shared fields are then taken from this row.
@@ -2667,7 +2667,7 @@ namespace BELLERIA.BLL.Document
         public IFDJsonableElement GetFDJSON(bool WithSpecial, bool Recursive, string language)
         {
             IFDJsonableElement root = (JsonableElement)JSONHelper.
-                CreateRootElement(JsonableElementType.rootless, typeName_, "ID");
+                CreateRootElement(JsonableElementType.row, typeName_, "ID");
             FillJSONableOneRow(root, language, WithSpecial, Recursive);
             return root;
         }

@@ -1376,7 +1376,7 @@ namespace BELLERIA.BLL.Document
                 {
                     if (!string.IsNullOrWhiteSpace(ev.Reason))
                     {
-                        row.Rise_OnInformation(row, new InfoEventArg(ev.Reason, InfoEventArg.InfoEventType.Error));
+                        row.Rise_OnInformation(row, new InfoEventArg(ev.Reason, InfoEventArg.InfoEventType.error));
                     }
                     return false;
                 }
@@ -1477,7 +1477,7 @@ namespace BELLERIA.BLL.Document
                     {
                         if (!string.IsNullOrWhiteSpace(ev.Reason))
                         {
-                            this.Rise_OnInformation(this, new InfoEventArg(ev.Reason, InfoEventArg.InfoEventType.Error));
+                            this.Rise_OnInformation(this, new InfoEventArg(ev.Reason, InfoEventArg.InfoEventType.error));
                         }
                         return false;
                     }
@@ -1487,7 +1487,7 @@ namespace BELLERIA.BLL.Document
                     {
                         if (!string.IsNullOrWhiteSpace(ev.Reason))
                         {
-                            this.Rise_OnInformation(this, new InfoEventArg(ev.Reason, InfoEventArg.InfoEventType.Error));
+                            this.Rise_OnInformation(this, new InfoEventArg(ev.Reason, InfoEventArg.InfoEventType.error));
                         }
                         return false;
                     }
@@ -2092,7 +2092,7 @@ namespace BELLERIA.BLL.Document
             {
                 foreach (Row row in rows_list)
                 {
-                    if (document.DocumentStateMode != DocumentStateModeResult.ReadOnly)
+                    if (document.DocumentStateMode != DocumentStateModeResult.disposed)
                     {
                         (document as IRowCache).RowCacheRemoveRow((IRow)row);
                     }
@@ -2106,7 +2106,7 @@ namespace BELLERIA.BLL.Document
             {
                 foreach (Row row in rows_list_filtered)
                 {
-                    if (document.DocumentStateMode != DocumentStateModeResult.ReadOnly)
+                    if (document.DocumentStateMode != DocumentStateModeResult.disposed)
                     {
                         (document as IRowCache).RowCacheRemoveRow((IRow)row);
                     }
@@ -2404,7 +2404,7 @@ namespace BELLERIA.BLL.Document
 
         public IFDJsonableElement GetCollectionFDJSON(string language, bool FilteredOnly, bool WithSpecial, bool Recursive)
         {
-            JsonableElement actual_collection_root = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.Collection, TypeName, "ID");
+            JsonableElement actual_collection_root = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, TypeName, "ID");
             SetJSONStandAloneCollectionProperties(actual_collection_root);
             LoadJSONable(actual_collection_root, language, WithSpecial, Recursive, FilteredOnly, false, 0, 0);
 
@@ -2413,7 +2413,7 @@ namespace BELLERIA.BLL.Document
 
         public IFDJsonableElement GetCollectionFDJSON(string language, bool FilteredOnly, bool WithSpecial, bool Recursive, int StartIndex, int EndIndex)
         {
-            JsonableElement actual_collection_root = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.Collection, TypeName, "ID");
+            JsonableElement actual_collection_root = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, TypeName, "ID");
             SetJSONStandAloneCollectionProperties(actual_collection_root);
             LoadJSONable(actual_collection_root, language, WithSpecial, Recursive, FilteredOnly, true, StartIndex, EndIndex);
 

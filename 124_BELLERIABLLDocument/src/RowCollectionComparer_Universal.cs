@@ -33,7 +33,7 @@ namespace BELLERIA.BLL.Document
                 else
                     sortorder_ = 0;
             }
-            BELLERIA.BLL.IField fld = TemplateRow.FieldByName(SortField_);
+            BELLERIA.BLL.Document.IField fld = TemplateRow.FieldByName(SortField_);
             if (fld == null)
                 return false;
             // The type is matched by name: 1 is integer, 2 is text, 3 is floating point and 4 is

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using BELLERIA;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 

@@ -5,7 +5,6 @@ using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.GUI.Win
 {

@@ -8,7 +8,6 @@ using System.Resources;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.Common.ResourceManager;

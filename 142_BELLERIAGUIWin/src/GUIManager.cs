@@ -16,13 +16,12 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentContentControl;
+using static BELLERIA.GUI.Win.DocumentContentControl;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Win.RowReferenceControl;
 using BELLERIA.GUI.Win.DocumentReferenceControl;
 
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.Common;
 using BELLERIA.Common.ResourceManager;

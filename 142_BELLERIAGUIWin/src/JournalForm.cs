@@ -5,7 +5,6 @@ using System.Globalization;
 
 
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.BLL.Document;
 

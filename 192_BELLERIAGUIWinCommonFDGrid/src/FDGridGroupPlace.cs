@@ -4,7 +4,6 @@ using System.Collections;
 using System.Collections.Specialized;
 
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using ResourceNamespace = BELLERIA.Resources.FD.GUI.Win.Common.FDGrid;
 using System.Diagnostics;
 

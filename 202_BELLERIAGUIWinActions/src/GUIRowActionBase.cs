@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Interfaces;
 using System;
 using System.Drawing;
 

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
 
 #endregion
 

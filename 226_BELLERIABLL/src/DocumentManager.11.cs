@@ -15,7 +15,6 @@ using BELLERIA.Resources.FD.BLL.DocumentManager;
 using Serilog;
 using Serilog.Formatting.Compact;
 using Serilog.Sinks.File;
-using BELLERIA.BLL.Common.Types;
 using Serilog.Enrichers;
 using Serilog.Events;
 

@@ -24,7 +24,7 @@ using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.Resources.FD.BLL.DocumentManager;
-using FDParameter = BELLERIA.BLL.Document.FDParameter;
+using FDParameter = BELLERIA.FDParameter;
 using Serilog.Context;
 using Serilog.Formatting.Compact;
 using Serilog.Enrichers;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using System.Reflection;

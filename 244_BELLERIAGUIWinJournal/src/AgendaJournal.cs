@@ -13,7 +13,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.GUI.Win.Common.Agenda;
 using BELLERIA.GUI.Win.Common.FDGrid;
-using BELLERIA.GUI.Win.Interfaces;
 
 namespace BELLERIA.GUI.Win.Journal
 {

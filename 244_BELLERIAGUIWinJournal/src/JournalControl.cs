@@ -14,10 +14,9 @@ using System.Diagnostics;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using WeifenLuo.WinFormsUI.Docking;
 using System.ComponentModel.Design;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Journal

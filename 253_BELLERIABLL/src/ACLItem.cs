@@ -1,6 +1,5 @@
 using System;
 
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL
 {

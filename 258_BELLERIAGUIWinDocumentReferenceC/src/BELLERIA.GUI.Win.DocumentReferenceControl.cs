@@ -7,7 +7,6 @@ using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common.Helpers;
 namespace BELLERIA.GUI.Win.DocumentReferenceControl {
     public partial class DocumentReferenceControl : ControlBase {

@@ -13,7 +13,6 @@ using BELLERIA.GUI.Win.Common.FDGrid;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win.DocumentReferenceControl
 {

@@ -3,7 +3,6 @@ using System;
 using BELLERIA.GUI.Win;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.GUI.Common.Types
 {

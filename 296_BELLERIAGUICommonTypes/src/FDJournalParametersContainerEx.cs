@@ -5,7 +5,6 @@ using System.Data;
 using BELLERIA.GUI.Win;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.GUI.Common.Types
 {

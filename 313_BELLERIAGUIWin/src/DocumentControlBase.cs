@@ -6,13 +6,11 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL;
 using System.ComponentModel;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win
 {
-    public class DocumentControlBase : LocalizableControlBase, IDocumentControl
+    public partial class DocumentControlBase : LocalizableControlBase, IDocumentControl
     {
         public IGUIObjectManager GUIObjectManager {
     get { return GUIObjectManager_; }

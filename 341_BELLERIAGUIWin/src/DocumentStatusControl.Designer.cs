@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Common;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using System.Globalization;
 

@@ -1,0 +1,51 @@
+using System.IO;
+using BELLERIA.BLL.ConfigurationProvider;
+using BELLERIA.Common;
+using Xunit;
+
+namespace BELLERIA.Core.Tests
+{
+    public class ConfigurationTests
+    {
+        [Fact]
+        public void PlainSiteFileIsCheckedAndItsSiteRead()
+        {
+            string path = SiteFile.Write();
+            var provider = new ConfigurationProviderXML(path);
+
+            Assert.True(provider.FileCheck(path));
+            Assert.Equal("1.0", provider.FileVersion);
+            var site = Assert.Single(provider.AllSites);
+            Assert.Equal("local", site.Name);
+            Assert.Equal("localhost", site.ServerDB);
+            Assert.Equal(SiteFile.Database, site.NameDB);
+            Assert.Equal("BELLERIA.DLL.DataProvider.SQL.PostgreSQL", site.NameProvider);
+            Assert.Equal("5432", site.Attributes["Port"].Value);
+        }
+
+        [Fact]
+        public void MissingOrForeignSiteFileIsRefused()
+        {
+            string missing = Path.Combine(Path.GetTempPath(), "no-such-sites.xml");
+            var provider = new ConfigurationProviderXML(missing);
+            Assert.False(provider.FileCheck(missing));
+            Assert.False(provider.FileChecked);
+            Assert.Empty(provider.AllSites);
+
+            string foreign = SiteFile.Write(platform: "OTHER");
+            Assert.False(new ConfigurationProviderXML(foreign).FileCheck(foreign));
+        }
+
+        [Fact]
+        public void PluginLoaderFindsAClassByFileNameAndGivesNullForAMissingOne()
+        {
+            object byFullName = SystemUtils.GetAssembly("BELLERIA.BLL.ConfigurationProvider", "BELLERIA.BLL.ConfigurationProvider.ConfigurationProviderXML", new object[] { "x.xml" });
+            Assert.Equal(typeof(ConfigurationProviderXML).FullName, byFullName?.GetType().FullName);
+            object byShortName = SystemUtils.GetAssembly("BELLERIA.BLL.ConfigurationProvider.dll", "ConfigurationProviderXML", new object[] { "x.xml" });
+            Assert.Equal(typeof(ConfigurationProviderXML).FullName, byShortName?.GetType().FullName);
+
+            Assert.Null(SystemUtils.GetAssembly("BELLERIA.NoSuchPlugin", "ConfigurationProviderXML"));
+            Assert.Null(SystemUtils.GetAssembly("BELLERIA.BLL.ConfigurationProvider", "NoSuchClass"));
+        }
+    }
+}
