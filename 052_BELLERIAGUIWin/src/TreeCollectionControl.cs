@@ -6,6 +6,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win
 {

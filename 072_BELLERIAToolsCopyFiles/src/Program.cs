@@ -10,6 +10,11 @@ namespace BELLERIA.Tools.CopyFiles;
 /// </summary>
 public class Program : ToolBase
 {
+    static int Main(string[] args)
+    {
+        return new Program().Execute(args) ? 0 : 1;
+    }
+
     /// <summary>
     /// Tool main method
     /// </summary>

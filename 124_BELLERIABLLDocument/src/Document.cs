@@ -860,7 +860,8 @@ namespace BELLERIA.BLL.Document
                 cancelled(arg.Reason);
                 return false;
             }
-            documentStateMode_ = DocumentStateModeResult.saving_bd;
+            // The state is kept while the rows save: rows of a document loaded from XML also
+            // write their translations (Row.Save).
             bool res = SaveDocumentDefinition();
             if (res)
             {
@@ -869,9 +870,9 @@ namespace BELLERIA.BLL.Document
                     res = piece.Save(true) && res;
                 }
             }
-            documentStateMode_ = DocumentStateModeResult.normal;
             if (res)
             {
+                documentStateMode_ = DocumentStateModeResult.normal;
                 isNew_ = false;
                 isChanged_ = false;
                 Rise_OnSave(new DocumentArgs(this));
@@ -1639,6 +1640,8 @@ namespace BELLERIA.BLL.Document
         protected virtual void CleanResources(bool force)
         {
             if (disposed_) return;
+            // Set first, so the pieces do not take their rows out of the cache one by one.
+            documentStateMode_ = DocumentStateModeResult.disposed;
             if (localizedDefinitions_ != null)
             {
                 foreach (IDocument doc in localizedDefinitions_.Values)
@@ -1679,7 +1682,6 @@ namespace BELLERIA.BLL.Document
                 fdlocker.Dispose();
                 fdlocker = null;
             }
-            documentStateMode_ = DocumentStateModeResult.disposed;
             localized_parent_ = null;
             permissions_ = null;
             manager_ = null;

@@ -779,7 +779,7 @@ namespace BELLERIA.BLL.Document
         /// field's Container. A localized row delegates to its language-neutral parent so all
         /// languages share one schema.
         /// </summary>
-        DataTable IRow.CreateContainer
+        public DataTable CreateContainer
         {
             get
             {
@@ -939,8 +939,8 @@ namespace BELLERIA.BLL.Document
 
         /// <summary>
         /// Reports whether the stored row has a newer Changed than this copy, i.e. someone else
-        /// saved it since it was loaded. Rows of a document kept as a single row always report
-        /// false. Any error is logged and reported as false.
+        /// saved it since it was loaded. Rows of a document loaded from XML always report false.
+        /// Any error is logged and reported as false.
         /// </summary>
         public bool IsDBChanged
         {
@@ -1344,9 +1344,9 @@ namespace BELLERIA.BLL.Document
                             {
                                 ExecutionResult exec;
 
-                                // Once one localized save fails the rest are skipped by the && and
-                                // the method returns false.
-                                res = res && Manager.RowSave(keyValue.Value, out exec);
+                                // The first localized save that fails ends the loop and the method
+                                // returns false.
+                                res = Manager.RowSave(keyValue.Value, out exec) && res;
                                 (document_ as Document).LastError = exec;
 
                                 if (!exec.Success)
@@ -1380,7 +1380,7 @@ namespace BELLERIA.BLL.Document
                     else res = true;
                 }
                 // A default object name keeps the document name in step with this row's summary,
-                // for documents not stored as rows; a non-system language row updates the
+                // for documents not taken from XML; a non-system language row updates the
                 // localized document definition instead.
                 if (res && isdefault_objectname && document_ != null && document_.DocumentStateMode != DocumentStateModeResult.loaded_from_XML && document_.DocumentStateMode != DocumentStateModeResult.loading_xml)
                 {
@@ -2087,7 +2087,7 @@ namespace BELLERIA.BLL.Document
             }
 
             Row row = null;
-            // The manager is asked for stored data only for documents not kept as rows; otherwise
+            // The manager is asked for stored data only for documents not taken from XML; otherwise
             // only create can give a result.
             if (this.document_ != null)
                 if (this.document_.DocumentStateMode != DocumentStateModeResult.loaded_from_XML && document_.DocumentStateMode != DocumentStateModeResult.loading_xml)

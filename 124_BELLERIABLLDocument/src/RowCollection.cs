@@ -2079,7 +2079,7 @@ namespace BELLERIA.BLL.Document
         #endregion
 
         /// <summary>
-        /// Rows are removed from the document's row cache unless the document is ReadOnly.
+        /// Rows are removed from the document's row cache unless the document itself is being disposed.
         /// Afterwards the lists, dictionaries and document reference are null. From then on Count
         /// returns -1 and most members cannot be used. disposed_ makes repeat calls do nothing.
         /// </summary>

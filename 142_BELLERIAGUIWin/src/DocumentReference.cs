@@ -67,7 +67,7 @@ namespace BELLERIA.GUI.Win
         #endregion
 
         #region ------------- Properties -----------------
-        private BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        private BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         public int ExtraInfoSelectionStart = -1;
 

@@ -10,12 +10,12 @@ namespace BELLERIA.BLL
     public class DocumentCache
     {
         private bool locked = false;
-        private LockType lockType_ = LockType.NotLocked;
+        private LockType lockType_ = LockType.NoLock;
         /// <summary>
         /// Until a lock is attempted the result stays LockedNotTry, which is distinct from a failed
         /// attempt.
         /// </summary>
-        private LockResult lockResult_ = LockResult.LockedNotTry;
+        private LockResult lockResult_ = LockResult.NoLock;
 
 
         private Guid id = System.Guid.Empty;

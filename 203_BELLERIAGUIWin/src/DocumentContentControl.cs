@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 #endregion
 

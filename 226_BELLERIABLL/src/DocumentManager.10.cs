@@ -98,10 +98,10 @@ namespace BELLERIA.BLL {
 
 			switch (row.RowDataType)
 			{
-				case RowDataType.Standard:
-				case RowDataType.Detail:
-				case RowDataType.Child:
-				case RowDataType.Dictionary:
+				case RowDataType.Row:
+				case RowDataType.Collection:
+				case RowDataType.Extender:
+				case RowDataType.ExtenderData:
 					{
 						FDParameter parentParam = pc.Find("ParentRowID");
 						if (parentParam != null) pc.Remove(parentParam);
@@ -150,16 +150,9 @@ namespace BELLERIA.BLL {
 			if (logNote != null && logNote.Length > 3000) logNote = logNote.Substring(0, 3000);
 			pc.Add(new FDParameter("LOG_NOTE", DbType.String, logNote, ParameterDirection.Input, 3000));
 
-			// Rows of a document in Copy or New state are inserted. Every other case, including a
-			// row with no document, is saved as an update.
-			SaveActionType saveAction = SaveActionType.Update;
-			if (row.Document != null)
-			{
-				if (row.Document.DocumentStateMode == DocumentStateModeResult.Copy || row.Document.DocumentStateMode == DocumentStateModeResult.New)
-				{
-					saveAction = SaveActionType.Insert;
-				}
-			}
+			// SaveActionType has no insert value: every row is sent as Normal, and the database
+			// tells a new row from a stored one by its RowID.
+			SaveActionType saveAction = SaveActionType.Normal;
 			pc.Add(new FDParameter("SAVEACTION", DbType.Int32, (int)saveAction, ParameterDirection.Input));
 			pc.Add(new FDParameter("SAVE_PARTCAPTION", DbType.String, row.Caption, ParameterDirection.Input));
 
@@ -201,7 +194,7 @@ namespace BELLERIA.BLL {
 			{
 				IField field = row.FieldByName(fieldKey);
 
-				if (field.SpecialField && (field.PartialType == PartialTypeEnum.Binary || field.PartialType == PartialTypeEnum.Text))
+				if (field.SpecialField && (field.PartialType == PartialTypeEnum.Byte || field.PartialType == PartialTypeEnum.UnicodeString))
 				{
 					if (field.AllwaysLoad)
 					{
@@ -508,22 +501,22 @@ namespace BELLERIA.BLL {
 							AddLoggerProperty("Site", Site, true);
 							Information(string.Format(Resource.MESSAGE_USER_LOGGEDIN, UserName, Site));
 
-							return LoginResult.Login_OK;
+							return LoginResult.Success;
 						}
 					}
 					else
 					{
-						return LoginResult.Login_FAIL;
+						return LoginResult.Login_Error;
 					}
 				}
 				else
 				{
-					return LoginResult.Login_EXCEPTION;
+					return LoginResult.DataSource_Error;
 				}
 			}
 			else
 			{
-				return LoginResult.Login_EXCEPTION;
+				return LoginResult.DataSource_Error;
 			}
 		}
 
@@ -631,11 +624,11 @@ namespace BELLERIA.BLL {
 				if (session.Logout().Success)
 				{
 					if (SessionClosed != null) SessionClosed(this, new EventArgs());
-					return LogouResult.Logout_OK;
+					return LogouResult.Success;
 				}
 				else
 				{
-					return LogouResult.Logout_FAIL;
+					return LogouResult.DataSource_Error;
 				}
 
 			}
@@ -644,7 +637,7 @@ namespace BELLERIA.BLL {
 				// With no active session, documents cached under Site are still released, and the
 				// result is Logout_ERR.
 				dropOpenedDocuments(Site);
-				return LogouResult.Logout_ERR;
+				return LogouResult.Other_Error;
 			}
 		}
 
@@ -727,7 +720,7 @@ namespace BELLERIA.BLL {
 				if (result == null)
 				{
 					ExecutionResult bres = new ExecutionResult(false);
-					DataView dv = GetView("STDAcc_Account_DefView", FilterHelper.CreateSimpleFilter("Login_ID", FDFilter_operand.EQ, currentuser_rowinfo.ID), out bres);
+					DataView dv = GetView("STDAcc_Account_DefView", FilterHelper.CreateSimpleFilter("Login_ID", FDFilter_operand.equal, currentuser_rowinfo.ID), out bres);
 					if (dv != null && dv.Count > 0)
 					{
 						// If the server has no active account, the first account linked to the
@@ -829,9 +822,9 @@ namespace BELLERIA.BLL {
 				// Only deputy records valid right now are listed: StartAt is at or before now, and
 				// EndsAt is after now. The list is cached, so it does not change until the cache
 				// is reset.
-				IFDFilter deputyFilter = FilterHelper.CreateSimpleFilter("AccRef_ID", FDFilter_operand.EQ, currentaccount_rowinfo.ID);
-				deputyFilter.AddFilter("StartAt", FDFilter_operand.LessOrEqual, DateTime.Now);
-				deputyFilter.AddFilter("EndsAt", FDFilter_operand.GreaterThan, DateTime.Now);
+				IFDFilter deputyFilter = FilterHelper.CreateSimpleFilter("AccRef_ID", FDFilter_operand.equal, currentaccount_rowinfo.ID);
+				deputyFilter.AddFilter("StartAt", FDFilter_operand.less_or_equal, DateTime.Now);
+				deputyFilter.AddFilter("EndsAt", FDFilter_operand.greater, DateTime.Now);
 
 				DataView dwDep = RowView("STDAccDeputy", deputyFilter, out bRes);
 
@@ -850,7 +843,7 @@ namespace BELLERIA.BLL {
 
 					foreach (Guid oneGuid in accountList)
 					{
-						rowFilter.AddFilter("RowID", FDFilter_operand.EQ, oneGuid);
+						rowFilter.AddFilter("RowID", FDFilter_operand.equal, oneGuid);
 					}
 
 					DataView dwDepAccounts = RowView("STDAcc_Account", rowFilter, out bRes);

@@ -499,10 +499,10 @@ namespace BELLERIA.BLL
     /// </summary>
     public IViewStatusInfo GetViewInfo(string ViewName, IFDFilter Filter)
     {
-      ViewStatusInfo viewStatusInfo = new ViewStatusInfo { Name = ViewName, StatusInfo = ViewStatusInfo_enum.NOT_IMPLEMENTER };
+      ViewStatusInfo viewStatusInfo = new ViewStatusInfo { Name = ViewName, StatusInfo = ViewStatusInfo_enum.unsupported };
       if (this.DBVersion.CompareTo(DBVersion4ViewInfo) < 0)
         return viewStatusInfo;
-      viewStatusInfo.StatusInfo = ViewStatusInfo_enum.NOT_SUPPORTED;
+      viewStatusInfo.StatusInfo = ViewStatusInfo_enum.failed;
 
       ExecutionResultDataView _result = null;
       if (session == null || !session.Connected)
@@ -545,7 +545,7 @@ namespace BELLERIA.BLL
             viewStatusInfo.Count = (Int64)(Int32)_result.Result[0]["Count"];
           else
             viewStatusInfo.Count = 0;
-        viewStatusInfo.StatusInfo = ViewStatusInfo_enum.STATUS_CHANGED;
+        viewStatusInfo.StatusInfo = ViewStatusInfo_enum.succed;
       }
       return viewStatusInfo;
     }

@@ -61,17 +61,17 @@ namespace BELLERIA.BLL
                             container.Doc = newDoc;
                             // UnknownLock counts as not locked, so a lock of unknown state never
                             // marks the container Locked.
-                            container.Locked = (newDoc.Locked != LockResult.Unlocked && newDoc.Locked != LockResult.UnknownLock) ? true : false;
+                            container.Locked = (newDoc.Locked != LockResult.NoLock && newDoc.Locked != LockResult.Lock_Unknown) ? true : false;
                             container.LockResult = newDoc.Locked;
                             if (container.Locked)
                             {
                                 // A non-empty session ID on the lock means a session lock; any
                                 // other lock is treated as a site lock.
-                                container.LockType = (newDoc.LockBySessionID != Guid.Empty) ? LockType.Session : LockType.Site;
+                                container.LockType = (newDoc.LockBySessionID != Guid.Empty) ? LockType.Session : LockType.User;
                             }
                             else
                             {
-                                container.LockType = LockType.None;
+                                container.LockType = LockType.NoLock;
                             }
                         }
                     }
@@ -136,7 +136,7 @@ namespace BELLERIA.BLL
                 Verbose(FDLoggerMessage.CreateLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, Resource.INOFO_METHOD_CALL));
             }
             bool success = true;
-            if (default_LockType != LockType.None)
+            if (default_LockType != LockType.NoLock)
             {
                 if (document.Permissions.Write)
                 {
@@ -146,7 +146,7 @@ namespace BELLERIA.BLL
                     {
                         success = false;
                     }
-                    else if (lock_result == LockResult.LockedBySomeoneElse || lock_result == LockResult.LockedByYou)
+                    else if (lock_result == LockResult.Locked_Other_User || lock_result == LockResult.Locked_Other_Session)
                     {
                         success = false;
                     }
@@ -246,7 +246,7 @@ namespace BELLERIA.BLL
 
                 if (!readOnly)
                 {
-                    if (default_LockType != LockType.None)
+                    if (default_LockType != LockType.NoLock)
                     {
                         if (permission_execRes.Write)
                         {
@@ -256,7 +256,7 @@ namespace BELLERIA.BLL
                             {
                                 return null;
                             }
-                            else if (lock_result == LockResult.LockedBySomeoneElse || lock_result == LockResult.LockedByYou)
+                            else if (lock_result == LockResult.Locked_Other_User || lock_result == LockResult.Locked_Other_Session)
                             {
                                 readOnly = true;
                             }
@@ -281,7 +281,7 @@ namespace BELLERIA.BLL
                     // by this session or user. If the lock column is missing, or its value does
                     // not parse as a Guid, the result depends on TryParse: a failed parse leaves
                     // Guid.Empty, which counts as unlocked.
-                    if (default_LockType != LockType.None)
+                    if (default_LockType != LockType.NoLock)
                     {
                         haveLock = false;
 
@@ -298,7 +298,7 @@ namespace BELLERIA.BLL
                                 }
                             }
                         }
-                        else if (default_LockType == LockType.Site)
+                        else if (default_LockType == LockType.User)
                         {
                             if (document_ds.Result.Table.Columns.Contains("LockUserID"))
                             {
@@ -474,19 +474,19 @@ namespace BELLERIA.BLL
             LockResult lock_Status_arg = document.Locked;
             switch (lock_Status_arg)
             {
-                case LockResult.LockedBySite:
+                case LockResult.Locked_User:
                     {
-                        container.LockType = LockType.Site;
+                        container.LockType = LockType.User;
                         break;
                     }
-                case LockResult.LockedBySession:
+                case LockResult.Locked_Session:
                     {
                         container.LockType = LockType.Session;
                         break;
                     }
                 default:
                     {
-                        container.LockType = LockType.None;
+                        container.LockType = LockType.NoLock;
                         break;
                     }
             }
@@ -494,7 +494,7 @@ namespace BELLERIA.BLL
 
             // Locked is derived from LockType, so only site and session lock results count as
             // locked; every other result clears it.
-            container.Locked = (container.LockType == LockType.None ? false : true);
+            container.Locked = (container.LockType == LockType.NoLock ? false : true);
 
             return container;
 
@@ -576,20 +576,16 @@ namespace BELLERIA.BLL
                         is_default_language = false;
                 }
 
-                // document inactive or in the trash can
-                SaveActionType saveAction = SaveActionType.None;
-                if (document.DocumentStateMode == DocumentStateModeResult.Inactive || document.DocumentStateMode == DocumentStateModeResult.Trash)
-                {
-                    saveAction = SaveActionType.Reactivate;
-                }
+                // SaveActionType has no reactivate value: every document is sent as Normal.
+                SaveActionType saveAction = SaveActionType.Normal;
 
                 //document saving
                 FDParameterCollection param = new FDParameterCollection();
                 param.Add(new BELLERIA.FDParameter("DocumentTypeName", DbType.String, document.TypeName, ParameterDirection.Input, 255));
                 param.Add(new BELLERIA.FDParameter("DocumentID", DbType.Guid, document.DocumentID, ParameterDirection.Input, 38));
-                // Created is sent only when reactivating an inactive or trashed document; a normal
-                // save passes null.
-                if (saveAction == SaveActionType.Reactivate)
+                // Created is sent only when saving an archived (inactive) document, which the save
+                // reactivates; a normal save passes null.
+                if (document.Archived)
                 {
                     param.Add(new BELLERIA.FDParameter("Created", DbType.DateTime, document.Created, ParameterDirection.Input));
                 }

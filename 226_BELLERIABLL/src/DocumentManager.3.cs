@@ -19,7 +19,7 @@ namespace BELLERIA.BLL
             // This overload skips logging for a null document; the execResult overload logs the
             // error.
             if (document == null)
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
 
             ExecutionResult execResult = null;
             // The detailed result is discarded; callers that need the failure reason must use the
@@ -44,11 +44,11 @@ namespace BELLERIA.BLL
         public LockResult DocumentLock(IDocument document)
         {
             if (document == null)
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
 
             // Same substitution as in the execResult overload: a default of NoLock becomes
             // PessimisticEdit, so a document lock is always attempted.
-            LockType lockType = LockType.PessimisticEdit;
+            LockType lockType = LockType.User;
             if (default_LockType != LockType.NoLock)
                 lockType = default_LockType;
 
@@ -59,7 +59,7 @@ namespace BELLERIA.BLL
         public LockResult DocumentLock(IDocument document, LockType lockType)
         {
             if (document == null)
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
 
             ExecutionResult execResult = null;
             return DocumentLockByID(document.DocumentID, document.TypeName, lockType, out execResult);
@@ -68,7 +68,7 @@ namespace BELLERIA.BLL
         public LockResult DocumentIsLocked(IDocument document)
         {
             if (document == null)
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
 
             ExecutionResult execResult = null;
             return DocumentIsLockedByID(document.DocumentID, document.TypeName, out execResult);
@@ -121,7 +121,7 @@ namespace BELLERIA.BLL
                     execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "TypeName"));
                 }
 
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
 
             // The returned LockResult is meaningful only when res.Success is true; otherwise
@@ -133,7 +133,7 @@ namespace BELLERIA.BLL
                 return res.Result;
             }
 
-            return LockResult.FilterParameters;
+            return LockResult.Lock_Unknown;
         }
 
 
@@ -190,7 +190,7 @@ namespace BELLERIA.BLL
                     execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "lockType == LockType.NoLock"));
                 }
 
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
 
             var res = session.DocumentLock(id, TypeName, lockType);
@@ -201,7 +201,7 @@ namespace BELLERIA.BLL
             {
                 return res.Result;
             }
-            return LockResult.FilterParameters;
+            return LockResult.Lock_Unknown;
         }
 
         /// <summary>
@@ -236,7 +236,7 @@ namespace BELLERIA.BLL
                     execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "TypeName"));
                 }
 
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
 
             var res = session.DocumentIsLocked(id, TypeName);
@@ -246,7 +246,7 @@ namespace BELLERIA.BLL
                 return res.Result;
             }
 
-            return LockResult.FilterParameters;
+            return LockResult.Lock_Unknown;
         }
 
         /// <summary>
@@ -267,12 +267,12 @@ namespace BELLERIA.BLL
                 this.Error(new FDLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name,
                 string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null")));
                 execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null"));
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
 
             // NoLock as the default would make DocumentLockByID reject the call, so
             // PessimisticEdit is used in that case. Other default values are used as they are.
-            LockType lockType = LockType.PessimisticEdit;
+            LockType lockType = LockType.User;
             if (default_LockType != LockType.NoLock)
                 lockType = default_LockType;
 
@@ -298,7 +298,7 @@ namespace BELLERIA.BLL
                 this.Error(new FDLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name,
                 string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null")));
                 execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null"));
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
 
             return DocumentLockByID(document.DocumentID, document.TypeName, lockType, out execResult);
@@ -322,7 +322,7 @@ namespace BELLERIA.BLL
                 this.Error(new FDLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name,
                 string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null")));
                 execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null"));
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
 
             return DocumentIsLockedByID(document.DocumentID, document.TypeName, out execResult);
@@ -346,7 +346,7 @@ namespace BELLERIA.BLL
                 this.Error(new FDLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name,
                 string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null")));
                 execResult = new ExecutionResult(false, ERROR_PARAMETR_MISSING_CODE, string.Format(Resource.ERROR_PARAMETR_MISSING_DESCRIPTION, "document==null"));
-                return LockResult.FilterParameters;
+                return LockResult.Lock_Unknown;
             }
             else
                 return DocumentUnLockByID(document.DocumentID, document.TypeName, out execResult);
@@ -562,7 +562,7 @@ namespace BELLERIA.BLL
 
             // Only one trailing separator is stripped, so "a/" and "a" are stored as the same
             // entry. "a//" becomes "a/", which is a different string from "a".
-            if (path.EndsWith(Path.DirectorySeparatorChar))
+            if (path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 path = path.Substring(0, path.Length - 1);
 
             // Paths that do not exist are silently ignored. This check runs after normalization,
@@ -589,7 +589,7 @@ namespace BELLERIA.BLL
 
             // The path is normalized the same way as in AddLibPath, so a path can be removed with
             // or without its trailing separator.
-            if (path.EndsWith(Path.DirectorySeparatorChar))
+            if (path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 path = path.Substring(0, path.Length - 1);
 
             // LibraryPath is created lazily in AddLibPath. Calling this before any successful
@@ -697,7 +697,7 @@ namespace BELLERIA.BLL
             // Only the OK and AnExistingObjPessimisticEdit lock states lead to an unlock before
             // closing. If the unlock fails, the document stays in the cache and undisposed, and
             // the unlock result is passed back in execResult.
-            if (Document.Locked == LockResult.OK || Document.Locked == LockResult.AnExistingObjPessimisticEdit)
+            if (Document.Locked == LockResult.Locked_Session || Document.Locked == LockResult.Locked_User)
             {
                 DocumentUnlock(Document, out execResult);
 

@@ -34,7 +34,7 @@ namespace BELLERIA.BLL {
         /// <summary>
         /// Default lock for document objects loaded by document manager
         /// </summary>
-        protected LockType default_LockType = LockType.None;
+        protected LockType default_LockType = LockType.NoLock;
         /// <summary>
         /// Default multilanguage support for document objects loaded by document manager
         /// </summary>
@@ -72,7 +72,7 @@ namespace BELLERIA.BLL {
         /// <summary>
         /// Debug Console Level
         /// </summary>
-        protected FDLogEventLevel ATTR_LOGDebugConsoleLevel = FDLogEventLevel.None;
+        protected FDLogEventLevel ATTR_LOGDebugConsoleLevel = FDLogEventLevel.Never;
 
         /// <summary>
         /// Debug Debug Write Console (true) or Write File (false)
@@ -102,7 +102,7 @@ namespace BELLERIA.BLL {
         /// <summary>
         /// Debug File Level
         /// </summary>
-        protected FDLogEventLevel ATTR_LOGDebugFileLevel = FDLogEventLevel.None;
+        protected FDLogEventLevel ATTR_LOGDebugFileLevel = FDLogEventLevel.Never;
 
         /// <summary>
         /// Debug Path to Log file 
@@ -157,7 +157,7 @@ namespace BELLERIA.BLL {
         /// Write to Sys log level for default is FDLogEventLevel.Information
         /// only works on linux 
         /// </summary>
-        protected FDLogEventLevel ATTR_LOGDebugSyslogLevel = FDLogEventLevel.None;
+        protected FDLogEventLevel ATTR_LOGDebugSyslogLevel = FDLogEventLevel.Never;
 
         /// <summary>
         /// Write to Subscribe event for default is FDLogEventLevel.Information
@@ -167,7 +167,7 @@ namespace BELLERIA.BLL {
         /// <summary>
         /// Write to Subscribe event for default is FDLogEventLevel.Information
         /// </summary>
-        protected FDLogEventLevel ATTR_LOGDebugSubscribeLevel = FDLogEventLevel.None;
+        protected FDLogEventLevel ATTR_LOGDebugSubscribeLevel = FDLogEventLevel.Never;
         /// <summary>
         /// Application name used as Product name in the enterprise applications
         /// </summary>
@@ -578,10 +578,10 @@ namespace BELLERIA.BLL {
             // The file sink is used only when file writing is switched on and the file level is
             // not None. toFile is cleared here and set again only when the log directory really
             // exists, so a path that cannot be created quietly disables file output.
-            if ((ATTR_LOGDebugFileLevel != FDLogEventLevel.None)
+            if ((ATTR_LOGDebugFileLevel != FDLogEventLevel.Never)
                 && (toFile))
             {
-                file_log_level = ATTR_LOGDebugFileLevel;
+                file_log_level = (Serilog.Events.LogEventLevel)ATTR_LOGDebugFileLevel;
                 toFile = false;
 
                 // "%current%" is replaced by the directory of the executing assembly with a
@@ -621,22 +621,22 @@ namespace BELLERIA.BLL {
                 toFile = false;
             // Error is only a placeholder; it is not used when toConsole is false.
             Serilog.Events.LogEventLevel console_log_level = Serilog.Events.LogEventLevel.Error;
-            bool toConsole = (ATTR_LOGDebugWriteConsole && (ATTR_LOGDebugConsoleLevel != FDLogEventLevel.None));
+            bool toConsole = (ATTR_LOGDebugWriteConsole && (ATTR_LOGDebugConsoleLevel != FDLogEventLevel.Never));
             if (toConsole)
-                console_log_level = ATTR_LOGDebugConsoleLevel;
+                console_log_level = (Serilog.Events.LogEventLevel)ATTR_LOGDebugConsoleLevel;
 
-            bool toLogEvent = (ATTR_LOGDebugWriteSyslog && (ATTR_LOGDebugSyslogLevel != FDLogEventLevel.None));
+            bool toLogEvent = (ATTR_LOGDebugWriteSyslog && (ATTR_LOGDebugSyslogLevel != FDLogEventLevel.Never));
             Serilog.Events.LogEventLevel logEvent_log_level = Serilog.Events.LogEventLevel.Fatal;
             if (toLogEvent)
-                logEvent_log_level = ATTR_LOGDebugSyslogLevel;
+                logEvent_log_level = (Serilog.Events.LogEventLevel)ATTR_LOGDebugSyslogLevel;
 
             // This subscriber level becomes the global minimum level. Every sink's own restriction
             // can only narrow it. For example, with the subscribe level at Warning and the file
             // level at Debug, the file still receives only Warning and above. When the subscribe
             // level is None, only Fatal events pass anywhere.
             Serilog.Events.LogEventLevel event_log_level = Serilog.Events.LogEventLevel.Fatal;
-            if (ATTR_LOGDebugSubscribeLevel != FDLogEventLevel.None)
-                event_log_level = ATTR_LOGDebugSubscribeLevel;
+            if (ATTR_LOGDebugSubscribeLevel != FDLogEventLevel.Never)
+                event_log_level = (Serilog.Events.LogEventLevel)ATTR_LOGDebugSubscribeLevel;
 
             return PrepareLoggerConfiguration(
             toFile,
@@ -755,7 +755,7 @@ namespace BELLERIA.BLL {
                 };
                 // The type name is fixed. The constructor receives the manager, its session and
                 // the type name, in that order.
-                result = (BELLERIA.BLL.Document.IDocument)t_assemply.CreateInstance("FD.BLL.UniObject.Document", true, BindingFlags.CreateInstance, null, ConObjects, Thread.CurrentThread.CurrentCulture, null);
+                result = (BELLERIA.BLL.Document.IDocument)t_assemply.CreateInstance("BELLERIA.BLL.UniObject.Document", true, BindingFlags.CreateInstance, null, ConObjects, Thread.CurrentThread.CurrentCulture, null);
             }
             return result;
         }
@@ -773,7 +773,7 @@ namespace BELLERIA.BLL {
 
             // Builds the path "<root>/<BaseName><name>.dll". For example, "BELLERIA.BLL.Objects."
             // with "Invoice" gives BELLERIA.BLL.Objects.Invoice.dll.
-            if (root_path.EndsWith(Path.DirectorySeparatorChar))
+            if (root_path.EndsWith(Path.DirectorySeparatorChar.ToString()))
                 dll_library = root_path + BaseName + name + ".dll";
             else
                 dll_library = root_path + Path.DirectorySeparatorChar + BaseName + name + ".dll";
@@ -796,7 +796,7 @@ namespace BELLERIA.BLL {
                     object[] ConObjects = new object[] {
                         this, this.session
                     };
-                    result = (BELLERIA.BLL.Document.IDocument)t_assemply.CreateInstance("FD.BLL.UniObject.Document", true, BindingFlags.CreateInstance, null, ConObjects, Thread.CurrentThread.CurrentCulture, null);
+                    result = (BELLERIA.BLL.Document.IDocument)t_assemply.CreateInstance("BELLERIA.BLL.UniObject.Document", true, BindingFlags.CreateInstance, null, ConObjects, Thread.CurrentThread.CurrentCulture, null);
                 } else {
                     object[] ConObjects = new object[] {
                         this, this.session.Key, name, markAsReadOnly, markAsNew
@@ -921,9 +921,9 @@ namespace BELLERIA.BLL {
             // The universal path loads BELLERIA.BLL.UniObject.dll. Otherwise the prefix
             // "BELLERIA.BLL.Objects." is joined with the name.
             if (universal)
-                return getDocumentAssemblyUni("FD.BLL.UniObject", name, root_path);
+                return getDocumentAssemblyUni("BELLERIA.BLL.UniObject", name, root_path);
             else
-                return getDocumentAssembly("FD.BLL.Objects.", name, root_path, markAsReadOnly, markAsNew);
+                return getDocumentAssembly("BELLERIA.BLL.Objects.", name, root_path, markAsReadOnly, markAsNew);
         }
 
         public IConfigurationProvider ConfigurationProvider {

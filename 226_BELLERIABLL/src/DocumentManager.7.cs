@@ -87,7 +87,7 @@ namespace BELLERIA.BLL
                 parameters.Add(new FDParameter("TABLE", DbType.String, row.TypeName, ParameterDirection.Input, 255));
                 parameters.Add(new FDParameter("FIELD", DbType.String, field.Name, ParameterDirection.Input, 255));
                 parameters.Add(new FDParameter("FDLNGSystemName", DbType.String, lng_to_save, ParameterDirection.Input, 255));
-                parameters.Add(new FDParameter("PARTIALDATA_TYPE_ISSTRING", DbType.Boolean, field.PartialType == PartialTypeEnum.ptString, ParameterDirection.Input, 255));
+                parameters.Add(new FDParameter("PARTIALDATA_TYPE_ISSTRING", DbType.Boolean, field.PartialType == PartialTypeEnum.UnicodeString, ParameterDirection.Input, 255));
                 // FIELD is added a second time here. How the duplicate name is resolved depends on
                 // FDParameterCollection and the session.
                 parameters.Add(new FDParameter("FIELD", DbType.String, field.Name, ParameterDirection.Input, 255));
@@ -105,9 +105,9 @@ namespace BELLERIA.BLL
                 parameters.Add(new FDParameter("TABLE", DbType.String, row.TypeName, ParameterDirection.Input, 255));
                 parameters.Add(new FDParameter("FIELD", DbType.String, field.Name, ParameterDirection.Input, 255));
                 parameters.Add(new FDParameter("FDLNGSystemName", DbType.String, lng_to_save, ParameterDirection.Input, 255));
-                if (field.PartialType == PartialTypeEnum.ptByte)
+                if (field.PartialType == PartialTypeEnum.Byte)
                     parameters.Add(new FDParameter("DATA", DbType.Binary, field.PartialData_GetByte(0, PARTIALDATA_SIZE), ParameterDirection.Input, (int)field.PartialData_LastLength));
-                else if (field.PartialType == PartialTypeEnum.ptString)
+                else if (field.PartialType == PartialTypeEnum.UnicodeString)
                     parameters.Add(new FDParameter("DATA", DbType.String, field.PartialData_GetString(0, PARTIALDATA_SIZE), ParameterDirection.Input, (int)field.PartialData_LastLength));
                 else
                     parameters.Add(new FDParameter("DATA", DbType.String, field.FieldValue.ToString(), ParameterDirection.Input, field.FieldValue.ToString().Length));
@@ -138,9 +138,9 @@ namespace BELLERIA.BLL
                     parameters.Add(new FDParameter("ROWID", DbType.Guid, row.ID, ParameterDirection.Input));
                     parameters.Add(new FDParameter("TABLE", DbType.String, row.TypeName, ParameterDirection.Input, 255));
                     parameters.Add(new FDParameter("FIELD", DbType.String, field.Name, ParameterDirection.Input, 255));
-                    if (field.PartialType == PartialTypeEnum.ptByte)
+                    if (field.PartialType == PartialTypeEnum.Byte)
                         parameters.Add(new FDParameter("DATA", DbType.Binary, field.PartialData_GetByte(i, PARTIALDATA_SIZE), ParameterDirection.Input, (int)field.PartialData_LastLength));
-                    else if (field.PartialType == PartialTypeEnum.ptString)
+                    else if (field.PartialType == PartialTypeEnum.UnicodeString)
                         parameters.Add(new FDParameter("DATA", DbType.String, field.PartialData_GetString(i, PARTIALDATA_SIZE), ParameterDirection.Input, (int)field.PartialData_LastLength));
                     else
                         parameters.Add(new FDParameter("DATA", DbType.String, field.FieldValue.ToString(), ParameterDirection.Input, field.FieldValue.ToString().Length));
@@ -212,7 +212,7 @@ namespace BELLERIA.BLL
                 // field is not saved.
                 if ((field.Changed || row.IsNew) && !field.IsEmpty || field.Changed)
                 {
-                    if (field.SpecialType == SpecialTypeEnum.stPartialData)
+                    if (field.SpecialType == SpecialTypeEnum.BIGData)
                     {
                         // Because && short-circuits, once success is false no later
                         // savePartialField call runs. execResult then keeps its previous value,
@@ -235,7 +235,7 @@ namespace BELLERIA.BLL
                                 return false;
                         }
                     }
-                    if (field.SpecialType == SpecialTypeEnum.stEncoded)
+                    if (field.SpecialType == SpecialTypeEnum.Encoded)
                     {
                         success = success && this.saveEncodedField(row, field, out execResult);
                         if (execResult.Success)
@@ -264,7 +264,7 @@ namespace BELLERIA.BLL
             Params.Add(new FDParameter("FIELD", DbType.String, field.Name, ParameterDirection.Input, 255));
             // The ENCODED flag is the reverse of the in-memory state. An encoded value is sent
             // with 0, and a decoded value is sent with 1.
-            if (field.EncodeState == EncodeStateEnum.esEncoded)
+            if (field.EncodeState == EncodeStateEnum.Encoded)
             {
                 Params.Add(new FDParameter("DATA", DbType.String, field.EncodedValue, ParameterDirection.Input));
                 Params.Add(new FDParameter("ENCODED", DbType.Int32, 0, ParameterDirection.Input));
@@ -378,7 +378,7 @@ namespace BELLERIA.BLL
 
             // The second argument is false only for byte data and true for string or any other
             // partial type.
-            ExecutionResultFDParameterCollection Result = session.PartialDataSize(parameters, field.PartialType == PartialTypeEnum.ptByte ? false : true);
+            ExecutionResultFDParameterCollection Result = session.PartialDataSize(parameters, field.PartialType == PartialTypeEnum.Byte ? false : true);
             execResult = ExecutionResult.FromExecutionResult(Result);
             if (!Result.Success)
             {
@@ -487,11 +487,11 @@ namespace BELLERIA.BLL
             // The value is reset before loading, so an empty or missing stored value leaves the
             // field null for byte data, or an empty string for string data. Other partial types
             // keep their current value.
-            if (field.PartialType == PartialTypeEnum.ptByte)
+            if (field.PartialType == PartialTypeEnum.Byte)
             {
                 field.FieldValue = null;
             }
-            else if (field.PartialType == PartialTypeEnum.ptString)
+            else if (field.PartialType == PartialTypeEnum.UnicodeString)
             {
                 field.FieldValue = string.Empty;
             }
@@ -512,7 +512,7 @@ namespace BELLERIA.BLL
                 parameters.Add(new FDParameter("FDLNGSystemName", DbType.String, lang_to_load, ParameterDirection.Input));
             }
 
-            ExecutionResultFDParameterCollection Result = session.PartialDataSize(parameters, field.PartialType == PartialTypeEnum.ptByte ? false : true);
+            ExecutionResultFDParameterCollection Result = session.PartialDataSize(parameters, field.PartialType == PartialTypeEnum.Byte ? false : true);
             execResult = ExecutionResult.FromExecutionResult(Result);
             if (!Result.Success)
             {
@@ -571,11 +571,11 @@ namespace BELLERIA.BLL
                 {
                     parameters.Add(new FDParameter("FDLNGSystemName", DbType.String, lang_to_load, ParameterDirection.Input));
                 }
-                if (field.PartialType == PartialTypeEnum.ptByte)
+                if (field.PartialType == PartialTypeEnum.Byte)
                 {
                     parameters.Add(new FDParameter("DATA", DbType.Binary, null, ParameterDirection.Output, (int)PARTIALDATA_SIZE));
                 }
-                else if (field.PartialType == PartialTypeEnum.ptString)
+                else if (field.PartialType == PartialTypeEnum.UnicodeString)
                 {
                     parameters.Add(new FDParameter("DATA", DbType.String, null, ParameterDirection.Output, (int)PARTIALDATA_SIZE));
                 }
@@ -595,7 +595,7 @@ namespace BELLERIA.BLL
                 }
 
                 // Any type other than byte is read and appended as a string.
-                if (field.PartialType == PartialTypeEnum.ptByte)
+                if (field.PartialType == PartialTypeEnum.Byte)
                 {
                     srcB = (byte[])Result2.Result.Find("DATA").Value;
                     field.PartialData_AddBytes(srcB);

@@ -418,7 +418,7 @@ namespace BELLERIA.BLL
 
             // Filtering on RowID with equality is expected to give at most one record; only the
             // first is used.
-            BELLERIA.IFDFilter filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("RowID", FDFilter_operand.equally, RowID);
+            BELLERIA.IFDFilter filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("RowID", FDFilter_operand.equal, RowID);
             BELLERIA.Common.ExecutionResultDataView pack = session.RowView(TypeName, filter);
 
             execResult = BELLERIA.Common.ExecutionResult.FromExecutionResult((BELLERIA.Common.ExecutionResult)pack);

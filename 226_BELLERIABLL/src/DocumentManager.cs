@@ -102,7 +102,7 @@ namespace BELLERIA.BLL
                     }
                 default:
                     {
-                        default_LockType = LockType.None;
+                        default_LockType = LockType.NoLock;
                         break;
                     }
             }
@@ -192,7 +192,7 @@ namespace BELLERIA.BLL
         /// </summary>
         private FDLogEventLevel ReadAttributeLogLevel(CustomAttributesProvider att_provider, string AttributeName, FDLogEventLevel AttributeDefaultValue)
         {
-            FDLogEventLevel ret = FDLogEventLevel.None;
+            FDLogEventLevel ret = FDLogEventLevel.Never;
             ICustomAttribute cat = att_provider.AttributeByName(AttributeName);
             if (cat != null)
             {                
@@ -217,7 +217,7 @@ namespace BELLERIA.BLL
                         ret = FDLogEventLevel.Fatal;
                         break;
                     default:
-                        ret = FDLogEventLevel.None;
+                        ret = FDLogEventLevel.Never;
                         break;
                 }                
             }
@@ -805,7 +805,7 @@ namespace BELLERIA.BLL
                                 // The cache counts a document as locked only when someone other
                                 // than this session holds the lock. Both LockedByMe and
                                 // LockedByNobody leave it unlocked.
-                                doc.Locked = (doc_new.Locked != LockResult.LockedByMe && doc_new.Locked != LockResult.LockedByNobody) ? true : false;
+                                doc.Locked = (doc_new.Locked != LockResult.Locked_Session && doc_new.Locked != LockResult.NoLock) ? true : false;
                                 doc.LockResult = doc_new.Locked;
 
                                 if (doc.Locked)
@@ -816,7 +816,7 @@ namespace BELLERIA.BLL
                                 }
                                 else
                                 {
-                                    doc.LockType = (LockType.None);
+                                    doc.LockType = (LockType.NoLock);
                                 }
                             }
                         }

@@ -32,7 +32,7 @@ namespace BELLERIA.BLL
 
             // Without subscribers the event is still formatted, then dropped.
             if (this.OnEvent != null)
-                OnEvent(this, new LoggerSubscribeEventArgs(logEvent.Level, str));
+                OnEvent(this, new LoggerSubscribeEventArgs((FDLogEventLevel)logEvent.Level, str));
         }
         public event EventHandler<LoggerSubscribeEventArgs> OnEvent;
     }

@@ -14,14 +14,14 @@ namespace BELLERIA.BLL.Common
             // The method is resolved by name at run time from the type Document_Constants in the
             // assembly BELLERIA.BLL.Objects plus the document type, so a wrong document type fails
             // only at run time. The cast throws if the result has another type.
-            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetStatusesList", new object[] { culture });
+            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetStatusesList", new object[] { culture });
             var result = (Dictionary<Guid, string>)g;
             return result;
         }
 
         public static string GetDocumentCaption(string documenttype, System.Globalization.CultureInfo culture)
         {
-            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "Caption", new object[] { culture });
+            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "Caption", new object[] { culture });
             var result = (string)g;
             // An empty caption falls back to the document type name.
             if (string.IsNullOrWhiteSpace(result)) result = documenttype;
@@ -30,7 +30,7 @@ namespace BELLERIA.BLL.Common
 
         public static string GetPartCaption(string documenttype, string rowtype, System.Globalization.CultureInfo culture)
         {
-            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "PartCaption", new object[] { rowtype, culture });
+            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "PartCaption", new object[] { rowtype, culture });
             var result = (string)g;
             // The fallback here is the document type name, not the row type.
             if (string.IsNullOrWhiteSpace(result)) result = documenttype;
@@ -44,7 +44,7 @@ namespace BELLERIA.BLL.Common
             // name is empty.
             if (string.IsNullOrWhiteSpace(preresult))
                 return (string.Empty, DefaultSystemDocumentViewColumns(culture));
-            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetViewColumns", new object[] { preresult, culture });
+            var g = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetViewColumns", new object[] { preresult, culture });
             // The as cast yields null if the returned value is not this list type.
             var result = g as List<BELLERIA.BLL.IFDJournalParameterColumn>;
             return (preresult, result);
@@ -52,32 +52,32 @@ namespace BELLERIA.BLL.Common
 
         public static string GetDocumentCustomView(string documenttype)
         {
-            var result = (string)BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetDocumentView", null);
+            var result = (string)BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetDocumentView", null);
             return result;
         }
 
         public static (string, List<BELLERIA.BLL.IFDJournalParameterColumn>) GetPartView(string documenttype, string rowtype, System.Globalization.CultureInfo culture)
         {
-            var preresult = (string)BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetPartView", new object[] { rowtype });
+            var preresult = (string)BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetPartView", new object[] { rowtype });
             if (string.IsNullOrWhiteSpace(preresult))
             {
-                var result_ = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetDefaultRowViewColumns", new object[] { rowtype, culture }) as List<BELLERIA.BLL.IFDJournalParameterColumn>;
+                var result_ = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetDefaultRowViewColumns", new object[] { rowtype, culture }) as List<BELLERIA.BLL.IFDJournalParameterColumn>;
                 return (string.Empty, result_);
             }
-            var result = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetViewColumns", new object[] { preresult, culture }) as List<BELLERIA.BLL.IFDJournalParameterColumn>;
+            var result = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetViewColumns", new object[] { preresult, culture }) as List<BELLERIA.BLL.IFDJournalParameterColumn>;
             // The view name found above is not returned; the first value is always empty here.
             return (string.Empty, result);
         }
 
         public static string GetPartCustomView(string documenttype, string rowtype)
         {
-            var result = (string)BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetPartView", new object[] { rowtype });
+            var result = (string)BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetPartView", new object[] { rowtype });
             return result;
         }
 
         public static List<BELLERIA.BLL.IFDJournalParameterColumn> DefaultRowViewColumns(string documenttype, string rowtype, System.Globalization.CultureInfo culture)
         {
-            var result_ = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("FD.BLL.Objects." + documenttype, "FD.BLL.Objects." + documenttype + ".Document_Constants", "GetDefaultRowViewColumns", new object[] { rowtype, culture }) as List<BELLERIA.BLL.IFDJournalParameterColumn>;
+            var result_ = BELLERIA.Common.SystemUtils.ExecuteStaticMethod("BELLERIA.BLL.Objects." + documenttype, "BELLERIA.BLL.Objects." + documenttype + ".Document_Constants", "GetDefaultRowViewColumns", new object[] { rowtype, culture }) as List<BELLERIA.BLL.IFDJournalParameterColumn>;
             return result_;
         }
 

@@ -11,6 +11,11 @@ namespace BELLERIA.Tools.LibVersion
 {
     public class Program : ToolBase
     {
+        static int Main(string[] args)
+        {
+            return new Program().Execute(args) ? 0 : 1;
+        }
+
         public override bool Execute(string[] args)
         {
             bool ret = false;
@@ -18,7 +23,7 @@ namespace BELLERIA.Tools.LibVersion
             string currentAssemblyName = Assembly.GetExecutingAssembly().GetName().Name;
             startLog(Assembly.GetExecutingAssembly());
 
-            param = ParametersRead<Parameters>(args, currentAssemblyName, true);
+            param = ParametersBase.ParametersRead<Parameters>(args, currentAssemblyName, true);
             if (param!=null)
             {
                 List<string> listError = new List<string>();

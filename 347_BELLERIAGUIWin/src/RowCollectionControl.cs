@@ -10,6 +10,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common.FDGrid;
 using BELLERIA.GUI.Common;
 namespace BELLERIA.GUI.Win

@@ -3335,7 +3335,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                     attributesTemplate_.Add("ServerDB", new SiteDescriptionAttribute(false, "", true, "ServerDB", false, SiteDescriptionAttributeType.type_string, false));
                     attributesTemplate_.Add("Time", new SiteDescriptionAttribute(false, "150", true, "Time", false, SiteDescriptionAttributeType.type_integer, false));
                     attributesTemplate_.Add("Port", new SiteDescriptionAttribute(false, "5432", true, "Port", false, SiteDescriptionAttributeType.type_integer, false));
-                    attributesTemplate_.Add("NameProvider", new SiteDescriptionAttribute(false, "FD.DLL.DataProvider.SQL.Microsoft", true, "NameProvider", false, SiteDescriptionAttributeType.type_string, false));
+                    attributesTemplate_.Add("NameProvider", new SiteDescriptionAttribute(false, "BELLERIA.DLL.DataProvider.SQL.PostgreSQL", true, "NameProvider", false, SiteDescriptionAttributeType.type_string, false));
                 }
                 return attributesTemplate_;
             }

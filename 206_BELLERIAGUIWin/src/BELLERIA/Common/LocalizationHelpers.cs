@@ -17,7 +17,7 @@ namespace BELLERIA.Common
     /// </summary>
     public class FDComponentResourceManager
     {
-        private ResourceManager resourceManager_;
+        private System.Resources.ResourceManager resourceManager_;
         private Hashtable _resourceSets;
         /// <summary>
         /// Set once, when the instance is created, from the application's culture at that moment.
@@ -26,11 +26,11 @@ namespace BELLERIA.Common
         /// </summary>
         private CultureInfo _neutralResourcesCulture = System.Windows.Forms.Application.CurrentCulture;
 
-        public FDComponentResourceManager(ResourceManager resourceManager)
+        public FDComponentResourceManager(System.Resources.ResourceManager resourceManager)
         {
             resourceManager_ = resourceManager;
         }
-        public ResourceManager ResourceManager
+        public System.Resources.ResourceManager ResourceManager
         {
             get
             {
@@ -238,7 +238,7 @@ namespace BELLERIA.Common
             if (form != null && cultureInfo != null)
             {
                 Type type = form.GetType();
-                var res = new ResourceManager(type);
+                var res = new System.Resources.ResourceManager(type);
                 if (res != null)
                 {
                     TranslateForm(form, res, cultureInfo);
@@ -251,7 +251,7 @@ namespace BELLERIA.Common
             if (control != null && cultureInfo != null)
             {
                 Type type = control.GetType();
-                var res = new ResourceManager(type);
+                var res = new System.Resources.ResourceManager(type);
                 if (res != null)
                 {
                     TranslateForm(control, res, cultureInfo);
@@ -259,7 +259,7 @@ namespace BELLERIA.Common
             }
 
         }
-        public static void TranslateFormTo(UserControl control, ResourceManager resourceManager, CultureInfo cultureInfo)
+        public static void TranslateFormTo(UserControl control, System.Resources.ResourceManager resourceManager, CultureInfo cultureInfo)
         {
             if (control != null && resourceManager != null && cultureInfo != null)
             {
@@ -267,7 +267,7 @@ namespace BELLERIA.Common
             }
 
         }
-        public static void TranslateFormTo(Form form, ResourceManager resourceManager, CultureInfo cultureInfo)
+        public static void TranslateFormTo(Form form, System.Resources.ResourceManager resourceManager, CultureInfo cultureInfo)
         {
             if (form != null && resourceManager != null && cultureInfo != null)
             {
@@ -280,7 +280,7 @@ namespace BELLERIA.Common
         /// because the name is read through an "as Control" cast. Exceptions from that lookup are
         /// swallowed, leaving the message null, in which case nothing is set.
         /// </summary>
-        public static void SetToolTip(ToolTip toolTip, object ctrl, ResourceManager res, CultureInfo cultureInfo)
+        public static void SetToolTip(ToolTip toolTip, object ctrl, System.Resources.ResourceManager res, CultureInfo cultureInfo)
         {
             object message = null;
             try
@@ -331,7 +331,7 @@ namespace BELLERIA.Common
         /// All four arguments must be non-null; otherwise nothing happens. A blank translated text
         /// keeps the existing Text.
         /// </summary>
-        public static void TranslateMenu(Form form_, ToolStripItemCollection menuCollection_, ResourceManager resourceManager_, CultureInfo cultureInfo)
+        public static void TranslateMenu(Form form_, ToolStripItemCollection menuCollection_, System.Resources.ResourceManager resourceManager_, CultureInfo cultureInfo)
         {
             if (form_ != null && menuCollection_ != null && resourceManager_ != null && cultureInfo != null)
             {
@@ -368,7 +368,7 @@ namespace BELLERIA.Common
         /// strips are treated separately: their top-level items are matched back to fields by
         /// reference. The form's own caption comes from "this.Text".
         /// </summary>
-        private static void TranslateForm(object form, ResourceManager resourceManager_, CultureInfo cultureInfo)
+        private static void TranslateForm(object form, System.Resources.ResourceManager resourceManager_, CultureInfo cultureInfo)
         {
             var toolTip = GetToolTipControl(form);
 

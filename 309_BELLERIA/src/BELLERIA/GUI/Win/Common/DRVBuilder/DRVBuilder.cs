@@ -9,7 +9,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using System.Linq;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 
 namespace BELLERIA.GUI.Win.Common.DRVBuilder
 {

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 
 
 namespace BELLERIA.GUI.Win.Common.DRVBuilder
@@ -99,7 +98,7 @@ namespace BELLERIA.GUI.Win.Common.DRVBuilder
             this.listViewFields = new System.Windows.Forms.ListView();
             this.Column = new System.Windows.Forms.ColumnHeader();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.okButtons1 = new BELLERIA.GUI.Win.Common.CommonButtons.OkButtons();
+            this.okButtons1 = new BELLERIA.GUI.Win.Common.OkButtons();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
             // 
