@@ -7,11 +7,6 @@ using System.Data;
 using System.Linq.Expressions;
 
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 {

@@ -4,7 +4,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 using System.Collections.Generic;
 using System.Resources;
 

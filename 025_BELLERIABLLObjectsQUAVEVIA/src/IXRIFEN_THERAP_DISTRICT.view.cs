@@ -5,7 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using System.Resources;
 using System.Globalization;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA
 {

@@ -11,9 +11,7 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.Constants;
-using BELLERIA.Objects;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Common.Types;
 
 using System.Data.Common;
 using System.Data.SqlTypes;
@@ -21,8 +19,6 @@ using System.Data.SqlTypes;
 using BELLERIA.Common;
 using System.Resources;
 
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
 
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

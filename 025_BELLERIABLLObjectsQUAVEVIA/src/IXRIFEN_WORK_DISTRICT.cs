@@ -12,9 +12,7 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.Constants;
-using BELLERIA.Objects;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Common.Types;
 
 using System.Data.Common;
 using System.Data.SqlTypes;
@@ -26,8 +24,6 @@ using System.Resources;
 using BELLERIA.BLL.Common;
 using System.Linq.Expressions;
 
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA
 {

@@ -5,7 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA
 {

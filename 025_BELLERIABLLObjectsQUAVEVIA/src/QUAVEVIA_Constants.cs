@@ -7,7 +7,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

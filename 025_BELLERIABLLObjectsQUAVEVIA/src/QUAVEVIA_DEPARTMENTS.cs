@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.QUAVEVIA.Resources;
-using FDDBDataset.Document;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 

@@ -1,6 +1,4 @@
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.Interfaces;
+using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;
 
 namespace BELLERIA.BLL.Objects.QUAVEVIA

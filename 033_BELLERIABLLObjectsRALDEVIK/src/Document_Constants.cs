@@ -4,7 +4,6 @@ using System.Text;
 using System.Globalization;
 using BELLERIA.BLL.Document;
 using DataSet = System.Data.DataSet;
-using Parameters = BELLERIA.BLL.Objects.Parameters;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK

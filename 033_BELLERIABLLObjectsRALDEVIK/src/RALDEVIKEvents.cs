@@ -6,7 +6,6 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Document;
-    using BELLERIA.Interfaces;
 	
 	/// <summary>
 	/// Per-document event hub: it keeps named action lists and runs the document actions before a
@@ -466,9 +465,9 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
 		private void document_OnBeforeStatusChange(object sender, DocumentStatusCancelArgs e)
         {
-      		// Status checks are skipped entirely in heavyCoding mode, so any status change is
+      		// Status checks are skipped entirely while the document loads, so any status change is
       		// allowed there.
-      		if (this.Document.DocumentStateMode == DocumentStateModeResult.heavyCoding) return;
+      		if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 			if (actions_document.ContainsKey("documentOnBeforeStatusChange"))
             {
 				List<IBLLDocumentAction> acts = actions_document["documentOnBeforeStatusChange"];

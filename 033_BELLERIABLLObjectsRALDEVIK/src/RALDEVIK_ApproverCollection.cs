@@ -4,8 +4,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
-using FDCDATE = BELLERIA.BLL.Common.FDDate;
-using FDCINTERVAL = BELLERIA.BLL.Common.FDInterval;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -177,16 +175,16 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 		if(document == null)
 			return null;
 
-		// In import mode a read-only document still accepts new rows, so imported data can be
-		// loaded into it.
-		if(document.DocumentStateMode != DocumentStateModeResult.ModeImport && Document.ReadOnly)
+		// While the document loads, a read-only document still accepts new rows, so stored data
+		// can be loaded into it.
+		if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 		{
 			return null;
 		}		
 		bool raiseEvents = true;
-		// Import mode suppresses the before and after new-row events, so handlers do not run for
-		// imported rows.
-		if(document.DocumentStateMode == DocumentStateModeResult.ModeImport)
+		// Loading suppresses the before and after new-row events, so handlers do not run for
+		// loaded rows.
+		if(document.DocumentStateMode == DocumentStateModeResult.loading)
 		{
 			raiseEvents = false;
 		}
@@ -201,7 +199,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 			Rise_OnBeforeNewRow(this, args);
 			if(args.Cancel == true)
 			{
-				Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+				Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
 				row.Dispose();
 				row = null;
 				return null;
@@ -212,9 +210,9 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 		// The row is added before it is numbered, so the numerator is called with a row that
 		// already belongs to the collection.
 		this.Add(row);
-		// Imported rows keep the Sequence value they arrive with; only interactively created rows
+		// Loaded rows keep the Sequence value they arrive with; only interactively created rows
 		// draw a new number from the numerator.
-		if(!(document.DocumentStateMode == DocumentStateModeResult.ModeImport))
+		if(!(document.DocumentStateMode == DocumentStateModeResult.loading))
 		{
 			// The numerator result is converted to int; this is the number that Remove and
 			// FreeRowResources later release when the row is still new.

@@ -46,19 +46,18 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
       IFDJournalParameterColumn column = null;
       // The system columns come first, and the field columns are appended after them in
       // declaration order.
-      List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, isAfter: false, addFindInTree: false);
+      List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, hasparent: false, istree: false);
 
       ResourceManager rm = Resources.RALDEVIK_Approver.ResourceManager;
 
       #endregion
 
-      // Sequence is the only column sorted by default, ascending, so the journal lists approvers
-      // in approval order.
+      // Sequence sorts as a number, so the journal can list approvers in approval order.
       column = 
         new BELLERIA.BLL.Common.FDJournalParameterColumn(
           Sequence,
           rm.GetString(Sequence, culture), 
-          ColumnSortType.Asc, 
+          ColumnSortType.AsNumeric, 
           culture != null ? culture.Name : null,
           false, 
           true, 
@@ -70,7 +69,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
         new BELLERIA.BLL.Common.FDJournalParameterColumn(
           ApproverRef,
           rm.GetString(ApproverRef, culture),
-          ColumnSortType.No,
+          ColumnSortType.AsString,
           culture != null ? culture.Name : null,
           false,
           true,
@@ -82,12 +81,12 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
       column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
       columns.Add(column);
 
-      // The approval time column cannot be sorted.
+      // The approval time column sorts as a date.
       column =
         new BELLERIA.BLL.Common.FDJournalParameterColumn(
           LastApprove,
           rm.GetString(LastApprove, culture),
-          ColumnSortType.NoSort,
+          ColumnSortType.AsDate,
           culture != null ? culture.Name : null,
           false,
           true,
@@ -99,7 +98,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
         new BELLERIA.BLL.Common.FDJournalParameterColumn(
           IsApproved,
           rm.GetString(IsApproved, culture),
-          ColumnSortType.No,
+          ColumnSortType.AsString,
           culture != null ? culture.Name : null,
           false,
           true,
@@ -114,7 +113,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
         new BELLERIA.BLL.Common.FDJournalParameterColumn(
           IsResetApprover,
           rm.GetString(IsResetApprover, culture),
-          ColumnSortType.No,
+          ColumnSortType.AsString,
           culture != null ? culture.Name : null,
           false,
           true,
@@ -127,7 +126,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
         new BELLERIA.BLL.Common.FDJournalParameterColumn(
           IsBackDRAROLIO,
           rm.GetString(IsBackDRAROLIO, culture),
-          ColumnSortType.No,
+          ColumnSortType.AsString,
           culture != null ? culture.Name : null,
           false,
           true,

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq.Expressions;
-using FDCDATE = BELLERIA.BLL.Common.FDDate;
-using FDCINTERVAL = BELLERIA.BLL.Common.FDInterval;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -415,7 +413,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 		{
 			// Every constructor calls this once, before AfterConstructor_ManualCode, so that all
 			// five fields exist before custom code runs.
-			rowDataType_ = RowDataType.Select;
+			rowDataType_ = RowDataType.Collection;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC00YHQstC10YLQutCw");
             // Template rows and rows without a document never fetch the row template.

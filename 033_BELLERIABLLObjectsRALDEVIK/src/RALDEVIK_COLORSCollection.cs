@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK
@@ -120,13 +119,13 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-            // The read-only check is skipped while the document is Initializing, so rows can be
+            // The read-only check is skipped while the document is loading, so rows can be
             // loaded into a document that will be read-only afterwards.
-            if (document.DocumentStateMode != DocumentStateModeResult.Initializing && base.Document.ReadOnly) return null;
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly) return null;
             bool raise_on_new_enable = true;
             // During initialization no before or after events fire, so loading rows cannot be
             // cancelled by handlers and does not notify them.
-            if (document.DocumentStateMode == DocumentStateModeResult.Initializing)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
                 raise_on_new_enable = false;
             RALDEVIK_COLORS row = new RALDEVIK_COLORS(this, this.ParentRow, rowID );
             if (raise_on_new_enable)
@@ -139,7 +138,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
                 {
                     // The veto reason is passed on as an information message before null is
                     // returned to the caller.
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Information));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info));
                     row.Dispose();
                     row = null;
                     return null;
@@ -149,7 +148,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
             // receives it.
             row.IsNew = true;
             Add(row);
-            if (document.DocumentStateMode != DocumentStateModeResult.Initializing)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
             if (raise_on_new_enable)

@@ -94,27 +94,27 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 			//Код раздела
 			viewColumn = new FDJournalParameterColumn("PieceCode", 
 				resourceManager.GetString("PieceCode", culture)
-				, ColumnSortType.FDNone, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				, ColumnSortType.AsString, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			viewCols.Add(viewColumn);
 			//Код таблицы
 			viewColumn = new FDJournalParameterColumn("TableCode", 
 				resourceManager.GetString("TableCode", culture)
-				, ColumnSortType.FDNone, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				, ColumnSortType.AsString, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			viewCols.Add(viewColumn);
 			//Код заголовка строки или колонки
 			viewColumn = new FDJournalParameterColumn("HeaderCode", 
 				resourceManager.GetString("HeaderCode", culture)
-				, ColumnSortType.FDNone, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				, ColumnSortType.AsString, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			viewCols.Add(viewColumn);
 			//Код строки
 			viewColumn = new FDJournalParameterColumn("RowCode", 
 				resourceManager.GetString("RowCode", culture)
-				, ColumnSortType.FDNone, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				, ColumnSortType.AsString, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			viewCols.Add(viewColumn);
 			//Код цвета строки ("#" + 6 hex-цифр)
 			viewColumn = new FDJournalParameterColumn("ColorCode", 
 				resourceManager.GetString("ColorCode", culture)
-				, ColumnSortType.FDNone, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				, ColumnSortType.AsString, (culture != null)?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			viewCols.Add(viewColumn);
 			
 				

@@ -40,29 +40,28 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 			// A null culture gives a null culture name to every column.
 			string cultureName = culture != null ? culture.Name : null;
 
-			// Sequence is sorted ascending. CreatedDT below is sorted descending and the rest are
-			// unsorted.
-			column = new FDJournalParameterColumn(Sequence, temp.GetString(Sequence, culture), ColumnSortType.Ascending, cultureName, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			// Sequence sorts as a number, CreatedDT below as a date and the rest as text.
+			column = new FDJournalParameterColumn(Sequence, temp.GetString(Sequence, culture), ColumnSortType.AsNumeric, cultureName, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(CreatedDT, temp.GetString(CreatedDT, culture), ColumnSortType.Descending, cultureName, false, true, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			column = new FDJournalParameterColumn(CreatedDT, temp.GetString(CreatedDT, culture), ColumnSortType.AsDate, cultureName, false, true, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			columns.Add(column);
 			// CreatedBY points to a row of another document type, so the column carries that
 			// document and row type for lookups. Its filter name is CreatedBY_ID, not CreatedBY.
-			column = new FDJournalParameterColumn(CreatedBY, temp.GetString(CreatedBY, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new FDJournalParameterColumn(CreatedBY, temp.GetString(CreatedBY, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 			column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			columns.Add(column);
-			column = new FDJournalParameterColumn(TheComment, temp.GetString(TheComment, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new FDJournalParameterColumn(TheComment, temp.GetString(TheComment, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(PieceCode, temp.GetString(PieceCode, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(PieceCode, temp.GetString(PieceCode, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(TableCode, temp.GetString(TableCode, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(TableCode, temp.GetString(TableCode, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(HeaderCode, temp.GetString(HeaderCode, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(HeaderCode, temp.GetString(HeaderCode, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(RowCode, temp.GetString(RowCode, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(RowCode, temp.GetString(RowCode, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(AditionalNote, temp.GetString(AditionalNote, culture), ColumnSortType.None, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new FDJournalParameterColumn(AditionalNote, temp.GetString(AditionalNote, culture), ColumnSortType.AsString, cultureName, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
 			return columns;
 		}
@@ -288,16 +287,16 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 				return null;
 			if (document == null)
 				return null;
-			// In Constructing mode a read-only document may still get rows, so loading is not
+			// While the document loads a read-only document may still get rows, so loading is not
 			// blocked by the read-only flag.
-			if (document.DocumentStateMode != DocumentStateModeResult.Constructing && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 			bool mFlEvents = true;
 			// No before or after events are raised while the document is being constructed, so
 			// handlers never see rows that are only being loaded.
-			if(document.DocumentStateMode == DocumentStateModeResult.Constructing)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				mFlEvents = false;
 			}
@@ -310,7 +309,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 				// an error, the row is disposed and the caller gets null.
 				if(mEvent.Cancel)
 				{
-					this.Rise_OnInformation(this, new Events.InfoEventArg(mEvent.Reason, Events.InfoEventArg.InfoEventType.Error));
+					this.Rise_OnInformation(this, new Events.InfoEventArg(mEvent.Reason, Events.InfoEventArg.InfoEventType.error));
 					row.Dispose();
 					row = null;
 					return null;
@@ -321,7 +320,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 			// The row is added before it is numbered, so the numerator receives a row already
 			// placed in this collection.
 			Add(row);
-			if(document.DocumentStateMode != DocumentStateModeResult.Constructing)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				// Numbers come from the numerator only outside construction, so rows built while
 				// the document loads keep their stored Sequence. The numerator returns a long that

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK
@@ -201,7 +200,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			this.rowDataType_ = RowDataType.Table;
+			this.rowDataType_ = RowDataType.Collection;
  			current_caption_ = SystemUtils.StringFromBase64String(@"0JrQvtC80LzQtdC90YLQsNGA0LjQuC/Qn9C10YDQtdC/0LjRgdC60LA=");
             // The shared row template is fetched only for non-template rows that have a document.
             if (this.document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("RALDEVIK_COMMENTS");

@@ -10,7 +10,6 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Document.Events;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.Interfaces;
 using System.Globalization;
 	/// <summary>
 	/// Field names for the report part; each _Filter constant holds the same text as its field
@@ -97,25 +96,24 @@ using System.Globalization;
 		public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 		{
 			IFDJournalParameterColumn column = null;
-			List<IFDJournalParameterColumn> columnSource = RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> columnSource = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.RALDEVIK.Resources.RALDEVIK_DATA.ResourceManager;
 
 			// Each column's caption comes from the RALDEVIK_DATA resources in the requested
 			// culture; its field name matches the matching constant above.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ReportJSONData", rm.GetString("ReportJSONData", culture), ColumnSortType.none, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ReportJSONData", rm.GetString("ReportJSONData", culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columnSource.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONRules", rm.GetString("JSONRules", culture), ColumnSortType.none, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONRules", rm.GetString("JSONRules", culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columnSource.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONStruct", rm.GetString("JSONStruct", culture), ColumnSortType.none, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONStruct", rm.GetString("JSONStruct", culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columnSource.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONControles", rm.GetString("JSONControles", culture), ColumnSortType.none, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONControles", rm.GetString("JSONControles", culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columnSource.Add(column);
-			// The preparation date is the only column sorted descending by default, so the newest
-			// prepared reports come first.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("DTJSONPrepared", rm.GetString("DTJSONPrepared", culture), ColumnSortType.descending, culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			// The preparation date sorts as a date.
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("DTJSONPrepared", rm.GetString("DTJSONPrepared", culture), ColumnSortType.AsDate, culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			columnSource.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONMethodics", rm.GetString("JSONMethodics", culture), ColumnSortType.none, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("JSONMethodics", rm.GetString("JSONMethodics", culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columnSource.Add(column);
 			return columnSource;
 		}
@@ -241,7 +239,7 @@ using System.Globalization;
 
 		/// <summary>
 		/// Returns null instead of throwing when the collection is a template, virtual, has no
-		/// document, or the document is read-only outside heavyCoding mode.
+		/// document, or the document is read-only outside loading.
 		/// </summary>
 		public RALDEVIK_DATA NewRow(Guid rowID)
 		{
@@ -249,17 +247,17 @@ using System.Globalization;
 			if (virtual_) return null;
 			if (this.document == null)
 				return null;
-            // In heavyCoding mode a read-only document still accepts new rows; in every other mode
+            // While loading, a read-only document still accepts new rows; in every other mode
             // a read-only document blocks creation and the method returns null.
-            if (this.document.DocumentStateMode != DocumentStateModeResult.heavyCoding && base.Document.ReadOnly) 
+            if (this.document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly) 
             { 
                 return null; 
             }
 
 			bool isNotLightMode = true;
-            // heavyCoding mode skips both the before-new-row check and the new-row notifications,
+            // Loading skips both the before-new-row check and the new-row notifications,
             // so nothing can cancel the row and no handler sees it being created.
-            if (document.DocumentStateMode == DocumentStateModeResult.heavyCoding)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
 				isNotLightMode = false;
             }

@@ -308,7 +308,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
         /// <param name="parent">Коллекция строки, которое содержит данную строку</param>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.EntityData;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = SystemUtils.StringFromBase64String("0J7RgtGH0ZHRgg==");
 			//Получение шаблона текущей строчки для отката назад на "предыдущий раз"
 			if (document_ != null && !isTemplate_) 

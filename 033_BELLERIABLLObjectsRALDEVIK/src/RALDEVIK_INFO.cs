@@ -12,9 +12,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects;
 
-using FDFilter_operand = BELLERIA.Constants.FilterOperand;
-using FDFilterGroup_operand = BELLERIA.Constants.FilterGroupOperand;
-using FDDocumentAction = BELLERIA.Constants.DocumentActionExtended;
 
 namespace BELLERIA.BLL.Objects.RALDEVIK
 {
@@ -1545,7 +1542,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
             
             
             
-            rowDataType_ = RowDataType.PhysicalRow;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = SystemUtils.StringFromBase64String("0JzQtdC00LjQutC+LdGN0LrQvtC90L7QvNC40YfQtdGB0LrQuNC5INC+0YLRh9GR0YI=");
             
             
@@ -1867,14 +1864,14 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
              
         
         {
-            IFDFilterGroup group = e.GetGroup("b1ace34caa4a4eb89dceba554738306a", FilterGroupOperand.And,true);
+            IFDFilterGroup group = e.GetGroup("b1ace34caa4a4eb89dceba554738306a", FDFilterGroup_operand.AND,true);
             
 
-            IFDFilterGroup group_c1dc38ff79bc4c8ba6009c6d61436130 = group.AddFilterGroup(FilterGroupOperand.And, 1, string.Empty, "c1dc38ff79bc4c8ba6009c6d61436130");
+            IFDFilterGroup group_c1dc38ff79bc4c8ba6009c6d61436130 = group.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "c1dc38ff79bc4c8ba6009c6d61436130");
             
             // DocumentID is read each time the filter runs, not when the handler is attached, so
             // the list follows the row's current document.
-            group_c1dc38ff79bc4c8ba6009c6d61436130.AddFilter("RowID", FilterOperand.In).AddFilterValuesList("RALDEVIK_Approver", "ApproverRef", "DocumentID",FilterOperand.Equal, DocumentID);
+            group_c1dc38ff79bc4c8ba6009c6d61436130.AddFilter("RowID", FDFilter_operand.in_block, null).AddFilterValuesList("RALDEVIK_Approver", "ApproverRef", "DocumentID",FDFilter_operand.equal, DocumentID);
             
         }
 

@@ -20,11 +20,11 @@ namespace BELLERIA.BLL.Objects.RALDEVIK {
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			if ((document.DocumentStateMode != BELLERIA.BLL.Document.DocumentStateModeResult.Initial)&&(base.Document.ReadOnly)) {
+			if ((document.DocumentStateMode != BELLERIA.BLL.DocumentStateModeResult.loading)&&(base.Document.ReadOnly)) {
 				return null;
 			}
 			bool raiseEvents = true;
-			if (document.DocumentStateMode==BELLERIA.BLL.Document.DocumentStateModeResult.Initial) {
+			if (document.DocumentStateMode==BELLERIA.BLL.DocumentStateModeResult.loading) {
 				raiseEvents = false;
 			}
 			RALDEVIK_INFO row = new RALDEVIK_INFO(this, base.ParentRow, rowID);
@@ -32,7 +32,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK {
 				BELLERIA.BLL.Document.Events.RowCancelArgs e = new BELLERIA.BLL.Document.Events.RowCancelArgs(row);
 				base.Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel) {
-					base.Rise_OnInformation(this,new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason,BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Information));
+					base.Rise_OnInformation(this,new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason,BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info));
 					row.Dispose();
 					row = null;
 					return null;
@@ -474,133 +474,133 @@ namespace BELLERIA.BLL.Objects.RALDEVIK {
 		  return rm.GetString("Caption", Culture);
 		}
 
-		public static System.Collections.Generic.List<BELLERIA.BLL.Document.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
+		public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
 		{
-			BELLERIA.BLL.Document.IFDJournalParameterColumn colObj = null;
+			BELLERIA.BLL.IFDJournalParameterColumn colObj = null;
 
-			System.Collections.Generic.List<BELLERIA.BLL.Document.IFDJournalParameterColumn> colobjs = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
+			System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> colobjs = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 
 			System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.RALDEVIK.Resources.RALDEVIK_INFO.ResourceManager;
 
 
 
 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedDT, rm.GetString("CreatedDT", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Desc), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedDT, rm.GetString("CreatedDT", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsDate), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedBy, rm.GetString("CreatedBy", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedBy, rm.GetString("CreatedBy", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			   colObj.CustomAttributeSet("DocumentTypeName", "STDAccount");colObj.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.QUAVEVIA_Ref, rm.GetString("QUAVEVIA_Ref", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.QUAVEVIA_Ref, rm.GetString("QUAVEVIA_Ref", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.PrivoNexRef, rm.GetString("PrivoNexRef", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.PrivoNexRef, rm.GetString("PrivoNexRef", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.FinishedDT, rm.GetString("FinishedDT", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Desc), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.FinishedDT, rm.GetString("FinishedDT", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsDate), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Year, rm.GetString("Year", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Year, rm.GetString("Year", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsNumeric), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Quarter, rm.GetString("Quarter", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Quarter, rm.GetString("Quarter", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Quarter");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Month, rm.GetString("Month", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Month, rm.GetString("Month", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Months");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DateOn, rm.GetString("DateOn", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Desc), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DateOn, rm.GetString("DateOn", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsDate), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsYearSummary, rm.GetString("IsYearSummary", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsYearSummary, rm.GetString("IsYearSummary", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsDelegated, rm.GetString("IsDelegated", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsDelegated, rm.GetString("IsDelegated", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DelegateApproverDRAROLIO, rm.GetString("DelegateApproverDRAROLIO", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DelegateApproverDRAROLIO, rm.GetString("DelegateApproverDRAROLIO", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSummary, rm.GetString("IsSummary", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSummary, rm.GetString("IsSummary", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportTypeRef, rm.GetString("ReportTypeRef", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportTypeRef, rm.GetString("ReportTypeRef", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			   colObj.CustomAttributeSet("DocumentTypeName", "SELTARA");colObj.CustomAttributeSet("RowTypeName", "SELTARA");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsCalculated, rm.GetString("IsCalculated", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsCalculated, rm.GetString("IsCalculated", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ApproverRef, rm.GetString("ApproverRef", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ApproverRef, rm.GetString("ApproverRef", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			   colObj.CustomAttributeSet("DocumentTypeName", "STDAccount");colObj.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSigned, rm.GetString("IsSigned", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSigned, rm.GetString("IsSigned", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportType, rm.GetString("ReportType", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportType, rm.GetString("ReportType", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "RaldeVikInterval");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.TagComment, rm.GetString("TagComment", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.TagComment, rm.GetString("TagComment", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ActiveRules, rm.GetString("ActiveRules", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ActiveRules, rm.GetString("ActiveRules", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "BRARELOR");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Code, rm.GetString("Code", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Code, rm.GetString("Code", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsAllowSubReports, rm.GetString("IsAllowSubReports", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsAllowSubReports, rm.GetString("IsAllowSubReports", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSubSummary, rm.GetString("IsSubSummary", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSubSummary, rm.GetString("IsSubSummary", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.WeekNumber, rm.GetString("WeekNumber", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Asc), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.WeekNumber, rm.GetString("WeekNumber", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsNumeric), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 			   
 			   
 			   colobjs.Add(colObj);
@@ -610,116 +610,116 @@ namespace BELLERIA.BLL.Objects.RALDEVIK {
 
 		}
 
-		public static System.Collections.Generic.List<BELLERIA.BLL.Document.IFDJournalParameterColumn> GetViewColumns_viewRALDEVIK_INFO(System.Globalization.CultureInfo culture)
+		public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetViewColumns_viewRALDEVIK_INFO(System.Globalization.CultureInfo culture)
 		{
-			BELLERIA.BLL.Document.IFDJournalParameterColumn colObj = null;
+			BELLERIA.BLL.IFDJournalParameterColumn colObj = null;
 
-			System.Collections.Generic.List<BELLERIA.BLL.Document.IFDJournalParameterColumn> colobjs = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
+			System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> colobjs = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 
 			System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.RALDEVIK.Resources.viewRALDEVIK_INFO.ResourceManager;
 
 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Quarter, rm.GetString("Quarter", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Quarter, rm.GetString("Quarter", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Quarter");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.FinishedDT, rm.GetString("FinishedDT", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Desc), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.FinishedDT, rm.GetString("FinishedDT", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsDate), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Year, rm.GetString("Year", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Year, rm.GetString("Year", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsNumeric), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ApproverRef, rm.GetString("ApproverRef", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ApproverRef, rm.GetString("ApproverRef", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			   colObj.CustomAttributeSet("DocumentTypeName", "STDAccount");colObj.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSummary, rm.GetString("IsSummary", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSummary, rm.GetString("IsSummary", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedDT, rm.GetString("CreatedDT", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Desc), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedDT, rm.GetString("CreatedDT", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsDate), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.PrivoNexRef, rm.GetString("PrivoNexRef", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.PrivoNexRef, rm.GetString("PrivoNexRef", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Month, rm.GetString("Month", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.Month, rm.GetString("Month", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Months");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedBy, rm.GetString("CreatedBy", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.CreatedBy, rm.GetString("CreatedBy", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			   colObj.CustomAttributeSet("DocumentTypeName", "STDAccount");colObj.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.QUAVEVIA_Ref, rm.GetString("QUAVEVIA_Ref", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.QUAVEVIA_Ref, rm.GetString("QUAVEVIA_Ref", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DelegateApproverDRAROLIO, rm.GetString("DelegateApproverDRAROLIO", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DelegateApproverDRAROLIO, rm.GetString("DelegateApproverDRAROLIO", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			   colObj.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsDelegated, rm.GetString("IsDelegated", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsDelegated, rm.GetString("IsDelegated", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DateOn, rm.GetString("DateOn", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Desc), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.DateOn, rm.GetString("DateOn", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsDate), culture?.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSigned, rm.GetString("IsSigned", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSigned, rm.GetString("IsSigned", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportType, rm.GetString("ReportType", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportType, rm.GetString("ReportType", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "RaldeVikInterval");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportTypeRef, rm.GetString("ReportTypeRef", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.ReportTypeRef, rm.GetString("ReportTypeRef", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			   colObj.CustomAttributeSet("DocumentTypeName", "SELTARA");colObj.CustomAttributeSet("RowTypeName", "SELTARA");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsYearSummary, rm.GetString("IsYearSummary", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsYearSummary, rm.GetString("IsYearSummary", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.TagComment, rm.GetString("TagComment", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.TagComment, rm.GetString("TagComment", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSubSummary, rm.GetString("IsSubSummary", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsSubSummary, rm.GetString("IsSubSummary", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.WeekNumber, rm.GetString("WeekNumber", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.Asc), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.WeekNumber, rm.GetString("WeekNumber", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsNumeric), culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 			   
 			   
 			   colobjs.Add(colObj);
 		 
-			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsCalculated, rm.GetString("IsCalculated", culture), (BELLERIA.BLL.Document.ColumnSortType)(BELLERIA.BLL.Document.ColumnSortType.NoSort), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			   colObj = new BELLERIA.BLL.Common.FDJournalParameterColumn(global::BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO_Constants.IsCalculated, rm.GetString("IsCalculated", culture), (BELLERIA.BLL.ColumnSortType)(BELLERIA.BLL.ColumnSortType.AsString), culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			   colObj.CustomAttributeSet("EnumName", "Boolean");
 			   
 			   colobjs.Add(colObj);

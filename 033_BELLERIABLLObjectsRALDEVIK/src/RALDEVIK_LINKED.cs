@@ -9,7 +9,6 @@ using System.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 
@@ -130,7 +129,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Persistent;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQstGP0LfQsNC90L3Ri9C1INC+0YLRh9GR0YLRiw==");
          if ((! isTemplate_) && (! (document_ == null)))
          	rowtemplate = Document.GetRowTemplate("RALDEVIK_LINKED");
@@ -365,16 +364,16 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
          IFDJournalParameterColumn journalParameterColumn = null;
 			// The system columns come first and the three field columns follow in declaration
 			// order. A null culture gives a null culture name.
-			List<IFDJournalParameterColumn> retVal = RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> retVal = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			ResourceManager resourceManager = BELLERIA.BLL.Objects.RALDEVIK.Resources.RALDEVIK_LINKED.ResourceManager ;
-				journalParameterColumn = new FDJournalParameterColumn(ReportRef, resourceManager.GetString(ReportRef, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+				journalParameterColumn = new FDJournalParameterColumn(ReportRef, resourceManager.GetString(ReportRef, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
 				// Only ReportRef is tagged with a document type, because DRAROLIORef may refer to any
 				// type.
 				journalParameterColumn.CustomAttributeSet("DocumentTypeName", "RALDEVIK");
 				retVal.Add(journalParameterColumn);
-				journalParameterColumn = new FDJournalParameterColumn(DRAROLIORef, resourceManager.GetString(DRAROLIORef, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+				journalParameterColumn = new FDJournalParameterColumn(DRAROLIORef, resourceManager.GetString(DRAROLIORef, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
 				retVal.Add(journalParameterColumn);
-				journalParameterColumn = new FDJournalParameterColumn(IXRIFENSubType, resourceManager.GetString(IXRIFENSubType, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+				journalParameterColumn = new FDJournalParameterColumn(IXRIFENSubType, resourceManager.GetString(IXRIFENSubType, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 				journalParameterColumn.CustomAttributeSet("EnumName", "MRI_LNK_TYPE");
 				retVal.Add(journalParameterColumn);
 			return retVal;
@@ -501,16 +500,16 @@ public class RALDEVIK_LINKEDCollection : RowCollection, IRowCollection
 				return null;
 			if (document == null)
 				return null;
-			// In CreateNewVersion mode the ReadOnly check is skipped, so rows can still be added
-			// while a new version is being built.
-			if ((document.DocumentStateMode != DocumentStateModeResult.CreateNewVersion) && Document.ReadOnly)
+			// While the document loads the ReadOnly check is skipped, so stored rows can still be
+			// added.
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
 			{
 				return null;
 			}
 			bool enabledEvents = true;
-			// CreateNewVersion also suppresses the before-new and new-row events, so handlers
+			// Loading also suppresses the before-new and new-row events, so handlers
 			// cannot cancel or observe rows created then.
-			if (document.DocumentStateMode == DocumentStateModeResult.CreateNewVersion)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				enabledEvents = false;
 			}
@@ -523,7 +522,7 @@ public class RALDEVIK_LINKEDCollection : RowCollection, IRowCollection
 				Rise_OnBeforeNewRow(this, cancelArgs);
 				if (cancelArgs.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.error));
 					row.Dispose(); 
 					row = null;
 					return null;
@@ -533,7 +532,7 @@ public class RALDEVIK_LINKEDCollection : RowCollection, IRowCollection
 			// it in the collection. The collection event fires before the row's own event.
 			row.IsNew = true;
 			Add(row);
-         if (!(document.DocumentStateMode == DocumentStateModeResult.CreateNewVersion))
+         if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 			}
 			if (enabledEvents)

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Common;
 
 using BELLERIA.BLL.Objects.RALDEVIK;
 
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
@@ -129,7 +128,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Table;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7QsdGA0LDQsdC+0YLQutCw");
 
 
@@ -330,11 +329,11 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
                     if (FieldKeys.Count > 0)
                     {
 
-                        BELLERIA.BLL.Document.IField field = FieldByName("Name");
-                        if (field != null && field.FieldValue != null)
+                        BELLERIA.BLL.Document.IField @field = FieldByName("Name");
+                        if (@field != null && @field.FieldValue != null)
                         {
 
-                            result = field.FieldValue.ToString();
+                            result = @field.FieldValue.ToString();
                         }
                         else
                         {

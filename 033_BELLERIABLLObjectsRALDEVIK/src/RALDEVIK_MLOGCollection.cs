@@ -9,7 +9,6 @@ using System.Data.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using fd_raldevik = BELLERIA.BLL.Objects.RALDEVIK;
 	
@@ -167,19 +166,19 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
             if (this.virtual_) return null;
 
             if (this.document == null) return null;
-            // A read-only document still accepts rows while it is being filled (Fill mode), so
-            // loading stored entries works; outside Fill mode, read-only blocks new rows.
-            if (this.document.DocumentStateMode != DocumentStateModeResult.Fill && base.Document.ReadOnly)
+            // A read-only document still accepts rows while it is loading, so loading stored
+            // entries works; outside loading, read-only blocks new rows.
+            if (this.document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
 
                 return null;
 
             }
 
-            // In Fill mode the row is treated as loaded rather than user-created: no before/after
+            // While loading, the row is treated as loaded rather than user-created: no before/after
             // events are raised and the add cannot be cancelled.
             var newrow = true;
-            if (this.document.DocumentStateMode == DocumentStateModeResult.Fill)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 newrow = false;
             }
@@ -201,7 +200,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
                 // never added, and the caller receives null.
                 if (ei.Cancel)
                 {
-                    base.Rise_OnInformation(this, new InfoEventArg(ei.Reason, InfoEventArg.InfoEventType.Error));
+                    base.Rise_OnInformation(this, new InfoEventArg(ei.Reason, InfoEventArg.InfoEventType.error));
                     newObject.Dispose();
                     newObject = null;
                     return null;
@@ -210,7 +209,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
             }
 
-            // IsNew is set and the row added even in Fill mode, so loaded rows also carry IsNew =
+            // IsNew is set and the row added even while loading, so loaded rows also carry IsNew =
             // true at this point.
             newObject.IsNew = true;
             Add(newObject);

@@ -44,9 +44,9 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
             var resources = BELLERIA.BLL.Objects.RALDEVIK.Resources.RALDEVIK_MLOG.ResourceManager;
 
 
-            // Entries are sorted by creation time descending by default, newest first.
+            // Entries sort by creation time as a date.
             column = new FDJournalParameterColumn(FLDCreatedDT,
-                          resources.GetString("FLDCreatedDT", culture),  ColumnSortType.Desc
+                          resources.GetString("FLDCreatedDT", culture),  ColumnSortType.AsDate
                           , culture != null ? culture.Name : null
                           , false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
@@ -60,7 +60,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
             // The author column is shown as a string but holds a reference; its filter key in the
             // constants is CreatedByRefAcc_ID, not the column name.
             column = new FDJournalParameterColumn(CreatedByRefAcc,
-                          resources.GetString("CreatedByRefAcc", culture),  ColumnSortType.None
+                          resources.GetString("CreatedByRefAcc", culture),  ColumnSortType.AsString
                           , culture != null ? culture.Name : null
                           , false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 
@@ -78,7 +78,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
 
             column = new FDJournalParameterColumn(Log,
-                          resources.GetString("Log", culture),  ColumnSortType.None
+                          resources.GetString("Log", culture),  ColumnSortType.AsString
                           , culture != null ? culture.Name : null
                           , false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 

@@ -71,7 +71,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 		/// <summary>
 		/// [Кросс-ссылка Аккаунт] Создал (getter/setter)
 		/// </summary>
-		public Document.IRow CreatedBy
+		public BELLERIA.BLL.Document.IRow CreatedBy
 		{
 			get { return CreatedBy_.Value; }
 			set { CreatedBy_.Value = value; }
@@ -241,7 +241,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.PHYSYCAL;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String(@"0KHQutCw0L3RiyDQtNC+0LrRg9C80LXQvdGC0L7Qsg==");
 			
 			// Template rows skip the template lookup, which avoids a template row trying to fetch
@@ -433,11 +433,11 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 				{
 					if (FieldKeys.Count > 0)
 					{
-						IField field = FieldByName("Name");
+						IField @field = FieldByName("Name");
 						
-						if (field != null && field.FieldValue != null)
+						if (@field != null && @field.FieldValue != null)
 						{
-							result = field.FieldValue.ToString();
+							result = @field.FieldValue.ToString();
 						}
 						else
 						{
@@ -595,23 +595,23 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
     		// Column headers are looked up in the RALDEVIK_SCAN resources using the field names as
     		// keys. When culture is null, the column's culture name is null too.
     		column = new FDJournalParameterColumn(CreatedDT, RM.GetString(CreatedDT, culture),
-    		                                      ColumnSortType.UNDEFINED, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof(FieldDateTime));
+    		                                      ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof(FieldDateTime));
     		columns.Add(column);
 
-    		// Only the date column is sortable. The reference column carries the document and row
+    		// The reference column carries the document and row
     		// type names of its target so the journal can resolve it.
     		column = new FDJournalParameterColumn(CreatedBy, RM.GetString(CreatedBy, culture),
-    		                                      ColumnSortType.UNSORTABLE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
+    		                                      ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
     		column.CustomAttributeSet("DocumentTypeName", "STDAccount");
     		column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
     		columns.Add(column);
 
     		column = new FDJournalParameterColumn(TheImage, RM.GetString(TheImage, culture),
-    		                                      ColumnSortType.UNSORTABLE, culture != null ? culture.Name : null, false, true, DbType.Byte, typeof(FieldImage));
+    		                                      ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.Byte, typeof(FieldImage));
     		columns.Add(column);
 
     		column = new FDJournalParameterColumn(TheNote, RM.GetString(TheNote, culture),
-    		                                      ColumnSortType.UNSORTABLE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+    		                                      ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
     		columns.Add(column);
 
 		  return columns;

@@ -127,7 +127,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
     
     /// <summary>
     /// Returns null when the collection is a template or virtual, has no document, or has a
-    /// read-only document outside edit mode. Callers must check for null.
+    /// read-only document outside loading. Callers must check for null.
     /// </summary>
     public new Doc NewRow(Guid rowID)
     {
@@ -140,17 +140,17 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
       if (document == null)
         return null;
 
-      // A document in edit mode may add rows even when ReadOnly is set.
-      if (document.DocumentStateMode != DocumentStateModeResult.DOCUMENT_EDIT &&
+      // A loading document may add rows even when ReadOnly is set.
+      if (document.DocumentStateMode != DocumentStateModeResult.loading &&
           Document.ReadOnly)
       {
         return null;
       }
 
-      // Before-new and new-row events are raised only outside edit mode. In edit mode the row is
+      // Before-new and new-row events are raised only outside loading. While loading the row is
       // added silently.
       bool onCancelNewRow = true;
-      if (document.DocumentStateMode == DocumentStateModeResult.DOCUMENT_EDIT)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
       {
         onCancelNewRow = false;
       }
@@ -168,7 +168,7 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
         if (rowCancelArgs.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(rowCancelArgs.Reason, InfoEventArg.InfoEventType.WARNING));
+          Rise_OnInformation(this, new InfoEventArg(rowCancelArgs.Reason, InfoEventArg.InfoEventType.warning));
           row.Dispose();
           row = null;
           return null;

@@ -33,7 +33,7 @@ namespace ZalveVel;
 /// Main workplace window. It keeps every open document, control and journal window in one of two
 /// dictionaries, keyed so that the same item is activated instead of opened again.
 /// </summary>
-public class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugableFormsHost
+public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugableFormsHost
 {
     public delegate void ShowReconnectDialogHandler();
     private IDocumentManager manager_;
@@ -811,7 +811,7 @@ public class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugableFormsHos
             #endregion
                 
             // Путь к сборке - <Алиас> журнала
-            string nameLibrary = "FD.GUI.Win.Journal." + journalAlias;
+            string nameLibrary = "BELLERIA.GUI.Win.Journal." + journalAlias;
 
             object[] parameters = null;
             parameters = new object[] { manager_, this.guimanager_ };

@@ -546,11 +546,11 @@ namespace ZalveVel
 			foreach (Journal_info N in AutoNumerJournals)
 			{
 				// The manager type name is built from the alias, e.g.
-				// "FD.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED". If nothing comes
+				// "BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED". If nothing comes
 				// back, or it is not an IBLLJournalManager, JournalBLLManager is not set here.
 				// While it stays null, CheckJournalsCount skips that node and its text never shows
 				// a count.
-				string bll = "FD.BLL.Journal." + N.JournalAlias;
+				string bll = "BELLERIA.BLL.Journal." + N.JournalAlias;
 				object obj = BELLERIA.Common.SystemUtils.GetAssembly(bll, "JournalManager", new object[] { this.WorkPlaceController.Manager });
 				if (obj != null)
 				{

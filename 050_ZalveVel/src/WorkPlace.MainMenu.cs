@@ -1256,14 +1256,14 @@ mnuDocuments});
 							                		// configuration, decoded from Base64, before Init.
 							                		// XMLConfig has to be set before Init, because Init
 							                		// is the call that hands the extender the journal.
-							                		extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+							                		extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).XMLConfig = BELLERIA.Common.SystemUtils.StringFromBase64String("PD94bWwgdmVyc2lvbj0iMS4wIiBlbmNvZGluZz0idXRmLTgiID8+DQo8RkRKb3VybmFsRmlsdGVyRXh0ZW5kZXIgQWxsb3dOdWxsPSJ0cnVlIiBEZWZhdWx0PSIlQ1VSUkVOVCUiIFN0YXJ0RmlsdGVyPSJ0cnVlIiBDYXB0aW9uPSLQk9C+0LQiIE1pbldpZHRoPSIxMDAiPg0KICA8UGFydCBuYW1lPSIlWUVBUiUiLz4NCiAgPEZpZWxkIG5hbWU9IjIwMTUiLz4NCiAgPEtleUZpZWxkIG5hbWU9IiIvPg0KICA8U29ydEZpZWxkIG5hbWU9IiIgdHlwZT0iIi8+DQogIDxKb3VybmFsQ29sdW1uIG5hbWU9IlllYXIiIHR5cGU9IkludGVnZXIiIGlkYWJsZT0iZmFsc2UiLz4NCjwvRkRKb3VybmFsRmlsdGVyRXh0ZW5kZXI+");
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).Init(guimanager_, manager_, journal.IJournal);
                 			}
-                			extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+                			extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
@@ -1330,21 +1330,21 @@ mnuDocuments});
 							                		// combobox filters. The same three, in the same
 							                		// order, are attached for the subordinate general
 							                		// journal below.
-							                		extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+							                		extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).XMLConfig = BELLERIA.Common.SystemUtils.StringFromBase64String("PD94bWwgdmVyc2lvbj0iMS4wIiBlbmNvZGluZz0idXRmLTgiID8+DQo8RkRKb3VybmFsRmlsdGVyRXh0ZW5kZXIgQWxsb3dOdWxsPSJ0cnVlIiBEZWZhdWx0PSIlQ1VSUkVOVCUiIFN0YXJ0RmlsdGVyPSJ0cnVlIiBDYXB0aW9uPSLQk9C+0LQiIE1pbldpZHRoPSIxMDAiPg0KICA8UGFydCBuYW1lPSIlWUVBUiUiLz4NCiAgPEZpZWxkIG5hbWU9IjIwMTUiLz4NCiAgPEtleUZpZWxkIG5hbWU9IiIvPg0KICA8U29ydEZpZWxkIG5hbWU9IiIgdHlwZT0iIi8+DQogIDxKb3VybmFsQ29sdW1uIG5hbWU9IlllYXIiIHR5cGU9IkludGVnZXIiIGlkYWJsZT0iZmFsc2UiLz4NCjwvRkRKb3VybmFsRmlsdGVyRXh0ZW5kZXI+");
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).Init(guimanager_, manager_, journal.IJournal);
                 			}
-                			extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+                			extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).XMLConfig = BELLERIA.Common.SystemUtils.StringFromBase64String("PD94bWwgdmVyc2lvbj0iMS4wIiBlbmNvZGluZz0idXRmLTgiID8+DQo8RkRKb3VybmFsRmlsdGVyRXh0ZW5kZXIgQWxsb3dOdWxsPSJ0cnVlIiBEZWZhdWx0PSIiIFN0YXJ0RmlsdGVyPSJ0cnVlIiBDYXB0aW9uPSLQnNC10LTQuNGG0LjQvdGB0LrQvtC1INGD0YfRgNC10LbQtNC10L3QuNC1IiBNaW5XaWR0aD0iMzUwIj4NCiAgPFBhcnQgbmFtZT0iTUVJX01DRiIvPg0KICA8RmllbGQgbmFtZT0iTmFtZSIvPg0KICA8S2V5RmllbGQgbmFtZT0iRG9jdW1lbnRJRCIvPg0KICA8U29ydEZpZWxkIG5hbWU9IkNvZGUiIHR5cGU9IlN0cmluZyIvPg0KICA8Sm91cm5hbENvbHVtbiBuYW1lPSJNRUlfTUNGX1JlZiIgdHlwZT0iRG9jdW1lbnRSZWYiIGlkYWJsZT0idHJ1ZSIvPg0KPC9GREpvdXJuYWxGaWx0ZXJFeHRlbmRlcj4=");
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).Init(guimanager_, manager_, journal.IJournal);
                 			}
-                			extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+                			extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
@@ -1382,21 +1382,21 @@ mnuDocuments});
 							                		// This uses the same three combobox filter
 							                		// configurations, in the same order, as the
 							                		// subordinate 'Утверждён' case above.
-							                		extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+							                		extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).XMLConfig = BELLERIA.Common.SystemUtils.StringFromBase64String("PD94bWwgdmVyc2lvbj0iMS4wIiBlbmNvZGluZz0idXRmLTgiID8+DQo8RkRKb3VybmFsRmlsdGVyRXh0ZW5kZXIgQWxsb3dOdWxsPSJ0cnVlIiBEZWZhdWx0PSIlQ1VSUkVOVCUiIFN0YXJ0RmlsdGVyPSJ0cnVlIiBDYXB0aW9uPSLQk9C+0LQiIE1pbldpZHRoPSIxMDAiPg0KICA8UGFydCBuYW1lPSIlWUVBUiUiLz4NCiAgPEZpZWxkIG5hbWU9IjIwMTUiLz4NCiAgPEtleUZpZWxkIG5hbWU9IiIvPg0KICA8U29ydEZpZWxkIG5hbWU9IiIgdHlwZT0iIi8+DQogIDxKb3VybmFsQ29sdW1uIG5hbWU9IlllYXIiIHR5cGU9IkludGVnZXIiIGlkYWJsZT0iZmFsc2UiLz4NCjwvRkRKb3VybmFsRmlsdGVyRXh0ZW5kZXI+");
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).Init(guimanager_, manager_, journal.IJournal);
                 			}
-                			extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+                			extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).XMLConfig = BELLERIA.Common.SystemUtils.StringFromBase64String("PD94bWwgdmVyc2lvbj0iMS4wIiBlbmNvZGluZz0idXRmLTgiID8+DQo8RkRKb3VybmFsRmlsdGVyRXh0ZW5kZXIgQWxsb3dOdWxsPSJ0cnVlIiBEZWZhdWx0PSIiIFN0YXJ0RmlsdGVyPSJ0cnVlIiBDYXB0aW9uPSLQnNC10LTQuNGG0LjQvdGB0LrQvtC1INGD0YfRgNC10LbQtNC10L3QuNC1IiBNaW5XaWR0aD0iMzUwIj4NCiAgPFBhcnQgbmFtZT0iTUVJX01DRiIvPg0KICA8RmllbGQgbmFtZT0iTmFtZSIvPg0KICA8S2V5RmllbGQgbmFtZT0iRG9jdW1lbnRJRCIvPg0KICA8U29ydEZpZWxkIG5hbWU9IkNvZGUiIHR5cGU9IlN0cmluZyIvPg0KICA8Sm91cm5hbENvbHVtbiBuYW1lPSJNRUlfTUNGX1JlZiIgdHlwZT0iRG9jdW1lbnRSZWYiIGlkYWJsZT0idHJ1ZSIvPg0KPC9GREpvdXJuYWxGaWx0ZXJFeHRlbmRlcj4=");
                     				(obj as BELLERIA.GUI.Win.IJournalExtender).Init(guimanager_, manager_, journal.IJournal);
                 			}
-                			extender = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+                			extender = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
                 			if (!extender.Trim().EndsWith(".dll")) extender = extender.Trim() + ".dll"; else extender = extender.Trim();
                 			obj = BELLERIA.Common.SystemUtils.GetAssembly(extender, "ComboboxFilter");
                 			if(obj!=null&&obj is BELLERIA.GUI.Win.IJournalExtender) {

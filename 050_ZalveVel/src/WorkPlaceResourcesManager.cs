@@ -208,7 +208,7 @@ namespace ZalveVel
         }
         public static Dictionary<string, Icon> GetIcons(string root)
         {
-            return GetIcons("FD.Resources", root);
+            return GetIcons("BELLERIA.Resources", root);
         }
 
         public static void SetDocumentIcon(Form df, string documentType)

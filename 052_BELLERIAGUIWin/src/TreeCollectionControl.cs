@@ -272,14 +272,14 @@ namespace BELLERIA.GUI.Win
         void checkAndRiseOnItemSelect()
         { 
                  IRowCollection R =treeCollectionControlBaseTree.SelectedRowCollection;
-                 if (R!=null) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Document, R)); else
+                 if (R!=null) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, R)); else
                  { 
                     IRow row=treeCollectionControlBaseTree.SelectedRow;
                     // Assumes every selected row also implements IPieceCollection; a row that does
                     // not throws InvalidCastException here.
-                    if (row!=null) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Document, ((IPieceCollection)row).PieceByKey(rowCollection_.TypeName))); else
+                    if (row!=null) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, ((IPieceCollection)row).PieceByKey(rowCollection_.TypeName))); else
                     {
-                        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Document, rowCollection_));
+                        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, rowCollection_));
                     }
                  }       
         }

@@ -108,7 +108,7 @@ namespace BELLERIA.GUI.Win.Actions.GUIDocumentActionBase
         {
             // Every action shares this one icon unless a derived class overrides GetIcon. The
             // toolbar button uses whatever this returns.
-            return Common.IconExManager.FDApplication_Image;
+            return BELLERIA.Common.IconExManager.FDApplication_Image;
         }
 
         /// <summary>

@@ -7,11 +7,9 @@ using System.ComponentModel;
 using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Journal;
 
 namespace BELLERIA.BLL.Objects.FDSTATUS
 {

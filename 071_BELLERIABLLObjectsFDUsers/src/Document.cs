@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq.Expressions;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.BLL.Objects.FDUsers

@@ -5,7 +5,6 @@ using System.Data.SqlTypes;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BL = BELLERIA.BLL.BusinessLogic;
 
 using BELLERIA.BLL.Common;
 
@@ -177,7 +176,7 @@ namespace BELLERIA.BLL.Objects.FDUsers {
 			AfterConstructor_ManualCode();
 		}		
 		private void initRow( IRowCollection parent, IRow parentRow)	{
-			 rowDataType_ =  RowDataType.RowDocument ; 
+			 rowDataType_ =  RowDataType.Row ; 
 			 current_caption_ =  BELLERIA.Common.SystemUtils.StringFromBase64String("0JvQvtCz0LjQvdGL") ;
 			// Template rows skip fetching a row template, so a template never refers to another
 			// template; a row without a document gets none either.

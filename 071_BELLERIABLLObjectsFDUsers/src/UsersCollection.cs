@@ -128,14 +128,14 @@ namespace BELLERIA.BLL.Objects.FDUsers {
             if (document == null) return null;
 
             // В документе только для чтения строки создаются только при загрузке
-            if (document.DocumentStateMode != DocumentStateModeResult.DocumentStateLoad &&
+            if (document.DocumentStateMode != DocumentStateModeResult.loading &&
                 base.Document.ReadOnly) { return null; }
 				
             // Вызывать ли события
             bool haveEvents = true;
             // During loading no before/after new-row events fire, so handlers cannot cancel or
             // react to rows read from storage.
-            if (document.DocumentStateMode == DocumentStateModeResult.DocumentStateLoad)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 haveEvents = false;
             }			
@@ -150,7 +150,7 @@ namespace BELLERIA.BLL.Objects.FDUsers {
                 // returns null; callers must expect null.
                 if (argsCancel.Cancel)
                 {
-                    Rise_OnInformation(this, new Events.InfoEventArg(argsCancel.Reason, Events.InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new Events.InfoEventArg(argsCancel.Reason, Events.InfoEventArg.InfoEventType.warning));
 
                     result.Dispose();
                     result = null;

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 
-using BL = BELLERIA.BLL.BusinessLogic;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDUsers.Resources;
 using System.Text;
@@ -39,32 +38,32 @@ namespace BELLERIA.BLL.Objects.FDUsers
         /// </summary>
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture) {
             IFDJournalParameterColumn newColumn = null;
-            List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
+            List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
                     ResourceManager resources = BELLERIA.BLL.Objects.FDUsers.Resources.Users_DefView.ResourceManager;
 // A null culture gives a null culture name here, and the resource lookup then falls back to the
 // current UI culture.
-newColumn = new FDJournalParameterColumn(Login, resources.GetString(Login, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldString));
+newColumn = new FDJournalParameterColumn(Login, resources.GetString(Login, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 columns.Add(newColumn);
  
-newColumn = new FDJournalParameterColumn(Password, resources.GetString(Password, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldPassword));
+newColumn = new FDJournalParameterColumn(Password, resources.GetString(Password, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldPassword));
 columns.Add(newColumn);
  
-newColumn = new FDJournalParameterColumn(DomainName, resources.GetString(DomainName, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldString));
+newColumn = new FDJournalParameterColumn(DomainName, resources.GetString(DomainName, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 columns.Add(newColumn);
  
 // The viewUsers layout differs from the default only in its resource set and in placing DomainName
 // before Password.
 return columns; }public static List<IFDJournalParameterColumn> GetViewColumns_viewUsers(System.Globalization.CultureInfo culture) {
             IFDJournalParameterColumn newColumn = null;
-            List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
+            List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
                     ResourceManager resources = BELLERIA.BLL.Objects.FDUsers.Resources.viewUsers.ResourceManager;
-newColumn = new FDJournalParameterColumn(Login, resources.GetString(Login, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldString));
+newColumn = new FDJournalParameterColumn(Login, resources.GetString(Login, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 columns.Add(newColumn);
  
-newColumn = new FDJournalParameterColumn(DomainName, resources.GetString(DomainName, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldString));
+newColumn = new FDJournalParameterColumn(DomainName, resources.GetString(DomainName, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 columns.Add(newColumn);
  
-newColumn = new FDJournalParameterColumn(Password, resources.GetString(Password, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldPassword));
+newColumn = new FDJournalParameterColumn(Password, resources.GetString(Password, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldPassword));
 columns.Add(newColumn);
  
 return columns; }    }

@@ -137,13 +137,13 @@ namespace BELLERIA.GUI.Win.Common
             // pictureBox2
             //
             resources.ApplyResources(pictureBox2, "pictureBox2");
-            pictureBox2.Image = (Image)Resources.wait;
+            pictureBox2.Image = (Image)SplashScreen.Properties.Resources.wait;
             pictureBox2.Name = "pictureBox2";
             pictureBox2.TabStop = false;
             //
             // SplashForm
             //
-            BackgroundImage = (Image)Resources.wait;
+            BackgroundImage = (Image)SplashScreen.Properties.Resources.wait;
             resources.ApplyResources(this, "$this");
             ControlBox = false;
             Controls.Add(pictureBox2);

@@ -59,7 +59,7 @@ namespace BELLERIA.GUI.Win.Common.WPUtils
         private static bool CheckUpdate(Guid WPID, IDocumentManager manager, int VersionMajor, int VersionMinor, int VersionBuild, int VersionRevision, out DataView dv)
         {
             bool success = false;
-            dv = manager.RowDefView(nameof(FDDBCWorkPlaces), FilterHelper.CreateSimpleFilter(nameof(FDDBCWorkPlaces.AWPID), FDFilter_operand.EQUALS, WPID));
+            dv = manager.RowDefView(nameof(FDDBCWorkPlaces), FilterHelper.CreateSimpleFilter(nameof(FDDBCWorkPlaces.AWPID), FDFilter_operand.equal, WPID));
             if ((dv != null) && (dv.Count > 0))
             {
                 if ((int)dv[0]["MajorVersion"] > VersionMajor)

@@ -7,7 +7,6 @@ using System.Globalization;
 
 using BELLERIA.Common;
 
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -8,7 +8,6 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 	using System.Xml.Serialization;
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Fields;
-	using BELLERIA.Interfaces;
 	
 	
     /// <summary>

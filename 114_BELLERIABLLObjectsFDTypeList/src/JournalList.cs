@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

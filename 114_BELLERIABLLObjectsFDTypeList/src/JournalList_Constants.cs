@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Resources;
 
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 
 

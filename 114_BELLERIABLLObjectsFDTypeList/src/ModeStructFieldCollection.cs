@@ -7,8 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

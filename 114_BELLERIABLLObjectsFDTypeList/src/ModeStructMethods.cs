@@ -11,9 +11,7 @@ using System.Linq.Expressions;
 using System.Globalization;
 using System.Resources;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document;

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;

@@ -10,7 +10,6 @@ namespace BELLERIA.BLL.Objects.FDTypeList
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Constants;
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Common;
 
     public static class PartMethods_Constants

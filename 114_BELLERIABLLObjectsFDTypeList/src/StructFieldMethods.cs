@@ -12,7 +12,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 
 namespace BELLERIA.BLL.Objects.FDTypeList

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Resources;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Journal;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -7,13 +7,8 @@ using System.Linq.Expressions;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {

@@ -9,7 +9,6 @@ using System.Linq;
 
 using BELLERIA.Constants;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -686,28 +686,34 @@ namespace BELLERIA.BLL.Document
                 if (value != null) created_ = Convert.ToDateTime(value);
                 value = columnValue(row, "Changed");
                 if (value != null) changed_ = Convert.ToDateTime(value);
-                value = columnValue(row, "StatusID");
-                statusID_ = value != null ? toGuid(value) : Guid.Empty;
-                value = columnValue(row, "StatusName");
-                status_ = value != null ? value.ToString() : string.Empty;
-                if (statusID_ != Guid.Empty && string.IsNullOrWhiteSpace(status_) && documentStatus_.FindStatus(statusID_) != null)
-                    status_ = documentStatus_.FindStatus(statusID_).Name;
+                if (row.Table.Columns.Contains("StatusID"))
+                {
+                    value = columnValue(row, "StatusID");
+                    statusID_ = value != null ? toGuid(value) : Guid.Empty;
+                    value = columnValue(row, "StatusName");
+                    status_ = value != null ? value.ToString() : string.Empty;
+                    IStatusItem item = documentStatus_.FindStatus(statusID_);
+                    if (item != null && string.IsNullOrWhiteSpace(status_)) status_ = item.Name;
+                }
                 value = columnValue(row, "Archived");
-                archived_ = value != null && Convert.ToBoolean(value);
+                if (value != null) archived_ = Convert.ToBoolean(value);
                 // The lock columns tell who holds the server lock; the manager leaves a document
                 // writable only when that is this session or user.
-                value = columnValue(row, "LockSessionID");
-                Guid lock_session = value != null ? toGuid(value) : Guid.Empty;
-                value = columnValue(row, "LockUserID");
-                Guid lock_user = value != null ? toGuid(value) : Guid.Empty;
-                if (lock_session == Guid.Empty && lock_user == Guid.Empty)
-                    locked_ = LockResult.NoLock;
-                else if (!readOnly_)
-                    locked_ = lock_session != Guid.Empty ? LockResult.Locked_Session : LockResult.Locked_User;
-                else
-                    locked_ = lock_session != Guid.Empty ? LockResult.Locked_Other_Session : LockResult.Locked_Other_User;
-                lockBySessionID_ = readOnly_ ? Guid.Empty : lock_session;
-                lockByUserID_ = readOnly_ ? Guid.Empty : lock_user;
+                if (row.Table.Columns.Contains("LockSessionID") || row.Table.Columns.Contains("LockUserID"))
+                {
+                    value = columnValue(row, "LockSessionID");
+                    Guid lock_session = value != null ? toGuid(value) : Guid.Empty;
+                    value = columnValue(row, "LockUserID");
+                    Guid lock_user = value != null ? toGuid(value) : Guid.Empty;
+                    if (lock_session == Guid.Empty && lock_user == Guid.Empty)
+                        locked_ = LockResult.NoLock;
+                    else if (!readOnly_)
+                        locked_ = lock_session != Guid.Empty ? LockResult.Locked_Session : LockResult.Locked_User;
+                    else
+                        locked_ = lock_session != Guid.Empty ? LockResult.Locked_Other_Session : LockResult.Locked_Other_User;
+                    lockBySessionID_ = readOnly_ ? Guid.Empty : lock_session;
+                    lockByUserID_ = readOnly_ ? Guid.Empty : lock_user;
+                }
                 if (localized_parent_ == null)
                 {
                     res = LoadDocumentContent();

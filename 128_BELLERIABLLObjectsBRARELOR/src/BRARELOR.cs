@@ -6,11 +6,9 @@ using System.Linq.Expressions;
 
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.BRARELOR
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.BLL.Objects.BRARELOR

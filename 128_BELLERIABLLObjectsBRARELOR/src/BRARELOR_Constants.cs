@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using BELLERIA.BLL.Common.Types;
 using System.Linq.Expressions;
 
 using System.Collections.Generic;

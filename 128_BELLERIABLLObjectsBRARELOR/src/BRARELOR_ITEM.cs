@@ -4,12 +4,8 @@ using System.Data.Common;
 using System.Collections.Generic;
 
 using System.Resources;
-using FDTable;
-using FDService;
-using Util;
 
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;

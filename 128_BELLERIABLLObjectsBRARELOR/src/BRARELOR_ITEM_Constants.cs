@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;

@@ -4,7 +4,6 @@ using System.Data.Common;
 using System.Xml.XPath;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.BRARELOR
 {

@@ -6,9 +6,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 
 
 namespace BELLERIA.BLL.Objects.BRARELOR

@@ -10,7 +10,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 
 namespace BELLERIA.BLL.Objects.FDLocalization

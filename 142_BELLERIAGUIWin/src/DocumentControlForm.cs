@@ -466,7 +466,7 @@ namespace BELLERIA.GUI.Win
         /// </summary>
         public ActiveItemArgument.ActiveItemType ActionType
         {
-            get { return ActiveItemArgument.ActiveItemType.None; }
+            get { return ActiveItemArgument.ActiveItemType.none; }
         }
 
         public event ActiveItemHandler OnItemSelect;

@@ -1,5 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 using BELLERIA.GUI.Win.Common;
 

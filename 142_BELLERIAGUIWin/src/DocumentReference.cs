@@ -149,7 +149,7 @@ namespace BELLERIA.GUI.Win
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DocumentReference));
             // The layout settings file depends on the type, the system language and the session's
             // layout path, so manager must not be null here.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DocumentReference, TypeName, string.Empty, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.DocumentReference, TypeName, string.Empty, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
             documentReferenceControl.SettingsFile = layoutHelper_.FileName;
 

@@ -245,7 +245,7 @@ namespace BELLERIA.GUI.Win
 
 			BELLERIA.BLL.RowStyle st = manager.RowStyle(RowType);
 			// Tree-styled row types get a tree picker; every other style gets the grid picker.
-			if (st == BELLERIA.BLL.RowStyle.TreeTable)
+			if (st == BELLERIA.BLL.RowStyle.Tree)
 			{
 				RowReferenceTree d = rowRefereceFormTree(RowType, filter, Caption);
 				if (!string.IsNullOrWhiteSpace(Caption)) d.Text = Caption;
@@ -723,7 +723,7 @@ namespace BELLERIA.GUI.Win
 			JournalForm f = new JournalForm();
 			// The journal is built from a single source, the named view.
 			BELLERIA.GUI.Common.Types.FDJournalParametersContainer fjpc = new FDJournalParametersContainer(manager, this, string.Empty);
-			fjpc.AddSource(ViewName);
+			fjpc.AddSource(ViewName, null);
 			f.Init(fjpc);
 			f.ShowDialog();
 		}
@@ -731,7 +731,7 @@ namespace BELLERIA.GUI.Win
 		{
 			JournalForm f = new JournalForm();
 			BELLERIA.GUI.Common.Types.FDJournalParametersContainer fjpc = new FDJournalParametersContainer(manager, this, string.Empty);
-			fjpc.AddSource(ViewName);
+			fjpc.AddSource(ViewName, null);
 			f.Init(fjpc);
 			f.Show();
 		}

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
+using BELLERIA.Resources.FD.GUI.Win.RowReferenceControl;
 
 namespace BELLERIA.GUI.Win.RowReferenceControl
 {

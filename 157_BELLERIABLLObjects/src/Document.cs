@@ -6,7 +6,6 @@ using System.Text;
 using System.Globalization;
 using System.Resources;
 
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.SELROTRO;

@@ -8,7 +8,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types; 
 using System.ComponentModel;
 
 using BELLERIA.Common;

@@ -5,7 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
 using System.Xml.Serialization;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.SELTAREN
 {

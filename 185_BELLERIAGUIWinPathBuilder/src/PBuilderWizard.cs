@@ -245,7 +245,7 @@ namespace BELLERIA.GUI.Win.PathBuilder
         private void buttonThisRowReference_Click(object sender, EventArgs e)
         {
             // Only fields whose Row_ParentRowID equals the current row's ID are offered.
-            IRowInfo ri = GUIManager.ShowRowReferenceDialog("OBJECTTYPE","FIELD", FilterHelper.CreateSimpleFilter("Row_ParentRowID",FDFilter_operand.Equal,current_step.Row.ID));
+            IRowInfo ri = GUIManager.ShowRowReferenceDialog("OBJECTTYPE","FIELD", FilterHelper.CreateSimpleFilter("Row_ParentRowID",FDFilter_operand.equal,current_step.Row.ID));
             if (ri != null)
             {
                 radioButtonRefFromThisRow.Checked = false;
@@ -532,11 +532,11 @@ namespace BELLERIA.GUI.Win.PathBuilder
             {
                 // From a document, only top-level parts are offered: this document's rows with no
                 // tree parent.
-                filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equal, current_step.Document.DocumentID);
-                (filter as BELLERIA.IFDFilterGroup).AddFilter("Row_ParentTreeRowID", FDFilter_operand.Equal, null);
+                filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, current_step.Document.DocumentID);
+                (filter as BELLERIA.IFDFilterGroup).AddFilter("Row_ParentTreeRowID", FDFilter_operand.equal_null, null);
             }
             else if (current_step.Row != null)
-                filter = FilterHelper.CreateSimpleFilter("Row_ParentTreeRowID", FDFilter_operand.Equal, current_step.Row.ID);
+                filter = FilterHelper.CreateSimpleFilter("Row_ParentTreeRowID", FDFilter_operand.equal, current_step.Row.ID);
             else
                 return;
 

@@ -317,14 +317,14 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
                             if (VSEnabledNormaly)
                                 signPlus.DrawBackground(graphics, new Rectangle(r.X + (r.Height / 2) - 5 + delta, r.Y + 10 - 5, 10, 10), new Rectangle(r.X + delta, r.Y, r.Height, r.Height));
                             else
-                                graphics.DrawImage(Resources.Plus1, new Point(r.X + (r.Height / 2) - 5 + delta, r.Y + 10 - 5));
+                                graphics.DrawImage(Properties.Resources.Plus1, new Point(r.X + (r.Height / 2) - 5 + delta, r.Y + 10 - 5));
                         }
                         else
                         {
                             if (VSEnabledNormaly)
                                 signMinus.DrawBackground(graphics, new Rectangle(r.X + (r.Height / 2) - 5 + delta, r.Y + 10 - 5, 10, 10), new Rectangle(r.X + delta, r.Y, r.Height, r.Height));
                             else
-                                graphics.DrawImage(Resources.Minus1, new Point(r.X + (r.Height / 2) - 5 + delta, r.Y + 10 - 5));
+                                graphics.DrawImage(Properties.Resources.Minus1, new Point(r.X + (r.Height / 2) - 5 + delta, r.Y + 10 - 5));
                         }
 
                         StringFormat sf = new StringFormat();

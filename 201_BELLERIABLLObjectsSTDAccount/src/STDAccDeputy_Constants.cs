@@ -2,7 +2,6 @@
 //версия сборки для документа может быть изменена в любой момент.
 //Если используется серверная сборка скриптов платформы - обновите документ через менеджер документов.
 using System;
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
 using System.Collections.Generic;
 using System.Data;

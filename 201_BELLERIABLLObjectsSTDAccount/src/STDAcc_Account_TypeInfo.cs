@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Objects.STDAccount.Resources;
 

@@ -1,7 +1,5 @@
 using System.Data.Common;
 using System.Resources;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldString;
 
 namespace BELLERIA.BLL.Objects.STDAccount {
 	#region Enums

@@ -1,5 +1,4 @@
 using System;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Document.Events;
@@ -126,9 +125,9 @@ public class DBSettings: BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, 
     /// </summary>
     private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
     {
-      // One-to-one data type: the settings document holds a single row, which matches
+      // Simple row type: the settings document holds a single row, which matches
       // AllowMultiRows = false in the collection.
-      rowDataType_=BELLERIA.BLL.Document.RowDataType.OneToOne;
+      rowDataType_=BELLERIA.BLL.Document.RowDataType.Row;
       current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String("REIgU2V0dGluZ3M=");
     
       // Templates and rows without a document never fetch a row template, so rowtemplate stays
@@ -710,7 +709,7 @@ public override string Summary
 // Culture may be null; the column then gets a null culture name.
 column = new BELLERIA.BLL.Common.FDJournalParameterColumn(DefLanguageRef,
 manager.GetString(DefLanguageRef, culture),
-BELLERIA.BLL.Common.ColumnSortType.NONE, (culture != null ? culture.Name : null), false, true,
+BELLERIA.BLL.ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true,
 System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow)); 
 // These attributes name the document and row type the reference column points to; they match the
 // names used for the DefLanguageRef field.
@@ -721,7 +720,7 @@ localResult.Add(column);
 
 column = new BELLERIA.BLL.Common.FDJournalParameterColumn(DBVersion,
 manager.GetString(DBVersion, culture),
-BELLERIA.BLL.Common.ColumnSortType.NONE, (culture != null ? culture.Name : null), false, true,
+BELLERIA.BLL.ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true,
 System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString)); 
 
 localResult.Add(column);
@@ -729,7 +728,7 @@ localResult.Add(column);
 
 column = new BELLERIA.BLL.Common.FDJournalParameterColumn(SessionsStore,
 manager.GetString(SessionsStore, culture),
-BELLERIA.BLL.Common.ColumnSortType.ASC, (culture != null ? culture.Name : null), false, true,
+BELLERIA.BLL.ColumnSortType.AsNumeric, (culture != null ? culture.Name : null), false, true,
 System.Data.DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt)); 
 
 localResult.Add(column);
@@ -737,7 +736,7 @@ localResult.Add(column);
 
 column = new BELLERIA.BLL.Common.FDJournalParameterColumn(LogsStore,
 manager.GetString(LogsStore, culture),
-BELLERIA.BLL.Common.ColumnSortType.ASC, (culture != null ? culture.Name : null), false, true,
+BELLERIA.BLL.ColumnSortType.AsNumeric, (culture != null ? culture.Name : null), false, true,
 System.Data.DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt)); 
 
 localResult.Add(column);
@@ -745,7 +744,7 @@ localResult.Add(column);
 
 column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Multilanguage,
 manager.GetString(Multilanguage, culture),
-BELLERIA.BLL.Common.ColumnSortType.NONE, (culture != null ? culture.Name : null), false, true,
+BELLERIA.BLL.ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true,
 System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum)); 
 column.CustomAttributeSet("EnumName", "Boolean");
 localResult.Add(column);
@@ -753,7 +752,7 @@ localResult.Add(column);
 
 column = new BELLERIA.BLL.Common.FDJournalParameterColumn(LockType,
 manager.GetString(LockType, culture),
-BELLERIA.BLL.Common.ColumnSortType.NONE, (culture != null ? culture.Name : null), false, true,
+BELLERIA.BLL.ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true,
 System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum)); 
 // Uses the "LockType" constant as the enum name, the same text as the field's CodeName.
 column.CustomAttributeSet("EnumName", LockType);

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Linq;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document.Events;
 
 namespace BELLERIA.BLL.Objects.FDDBSettings
@@ -191,7 +190,7 @@ namespace BELLERIA.BLL.Objects.FDDBSettings
         public DBSettings NewRow(System.Guid rowID)
         {
             // Null is returned for a template, a virtual collection, a missing document, or a
-            // read-only document outside Register mode. In Register mode a read-only document can
+            // read-only document outside loading mode. In loading mode a read-only document can
             // still get a new row.
             if (this.isTemplate_)
                 return null;
@@ -202,7 +201,7 @@ namespace BELLERIA.BLL.Objects.FDDBSettings
             if (this.document == null)
                 return null;
 
-            if(this.document.DocumentStateMode != DocumentStateModeResult.Register
+            if(this.document.DocumentStateMode != DocumentStateModeResult.loading
                 && this.Document.ReadOnly)
             {
                 return null;
@@ -210,9 +209,9 @@ namespace BELLERIA.BLL.Objects.FDDBSettings
 
             bool isNotProcessing = true;
 
-            // In Register mode no before or after events are raised, so subscribers cannot cancel
+            // In loading mode no before or after events are raised, so subscribers cannot cancel
             // the row.
-            if (this.document.DocumentStateMode == DocumentStateModeResult.Register)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 isNotProcessing = false;
             }
@@ -227,7 +226,7 @@ namespace BELLERIA.BLL.Objects.FDDBSettings
             // A cancelled row is disposed and never added. The reason is passed on as a warning.
             if (arg.Cancel)
             {
-                Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.Warning));
+                Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.warning));
                 result.Dispose();
                 result = null;
                 return null;
@@ -239,7 +238,7 @@ namespace BELLERIA.BLL.Objects.FDDBSettings
 
             this.Add(result);
 
-            if(this.document.DocumentStateMode != DocumentStateModeResult.Register)
+            if(this.document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
 

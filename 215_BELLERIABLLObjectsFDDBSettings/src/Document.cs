@@ -4,11 +4,9 @@ using System.Data;
 using System.Text;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.Objects.FDDBSettings.Resources;
 using System.Globalization;
 using System.Resources;
-using BELLERIA.BLL.FieldString;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.FDDBSettings

@@ -1224,7 +1224,7 @@ namespace BELLERIA.BLL
 
             // execResult is filled by the constructor but not examined. A failed connection simply
             // yields an empty list.
-            BELLERIA.BLL.Session sn = new BELLERIA.BLL.Session(configurationProvider, SiteName, this, SiteName, (this as IDocumentManager).DLLPath, this, ref execResult);
+            BELLERIA.BLL.Session sn = new BELLERIA.BLL.Session(configurationProvider, SiteName, this, SiteName, (this as IDocumentManager).DLLPath, this, out execResult);
             if (sn.Connected)
             {
                 List<string> result = sn.Languages;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using MessageBox = System.Windows.Forms.MessageBox;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common.FDGrid;
 using System.IO;
@@ -156,7 +157,7 @@ namespace BELLERIA.GUI.Win.Journal
         /// Признак приложения, видимость только для чтения
         /// </summary>
         protected bool readOnly_ = false;
-        private JournalViewType journalViewType_ = JournalViewType.String;
+        private JournalViewType journalViewType_ = JournalViewType.grid;
         protected IFDJournalParametersContainer journalParameters_ = null;
 
         protected bool agenda_settings_loaded_ = false;
@@ -488,7 +489,7 @@ namespace BELLERIA.GUI.Win.Journal
             AlignButtons();
             initialized_ = true;
             agendaJournalControl.SettingsFile = SettingsFile;
-            if (this.JournalViewType == JournalViewType.Agenda && !agenda_settings_loaded_)
+            if (this.JournalViewType == JournalViewType.agenda && !agenda_settings_loaded_)
             {
                 agenda_settings_loaded_ = true;
                 agendaJournalControl.LoadSettings();
@@ -632,7 +633,7 @@ namespace BELLERIA.GUI.Win.Journal
             // action flags in the wa_ fields and then forces them off. Switching back to the list
             // view restores them. AllowSearch, AllowFilter and AllowReport write both copies, so a
             // value set while the calendar is showing survives the switch back.
-            if (journalViewType_ == JournalViewType.Agenda)
+            if (journalViewType_ == JournalViewType.agenda)
             {
                 if (!was_allows_changes_agenda_)
                 {
@@ -1425,13 +1426,13 @@ namespace BELLERIA.GUI.Win.Journal
                 return;
             }
 
-            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.New, Guid.Empty, Guid.Empty, string.Empty, defaultDocumentType_, string.Empty, string.Empty);
+            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Document, Guid.Empty, Guid.Empty, string.Empty, defaultDocumentType_, string.Empty, string.Empty);
             Rise_OnBeforeNewJournalRow(this, e);
             if (e.Cancel) return;
 
             if (newExternalHandler_)
             {
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, Guid.Empty, Guid.NewGuid(), string.Empty, defaultDocumentType_, string.Empty, string.Empty);
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, Guid.Empty, Guid.NewGuid(), string.Empty, defaultDocumentType_, string.Empty, string.Empty);
                 Rise_DoNewJournalRow(this, e2);
             }
             else
@@ -1487,7 +1488,7 @@ namespace BELLERIA.GUI.Win.Journal
                         if (openDocumentDialogStyle_)
                         {
                             doc_form.ShowDialog();
-                            JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.New,
+                            JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document,
                                 Guid.Empty, doc.DocumentID,
                        String.Empty, defaultDocumentType_, string.Empty,
                        doc.Summary);
@@ -1511,7 +1512,7 @@ namespace BELLERIA.GUI.Win.Journal
         protected void Action_New_doc_form_OnClose(object sender, DocumentArgs e)
         {
             if (e.Document == null) if (e.Document == null) return;
-            JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.New,
+            JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document,
                  Guid.Empty, e.Document.DocumentID,
                 String.Empty, defaultDocumentType_, string.Empty,
                 e.Document.Summary);
@@ -1581,7 +1582,7 @@ namespace BELLERIA.GUI.Win.Journal
                     if (!allow.AllowRead) return;
                 }
 
-                JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.New, Guid.Empty, doc_id, string.Empty, doc_typename, string.Empty, string.Empty);
+                JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Document, Guid.Empty, doc_id, string.Empty, doc_typename, string.Empty, string.Empty);
                 Rise_OnBeforeOpenJournalRow(this, e);
                 if (e.Cancel)
                 {
@@ -1590,7 +1591,7 @@ namespace BELLERIA.GUI.Win.Journal
                 if (openExternalHandler_)
                 {
                     Guid doc_status_id = this.SafeGetCellGuid(journal_row, "Document_StatusID");
-                    JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, Guid.Empty,
+                    JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, Guid.Empty,
                         doc_id, string.Empty, doc_typename, string.Empty, string.Empty, doc_status_id.ToString());
                     SplashForm.CloseSplashScreen();
                     Rise_DoOpenJournalRow(this, e2);
@@ -1628,7 +1629,7 @@ namespace BELLERIA.GUI.Win.Journal
                         SplashForm.CloseSplashScreen();
                         doc_form.GetWindowsForm().WindowState = FormWindowState.Maximized;
                         doc_form.ShowDialog();
-                        JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.New,
+                        JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document,
                             Guid.Empty, doc.DocumentID,
                    String.Empty, doc_typename, string.Empty,
                    doc.Summary);
@@ -1702,7 +1703,7 @@ namespace BELLERIA.GUI.Win.Journal
             {
                 IDocumentForm s = (IDocumentForm)sender;
                 if (s.Document == null) return;
-                JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.New,
+                JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document,
                      Guid.Empty, s.Document.DocumentID,
                     String.Empty, defaultDocumentType_, string.Empty,
                     s.Document.Summary);
@@ -1726,7 +1727,7 @@ namespace BELLERIA.GUI.Win.Journal
             Guid DocumentStatusID = Guid.Empty;
             // The calendar view deletes only the single row the agenda control reports as
             // selected.
-            if (this.journalViewType_ == JournalViewType.Agenda)
+            if (this.journalViewType_ == JournalViewType.agenda)
             {
                 BELLERIA.BLL.Document.IRowInfo row_info = this.agendaJournalControl.SelectedRow;
                 if (row_info == null) return;
@@ -1742,13 +1743,13 @@ namespace BELLERIA.GUI.Win.Journal
                     if (!allow.AllowDelete) return;
                 }
 
-                JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.New, RowID, DocumentID,
+                JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Document, RowID, DocumentID,
                     RowTypeName, DocumentTypeName, RowBrief, DocumentBrief);
                 Rise_OnBeforeDeleteJournalRow(this, e);
                 if (e.Cancel) return;
                 if (deleteExternalHandler_)
                 {
-                    JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, RowID,
+                    JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, RowID,
                          DocumentID,
                          RowTypeName, DocumentTypeName, RowBrief,
                          DocumentBrief);
@@ -1760,7 +1761,7 @@ namespace BELLERIA.GUI.Win.Journal
                         return;
                     if (manager_.DocumentDelete(DocumentTypeName, DocumentID))
                     {
-                        JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New,
+                        JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document,
                             RowID, DocumentID,
                             RowTypeName, DocumentTypeName, RowBrief,
                             DocumentBrief);
@@ -1811,7 +1812,7 @@ namespace BELLERIA.GUI.Win.Journal
                     }
 
 
-                    JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.New, RowID, DocumentID,
+                    JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Document, RowID, DocumentID,
                  RowTypeName, DocumentTypeName, RowBrief, DocumentBrief);
                     Rise_OnBeforeDeleteJournalRow(this, e);
                     if (e.Cancel) return;
@@ -1819,7 +1820,7 @@ namespace BELLERIA.GUI.Win.Journal
                     // raises DoDeleteJournalRow for each row.
                     if (deleteExternalHandler_)
                     {
-                        JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New,
+                        JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document,
                             RowID, DocumentID,
                         RowTypeName, DocumentTypeName, RowBrief,
                         DocumentBrief);
@@ -1833,7 +1834,7 @@ namespace BELLERIA.GUI.Win.Journal
                         // success.
                         if (manager_.DocumentDelete(DocumentTypeName, DocumentID))
                         {
-                            JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, RowID,
+                            JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, RowID,
                                 DocumentID,
                                 RowTypeName, DocumentTypeName, RowBrief,
                                 DocumentBrief);
@@ -1867,13 +1868,13 @@ namespace BELLERIA.GUI.Win.Journal
             string RowBrief = SafeGetCellString(current_row, "Description"); ;
             string DocumentBrief = SafeGetCellString(current_row, "Document_Description"); ;
 
-            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Report, RowID, DocumentID,
+            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Row, RowID, DocumentID,
                 RowTypeName, DocumentTypeName, RowBrief, DocumentBrief);
             Rise_OnBeforeReportJournalRow(this, e);
             if (e.Cancel) return;
             if (reportExternalHandler_)
             {
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Report, RowID, DocumentID,
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Row, RowID, DocumentID,
                     RowTypeName, DocumentTypeName, RowBrief,
                     DocumentBrief);
                 Rise_DoReportJournalRow(this, e2);
@@ -1888,7 +1889,7 @@ namespace BELLERIA.GUI.Win.Journal
                 BELLERIA.GUI.Win.Common.DRVBuilder.DRVBuilder builder =
                     new BELLERIA.GUI.Win.Common.DRVBuilder.DRVBuilder(this.dataGridViewJournal, true, icons_dict);
                 builder.ShowReport(false);
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Report, RowID, DocumentID,
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Row, RowID, DocumentID,
                     RowTypeName, DocumentTypeName, RowBrief,
                     DocumentBrief);
                 Rise_OnAfterReportJournalRow(this, e2);
@@ -1914,13 +1915,13 @@ namespace BELLERIA.GUI.Win.Journal
                 if (!allow.AllowRead) return;
             }
 
-            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Report, RowID, DocumentID,
+            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Row, RowID, DocumentID,
                 RowTypeName, DocumentTypeName, RowBrief, DocumentBrief);
             Rise_OnBeforeActionJournalRow(this, e);
             if (e.Cancel) return;
             if (actionExternalHandler_)
             {
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Report, RowID, DocumentID,
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Row, RowID, DocumentID,
                     RowTypeName, DocumentTypeName, RowBrief,
                     DocumentBrief);
                 Rise_DoOpenJournalRow(this, e2);
@@ -2121,7 +2122,7 @@ namespace BELLERIA.GUI.Win.Journal
             string RowBrief = SafeGetCellString(current_row, "Description"); ;
             string DocumentBrief = SafeGetCellString(current_row, "Document_Description"); ;
 
-            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Report, RowID, DocumentID,
+            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Row, RowID, DocumentID,
                 RowTypeName, DocumentTypeName, RowBrief, DocumentBrief);
             Rise_OnBeforeExportExcelJournalRow(this, e);
             if (e.Cancel) return;
@@ -2129,7 +2130,7 @@ namespace BELLERIA.GUI.Win.Journal
             // DoExportExcelJournalRow.
             if (reportExternalHandler_)
             {
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Report, RowID, DocumentID,
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Row, RowID, DocumentID,
                     RowTypeName, DocumentTypeName, RowBrief,
                     DocumentBrief);
                 Rise_DoExportExcelJournalRow(this, e2);
@@ -2158,7 +2159,7 @@ namespace BELLERIA.GUI.Win.Journal
                     {
                     }
                 }
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Report, RowID, DocumentID,
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Row, RowID, DocumentID,
                     RowTypeName, DocumentTypeName, RowBrief, DocumentBrief);
                 Rise_OnAfterExportExcelJournalRow(this, e2);
             }
@@ -2279,12 +2280,12 @@ namespace BELLERIA.GUI.Win.Journal
         /// </summary>
         private void Action_Settings()
         {
-            if (this.JournalViewType == JournalViewType.String)
+            if (this.JournalViewType == JournalViewType.grid)
             {
                 dataGridViewJournal.SettingsFile = SettingsFile;
                 dataGridViewJournal.ShowSettings();
             }
-            else if (this.JournalViewType == JournalViewType.Agenda)
+            else if (this.JournalViewType == JournalViewType.agenda)
             {
                 if (this.AgendaSettings == null) this.AgendaSettings = new AgendaSettings();
                 this.agendaJournalControl.AgendaSettings = this.AgendaSettings;
@@ -2317,7 +2318,7 @@ namespace BELLERIA.GUI.Win.Journal
                 if (!allow.AllowRead) return;
             }
 
-            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.New, Guid.Empty, doc_id, string.Empty, doc_typename, string.Empty, string.Empty);
+            JournalRowCancelEventArgument e = new JournalRowCancelEventArgument(JournalRowCancelEventArgument.EventType.Document, Guid.Empty, doc_id, string.Empty, doc_typename, string.Empty, string.Empty);
             Rise_OnBeforeViewJournalRow(this, e);
             if (e.Cancel)
             {
@@ -2325,7 +2326,7 @@ namespace BELLERIA.GUI.Win.Journal
             }
             if (viewExternalHandler_)
             {
-                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, Guid.Empty, doc_id, string.Empty, doc_typename, string.Empty, string.Empty);
+                JournalRowEventArgument e2 = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, Guid.Empty, doc_id, string.Empty, doc_typename, string.Empty, string.Empty);
                 Rise_DoViewJournalRow(this, e2);
             }
             else
@@ -2340,7 +2341,7 @@ namespace BELLERIA.GUI.Win.Journal
                 if (openDocumentDialogStyle_)
                 {
                     doc_form.ShowDialog();
-                    JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, Guid.Empty,
+                    JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, Guid.Empty,
                         doc.DocumentID,
                         String.Empty, doc_typename, string.Empty,
                         doc.Summary);
@@ -2363,7 +2364,7 @@ namespace BELLERIA.GUI.Win.Journal
                 {
                     doc = e.Document;
                 }
-                JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.New, Guid.Empty,
+                JournalRowEventArgument ea = new JournalRowEventArgument(JournalRowEventArgument.EventType.Document, Guid.Empty,
                     doc.DocumentID,
                     String.Empty, defaultDocumentType_, string.Empty,
                     doc.Summary);
@@ -2495,7 +2496,7 @@ namespace BELLERIA.GUI.Win.Journal
         {
             if (!initialized_) return;
             DataGridViewRow current_row = GetSelectedRow();
-            JournalRowEventArgument e_ = new JournalRowEventArgument(JournalRowEventArgument.EventType.Report, SafeGetCellGuid(current_row, "ID"),
+            JournalRowEventArgument e_ = new JournalRowEventArgument(JournalRowEventArgument.EventType.Row, SafeGetCellGuid(current_row, "ID"),
                 SafeGetCellGuid(current_row, "DocumentID"),
                 SafeGetCellString(current_row, "Row_TypeName"), SafeGetCellString(current_row, "Document_TypeName"),
                 SafeGetCellString(current_row, "Description"),
@@ -2608,7 +2609,7 @@ namespace BELLERIA.GUI.Win.Journal
 						else copied_f.AddFilterGroup(copied_f2);
 					}
 
-					if (this.JournalViewType == JournalViewType.Agenda && this.agenda_filter != null)
+					if (this.JournalViewType == JournalViewType.agenda && this.agenda_filter != null)
 					{
 						IFDFilter copied_f2 = this.agenda_filter.Copy();
 						checkFilter4View(v.Value.Name, copied_f2);
@@ -2879,9 +2880,9 @@ namespace BELLERIA.GUI.Win.Journal
 			}
 
 			agenda_filter = FilterHelper.CreateSimpleFilter(agendaJournalControl.AgendaSettings.StartDateField,
-				BELLERIA.BLL.FDFilter_operand.FD_FLT_OPERAND_GREAT_EQUAL, agendaJournalControl.CurrentStartDate);
+				BELLERIA.BLL.FDFilter_operand.greater_or_equal, agendaJournalControl.CurrentStartDate);
 			agenda_filter.AddFilter(agendaJournalControl.AgendaSettings.EndDateField,
-				BELLERIA.BLL.FDFilter_operand.FD_FLT_OPERAND_LESS_EQUAL, agendaJournalControl.CurrentEndDate);
+				BELLERIA.BLL.FDFilter_operand.less_or_equal, agendaJournalControl.CurrentEndDate);
 			// Tagged with AGENDA_FILTER_NAME so this filter can be recognised by its ID.
 			agenda_filter.ID = AGENDA_FILTER_NAME;
 			return agenda_filter;
@@ -2936,12 +2937,12 @@ namespace BELLERIA.GUI.Win.Journal
 					BLLJournalManager.RefreshData(true);
 					
 					DataView dv_t = BLLJournalManager.DataSource;
-					if (journalViewType_ == JournalViewType.Agenda)
+					if (journalViewType_ == JournalViewType.agenda)
 					{
 						agendaJournalControl.DataSource = dv_t;
 						agendaJournalControl.RefreshData();
 					}
-					if (journalViewType_ == JournalViewType.String)
+					if (journalViewType_ == JournalViewType.grid)
 					{
 						// The grid's settings file is set only on the first call. Later reloads
 						// leave it alone so the layout does not reload each time.
@@ -3039,7 +3040,7 @@ namespace BELLERIA.GUI.Win.Journal
                     // AddSource and AddColumn.
                     if (new_style)
                     {
-						if (journalViewType_ == JournalViewType.Agenda)
+						if (journalViewType_ == JournalViewType.agenda)
 						{
 							// Must run before the source loop, which copies agenda_filter into
 							// each source's filter.
@@ -3081,7 +3082,7 @@ namespace BELLERIA.GUI.Win.Journal
 							}
 
 							// The agenda date range is added only in the calendar view.
-							if (this.JournalViewType == JournalViewType.Agenda && this.agenda_filter != null)
+							if (this.JournalViewType == JournalViewType.agenda && this.agenda_filter != null)
 							{
 								IFDFilter copied_f2 = this.agenda_filter.Copy();
 								checkFilter4View(v.Value.Name, copied_f2);
@@ -3128,12 +3129,12 @@ namespace BELLERIA.GUI.Win.Journal
                             }
                         }
 
-						if (journalViewType_ == JournalViewType.Agenda)
+						if (journalViewType_ == JournalViewType.agenda)
 						{
 							agendaJournalControl.DataSource = dview_res;
 							agendaJournalControl.RefreshData();
 						}
-						if (journalViewType_ == JournalViewType.String)
+						if (journalViewType_ == JournalViewType.grid)
 						{
 							if (!was_first_load_)
 							{
@@ -3470,7 +3471,7 @@ namespace BELLERIA.GUI.Win.Journal
             if (grid.Columns.Count <= 0) return;
             if (grid.Columns.Contains(columnName))
             {
-                BELLERIA.GUI.Win.Common.Helpers.ColumnHelper.SetDefraultGridColumnName(grid.Columns[columnName].Name, this.Manager.Default_Language_System, ref v);
+                BELLERIA.GUI.Win.Common.Helpers.ColumnHelper.SetDefraultGridColumnName(grid.Columns[columnName].Name, this.Manager.Default_Language_System, out v);
                 grid.Columns[columnName].Visible = true;
             }
         }
@@ -3611,7 +3612,7 @@ namespace BELLERIA.GUI.Win.Journal
 							if (string.IsNullOrWhiteSpace(col_caption))
 							{
 								col_caption = BELLERIA.GUI.Win.Common.Helpers.ColumnHelper.SetDefraultGridColumnName
-									(dc.Caption, this.Manager.Default_Language_System, ref IsDef);
+									(dc.Caption, this.Manager.Default_Language_System, out IsDef);
 							}
 							// AddColumn writes into the same dictionary as columns_dict, so the
 							// ContainsKey check below finds every column.
@@ -3721,8 +3722,8 @@ namespace BELLERIA.GUI.Win.Journal
 
         private void toolStripButtonSwitchView_Click(object sender, EventArgs e)
         {
-            this.JournalViewType = this.JournalViewType == JournalViewType.String ?
-                JournalViewType.Agenda : JournalViewType.String;
+            this.JournalViewType = this.JournalViewType == JournalViewType.grid ?
+                JournalViewType.agenda : JournalViewType.grid;
             checkType();
             this.RefreshJournal();
         }
@@ -3733,12 +3734,12 @@ namespace BELLERIA.GUI.Win.Journal
         /// </summary>
         private void checkType()
         {
-            if (this.JournalViewType == JournalViewType.String)
+            if (this.JournalViewType == JournalViewType.grid)
             {
                 dataGridViewJournalEx.Visible = true;
                 agendaJournalControl.Visible = false;
             }
-            else if (this.JournalViewType == JournalViewType.Agenda)
+            else if (this.JournalViewType == JournalViewType.agenda)
             {
                 dataGridViewJournalEx.Visible = false;
                 agendaJournalControl.Visible = true;
@@ -3760,7 +3761,7 @@ namespace BELLERIA.GUI.Win.Journal
         private void JournalControl_Load(object sender, EventArgs e)
         {
             agendaJournalControl.Journal = this;
-            if (this.JournalViewType == JournalViewType.Agenda)
+            if (this.JournalViewType == JournalViewType.agenda)
             { 
                 agendaJournalControl.Focus();
             }

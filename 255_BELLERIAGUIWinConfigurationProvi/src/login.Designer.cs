@@ -57,7 +57,7 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             this.labelLogin = new System.Windows.Forms.Label();
             this.comboBoxSite = new System.Windows.Forms.ComboBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.fileSelectConfiguration = new BELLERIA.GUI.Win.ConfigurationProviderXML.FileSelect();
+            this.fileSelectConfiguration = new BELLERIA.GUI.Win.FileSelect();
             this.buttonShowXMLConfigure = new System.Windows.Forms.Button();
             this.labelConfiguration = new System.Windows.Forms.Label();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);

@@ -133,11 +133,11 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
                     }
                     else
                     {
-                        if (res == LoginResult.DataEngineConnectError)
+                        if (res == LoginResult.DataSource_Error)
                         {
                             BELLERIA.GUI.Win.Common.MessageBox.ShowError(BELLERIA.Common.ResourceManager.DocumentManager_ResourceManager.GetString("ERROR_CONNECT_DATAENGINE_OR_DATABASE"));
                         }
-                        else if (res == LoginResult.LoginError)
+                        else if (res == LoginResult.Login_Error)
                         {
                             BELLERIA.GUI.Win.Common.MessageBox.ShowError(BELLERIA.Common.ResourceManager.DocumentManager_ResourceManager.GetString("ERROR_LOGIN_DATABASE"));
                         }

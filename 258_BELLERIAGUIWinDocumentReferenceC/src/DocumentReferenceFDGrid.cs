@@ -569,7 +569,7 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl
                     // Each document type has its own layout file, keyed by the type name, the
                     // session language and the session layout path, so column settings are
                     // restored per type.
-                    string file = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DocumentControlLayout, selectedText, string.Empty, base.Manager.LanguageSystemCode, base.Manager.SessionInfo.PathLayouts).FileName;
+                    string file = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.DocumentReference, selectedText, string.Empty, base.Manager.LanguageSystemCode, base.Manager.SessionInfo.PathLayouts).FileName;
                     dgvDocumentView.SettingsFile = file;
                     if (filters != null && !filters.IsEmpty)
                         sourceView = base.Manager.DocumentsDataView(selectedText, filters);

@@ -4,7 +4,6 @@ using System.Data;
 using System.Xml.Serialization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.GALNEVO.Resources;
 using System.Globalization;
 using BELLERIA.Common;

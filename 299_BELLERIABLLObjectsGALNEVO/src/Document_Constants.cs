@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml.Serialization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.GALNEVO.Resources;
 using System.Globalization;
 

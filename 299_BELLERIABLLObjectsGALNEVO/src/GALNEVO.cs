@@ -3,7 +3,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using System;
 using System.Linq.Expressions;
 using System.Collections.Generic;

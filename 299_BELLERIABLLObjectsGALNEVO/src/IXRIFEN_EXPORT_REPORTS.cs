@@ -14,7 +14,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.GALNEVO.Resources;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 namespace BELLERIA.BLL.Objects.GALNEVO
 {
     /// <summary>

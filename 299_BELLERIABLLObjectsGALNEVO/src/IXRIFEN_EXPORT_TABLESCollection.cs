@@ -7,7 +7,6 @@ namespace BELLERIA.BLL.Objects.GALNEVO
     using System.Data;
     using System.Data.Common;
     using System.Linq;
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL;

@@ -45,15 +45,15 @@ namespace BELLERIA.BLL.Objects.STDAccountGroup
 
 
 cad = resMan.GetString("Name", culture);
-col = new FDJournalParameterColumn("Name", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldStringLocalized));
+col = new FDJournalParameterColumn("Name", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldStringLocalized));
 cols.Add(col);
 
 cad = resMan.GetString("GroupCode", culture);
-col = new FDJournalParameterColumn("GroupCode", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldString));
+col = new FDJournalParameterColumn("GroupCode", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldString));
 cols.Add(col);
 
 cad = resMan.GetString("STDAccountRef", culture);
-col = new FDJournalParameterColumn("STDAccountRef", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldRow));
+col = new FDJournalParameterColumn("STDAccountRef", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldRow));
 // These attributes tell the journal which document type and row type the reference column points
 // to, so it can resolve the linked account.
 col.CustomAttributeSet("DocumentTypeName", "STDAccount");
@@ -61,7 +61,7 @@ col.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 cols.Add(col);
 
 cad = resMan.GetString("Note", culture);
-col = new FDJournalParameterColumn("Note", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldMemoLocalized));
+col = new FDJournalParameterColumn("Note", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldMemoLocalized));
 cols.Add(col);
 
 
@@ -158,16 +158,16 @@ cols.Add(col);
             if (virtual_) return null;
             if (document == null) return null;
 
-            // Creation is refused only when the document is read-only and also not in Edit mode. A
-            // read-only document still accepts new rows while it is being edited.
-            if (document.DocumentStateMode != DocumentStateModeResult.Edit && Document.ReadOnly) 
+            // Creation is refused only when the document is read-only and also not in loading mode. A
+            // read-only document still accepts new rows while it is being loaded.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) 
             {
 				return null;
 			}
             Boolean raise_event = true;
-            // In Edit mode no before-new-row or new-row events fire. Subscribers cannot cancel
-            // rows added during editing and are not told about them.
-            if (document.DocumentStateMode == DocumentStateModeResult.Edit) 
+            // In loading mode no before-new-row or new-row events fire. Subscribers cannot cancel
+            // rows added during loading and are not told about them.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) 
             {
                 raise_event = false;
 			}
@@ -176,13 +176,13 @@ cols.Add(col);
             if (raise_event) 
             {
 				// The row is built before the cancellable event so handlers can inspect it. If
-				// they cancel, the reason is logged at debug level, the row is disposed, never
+				// they cancel, the reason is reported as info, the row is disposed, never
 				// added, and the method returns null.
 				var e = new RowCancelArgs(row);
 				this.Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Debug));
+					this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.info));
 					row.Dispose();
 					row = null;
 					return null;
@@ -192,7 +192,7 @@ cols.Add(col);
 			// collection never holds a cancelled row and every added row is already marked new.
 			row.IsNew = true;
 			this.Add(row);
-			if (document.DocumentStateMode != DocumentStateModeResult.Edit) 
+			if (document.DocumentStateMode != DocumentStateModeResult.loading) 
 			{
 			}
 
@@ -291,9 +291,9 @@ cols.Add(col);
 		{
 			get { return FIELD_IsActive.ViewValue == null ? string.Empty : this.FIELD_IsActive.ViewValue.ToString(); }
 		}
-		public Types.enumBoolean IsActive {
+		public enumBoolean IsActive {
 
-			get { return (Types.enumBoolean)((BELLERIA.BLL.Fields.FieldEnum)this.IsActive_).Value; }
+			get { return (enumBoolean)((BELLERIA.BLL.Fields.FieldEnum)this.IsActive_).Value; }
 			set { ((BELLERIA.BLL.Fields.FieldEnum)this.IsActive_).Value = (int)value;; }
 		}
 
@@ -400,7 +400,7 @@ cols.Add(col);
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Items;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtGC0YDRg9C00L3QuNC60Lg=");
 			// Template rows and rows without a document never fetch a row template.
 			if (document_ != null && !isTemplate_) rowtemplate = this.Document.GetRowTemplate("STDAccountGroupItems");
@@ -654,20 +654,20 @@ IsActive_.AssignValue(-1);
 
 
 cad = resMan.GetString("STDAccountRef", culture);
-col = new FDJournalParameterColumn("STDAccountRef", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldRow));
+col = new FDJournalParameterColumn("STDAccountRef", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldRow));
 col.CustomAttributeSet("DocumentTypeName", "STDAccount");
 col.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 cols.Add(col);
 
 cad = resMan.GetString("IsActive", culture);
-col = new FDJournalParameterColumn("IsActive", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldEnum));
+col = new FDJournalParameterColumn("IsActive", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldEnum));
 // This names the enumerator that the journal uses to turn the stored IsActive value into display
 // text.
 col.CustomAttributeSet("EnumName", "Boolean");
 cols.Add(col);
 
 cad = resMan.GetString("Note", culture);
-col = new FDJournalParameterColumn("Note", cad, ColumnSortType.NotActive, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldMemoLocalized));
+col = new FDJournalParameterColumn("Note", cad, ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BLL.Fields.FieldMemoLocalized));
 cols.Add(col);
 
 
@@ -763,16 +763,16 @@ cols.Add(col);
             if (virtual_) return null;
             if (document == null) return null;
 
-            // Creation is refused only when the document is read-only and also not in Edit mode. A
-            // read-only document still accepts new rows while it is being edited.
-            if (document.DocumentStateMode != DocumentStateModeResult.Edit && Document.ReadOnly) 
+            // Creation is refused only when the document is read-only and also not in loading mode. A
+            // read-only document still accepts new rows while it is being loaded.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) 
             {
 				return null;
 			}
             Boolean raise_event = true;
-            // In Edit mode no before-new-row or new-row events fire. Subscribers cannot cancel
-            // rows added during editing and are not told about them.
-            if (document.DocumentStateMode == DocumentStateModeResult.Edit) 
+            // In loading mode no before-new-row or new-row events fire. Subscribers cannot cancel
+            // rows added during loading and are not told about them.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) 
             {
                 raise_event = false;
 			}
@@ -781,13 +781,13 @@ cols.Add(col);
             if (raise_event) 
             {
 				// The row is built before the cancellable event so handlers can inspect it. If
-				// they cancel, the reason is logged at debug level, the row is disposed, never
+				// they cancel, the reason is reported as info, the row is disposed, never
 				// added, and the method returns null.
 				var e = new RowCancelArgs(row);
 				this.Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Debug));
+					this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.info));
 					row.Dispose();
 					row = null;
 					return null;
@@ -797,7 +797,7 @@ cols.Add(col);
 			// collection never holds a cancelled row and every added row is already marked new.
 			row.IsNew = true;
 			this.Add(row);
-			if (document.DocumentStateMode != DocumentStateModeResult.Edit) 
+			if (document.DocumentStateMode != DocumentStateModeResult.loading) 
 			{
 			}
 

@@ -218,7 +218,7 @@ namespace BELLERIA.BLL.Objects.STDAccountGroup
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Object;
+            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Row;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JPRgNGD0L/Qv9GLINGB0L7RgtGA0YPQtNC90LjQutC+0LI=");
 

@@ -6,8 +6,6 @@ using System.Linq.Expressions;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 using BELLERIA.Constants;
 
 namespace BELLERIA.BLL.Objects.STDAccountGroup {

@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDAccountGroup
 {

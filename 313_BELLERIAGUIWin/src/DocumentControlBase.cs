@@ -342,7 +342,7 @@ namespace BELLERIA.GUI.Win
         /// </summary>
         public ActiveItemArgument.ActiveItemType ActionType
         {
-            get { return ActiveItemArgument.ActiveItemType.Document; }
+            get { return ActiveItemArgument.ActiveItemType.IDocumentControl; }
         }
 
         public event ActiveItemHandler OnItemSelect;

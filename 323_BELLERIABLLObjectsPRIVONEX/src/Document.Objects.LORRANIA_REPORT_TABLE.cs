@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SqlTypes;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.PRIVONEX
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System;
-using BELLERIA.BLL.Common.Types;
 using System.Globalization;
 using System.Resources;
 

@@ -8,7 +8,6 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Objects.PRIVONEX.Resources;
-    using BELLERIA.Interfaces;
 
     using SystemUtils = BELLERIA.Common.SystemUtils;
 #endregion

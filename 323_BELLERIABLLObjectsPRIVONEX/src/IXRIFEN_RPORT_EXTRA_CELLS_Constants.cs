@@ -8,7 +8,6 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
     using System.Resources;
 
     using BELLERIA.BLL.Common;
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;

@@ -21,7 +21,6 @@ using System.Globalization;
 using BELLERIA.Common;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -2,12 +2,10 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Linq.Expressions;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Objects.PRIVONEX;
 

@@ -6,12 +6,10 @@ using System.Data.Common;
 using System.Data;
 
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using System.Globalization;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.PRIVONEX

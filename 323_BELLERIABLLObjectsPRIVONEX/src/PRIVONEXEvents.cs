@@ -11,14 +11,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 	
 	using BELLERIA.Common;
 	using BELLERIA.Constants;
-	using BELLERIA.BLL.Common.Types;
 	
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Document.Events;
 	
 	
-	using BELLERIA.BLL.FieldString;
-	using BELLERIA.BLL.FieldInt;
+	using BELLERIA.BLL.Fields;
 	// Класс для работы с событиями объекта типа PRIVONEX
 	public class PRIVONEXEvents :  IObjectSubscriber, IDisposable
 	{

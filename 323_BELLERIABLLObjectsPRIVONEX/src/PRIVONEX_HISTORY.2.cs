@@ -1,7 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using System;
 using System.ComponentModel;
 using System.Data;

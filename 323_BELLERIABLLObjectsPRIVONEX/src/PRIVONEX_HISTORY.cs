@@ -8,7 +8,6 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
     using BELLERIA.Constants;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document;
-    using BELLERIA.BLL.Common.Types;
 
     /// <summary>
     /// PRIVONEX_HISTORY (Истории отчётов по статистике)

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Data;
 using BELLERIA.BLL;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -1,6 +1,5 @@
 using BELLERIA.BLL;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using BELLERIA.BLL;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;

@@ -2,7 +2,6 @@ using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.PRIVONEX;
 namespace BELLERIA.BLL.Objects.PRIVONEX

@@ -12,6 +12,8 @@ namespace BELLERIA.GUI.Win
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Win.Common;
+    using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+    using MessageBox = System.Windows.Forms.MessageBox;
 
     public partial class TreeCollectionControlBase : RowCollectionControlBase, IRowCollectionControl
     {
@@ -831,18 +833,18 @@ namespace BELLERIA.GUI.Win
             IRowCollection rowCol = this.SelectedRowCollection;
             if (rowCol != null)
             {
-                this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionType, rowCol));
+                this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, rowCol));
             }
             else
             {
                 IRow row = this.SelectedRow;
                 if (row != null)
                 {
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionType, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
                 else
                 {
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionType, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
 
             }
@@ -998,7 +1000,7 @@ namespace BELLERIA.GUI.Win
             if (test_row is IRow)
             {
                 /// solo se acepta si hay referencia, y el documento no ha sido cerrado
-                if (!(((IRow)test_row).Document != null && !(test_row as IFDDisposable).IsDisposed) || ((IRow)test_row).Document.DocumentStateMode == BLL.DocumentStateModeResult.OfflineStroge)
+                if (!(((IRow)test_row).Document != null && !(test_row as IFDDisposable).IsDisposed) || ((IRow)test_row).Document.DocumentStateMode == BLL.DocumentStateModeResult.disposed)
                 {
                     MessageBox.Show(BELLERIA.Resources.FD.GUI.Win.RowCollectionControl.Resource.ERROR_DOCUMENT_CLOSED, BELLERIA.Resources.FD.GUI.Win.Common.FDMessageBox.Resource.CAPTION_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;

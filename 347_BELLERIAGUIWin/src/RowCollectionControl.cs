@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using MessageBox = System.Windows.Forms.MessageBox;
 using System.Globalization;
 using BELLERIA.BLL;
 
@@ -286,7 +287,7 @@ namespace BELLERIA.GUI.Win
                 rowControlRow = documentControl_.GetPieceRowControl(rowCollection_.TypeName);
                 if (rowControlRow != null)
                 {
-                    splitContainerRowCollection.Panel2.Controls.Add(rowControlRow);
+                    splitContainerRowCollection.Panel2.Controls.Add((Control)rowControlRow);
                     rowControlRowDefault.Visible = false;
                     rowControlRow.OnItemSelect += RowCollectionControl_OnItemSelect;
                 }
@@ -297,8 +298,8 @@ namespace BELLERIA.GUI.Win
                 rowControlRow = rowControlRowDefault;
                 rowControlRow.OnItemSelect += RowCollectionControl_OnItemSelect;
             }
-            rowControlRow.Dock = DockStyle.Fill;
-            rowControlRow.Visible = true;
+            ((Control)rowControlRow).Dock = DockStyle.Fill;
+            ((Control)rowControlRow).Visible = true;
             rowControlRow.ShowClose = false;
             rowControlRow.ShowSave = true;
             rowControlRow.OnAfterSave+=rowControlRow_OnAfterSave;
@@ -351,7 +352,7 @@ namespace BELLERIA.GUI.Win
 
                     // Column headers come from the resource key "<TypeName>_<FieldName>", then the
                     // field caption, then the field name.
-                    foreach (IField field in template_row)
+                    foreach (IField field in template_row.Fields)
                     {
                         if (!IsFieldHidden(rowCollection_.TypeName, field.Name))
                         {
@@ -476,12 +477,12 @@ namespace BELLERIA.GUI.Win
             if (dataGridViewMain.RowCount <= 0 && !onAdd && ShowEditPanel)
             {
                 if(ShowEditPanel)
-                    rowControlRow.Enabled = false;
+                    ((Control)rowControlRow).Enabled = false;
             }
             else
             {
                 if(ShowEditPanel)
-                    rowControlRow.Enabled = true;
+                    ((Control)rowControlRow).Enabled = true;
             }
         }
 
@@ -866,7 +867,7 @@ namespace BELLERIA.GUI.Win
         private void UpdateRowInDGRV(DataGridViewRow dgvr, IRow row)
         {
             dgvr.Cells["ID"].Value = row.ID;
-            foreach (IField field in row)
+            foreach (IField field in row.Fields)
             {
                 if (dataGridViewMain.Columns.Contains(field.Name))
                 {
@@ -878,7 +879,7 @@ namespace BELLERIA.GUI.Win
 
         private void UpdateRowInDRV(DataRowView drv, IRow row)
         {
-            foreach (IField field in row)
+            foreach (IField field in row.Fields)
             {
                 field.UpdateDRV(drv);        
             }
@@ -1091,7 +1092,7 @@ namespace BELLERIA.GUI.Win
 
                         if (rowControlRow.ReadOnly == false)
                         {
-                            rowControlRow.Enabled = true;
+                            ((Control)rowControlRow).Enabled = true;
                         }
 
                         onAdd = true;
@@ -1480,7 +1481,7 @@ namespace BELLERIA.GUI.Win
                 // Paste is refused when the buffered row has no document, is disposed, or belongs
                 // to a document that is now closed.
                 if(!(((IRow)copy_obj).Document != null && !((IFDDisposable)copy_obj).IsDisposed)
-                    || ((IRow)copy_obj).Document.DocumentStateMode == DocumentStateModeResult.Closed)
+                    || ((IRow)copy_obj).Document.DocumentStateMode == DocumentStateModeResult.disposed)
                 {
                     MessageBox.Show(Resources.FD.GUI.Win.RowCollectionControl.Resource.ERROR_DOCUMENT_CLOSED,
                         Resources.FD.GUI.Win.Common.FDMessageBox.Resource.CAPTION_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -1497,7 +1498,7 @@ namespace BELLERIA.GUI.Win
 
         private void splitContainerRowCollection_Panel1_Enter(object sender, EventArgs e)
         {
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         internal static bool DesignTimeMode

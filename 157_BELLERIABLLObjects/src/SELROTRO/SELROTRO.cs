@@ -3,8 +3,6 @@ using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 using static BELLERIA.Common.SystemUtils;
             
 

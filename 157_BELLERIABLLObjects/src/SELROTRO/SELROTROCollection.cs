@@ -5,8 +5,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document.Events;
 using System.ComponentModel;
 using static BELLERIA.Common.SystemUtils;

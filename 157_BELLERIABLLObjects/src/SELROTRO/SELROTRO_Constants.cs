@@ -3,7 +3,6 @@ using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Interfaces;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Resources;

@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.BRIVEVEL
 {
