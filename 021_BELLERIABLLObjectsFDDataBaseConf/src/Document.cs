@@ -140,12 +140,12 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
             addRowTemplate(FDDBCHostedTypesTemplate);
 
             //// Создание коллекций строк документа
-            FDDataBaseConfigCollection_ = new FDDataBaseConfigCollection(FDDataBaseConfigKey, this);
+            FDDataBaseConfigCollection_ = new FDDataBaseConfigCollection(FDDataBaseConfigKey, this, null);
             // The collection is registered under the exact-case key. loadCollectionBack reads it
             // back with the same key, so both places must use the same string.
             PieceCollectionAdd(FDDataBaseConfigKey, FDDataBaseConfigCollection_);
 
-            FDDBCWorkPlacesCollection_ = new FDDBCWorkPlacesCollection(FDDBCWorkPlacesKey, this);
+            FDDBCWorkPlacesCollection_ = new FDDBCWorkPlacesCollection(FDDBCWorkPlacesKey, this, null);
             PieceCollectionAdd(FDDBCWorkPlacesKey, FDDBCWorkPlacesCollection_);
         }
 

@@ -189,7 +189,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Actual;
+            rowDataType_ = RowDataType.Collection;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7QsdGB0LvRg9C20LjQstCw0LXQvNGL0LUg0YLQuNC/0Ysg0LTQvtC60YPQvNC10L3RgtC+0LI=");
             // The row template is fetched only for real rows that belong to a document.

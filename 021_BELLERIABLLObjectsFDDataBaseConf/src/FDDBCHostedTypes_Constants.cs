@@ -30,11 +30,11 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
             List<IFDJournalParameterColumn> result = (List<IFDJournalParameterColumn>)RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 
             System.Resources.ResourceManager RM = Resources.FDDBCHostedTypes_DefView.ResourceManager;
-            column = new FDJournalParameterColumn(@"Name", RM.GetString("Name", culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+            column = new FDJournalParameterColumn(@"Name", RM.GetString("Name", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             result.Add(column);
-            column = new FDJournalParameterColumn(@"Code", RM.GetString("Code", culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new FDJournalParameterColumn(@"Code", RM.GetString("Code", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(column);
-            column = new FDJournalParameterColumn(@"OTID", RM.GetString("OTID", culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.Guid, typeof(BELLERIA.BLL.Fields.FieldGuid));
+            column = new FDJournalParameterColumn(@"OTID", RM.GetString("OTID", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.Guid, typeof(BELLERIA.BLL.Fields.FieldGuid));
             result.Add(column);
 
             return result;

@@ -146,17 +146,17 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 				return null;
 			if (document == null)
 				return null;
-			// In Design mode the read-only check is skipped, so rows can be created even in a
+			// In loading mode the read-only check is skipped, so rows can be created even in a
 			// read-only document.
-			if(document.DocumentStateMode != DocumentStateModeResult.Design)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading)
 				if(Document.ReadOnly)
 				    return null;
 						
 			bool bOnNewRow = true;
 
-            // Design mode creates the row silently: no before-new-row event, no chance to cancel,
+            // Loading mode creates the row silently: no before-new-row event, no chance to cancel,
             // and no new-row notifications.
-            if(document.DocumentStateMode == DocumentStateModeResult.Design)
+            if(document.DocumentStateMode == DocumentStateModeResult.loading)
                 bOnNewRow = false;
 
 			FDDBCWorkPlaces row = new FDDBCWorkPlaces(this, ParentRow, rowID);
@@ -170,10 +170,10 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
                 Rise_OnBeforeNewRow(this, a);
                 if (a.Cancel)
                 {
-                    // On cancel the reason is raised as a Stop message and the row is disposed
+                    // On cancel the reason is raised as an error message and the row is disposed
                     // without being added, so the collection stays unchanged and the caller gets
                     // null.
-                    Rise_OnInformation(this, new InfoEventArg(a.Reason, InfoEventArg.InfoEventType.Stop));
+                    Rise_OnInformation(this, new InfoEventArg(a.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 
 			Add(row);
 
-			if (document.DocumentStateMode != DocumentStateModeResult.Design) {
+			if (document.DocumentStateMode != DocumentStateModeResult.loading) {
 			}
             if (bOnNewRow)
             {

@@ -57,44 +57,44 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
         {
             IFDJournalParameterColumn parameter;
-            List<IFDJournalParameterColumn> defaultColumns = RowViewHelper.DefaultSystemRowViewColumns(culture, columnsForJournalView: false, columnsForLookupView: false);
+            List<IFDJournalParameterColumn> defaultColumns = RowViewHelper.DefaultSystemRowViewColumns(culture, hasparent: false, istree: false);
             var resManager = BELLERIA.BLL.Objects.FDDataBaseConfig.Resources.FDDBCWorkPlaces_DefView.ResourceManager;
             
             // culture?.Name passes null when no culture is given. The resource lookup then uses
             // the current UI culture.
             parameter = new FDJournalParameterColumn("Name", resManager.GetString("Name", culture)
-                        , ColumnSortType.Ascending, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                        , ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("Code", resManager.GetString("Code", culture)
-                        , ColumnSortType.Ascending, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                        , ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("AWPID", resManager.GetString("AWPID", culture)
-                        , ColumnSortType.Ascending, culture?.Name, false, true, DbType.Guid, typeof(BELLERIA.BLL.Fields.FieldGuid));
+                        , ColumnSortType.AsString, culture?.Name, false, true, DbType.Guid, typeof(BELLERIA.BLL.Fields.FieldGuid));
             defaultColumns.Add(parameter); 
-            // The four version columns sort descending. Text, file and reference columns sort
-            // ascending.
+            // The four version columns sort as numbers. Text, file and reference columns sort
+            // as strings.
             parameter = new FDJournalParameterColumn("MajorVersion", resManager.GetString("MajorVersion", culture)
-                        , ColumnSortType.Descending, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                        , ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("MinorVersion", resManager.GetString("MinorVersion", culture)
-                        , ColumnSortType.Descending, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                        , ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("BuildNumber", resManager.GetString("BuildNumber", culture)
-                        , ColumnSortType.Descending, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                        , ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("Revision", resManager.GetString("Revision", culture)
-                        , ColumnSortType.Descending, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                        , ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("InstallFile", resManager.GetString("InstallFile", culture)
-                        , ColumnSortType.Ascending, culture?.Name, false, true, DbType.Byte, typeof(BELLERIA.BLL.Fields.FieldFile));
+                        , ColumnSortType.AsString, culture?.Name, false, true, DbType.Byte, typeof(BELLERIA.BLL.Fields.FieldFile));
             defaultColumns.Add(parameter); 
             parameter = new FDJournalParameterColumn("Sign", resManager.GetString("Sign", culture)
-                        , ColumnSortType.Ascending, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+                        , ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             defaultColumns.Add(parameter); 
             // Uses the constant instead of a literal, but the value is the same "CryptoRef" column
             // name.
             parameter = new FDJournalParameterColumn(CryptoRef, resManager.GetString(CryptoRef, culture)
-                        , ColumnSortType.Ascending, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                        , ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             // Tells the column which document type the reference points to. It must match the type
             // given to CryptoRef_ in FDDBCWorkPlaces.initRow.
             parameter.CustomAttributeSet("DocumentTypeName", "STDCryptoProvider");

@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.UserDataType;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = SystemUtils.StringFromBase64String("RkREYXRhQmFzZUNvbmZpZw==");
             
             // Template rows and rows without a document skip the template lookup. A template row
@@ -313,10 +313,10 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
                 {
                     if (FieldKeys.Count > 0)
                     {
-                        IField field = FieldByName(F_N_Name);
-                        if (field != null && field.FieldValue != null)
+                        IField @field = FieldByName(F_N_Name);
+                        if (@field != null && @field.FieldValue != null)
                         {
-                            result = field.FieldValue.ToString();
+                            result = @field.FieldValue.ToString();
                         }
                         else
                         {
@@ -480,9 +480,9 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
             
             // The column id must match the field key, and its caption comes from the DefView
             // resources. A null culture gives a null culture name and the neutral resource text.
-            column = new FDJournalParameterColumn(FDDataBaseConfig_Constants.Name, rm.GetString("Name", culture), ColumnSortType.Default, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(FDDataBaseConfig_Constants.Name, rm.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(FieldString));
             result.Add(column);            
-            column = new FDJournalParameterColumn(FDDataBaseConfig_Constants.Naote, rm.GetString("Naote", culture), ColumnSortType.Default, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(FieldMemo));
+            column = new FDJournalParameterColumn(FDDataBaseConfig_Constants.Naote, rm.GetString("Naote", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(FieldMemo));
             result.Add(column);
             
             return result;

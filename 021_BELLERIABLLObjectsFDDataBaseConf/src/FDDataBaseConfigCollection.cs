@@ -147,7 +147,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 
             // Read-only documents reject new rows, except while the document is loading, when rows
             // are being rebuilt from storage.
-            if (document.DocumentStateMode != DocumentStateModeResult.DocumentLoading && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
@@ -155,7 +155,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
             bool raiseEvents = true;
             // Events are suppressed during loading so handlers do not react to rows that already
             // exist in storage.
-            if (document.DocumentStateMode == DocumentStateModeResult.DocumentLoading)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raiseEvents = false;
             }
@@ -173,7 +173,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
                 Rise_OnBeforeNewRow(this, RowsCancelArgs);
                 if (RowsCancelArgs.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(RowsCancelArgs.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(RowsCancelArgs.Reason, InfoEventArg.InfoEventType.warning));
 
                     // A vetoed row is disposed before it is added, so it never becomes part of the
                     // collection.
@@ -190,7 +190,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
             row.IsNew = true;
             Add(row);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentLoading))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
             }
 

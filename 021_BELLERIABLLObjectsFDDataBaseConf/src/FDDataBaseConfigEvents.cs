@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
             act = null;
             // The action is resolved by name at run time; if it cannot be resolved, or is not an
             // IBLLFieldAction, it is skipped and no install-file action runs.
-            act = BELLERIA.Common.SystemUtils.GetAssembly("FD.BLL.Actions.DBSFileAdd", "AddNewFile") as IBLLFieldAction;
+            act = BELLERIA.Common.SystemUtils.GetAssembly("BELLERIA.BLL.Actions.DBSFileAdd", "AddNewFile") as IBLLFieldAction;
             // This key must match the one read in FDDBCWorkPlaces_InstallFile_OnChange, or the
             // handler finds nothing to run.
             if (act != null) { GetFieldActionList("FDDBCWorkPlaces", "InstallFileOnChange").Add(act); }
@@ -338,7 +338,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
         {
             // Changes made while the document is loading are values read from storage, not user
             // edits, so no action runs.
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.DocumentLoading) return;
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 
             if (actions_field.ContainsKey("FDDBCWorkPlaces_InstallFileOnChange"))
             {

@@ -26,7 +26,7 @@ namespace BELLERIA.GUI.Win.Fields
         /// <summary>
         /// Each access builds a new settings object; none is cached.
         /// </summary>
-        protected override BELLERIA.GUI.Win.ControlSettings getControlSettings
+        protected override BELLERIA.GUI.Win.Fields.ControlSettings getControlSettings
         {
             get
             {

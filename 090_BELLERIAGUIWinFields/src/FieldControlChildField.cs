@@ -173,7 +173,7 @@ namespace BELLERIA.GUI.Win.Fields
                             // field and its value to be non-blank.
                             if (!string.IsNullOrWhiteSpace(strFilterField2))
                             {
-                                filter = FilterHelper.CreateFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.And
+                                filter = FilterHelper.CreateFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND
                                             , new string[] { strFilterField, strFilterField2 }
                                             , new BELLERIA.BLL.FDFilter_operand[] { FilterHelper.CreateFilterOperand(strFilterOperand), FilterHelper.CreateFilterOperand(strFilterOperand2) }
                                             , new object[] { FilterHelper.CreateFilterValue(strFilterValue), FilterHelper.CreateFilterValue(strFilterValue2) });

@@ -2212,8 +2212,8 @@ namespace BELLERIA.BLL.Document
 
         /// <summary>
         /// Releases fields, service fields, localized rows and locks, then marks disposed; a second
-        /// call does nothing. An original, non-localized row force-disposes itself first, which
-        /// reaches this method again before anything is cleared.
+        /// call does nothing. An original, non-localized row first force-disposes its child
+        /// collections; copies and localized rows share them and leave them alone.
         /// </summary>
         protected virtual void CleanResources(bool force)
         {

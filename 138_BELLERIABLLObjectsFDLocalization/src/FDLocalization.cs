@@ -64,16 +64,16 @@ namespace BELLERIA.BLL.Objects.FDLocalization {
 			
 			// Headers are looked up by field name in the default-view resources; a missing key
 			// yields a null header rather than an exception.
-			column = new FDJournalParameterColumn(ApplicationRef, resourceManager_.GetString(ApplicationRef,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(GalbeTec));
+			column = new FDJournalParameterColumn(ApplicationRef, resourceManager_.GetString(ApplicationRef,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(GalbeTec));
 			// The column shows a document reference, so the grid needs the referenced document
 			// type to resolve it.
 			column.CustomAttributeSet("DocumentTypeName","FDApplication"); 
 			columns.Add(column);
                         
-			column = new FDJournalParameterColumn(Name, resourceManager_.GetString(Name,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(Name, resourceManager_.GetString(Name,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
 			columns.Add(column);
                         
-			column = new FDJournalParameterColumn(Code, resourceManager_.GetString(Code,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(Code, resourceManager_.GetString(Code,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
 			columns.Add(column);
                         
 			
@@ -92,14 +92,14 @@ namespace BELLERIA.BLL.Objects.FDLocalization {
 			
 			ResourceManager resourceManager_ = Objects.FDLocalization.Resources.viewFDLocalizationInfo.ResourceManager;
 			
-			column = new FDJournalParameterColumn(ApplicationRef, resourceManager_.GetString(ApplicationRef,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(GalbeTec));
+			column = new FDJournalParameterColumn(ApplicationRef, resourceManager_.GetString(ApplicationRef,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(GalbeTec));
 			column.CustomAttributeSet("DocumentTypeName","FDApplication"); 
 			columns.Add(column);
             
-			column = new FDJournalParameterColumn(Code, resourceManager_.GetString(Code,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(Code, resourceManager_.GetString(Code,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
 			columns.Add(column);
             
-			column = new FDJournalParameterColumn(Name, resourceManager_.GetString(Name,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(Name, resourceManager_.GetString(Name,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
 			columns.Add(column);
             
             return columns;
@@ -254,15 +254,15 @@ namespace BELLERIA.BLL.Objects.FDLocalization {
             if (document == null)
                 return null;
 
-			// A document being filled as entirely new may add rows even when marked read-only.
-			if( (document.DocumentStateMode != DocumentStateModeResult.NewAll) && ( base.Document.ReadOnly)  )
+			// A document being loaded may add rows even when marked read-only.
+			if( (document.DocumentStateMode != DocumentStateModeResult.loading) && ( base.Document.ReadOnly)  )
 				return null;
 				
             bool raiseEvents = true;
 
-            // During a full new-document load no before/after events are raised, so handlers never
+            // During loading no before/after events are raised, so handlers never
             // see rows created by that load.
-            if (document.DocumentStateMode == DocumentStateModeResult.NewAll)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raiseEvents = false;
             }
@@ -278,7 +278,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization {
 
                 if (rcae.Cancel)
                 {
-                    base.Rise_OnInformation(this, new InfoEventArg(rcae.Reason, InfoEventArg.InfoEventType.SystemWarning));
+                    base.Rise_OnInformation(this, new InfoEventArg(rcae.Reason, InfoEventArg.InfoEventType.warning));
                     newRow.Dispose();
                     newRow = null;
                     return null;
@@ -289,7 +289,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization {
             newRow.IsNew = true;
             this.Add(newRow);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.NewAll)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
 

@@ -145,7 +145,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 		/// <param name="parentRow">Родительская строка</param>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.RowData;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7Qv9C40YHQsNC90LjQtSDQu9C+0LrQsNC70LjQt9Cw0YbQuNC4");
 			// Template rows, and rows with no document, get no template reference.
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("FDLocalizationInfo");
@@ -335,10 +335,10 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 					// summary cut to 511 characters when 512 or longer.
 					if (FieldKeys.Count > 0)
 					{
-						IField field = FieldByName(F_N_Name);
-						if (field != null && field.FieldValue != null)
+						IField @field = FieldByName(F_N_Name);
+						if (@field != null && @field.FieldValue != null)
 						{
-							result = field.FieldValue.ToString();
+							result = @field.FieldValue.ToString();
 						}
 						else
 						{

@@ -265,7 +265,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
         {
             
             
-            rowDataType_ = RowDataType.RealData;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JvQvtC60LDQu9C40LfQvtCy0LDQvdC90YvQtSDRgNC10YHRg9GA0YHRiw==");
             
             // Templates do not fetch a template themselves, which avoids recursion when the
@@ -296,7 +296,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
             this.fieldAdd( F_N_ResourceType, ResourceType_);
     
             // AssignValue sets the default type to String as initial data rather than a change.
-            ResourceType_.AssignValue(((int)(enumReourceType.String)));
+            ResourceType_.AssignValue(((int)(enumReourceType.Text)));
 
             RowKey_ = new FieldString( F_N_RowKey, 
 									string.Empty);

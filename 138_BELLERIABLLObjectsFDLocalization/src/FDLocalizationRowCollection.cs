@@ -152,7 +152,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 
             // While the document is loading, rows may be added even to a read-only document;
             // otherwise read-only blocks creation.
-            if ((this.document.DocumentStateMode != DocumentStateModeResult.Load)
+            if ((this.document.DocumentStateMode != DocumentStateModeResult.loading)
                 && (base.Document.ReadOnly))
             {
                 return null;
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 
             // During load no before/after new-row events fire, so handlers do not run for rows
             // being restored from storage.
-            if (this.document.DocumentStateMode == DocumentStateModeResult.Load)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 registredNewRowEvent = false;
             }
@@ -178,7 +178,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 
                 if (cancel.Cancel)
                 {
-                    base.Rise_OnInformation(this, new InfoEventArg(cancel.Reason, InfoEventArg.InfoEventType.Error));
+                    base.Rise_OnInformation(this, new InfoEventArg(cancel.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
 

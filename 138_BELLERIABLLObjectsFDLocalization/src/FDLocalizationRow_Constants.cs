@@ -54,20 +54,20 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 			
 			ResourceManager resourceManager_ = Objects.FDLocalization.Resources.FDLocalizationRow_DefView.ResourceManager;
 			
-			column = new FDJournalParameterColumn(ResourceType, resourceManager_.GetString(ResourceType,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldEnum));
+			column = new FDJournalParameterColumn(ResourceType, resourceManager_.GetString(ResourceType,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldEnum));
 			// The grid resolves enum values to text through the named enumeration.
 			column.CustomAttributeSet("EnumName","ReourceType"); 
 			columns.Add(column);
                         
-			column = new FDJournalParameterColumn(RowKey, resourceManager_.GetString(RowKey,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(RowKey, resourceManager_.GetString(RowKey,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldString));
 			columns.Add(column);
                         
-			column = new FDJournalParameterColumn(RowValue, resourceManager_.GetString(RowValue,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldMemoLocalized));
+			column = new FDJournalParameterColumn(RowValue, resourceManager_.GetString(RowValue,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.String, typeof(FieldMemoLocalized));
 			columns.Add(column);
                         
 			// The image column is declared with DbType.Byte, not String like the others; grids and
 			// filters use this type.
-			column = new FDJournalParameterColumn(TheImage, resourceManager_.GetString(TheImage,culture), ColumnSortType.None ,culture.Name,false,true,System.Data.DbType.Byte, typeof(FieldImageLocalized));
+			column = new FDJournalParameterColumn(TheImage, resourceManager_.GetString(TheImage,culture), ColumnSortType.AsString ,culture.Name,false,true,System.Data.DbType.Byte, typeof(FieldImageLocalized));
 			columns.Add(column);
                         
 			return columns;

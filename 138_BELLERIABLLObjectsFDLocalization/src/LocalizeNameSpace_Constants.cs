@@ -37,7 +37,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
             ResourceManager rm_Name = Objects.FDLocalization.Resources.LocalizeNameSpace_DefView.ResourceManager;
             // The caption is looked up in the resources for the given culture; a null culture
             // passes a null culture name.
-            jp_column = new FDJournalParameterColumn(@"Name", rm_Name.GetString(@"Name", culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            jp_column = new FDJournalParameterColumn(@"Name", rm_Name.GetString(@"Name", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(jp_column);
             #endregion
 

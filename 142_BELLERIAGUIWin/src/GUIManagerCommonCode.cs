@@ -30,7 +30,7 @@ namespace BELLERIA.GUI.Win
             Assembly assembly = null;
             DocumentControlBase control = null;
 
-            string assemblyPath = Path.GetDirectoryName(AssemblyLocation) + Path.DirectorySeparatorChar + "FD.GUI.Win.Objects." + BaseName + ".dll";
+            string assemblyPath = Path.GetDirectoryName(AssemblyLocation) + Path.DirectorySeparatorChar + "BELLERIA.GUI.Win.Objects." + BaseName + ".dll";
 
             if (!File.Exists(assemblyPath))
                 return null;
@@ -47,7 +47,7 @@ namespace BELLERIA.GUI.Win
             {
                 // The type name is matched ignoring case. The casts throw if the type or the
                 // returned control has the wrong type.
-                IGUIObjectManager iManager = (IGUIObjectManager)assembly.CreateInstance("FD.GUI.Win.Objects." + BaseName + ".GUIObjectManager", true, BindingFlags.CreateInstance, null, null, Thread.CurrentThread.CurrentCulture, null);
+                IGUIObjectManager iManager = (IGUIObjectManager)assembly.CreateInstance("BELLERIA.GUI.Win.Objects." + BaseName + ".GUIObjectManager", true, BindingFlags.CreateInstance, null, null, Thread.CurrentThread.CurrentCulture, null);
                 if (iManager != null)
                 {
                     control = (DocumentControlBase)iManager.GetDocumentControl(Mode);

@@ -223,7 +223,7 @@ namespace BELLERIA.BLL.Objects.STDAccount
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.StringTable;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JfQsNC80LXRgdGC0LjRgtC10LvQuA==");
 			// Template rows skip this lookup, because the template itself is being built at this
 			// point.

@@ -44,16 +44,16 @@ namespace BELLERIA.BLL.Objects.STDAccount
 				global::System.Resources.ResourceManager manager = BELLERIA.BLL.Objects.STDAccount.Resources.STDAccDeputy_DefView.ResourceManager;
 				// The reference column records the target document and row type so the view can
 				// resolve the referenced account.
-				c = new FDJournalParameterColumn(AccRef, manager.GetString(AccRef, culture), ColumnSortType.NotSorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+				c = new FDJournalParameterColumn(AccRef, manager.GetString(AccRef, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 				c.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				c.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 				result.Add(c);
-				// Both date columns sort descending, so the latest periods come first.
-				c = new FDJournalParameterColumn(StartAt, manager.GetString(StartAt, culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+				// Both date columns sort as dates.
+				c = new FDJournalParameterColumn(StartAt, manager.GetString(StartAt, culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 				result.Add(c);
-				c = new FDJournalParameterColumn(EndsAt, manager.GetString(EndsAt, culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+				c = new FDJournalParameterColumn(EndsAt, manager.GetString(EndsAt, culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 				result.Add(c);
-				c = new FDJournalParameterColumn(Note, manager.GetString(Note, culture), ColumnSortType.NotSorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+				c = new FDJournalParameterColumn(Note, manager.GetString(Note, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
 				result.Add(c);
 				return result;
 			}

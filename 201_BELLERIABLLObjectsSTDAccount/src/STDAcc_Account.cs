@@ -548,7 +548,7 @@ namespace BELLERIA.BLL.Objects.STDAccount
       // Runs from every constructor before AfterConstructor_ManualCode. The fields are created
       // here and registered with fieldAdd, and the typed private fields are set. Any property
       // accessor that is called before this finishes will hit a null field.
-      this.rowDataType_ = Document.RowDataType.StaticTypedTable;
+      this.rowDataType_ = RowDataType.Row;
       this.current_caption_ = SystemUtils.StringFromBase64String("0KHQvtGC0YDRg9C00L3QuNC6");
 
       // Templates never fetch a row template of their own. The lookup only happens when the row
@@ -842,17 +842,17 @@ namespace BELLERIA.BLL.Objects.STDAccount
       }
     }
 
-    public override Document.IRow Copy()
+    public override IRow Copy()
     {
       // The copy is built with the template flag false, so copying a template produces an ordinary
       // row. isCopy_ is set before CopyTo runs.
-      Document.IRow row_in = new STDAcc_Account(manager_, document_, parent_, ParentRow, ParentTreeRow, false, TypeName);
+      IRow row_in = new STDAcc_Account(manager_, document_, parent_, ParentRow, ParentTreeRow, false, TypeName);
       (row_in as STDAcc_Account).isCopy_ = true;
       this.CopyTo(row_in);
       return row_in;
     }
 
-    public override void CopyTo(Document.IRow row)
+    public override void CopyTo(IRow row)
     {
       base.CopyTo(row);
     }

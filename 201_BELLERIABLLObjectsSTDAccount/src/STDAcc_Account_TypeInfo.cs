@@ -80,48 +80,47 @@ namespace BELLERIA.BLL.Objects.STDAccount
             
             // The Boolean enum attribute makes the list show this enum field as a yes or no value,
             // even though its column type is string.
-            column = new FDJournalParameterColumn(IsActive, resourceManager.GetString(IsActive, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(IsActive, resourceManager.GetString(IsActive, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
 column.CustomAttributeSet("EnumName", @"Boolean");
 columns.Add(column);
 
 // The column holds a reference to an STDPerson document, and the DocumentTypeName attribute names
 // that target type.
-column = new FDJournalParameterColumn(PersonRef, resourceManager.GetString(PersonRef, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(GalbeTec));
+column = new FDJournalParameterColumn(PersonRef, resourceManager.GetString(PersonRef, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(GalbeTec));
 column.CustomAttributeSet("DocumentTypeName", @"STDPerson");
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonSurname, resourceManager.GetString(PersonSurname, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn(PersonSurname, resourceManager.GetString(PersonSurname, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonName, resourceManager.GetString(PersonName, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn(PersonName, resourceManager.GetString(PersonName, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonMiddleName, resourceManager.GetString(PersonMiddleName, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn(PersonMiddleName, resourceManager.GetString(PersonMiddleName, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonEMail, resourceManager.GetString(PersonEMail, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn(PersonEMail, resourceManager.GetString(PersonEMail, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-// BirthDate is the only column with a default descending sort, so the newest birth dates come
-// first. It is also the only column that is not a string.
-column = new FDJournalParameterColumn(BirthDate, resourceManager.GetString(BirthDate, culture), ColumnSortType.Descending, (culture?.Name), false, true, DbType.DateTime, typeof(FieldDate));
+// BirthDate sorts as a date; it is the only column that is not a string.
+column = new FDJournalParameterColumn(BirthDate, resourceManager.GetString(BirthDate, culture), ColumnSortType.AsDate, (culture?.Name), false, true, DbType.DateTime, typeof(FieldDate));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonGender, resourceManager.GetString(PersonGender, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
+column = new FDJournalParameterColumn(PersonGender, resourceManager.GetString(PersonGender, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonPhoneNumber, resourceManager.GetString(PersonPhoneNumber, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn(PersonPhoneNumber, resourceManager.GetString(PersonPhoneNumber, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
 // Login points to a row of the Users section inside the FDUsers document, and both attributes are
 // needed to resolve it.
-column = new FDJournalParameterColumn(Login, resourceManager.GetString(Login, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldRow));
+column = new FDJournalParameterColumn(Login, resourceManager.GetString(Login, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldRow));
 column.CustomAttributeSet("DocumentTypeName", @"FDUsers");
 column.CustomAttributeSet("RowTypeName", @"Users");
 columns.Add(column);
 
 // Note uses a localized memo field, so its value may differ between cultures.
-column = new FDJournalParameterColumn(Note, resourceManager.GetString(Note, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldMemoLocalized));
+column = new FDJournalParameterColumn(Note, resourceManager.GetString(Note, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldMemoLocalized));
 columns.Add(column);
 
             return columns;
@@ -137,42 +136,42 @@ columns.Add(column);
 
 // Some columns here use string literals instead of the constants, and each literal must match a
 // field name and a resource key exactly.
-column = new FDJournalParameterColumn("Note", resourceManager.GetString("Note", culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldMemoLocalized));
+column = new FDJournalParameterColumn("Note", resourceManager.GetString("Note", culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldMemoLocalized));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonRef, resourceManager.GetString(PersonRef, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(GalbeTec));
+column = new FDJournalParameterColumn(PersonRef, resourceManager.GetString(PersonRef, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(GalbeTec));
 column.CustomAttributeSet("DocumentTypeName", @"STDPerson");
 columns.Add(column);
 
-column = new FDJournalParameterColumn("PersonMiddleName", resourceManager.GetString("PersonMiddleName", culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn("PersonMiddleName", resourceManager.GetString("PersonMiddleName", culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn("PersonPhoneNumber", resourceManager.GetString("PersonPhoneNumber", culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn("PersonPhoneNumber", resourceManager.GetString("PersonPhoneNumber", culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn("PersonName", resourceManager.GetString("PersonName", culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn("PersonName", resourceManager.GetString("PersonName", culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn("BirthDate", resourceManager.GetString("BirthDate", culture), ColumnSortType.Descending, (culture?.Name), false, true, DbType.DateTime, typeof(FieldDate));
+column = new FDJournalParameterColumn("BirthDate", resourceManager.GetString("BirthDate", culture), ColumnSortType.AsDate, (culture?.Name), false, true, DbType.DateTime, typeof(FieldDate));
 columns.Add(column);
 
-column = new FDJournalParameterColumn("PersonSurname", resourceManager.GetString("PersonSurname", culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn("PersonSurname", resourceManager.GetString("PersonSurname", culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
-column = new FDJournalParameterColumn(Login, resourceManager.GetString(Login, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldRow));
+column = new FDJournalParameterColumn(Login, resourceManager.GetString(Login, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldRow));
 column.CustomAttributeSet("DocumentTypeName", @"FDUsers");
 column.CustomAttributeSet("RowTypeName", @"Users");
 columns.Add(column);
 
-column = new FDJournalParameterColumn(PersonGender, resourceManager.GetString(PersonGender, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
+column = new FDJournalParameterColumn(PersonGender, resourceManager.GetString(PersonGender, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
 columns.Add(column);
 
-column = new FDJournalParameterColumn("PersonEMail", resourceManager.GetString("PersonEMail", culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldString));
+column = new FDJournalParameterColumn("PersonEMail", resourceManager.GetString("PersonEMail", culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldString));
 columns.Add(column);
 
 // This view lists the same fields as the default set but in a different order, which ends with
 // IsActive.
-column = new FDJournalParameterColumn(IsActive, resourceManager.GetString(IsActive, culture), ColumnSortType.None, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
+column = new FDJournalParameterColumn(IsActive, resourceManager.GetString(IsActive, culture), ColumnSortType.AsString, (culture?.Name), false, true, DbType.String, typeof(FieldEnum));
 column.CustomAttributeSet("EnumName", @"Boolean");
 columns.Add(column);
 
@@ -302,7 +301,7 @@ columns.Add(column);
 
         /// <summary>
         /// This returns false without touching the rows for a virtual collection, a missing
-        /// document or a read-only document. Unlike NewRow, there is no exception for configuration
+        /// document or a read-only document. Unlike NewRow, there is no exception for loading
         /// mode.
         /// </summary>
         public  override bool Remove(IRow row)
@@ -348,7 +347,7 @@ columns.Add(column);
 
         /// <summary>
         /// This returns null rather than throwing for a template or virtual collection, for a
-        /// missing document, and for a read-only document outside configuration mode. Callers must
+        /// missing document, and for a read-only document outside loading mode. Callers must
         /// check for null.
         /// </summary>
         public STDAcc_Account NewRow(Guid rowID)
@@ -364,7 +363,7 @@ columns.Add(column);
             else if (document == null)
                 return null;
 
-            else if (document.DocumentStateMode != DocumentStateModeResult.DocumentStateMode_Config && base.Document.ReadOnly)
+            else if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 // Проверка читающего документа
                 return null;
@@ -373,10 +372,10 @@ columns.Add(column);
             // Проверка включения вызовов триггера
             Boolean cancel = true;
             
-            // The cancel flag means that events are raised. Only configuration mode skips the
-            // creation events, so rows built while configuring never reach subscribers and cannot
+            // The cancel flag means that events are raised. Only loading mode skips the
+            // creation events, so rows built while loading never reach subscribers and cannot
             // be vetoed.
-            if (document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_Config)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 cancel = false;
             }
@@ -396,7 +395,7 @@ columns.Add(column);
             	if (cancelEventArgs.Cancel)
                 {
                     // Вылет с сообщением....
-                    Rise_OnInformation(this, new InfoEventArg(cancelEventArgs.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(cancelEventArgs.Reason, InfoEventArg.InfoEventType.warning));
 
                     // A vetoed row was never added, so it is disposed here and the caller receives
                     // null instead of a partially registered row.

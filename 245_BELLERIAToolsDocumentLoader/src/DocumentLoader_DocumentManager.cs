@@ -58,17 +58,16 @@ namespace BELLERIA.Tools.DocumentLoader
 
             error = System.String.Empty;
 
-            // The password parameter is not passed; an empty string is sent in its place.
-            BELLERIA.BLL.LoginResult result = DocumentLoader_DocumentManager.documentManager.Login(parameters.Site, parameters.User, System.String.Empty, false);
-            if (result == BELLERIA.BLL.LoginResult.OK)
+            BELLERIA.BLL.LoginResult result = DocumentLoader_DocumentManager.documentManager.Login(parameters.Site, parameters.User, parameters.Password, false);
+            if (result == BELLERIA.BLL.LoginResult.Success)
             {
                 // The interface culture is taken from the running thread only after a successful
                 // login.
                 DocumentLoader_DocumentManager.documentManager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
             }
-            else if (result == BELLERIA.BLL.LoginResult.ERROR)
+            else if (result == BELLERIA.BLL.LoginResult.DataSource_Error)
                 error = "ERROR_CONNECT_DATAENGINE_OR_DATABASE";
-            else if (result == BELLERIA.BLL.LoginResult.INVALID)
+            else if (result == BELLERIA.BLL.LoginResult.Login_Error)
                 error = "ERROR_LOGIN_DATABASE";
             else
                 error = "ERROR_CONNECT_DATABASE_UNKNOWN";

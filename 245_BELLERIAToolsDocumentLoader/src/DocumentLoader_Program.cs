@@ -13,6 +13,8 @@ namespace BELLERIA.Tools.DocumentLoader
 
     public class DocumentLoader_Program : ToolBase
     {
+        static int Main(string[] args) => new DocumentLoader_Program().Execute(args) ? 0 : 1;
+
         /// <summary>
         /// Returns true only when parameters are valid, the manager connects and every file loads.
         /// </summary>
@@ -34,7 +36,7 @@ namespace BELLERIA.Tools.DocumentLoader
                 // Check parameters
                 List<string> errors = new List<string>();
                 // On failed checks nothing is loaded, but the manager is still disposed below.
-                if (!parameters.Check(out errors))
+                if (!parameters.Check(ref errors))
                 {
                     Log.logError("Check parameters error(s):");
                     Log.logError(errors);

@@ -394,7 +394,7 @@ namespace BELLERIA.GUI.Win.Fields
                                 // string is still passed to CreateFilterOperand.
                                 if (!string.IsNullOrWhiteSpace(filtro2))
                                 {
-                                    filter_ = BELLERIA.BLL.Common.FilterHelper.CreateFilterGroup(BLL.FDFilterGroup_operand.and,
+                                    filter_ = BELLERIA.BLL.Common.FilterHelper.CreateFilterGroup(BLL.FDFilterGroup_operand.AND,
                                         new string[] { filtro, filtro2 },
                                         new BLL.FDFilter_operand[]{BELLERIA.BLL.Common.FilterHelper.CreateFilterOperand(filtroOperandString),
                                         BELLERIA.BLL.Common.FilterHelper.CreateFilterOperand(filtroOperandString2)},

@@ -84,29 +84,27 @@ namespace BELLERIA.Tools.DocumentSaver
 
 
 
-            // Logs in with an empty password and false flag; the Password parameter is not passed
-            // here.
-            LoginResult LResult = documentManager.Login(parameters.Site, parameters.User, String.Empty, false);
+            LoginResult LResult = documentManager.Login(parameters.Site, parameters.User, parameters.Password, false);
             switch (LResult)
             {
-                case LoginResult.OK:
+                case LoginResult.Success:
                     {
                         // Culture is set only on a successful login, taken from the calling
                         // thread.
                         documentManager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
                         break;
                     }
-                case LoginResult.DATAENGINE:
+                case LoginResult.DataSource_Error:
                     {
                         error = "ERROR_CONNECT_DATAENGINE_OR_DATABASE";
                         break;
                     }
-                case LoginResult.DATABASE:
+                case LoginResult.Login_Error:
                     {
                         error = "ERROR_LOGIN_DATABASE";
                         break;
                     }
-                // Any login result other than OK, DATAENGINE or DATABASE maps to the unknown-error
+                // Any login result other than Success, DataSource_Error or Login_Error maps to the unknown-error
                 // text.
                 default:
                     {

@@ -19,9 +19,6 @@ namespace BELLERIA.Tools.DocumentSaver
         [Parameter(Mandatory = true)]
         public string User { get; set; }
 
-        /// <summary>
-        /// Marked Secret, yet DocumentManager_Create never reads it.
-        /// </summary>
         [Parameter(Secret = true)]
         public string Password { get; set; }
 

@@ -13,6 +13,8 @@ namespace BELLERIA.Tools.DocumentSaver
 {
     public class DocumentSaver_Program : ToolBase
     {
+        static int Main(string[] args) => new DocumentSaver_Program().Execute(args) ? 0 : 1;
+
         public override bool Execute(string[] args)
         {
             bool result = false;
@@ -152,7 +154,7 @@ namespace BELLERIA.Tools.DocumentSaver
                         // only, all documents of the type are listed.
                         if (parameters.StartFrom > DateTime.MinValue && parameters.AllTypesAllDocuments)
                         {
-                            types_info = DocumentSaver_DocumentManager.DocumentManager.DocumentsList(type, FilterHelper.CreateSimpleFilter("Document_Changed", FDFilter_operand.Greater_Equal, parameters.StartFrom));
+                            types_info = DocumentSaver_DocumentManager.DocumentManager.DocumentsList(type, FilterHelper.CreateSimpleFilter("Document_Changed", FDFilter_operand.greater_or_equal, parameters.StartFrom));
                         }
                         else
                         {

@@ -8,7 +8,7 @@ using BELLERIA.BLL.Fields;
 namespace BELLERIA.BLL.Objects.PRIVONEX
 {
 	/// <exclude/>
-	public partial class IXRIFEN_RPORT_EXTRA_CELLS : Row, IRowEvents
+	public partial class IXRIFEN_RPORT_EXTRA_CELLS : Row, IRow, IRowEvents
 	{
 		/// <summary>
 		/// Template row fetched from the document; only set when a document exists and this row is

@@ -76,9 +76,9 @@ protected BELLERIA.BLL.Document.IRow rowtemplate;
   /// The stored int is cast straight to the enum. The initial -1 comes back as (enumBoolean)(-1)
   /// even if no member has that value.
   /// </summary>
-  public BELLERIA.Constants.enumBoolean IsActive
+  public enumBoolean IsActive
 	{
-		get { return (BELLERIA.Constants.enumBoolean)IsActive_.Value; }
+		get { return (enumBoolean)IsActive_.Value; }
 		set { IsActive_.Value = (int)value;}
 	}
   public BELLERIA.BLL.Fields.FieldString  FIELD_DBCode { get {return DBCode_;} }
@@ -120,9 +120,9 @@ protected BELLERIA.BLL.Document.IRow rowtemplate;
   /// RowType is read back as a cast of the stored int, so 0 after construction becomes
   /// (enumIXRIFEN_ROWTYPE)0.
   /// </summary>
-  public BELLERIA.Constants.enumIXRIFEN_ROWTYPE RowType
+  public enumIXRIFEN_ROWTYPE RowType
 	{
-		get { return (BELLERIA.Constants.enumIXRIFEN_ROWTYPE)RowType_.Value; }
+		get { return (enumIXRIFEN_ROWTYPE)RowType_.Value; }
 		set { RowType_.Value = (int)value;}
 	}
   public BELLERIA.BLL.Fields.FieldString  FIELD_ControlCode { get {return ControlCode_;} }
