@@ -363,7 +363,7 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
 					  )
         {
              
-            rowDataType_ = RowDataType.Collection;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KPRgdGC0LDQvdC+0LLQu9C10L3QvdGL0LUg0L/RgNC40LvQvtC20LXQvdC40Y8=");            
             // A template row or a row without a document never fetches a row template, so
             // rowtemplate stays null for them.

@@ -71,7 +71,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				{
 					JournalParametersContainer.CodeName = "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED" + "_" + callerID_;
 					layoutHelper_ = null;
-					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalCommon, 
+					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, 
 							"journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, 
 							"journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
@@ -88,7 +88,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 			{
 				if(journalParametersContainer_ != null)
 					return journalParametersContainer_;
-				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalCommon, 
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, 
 						"journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, 
 						"journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
@@ -126,7 +126,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+				column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\CreatedBy]
@@ -141,7 +141,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 
@@ -157,7 +157,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 
@@ -173,7 +173,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+				column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\Quarter]
@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Quarter");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\Year]
@@ -203,7 +203,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.Asc, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+				column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\FinishedDT]
 				try
@@ -217,7 +217,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.Desc, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\IsSummary]
 				try
@@ -231,7 +231,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Boolean");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\Month]
@@ -246,7 +246,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Months");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\CreatedDT]
@@ -261,7 +261,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.Desc, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\IsSigned]
 				try
@@ -275,7 +275,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Boolean");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\DateOn]
@@ -290,7 +290,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.Desc, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+				column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\ReportType]
 				try
@@ -304,7 +304,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "RaldeVikInterval");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\IsDelegated]
@@ -319,7 +319,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Boolean");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\DelegateApproverDRAROLIO]
@@ -334,7 +334,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+				column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\ReportTypeRef]
@@ -349,7 +349,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				column.CustomAttributeSet("DocumentTypeName", "SELTARA");
 				column.CustomAttributeSet("RowTypeName", "SELTARA");
 
@@ -365,7 +365,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Boolean");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\TagComment]
@@ -380,7 +380,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\IsSubSummary]
 				try
@@ -394,7 +394,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Boolean");
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\WeekNumber]
@@ -409,7 +409,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.Asc, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+				column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
 				// header resource text for journal [journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED\IsCalculated]
 				try
@@ -423,11 +423,11 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				catch
 				{
 				}
-				column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName", "Boolean");
  
 				BELLERIA.IFDFilter filter = null;
-				journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.Equal, new Guid("672f159b-8939-4247-99db-bec5f0afa266")));
+				journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.equal, new Guid("672f159b-8939-4247-99db-bec5f0afa266")));
 				journalParametersContainer_.AddViewColumn("QUAVEVIA_Ref", "viewRALDEVIK_INFO", "QUAVEVIA_Ref");
 				journalParametersContainer_.AddViewColumn("CreatedBy", "viewRALDEVIK_INFO", "CreatedBy");
 				journalParametersContainer_.AddViewColumn("ApproverRef", "viewRALDEVIK_INFO", "ApproverRef");
@@ -480,7 +480,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 
 		public IViewStatusInfo GetJournalStatusInfo()
 		{
-			BELLERIA.BLL.Common.ViewStatusInfo vsi = new BELLERIA.BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.VSObsolete, Count = 0 };
+			BELLERIA.BLL.Common.ViewStatusInfo vsi = new BELLERIA.BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0 };
 			if(!initialized_)
 				Init();
 			if(!initialized_)
@@ -513,7 +513,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 						filter.AddFilterGroup(current_filter_);
 					}
 				IViewStatusInfo tmp_row_info = manager_.GetViewInfo(kvp_source.Key, filter);
-				if(tmp_row_info.StatusInfo != ViewStatusInfo_enum.VSOk)
+				if(tmp_row_info.StatusInfo != ViewStatusInfo_enum.succed)
 				{
 					return tmp_row_info;
 				}

@@ -8,7 +8,6 @@ namespace ZalveVel
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using BELLERIA.GUI.Win.Interfaces;
 
 	public partial class NavigatorForm : ToolWindow, IWorkPlaceNavigatorForm
 	{

@@ -235,7 +235,7 @@ namespace BELLERIA.BLL.Objects.FDSTATUS
 		/// </summary>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Table;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtGB0YLQvtGP0L3QuNC1INC00L7QutGD0LzQtdC90YLQsA==");
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("FDSTATUS");
 			// State rows are top-level rows, so the inherited parent-row link field is removed.

@@ -38,7 +38,7 @@ namespace BELLERIA.BLL.Objects.FDSTATUS
         
       // The column is built with the NextStatus name and localized caption from the default-view
       // resources; the culture name is passed as null when no culture is given.
-      column = new BELLERIA.BLL.Common.FDJournalParameterColumn(FDSTATUS_STEP_Constants.NextStatus, c.GetString(FDSTATUS_STEP_Constants.NextStatus, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+      column = new BELLERIA.BLL.Common.FDJournalParameterColumn(FDSTATUS_STEP_Constants.NextStatus, c.GetString(FDSTATUS_STEP_Constants.NextStatus, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
       // Both attributes point the column at FDSTATUS rows, so the next status is a reference to a
       // row of that document.
       column.CustomAttributeSet("DocumentTypeName", "FDSTATUS");
@@ -190,17 +190,17 @@ namespace BELLERIA.BLL.Objects.FDSTATUS
       if (document == null)
         return null;
 
-      // In designer view rows can be added even to a read-only document; in every other mode a
+      // While loading, rows can be added even to a read-only document; in every other mode a
       // read-only document refuses new rows.
-      if (document.DocumentStateMode != DocumentStateModeResult.DesignerView && Document.ReadOnly)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
       {
         return null;
       }
 
       bool raiseEvents = true;
-      // Designer view builds rows silently: no cancel check and no new-row notifications are
+      // Loading builds rows silently: no cancel check and no new-row notifications are
       // raised.
-      if (document.DocumentStateMode == DocumentStateModeResult.DesignerView)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
       {
           raiseEvents = false;
       }
@@ -219,7 +219,7 @@ namespace BELLERIA.BLL.Objects.FDSTATUS
         if (arg.Cancel)
         {
           // Информируем 
-          Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(arg.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Cancel));
+          Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(arg.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
           row.Dispose();
           row = null;
           return null;
@@ -232,7 +232,7 @@ namespace BELLERIA.BLL.Objects.FDSTATUS
       // Добавляем строку в список
       this.Add(row);
 
-      if (!(document.DocumentStateMode == DocumentStateModeResult.DesignerView))
+      if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
       {
       }
 

@@ -49,11 +49,11 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 		{
 			BELLERIA.BLL.Common.ViewStatusInfo ret_info = new BELLERIA.BLL.Common.ViewStatusInfo();
 
-			ret_info.StatusInfo = ViewStatusInfo_enum.UNKNOWN;
+			ret_info.StatusInfo = ViewStatusInfo_enum.unsupported;
 			ret_info.Count = 0;
 
 			// Init runs lazily here, and if no parameters container can be obtained the status
-			// stays UNKNOWN with a count of zero.
+			// stays unsupported with a count of zero.
 			if (!initialized_)
 				Init();
 
@@ -92,9 +92,9 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 
 				IViewStatusInfo tmp_stat_info = manager_.GetViewInfo(s.Key, filter_4_call);
 				
-				// The first source that does not report SUCCESS ends the loop, and its status is
+				// The first source that does not report succed ends the loop, and its status is
 				// returned in place of the partial totals.
-				if(tmp_stat_info.StatusInfo != ViewStatusInfo_enum.SUCCESS)
+				if(tmp_stat_info.StatusInfo != ViewStatusInfo_enum.succed)
 				{
 					return tmp_stat_info;
 				}
@@ -163,8 +163,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 				{
 					JournalParametersContainer.CodeName = "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_;
 					layoutHelper_ = null;
-					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.ltJournal, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-			        layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.ltFilterData, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+			        layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
 					journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 					journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -403,8 +403,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 				if (journalParametersContainer_ != null)
 					return journalParametersContainer_;
 
-				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.ltJournal, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-			    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.ltFilterData, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+			    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				
 				string defaultSourceName = string.Empty;
 				//Инициализация создаваемого объекта.
@@ -457,7 +457,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", @"Медицинская организация", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+				tmp_column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", @"Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				
 				tmp_column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 				
@@ -474,7 +474,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("CreatedBy", @"Создал", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				tmp_column = journalParametersContainer_.AddJournalColumn("CreatedBy", @"Создал", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				
 				tmp_column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				
@@ -493,7 +493,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("ApproverRef", @"Текущее утверждение", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				tmp_column = journalParametersContainer_.AddJournalColumn("ApproverRef", @"Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				
 				tmp_column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				
@@ -512,9 +512,9 @@ catch
 {
 }
 
-				// Year and WeekNumber sort ascending, and the date columns sort descending; the
-				// other columns are unsorted.
-				tmp_column = journalParametersContainer_.AddJournalColumn("Year", @"Год", ColumnSortType.cstAsc, true, false, string.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+				// Year and WeekNumber sort as numbers, and the date columns sort as dates; the
+				// other columns sort as strings.
+				tmp_column = journalParametersContainer_.AddJournalColumn("Year", @"Год", ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 				
 				
 try
@@ -529,7 +529,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("IsSummary", @"Сводный отчёт", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("IsSummary", @"Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Boolean");
 				
@@ -546,7 +546,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", @"Отчёт (шаблон)", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+				tmp_column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", @"Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				
 				tmp_column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 				
@@ -563,7 +563,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("FinishedDT", @"Дата и время завершения", ColumnSortType.cstDesc, true, false, string.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				tmp_column = journalParametersContainer_.AddJournalColumn("FinishedDT", @"Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 				
 				
 try
@@ -578,7 +578,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("Quarter", @"Квартал", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("Quarter", @"Квартал", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Quarter");
 				
@@ -595,7 +595,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("Month", @"Месяц", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("Month", @"Месяц", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Months");
 				
@@ -612,7 +612,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("CreatedDT", @"Дата и время создания", ColumnSortType.cstDesc, true, false, string.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				tmp_column = journalParametersContainer_.AddJournalColumn("CreatedDT", @"Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 				
 				
 try
@@ -627,7 +627,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("IsSigned", @"Подписан", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("IsSigned", @"Подписан", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Boolean");
 				
@@ -644,7 +644,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("DateOn", @"Дата отчётности", ColumnSortType.cstDesc, true, false, string.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+				tmp_column = journalParametersContainer_.AddJournalColumn("DateOn", @"Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 				
 				
 try
@@ -659,7 +659,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("IsDelegated", @"Для подведомственной организации", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("IsDelegated", @"Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Boolean");
 				
@@ -676,7 +676,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("ReportType", @"Тип периода отчётности", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("ReportType", @"Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "RaldeVikInterval");
 				
@@ -693,7 +693,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", @"Утверждающая организация", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+				tmp_column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", @"Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				
 				tmp_column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 				
@@ -710,7 +710,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", @"Тип отчёта", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				tmp_column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", @"Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				
 				tmp_column.CustomAttributeSet("DocumentTypeName", "SELTARA");
 				
@@ -729,7 +729,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("IsYearSummary", @"Дополнительный годовой отчёт", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("IsYearSummary", @"Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Boolean");
 				
@@ -746,7 +746,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("TagComment", @"Примечание", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				tmp_column = journalParametersContainer_.AddJournalColumn("TagComment", @"Примечание", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 				
 				
 try
@@ -761,7 +761,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("IsSubSummary", @"Является сборным с подведомственных", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("IsSubSummary", @"Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Boolean");
 				
@@ -778,7 +778,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("IsCalculated", @"Расчётная форма", ColumnSortType.cstNo, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				tmp_column = journalParametersContainer_.AddJournalColumn("IsCalculated", @"Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				
 				tmp_column.CustomAttributeSet("EnumName", "Boolean");
 				
@@ -795,7 +795,7 @@ catch
 {
 }
 
-				tmp_column = journalParametersContainer_.AddJournalColumn("WeekNumber", @"Неделя №", ColumnSortType.cstAsc, true, false, string.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+				tmp_column = journalParametersContainer_.AddJournalColumn("WeekNumber", @"Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 			
 							//Добавление колонок журнала закончено.
 			

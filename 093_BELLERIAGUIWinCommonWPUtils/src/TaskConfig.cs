@@ -68,7 +68,7 @@ namespace BELLERIA.GUI.Win.Common.WPUtils
             if (System.IO.File.Exists(JsonConfigFile))
             {
                 string jsonText = File.ReadAllText(ConfigFile);
-                RootJson = BELLERIA.JSON.JSONHelper.ParseJSON(jsonText, "Name");
+                RootJson = (JsonableElement)BELLERIA.JSON.JSONHelper.ParseJSON(jsonText, "Name");
 
                 textBoxName.Text = RootJson.PropertiesDictionary["Name"].Value.ToString();
                 textBoxLib.Text = RootJson.PropertiesDictionary["Library"].Value.ToString();
@@ -102,7 +102,7 @@ namespace BELLERIA.GUI.Win.Common.WPUtils
             }
             else
             {
-                RootJson = JSONHelper.ParseJSON(Resource.DEFAULT_JSON, "Name");
+                RootJson = (JsonableElement)JSONHelper.ParseJSON(Resource.DEFAULT_JSON, "Name");
             }
         }
 

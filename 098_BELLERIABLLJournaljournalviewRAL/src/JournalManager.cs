@@ -97,11 +97,11 @@ public class JournalManager : IBLLJournalManager
 	/// <returns>Класс, инкапсулирующий информацию об состоянии представления</returns>
 	public IViewStatusInfo GetJournalStatusInfo()
 	{
-		// The result starts as Undefined with a zero count, so a journal with no sources or no
+		// The result starts as unsupported with a zero count, so a journal with no sources or no
 		// parameters returns that state unchanged.
 		ViewStatusInfo result = new ViewStatusInfo()
 		{
-			StatusInfo = ViewStatusInfo_enum.Undefined,
+			StatusInfo = ViewStatusInfo_enum.unsupported,
 			Count = 0
 		};
 
@@ -152,7 +152,7 @@ public class JournalManager : IBLLJournalManager
 
 			// The first source that does not report OK ends the loop. Its status is returned as
 			// is, and counts gathered from earlier sources are discarded.
-			if (viewInfo.StatusInfo != ViewStatusInfo_enum.OK)
+			if (viewInfo.StatusInfo != ViewStatusInfo_enum.succed)
 			{
 				return viewInfo;
 			}
@@ -164,8 +164,8 @@ public class JournalManager : IBLLJournalManager
 				result.Changed = viewInfo.Changed;
 			}
 
-			// The status only becomes OK after at least one source answered OK. With no sources it
-			// stays Undefined.
+			// The status only becomes succed after at least one source answered succed. With no sources it
+			// stays unsupported.
 			result.StatusInfo = viewInfo.StatusInfo;
 		}
 
@@ -531,8 +531,8 @@ public class JournalManager : IBLLJournalManager
 				JournalParametersContainer.CodeName = "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_;
 
 				layoutHelper_ = null;
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.GridAdvSettings, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 				// The container's file names are re-read from the new helpers. Otherwise it would
 				// keep loading and saving settings under the previous caller's names.
@@ -558,8 +558,8 @@ public class JournalManager : IBLLJournalManager
 
 			// This uses manager_.SessionInfo, so the manager must be set before the container is
 			// first requested.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.GridAdvSettings, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-			layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+			layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 			//1 получим всё, что надо для работы журнала
 			// Доступ, заблокированный к редактированию на форме журнала
@@ -600,7 +600,7 @@ public class JournalManager : IBLLJournalManager
 			catch { }
 			// Document columns carry the document type they refer to in the DocumentTypeName
 			// attribute.
-			column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			{
 				column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			}
@@ -609,7 +609,7 @@ public class JournalManager : IBLLJournalManager
 			// Документ	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_PrivoNexRef.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Отчёт (шаблон)"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			{
 				column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 			}
@@ -619,7 +619,7 @@ public class JournalManager : IBLLJournalManager
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_ApproverRef.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Текущее утверждение"; } }
 			catch { }
 			// Row references need both the document type and the row type inside it.
-			column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			{
 				column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
@@ -629,7 +629,7 @@ public class JournalManager : IBLLJournalManager
 			// Ссылка	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_CreatedBy.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Создал"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			{
 				column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 				column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
@@ -640,7 +640,7 @@ public class JournalManager : IBLLJournalManager
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_Quarter.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Квартал"; } }
 			catch { }
 			// Enum columns name the enumeration that supplies their display values.
-			column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Quarter");
 			}
@@ -649,7 +649,7 @@ public class JournalManager : IBLLJournalManager
 			// Строка	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_Month.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Месяц"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Months");
 			}
@@ -658,15 +658,15 @@ public class JournalManager : IBLLJournalManager
 			// Дата-время	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_CreatedDT.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Дата и время создания"; } }
 			catch { }
-			// Date columns sort descending so the newest come first. Year and week number sort
-			// ascending.
-			column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.OrderByDescending, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			// Date columns sort as dates. Year and week number sort
+			// as numbers.
+			column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 			// IsSummary: ReportInfo.IsSummary
 			// Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_IsSummary.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Сводный отчёт"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Boolean");
 			}
@@ -676,19 +676,19 @@ public class JournalManager : IBLLJournalManager
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_Year.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Год"; } }
 			catch { }
 			// Year is stored as a 64-bit integer but edited through an interval field.
-			column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.OrderByAsc, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+			column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 
 			// FinishedDT: ReportInfo.FinishedDT
 			// Дата-время	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_FinishedDT.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Дата и время завершения"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.OrderByDescending, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 			// IsSigned: ReportInfo.IsSigned
 			// Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_IsSigned.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Подписан"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Boolean");
 			}
@@ -697,7 +697,7 @@ public class JournalManager : IBLLJournalManager
 			// Документ	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_DelegateApproverDRAROLIO.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Утверждающая организация"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+			column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			{
 				column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			}
@@ -706,7 +706,7 @@ public class JournalManager : IBLLJournalManager
 			// Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_IsDelegated.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Для подведомственной организации"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Boolean");
 			}
@@ -715,13 +715,13 @@ public class JournalManager : IBLLJournalManager
 			// Дата	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_DateOn.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Дата отчётности"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.OrderByDescending, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 
 			// ReportType: ReportInfo.ReportType
 			// Строка	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_ReportType.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Тип периода отчётности"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "RaldeVikInterval");
 			}
@@ -730,7 +730,7 @@ public class JournalManager : IBLLJournalManager
 			// Ссылка	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_ReportTypeRef.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Тип отчёта"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			{
 				column.CustomAttributeSet("DocumentTypeName", "SELTARA");
 				column.CustomAttributeSet("RowTypeName", "SELTARA");
@@ -740,7 +740,7 @@ public class JournalManager : IBLLJournalManager
 			// Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_IsYearSummary.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Дополнительный годовой отчёт"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Boolean");
 			}
@@ -749,13 +749,13 @@ public class JournalManager : IBLLJournalManager
 			// Строка	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_TagComment.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Примечание"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
 			// IsSubSummary: ReportInfo.IsSubSummary
 			// Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_IsSubSummary.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Является сборным с подведомственных"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Boolean");
 			}
@@ -764,13 +764,13 @@ public class JournalManager : IBLLJournalManager
 			// Integer	-- Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_WeekNumber.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Неделя №"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.OrderByAsc, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
 			// IsCalculated: ReportInfo.IsCalculated
 			// Встречалось всего в представлениях: 1
 			try { res_str = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_IsCalculated.HeaderText"); if (string.IsNullOrWhiteSpace(res_str)) { res_str = "Расчётная форма"; } }
 			catch { }
-			column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.NotSorted, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			{
 				column.CustomAttributeSet("EnumName", "Boolean");
 			}
@@ -783,7 +783,7 @@ public class JournalManager : IBLLJournalManager
 			// The only source is the view filtered to one fixed document status, which is the
 			// rework state this journal lists. The assignment keeps the created filter in the
 			// local variable as well.
-			journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter_Document_StatusID = FilterHelper.CreateSimpleFilter(filter_Document_StatusID, "Document_StatusID", FDFilter_operand.EQUAL, new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17")));
+			journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter_Document_StatusID = FilterHelper.CreateSimpleFilter(filter_Document_StatusID, "Document_StatusID", FDFilter_operand.equal, new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17")));
 			#endregion
 
 			#region 5 Создадим связи колонок и Sources

@@ -145,109 +145,109 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO__GENERATED
 				catch {}
 				// Each column is registered under the same key that AddViewColumn maps later. A
 				// key added here without a matching view column gets no data from the view.
-				column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
+				column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
 				column.CustomAttributeSet("DocumentTypeName", (object) "QUAVEVIA");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsSummary.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Сводный отчёт";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Boolean");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_Year.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Год";} }
 				catch {}
-				// Year and WeekNumber sort ascending, while FinishedDT, CreatedDT and DateOn sort
-				// descending. All other columns are unsorted.
-				column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.Ascending, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInterval));
+				// Year and WeekNumber sort as numbers, while FinishedDT, CreatedDT and DateOn sort
+				// as dates. All other columns sort as strings.
+				column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInterval));
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_Quarter.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Квартал";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Quarter");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_FinishedDT.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Дата и время завершения";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.Descending, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
+				column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_CreatedDT.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Дата и время создания";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.Descending, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
+				column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_PrivoNexRef.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Отчёт (шаблон)";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
+				column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
 				column.CustomAttributeSet("DocumentTypeName", (object) "PRIVONEX");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_Month.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Месяц";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Months");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_ApproverRef.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Текущее утверждение";} }
 				catch {}
 				// Row-typed columns need both a document type and a row type attribute.
 				// Document-typed columns need only the document type.
-				column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
+				column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
 				column.CustomAttributeSet("DocumentTypeName", (object) "STDAccount");
 				column.CustomAttributeSet("RowTypeName", (object) "STDAcc_Account");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_CreatedBy.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Создал";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
+				column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
 				column.CustomAttributeSet("DocumentTypeName", (object) "STDAccount");
 				column.CustomAttributeSet("RowTypeName", (object) "STDAcc_Account");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_ReportType.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Тип периода отчётности";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "RaldeVikInterval");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsSigned.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Подписан";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Boolean");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_DateOn.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Дата отчётности";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.Descending, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDate));
+				column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDate));
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsDelegated.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Для подведомственной организации";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Boolean");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_DelegateApproverDRAROLIO.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Утверждающая организация";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
+				column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
 				column.CustomAttributeSet("DocumentTypeName", (object) "QUAVEVIA");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_ReportTypeRef.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Тип отчёта";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
+				column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
 				column.CustomAttributeSet("DocumentTypeName", (object) "SELTARA");
 				column.CustomAttributeSet("RowTypeName", (object) "SELTARA");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsYearSummary.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Дополнительный годовой отчёт";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Boolean");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_TagComment.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Примечание";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldString));
+				column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldString));
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsSubSummary.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Является сборным с подведомственных";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Boolean");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsCalculated.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Расчётная форма";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.No, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+				column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
 				column.CustomAttributeSet("EnumName", (object) "Boolean");
 
 				try { strTranslatedColumnText = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO__GENERATED_WeekNumber.HeaderText"); if(String.IsNullOrWhiteSpace(strTranslatedColumnText)) {strTranslatedColumnText = "Неделя №";} }
 				catch {}
-				column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.Ascending, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInt));
+				column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInt));
 
 				IFDFilter filter_viewRALDEVIK_INFO = null;
 				// The view is registered as the only source with no filter of its own, so
@@ -300,9 +300,9 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO__GENERATED
 
 		public IViewStatusInfo GetJournalStatusInfo()
 		{
-			// This starts as NoData with a count of zero, and that is what callers get if
+			// This starts as unsupported with a count of zero, and that is what callers get if
 			// initialization fails.
-			var infoJournalResult = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.NoData, Count = 0 };
+			var infoJournalResult = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0 };
 			if (!initialized_) Init();
 			if (!initialized_) return infoJournalResult;
 			foreach (var source in JournalParametersContainer.Sources)

@@ -86,8 +86,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
                 {
                     JournalParametersContainer.CodeName = "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltJournal, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltJournalFilter, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The container is updated in place, so the columns and sources defined
                     // earlier are kept and only the settings file paths change.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -105,8 +105,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
             {
                 if (journalParametersContainer_ != null)
                     return journalParametersContainer_;
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltJournal, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltJournalFilter, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 
             string documentType = string.Empty;
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
             catch {}
             // Columns are registered under names that AddViewColumn and the filter rewriting look
             // up by key. Renaming a column here means changing its AddViewColumn entry too.
-            jc = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
+            jc = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
             jc.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
             try
             {
@@ -169,9 +169,9 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            // Several columns carry a sort type: descending for CreatedDT, FinishedDT and DateOn,
-            // and ascending for Year and WeekNumber.
-            jc = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.stDesc, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
+            // Several columns carry a sort type: as dates for CreatedDT, FinishedDT and DateOn,
+            // and as numbers for Year and WeekNumber.
+            jc = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
             try
             {
                 rm = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_ApproverRef.HeaderText");
@@ -180,7 +180,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
+            jc = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
             jc.CustomAttributeSet("DocumentTypeName", "STDAccount");
             jc.CustomAttributeSet("RowTypeName", "STDAcc_Account");
             try
@@ -191,7 +191,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Boolean");
             try
             {
@@ -201,7 +201,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.stDesc, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
+            jc = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDateTime));
             try
             {
                 rm = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_Month.HeaderText");
@@ -210,7 +210,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Months");
             try
             {
@@ -220,7 +220,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
+            jc = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
             jc.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
             try
             {
@@ -230,7 +230,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Quarter");
             try
             {
@@ -240,7 +240,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.stAsc, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInterval));
+            jc = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInterval));
             try
             {
                 rm = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_CreatedBy.HeaderText");
@@ -249,7 +249,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
+            jc = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
             jc.CustomAttributeSet("DocumentTypeName", "STDAccount");
             jc.CustomAttributeSet("RowTypeName", "STDAcc_Account");
             try
@@ -260,7 +260,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.stDesc, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDate));
+            jc = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, System.Data.DbType.DateTime, typeof(FieldDate));
             try
             {
                 rm = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_ReportType.HeaderText");
@@ -269,7 +269,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "RaldeVikInterval");
             try
             {
@@ -279,7 +279,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
+            jc = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(GalbeTec));
             jc.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
             try
             {
@@ -289,7 +289,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Boolean");
             try
             {
@@ -299,7 +299,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Boolean");
             try
             {
@@ -309,7 +309,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
+            jc = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldRow));
             jc.CustomAttributeSet("DocumentTypeName", "SELTARA");
             jc.CustomAttributeSet("RowTypeName", "SELTARA");
             try
@@ -320,7 +320,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Boolean");
             try
             {
@@ -330,7 +330,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldString));
+            jc = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldString));
             try
             {
                 rm = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED_IsSubSummary.HeaderText");
@@ -339,7 +339,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Boolean");
             try
             {
@@ -349,7 +349,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.stNone, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
+            jc = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(FieldEnum));
             jc.CustomAttributeSet("EnumName", "Boolean");
             try
             {
@@ -359,12 +359,12 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             }
             catch {}
-            jc = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.stAsc, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInt));
+            jc = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(FieldInt));
             IFDFilter filter = null;
             // The only source is limited to a single document status by a fixed status ID. Because
             // this is the source's filter, RefreshData applies it on every read, next to any
             // mandatory or current filter.
-            journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.foEQ, new Guid("5ee359a6-8cc4-496a-a2e3-8eb708260949")));
+            journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.equal, new Guid("5ee359a6-8cc4-496a-a2e3-8eb708260949")));
             // Each journal column is mapped to the view column of the same name.
             // renameSourceColumns and checkFilter4View rely on this mapping.
             journalParametersContainer_.AddViewColumn("PrivoNexRef", "viewRALDEVIK_INFO", "PrivoNexRef");
@@ -414,13 +414,13 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
         /// <summary>
         /// Sums the row counts of all sources and keeps the latest Changed time among them. The
-        /// first source whose status is not vsiOK is returned as-is, so its count replaces the
-        /// partial total. When no sources exist, the result stays vsiNoView with a count of zero.
+        /// first source whose status is not succed is returned as-is, so its count replaces the
+        /// partial total. When no sources exist, the result stays unsupported with a count of zero.
         /// </summary>
         public IViewStatusInfo GetJournalStatusInfo()
         {
             ViewStatusInfo result = new ViewStatusInfo();
-            result.StatusInfo = ViewStatusInfo_enum.vsiNoView;
+            result.StatusInfo = ViewStatusInfo_enum.unsupported;
             result.Count = 0;
             if (!initialized_)
                 Init();
@@ -459,7 +459,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
                 }
 
                 IViewStatusInfo view_status_info = manager_.GetViewInfo(js.Key, filter);
-                if (view_status_info.StatusInfo != ViewStatusInfo_enum.vsiOK)
+                if (view_status_info.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return view_status_info;
                 }

@@ -27,16 +27,16 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
 		/// <summary>
 		/// Adds the Caption and Code columns after the default system columns, so they come last.
 		/// </summary>
-		public static List<BELLERIA.BLL.Common.IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
+		public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
         {
-			BELLERIA.BLL.Common.IFDJournalParameterColumn column = null;
-			List<BELLERIA.BLL.Common.IFDJournalParameterColumn> views = global::BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false	);
+			BELLERIA.BLL.IFDJournalParameterColumn column = null;
+			List<BELLERIA.BLL.IFDJournalParameterColumn> views = global::BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false	);
 			var localization = Objects.FDTypeList.Resources.FieldMethods_DefView.ResourceManager;
 			// A null culture passes a null culture name to the column; the header text comes from
 			// the FieldMethods_DefView resources.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Caption, localization.GetString(Caption, culture), ColumnSortType.Nothing, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Caption, localization.GetString(Caption, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			views.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, localization.GetString(Code, culture), ColumnSortType.Nothing, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, localization.GetString(Code, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			views.Add(column);
 			return views;
         }

@@ -48,10 +48,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 				// A null culture passes a null culture name to the column; the caption then comes
 				// from the resource fallback.
-				column=new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.SORTABLE, culture!=null ? culture.Name: null, false, true, DbType.String, typeof(BLL.Fields.FieldString));			
+				column=new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture!=null ? culture.Name: null, false, true, DbType.String, typeof(BLL.Fields.FieldString));			
 				result.Add(column);		
 
-				column=new FDJournalParameterColumn("Code", rm.GetString("Code", culture), ColumnSortType.SORTABLE, culture!=null ? culture.Name: null, false, true, DbType.String, typeof(BLL.Fields.FieldString));			
+				column=new FDJournalParameterColumn("Code", rm.GetString("Code", culture), ColumnSortType.AsString, culture!=null ? culture.Name: null, false, true, DbType.String, typeof(BLL.Fields.FieldString));			
 				result.Add(column);		
 
 			return result;

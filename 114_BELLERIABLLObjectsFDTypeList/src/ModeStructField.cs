@@ -15,7 +15,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
     /// <remarks>
     /// Порядок ввода полей. В процессе выполнения пересчитывается Порядок
     /// </remarks>
-    public class ModeStructField : Row
+    public class ModeStructField : Row, IRow
     {
         #region FIELDS
 
@@ -230,7 +230,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         #endregion
         #endregion
 
-        protected Document.IRow rowtemplate;
+        protected IRow rowtemplate;
         /// <summary>
         /// Конструктор создания нового объекта из вне
         /// </summary>
@@ -586,7 +586,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         /// <returns></returns>
         public override IRow Copy()
         {
-             Document.IRow row = new ModeStructField(manager_, document_, (this.parent_), (this.ParentRow), (this.ParentTreeRow), false, this.TypeName);
+             IRow row = new ModeStructField(manager_, document_, (this.parent_), (this.ParentRow), (this.ParentTreeRow), false, this.TypeName);
             ((ModeStructField)row).isCopy_ = true;
             CopyTo(row);
             return row;
@@ -596,7 +596,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         /// Копирует все свойства и содержимое текущей строки в другую строку
         /// </summary>
         /// <param name="row">Строка в которую копируется данные</param>
-        public override void CopyTo(Document.IRow row)
+        public override void CopyTo(IRow row)
         {
             base.CopyTo(row);
         }

@@ -13,7 +13,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
     /// <summary>
     /// Коллекция типа "ModeStructFieldCollection", хранит строки типа ModeStructField
     /// </summary>
-    public class ModeStructFieldCollection : RowCollection
+    public class ModeStructFieldCollection : RowCollection, IRowCollection
     {
         #region Методы класса оболочки коллекции строк
 
@@ -190,7 +190,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         {
             get
             {
-                Document.IRow newModeStructField = new ModeStructField(this, this.ParentRow, this.ParentTreeRow);
+                IRow newModeStructField = new ModeStructField(this, this.ParentRow, this.ParentTreeRow);
                 return newModeStructField;
             }
         }

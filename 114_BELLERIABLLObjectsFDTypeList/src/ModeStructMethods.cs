@@ -301,10 +301,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		// is cut to at most 511 characters.
 		if (FieldKeys.Count > 0)
 		{
-		IField field = this.FieldByName("Name");
-		if (field != null && field.FieldValue != null)
+		IField @field = this.FieldByName("Name");
+		if (@field != null && @field.FieldValue != null)
 		{
-		result = field.FieldValue.ToString();
+		result = @field.FieldValue.ToString();
 		}
 		else
 		{
@@ -389,22 +389,22 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         ResourceManager Resource = BELLERIA.BLL.Objects.FDTypeList.Resources.Document.ResourceManager;
         return Resource.GetString("Caption", Culture);
 	}
-		public static List<BELLERIA.BLL.Common.Types.IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
+		public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 		{
-			BELLERIA.BLL.Common.Types.IFDJournalParameterColumn param = null;
+			BELLERIA.BLL.IFDJournalParameterColumn param = null;
 
-			List<BELLERIA.BLL.Common.Types.IFDJournalParameterColumn> result =
+			List<BELLERIA.BLL.IFDJournalParameterColumn> result =
 				BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 				List<IFDJournalParameterColumn> res = result;
             ResourceManager Resource = BELLERIA.BLL.Objects.FDTypeList.Resources.ModeStructMethods_DefView.ResourceManager;
-			// The view sorts by Sequence ascending by default, so rows appear in numbering order.
-			param = new BELLERIA.BLL.Common.FDJournalParameterColumn("Sequence", Resource.GetString("Sequence", culture), ColumnSortType.OrderByAsc, culture.Name, false, true, System.Data.DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt));
+			// Sequence sorts as a number, so rows appear in numbering order.
+			param = new BELLERIA.BLL.Common.FDJournalParameterColumn("Sequence", Resource.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture.Name, false, true, System.Data.DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt));
 			res.Add(param);
-			param = new BELLERIA.BLL.Common.FDJournalParameterColumn(ThePartMethod, Resource.GetString(ThePartMethod, culture), ColumnSortType.None, culture.Name, false, true, System.Data.DbType.String,typeof(FieldRow));
+			param = new BELLERIA.BLL.Common.FDJournalParameterColumn(ThePartMethod, Resource.GetString(ThePartMethod, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String,typeof(FieldRow));
 			param.CustomAttributeSet("DocumentTypeName","FDTypeList");
 			param.CustomAttributeSet("RowTypeName","PartMethods");
 			res.Add(param);
-			param = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowIt, Resource.GetString(AllowIt, culture), ColumnSortType.None, culture.Name, false, true, System.Data.DbType.String,typeof(FieldEnum));
+			param = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowIt, Resource.GetString(AllowIt, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String,typeof(FieldEnum));
 			param.CustomAttributeSet("EnumName","Boolean");
 			res.Add(param);
 

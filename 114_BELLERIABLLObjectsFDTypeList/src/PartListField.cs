@@ -578,12 +578,12 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			// The culture name is passed on for the localized caption column, or null when no
 			// culture is given. The column type FieldStringLocalized tells the journal that the
 			// values are per language.
-			column = new FDJournalParameterColumn(PartListField_Constants.Caption_Filter, manager.GetString("Caption", culture), ColumnSortType.None, (culture != null) ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			column = new FDJournalParameterColumn(PartListField_Constants.Caption_Filter, manager.GetString("Caption", culture), ColumnSortType.AsString, (culture != null) ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 				columns.Add(column);
 			}
 			{
 			// The Name column uses the same culture argument, with FieldString as its type.
-			column = new FDJournalParameterColumn(PartListField_Constants.Name_Filter, manager.GetString("Name", culture), ColumnSortType.None, (culture != null) ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(PartListField_Constants.Name_Filter, manager.GetString("Name", culture), ColumnSortType.AsString, (culture != null) ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 				columns.Add(column);
 			}
 			return columns;

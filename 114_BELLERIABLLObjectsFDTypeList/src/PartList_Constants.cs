@@ -81,19 +81,19 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
 			ResourceManager rm = BELLERIA.BLL.Objects.FDTypeList.Resources.Document.ResourceManager;
 			//Заголовок
-			jc = new FDJournalParameterColumn("Caption", rm.GetString("Caption", culture), ColumnSortType.None, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldStringLocalized));
+			jc = new FDJournalParameterColumn("Caption", rm.GetString("Caption", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldStringLocalized));
 			result.Add(jc);
-			jc = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.None, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			jc = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			result.Add(jc);
 			//Представление
-			jc = new FDJournalParameterColumn("DefView", rm.GetString("DefView", culture), ColumnSortType.None, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			jc = new FDJournalParameterColumn("DefView", rm.GetString("DefView", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			result.Add(jc);
 			//Тип сущности
-			jc = new FDJournalParameterColumn(PartType, rm.GetString(PartType, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			jc = new FDJournalParameterColumn(PartType, rm.GetString(PartType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			jc.CustomAttributeSet(@"EnumName",PartType);
 			result.Add(jc);
 			//Object type
-			jc = new FDJournalParameterColumn("ObjectType", rm.GetString("ObjectType", culture), ColumnSortType.None, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			jc = new FDJournalParameterColumn("ObjectType", rm.GetString("ObjectType", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			result.Add(jc);
 			return result;
 		}

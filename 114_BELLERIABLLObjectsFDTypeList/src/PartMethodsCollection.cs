@@ -47,9 +47,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.FDTypeList.Resources.PartMethods_DefView.ResourceManager;
             // Caption is declared as a localized string field, so the column carries the culture
             // name; a null culture gives a null culture name.
-            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Caption, rm.GetString("Caption", culture), BELLERIA.BLL.Common.Types.ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
+            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Caption, rm.GetString("Caption", culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
             columls.Add(fdjpc);
-            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, rm.GetString("Code", culture), BELLERIA.BLL.Common.Types.ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, rm.GetString("Code", culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
             columls.Add(fdjpc);
             return columls;
         }

@@ -37,13 +37,13 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             // PartMethods overload that omits it.
             var columls = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false);
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.FDTypeList.Resources.RegisteredProceduresList_DefView.ResourceManager;
-            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name, rm.GetString("Name", culture), BELLERIA.BLL.Common.Types.ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name, rm.GetString("Name", culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
             columls.Add(fdjpc);
-            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Comment, rm.GetString("Comment", culture), BELLERIA.BLL.Common.Types.ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldMemoLocalized));
+            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Comment, rm.GetString("Comment", culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldMemoLocalized));
             columls.Add(fdjpc);
             // IsAllowed is shown as a string column, and the EnumName attribute ties it to the
             // Boolean enumerator used by the field.
-            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsAllowed, rm.GetString(IsAllowed, culture), BELLERIA.BLL.Common.Types.ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
+            fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsAllowed, rm.GetString(IsAllowed, culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
             fdjpc.CustomAttributeSet("EnumName", "Boolean");
             columls.Add(fdjpc);
             return columls;

@@ -20,7 +20,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 	/// Row listing one splitting method allowed for a structural field: a sequence number, a
 	/// reference to a FieldMethods row and an allowed flag.
 	/// </summary>
-	public class StructFieldMethods : Row
+	public class StructFieldMethods : Row, IRow
 	{
 		protected IRow rowtemplate;
 
@@ -349,10 +349,10 @@ summary_template_="";
 					{
 						if ( FieldKeys.Count > 0 )
 						{
-							IField field = FieldByName("Name");
-							if ( field != null && field.FieldValue != null )
+							IField @field = FieldByName("Name");
+							if ( @field != null && @field.FieldValue != null )
 							{
-								summaryString = field.FieldValue.ToString();
+								summaryString = @field.FieldValue.ToString();
 							}
 							else
 							{

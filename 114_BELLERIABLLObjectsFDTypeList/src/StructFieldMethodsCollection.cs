@@ -17,7 +17,7 @@ using System.Linq;
 
 namespace BELLERIA.BLL.Objects.FDTypeList
 {
-	public class StructFieldMethodsCollection : RowCollection
+	public class StructFieldMethodsCollection : RowCollection, IRowCollection
 	{
 		private bool registered = false;
 

@@ -31,8 +31,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 		public const string AllowIt_Filter = "AllowIt_ID";
 		/// <summary>
-		/// Default journal columns: the system columns followed by Sequence, which is sorted
-		/// descending, then the method reference and the allowed flag.
+		/// Default journal columns: the system columns followed by Sequence, which sorts as a
+		/// number, then the method reference and the allowed flag.
 		/// </summary>
 		public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 		{
@@ -44,12 +44,12 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 							column = new FDJournalParameterColumn(StructFieldMethods_Constants.Sequence
 					, rm.GetString(StructFieldMethods_Constants.Sequence, culture)
-					, ColumnSortType.Descending, culture.Name, false,true, System.Data.DbType.Int64, typeof(FieldInt));
+					, ColumnSortType.AsNumeric, culture.Name, false,true, System.Data.DbType.Int64, typeof(FieldInt));
 				json_col.Add(column);
 				column = new FDJournalParameterColumn(StructFieldMethods_Constants.TheFieldMethod
 					, rm.GetString(StructFieldMethods_Constants.TheFieldMethod, culture)
 					
-					, ColumnSortType.None, culture.Name, false,true, System.Data.DbType.String, typeof(FieldRow));
+					, ColumnSortType.AsString, culture.Name, false,true, System.Data.DbType.String, typeof(FieldRow));
 				// These attributes tell the view which document and row type the reference column
 				// points to.
 				column.CustomAttributeSet("DocumentTypeName", "FDTypeList");
@@ -58,7 +58,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				column = new FDJournalParameterColumn(StructFieldMethods_Constants.AllowIt
 					, rm.GetString(StructFieldMethods_Constants.AllowIt, culture)
 					
-					, ColumnSortType.None, culture.Name, false,true, System.Data.DbType.String, typeof(FieldEnum));
+					, ColumnSortType.AsString, culture.Name, false,true, System.Data.DbType.String, typeof(FieldEnum));
 				// Names the enumeration the column values come from.
 				column.CustomAttributeSet("EnumName", "Boolean");
 				json_col.Add(column);

@@ -63,26 +63,26 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             ResourceManager resourceManager = BELLERIA.BLL.Objects.FDTypeList.Resources.TypeList_DefView.ResourceManager;            
             // The column title comes from the DefView resources keyed by field name; the culture
             // name is null when no culture is given.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.Caption, resourceManager.GetString(TypeList_Constants.Caption, culture), ColumnSortType.Default, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.Caption, resourceManager.GetString(TypeList_Constants.Caption, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             columns.Add(column);
             // Чтение ресурса для поля Name
             resourceManager = BELLERIA.BLL.Objects.FDTypeList.Resources.TypeList_DefView.ResourceManager;            
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.Name, resourceManager.GetString(TypeList_Constants.Name, culture), ColumnSortType.Default, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.Name, resourceManager.GetString(TypeList_Constants.Name, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
             // Чтение ресурса для поля DefView
             resourceManager = BELLERIA.BLL.Objects.FDTypeList.Resources.TypeList_DefView.ResourceManager;            
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.DefView, resourceManager.GetString(TypeList_Constants.DefView, culture), ColumnSortType.Default, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.DefView, resourceManager.GetString(TypeList_Constants.DefView, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
             // Чтение ресурса для поля AllowRefToObject
             resourceManager = BELLERIA.BLL.Objects.FDTypeList.Resources.TypeList_DefView.ResourceManager;            
             // The enum columns are declared as DbType.String like the others, and they carry
             // EnumName "Boolean" so the values can be resolved.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.AllowRefToObject, resourceManager.GetString(TypeList_Constants.AllowRefToObject, culture), ColumnSortType.Default, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.AllowRefToObject, resourceManager.GetString(TypeList_Constants.AllowRefToObject, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             columns.Add(column);
             // Чтение ресурса для поля IsDictionary
             resourceManager = BELLERIA.BLL.Objects.FDTypeList.Resources.TypeList_DefView.ResourceManager;            
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.IsDictionary, resourceManager.GetString(TypeList_Constants.IsDictionary, culture), ColumnSortType.Default, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TypeList_Constants.IsDictionary, resourceManager.GetString(TypeList_Constants.IsDictionary, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             columns.Add(column);
             return columns;

@@ -41,11 +41,11 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			// System columns come first; Caption and Code are appended after them in that order.
 			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			ResourceManager rm = Resources.TypeMethods_DefView.ResourceManager;
-			// Column language is culture.Name, or null when no culture is given; both columns have
-			// sorting disabled.
-			column = new FDJournalParameterColumn(Caption, rm.GetString(Caption, culture), ColumnSortType.Disable, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+			// Column language is culture.Name, or null when no culture is given; both columns sort as
+			// strings.
+			column = new FDJournalParameterColumn(Caption, rm.GetString(Caption, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(Code, rm.GetString(Code, culture), ColumnSortType.Disable, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(Code, rm.GetString(Code, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			columns.Add(column);
 			return columns;
 		}

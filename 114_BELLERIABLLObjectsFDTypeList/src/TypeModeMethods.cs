@@ -695,17 +695,17 @@ if (Sequence_Summary.Length < 512) result = Sequence_Summary; else result = Sequ
 
 	    resourceManager = BELLERIA.BLL.Objects.FDTypeList.Resources.TypeModeMethods_DefView.ResourceManager;
 
-	// Sequence is the only column sorted, in descending order; the culture name is null when no
+	// Sequence sorts as a number; the culture name is null when no
 	// culture is given.
-	columnView = new FDJournalParameterColumn(@"Sequence", resourceManager.GetString(@"Sequence", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.Int64, typeof(FieldInt));
+	columnView = new FDJournalParameterColumn(@"Sequence", resourceManager.GetString(@"Sequence", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, System.Data.DbType.Int64, typeof(FieldInt));
 	DefaultViewColumns.Add(columnView);
 	// Reference and enum columns are typed as strings in the view; their custom attributes name
 	// the target row type or enum for display.
-	columnView = new FDJournalParameterColumn(@"TheMethod", resourceManager.GetString(@"TheMethod", culture), ColumnSortType.NA, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+	columnView = new FDJournalParameterColumn(@"TheMethod", resourceManager.GetString(@"TheMethod", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 		columnView.CustomAttributeSet(@"DocumentTypeName", @"FDTypeList");
 		columnView.CustomAttributeSet(@"RowTypeName", @"TypeMethods");
 	DefaultViewColumns.Add(columnView);
-	columnView = new FDJournalParameterColumn(@"AllowIt", resourceManager.GetString(@"AllowIt", culture), ColumnSortType.NA, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
+	columnView = new FDJournalParameterColumn(@"AllowIt", resourceManager.GetString(@"AllowIt", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
 		columnView.CustomAttributeSet(@"EnumName", @"Boolean");
 	DefaultViewColumns.Add(columnView);
 	return DefaultViewColumns;

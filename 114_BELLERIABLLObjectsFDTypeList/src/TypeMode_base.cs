@@ -594,10 +594,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 {
                     if (FieldKeys.Count > 0)
                     {
-                        var field = FieldByName(F_N_Name);
-                        if (field != null && field.FieldValue != null)
+                        var @field = FieldByName(F_N_Name);
+                        if (@field != null && @field.FieldValue != null)
                         {
-                            result = field.FieldValue.ToString();
+                            result = @field.FieldValue.ToString();
                         }
                         else
                         {
@@ -774,29 +774,29 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             System.Resources.ResourceManager res = new System.Resources.ResourceManager(typeof(BELLERIA.BLL.Objects.FDTypeList.Resources.TypeMode_DefView));
             // A null culture is passed on as a null culture name. The resource lookup then uses
             // the current UI culture.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name, res.GetString(Name, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name, res.GetString(Name, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, res.GetString(Code, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, res.GetString(Code, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsDynamic, res.GetString(IsDynamic, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsDynamic, res.GetString(IsDynamic, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             // The enum columns are typed as strings and tagged with the Boolean enumerator name so
             // they can be shown as labels. Their filter keys, in the constants above, carry the
             // _ID suffix.
             column.CustomAttributeSet("EnumName", "Boolean");
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(DefaultMode, res.GetString(DefaultMode, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(DefaultMode, res.GetString(DefaultMode, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowExcel, res.GetString(AllowExcel, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowExcel, res.GetString(AllowExcel, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowWord, res.GetString(AllowWord, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowWord, res.GetString(AllowWord, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowXML, res.GetString(AllowXML, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowXML, res.GetString(AllowXML, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             FDJournalParameterColumns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowReport, res.GetString(AllowReport, culture), ColumnSortType.SortNone, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(AllowReport, res.GetString(AllowReport, culture), ColumnSortType.AsString, (culture == null ? null : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             FDJournalParameterColumns.Add(column);
 

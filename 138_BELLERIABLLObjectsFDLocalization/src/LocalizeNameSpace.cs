@@ -189,7 +189,7 @@ namespace BELLERIA.BLL.Objects.FDLocalization
         private void initRow(IRowCollection parent, IRow parentRow)
         {
             
-            this.rowDataType_ = RowDataType.Collection;
+            this.rowDataType_ = RowDataType.Row;
             // Caption is Base64-encoded and decoded at runtime.
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/RgNC+0YHRgtGA0LDQvdGB0YLQstC+INC40LzRkdC9");
             if (this.document_ != null && !this.isTemplate_)

@@ -95,7 +95,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
         public IViewStatusInfo GetJournalStatusInfo()
         {
-            ViewStatusInfo state = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.ViewStatusInfo_no_data, Count = 0 };
+            ViewStatusInfo state = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0 };
 
             // Before the container exists there is nothing to ask, so a "no data" state with Count
             // 0 is returned.
@@ -138,7 +138,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                 IViewStatusInfo requested_state = this.manager_.GetViewInfo(journal_source.Key, clone);
                 // The first source that is not completed ends the scan, and its own state is
                 // returned, so the counts gathered so far are dropped.
-                if (requested_state.StatusInfo != ViewStatusInfo_enum.ViewStatusInfo_completed)
+                if (requested_state.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return requested_state;
                 }
@@ -480,7 +480,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                     // The caption is passed as a literal, which matches the fallback text above.
                     column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref",
                                 "Медицинская организация",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -502,7 +502,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("ApproverRef",
                                 "Текущее утверждение",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -522,7 +522,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("IsSummary",
                                 "Сводный отчёт",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -541,7 +541,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("Quarter",
                                 "Квартал",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -560,7 +560,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("CreatedBy",
                                 "Создал",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -578,11 +578,11 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                     }
                     catch { }
 
-                    // Year and WeekNumber sort ascending, and CreatedDT, FinishedDT and DateOn
-                    // sort descending. All other columns are unsorted.
+                    // Year and WeekNumber sort as numbers, and CreatedDT, FinishedDT and DateOn
+                    // sort as dates. All other columns sort as strings.
                     column = journalParametersContainer_.AddJournalColumn("Year",
                                 "Год",
-                                ColumnSortType.SORTTYPE_ASC,
+                                ColumnSortType.AsNumeric,
                                 true,
                                 false,
                                 string.Empty,
@@ -600,7 +600,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("Month",
                                 "Месяц",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -619,7 +619,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("CreatedDT",
                                 "Дата и время создания",
-                                ColumnSortType.SORTTYPE_DESC,
+                                ColumnSortType.AsDate,
                                 true,
                                 false,
                                 string.Empty,
@@ -637,7 +637,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("PrivoNexRef",
                                 "Отчёт (шаблон)",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -656,7 +656,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("FinishedDT",
                                 "Дата и время завершения",
-                                ColumnSortType.SORTTYPE_DESC,
+                                ColumnSortType.AsDate,
                                 true,
                                 false,
                                 string.Empty,
@@ -674,7 +674,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("IsSigned",
                                 "Подписан",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -693,7 +693,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("DateOn",
                                 "Дата отчётности",
-                                ColumnSortType.SORTTYPE_DESC,
+                                ColumnSortType.AsDate,
                                 true,
                                 false,
                                 string.Empty,
@@ -711,7 +711,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("IsDelegated",
                                 "Для подведомственной организации",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -730,7 +730,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("ReportType",
                                 "Тип периода отчётности",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -749,7 +749,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO",
                                 "Утверждающая организация",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -768,7 +768,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("ReportTypeRef",
                                 "Тип отчёта",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -788,7 +788,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("IsYearSummary",
                                 "Дополнительный годовой отчёт",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -807,7 +807,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("TagComment",
                                 "Примечание",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -825,7 +825,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("IsSubSummary",
                                 "Является сборным с подведомственных",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -844,7 +844,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("WeekNumber",
                                 "Неделя №",
-                                ColumnSortType.SORTTYPE_ASC,
+                                ColumnSortType.AsNumeric,
                                 true,
                                 false,
                                 string.Empty,
@@ -862,7 +862,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
 
                     column = journalParametersContainer_.AddJournalColumn("IsCalculated",
                                 "Расчётная форма",
-                                ColumnSortType.SORTTYPE_NONE,
+                                ColumnSortType.AsString,
                                 true,
                                 false,
                                 string.Empty,
@@ -872,7 +872,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                     // The only source is limited to rows whose Document_StatusID equals this fixed
                     // ID. Every load and status check for this journal is bound to that one
                     // status.
-                    journalParametersContainer_.AddSource("viewRALDEVIK_INFO", view_filter_RALDEVIK_INFO = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(view_filter_RALDEVIK_INFO, "Document_StatusID", BELLERIA.FDFilter_operand.Equal, new System.Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f")));
+                    journalParametersContainer_.AddSource("viewRALDEVIK_INFO", view_filter_RALDEVIK_INFO = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(view_filter_RALDEVIK_INFO, "Document_StatusID", BELLERIA.FDFilter_operand.equal, new System.Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f")));
  // Each journal column maps to a view column with the same name, so the renaming on load and in
  // filters finds nothing to change.
  journalParametersContainer_.AddViewColumn("QUAVEVIA_Ref", "viewRALDEVIK_INFO", "QUAVEVIA_Ref"); 

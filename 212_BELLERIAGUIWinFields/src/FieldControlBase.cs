@@ -10,7 +10,6 @@ using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.Resources;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;

@@ -20,11 +20,8 @@ namespace BELLERIA.Tools.DocumentLoader
             // has run.
             DocumentLoader_DocumentManager.MESSAGE_DOCMANAGER_CONNECTED = "Document manager connected";
 
-            DocumentManager_Create(parameters, out error);
-
-            // Success is judged by the live connection state, not by the result of
-            // DocumentManager_Create, which never returns true.
-            return DocumentManager_Connected();
+            // Success needs both a successful login and a live connection.
+            return DocumentManager_Create(parameters, out error) && DocumentManager_Connected();
         }
         public static bool DocumentManager_Connected()
         {
@@ -64,6 +61,7 @@ namespace BELLERIA.Tools.DocumentLoader
                 // The interface culture is taken from the running thread only after a successful
                 // login.
                 DocumentLoader_DocumentManager.documentManager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
+                Ok = true;
             }
             else if (result == BELLERIA.BLL.LoginResult.DataSource_Error)
                 error = "ERROR_CONNECT_DATAENGINE_OR_DATABASE";

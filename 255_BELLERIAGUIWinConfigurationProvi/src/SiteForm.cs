@@ -5,7 +5,6 @@ using System.Text;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.ConfigurationProvider;
-using BELLERIA.Interfaces;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 

@@ -20,7 +20,6 @@ using System.IO;
 
 
 using BELLERIA.GUI.Win.ConfigurationProviderXML;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Common.ResourceManager;
 
 namespace BELLERIA.GUI.Win.ConfigurationProviderXML

@@ -70,8 +70,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 					// Changing the id must re-point all three file names together.
 					JournalParametersContainer.CodeName = "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_;
 					layoutHelper_ = null;
-					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalGridLayout, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					// These three file names must follow the new layout helpers. Otherwise
 					// settings would still be saved under the previous caller's files.
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -92,8 +92,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 				// manager_.SessionInfo, so it needs a manager passed to the constructor.
 				if (journalParametersContainer_ != null)
 					return journalParametersContainer_;
-										layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalGridLayout, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+										layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Otkaz_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					string settings_item_name = string.Empty;
 					settings_item_name = "RALDEVIK";
 										journalParametersContainer_ = new BELLERIA.BLL.Common.FDBLLJournalParametersContainer(manager_, settings_item_name);
@@ -132,7 +132,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 					catch { }
 					// The first argument is the journal column key. The same key is used again in
 					// AddViewColumn and in filter renaming, so all of them must stay in step.
-					found_column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					// Enum-typed columns need the EnumName attribute to find their value list.
 					// Document and row columns need DocumentTypeName, and row columns also need
 					// RowTypeName.
@@ -146,7 +146,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.ByDateTime, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+					found_column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 					try
 					{
 						column_caption = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Otkaz_GENERATED_IsSummary.HeaderText");
@@ -156,7 +156,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Boolean");
 					try
 					{
@@ -167,7 +167,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.ByNumber, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+					found_column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 					try
 					{
 						column_caption = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Otkaz_GENERATED_CreatedDT.HeaderText");
@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.ByDateTime, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+					found_column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 					try
 					{
 						column_caption = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Otkaz_GENERATED_QUAVEVIA_Ref.HeaderText");
@@ -187,7 +187,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+					found_column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 					found_column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 					try
 					{
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+					found_column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 					found_column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 					found_column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 					try
@@ -210,7 +210,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Quarter");
 					try
 					{
@@ -221,7 +221,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+					found_column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 					found_column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 					found_column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 					try
@@ -233,7 +233,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+					found_column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 					found_column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 					try
 					{
@@ -244,7 +244,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "RaldeVikInterval");
 					try
 					{
@@ -255,7 +255,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Boolean");
 					try
 					{
@@ -266,7 +266,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.ByDateTime, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+					found_column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 					try
 					{
 						column_caption = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Otkaz_GENERATED_DelegateApproverDRAROLIO.HeaderText");
@@ -276,7 +276,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+					found_column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 					found_column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 					try
 					{
@@ -287,7 +287,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Boolean");
 					try
 					{
@@ -298,7 +298,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+					found_column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 					found_column.CustomAttributeSet("DocumentTypeName", "SELTARA");
 					found_column.CustomAttributeSet("RowTypeName", "SELTARA");
 					try
@@ -310,7 +310,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Boolean");
 					try
 					{
@@ -321,7 +321,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+					found_column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 					try
 					{
 						column_caption = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Otkaz_GENERATED_IsSubSummary.HeaderText");
@@ -331,7 +331,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Boolean");
 					try
 					{
@@ -342,7 +342,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.ByNumber, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+					found_column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 					try
 					{
 						column_caption = JournalResourceManager.GetString("journal_viewRALDEVIK_INFO_Otkaz_GENERATED_IsCalculated.HeaderText");
@@ -352,7 +352,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 						}
 					}
 					catch { }
-					found_column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.ByNone, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					found_column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 					found_column.CustomAttributeSet("EnumName", "Boolean");
 										BELLERIA.IFDFilter filter4source = null; // простейшая фильтрация
 										// This is the only source. Its mandatory filter keeps just
@@ -360,7 +360,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 										// fixed status id. The caller's filters are then combined
 										// with it on every read and status check.
 										journalParametersContainer_.AddSource("viewRALDEVIK_INFO",
-						filter4source = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter4source, "Document_StatusID", FDFilter_operand.Equal, new Guid("fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e")));
+						filter4source = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter4source, "Document_StatusID", FDFilter_operand.equal, new Guid("fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e")));
 					// Each call maps a journal column to a column of the source view. Here the
 					// names are identical, so renameSourceColumns and checkFilter4View leave both
 					// data and filters unchanged. They only matter if a view name differs.
@@ -421,7 +421,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
         {
             var result = new BELLERIA.BLL.Common.ViewStatusInfo
             {
-                StatusInfo = ViewStatusInfo_enum.viewDiffEqual,
+                StatusInfo = ViewStatusInfo_enum.unsupported,
                 Count = 0
             };
             // Init sets initialized_ only when the container exists. Reading the property builds
@@ -457,16 +457,16 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                     f.AddFilterGroup(current_filter_);
                 }
 								var source_info = manager_.GetViewInfo(source.Key, f);
-								// The first source that is not viewOk ends the check, and its info
+								// The first source that is not succed ends the check, and its info
 								// is returned as is. Totals from earlier sources are dropped.
-								if (source_info.StatusInfo != ViewStatusInfo_enum.viewOk)
+								if (source_info.StatusInfo != ViewStatusInfo_enum.succed)
 								{
 									return source_info;
 								}
 								// Count is summed over sources and Changed keeps the latest time.
 								// For example, sources with 3 and 5 rows changed at 10:00 and
 								// 10:05 give Count 8, Changed 10:05. With no sources the result
-								// stays viewDiffEqual with Count 0.
+								// stays unsupported with Count 0.
 								result.Count += source_info.Count;
 								if (result.Changed < source_info.Changed)
 								{
@@ -667,7 +667,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 					{
 						var status = GetJournalStatusInfo();
 						// A refresh is needed only when a source changed strictly after the last
-						// read. A status other than viewOk is returned with its own Changed, and
+						// read. A status other than succed is returned with its own Changed, and
 						// the same comparison applies to it.
 						if (status.Changed > lastDataRead_)
 						{

@@ -36,9 +36,9 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 // Layout file names depend on callerID_, so a container built before CallerID is
                 // set uses the name ending in "_" and an empty caller. The CallerID setter
                 // rebuilds these helpers.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutJournalManager, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, 
                     manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.NamedFilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, 
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, 
                     manager_.SessionInfo.PathLayouts);
 
                 string link_name = string.Empty; link_name = "RALDEVIK";
@@ -89,7 +89,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 // The first argument of AddJournalColumn is the column key, which AddViewColumn
                 // and filter mapping later refer to. The enum, document and row attributes set
                 // after a column only apply to the column just added.
-                column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.Number, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+                column = journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 
                 //----- 'Сводный отчёт'
                 try
@@ -103,7 +103,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Boolean");
 
                 //----- 'Дата и время создания'
@@ -118,7 +118,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.DateTime, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+                column = journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
                 //----- 'Медицинская организация'
                 try
@@ -132,7 +132,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 
                 //----- 'Отчёт (шаблон)'
@@ -147,7 +147,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                column = journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 
                 //----- 'Месяц'
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Months");
 
                 //----- 'Дата и время завершения'
@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.DateTime, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+                column = journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
                 //----- 'Создал'
                 try
@@ -191,7 +191,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                column = journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 column.CustomAttributeSet("DocumentTypeName", "STDAccount");
                 column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 
@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                column = journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 column.CustomAttributeSet("DocumentTypeName", "STDAccount");
                 column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 
@@ -223,7 +223,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Quarter");
 
                 //----- 'Утверждающая организация'
@@ -238,7 +238,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                column = journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 column.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 
                 //----- 'Для подведомственной организации'
@@ -253,7 +253,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Boolean");
 
                 //----- 'Дата отчётности'
@@ -268,7 +268,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.DateTime, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+                column = journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 
                 //----- 'Подписан'
                 try
@@ -282,7 +282,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Boolean");
 
                 //----- 'Тип периода отчётности'
@@ -297,7 +297,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "RaldeVikInterval");
 
                 //----- 'Тип отчёта'
@@ -312,7 +312,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 column.CustomAttributeSet("DocumentTypeName", "SELTARA");
                 column.CustomAttributeSet("RowTypeName", "SELTARA");
 
@@ -328,7 +328,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Boolean");
 
                 //----- 'Примечание'
@@ -343,7 +343,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                column = journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 //----- 'Является сборным с подведомственных'
                 try
@@ -357,7 +357,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Boolean");
 
                 //----- 'Расчётная форма'
@@ -372,7 +372,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.Default, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 column.CustomAttributeSet("EnumName", "Boolean");
 
                 //----- 'Неделя №'
@@ -387,7 +387,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 catch
                 {
                 }
-                column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.Number, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                column = journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 				
 
 
@@ -446,8 +446,8 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                                                   JournalParametersContainer.CodeName = "journal_viewRALDEVIK_INFO_" + callerID_;
 
                                                   layoutHelper_ = null;
-                                                  layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutJournalManager, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                                                  layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.NamedFilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                                                  layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                                                  layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                                                   journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                                                   journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
@@ -492,7 +492,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
         public IViewStatusInfo GetJournalStatusInfo()
         {
             ViewStatusInfo vsi = new ViewStatusInfo();
-            vsi.StatusInfo = ViewStatusInfo_enum.VSI_Unknown;
+            vsi.StatusInfo = ViewStatusInfo_enum.unsupported;
             vsi.Count = 0;
 
             if (!initialized_) Init();
@@ -530,17 +530,17 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 }
 
                 IViewStatusInfo vsi_source = manager_.GetViewInfo(ss.Key, copiedFilter);
-                // The first source that does not answer VSI_Ok ends the whole check, and its
+                // The first source that does not answer succed ends the whole check, and its
                 // status is returned as the journal's status. The counts gathered so far are
                 // dropped.
-                if (vsi_source.StatusInfo != ViewStatusInfo_enum.VSI_Ok)
+                if (vsi_source.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return vsi_source;
                 }
                 else
                 {
                     // Row counts of all sources are summed, and Changed keeps the latest change
-                    // time among them. The result stays VSI_Unknown with Count 0 when there are no
+                    // time among them. The result stays unsupported with Count 0 when there are no
                     // sources at all.
                     vsi.Count += vsi_source.Count;
                     if (vsi.Changed < vsi_source.Changed)

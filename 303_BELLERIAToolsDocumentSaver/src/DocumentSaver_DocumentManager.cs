@@ -14,8 +14,7 @@ namespace BELLERIA.Tools.DocumentSaver
         private static String MESSAGE_DOCMANAGER_CONNECTED = String.Empty;
 
         /// <summary>
-        /// Returns the connected state, not the create result, because DocumentManager_Create
-        /// always returns false.
+        /// Returns true only after a successful login on a live connection.
         /// </summary>
         public static bool DocumentManager_Init(DocumentSaver_Parameters parameters, out String error)
         {
@@ -23,10 +22,7 @@ namespace BELLERIA.Tools.DocumentSaver
 
             // create, connect
             //
-            DocumentManager_Create(parameters, out error);
-
-            // connected
-            return DocumentManager_Connected();
+            return DocumentManager_Create(parameters, out error) && DocumentManager_Connected();
         }
 
         //
@@ -92,6 +88,7 @@ namespace BELLERIA.Tools.DocumentSaver
                         // Culture is set only on a successful login, taken from the calling
                         // thread.
                         documentManager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
+                        result = true;
                         break;
                     }
                 case LoginResult.DataSource_Error:

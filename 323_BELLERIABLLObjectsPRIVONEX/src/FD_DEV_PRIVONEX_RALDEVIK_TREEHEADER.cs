@@ -781,47 +781,47 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             
             // Integer fields are exposed as Int64 and sorted descending by default, while text
             // fields sort ascending. A null culture passes a null culture name.
-            fdcol = new FDJournalParameterColumn("Sequence", l_rm.GetString("Sequence", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("Sequence", l_rm.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             
             
             // The reference column is typed as String and carries the document type and row type
             // attributes so that the journal can resolve the target rows.
-            fdcol = new FDJournalParameterColumn(HeaderRef, l_rm.GetString(HeaderRef, culture), ColumnSortType.Ascending, culture == null ? null : culture.Name, false, true, DbType.String, "BELLERIA.BLL.Fields.FieldRow");
+            fdcol = new FDJournalParameterColumn(HeaderRef, l_rm.GetString(HeaderRef, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             fdcol.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
             fdcol.CustomAttributeSet("RowTypeName", "LORRANIA_REPORT_TABLE_HEADER");
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("LowLevelCount", l_rm.GetString("LowLevelCount", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("LowLevelCount", l_rm.GetString("LowLevelCount", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("MaxLevels", l_rm.GetString("MaxLevels", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("MaxLevels", l_rm.GetString("MaxLevels", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("Caption", l_rm.GetString("Caption", culture), ColumnSortType.Ascending, culture == null ? null : culture.Name, false, true, DbType.String, "BELLERIA.BLL.Fields.FieldString");
+            fdcol = new FDJournalParameterColumn("Caption", l_rm.GetString("Caption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("VMerge", l_rm.GetString("VMerge", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("VMerge", l_rm.GetString("VMerge", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("RMerge", l_rm.GetString("RMerge", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("RMerge", l_rm.GetString("RMerge", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("JSystemSettings", l_rm.GetString("JSystemSettings", culture), ColumnSortType.Ascending, culture == null ? null : culture.Name, false, true, DbType.String, "BELLERIA.BLL.Fields.FieldMemo");
+            fdcol = new FDJournalParameterColumn("JSystemSettings", l_rm.GetString("JSystemSettings", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("PreferedWidths", l_rm.GetString("PreferedWidths", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("PreferedWidths", l_rm.GetString("PreferedWidths", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             
             
-            fdcol = new FDJournalParameterColumn("PreferedHeights", l_rm.GetString("PreferedHeights", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, DbType.Int64, "BELLERIA.BLL.Fields.FieldInt");
+            fdcol = new FDJournalParameterColumn("PreferedHeights", l_rm.GetString("PreferedHeights", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
 
             return result;

@@ -150,7 +150,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 HeaderRef,
                 resks.GetString(HeaderRef, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -167,7 +167,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 RowRef,
                 resks.GetString(RowRef, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -182,7 +182,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 IsActive,
                 resks.GetString(IsActive, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -197,7 +197,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 DataType,
                 resks.GetString(DataType, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -212,7 +212,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 ExcelMask,
                 resks.GetString(ExcelMask, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -224,7 +224,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 PresetValue,
                 resks.GetString(PresetValue, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -236,7 +236,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 PresetDRAROLIOData,
                 resks.GetString(PresetDRAROLIOData, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -251,7 +251,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 NewRowIndex,
                 resks.GetString(NewRowIndex, culture),
-                ColumnSortType.Minimal | ColumnSortType.Number,
+                ColumnSortType.AsNumeric,
                 culture?.Name,
                 false,
                 true,
@@ -265,7 +265,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 NewColumnIndex,
                 resks.GetString(NewColumnIndex, culture),
-                ColumnSortType.Minimal | ColumnSortType.Number,
+                ColumnSortType.AsNumeric,
                 culture?.Name,
                 false,
                 true,
@@ -279,7 +279,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 JSystemSettings,
                 resks.GetString(JSystemSettings, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,

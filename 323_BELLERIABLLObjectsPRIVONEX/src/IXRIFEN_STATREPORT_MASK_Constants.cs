@@ -83,7 +83,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 DataType,
                 resks.GetString(DataType, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,
@@ -98,7 +98,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             column = new FDJournalParameterColumn(
                 ExcelMask,
                 resks.GetString(ExcelMask, culture),
-                ColumnSortType.Minimal,
+                ColumnSortType.AsString,
                 culture?.Name,
                 false,
                 true,

@@ -223,28 +223,28 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// Sequence
 			column = new FDJournalParameterColumn("Sequence",
                 res.GetString("Sequence", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// Name
 			column = new FDJournalParameterColumn("Name",
                 res.GetString("Name", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 
 
 			// Note
 			column = new FDJournalParameterColumn("Note",
                 res.GetString("Note", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldMemo));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemo));
 			list.Add(column);
 
 
 			// IsActive
 			column = new FDJournalParameterColumn(IsActive,
                 res.GetString(IsActive, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			// Boolean-like fields are stored as strings with an enum field type. The EnumName
 			// attribute points them at the Boolean enum for display and filtering.
 			column.CustomAttributeSet("EnumName", "Boolean");
@@ -254,42 +254,42 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// DBCode
 			column = new FDJournalParameterColumn("DBCode",
                 res.GetString("DBCode", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 
 
 			// HeaderExcel
 			column = new FDJournalParameterColumn("HeaderExcel",
                 res.GetString("HeaderExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// RowExcel
 			column = new FDJournalParameterColumn("RowExcel",
                 res.GetString("RowExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// HeaderLastExcel
 			column = new FDJournalParameterColumn("HeaderLastExcel",
                 res.GetString("HeaderLastExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// RowLastExcel
 			column = new FDJournalParameterColumn("RowLastExcel",
                 res.GetString("RowLastExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// IsAutoNIT
 			column = new FDJournalParameterColumn(IsAutoNIT,
                 res.GetString(IsAutoNIT, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
 
@@ -297,14 +297,14 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// ControlCode
 			column = new FDJournalParameterColumn("ControlCode",
                 res.GetString("ControlCode", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 
 
 			// IsUseDataGraphOnly
 			column = new FDJournalParameterColumn(IsUseDataGraphOnly,
                 res.GetString(IsUseDataGraphOnly, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
 
@@ -312,7 +312,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// NextTablePart
 			column = new FDJournalParameterColumn(NextTablePart,
                 res.GetString(NextTablePart, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
 			// Row-reference columns name both the document type and the row type. NextTablePart
 			// and NITTableFor therefore point back at rows of this same table list.
 			column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
@@ -323,7 +323,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// NITTableFor
 			column = new FDJournalParameterColumn(NITTableFor,
                 res.GetString(NITTableFor, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
             column.CustomAttributeSet("RowTypeName", LORRANIA_REPORT_TABLE_TypeName);
 			list.Add(column);
@@ -332,7 +332,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// JSystemSettings
 			column = new FDJournalParameterColumn("JSystemSettings",
                 res.GetString("JSystemSettings", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldMemo));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemo));
 			list.Add(column);
 			
 			// The default view lists every field, including Note and JSystemSettings. The named
@@ -359,14 +359,14 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// Sequence
 			column = new FDJournalParameterColumn("Sequence",
                 res.GetString("Sequence", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// IsActive
 			column = new FDJournalParameterColumn(IsActive,
                 res.GetString(IsActive, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
 
@@ -374,21 +374,21 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// Name
 			column = new FDJournalParameterColumn("Name",
                 res.GetString("Name", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 
 
 			// DBCode
 			column = new FDJournalParameterColumn("DBCode",
                 res.GetString("DBCode", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 
 
 			// IsAutoNIT
 			column = new FDJournalParameterColumn(IsAutoNIT,
                 res.GetString(IsAutoNIT, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
 
@@ -396,14 +396,14 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// ControlCode
 			column = new FDJournalParameterColumn("ControlCode",
                 res.GetString("ControlCode", culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 
 
 			// IsUseDataGraphOnly
 			column = new FDJournalParameterColumn(IsUseDataGraphOnly,
                 res.GetString(IsUseDataGraphOnly, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
 
@@ -411,35 +411,35 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// RowLastExcel
 			column = new FDJournalParameterColumn("RowLastExcel",
                 res.GetString("RowLastExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// HeaderLastExcel
 			column = new FDJournalParameterColumn("HeaderLastExcel",
                 res.GetString("HeaderLastExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// HeaderExcel
 			column = new FDJournalParameterColumn("HeaderExcel",
                 res.GetString("HeaderExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// RowExcel
 			column = new FDJournalParameterColumn("RowExcel",
                 res.GetString("RowExcel", culture),
-				ColumnSortType.NUMBER, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 
 			// NextTablePart
 			column = new FDJournalParameterColumn(NextTablePart,
                 res.GetString(NextTablePart, culture),
-				ColumnSortType.STRING, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+				ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
             column.CustomAttributeSet("RowTypeName", LORRANIA_REPORT_TABLE_TypeName);
 			list.Add(column);

@@ -88,17 +88,17 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             // The same arguments repeat in every column below. Only the sort type, DbType and
             // field class differ. The culture name is passed as null when culture is null, so a
             // null culture never throws here.
-            cl = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+            cl = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
 
             #region Name
-            cl = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region Note
-            cl = new FDJournalParameterColumn("Note", rm.GetString("Note", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+            cl = new FDJournalParameterColumn("Note", rm.GetString("Note", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
             ret.Add(cl);
             #endregion
 
@@ -106,70 +106,70 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             // Enum fields are declared as DbType.String with FieldEnum. The "EnumName" attribute
             // set after construction picks the enum whose values are shown, so the column is
             // incomplete until it is set.
-            cl = new FDJournalParameterColumn(IsActive, rm.GetString(IsActive, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(IsActive, rm.GetString(IsActive, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "Boolean");
             ret.Add(cl);
             #endregion
 
             #region DBCode
-            cl = new FDJournalParameterColumn("DBCode", rm.GetString("DBCode", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("DBCode", rm.GetString("DBCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region ExcelIndex
             // ExcelIndex is marked Ascending like Sequence, so this list has more than one
             // ascending column. How they combine depends on the view that consumes them.
-            cl = new FDJournalParameterColumn("ExcelIndex", rm.GetString("ExcelIndex", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+            cl = new FDJournalParameterColumn("ExcelIndex", rm.GetString("ExcelIndex", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
 
             #region DataType
-            cl = new FDJournalParameterColumn(DataType, rm.GetString(DataType, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(DataType, rm.GetString(DataType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "IXRIFEN_RDATATYPE");
             ret.Add(cl);
             #endregion
 
             #region ExcelMask
-            cl = new FDJournalParameterColumn("ExcelMask", rm.GetString("ExcelMask", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("ExcelMask", rm.GetString("ExcelMask", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region HeaderType
-            cl = new FDJournalParameterColumn(HeaderType, rm.GetString(HeaderType, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(HeaderType, rm.GetString(HeaderType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "IXRIFEN_COLUMN_TYPE");
             ret.Add(cl);
             #endregion
 
             #region THData
-            cl = new FDJournalParameterColumn(THData, rm.GetString(THData, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(THData, rm.GetString(THData, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "IXRIFEN_THDATA_TYPE");
             ret.Add(cl);
             #endregion
 
             #region ControlCode
-            cl = new FDJournalParameterColumn("ControlCode", rm.GetString("ControlCode", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("ControlCode", rm.GetString("ControlCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region ControlCodeLocal
-            cl = new FDJournalParameterColumn("ControlCodeLocal", rm.GetString("ControlCodeLocal", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("ControlCodeLocal", rm.GetString("ControlCodeLocal", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region JSystemSettings
             // JSystemSettings uses FieldMemo rather than FieldString, the same as Note.
-            cl = new FDJournalParameterColumn("JSystemSettings", rm.GetString("JSystemSettings", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+            cl = new FDJournalParameterColumn("JSystemSettings", rm.GetString("JSystemSettings", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
             ret.Add(cl);
             #endregion
 
             #region PreferedWidths
             // The width and height hints are Int64 FieldInt columns marked Ascending.
-            cl = new FDJournalParameterColumn("PreferedWidths", rm.GetString("PreferedWidths", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+            cl = new FDJournalParameterColumn("PreferedWidths", rm.GetString("PreferedWidths", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
 
             #region PreferedHeights
-            cl = new FDJournalParameterColumn("PreferedHeights", rm.GetString("PreferedHeights", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+            cl = new FDJournalParameterColumn("PreferedHeights", rm.GetString("PreferedHeights", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
 
@@ -188,56 +188,56 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             ResourceManager rm = Resources.viewLORRANIA_REPORT_TABLE_HEADER.ResourceManager;
 
             #region Sequence
-            cl = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+            cl = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
 
             #region Note
-            cl = new FDJournalParameterColumn("Note", rm.GetString("Note", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+            cl = new FDJournalParameterColumn("Note", rm.GetString("Note", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
             ret.Add(cl);
             #endregion
 
             #region DBCode
-            cl = new FDJournalParameterColumn("DBCode", rm.GetString("DBCode", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("DBCode", rm.GetString("DBCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region IsActive
-            cl = new FDJournalParameterColumn(IsActive, rm.GetString(IsActive, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(IsActive, rm.GetString(IsActive, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "Boolean");
             ret.Add(cl);
             #endregion
 
             #region Name
-            cl = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region ExcelIndex
-            cl = new FDJournalParameterColumn("ExcelIndex", rm.GetString("ExcelIndex", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+            cl = new FDJournalParameterColumn("ExcelIndex", rm.GetString("ExcelIndex", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
 
             #region HeaderType
-            cl = new FDJournalParameterColumn(HeaderType, rm.GetString(HeaderType, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(HeaderType, rm.GetString(HeaderType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "IXRIFEN_COLUMN_TYPE");
             ret.Add(cl);
             #endregion
 
             #region THData
-            cl = new FDJournalParameterColumn(THData, rm.GetString(THData, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(THData, rm.GetString(THData, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "IXRIFEN_THDATA_TYPE");
             ret.Add(cl);
             #endregion
 
             #region ExcelMask
-            cl = new FDJournalParameterColumn("ExcelMask", rm.GetString("ExcelMask", culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+            cl = new FDJournalParameterColumn("ExcelMask", rm.GetString("ExcelMask", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
             ret.Add(cl);
             #endregion
 
             #region DataType
             // DataType comes last here, after ExcelMask, unlike the default list.
-            cl = new FDJournalParameterColumn(DataType, rm.GetString(DataType, culture), ColumnSortType.Unsorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+            cl = new FDJournalParameterColumn(DataType, rm.GetString(DataType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
             cl.CustomAttributeSet("EnumName", "IXRIFEN_RDATATYPE");
             ret.Add(cl);
             #endregion

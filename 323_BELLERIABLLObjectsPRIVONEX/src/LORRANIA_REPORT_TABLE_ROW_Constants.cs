@@ -83,21 +83,21 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				
                 // Sequence defaults to descending sort, so the newest numbered rows are listed
                 // first.
-                column = new FDJournalParameterColumn(Sequence, resources.GetString("Sequence", culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+                column = new FDJournalParameterColumn(Sequence, resources.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(Name, resources.GetString("Name", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+                column = new FDJournalParameterColumn(Name, resources.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(Note, resources.GetString("Note", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+                column = new FDJournalParameterColumn(Note, resources.GetString("Note", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
 
                 defauldColumnList.Add(column);
             }			
@@ -106,7 +106,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				
                 // The caption key here is the IsActive constant rather than a literal, so renaming
                 // the constant also changes the resource key that is looked up.
-                column = new FDJournalParameterColumn(IsActive, resources.GetString(IsActive, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+                column = new FDJournalParameterColumn(IsActive, resources.GetString(IsActive, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 
                 // Enum columns are rendered through the named enum; without this attribute the
                 // column would have no value list to map ids to captions.
@@ -117,7 +117,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			
             {
 				
-                column = new FDJournalParameterColumn(DBCode, resources.GetString("DBCode", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+                column = new FDJournalParameterColumn(DBCode, resources.GetString("DBCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 
                 defauldColumnList.Add(column);
             }			
@@ -126,7 +126,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				
                 // ExcelIndex, PreferedWidths and PreferedHeights are also typed Int64 and sorted
                 // descending, like Sequence.
-                column = new FDJournalParameterColumn(ExcelIndex, resources.GetString("ExcelIndex", culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+                column = new FDJournalParameterColumn(ExcelIndex, resources.GetString("ExcelIndex", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
             }			
@@ -134,7 +134,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             {
 				
                 // As with IsActive, the resource key is taken from the constant.
-                column = new FDJournalParameterColumn(RowType, resources.GetString(RowType, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+                column = new FDJournalParameterColumn(RowType, resources.GetString(RowType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 
                 // Binds this column to the IXRIFEN_ROWTYPE enum for display and filtering.
                 column.CustomAttributeSet("EnumName", "IXRIFEN_ROWTYPE");
@@ -144,35 +144,35 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			
             {
 				
-                column = new FDJournalParameterColumn(ControlCode, resources.GetString("ControlCode", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+                column = new FDJournalParameterColumn(ControlCode, resources.GetString("ControlCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(ControlCodeLocal, resources.GetString("ControlCodeLocal", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+                column = new FDJournalParameterColumn(ControlCodeLocal, resources.GetString("ControlCodeLocal", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(JSystemSettings, resources.GetString("JSystemSettings", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+                column = new FDJournalParameterColumn(JSystemSettings, resources.GetString("JSystemSettings", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(PreferedWidths, resources.GetString("PreferedWidths", culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+                column = new FDJournalParameterColumn(PreferedWidths, resources.GetString("PreferedWidths", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(PreferedHeights, resources.GetString("PreferedHeights", culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+                column = new FDJournalParameterColumn(PreferedHeights, resources.GetString("PreferedHeights", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
             }			
@@ -192,21 +192,21 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             System.Resources.ResourceManager resources = BELLERIA.BLL.Objects.PRIVONEX.Resources.viewLORRANIA_REPORT_TABLE_ROW.ResourceManager;
             {
 				
-                column = new FDJournalParameterColumn(Note, resources.GetString("Note", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+                column = new FDJournalParameterColumn(Note, resources.GetString("Note", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(Sequence, resources.GetString("Sequence", culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+                column = new FDJournalParameterColumn(Sequence, resources.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(IsActive, resources.GetString(IsActive, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+                column = new FDJournalParameterColumn(IsActive, resources.GetString(IsActive, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 
                 column.CustomAttributeSet("EnumName", "Boolean");
 
@@ -215,21 +215,21 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			
             {
 				
-                column = new FDJournalParameterColumn(DBCode, resources.GetString("DBCode", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+                column = new FDJournalParameterColumn(DBCode, resources.GetString("DBCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(Name, resources.GetString("Name", culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+                column = new FDJournalParameterColumn(Name, resources.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 
                 defauldColumnList.Add(column);
             }			
 			
             {
 				
-                column = new FDJournalParameterColumn(RowType, resources.GetString(RowType, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+                column = new FDJournalParameterColumn(RowType, resources.GetString(RowType, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 
                 column.CustomAttributeSet("EnumName", "IXRIFEN_ROWTYPE");
 
@@ -238,7 +238,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			
             {
 				
-                column = new FDJournalParameterColumn(ExcelIndex, resources.GetString("ExcelIndex", culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+                column = new FDJournalParameterColumn(ExcelIndex, resources.GetString("ExcelIndex", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
             }			

@@ -152,154 +152,154 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 			// Passing culture?.Name keeps a null culture from throwing here. The column then
 			// receives a null culture name.
-			col = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			col = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("Note", rm.GetString("Note", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
+			col = new FDJournalParameterColumn("Note", rm.GetString("Note", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			l.Add(col);
 
 			// Boolean flags are enum fields stored as strings. The "EnumName" attribute names the
 			// enum that supplies their values, so every FieldEnum column needs it.
-			col = new FDJournalParameterColumn("IsActive", rm.GetString("IsActive", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsActive", rm.GetString("IsActive", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ObjectTypeName", rm.GetString("ObjectTypeName", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			col = new FDJournalParameterColumn("ObjectTypeName", rm.GetString("ObjectTypeName", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			l.Add(col);
 
 			// A FieldRow column needs both the document type and the row type of its target.
 			// Without them the reference cannot be resolved.
-			col = new FDJournalParameterColumn("STDAccOwner", rm.GetString("STDAccOwner", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldRow));
+			col = new FDJournalParameterColumn("STDAccOwner", rm.GetString("STDAccOwner", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName","STDAccount");
 			col.CustomAttributeSet("RowTypeName","STDAcc_Account");
 			l.Add(col);
 
 			// Interval style draws its values from the report-interval enum, not from Boolean.
-			col = new FDJournalParameterColumn("TheIntervalStyle", rm.GetString("TheIntervalStyle", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("TheIntervalStyle", rm.GetString("TheIntervalStyle", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","RaldeVikInterval");
 			l.Add(col);
 
 			// Day of week uses its own "DayInWeek" enum.
-			col = new FDJournalParameterColumn("DayOfWeek", rm.GetString("DayOfWeek", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("DayOfWeek", rm.GetString("DayOfWeek", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","DayInWeek");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("AutoCreate", rm.GetString("AutoCreate", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("AutoCreate", rm.GetString("AutoCreate", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ReportTypeRef", rm.GetString("ReportTypeRef", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldRow));
+			col = new FDJournalParameterColumn("ReportTypeRef", rm.GetString("ReportTypeRef", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName","SELTARA");
 			col.CustomAttributeSet("RowTypeName","SELTARA");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsYearSummary", rm.GetString("IsYearSummary", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsYearSummary", rm.GetString("IsYearSummary", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsAllowSubReports", rm.GetString("IsAllowSubReports", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsAllowSubReports", rm.GetString("IsAllowSubReports", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsForceSubReports", rm.GetString("IsForceSubReports", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsForceSubReports", rm.GetString("IsForceSubReports", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
 			// Excel page, column and row positions are Int64 integer fields and sort ascending.
 			// Rows therefore list in sheet order: page, then column, then row, for each period
 			// group.
-			col = new FDJournalParameterColumn("ExcelPage", rm.GetString("ExcelPage", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPage", rm.GetString("ExcelPage", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelCol", rm.GetString("ExcelCol", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelCol", rm.GetString("ExcelCol", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRow", rm.GetString("ExcelRow", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRow", rm.GetString("ExcelRow", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
 			// The stored file uses DbType.Byte with a file field kind. It carries no sort order.
-			col = new FDJournalParameterColumn("ExcelFile", rm.GetString("ExcelFile", culture), ColumnSortType.None, culture?.Name, false, true, DbType.Byte,typeof(FieldFile));
+			col = new FDJournalParameterColumn("ExcelFile", rm.GetString("ExcelFile", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Byte,typeof(FieldFile));
 			l.Add(col);
 
 			// JSON payloads are memo fields and are not sortable.
-			col = new FDJournalParameterColumn("PreparedJSONReport", rm.GetString("PreparedJSONReport", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
+			col = new FDJournalParameterColumn("PreparedJSONReport", rm.GetString("PreparedJSONReport", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			l.Add(col);
 
 			// Timestamps sort descending, so the newest preparation is listed first.
-			col = new FDJournalParameterColumn("PreparedDT", rm.GetString("PreparedDT", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+			col = new FDJournalParameterColumn("PreparedDT", rm.GetString("PreparedDT", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("PreparedJSONStruct", rm.GetString("PreparedJSONStruct", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
+			col = new FDJournalParameterColumn("PreparedJSONStruct", rm.GetString("PreparedJSONStruct", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			l.Add(col);
 
 			// The year, quarter, month and date groups each repeat the page, column and row triple
 			// with ascending integer sort.
-			col = new FDJournalParameterColumn("ExcelPageYear", rm.GetString("ExcelPageYear", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageYear", rm.GetString("ExcelPageYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColYear", rm.GetString("ExcelColYear", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColYear", rm.GetString("ExcelColYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowYear", rm.GetString("ExcelRowYear", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowYear", rm.GetString("ExcelRowYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageQarter", rm.GetString("ExcelPageQarter", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageQarter", rm.GetString("ExcelPageQarter", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColQarter", rm.GetString("ExcelColQarter", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColQarter", rm.GetString("ExcelColQarter", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowQuarter", rm.GetString("ExcelRowQuarter", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowQuarter", rm.GetString("ExcelRowQuarter", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageMonth", rm.GetString("ExcelPageMonth", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageMonth", rm.GetString("ExcelPageMonth", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColMonth", rm.GetString("ExcelColMonth", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColMonth", rm.GetString("ExcelColMonth", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowMonth", rm.GetString("ExcelRowMonth", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowMonth", rm.GetString("ExcelRowMonth", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageDate", rm.GetString("ExcelPageDate", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageDate", rm.GetString("ExcelPageDate", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColDate", rm.GetString("ExcelColDate", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColDate", rm.GetString("ExcelColDate", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowDate", rm.GetString("ExcelRowDate", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowDate", rm.GetString("ExcelRowDate", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsCalculated", rm.GetString("IsCalculated", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsCalculated", rm.GetString("IsCalculated", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("DateProceedFrom", rm.GetString("DateProceedFrom", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+			col = new FDJournalParameterColumn("DateProceedFrom", rm.GetString("DateProceedFrom", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("LastParsed", rm.GetString("LastParsed", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+			col = new FDJournalParameterColumn("LastParsed", rm.GetString("LastParsed", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ControlCode", rm.GetString("ControlCode", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			col = new FDJournalParameterColumn("ControlCode", rm.GetString("ControlCode", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("JSystemSettings", rm.GetString("JSystemSettings", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
+			col = new FDJournalParameterColumn("JSystemSettings", rm.GetString("JSystemSettings", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			l.Add(col);
 
 			// ActiveFrom and ActiveTo are date-only fields (FieldDate), while the other timestamps
 			// are FieldDateTime. Both sort descending.
-			col = new FDJournalParameterColumn("ActiveFrom", rm.GetString("ActiveFrom", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
+			col = new FDJournalParameterColumn("ActiveFrom", rm.GetString("ActiveFrom", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ActiveTo", rm.GetString("ActiveTo", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
+			col = new FDJournalParameterColumn("ActiveTo", rm.GetString("ActiveTo", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			l.Add(col);
 
 			// Links to the previous and next report are whole-document references (GalbeTec).
 			// Unlike the FieldRow columns, they need no type attributes.
-			col = new FDJournalParameterColumn("PreviouseStatReport", rm.GetString("PreviouseStatReport", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(GalbeTec));
+			col = new FDJournalParameterColumn("PreviouseStatReport", rm.GetString("PreviouseStatReport", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(GalbeTec));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("NextStatReport", rm.GetString("NextStatReport", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(GalbeTec));
+			col = new FDJournalParameterColumn("NextStatReport", rm.GetString("NextStatReport", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(GalbeTec));
 			l.Add(col);
 
 			return l;
@@ -319,111 +319,111 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// key there, or its header is null.
 			ResourceManager rm = Resources.viewPRIVONEX.ResourceManager;
 
-			col = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			col = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			l.Add(col);
 
 			// Reference target attributes match those in the default view, so both views resolve
 			// the same account rows.
-			col = new FDJournalParameterColumn("STDAccOwner", rm.GetString("STDAccOwner", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldRow));
+			col = new FDJournalParameterColumn("STDAccOwner", rm.GetString("STDAccOwner", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName","STDAccount");
 			col.CustomAttributeSet("RowTypeName","STDAcc_Account");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsActive", rm.GetString("IsActive", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsActive", rm.GetString("IsActive", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ObjectTypeName", rm.GetString("ObjectTypeName", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			col = new FDJournalParameterColumn("ObjectTypeName", rm.GetString("ObjectTypeName", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			l.Add(col);
 
 			// Unlike the default view, the Excel position columns are interleaved with other
 			// fields here. Listing order is therefore not grouped by period.
-			col = new FDJournalParameterColumn("ExcelPage", rm.GetString("ExcelPage", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPage", rm.GetString("ExcelPage", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRow", rm.GetString("ExcelRow", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRow", rm.GetString("ExcelRow", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("TheIntervalStyle", rm.GetString("TheIntervalStyle", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("TheIntervalStyle", rm.GetString("TheIntervalStyle", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","RaldeVikInterval");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelCol", rm.GetString("ExcelCol", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelCol", rm.GetString("ExcelCol", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColYear", rm.GetString("ExcelColYear", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColYear", rm.GetString("ExcelColYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("AutoCreate", rm.GetString("AutoCreate", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("AutoCreate", rm.GetString("AutoCreate", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageDate", rm.GetString("ExcelPageDate", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageDate", rm.GetString("ExcelPageDate", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
 			// Same report-type reference target as in the default view.
-			col = new FDJournalParameterColumn("ReportTypeRef", rm.GetString("ReportTypeRef", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldRow));
+			col = new FDJournalParameterColumn("ReportTypeRef", rm.GetString("ReportTypeRef", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName","SELTARA");
 			col.CustomAttributeSet("RowTypeName","SELTARA");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("LastParsed", rm.GetString("LastParsed", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+			col = new FDJournalParameterColumn("LastParsed", rm.GetString("LastParsed", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ControlCode", rm.GetString("ControlCode", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			col = new FDJournalParameterColumn("ControlCode", rm.GetString("ControlCode", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColDate", rm.GetString("ExcelColDate", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColDate", rm.GetString("ExcelColDate", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageQarter", rm.GetString("ExcelPageQarter", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageQarter", rm.GetString("ExcelPageQarter", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageYear", rm.GetString("ExcelPageYear", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageYear", rm.GetString("ExcelPageYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColQarter", rm.GetString("ExcelColQarter", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColQarter", rm.GetString("ExcelColQarter", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowQuarter", rm.GetString("ExcelRowQuarter", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowQuarter", rm.GetString("ExcelRowQuarter", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowDate", rm.GetString("ExcelRowDate", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowDate", rm.GetString("ExcelRowDate", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
 			// Enum name must match the default view's "DayInWeek".
-			col = new FDJournalParameterColumn("DayOfWeek", rm.GetString("DayOfWeek", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("DayOfWeek", rm.GetString("DayOfWeek", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","DayInWeek");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowYear", rm.GetString("ExcelRowYear", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowYear", rm.GetString("ExcelRowYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("DateProceedFrom", rm.GetString("DateProceedFrom", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+			col = new FDJournalParameterColumn("DateProceedFrom", rm.GetString("DateProceedFrom", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsYearSummary", rm.GetString("IsYearSummary", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsYearSummary", rm.GetString("IsYearSummary", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelRowMonth", rm.GetString("ExcelRowMonth", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelRowMonth", rm.GetString("ExcelRowMonth", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelColMonth", rm.GetString("ExcelColMonth", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelColMonth", rm.GetString("ExcelColMonth", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("ExcelPageMonth", rm.GetString("ExcelPageMonth", culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn("ExcelPageMonth", rm.GetString("ExcelPageMonth", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsAllowSubReports", rm.GetString("IsAllowSubReports", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsAllowSubReports", rm.GetString("IsAllowSubReports", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsForceSubReports", rm.GetString("IsForceSubReports", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsForceSubReports", rm.GetString("IsForceSubReports", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			col = new FDJournalParameterColumn("IsCalculated", rm.GetString("IsCalculated", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			col = new FDJournalParameterColumn("IsCalculated", rm.GetString("IsCalculated", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 

@@ -674,24 +674,24 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         	// declaration order.
         	List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.PRIVONEX.Resources.PRIVONEX_DTABLES.ResourceManager;
-    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef, rm.GetString(CreatedByRef, culture), FDColumnSortType.Descending, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef, rm.GetString(CreatedByRef, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "STDAccount");
             column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
         	result.Add(column);
     		// CreatedDT is the only column sorted ascending; all other columns sort descending.
-    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", rm.GetString("CreatedDT", culture), FDColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", rm.GetString("CreatedDT", culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
         	result.Add(column);
-    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ControleCode", rm.GetString("ControleCode", culture), FDColumnSortType.Descending, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ControleCode", rm.GetString("ControleCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
         	result.Add(column);
     		// The reference column is typed as a string even though it holds a row reference, and
     		// its attributes name the target document and row type used to resolve it.
-    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn(PreviouseTable, rm.GetString(PreviouseTable, culture), FDColumnSortType.Descending, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn(PreviouseTable, rm.GetString(PreviouseTable, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
             column.CustomAttributeSet("RowTypeName", "LORRANIA_REPORT_TABLE");
         	result.Add(column);
-    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheComment", rm.GetString("TheComment", culture), FDColumnSortType.Descending, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheComment", rm.GetString("TheComment", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
         	result.Add(column);
-    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("OldPieceCode", rm.GetString("OldPieceCode", culture), FDColumnSortType.Descending, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+    		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("OldPieceCode", rm.GetString("OldPieceCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
         	result.Add(column);
         	return result;
     	}

@@ -115,36 +115,36 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			System.Resources.ResourceManager rows_res = BELLERIA.BLL.Objects.PRIVONEX.Resources.PRIVONEX_HISTORY.ResourceManager;
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef,rows_res.GetString(CreatedByRef, culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef,rows_res.GetString(CreatedByRef, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			_foundcolumn.CustomAttributeSet("DocumentTypeName", "STDAccount");
 			_foundcolumn.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT",rows_res.GetString("CreatedDT", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT",rows_res.GetString("CreatedDT", culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateFrom",rows_res.GetString("DateFrom", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateFrom",rows_res.GetString("DateFrom", culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateTo",rows_res.GetString("DateTo", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateTo",rows_res.GetString("DateTo", culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONReport",rows_res.GetString("PreparedJSONReport", culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONReport",rows_res.GetString("PreparedJSONReport", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONStruct",rows_res.GetString("PreparedJSONStruct", culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONStruct",rows_res.GetString("PreparedJSONStruct", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONRules",rows_res.GetString("PreparedJSONRules", culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONRules",rows_res.GetString("PreparedJSONRules", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONMethodics",rows_res.GetString("PreparedJSONMethodics", culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONMethodics",rows_res.GetString("PreparedJSONMethodics", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONControles",rows_res.GetString("PreparedJSONControles", culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("PreparedJSONControles",rows_res.GetString("PreparedJSONControles", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("ExcelFile",rows_res.GetString("ExcelFile", culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.Byte, typeof(BELLERIA.BLL.Fields.FieldFile));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("ExcelFile",rows_res.GetString("ExcelFile", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.Byte, typeof(BELLERIA.BLL.Fields.FieldFile));
 			result.Add(_foundcolumn);
 
 			// With a null culture every column gets a null culture name, and the resource lookups
@@ -160,18 +160,18 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			System.Resources.ResourceManager rows_res = BELLERIA.BLL.Objects.PRIVONEX.Resources.viewPRIVONEX_HISTORY.ResourceManager;
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateFrom",rows_res.GetString("DateFrom", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateFrom",rows_res.GetString("DateFrom", culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateTo",rows_res.GetString("DateTo", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("DateTo",rows_res.GetString("DateTo", culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef,rows_res.GetString(CreatedByRef, culture), ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef,rows_res.GetString(CreatedByRef, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			_foundcolumn.CustomAttributeSet("DocumentTypeName", "STDAccount");
 			_foundcolumn.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 			result.Add(_foundcolumn);
 			//
-			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT",rows_res.GetString("CreatedDT", culture), ColumnSortType.Descending, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+			_foundcolumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT",rows_res.GetString("CreatedDT", culture), ColumnSortType.AsDate, culture == null ? null : culture.Name, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			result.Add(_foundcolumn);
 
 			return result;

@@ -675,9 +675,9 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
                     
                     // Used only when every base field is empty. A field called Name is preferred
                     // when the row has one.
-                    IField field = FieldByName("Name");
-                    if (field != null && field.FieldValue != null) {
-                        result = field.FieldValue.ToString();
+                    IField @field = FieldByName("Name");
+                    if (@field != null && @field.FieldValue != null) {
+                        result = @field.FieldValue.ToString();
                     } else
                     {
                         // The creator summary is capped at 511 characters. A 600-character summary

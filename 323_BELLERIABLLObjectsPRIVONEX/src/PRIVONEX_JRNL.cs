@@ -367,10 +367,10 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			return documentStrings.GetString("Caption", Culture);
 		}
 		///<exclude/>
-		public static System.Collections.Generic.List<BELLERIA.Interfaces.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
+		public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
 		{
-			BELLERIA.Interfaces.IFDJournalParameterColumn _foundcolumn = null;
-			System.Collections.Generic.List<BELLERIA.Interfaces.IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
+			BELLERIA.BLL.IFDJournalParameterColumn _foundcolumn = null;
+			System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			System.Resources.ResourceManager rows_res = BELLERIA.BLL.Objects.PRIVONEX.Resources.PRIVONEX_JRNL.ResourceManager;
 
 			return result;

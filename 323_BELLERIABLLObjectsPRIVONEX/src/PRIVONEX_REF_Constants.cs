@@ -80,59 +80,59 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// Each header text is looked up by the field name in the PRIVONEX_REF resources, so
 			// adding a field needs a resource entry with the same key.
 			col = new FDJournalParameterColumn
-			(StatReportRef, resApp.GetString(StatReportRef, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+			(StatReportRef, resApp.GetString(StatReportRef, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
 			// Reference columns point at PRIVONEX documents, so both links, this one and the new
 			// report reference, stay inside the same document type.
 			col.CustomAttributeSet(@"DocumentTypeName", @"PRIVONEX");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsHavePrev, resApp.GetString(IsHavePrev, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsHavePrev, resApp.GetString(IsHavePrev, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			// Flag fields are enums bound to "Boolean" and stored as strings, not as a bool
 			// DbType.
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(@"ActiveFrom", resApp.GetString(@"ActiveFrom", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
+			(@"ActiveFrom", resApp.GetString(@"ActiveFrom", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(@"ActiveTo", resApp.GetString(@"ActiveTo", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
+			(@"ActiveTo", resApp.GetString(@"ActiveTo", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsChangesApplied, resApp.GetString(IsChangesApplied, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsChangesApplied, resApp.GetString(IsChangesApplied, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(@"ApplaiedAt", resApp.GetString(@"ApplaiedAt", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+			(@"ApplaiedAt", resApp.GetString(@"ApplaiedAt", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsHaveToChange, resApp.GetString(IsHaveToChange, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsHaveToChange, resApp.GetString(IsHaveToChange, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsFormulaDepends, resApp.GetString(IsFormulaDepends, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsFormulaDepends, resApp.GetString(IsFormulaDepends, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsControleDepends, resApp.GetString(IsControleDepends, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsControleDepends, resApp.GetString(IsControleDepends, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsMethodicDepends, resApp.GetString(IsMethodicDepends, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsMethodicDepends, resApp.GetString(IsMethodicDepends, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsCopyPrepared, resApp.GetString(IsCopyPrepared, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsCopyPrepared, resApp.GetString(IsCopyPrepared, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(NewStatReportRef, resApp.GetString(NewStatReportRef, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+			(NewStatReportRef, resApp.GetString(NewStatReportRef, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
 			col.CustomAttributeSet(@"DocumentTypeName", @"PRIVONEX");
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(@"CopyStatReportDate", resApp.GetString(@"CopyStatReportDate", culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
+			(@"CopyStatReportDate", resApp.GetString(@"CopyStatReportDate", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			result.Add(col);
 			col = new FDJournalParameterColumn
-			(IsForceCreateCopy, resApp.GetString(IsForceCreateCopy, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			(IsForceCreateCopy, resApp.GetString(IsForceCreateCopy, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet(@"EnumName", @"Boolean");
 			result.Add(col);
 			return result;

@@ -278,7 +278,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             AfterConstructor_ManualCode();
 		}
 
-		public RALDEVIK_HEADER_PREV(BELLERIA.BLL.Document.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName)
+		public RALDEVIK_HEADER_PREV(BELLERIA.BLL.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName)
 			: base(manager, document, parent, parentRow, parentTreeRow, template, typeName)
 		{
             BeforeConstructor_ManualCode();
@@ -288,7 +288,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             AfterConstructor_ManualCode();
 		}
 
-		public RALDEVIK_HEADER_PREV(BELLERIA.BLL.Document.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName)
+		public RALDEVIK_HEADER_PREV(BELLERIA.BLL.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName)
 			: base(manager, document, parent, parentRow, template, typeName)
 		{
             BeforeConstructor_ManualCode();

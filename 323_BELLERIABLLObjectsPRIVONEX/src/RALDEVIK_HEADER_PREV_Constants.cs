@@ -102,13 +102,13 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         /// order as initRow. Every added column passes false and then true in the same two flag
         /// slots, and all except CreatedDT sort descending.
         /// </summary>
-        public static System.Collections.Generic.List<BELLERIA.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
+        public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
             // The two flags passed here choose which system columns are included, and they are
             // applied before any field column is added.
-            System.Collections.Generic.List<BELLERIA.IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
+            System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 
-            BELLERIA.IFDJournalParameterColumn column = null;
+            BELLERIA.BLL.IFDJournalParameterColumn column = null;
 
             var resourceManager = BELLERIA.BLL.Objects.PRIVONEX.Resources.RALDEVIK_HEADER_PREV.ResourceManager;
 
@@ -118,7 +118,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.CreatedByRef,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.CreatedByRef, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -136,7 +136,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.CreatedDT,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.CreatedDT, culture),
-                BELLERIA.ColumnSortType.None,
+                BELLERIA.ColumnSortType.AsDate,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -148,7 +148,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.CurrentHeader,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.CurrentHeader, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.NewControleCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.NewControleCode, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -174,7 +174,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.OldControleCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.OldControleCode, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.NewCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.NewCode, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.OldCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.OldCode, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -212,7 +212,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.IsPrevDeleted,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.IsPrevDeleted, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -225,7 +225,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.OldHeader,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.OldHeader, culture),
-                BELLERIA.ColumnSortType.Descending,
+                BELLERIA.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,

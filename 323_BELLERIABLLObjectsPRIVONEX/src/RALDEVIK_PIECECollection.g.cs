@@ -54,35 +54,35 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             global::System.Resources.ResourceManager rm = Resources.RALDEVIK_PIECE.ResourceManager;
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Sequence,
-               rm.GetString(RALDEVIK_PIECE_Constants.Sequence, culture), ColumnSortType.SortedAsc,
+               rm.GetString(RALDEVIK_PIECE_Constants.Sequence, culture), ColumnSortType.AsNumeric,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.Int64,
                typeof(BELLERIA.BLL.Fields.FieldInt));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Name,
-               rm.GetString(RALDEVIK_PIECE_Constants.Name, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.Name, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldString));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Code,
-               rm.GetString(RALDEVIK_PIECE_Constants.Code, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.Code, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldString));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Note,
-               rm.GetString(RALDEVIK_PIECE_Constants.Note, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.Note, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldMemo));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.IsActive,
-               rm.GetString(RALDEVIK_PIECE_Constants.IsActive, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.IsActive, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldEnum));
@@ -90,14 +90,14 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.ExcelSheet,
-               rm.GetString(RALDEVIK_PIECE_Constants.ExcelSheet, culture), ColumnSortType.SortedAsc,
+               rm.GetString(RALDEVIK_PIECE_Constants.ExcelSheet, culture), ColumnSortType.AsNumeric,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.Int64,
                typeof(BELLERIA.BLL.Fields.FieldInt));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.JSystemSettings,
-               rm.GetString(RALDEVIK_PIECE_Constants.JSystemSettings, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.JSystemSettings, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldMemo));
@@ -116,7 +116,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             global::System.Resources.ResourceManager rm = Resources.viewRALDEVIK_PIECE.ResourceManager;
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.IsActive,
-               rm.GetString(RALDEVIK_PIECE_Constants.IsActive, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.IsActive, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldEnum));
@@ -124,28 +124,28 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Name,
-               rm.GetString(RALDEVIK_PIECE_Constants.Name, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.Name, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldString));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Code,
-               rm.GetString(RALDEVIK_PIECE_Constants.Code, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.Code, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldString));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Note,
-               rm.GetString(RALDEVIK_PIECE_Constants.Note, culture), ColumnSortType.NoSorted,
+               rm.GetString(RALDEVIK_PIECE_Constants.Note, culture), ColumnSortType.AsString,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.String,
                typeof(BELLERIA.BLL.Fields.FieldMemo));
 			list.Add(newColumn);
 
 			newColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_PIECE_Constants.Sequence,
-               rm.GetString(RALDEVIK_PIECE_Constants.Sequence, culture), ColumnSortType.SortedAsc,
+               rm.GetString(RALDEVIK_PIECE_Constants.Sequence, culture), ColumnSortType.AsNumeric,
                BELLERIA.Common.Configuration.GetClientLanguagesSettings, false, true,
                DbType.Int64,
                typeof(BELLERIA.BLL.Fields.FieldInt));

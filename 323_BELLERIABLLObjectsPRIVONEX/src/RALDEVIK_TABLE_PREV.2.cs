@@ -61,7 +61,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// A null culture passes a null culture name to the column.
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedByRef,
 																mgr.GetString(CreatedByRef,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -75,7 +75,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(CreatedDT,
 																mgr.GetString(CreatedDT,culture),
-																ColumnSortType.SortDesc,								
+																ColumnSortType.AsDate,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -85,7 +85,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(PreviouseTable,
 																mgr.GetString(PreviouseTable,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -97,7 +97,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(NewControleCode,
 																mgr.GetString(NewControleCode,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -107,7 +107,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OldControleCode,
 																mgr.GetString(OldControleCode,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -117,7 +117,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(NewPieceCode,
 																mgr.GetString(NewPieceCode,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -127,7 +127,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OldPieceCode,
 																mgr.GetString(OldPieceCode,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -137,7 +137,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TheComment,
 																mgr.GetString(TheComment,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -147,7 +147,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(NewCodeTable,
 																mgr.GetString(NewCodeTable,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -157,7 +157,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OldTableCode,
 																mgr.GetString(OldTableCode,culture),
-																ColumnSortType.NoSorted,								
+																ColumnSortType.AsString,								
 																culture != null ? culture.Name : null,
 																false,
 																true,
@@ -175,12 +175,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 	public class RALDEVIK_TABLE_PREVCollection : RowCollection, IRowCollection
 	{
 		private bool registered = false;
-		public RALDEVIK_TABLE_PREVCollection(string name, Document.Document document, IRow parentRow) : base(name,document,parentRow)
+		public RALDEVIK_TABLE_PREVCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow) : base(name,document,parentRow)
 		{
 			initRowCollection();
 		}
 
-		public RALDEVIK_TABLE_PREVCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow) : base(name, document, parentRow,parentTreeRow)
+		public RALDEVIK_TABLE_PREVCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow) : base(name, document, parentRow,parentTreeRow)
 		{
 			initRowCollection();
 		}
@@ -195,12 +195,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			initRowCollection();
 		}
 
-		public RALDEVIK_TABLE_PREVCollection(string name, Document.Document document, IRow parentRow,bool template) : base(name,document,parentRow,template)
+		public RALDEVIK_TABLE_PREVCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow,bool template) : base(name,document,parentRow,template)
 		{
 			initRowCollection();
 		}
 
-		public RALDEVIK_TABLE_PREVCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, document, parentRow,parentTreeRow,template)
+		public RALDEVIK_TABLE_PREVCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, document, parentRow,parentTreeRow,template)
 		{
 			initRowCollection();
 		}

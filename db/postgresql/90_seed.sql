@@ -74,6 +74,11 @@ BEGIN
          VALUES ('FDRoles', 'ZalveVel', 'Медико-экономический отчёт') RETURNING documentid INTO doc_role;
     INSERT INTO fdrolemembers (documentid, sequence, theuser) VALUES (doc_role, 1, acc_admin);
 
+    -- The database settings dictionary, which the document tools load and save
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+         SELECT doc_role, id, -1, -1, -1, 0, 0 FROM typelist WHERE name = 'FDDBSettings';
+
     -- RALDEVIK reports: the type and each status (Document.cs GetStatusesList) with its form mode
     INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
                                  allowstatuschange, allowaccesscontrollist)
