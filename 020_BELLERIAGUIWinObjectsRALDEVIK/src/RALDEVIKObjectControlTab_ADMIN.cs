@@ -14,7 +14,6 @@ using BELLERIA.BLL.Common;
 using System.Diagnostics;
 using System.Collections.Specialized;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.GUI.Win.Forms;
 using BELLERIA.GUI.Win.Fields;
 using Microsoft.Reporting.WinForms;
 

@@ -10,11 +10,9 @@ using System.ComponentModel;
 using BELLERIA.BLL.Document.Events;
 using System.Drawing;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using System.Diagnostics;
 using Microsoft.Reporting.WinForms;
 using System.IO;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK {

@@ -11,7 +11,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Fields;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 

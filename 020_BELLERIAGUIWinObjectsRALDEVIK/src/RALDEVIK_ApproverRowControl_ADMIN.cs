@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.Xml.Serialization;
@@ -17,8 +16,7 @@ using BELLERIA.BLL.Common;
 using BELLERIA.Common;
 using System.Linq;
 using System.Collections.Generic;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

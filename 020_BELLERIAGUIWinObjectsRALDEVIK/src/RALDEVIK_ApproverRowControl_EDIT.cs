@@ -10,15 +10,10 @@ using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Common.LocalizeTools;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

@@ -8,9 +8,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.Interfaces;
 
 /*
  * Расширяет стандартный редактор для поля Approver

@@ -12,10 +12,8 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     using BELLERIA.BLL.Document;
     using BELLERIA.Common;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.Common.FormLayout;
-	using BELLERIA.GUI.Win.Common.MessageBox;
+	using static BELLERIA.GUI.Win.Common.MessageBox;
     using BELLERIA.GUI.GUIEvents;
-	using BELLERIA.GUI.Win.Common.ObjectRights;
 
 
 	/// <summary>

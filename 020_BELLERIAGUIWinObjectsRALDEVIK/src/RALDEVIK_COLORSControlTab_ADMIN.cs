@@ -7,10 +7,8 @@ using System.Threading;
 
 using System.ComponentModel;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 
 using BELLERIA.BLL.Document;
 

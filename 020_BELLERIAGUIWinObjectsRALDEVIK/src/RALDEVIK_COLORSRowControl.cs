@@ -8,12 +8,11 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Common.LocalizeTools;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

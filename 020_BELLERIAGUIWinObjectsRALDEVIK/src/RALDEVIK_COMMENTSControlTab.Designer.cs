@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
 using System.ComponentModel.Design;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;

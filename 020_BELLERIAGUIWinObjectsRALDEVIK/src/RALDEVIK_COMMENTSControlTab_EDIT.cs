@@ -5,16 +5,9 @@ using System.Drawing;
 using System.Threading;
 using System.Diagnostics;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlImage;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.BLL.FieldString;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.RALDEVIK;
 

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.Interfaces;
 using System.Threading;
 using System.Globalization;
 

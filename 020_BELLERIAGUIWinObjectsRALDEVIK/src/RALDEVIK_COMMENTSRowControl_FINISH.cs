@@ -8,15 +8,13 @@ using System.Resources;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.Common.ObjectRights;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using System.Drawing;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

@@ -3,13 +3,11 @@ using System.Collections;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.Common.IconManager;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 

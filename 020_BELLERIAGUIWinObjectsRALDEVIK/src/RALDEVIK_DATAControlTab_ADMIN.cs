@@ -5,15 +5,10 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Resources;
 using System.Diagnostics;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

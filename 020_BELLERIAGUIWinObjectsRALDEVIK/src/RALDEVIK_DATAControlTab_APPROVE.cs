@@ -5,12 +5,9 @@ using System.Threading;
 using System.Diagnostics;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.DocumentControl;
+using static BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

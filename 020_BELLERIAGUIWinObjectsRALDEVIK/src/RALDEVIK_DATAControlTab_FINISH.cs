@@ -1,8 +1,8 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.DocumentStatusControl;
-using BELLERIA.GUI.Win.RowControl;
+using static BELLERIA.GUI.Win.DocumentStatusControl;
+using static BELLERIA.GUI.Win.RowControl;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;

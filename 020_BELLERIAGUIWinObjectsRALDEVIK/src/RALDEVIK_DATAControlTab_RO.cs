@@ -4,15 +4,10 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Common.LocalizeTools;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Fields;

@@ -11,7 +11,6 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Fields;
     using BELLERIA.GUI.Common;
-    using BELLERIA.GUI.Common.LocalizeTools;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Win.Fields;
     using BELLERIA.GUI.Win.Common;

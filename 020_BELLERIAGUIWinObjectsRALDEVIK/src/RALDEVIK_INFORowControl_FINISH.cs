@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 

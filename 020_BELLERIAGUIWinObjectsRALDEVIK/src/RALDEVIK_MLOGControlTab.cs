@@ -6,8 +6,6 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

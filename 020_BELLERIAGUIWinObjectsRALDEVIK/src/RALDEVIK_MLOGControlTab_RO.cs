@@ -5,11 +5,10 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win.Objects;
 
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -11,7 +10,6 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

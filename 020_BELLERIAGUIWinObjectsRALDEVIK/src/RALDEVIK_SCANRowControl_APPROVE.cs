@@ -5,15 +5,12 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.BLL.Objects.RALDEVIK;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

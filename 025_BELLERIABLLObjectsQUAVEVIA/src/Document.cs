@@ -50,17 +50,17 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		/// Captions are stored Base64-encoded and decoded on every read, so no caption string is
 		/// cached on the instance.
 		/// </summary>
-		public string QUAVEVIACaption { get { return "0JzQtdC00LjRhtC40L3RgdC60LDRjyDQvtGA0LPQsNC90LjQt9Cw0YbQuNGP".StringFromBase64String(); } }
+		public string QUAVEVIACaption { get { return SystemUtils.StringFromBase64String("0JzQtdC00LjRhtC40L3RgdC60LDRjyDQvtGA0LPQsNC90LjQt9Cw0YbQuNGP"); } }
 		public QUAVEVIACollection QUAVEVIACollection { get { return QUAVEVIACollection_; } }
-		public string QUAVEVIA_AccountsCaption { get { return "0KHQvtGC0YDRg9C00L3QuNC60Lg=".StringFromBase64String(); } }
+		public string QUAVEVIA_AccountsCaption { get { return SystemUtils.StringFromBase64String("0KHQvtGC0YDRg9C00L3QuNC60Lg="); } }
 		public QUAVEVIA_AccountsCollection QUAVEVIA_AccountsCollection { get { return QUAVEVIA_AccountsCollection_; } }
-		public string QUAVEVIA_DEPARTMENTSCaption { get { return "0J/QvtC00YDQsNC30LTQtdC70LXQvdC40Y8=".StringFromBase64String(); } }
+		public string QUAVEVIA_DEPARTMENTSCaption { get { return SystemUtils.StringFromBase64String("0J/QvtC00YDQsNC30LTQtdC70LXQvdC40Y8="); } }
 		public QUAVEVIA_DEPARTMENTSCollection QUAVEVIA_DEPARTMENTSCollection { get { return QUAVEVIA_DEPARTMENTSCollection_; } }
-		public string IXRIFEN_THERAP_DISTRICTCaption { get { return "0KLQtdGA0LDQv9C10LLRgtC40YfQtdGB0LrQuNC1INGD0YfQsNGB0YLQutC4".StringFromBase64String(); } }
+		public string IXRIFEN_THERAP_DISTRICTCaption { get { return SystemUtils.StringFromBase64String("0KLQtdGA0LDQv9C10LLRgtC40YfQtdGB0LrQuNC1INGD0YfQsNGB0YLQutC4"); } }
 		public IXRIFEN_THERAP_DISTRICTCollection IXRIFEN_THERAP_DISTRICTCollection { get { return IXRIFEN_THERAP_DISTRICTCollection_; } }
-		public string IXRIFEN_WORK_DISTRICTCaption { get { return "0J7QsdGB0LvRg9C20LjQstCw0LXQvNGL0LUg0YDQsNC50L7QvdGL".StringFromBase64String(); } }
+		public string IXRIFEN_WORK_DISTRICTCaption { get { return SystemUtils.StringFromBase64String("0J7QsdGB0LvRg9C20LjQstCw0LXQvNGL0LUg0YDQsNC50L7QvdGL"); } }
 		public IXRIFEN_WORK_DISTRICTCollection IXRIFEN_WORK_DISTRICTCollection { get { return IXRIFEN_WORK_DISTRICTCollection_; } }
-		public string QUAVEVIA_TREECaption { get { return "0KHRgtGA0YPQutGC0YPRgNCwINC80LXQtNC40YbQuNC90YHQutC40YUg0L7RgNCz0LDQvdC40LfQsNGG0LjQuQ==".StringFromBase64String(); } }
+		public string QUAVEVIA_TREECaption { get { return SystemUtils.StringFromBase64String("0KHRgtGA0YPQutGC0YPRgNCwINC80LXQtNC40YbQuNC90YHQutC40YUg0L7RgNCz0LDQvdC40LfQsNGG0LjQuQ=="); } }
 		public QUAVEVIA_TREECollection QUAVEVIA_TREECollection { get { return QUAVEVIA_TREECollection_; } }
 		/// <summary>
 		/// Schema version of this document type.
@@ -322,7 +322,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 
 			// Fields are subscribed directly through the processor. The field-level dispose
 			// handler is attached only in SubScribe_Field.
-			foreach (var field in row.Fields)
+			foreach (IField field in row.Fields)
 			{
 				event_processor.SubScribe_Field(row, field);
 			}
@@ -336,7 +336,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		{
 			event_processor.SubScribe_RowCollection(rowCollection);
 
-			rowCollection.OnInformation += Document_OnInformationRowCollection;
+			((IRowCollectionEvents)rowCollection).OnInformation += Document_OnInformationRowCollection;
 			(rowCollection as BELLERIA.IFDDisposable).OnDispose += Document_RowCollection_OnDispose;
 		}
 
@@ -444,7 +444,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			// throwing.
 			if (row.Fields != null)
 			{
-				foreach (var field in row.Fields)
+				foreach (IField field in row.Fields)
 				{
 					event_processor.UnSubScribe_Field(row, field);
 				}
@@ -459,7 +459,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			if (event_processor == null) return;
 			event_processor.UnSubScribe_RowCollection(rowCollection);
 
-			rowCollection.OnInformation -= Document_OnInformationRowCollection;
+			((IRowCollectionEvents)rowCollection).OnInformation -= Document_OnInformationRowCollection;
 		}
 		/// <summary>
 		/// Очистка переменных объекта

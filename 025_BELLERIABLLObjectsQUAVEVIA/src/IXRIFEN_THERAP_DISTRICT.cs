@@ -15,6 +15,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 	
 	public class IXRIFEN_THERAP_DISTRICT : Row, IRow, IRowEvents
 	{
+		public const string IXRIFEN_THERAP_DISTRICTKey = "IXRIFEN_THERAP_DISTRICT";
 		/// <summary>
 		/// Template row fetched from the document in initRow; it stays null for template rows and
 		/// for rows built without a document.
@@ -250,7 +251,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		/// </summary>
 		void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Metadata;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String(@"0KLQtdGA0LDQv9C10LLRgtC40YfQtdGB0LrQuNC1INGD0YfQsNGB0YLQutC4");
 			// Templates never look up a template of their own, which also keeps template
 			// construction from recursing into itself.
@@ -265,7 +266,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			ThDRAROLIO_ = new FieldRow(F_N_ThDRAROLIO, Guid.Empty, Manager, "QUAVEVIA_DEPARTMENTS", "QUAVEVIA", this);
 			// Restricts department choices to rows whose DocumentID equals this row's DocumentID,
 			// as it stands at construction time.
-			ThDRAROLIO_.AddDefaultFilterGroup(FDFilterGroup_operand.fdANDgroup, 0, "", "DocumentID", FDFilter_operand.fdEqual,  base.DocumentID);
+			ThDRAROLIO_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal,  base.DocumentID);
 			ThDRAROLIO_.CodeName = "RowReference";
 			// Department and therapy type are required (AllowDBNull false), while attached
 			// population and district may be empty.
@@ -440,10 +441,10 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 				{
 					if (this.FieldKeys.Count > 0)
 					{
-						IField field = this.FieldByName("Name");
-						if (field != null && field.FieldValue != null)
+						IField @field = this.FieldByName("Name");
+						if (@field != null && @field.FieldValue != null)
 						{
-							text = field.FieldValue.ToString();
+							text = @field.FieldValue.ToString();
 						}
 						else
 						{

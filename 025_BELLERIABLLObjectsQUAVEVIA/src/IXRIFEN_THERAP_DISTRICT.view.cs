@@ -51,36 +51,35 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		public static System.Collections.Generic.List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 		{
 			IFDJournalParameterColumn parametr = null;
-			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			
 			ResourceManager resourceManager = BELLERIA.BLL.Objects.QUAVEVIA.Resources.IXRIFEN_THERAP_DISTRICT.ResourceManager;
 			
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(ThDRAROLIO, resourceManager.GetString(ThDRAROLIO, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(ThDRAROLIO, resourceManager.GetString(ThDRAROLIO, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 			// Reference columns carry the document and row type of their target so the list can
 			// resolve the referenced row.
 			parametr.CustomAttributeSet("DocumentTypeName", "QUAVEVIA");
 			parametr.CustomAttributeSet("RowTypeName", "QUAVEVIA_DEPARTMENTS");
 			result.Add(parametr);
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(THType, resourceManager.GetString(THType, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(THType, resourceManager.GetString(THType, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 			parametr.CustomAttributeSet("DocumentTypeName", "IXRIFEN_THERAPY_TYPE");
 			parametr.CustomAttributeSet("RowTypeName", "IXRIFEN_THERAPY_TYPE");
 			result.Add(parametr);
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(FIO, resourceManager.GetString(FIO, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(FIO, resourceManager.GetString(FIO, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
 			result.Add(parametr);
-			// Attached population is the only column with a default sort, descending, and is typed
-			// Int64 although the field is an int.
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(PCount, resourceManager.GetString(PCount, culture), ColumnSortType.Desc, culture?.Name, false, true, System.Data.DbType.Int64, typeof(FieldInt));
+			// Attached population sorts as a number and is typed Int64 although the field is an int.
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(PCount, resourceManager.GetString(PCount, culture), ColumnSortType.AsNumeric, culture?.Name, false, true, System.Data.DbType.Int64, typeof(FieldInt));
 			result.Add(parametr);
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(District, resourceManager.GetString(District, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(District, resourceManager.GetString(District, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 			parametr.CustomAttributeSet("DocumentTypeName", "IXRIFEN_DISTRICT_DICT");
 			parametr.CustomAttributeSet("RowTypeName", "IXRIFEN_DISTRICT_DICT");
 			result.Add(parametr);
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsActive, resourceManager.GetString(IsActive, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsActive, resourceManager.GetString(IsActive, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
 			// The enum column names the "Boolean" enumerator, the same one the IsActive field
 			// loads its values from.
 			parametr.CustomAttributeSet("EnumName", "Boolean");
 			result.Add(parametr);
-			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, resourceManager.GetString(Code, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+			parametr = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code, resourceManager.GetString(Code, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
 			result.Add(parametr);
 			return result;
 		}

@@ -275,9 +275,9 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             {
                 return null;
             }
-            // Outside ViewEntity mode a read-only document blocks creation; in ViewEntity mode
+            // Outside loading a read-only document blocks creation; while loading
             // rows are made even when the document is read-only.
-            if (document.DocumentStateMode != DocumentStateModeResult.ViewEntity)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 if (Document.ReadOnly)
                 {
@@ -287,9 +287,9 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 
             bool isRising = true;
             
-            // ViewEntity mode builds rows for display only, so neither the before-new-row nor the
+            // Loading rebuilds stored rows, so neither the before-new-row nor the
             // new-row events are raised.
-            if (document.DocumentStateMode == DocumentStateModeResult.ViewEntity)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 isRising = false;
             }
@@ -306,7 +306,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
                 {
                     // The cancel reason goes out as an error message, and the half-built row is
                     // disposed before null is returned.
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose(); row = null;
                     return null;
                 }
@@ -318,9 +318,9 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             Add(row);
 
 
-            // Only edit modes take a number from the numerator; rows built in ViewEntity mode keep
-            // an empty code and release nothing when removed.
-            if (document.DocumentStateMode != DocumentStateModeResult.ViewEntity)
+            // Only rows created outside loading take a number from the numerator; loaded rows keep
+            // their stored code.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
                 {
               // The number is drawn after Add and before OnNewRow, so handlers of the new-row
               // event already see the final code.

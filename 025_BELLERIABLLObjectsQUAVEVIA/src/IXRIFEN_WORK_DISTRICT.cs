@@ -32,6 +32,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
     /// </summary>
     public class IXRIFEN_WORK_DISTRICT : Row, IRow, IRowEvents
     {
+        public const string IXRIFEN_WORK_DISTRICTKey = "IXRIFEN_WORK_DISTRICT";
         /// <summary>
         /// 
         /// </summary>
@@ -262,7 +263,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
         /// <param name="parentRow"></param>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.DocumentDataRow;
+            rowDataType_ = RowDataType.Collection;
             // The row caption and the collection's getTypeNameCaption decode the same Base64 text.
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7QsdGB0LvRg9C20LjQstCw0LXQvNGL0LUg0YDQsNC50L7QvdGL");
             // The row template is looked up only for real rows that have a document; template rows
@@ -621,7 +622,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             ResourceManager resources = BELLERIA.BLL.Objects.QUAVEVIA.Resources.IXRIFEN_WORK_DISTRICT.ResourceManager;
             // The column title is read from the IXRIFEN_WORK_DISTRICT resources under the field name,
             // and a null culture gives a null culture name.
-            column = new FDJournalParameterColumn(DistrictRef, resources.GetString(DistrictRef, culture), ColumnSortType.None, culture!=null? culture.Name : null, false,
+            column = new FDJournalParameterColumn(DistrictRef, resources.GetString(DistrictRef, culture), ColumnSortType.AsString, culture!=null? culture.Name : null, false,
                 true, DbType.String, typeof(FieldRow));
             // These attributes tell the journal which dictionary the reference column points at,
             // matching the field definition.
@@ -644,7 +645,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             // The same column as the default view, but its title comes from the
             // viewIXRIFEN_WORK_DISTRICT resources.
             ResourceManager resources = BELLERIA.BLL.Objects.QUAVEVIA.Resources.viewIXRIFEN_WORK_DISTRICT.ResourceManager;
-            column = new FDJournalParameterColumn(DistrictRef, resources.GetString(DistrictRef, culture), ColumnSortType.None, culture!=null? culture.Name : null, false,
+            column = new FDJournalParameterColumn(DistrictRef, resources.GetString(DistrictRef, culture), ColumnSortType.AsString, culture!=null? culture.Name : null, false,
                 true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "IXRIFEN_DISTRICT_DICT");
             column.CustomAttributeSet("RowTypeName", "IXRIFEN_DISTRICT_DICT");
@@ -884,9 +885,8 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             {
                 return null;
             }
-            // Outside ViewEntity mode a read-only document blocks creation; ViewEntity mode still
-            // builds rows.
-            if (document.DocumentStateMode != DocumentStateModeResult.ViewEntity)
+            // Outside loading a read-only document blocks creation; loading still builds rows.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 if (Document.ReadOnly)
                 {
@@ -896,8 +896,8 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 
             bool isRising = true;
             
-            // In ViewEntity mode no before-new-row or new-row events are raised.
-            if (document.DocumentStateMode == DocumentStateModeResult.ViewEntity)
+            // While loading no before-new-row or new-row events are raised.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 isRising = false;
             }
@@ -912,7 +912,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose(); row = null;
                     return null;
                 }
@@ -923,7 +923,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             Add(row);
 
 
-            if (document.DocumentStateMode != DocumentStateModeResult.ViewEntity)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
                 {
                 }           
             if (isRising)

@@ -12,6 +12,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 	public class QUAVEVIA: Row, IRow, IRowEvents
 	{
 		protected BELLERIA.BLL.Document.IRow rowtemplate;
+		public const string QUAVEVIAKey = "QUAVEVIA";
 
 		public const string F_N_Code = "Code";
 		public const string F_N_Name = "Name";
@@ -654,7 +655,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
 			
-			rowDataType_ = RowDataType.ROWDATATYPE_ROW;
+			rowDataType_ = RowDataType.Row;
 			// The caption is held as Base64 text and decoded when the row is built.
 			current_caption_ = SystemUtils.StringFromBase64String("0JzQtdC00LjRhtC40L3RgdC60LDRjyDQvtGA0LPQsNC90LjQt9Cw0YbQuNGP");
 			// The row template is fetched only for a row that belongs to a document and is not a

@@ -112,12 +112,12 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             if (isTemplate_) return null;
             else if (virtual_) return null;
             else if (document == null) return null;
-            else if ((document.DocumentStateMode != DocumentStateModeResult.Template) && base.Document.ReadOnly) { return null; }
+            else if ((document.DocumentStateMode != DocumentStateModeResult.loading) && base.Document.ReadOnly) { return null; }
 
-            // In Template state the before-new-row and new-row events are skipped, so subscribers
+            // While loading the before-new-row and new-row events are skipped, so subscribers
             // cannot cancel the row or fill in defaults.
             bool useDefaultValues = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Template) useDefaultValues = false;
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) useDefaultValues = false;
                 
             QUAVEVIA row = new QUAVEVIA(this, base.ParentRow, rowID);
             
@@ -129,7 +129,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
                 // row is disposed before anything is added, so the collection stays unchanged.
                 if (cancelArgs.Cancel) // Если действие отменено, очищаем ресурсы, выводим информацию
                 {
-                    Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.ShowAsExclamation));
+                    Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

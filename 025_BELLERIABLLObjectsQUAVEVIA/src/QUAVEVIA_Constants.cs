@@ -99,85 +99,85 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             ResourceManager m_manager = global::BELLERIA.BLL.Objects.QUAVEVIA.Resources.QUAVEVIA.ResourceManager;
             // culture may be null; the null-conditional passes a null culture name instead of
             // throwing.
-            column = new FDJournalParameterColumn(Code, m_manager.GetString(Code, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(Code, m_manager.GetString(Code, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(Name, m_manager.GetString(Name, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(Name, m_manager.GetString(Name, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
             // Row-reference columns name the dictionary in two places, as both the document type
             // and the row type. The two values are kept identical for every lookup dictionary
             // here.
-            column = new FDJournalParameterColumn(SydeVo, m_manager.GetString(SydeVo, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(SydeVo, m_manager.GetString(SydeVo, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"SydeVo");
             column.CustomAttributeSet("RowTypeName", @"SydeVo");
             cols.Add(column);
             // The enum used for this column has the same name as the field itself, so its constant
             // is passed as the enum name.
-            column = new FDJournalParameterColumn(QUAVEVIA_SE, m_manager.GetString(QUAVEVIA_SE, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(QUAVEVIA_SE, m_manager.GetString(QUAVEVIA_SE, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", QUAVEVIA_SE);
             cols.Add(column);
-            column = new FDJournalParameterColumn(DRAVOBEXRef, m_manager.GetString(DRAVOBEXRef, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(DRAVOBEXRef, m_manager.GetString(DRAVOBEXRef, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"DRAVOBEX");
             column.CustomAttributeSet("RowTypeName", @"DRAVOBEX");
             cols.Add(column);
             // The EnumName here differs from the field name. The column shows values of the
             // IXRIFEN_CITYTYPE enum.
-            column = new FDJournalParameterColumn(CitySelo, m_manager.GetString(CitySelo, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(CitySelo, m_manager.GetString(CitySelo, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", @"IXRIFEN_CITYTYPE");
             cols.Add(column);
-            column = new FDJournalParameterColumn(StdName, m_manager.GetString(StdName, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(StdName, m_manager.GetString(StdName, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
             // FullName, PostAddress and Note are memo fields, while the other text fields are
             // single-line strings. This type difference only affects how the column is edited and
             // shown.
-            column = new FDJournalParameterColumn(FullName, m_manager.GetString(FullName, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldMemo));
+            column = new FDJournalParameterColumn(FullName, m_manager.GetString(FullName, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldMemo));
             cols.Add(column);
-            column = new FDJournalParameterColumn(Phones, m_manager.GetString(Phones, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(Phones, m_manager.GetString(Phones, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(PostAddress, m_manager.GetString(PostAddress, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldMemo));
+            column = new FDJournalParameterColumn(PostAddress, m_manager.GetString(PostAddress, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldMemo));
             cols.Add(column);
-            column = new FDJournalParameterColumn(Note, m_manager.GetString(Note, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldMemo));
+            column = new FDJournalParameterColumn(Note, m_manager.GetString(Note, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldMemo));
             cols.Add(column);
-            column = new FDJournalParameterColumn(email, m_manager.GetString(email, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(email, m_manager.GetString(email, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(DefaultDistrict, m_manager.GetString(DefaultDistrict, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(DefaultDistrict, m_manager.GetString(DefaultDistrict, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"IXRIFEN_DISTRICT_DICT");
             column.CustomAttributeSet("RowTypeName", @"IXRIFEN_DISTRICT_DICT");
             cols.Add(column);
             // Self-reference: the main organization is another QUAVEVIA document, so the column
             // uses GalbeTec rather than a dictionary row.
-            column = new FDJournalParameterColumn(MainDRAROLIO, m_manager.GetString(MainDRAROLIO, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(MainDRAROLIO, m_manager.GetString(MainDRAROLIO, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
             column.CustomAttributeSet("DocumentTypeName", SydeVoName);
             cols.Add(column);
             // The parent organization is also an QUAVEVIA document. The column is built the same
             // way as MainDRAROLIO.
-            column = new FDJournalParameterColumn(ParentDRAROLIO, m_manager.GetString(ParentDRAROLIO, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(ParentDRAROLIO, m_manager.GetString(ParentDRAROLIO, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
             column.CustomAttributeSet("DocumentTypeName", SydeVoName);
             cols.Add(column);
             // The reporter flags are stored as the shared Boolean enum, not as a separate bool
             // field type.
-            column = new FDJournalParameterColumn(IsMainReporter, m_manager.GetString(IsMainReporter, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(IsMainReporter, m_manager.GetString(IsMainReporter, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             cols.Add(column);
-            column = new FDJournalParameterColumn(IsParentReporter, m_manager.GetString(IsParentReporter, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(IsParentReporter, m_manager.GetString(IsParentReporter, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OrgForm, m_manager.GetString(OrgForm, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OrgForm, m_manager.GetString(OrgForm, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"BRIVETRO");
             column.CustomAttributeSet("RowTypeName", @"BRIVETRO");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OwnForm, m_manager.GetString(OwnForm, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OwnForm, m_manager.GetString(OwnForm, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"IXRIFEN_OWNING_FORM");
             column.CustomAttributeSet("RowTypeName", @"IXRIFEN_OWNING_FORM");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OrgLeveling, m_manager.GetString(OrgLeveling, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OrgLeveling, m_manager.GetString(OrgLeveling, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"GALSANIA");
             column.CustomAttributeSet("RowTypeName", @"GALSANIA");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OrgOwning, m_manager.GetString(OrgOwning, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OrgOwning, m_manager.GetString(OrgOwning, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"SOLMERA");
             column.CustomAttributeSet("RowTypeName", @"SOLMERA");
             cols.Add(column);
-            column = new FDJournalParameterColumn(INN, m_manager.GetString(INN, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(INN, m_manager.GetString(INN, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
             return cols;
         }
@@ -194,65 +194,65 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
             // Captions come from the viewQUAVEVIA resource set, so this view can label fields
             // differently from the default list.
             ResourceManager m_manager = global::BELLERIA.BLL.Objects.QUAVEVIA.Resources.viewQUAVEVIA.ResourceManager;
-            column = new FDJournalParameterColumn(Name, m_manager.GetString(Name, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(Name, m_manager.GetString(Name, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(SydeVo, m_manager.GetString(SydeVo, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(SydeVo, m_manager.GetString(SydeVo, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"SydeVo");
             column.CustomAttributeSet("RowTypeName", @"SydeVo");
             cols.Add(column);
-            column = new FDJournalParameterColumn(Phones, m_manager.GetString(Phones, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(Phones, m_manager.GetString(Phones, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(Code, m_manager.GetString(Code, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(Code, m_manager.GetString(Code, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(email, m_manager.GetString(email, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(email, m_manager.GetString(email, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
-            column = new FDJournalParameterColumn(StdName, m_manager.GetString(StdName, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(StdName, m_manager.GetString(StdName, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
             // Reference attributes must match those in GetDefaultViewColumns. Otherwise the two
             // journals would resolve the same field against different types.
-            column = new FDJournalParameterColumn(ParentDRAROLIO, m_manager.GetString(ParentDRAROLIO, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(ParentDRAROLIO, m_manager.GetString(ParentDRAROLIO, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
             column.CustomAttributeSet("DocumentTypeName", SydeVoName);
             cols.Add(column);
-            column = new FDJournalParameterColumn(DefaultDistrict, m_manager.GetString(DefaultDistrict, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(DefaultDistrict, m_manager.GetString(DefaultDistrict, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"IXRIFEN_DISTRICT_DICT");
             column.CustomAttributeSet("RowTypeName", @"IXRIFEN_DISTRICT_DICT");
             cols.Add(column);
-            column = new FDJournalParameterColumn(MainDRAROLIO, m_manager.GetString(MainDRAROLIO, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(MainDRAROLIO, m_manager.GetString(MainDRAROLIO, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(GalbeTec));
             column.CustomAttributeSet("DocumentTypeName", SydeVoName);
             cols.Add(column);
-            column = new FDJournalParameterColumn(IsParentReporter, m_manager.GetString(IsParentReporter, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(IsParentReporter, m_manager.GetString(IsParentReporter, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             cols.Add(column);
-            column = new FDJournalParameterColumn(IsMainReporter, m_manager.GetString(IsMainReporter, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(IsMainReporter, m_manager.GetString(IsMainReporter, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OrgOwning, m_manager.GetString(OrgOwning, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OrgOwning, m_manager.GetString(OrgOwning, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"SOLMERA");
             column.CustomAttributeSet("RowTypeName", @"SOLMERA");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OrgForm, m_manager.GetString(OrgForm, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OrgForm, m_manager.GetString(OrgForm, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"BRIVETRO");
             column.CustomAttributeSet("RowTypeName", @"BRIVETRO");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OwnForm, m_manager.GetString(OwnForm, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OwnForm, m_manager.GetString(OwnForm, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"IXRIFEN_OWNING_FORM");
             column.CustomAttributeSet("RowTypeName", @"IXRIFEN_OWNING_FORM");
             cols.Add(column);
-            column = new FDJournalParameterColumn(OrgLeveling, m_manager.GetString(OrgLeveling, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(OrgLeveling, m_manager.GetString(OrgLeveling, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"GALSANIA");
             column.CustomAttributeSet("RowTypeName", @"GALSANIA");
             cols.Add(column);
-            column = new FDJournalParameterColumn(DRAVOBEXRef, m_manager.GetString(DRAVOBEXRef, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(DRAVOBEXRef, m_manager.GetString(DRAVOBEXRef, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"DRAVOBEX");
             column.CustomAttributeSet("RowTypeName", @"DRAVOBEX");
             cols.Add(column);
-            column = new FDJournalParameterColumn(QUAVEVIA_SE, m_manager.GetString(QUAVEVIA_SE, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(QUAVEVIA_SE, m_manager.GetString(QUAVEVIA_SE, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", QUAVEVIA_SE);
             cols.Add(column);
-            column = new FDJournalParameterColumn(CitySelo, m_manager.GetString(CitySelo, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(CitySelo, m_manager.GetString(CitySelo, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", @"IXRIFEN_CITYTYPE");
             cols.Add(column);
-            column = new FDJournalParameterColumn(INN, m_manager.GetString(INN, culture), ColumnSortType.None,culture?.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn(INN, m_manager.GetString(INN, culture), ColumnSortType.AsString,culture?.Name, false, true, DbType.String, typeof(FieldString));
             cols.Add(column);
             return cols;
         }

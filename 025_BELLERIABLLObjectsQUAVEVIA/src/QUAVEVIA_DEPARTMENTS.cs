@@ -230,7 +230,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			/// </summary>
 			private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
     		{
-		       rowDataType_=BELLERIA.BLL.Document.RowDataType.Junior;
+		       rowDataType_=BELLERIA.BLL.Document.RowDataType.Collection;
 				
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC00YDQsNC30LTQtdC70LXQvdC40Y8=");
 

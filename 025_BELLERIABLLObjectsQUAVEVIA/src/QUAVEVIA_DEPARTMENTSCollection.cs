@@ -182,13 +182,13 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 					return null; // Is virtual
 			if(document == null)
 					return null; // is Detached
-			if(document.DocumentStateMode != DocumentStateModeResult.New && base.Document.ReadOnly)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			  return null; // is readonly
 
-			// Documents in New state skip the before and after new-row events, so such rows cannot
+			// Loading documents skip the before and after new-row events, so such rows cannot
 			// be cancelled by handlers.
 			bool isNotFDReadEvents_ = true;
-			if(document.DocumentStateMode == DocumentStateModeResult.New)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				isNotFDReadEvents_=false;
 			}
@@ -204,7 +204,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 				// warning.
 				if(cancelEvent.Cancel)
 				{
-                    Rise_OnInformation(this, new InfoEventArg(cancelEvent.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(cancelEvent.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;
@@ -216,7 +216,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			row.IsNew = true;
 			Add(row);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.New))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
             }
 

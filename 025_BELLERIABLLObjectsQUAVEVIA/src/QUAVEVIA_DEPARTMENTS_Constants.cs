@@ -71,11 +71,11 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			   ResourceManager rm = Resources.QUAVEVIA_DEPARTMENTS.ResourceManager;
 
 			// Наименование - Name
-			currCol = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			currCol = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			list.Add(currCol);
 
 			// Код - Code
-			currCol = new FDJournalParameterColumn("Code", rm.GetString("Code", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			currCol = new FDJournalParameterColumn("Code", rm.GetString("Code", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			list.Add(currCol);
 
 			return list;

@@ -234,7 +234,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			this.rowDataType_ = RowDataType.HEADER_FIELDS;
+			this.rowDataType_ = RowDataType.Tree;
 			current_caption_ = SystemUtils.StringFromBase64String(@"0KHRgtGA0YPQutGC0YPRgNCwINC80LXQtNC40YbQuNC90YHQutC40YUg0L7RgNCz0LDQvdC40LfQsNGG0LjQuQ==");
 			// Templates don't fetch a template for themselves, so a template never points back to
 			// a template.
@@ -517,7 +517,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			column = new FDJournalParameterColumn(
 				@"DRAROLIORef",
 				rm.GetString(@"DRAROLIORef", culture),
-				ColumnSortType.ASC,
+				ColumnSortType.AsString,
 				culture == null ? (string)null : culture.Name, false, true
 				, System.Data.DbType.String, typeof(GalbeTec));
 			// This attribute tells the view which document type the reference column points to.

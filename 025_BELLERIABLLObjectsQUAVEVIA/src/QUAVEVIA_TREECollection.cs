@@ -132,7 +132,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		new
 		public QUAVEVIA_TREE NewRow()
 		{
-			if ((this.IsTemplate))
+			if ((this.isTemplate_))
 				return null;
 			return NewRow(System.Guid.NewGuid());
 		}
@@ -144,7 +144,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		/// <returns></returns>
 		public QUAVEVIA_TREE NewRow(System.Guid rowID)
 		{
-			if (this.IsTemplate)
+			if (this.isTemplate_)
 				return null;
 			if (this.virtual_)
 				return null;
@@ -152,7 +152,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 				return null;
 			// Read-only is checked only outside loading mode, so rows can still be added while a
 			// read-only document loads.
-			if (document.DocumentStateMode != Document.DocumentStateModeResult.LoadingMode  &&  this.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading  &&  this.Document.ReadOnly)
 			{
 				return null;
 			}
@@ -160,7 +160,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 			bool OperationsOnLoad = true;
 			// Events are raised only outside loading mode. During loading no before-new-row cancel
 			// check runs and no new-row events fire.
-			if (document.DocumentStateMode == Document.DocumentStateModeResult.LoadingMode )
+			if (document.DocumentStateMode == DocumentStateModeResult.loading )
 			{
 				OperationsOnLoad = false;
 			}
@@ -174,7 +174,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 				base.Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.WARNING));
+					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		{
 			get
 			{
-				if (this.IsTemplate)
+				if (this.isTemplate_)
 					return null;
 				// The cast throws if the base indexer returns a row of a different type.
 				return (QUAVEVIA_TREE)base[id];
@@ -218,7 +218,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		{
 			get
 			{
-				if (this.IsTemplate)
+				if (this.isTemplate_)
 					return null;
 				return (QUAVEVIA_TREE)base[id, unfiltered];
 			}
@@ -228,7 +228,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		{
 			get
 			{
-				if (this.IsTemplate)
+				if (this.isTemplate_)
 					return null;
 				return (QUAVEVIA_TREE)base[index];
 			}
@@ -238,7 +238,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		{
 			get
 			{
-				if (this.IsTemplate)
+				if (this.isTemplate_)
 					return null;
 				return (QUAVEVIA_TREE)base[index, unfiltered];
 			}
@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Objects.QUAVEVIA
 		{
 			get
 			{
-				if (this.IsTemplate)
+				if (this.isTemplate_)
 					return null;
 				return (QUAVEVIA_TREE)base[key];
 			}

@@ -7,8 +7,8 @@ using BELLERIA.GUI.Win;
 namespace ZalveVel
 {
     /// <summary>
-    /// About box: product, version, copyright and company of the program, read from the
-    /// executable's assembly attributes. When a debuggable host is given, the Debug button opens
+    /// About box: program name, version, copyright and company, read from the workplace
+    /// resources and the executable's assembly attributes. When a debuggable host is given, the Debug button opens
     /// the host's exception log window.
     /// </summary>
     public class AboutBox : Form
@@ -39,8 +39,12 @@ namespace ZalveVel
         public AboutBox()
         {
             InitializeComponent();
-            this.Text = "О программе " + AssemblyTitle;
-            this.labelProductName.Text = AssemblyProduct;
+            // Caption and program name come from the workplace resources; the assembly attributes
+            // stand in when a key is not there.
+            string caption = BELLERIA.Common.ResourceManager.GUI_Win_WorkPlace_ResourceManager.GetString(BELLERIA.Common.ResourceManager.GUI_Win_WorkPlace_ResourceManager.ABOUTBOXTEXT);
+            string appName = BELLERIA.Common.ResourceManager.GUI_Win_WorkPlace_ResourceManager.GetString(BELLERIA.Common.ResourceManager.GUI_Win_WorkPlace_ResourceManager.APP_NAME);
+            this.Text = string.IsNullOrWhiteSpace(caption) ? "О программе " + AssemblyTitle : caption;
+            this.labelProductName.Text = string.IsNullOrWhiteSpace(appName) ? AssemblyProduct : appName;
             this.labelVersion.Text = "Версия " + AssemblyVersion;
             this.labelCopyright.Text = AssemblyCopyright;
             this.labelCompanyName.Text = AssemblyCompany;

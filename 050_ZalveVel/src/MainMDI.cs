@@ -306,7 +306,7 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
                 InDisconnect = true;
             }
 
-            MessageBox.Show(Resource.CONNECTION_LOST);
+            System.Windows.Forms.MessageBox.Show(Resource.CONNECTION_LOST);
             ShowReconnectDialogHandler UpDelegat = new ShowReconnectDialogHandler(ShowReconnectDialog);
             // The flag is cleared before Invoke so the re-entrant call on the UI thread gets past
             // the InDisconnect check. Invoke is synchronous, so the calling thread waits until the

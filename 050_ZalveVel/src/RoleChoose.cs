@@ -19,7 +19,7 @@ namespace ZalveVel
         public void Localize(bool recursive)
         {
             this.Icon = IconManager.Properties.Resources.Settings;
-            this.Text = ResourceManager.GUI_Win_WorkPlace_ResourceManager.GetString("ROLECHOOSETEXT");
+            this.Text = BELLERIA.Common.ResourceManager.GUI_Win_WorkPlace_ResourceManager.GetString("ROLECHOOSETEXT");
         }
 
 

@@ -7,8 +7,6 @@ using System.Collections.Generic;
 
 using BELLERIA;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
 
 namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Dorabotka_GENERATED
 {

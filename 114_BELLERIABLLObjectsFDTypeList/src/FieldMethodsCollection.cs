@@ -152,18 +152,18 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			if (this.isTemplate_) return null;
 			if (virtual_) return null;
 			if (this.document==null) return null;
-			// A read-only document still allows new rows while it is in EditDocRow mode; in every
+			// A read-only document still allows new rows while it is loading; in every
 			// other mode a read-only document returns null.
-			if ((this.document.DocumentStateMode != DocumentStateModeResult.EditDocRow) && base.Document.ReadOnly) 
+			if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && base.Document.ReadOnly) 
 			{
 				//Общая Политика: если документ только для чтения, то в режиме отложенной записи строки создавать равзрешено!
 				return null;
 			}
 
-			// In EditDocRow mode no before or after events are raised, so subscribers cannot
+			// While loading no before or after events are raised, so subscribers cannot
 			// cancel rows created there and are not told about them.
 			bool bRise = true;
-			if (this.document.DocumentStateMode == DocumentStateModeResult.EditDocRow)
+			if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				bRise = false;
 			}			
@@ -178,7 +178,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				// half-created row; the reason is passed on as a warning.
 				if (rowCancel.Cancel) 
 				{
-					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowCancel.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.WARNING));
+					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowCancel.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 					newRow.Dispose();		
 					newRow = null;
 					return null;

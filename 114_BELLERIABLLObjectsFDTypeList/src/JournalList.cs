@@ -205,7 +205,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			this.rowDataType_=RowDataType.MAIN_INFO;
+			this.rowDataType_=RowDataType.Row;
 			this.current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String("0JbRg9GA0L3QsNC70Ys=");
 
 			// Only rows that belong to a document and are not templates fetch a template row,

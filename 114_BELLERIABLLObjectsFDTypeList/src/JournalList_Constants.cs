@@ -43,7 +43,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		{
 			IFDJournalParameterColumn column=null;
 			// Starts from the system columns, so Name and Code always come after them.
-			List<IFDJournalParameterColumn> result=RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> result=RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			ResourceManager rm = Resources.JournalList_DefView.ResourceManager;
 
 				// A null culture passes a null culture name to the column; the caption then comes

@@ -339,7 +339,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.UserDataRow;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQv9C+0LvRjw==");
 
             // Template rows never look up a template of their own. Non-template rows with no
@@ -371,7 +371,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
             // The default filter limits choices to rows whose DocumentID equals this row's
             // DocumentID, taken at the moment the row is built.
-            TheField_.AddDefaultFilterGroup(FDFilterGroup_operand._and, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
+            TheField_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
             TheField_.CodeName = "RowReference";
             TheField_.AllowDBNull = false;
             TheField_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC70LU=");
@@ -431,9 +431,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 this.FieldByName("ParentTreeRowID").FieldValue = (this.ParentTreeRow == null) ? Guid.Empty : this.ParentTreeRow.ID;
             }
             // Подписка документа на ключевые события
-            if (this.Document is Document.IObjectSubscriber)
+            if (this.Document is IObjectSubscriber)
             {
-                ((Document.IObjectSubscriber)this.Document).SubScribe_Row(this);
+                ((IObjectSubscriber)this.Document).SubScribe_Row(this);
             }
             onload = false;
 
@@ -449,10 +449,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         {
             // The group keys are fixed strings, so each time the filter runs it reuses the same
             // groups rather than stacking new ones.
-            IFDFilterGroup groupdefault = e.GetGroup("bb887cbafe694d1f9b089c2e44e91364", FDFilterGroup_operand._and, true);
-            IFDFilterGroup group = groupdefault.AddFilterGroup(FDFilterGroup_operand._and, 1, string.Empty, "ee55bb7898064e0392629fc697ee6fb1");
+            IFDFilterGroup groupdefault = e.GetGroup("bb887cbafe694d1f9b089c2e44e91364", FDFilterGroup_operand.AND, true);
+            IFDFilterGroup group = groupdefault.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "ee55bb7898064e0392629fc697ee6fb1");
             group.AddFilter("Row_ParentRowID", FDFilter_operand.equal, ((TypeModeStruct)ParentRow).FIELD_Struct.RowID);
-            group.AddFilter("RowID", FDFilter_operand.not_exists, null)
+            group.AddFilter("RowID", FDFilter_operand.not_in_block, null)
                 .AddFilterValuesList("ModeStructField", ModeStructField.F_N_TheField, "ParentRowID", FDFilter_operand.equal, ((TypeModeStruct)ParentRow).ID);
         }
 

@@ -129,9 +129,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             if (registered) return;
 
             // Подписка документа на ключевые события
-            if (document is Document.IObjectSubscriber)
+            if (document is IObjectSubscriber)
             {
-                ((Document.IObjectSubscriber)document).SubScribe_RowCollection(this);
+                ((IObjectSubscriber)document).SubScribe_RowCollection(this);
             }
             registered = true;
         }
@@ -230,12 +230,12 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             if (document == null)
                 return null;
 
-            if (document.DocumentStateMode != DocumentStateModeResult.CreateHostDocument && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             Boolean riseEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.CreateHostDocument)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 riseEvents = false;
             }
@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 // returns null before the row is added, so no number is used up.
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
                     newModeStructField.Dispose();
                     newModeStructField = null;
                     return null;
@@ -259,7 +259,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             // and may depend on it being in the collection.
             newModeStructField.IsNew = true;
             Add(newModeStructField);
-            if (document.DocumentStateMode != DocumentStateModeResult.CreateHostDocument)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 // The numerator's Int64 result is cast to Int32, since Sequence is an int field.
                 newModeStructField.FIELD_Sequence.Value = (Int32)(document.Manager.NumeratorGetNewNumber(newModeStructField, new Guid("6515480e-86da-48ee-b84c-c6310424255c"), ""));

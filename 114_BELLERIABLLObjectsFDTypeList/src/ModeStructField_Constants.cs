@@ -67,7 +67,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			column = new FDJournalParameterColumn("TheField", resmgr.GetString("TheField", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			// These attributes tell the column which document and row type TheField points to,
 			// matching the PartListField target set in the row.
-			column.CustomAttributeSet("DocumentTypeName", FDTypeList.TypeModeStruct.Template.TypeName);
+			column.CustomAttributeSet("DocumentTypeName", "FDTypeList");
 			column.CustomAttributeSet("RowTypeName", "PartListField");
 
 				defViewColumns.Add(column);	

@@ -182,7 +182,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			// This default filter keeps selectable PartMethods rows to the same document. It uses
 			// DocumentID as it stands when the row is built, so a row created before its document
 			// ID is set filters on that earlier value.
-			ThePartMethod_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.Equal, this.DocumentID);
+			ThePartMethod_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 			ThePartMethod_.CodeName="RowReference";
 			ThePartMethod_.AllowDBNull = false ;
 			ThePartMethod_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtCDRgNCw0LfQtNC10LvQsA==");
@@ -223,19 +223,19 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		{
 		    // The group is fetched by a fixed key with the and operand. The last argument is
 		    // passed as true on every filter request.
-		    IFDFilterGroup filterGroup = e.GetGroup("e79bcf065fde4ef38f4204c337d4ee13", FDFilterGroup_operand.and, true);
+		    IFDFilterGroup filterGroup = e.GetGroup("e79bcf065fde4ef38f4204c337d4ee13", FDFilterGroup_operand.AND, true);
 			
-			        IFDFilterGroup SubGroup_1 = filterGroup.AddFilterGroup(FDFilterGroup_operand.and, 1, string.Empty, "d2453320fbcc44fa8fac93b8d7b49725");
+			        IFDFilterGroup SubGroup_1 = filterGroup.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "d2453320fbcc44fa8fac93b8d7b49725");
 	      		  // This casts ParentRow to TypeModeStruct, so this row is only valid under that
 	      		  // parent type; any other parent throws InvalidCastException when the picker
 	      		  // filter is built. The filter keeps candidate PartMethods to those whose parent
 	      		  // row is the structure chosen in the parent's Struct field.
 	      		  object Filter_Value_25415192e3224d85a3dead7b026ddde6 = ((BELLERIA.BLL.Objects.FDTypeList.TypeModeStruct)ParentRow).FIELD_Struct.RowID;
-			SubGroup_1.AddFilter("Row_ParentRowID", FDFilter_operand.Equal, Filter_Value_25415192e3224d85a3dead7b026ddde6);
-		// The RowID Null filter with a values list appears to exclude method sections already
+			SubGroup_1.AddFilter("Row_ParentRowID", FDFilter_operand.equal, Filter_Value_25415192e3224d85a3dead7b026ddde6);
+		// The RowID not_in_block filter with a values list excludes method sections already
 		// picked in other ModeStructMethods rows under the same parent. That keeps each section
 		// from being linked twice within one mode structure.
-		SubGroup_1.AddFilter("RowID",FDFilter_operand.Null,null).AddFilterValuesList("ModeStructMethods", F_N_ThePartMethod, "ParentRowID", FDFilter_operand.Equal, ((BELLERIA.BLL.Objects.FDTypeList.TypeModeStruct)ParentRow).ID);
+		SubGroup_1.AddFilter("RowID",FDFilter_operand.not_in_block,null).AddFilterValuesList("ModeStructMethods", F_N_ThePartMethod, "ParentRowID", FDFilter_operand.equal, ((BELLERIA.BLL.Objects.FDTypeList.TypeModeStruct)ParentRow).ID);
 		}
 		public override bool Save(bool recursive)
 		{
@@ -508,14 +508,14 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		{
 			if (isTemplate_)return null;
 			if (virtual_) return null;
-			// In NoEditOpen mode rows can be added even to a read-only document, but without
+			// While loading rows can be added even to a read-only document, but without
 			// events and without a sequence number.
-			if(document == null || (document.DocumentStateMode != DocumentStateModeResult.NoEditOpen && Document.ReadOnly ))
+			if(document == null || (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly ))
 			{
 				return null;
 			}
 			bool callEvents = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.NoEditOpen)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				callEvents = false;
 			}
@@ -529,7 +529,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				// number has been taken yet.
 				if (e.Cancel) 
 				{
-					Rise_OnInformation(this,new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));	
+					Rise_OnInformation(this,new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));	
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -539,10 +539,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			// The row is added to the collection before the numerator is called. The numerator
 			// receives newRow itself, so the row is already in place when numbering happens.
 			Add(newRow);
-  			if (document.DocumentStateMode != DocumentStateModeResult.NoEditOpen)
+  			if (document.DocumentStateMode != DocumentStateModeResult.loading)
   			{
-         			// The sequence number is only drawn when the document is not in NoEditOpen
-         			// mode, so rows created there keep the default 0 from the FieldInt
+         			// The sequence number is only drawn when the document is not loading,
+         			// so rows created there keep the default 0 from the FieldInt
          			// constructor. The Guid names the numerator, and it must match the one used in
          			// Remove and FreeRowResources or released numbers go back to a different
          			// counter.

@@ -359,7 +359,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		/// <param name="parentRow">Родительская строка</param>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_=BELLERIA.BLL.Document.RowDataType.Variable;
+			rowDataType_=BELLERIA.BLL.Document.RowDataType.Collection;
 			this.current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String(@"0KHQv9C40YHQvtC6INGH0LDRgdGC0LXQuQ==");
 			// Template rows neither fetch a row template nor get child collections.
 			if(document_ != null && !isTemplate_)
@@ -409,9 +409,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			// Child tables exist only for non-template rows that have a parent collection;
 			// otherwise both collection fields stay null and PieceByKey returns null for them.
 			if(parent != null && !isTemplate_)			{
-				PartListFieldCollection_ = new BELLERIA.BLL.Objects.FDTypeList.PartListFieldCollection(PartListFieldKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+				PartListFieldCollection_ = new BELLERIA.BLL.Objects.FDTypeList.PartListFieldCollection(PartListFieldKey, (Document)parent.Document, this);
 				PieceCollectionAdd(PartListFieldKey, PartListFieldCollection_);
-				PartMethodsCollection_ = new BELLERIA.BLL.Objects.FDTypeList.PartMethodsCollection(PartMethodsKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+				PartMethodsCollection_ = new BELLERIA.BLL.Objects.FDTypeList.PartMethodsCollection(PartMethodsKey, (Document)parent.Document, this);
 				PieceCollectionAdd(PartMethodsKey, PartMethodsCollection_);
 			}if(this.FieldByName("ParentTreeRowID")!=null)
 			{

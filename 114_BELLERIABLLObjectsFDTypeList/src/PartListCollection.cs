@@ -142,10 +142,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				return null;
 
 			if(document == null) return null;
-			if(document.DocumentStateMode != DocumentStateModeResult.DisabledEvents && Document.ReadOnly) return null;
+			if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) return null;
 			
 			bool raisEvent=true;
-			if(document.DocumentStateMode == DocumentStateModeResult.DisabledEvents)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				raisEvent = false;
 			}
@@ -158,7 +158,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 Rise_OnBeforeNewRow(this, ca);
                 if (ca.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.error));
 					result.Dispose();
 					result = null;
 					return null;
@@ -167,7 +167,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			// IsNew is set before Add, so the collection receives the row already marked new.
 			result.IsNew=true;
 			Add(result);
-			if(document.DocumentStateMode != DocumentStateModeResult.DisabledEvents)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 

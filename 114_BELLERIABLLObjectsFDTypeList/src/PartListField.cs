@@ -250,7 +250,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
 
-			rowDataType_ = RowDataType.OnlyFieldsWithoutTreeRow;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0J/QvtC70Y8=");
 			// Template rows and rows without a document never look up a row template, so
 			// rowtemplate stays null for them.
@@ -572,7 +572,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			IFDJournalParameterColumn column = null;
 			// The system columns come first, and the two field columns are appended after them in
 			// the order Caption, then Name.
-			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			System.Resources.ResourceManager manager = BELLERIA.BLL.Objects.FDTypeList.Resources.PartListField_DefView.ResourceManager;
 			{
 			// The culture name is passed on for the localized caption column, or null when no
@@ -784,16 +784,16 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			// A read-only document blocks new rows except in ServerCopy mode, where rows are still
+			// A read-only document blocks new rows except while loading, when rows are still
 			// created.
-			if (document.DocumentStateMode != DocumentStateModeResult.ServerCopy && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 			bool rise_event = true;
-			// In ServerCopy mode rows are added silently. No before-new-row event can cancel them
+			// While loading rows are added silently. No before-new-row event can cancel them
 			// and no new-row events are raised.
-			if (document.DocumentStateMode == DocumentStateModeResult.ServerCopy)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				rise_event = false;
 			}
@@ -808,7 +808,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				// is reported as a warning, and the caller gets null.
 				if (args.Cancel)
 				{
-					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(((FDCancelEvetnArgs)args).Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(((FDCancelEvetnArgs)args).Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

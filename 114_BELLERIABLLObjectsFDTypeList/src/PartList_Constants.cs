@@ -78,7 +78,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 		{
 			IFDJournalParameterColumn jc=null;
-			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> result = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			ResourceManager rm = BELLERIA.BLL.Objects.FDTypeList.Resources.Document.ResourceManager;
 			//Заголовок
 			jc = new FDJournalParameterColumn("Caption", rm.GetString("Caption", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, false, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldStringLocalized));

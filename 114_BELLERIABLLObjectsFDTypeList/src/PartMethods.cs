@@ -225,7 +225,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
 
-			rowDataType_ = RowDataType.OnlyFieldsWithoutTreeRow;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0JTQvtGB0YLRg9C/0L3Ri9C1INC80LXRgtC+0LTRiw==");
 			// Template rows and rows without a document skip the row template lookup, so
 			// rowtemplate stays null for them.

@@ -43,7 +43,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
         {
             IFDJournalParameterColumn fdjpc = null;
-            var columls = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+            var columls = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.FDTypeList.Resources.PartMethods_DefView.ResourceManager;
             // Caption is declared as a localized string field, so the column carries the culture
             // name; a null culture gives a null culture name.
@@ -183,16 +183,16 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             if (virtual_) return null;
 
             if (document == null) return null;
-            // In Register mode rows may be added even to a read-only document; in any other mode a
+            // While loading rows may be added even to a read-only document; in any other mode a
             // read-only document yields null.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Register) && (base.Document.ReadOnly))
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (base.Document.ReadOnly))
             {
                 return null;
             }
 
-            // Register mode adds rows silently: no before-new cancel check and no new-row events.
+            // Loading adds rows silently: no before-new cancel check and no new-row events.
             bool manageDocument = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Register)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 manageDocument = false;
             }
@@ -208,7 +208,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -219,7 +219,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             row.IsNew = true;
             this.Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Register)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
             if (manageDocument)

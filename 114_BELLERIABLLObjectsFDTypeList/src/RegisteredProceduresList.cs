@@ -215,7 +215,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.NormalRow;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JfQsNGA0LXQs9C40YHRgtGA0LjRgNC+0LLQsNC90L3Ri9C1INC/0YDQvtGG0LXQtNGD0YDRiw==");
             // Templates do not fetch a template row themselves; only rows that belong to a
             // document do.

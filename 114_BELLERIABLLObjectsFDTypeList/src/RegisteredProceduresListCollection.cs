@@ -35,7 +35,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             IFDJournalParameterColumn fdjpc = null;
             // The false argument changes which system columns the engine returns, unlike the
             // PartMethods overload that omits it.
-            var columls = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false);
+            var columls = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.FDTypeList.Resources.RegisteredProceduresList_DefView.ResourceManager;
             fdjpc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name, rm.GetString("Name", culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
             columls.Add(fdjpc);
@@ -161,16 +161,16 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             if (virtual_) return null;
 
             if (document == null) return null;
-            // Register mode bypasses the read-only check so rows can be added while the document
-            // is being registered.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Register) && (base.Document.ReadOnly))
+            // Loading bypasses the read-only check so rows can be added while the document
+            // is being loaded.
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (base.Document.ReadOnly))
             {
                 return null;
             }
 
             bool manageDocument = true;
-            // In Register mode rows are added with no cancel check and no events.
-            if (document.DocumentStateMode == DocumentStateModeResult.Register)
+            // While loading rows are added with no cancel check and no events.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 manageDocument = false;
             }
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -196,7 +196,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             row.IsNew = true;
             this.Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Register)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
             if (manageDocument)

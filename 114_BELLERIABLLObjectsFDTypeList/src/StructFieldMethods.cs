@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.REALROW;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQvtGB0YLRg9C/0L3Ri9C1INC80LXRgtC+0LTRiw==");
 			// Template rows and rows without a document get no rowtemplate.
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("StructFieldMethods");
@@ -217,7 +217,7 @@ summary_template_="";
 			// FieldMethods rows from the same document.
 			TheFieldMethod_ = new FieldRow(StructFieldMethods.F_N_TheFieldMethod, System.Guid.Empty, Manager, "FieldMethods", "FDTypeList", this);
 			// фильтр по умолчанию для выбранного поиском объекта
-			FIELD_TheFieldMethod.AddDefaultFilterGroup(FDFilterGroup_operand.And, 0, "", "DocumentID", FDFilter_operand.Equals, this.DocumentID);
+			FIELD_TheFieldMethod.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 
 			FIELD_TheFieldMethod.CodeName = "RowReference";
 			FIELD_TheFieldMethod.AllowDBNull = false;
@@ -257,24 +257,24 @@ summary_template_="";
 		/// </summary>
 		private void TheFieldMethod_OnFieldFilter(object sender, FieldFilterArgs e)
 		{
-			IFDFilterGroup rowGroup = e.GetGroup("175a0b41fb02469c8cb1317c6037065f", FDFilterGroup_operand.And, true);
+			IFDFilterGroup rowGroup = e.GetGroup("175a0b41fb02469c8cb1317c6037065f", FDFilterGroup_operand.AND, true);
 
 			IFDFilterGroup nestGroup = null;
 
 			// RowID of the field selected in the parent ModeStructField; the methods offered must
 			// belong to that field.
 			var nestFilterValue = ((Objects.FDTypeList.ModeStructField)(this.ParentRow)).FIELD_TheField.RowID;
-			nestGroup = rowGroup.AddFilterGroup(FDFilterGroup_operand.And, 1
+			nestGroup = rowGroup.AddFilterGroup(FDFilterGroup_operand.AND, 1
 				, string.Empty, "056a7447509f4cc793c25f32fc95e055");
-			nestGroup.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, nestFilterValue);
+			nestGroup.AddFilter("Row_ParentRowID", FDFilter_operand.equal, nestFilterValue);
 			// RowID must not be among the TheFieldMethod values of StructFieldMethods rows whose
 			// ParentRowID equals the parent's ID, so one method cannot be listed twice under one
 			// parent.
-			nestGroup.AddFilter("RowID", FDFilter_operand.NotEqual, null)
+			nestGroup.AddFilter("RowID", FDFilter_operand.not_in_block, null)
 				.AddFilterValuesList("StructFieldMethods"
 					, StructFieldMethods.F_N_TheFieldMethod
 					, "ParentRowID"
-					, FDFilter_operand.Equals, ((Objects.FDTypeList.ModeStructField)(this.ParentRow)).ID);
+					, FDFilter_operand.equal, ((Objects.FDTypeList.ModeStructField)(this.ParentRow)).ID);
 			
 		}
 

@@ -134,7 +134,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 		/// <summary>
 		/// Returns null for templates, virtual collections, a missing document, or a read-only
-		/// document not in CreateViewOnly mode.
+		/// document that is not loading.
 		/// </summary>
 		public StructFieldMethods NewRow(System.Guid rowID)
 		{
@@ -144,14 +144,14 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				return null;
 			if (document == null)
 				return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.CreateViewOnly && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 
 			bool doEvents = true;
-			// CreateViewOnly rows are built silently: no before/after events and no number taken.
-			if (document.DocumentStateMode == DocumentStateModeResult.CreateViewOnly)
+			// Rows built while loading are silent: no before/after events and no number taken.
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				doEvents = false;
 			}
@@ -165,7 +165,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				// consumed.
 				if (eventArgs.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(eventArgs.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(eventArgs.Reason, InfoEventArg.InfoEventType.error));
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -178,7 +178,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			Add(newRow);
 
 			// нумеруем строку
-			if (!(document.DocumentStateMode == DocumentStateModeResult.CreateViewOnly))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 				// The numerator returns a long that is cast to int, so values above int.MaxValue
 				// would wrap.

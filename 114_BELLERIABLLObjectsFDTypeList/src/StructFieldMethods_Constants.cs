@@ -36,7 +36,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		/// </summary>
 		public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 		{
-			var json_col = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+			var json_col = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 
 			IFDJournalParameterColumn column = null;
 			

@@ -203,7 +203,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         {
             // initRow is shared by every constructor and builds the field set, the collections and
             // the event subscription in a fixed order.
-            this.rowDataType_ = RowDataType.Primary;
+            this.rowDataType_ = RowDataType.Row;
             // Fields are added while onload is true, and it is reset at the end, so building the
             // row does not look like editing it.
             this.current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("VHlwZUxpc3Q=");
@@ -284,10 +284,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             TypeStatusesCollection_ = new TypeStatusesCollection(TypeList.TypeStatusesKey, (BELLERIA.BLL.Document.Document)parent.Document, (IRow)this);
             base.PieceCollectionAdd(TypeList.TypeStatusesKey, TypeStatusesCollection_);
             //Режимы документа по ключу "TypeMode"
-            TypeModeCollection_ = new TypeModeCollection(TypeList.TypeModeKey, (BELLERIA.BLL.Document.Document)parent.Document, (IRow)this);
+            TypeModeCollection_ = new TypeModeCollection(TypeList.TypeModeKey, (Document)parent.Document, (IRow)this);
             base.PieceCollectionAdd(TypeList.TypeModeKey, TypeModeCollection_);
             //Методы документа по ключу "TypeMethods"
-            TypeMethodsCollection_ = new TypeMethodsCollection(TypeList.TypeMethodsKey, (BELLERIA.BLL.Document.Document)parent.Document, (IRow)this);
+            TypeMethodsCollection_ = new TypeMethodsCollection(TypeList.TypeMethodsKey, (Document)parent.Document, (IRow)this);
             base.PieceCollectionAdd(TypeList.TypeMethodsKey, TypeMethodsCollection_);            
             }
             // ParentTreeRowID exists only in some base setups; when present it gets Guid.Empty for

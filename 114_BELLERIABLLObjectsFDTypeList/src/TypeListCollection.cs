@@ -140,12 +140,12 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             if (this.document == null)
                 return null;
             // While raw data is loading, rows are added even to a read-only document.
-            if ((this.document.DocumentStateMode != DocumentStateModeResult.LoadRawData) && base.Document.ReadOnly)
+            if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && base.Document.ReadOnly)
             {
                 return null;
             }
             bool fired = true;
-            if (this.document.DocumentStateMode == DocumentStateModeResult.LoadRawData)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 // Rows added during a raw load raise no before-add or new-row events.
                 fired = false;
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 // it to the collection.
                 if (arg1.Cancel)
                 {
-                    base.Rise_OnInformation(this, new InfoEventArg(arg1.Reason, InfoEventArg.InfoEventType.Error));
+                    base.Rise_OnInformation(this, new InfoEventArg(arg1.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;

@@ -243,7 +243,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Original;
+			rowDataType_ = RowDataType.Collection;
 
 			// Readable caption of the row type; the same encoded string is returned by
 			// TypeMethodsCollection.getTypeNameCaption, so keep the two equal.

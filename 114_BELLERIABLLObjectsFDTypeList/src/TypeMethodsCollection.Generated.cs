@@ -220,18 +220,18 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			if (virtual_) return null;
 			if (document == null) return null;
 
-			// Design mode bypasses the read-only check, so rows can be added to a read-only
-			// document while designing.
-			if ((document.DocumentStateMode != DocumentStateModeResult.Design) && Document.ReadOnly)
+			// Loading bypasses the read-only check, so rows can be added to a read-only
+			// document while it loads.
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
 			{
 				return null;
 			}
 
 			bool restrictions = true;
 
-			// In design mode no before/after new-row events are raised, so handlers cannot cancel
+			// While loading no before/after new-row events are raised, so handlers cannot cancel
 			// or react.
-			if (document.DocumentStateMode == DocumentStateModeResult.Design)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				restrictions = false;
 			}
@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				{
 					// The cancel reason is reported as a warning and null is returned instead of
 					// an exception.
-					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

@@ -231,7 +231,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
             // A read-only document still accepts new rows while it is being filled; outside
             // filling it gets null.
-            if (document.DocumentStateMode != DocumentStateModeResult.Filling && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null; 
             }
@@ -239,7 +239,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             bool res = true;
             // During filling, res becomes false, so neither the cancellable before-event nor the
             // new-row events are raised for rows being loaded.
-            if (document.DocumentStateMode == DocumentStateModeResult.Filling)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 res = false;
             }
@@ -258,7 +258,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 {
                   // The cancel reason is passed on as an error-type information event before null
                   // is returned.
-                  Rise_OnInformation(this, new InfoEventArg(newRowArgs.Reason, InfoEventArg.InfoEventType.Error));
+                  Rise_OnInformation(this, new InfoEventArg(newRowArgs.Reason, InfoEventArg.InfoEventType.error));
                   r.Dispose();
                   r = null;
                   return null;

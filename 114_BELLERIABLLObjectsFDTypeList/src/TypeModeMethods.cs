@@ -239,7 +239,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             
             // Field creation order below is Sequence, TheMethod, AllowIt; loadFieldsBack reads the
             // same names back from the field collection.
-            this.rowDataType_ = RowDataType.MenuCommand;
+            this.rowDataType_ = RowDataType.Collection;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtNGLINC00L7QutGD0LzQtdC90YLQsA==");
 
@@ -297,7 +297,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             TheMethod_ = new FieldRow(F_N_TheMethod, FIELD_TheMethod_initValues);
             // By default the method reference is limited to rows whose DocumentID equals this
             // row's document.
-            TheMethod_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0,  string.Empty,"DocumentID", FDFilter_operand.Equal, DocumentID);
+            TheMethod_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0,  string.Empty,"DocumentID", FDFilter_operand.equal, DocumentID);
 
 
 
@@ -372,11 +372,11 @@ namespace BELLERIA.BLL.Objects.FDTypeList
           // Candidate methods must belong to the TypeList row that owns this mode; this casts the
           // parent row to TypeMode and its parent to TypeList, so it fails for rows attached
           // elsewhere.
-          f.AddFilter("Row_ParentRowID", FDFilter_operand.Equal, ((TypeList)((TypeMode)this.ParentRow).ParentRow).ID);
-          // The RowID IsNull filter, paired with a values list of TheMethod from sibling
+          f.AddFilter("Row_ParentRowID", FDFilter_operand.equal, ((TypeList)((TypeMode)this.ParentRow).ParentRow).ID);
+          // The RowID not_in_block filter, paired with a values list of TheMethod from sibling
           // TypeModeMethods rows of the same mode, is the condition used to keep out methods
           // already listed for that mode.
-          f.AddFilter("RowID", FDFilter_operand.IsNull, null).AddFilterValuesList("TypeModeMethods", F_N_TheMethod, "ParentRowID", FDFilter_operand.Equal, ((TypeMode)this.ParentRow).ID);
+          f.AddFilter("RowID", FDFilter_operand.not_in_block, null).AddFilterValuesList("TypeModeMethods", F_N_TheMethod, "ParentRowID", FDFilter_operand.equal, ((TypeMode)this.ParentRow).ID);
 
         }
         #endregion Методы
@@ -688,7 +688,7 @@ if (Sequence_Summary.Length < 512) result = Sequence_Summary; else result = Sequ
         IFDJournalParameterColumn columnView = null;
 
 	// Starts from the system default columns and appends this row's three columns after them.
-	List<IFDJournalParameterColumn> DefaultViewColumns = RowViewHelper.DefaultSystemRowViewColumns(culture); // Скопируем список полей по умолчанию
+	List<IFDJournalParameterColumn> DefaultViewColumns = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false); // Скопируем список полей по умолчанию
 
         System.Resources.ResourceManager resourceManager;
 
@@ -938,13 +938,13 @@ if (Sequence_Summary.Length < 512) result = Sequence_Summary; else result = Sequ
 
            
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Filling && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null; 
             }
 
             bool res = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Filling)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 res = false;
             }
@@ -959,7 +959,7 @@ if (Sequence_Summary.Length < 512) result = Sequence_Summary; else result = Sequ
 
                 if (newRowArgs.Cancel)
                 {
-                  Rise_OnInformation(this, new InfoEventArg(newRowArgs.Reason, InfoEventArg.InfoEventType.Error));
+                  Rise_OnInformation(this, new InfoEventArg(newRowArgs.Reason, InfoEventArg.InfoEventType.error));
                   r.Dispose();
                   r = null;
                   return null;
@@ -973,7 +973,7 @@ if (Sequence_Summary.Length < 512) result = Sequence_Summary; else result = Sequ
 
             // Numbers are drawn only outside filling, after Add, so loaded rows keep their stored
             // Sequence.
-            if (!(document.DocumentStateMode == DocumentStateModeResult.Filling))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 object retVal;
                 retVal = document.Manager.NumeratorGetNewNumber(r, new Guid("773a0ba2-6669-4657-a5af-2466214217e4"), @"PCS%P");

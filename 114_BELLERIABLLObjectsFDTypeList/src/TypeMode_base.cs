@@ -114,7 +114,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.ReferenceType;
+            this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
             this.current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQtdC20LjQvNGLINC00L7QutGD0LzQtdC90YLQsA==");
 
 
@@ -211,7 +211,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
             fieldAdd(F_N_AllowReport, AllowReport_);
 
             //Создаём коллекции
-            if (this.parent != null && !isTemplate_)
+            if (parent != null && !isTemplate_)
 	        {
 		        // The cast assumes the parent collection belongs to an FDTypeList document. A
 		        // parent from any other document type throws InvalidCastException here.

@@ -1061,7 +1061,8 @@ namespace BELLERIA.BLL.Document
         private XmlDocument toXmlDocument()
         {
             XmlDocument xml = new XmlDocument();
-            XmlElement root = xml.CreateElement(TypeName);
+            XmlElement root = xml.CreateElement("FDDocument");
+            root.SetAttribute("TypeName", TypeName);
             root.SetAttribute("ID", documentID_.ToString());
             root.SetAttribute("Name", name_);
             root.SetAttribute("Description", description_);
@@ -1161,6 +1162,13 @@ namespace BELLERIA.BLL.Document
                 {
                     Debug.WriteLine("Different Document version!");
                 }
+                if (manager_ != null)
+                {
+                    ExecutionResult acl;
+                    IACLItem perm = manager_.DocumentACLReadEffective(documentID_, TypeName, out acl);
+                    if (acl.Success && perm != null) { permissions_ = perm; readOnly_ = !perm.Write || perm.Deny_Write; }
+                }
+                documentStateMode_ = DocumentStateModeResult.loading;
                 foreach (string key in PieceKeys_)
                 {
                     IRowCollection piece = PieceByKey(key);

@@ -28,12 +28,12 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         /// Every constructor ends in initRowCollection, so the collection is registered with the
         /// document whichever base constructor is used.
         /// </summary>
-        public BRARELORCollection(string name, Document.Document document, IRow parentRow)
+        public BRARELORCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow)
             : base(name, document, parentRow)
         {            
             initRowCollection();
         }
-        public BRARELORCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow)
+        public BRARELORCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow)
             : base(name, document, parentRow, parentTreeRow)
         {            
             initRowCollection();
@@ -48,12 +48,12 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         {            
             initRowCollection();
         }
-        public BRARELORCollection(string name, Document.Document document, IRow parentRow, bool template)
+        public BRARELORCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, bool template)
             : base(name, document, parentRow, template)
         {            
             initRowCollection();
         }
-        public BRARELORCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow, bool template)
+        public BRARELORCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow, bool template)
             : base(name, document, parentRow, parentTreeRow, template)
         {            
             initRowCollection();

@@ -13,7 +13,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         /// <summary>
         /// Документ
         /// </summary>
-        public Document.IDocument Document = null;
+        public BELLERIA.BLL.Document.IDocument Document = null;
 
         /// <summary>
         /// Менеджер документов

@@ -13,7 +13,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
     /// active and summary flags, the left expression, comparison operator and formula, the
     /// cross-form and cross-period flags, a comment, and a collection of linked reports.
     /// </summary>
-    public class RALDEVIK_CONTROLS : Document.Row, IRow, IRowEvents
+    public class RALDEVIK_CONTROLS : BELLERIA.BLL.Document.Row, IRow, IRowEvents
     {
         protected IRow rowtemplate;
         public RALDEVIK_CONTROLS(IRowCollection parent, IRow parentRow, Guid IDnew) : base(parent, parentRow)

@@ -19,12 +19,12 @@ namespace BELLERIA.BLL.Objects.BRARELOR
     {
         private bool registered = false;
 
-        public RALDEVIK_CONTROLS_LNKCollection(string name, Document.Document document, IRow parentRow) : base(name, document, parentRow)
+        public RALDEVIK_CONTROLS_LNKCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow) : base(name, document, parentRow)
         {
             initRowCollection();
         }
 
-        public RALDEVIK_CONTROLS_LNKCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow) : base(name, document, parentRow, parentTreeRow)
+        public RALDEVIK_CONTROLS_LNKCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow) : base(name, document, parentRow, parentTreeRow)
         {
             initRowCollection();
         }
@@ -39,12 +39,12 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             initRowCollection();
         }
 
-        public RALDEVIK_CONTROLS_LNKCollection(string name, Document.Document document, IRow parentRow, bool template) : base(name, document, parentRow, template)
+        public RALDEVIK_CONTROLS_LNKCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, bool template) : base(name, document, parentRow, template)
         {
             initRowCollection();
         }
 
-        public RALDEVIK_CONTROLS_LNKCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, document, parentRow, parentTreeRow, template)
+        public RALDEVIK_CONTROLS_LNKCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, document, parentRow, parentTreeRow, template)
         {
             initRowCollection();
         }

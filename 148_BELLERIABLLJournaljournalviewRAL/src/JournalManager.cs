@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 
 namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
@@ -872,7 +871,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                     // The only source is limited to rows whose Document_StatusID equals this fixed
                     // ID. Every load and status check for this journal is bound to that one
                     // status.
-                    journalParametersContainer_.AddSource("viewRALDEVIK_INFO", view_filter_RALDEVIK_INFO = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(view_filter_RALDEVIK_INFO, "Document_StatusID", BELLERIA.FDFilter_operand.equal, new System.Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f")));
+                    journalParametersContainer_.AddSource("viewRALDEVIK_INFO", view_filter_RALDEVIK_INFO = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(view_filter_RALDEVIK_INFO, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, new System.Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f")));
  // Each journal column maps to a view column with the same name, so the renaming on load and in
  // filters finds nothing to change.
  journalParametersContainer_.AddViewColumn("QUAVEVIA_Ref", "viewRALDEVIK_INFO", "QUAVEVIA_Ref"); 

@@ -11,7 +11,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.Resources;
 using BELLERIA.Common.ResourceManager;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Fields
@@ -770,7 +769,7 @@ namespace BELLERIA.GUI.Win.Fields
             SetErrorMessage(string.Empty);
             if (FieldValue != null)
             {
-                IsOK = FieldValue.Validate(out validateError);
+                IsOK = FieldValue.Validate(ref validateError);
                
             }
             if (!IsOK)

@@ -160,6 +160,9 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             }
             finally
             {
+                // The OK button closes its dialog by its DialogResult; a failed login keeps the
+                // dialog open for another attempt.
+                if (!Success && ParentForm != null) ParentForm.DialogResult = DialogResult.None;
                 SplashForm.CloseSplashScreen();
             }
         }
@@ -206,7 +209,7 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             LoadLanguages(def_languages);
             Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
             fileSelectConfiguration.TextChanged += new EventHandler(FileSelectConfiguration_TextChanged);
-            ResumeLayout();
+            ResumeLayout(false);
             onload_ = false;
         }
 

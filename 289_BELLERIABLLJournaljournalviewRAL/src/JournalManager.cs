@@ -7,6 +7,7 @@ using System.Data;
 using System.Xml.XPath;
 
 using BELLERIA;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
 {

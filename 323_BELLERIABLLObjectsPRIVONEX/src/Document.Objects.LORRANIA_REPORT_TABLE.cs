@@ -690,7 +690,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			// Marks this row as a structure row of its document.
-			rowDataType_ = RowDataType.StrucrureRow;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQsNCx0LvQuNGG0LAg0L7RgtGH0ZHRgtC90L7RgdGC0Lg=");
 			// Only a real row inside a document fetches the shared row template; template rows and
 			// rows without a document leave rowtemplate null.
@@ -804,7 +804,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// The lookup for the continuation table is limited by default to rows with the same
 			// DocumentID. DocumentID is read once at construction, so a row moved to another
 			// document keeps the old filter.
-			NextTablePart_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.equally, this.DocumentID);
+			NextTablePart_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 			NextTablePart_.CodeName = "RowReference";
 			NextTablePart_.AllowDBNull = true;
 			NextTablePart_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQu9C10LTRg9GO0YnQsNGPINGH0LDRgdGC0Ywg0YLQsNCx0LvQuNGG0Ys=");
@@ -813,7 +813,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 			NITTableFor_ = new FieldRow(F_N_NITTableFor, new Object[] { Guid.Empty, Manager, "LORRANIA_REPORT_TABLE", "PRIVONEX", this });
 			// The running-total table link uses the same single-document filter as NextTablePart.
-			NITTableFor_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.equally, this.DocumentID);
+			NITTableFor_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 			NITTableFor_.CodeName = "RowReference";
 			NITTableFor_.AllowDBNull = true;
 			NITTableFor_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QsNGA0LDRgdGC0LDRjtGJ0LDRjyDRgtCw0LHQu9C40YbQsCDQtNC70Y8=");
@@ -835,20 +835,20 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				// Each collection is registered under its key constant. loadCollectionBack and
 				// PieceByKey look the collections up by the same keys, so a key must never change
 				// in only one place.
-				LORRANIA_REPORT_TABLE_HEADERCollection_ = new LORRANIA_REPORT_TABLE_HEADERCollection(LORRANIA_REPORT_TABLE_HEADERKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(LORRANIA_REPORT_TABLE_HEADERKey, (object)LORRANIA_REPORT_TABLE_HEADERCollection_);
-				LORRANIA_REPORT_TABLE_ROWCollection_ = new LORRANIA_REPORT_TABLE_ROWCollection(LORRANIA_REPORT_TABLE_ROWKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(LORRANIA_REPORT_TABLE_ROWKey, (object)LORRANIA_REPORT_TABLE_ROWCollection_);
-				IXRIFEN_RPORT_EXTRA_CELLSCollection_ = new IXRIFEN_RPORT_EXTRA_CELLSCollection(IXRIFEN_RPORT_EXTRA_CELLSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(IXRIFEN_RPORT_EXTRA_CELLSKey, (object)IXRIFEN_RPORT_EXTRA_CELLSCollection_);
-				RALDEVIK_CELL_COMMENTCollection_ = new RALDEVIK_CELL_COMMENTCollection(RALDEVIK_CELL_COMMENTKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(RALDEVIK_CELL_COMMENTKey, (object)RALDEVIK_CELL_COMMENTCollection_);
-				RALDEVIK_TREEHEADERCollection_ = new RALDEVIK_TREEHEADERCollection(RALDEVIK_TREEHEADERKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(RALDEVIK_TREEHEADERKey, (object)RALDEVIK_TREEHEADERCollection_);
-				RALDEVIK_TREEROWSCollection_ = new RALDEVIK_TREEROWSCollection(RALDEVIK_TREEROWSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(RALDEVIK_TREEROWSKey, (object)RALDEVIK_TREEROWSCollection_);
-				RALDEVIK_TABLE_PREVCollection_ = new RALDEVIK_TABLE_PREVCollection(RALDEVIK_TABLE_PREVKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
-				PieceCollectionAdd(RALDEVIK_TABLE_PREVKey, (object)RALDEVIK_TABLE_PREVCollection_);
+				LORRANIA_REPORT_TABLE_HEADERCollection_ = new LORRANIA_REPORT_TABLE_HEADERCollection(LORRANIA_REPORT_TABLE_HEADERKey, (Document)parent.Document, this);
+				PieceCollectionAdd(LORRANIA_REPORT_TABLE_HEADERKey, LORRANIA_REPORT_TABLE_HEADERCollection_);
+				LORRANIA_REPORT_TABLE_ROWCollection_ = new LORRANIA_REPORT_TABLE_ROWCollection(LORRANIA_REPORT_TABLE_ROWKey, (Document)parent.Document, this);
+				PieceCollectionAdd(LORRANIA_REPORT_TABLE_ROWKey, LORRANIA_REPORT_TABLE_ROWCollection_);
+				IXRIFEN_RPORT_EXTRA_CELLSCollection_ = new IXRIFEN_RPORT_EXTRA_CELLSCollection(IXRIFEN_RPORT_EXTRA_CELLSKey, (Document)parent.Document, this);
+				PieceCollectionAdd(IXRIFEN_RPORT_EXTRA_CELLSKey, IXRIFEN_RPORT_EXTRA_CELLSCollection_);
+				RALDEVIK_CELL_COMMENTCollection_ = new RALDEVIK_CELL_COMMENTCollection(RALDEVIK_CELL_COMMENTKey, (Document)parent.Document, this);
+				PieceCollectionAdd(RALDEVIK_CELL_COMMENTKey, RALDEVIK_CELL_COMMENTCollection_);
+				RALDEVIK_TREEHEADERCollection_ = new RALDEVIK_TREEHEADERCollection(RALDEVIK_TREEHEADERKey, (Document)parent.Document, this);
+				PieceCollectionAdd(RALDEVIK_TREEHEADERKey, RALDEVIK_TREEHEADERCollection_);
+				RALDEVIK_TREEROWSCollection_ = new RALDEVIK_TREEROWSCollection(RALDEVIK_TREEROWSKey, (Document)parent.Document, this);
+				PieceCollectionAdd(RALDEVIK_TREEROWSKey, RALDEVIK_TREEROWSCollection_);
+				RALDEVIK_TABLE_PREVCollection_ = new RALDEVIK_TABLE_PREVCollection(RALDEVIK_TABLE_PREVKey, (Document)parent.Document, this);
+				PieceCollectionAdd(RALDEVIK_TABLE_PREVKey, RALDEVIK_TABLE_PREVCollection_);
 			}
 				// The tree parent link is written only if the base row defines a ParentTreeRowID
 				// field. A row with no tree parent gets Guid.Empty.

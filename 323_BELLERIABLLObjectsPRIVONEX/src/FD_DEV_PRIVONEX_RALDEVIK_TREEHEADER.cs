@@ -347,7 +347,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            rowDataType_ = BELLERIA.BLL.Document.RowDataType.DocumentPiece;
+            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Tree;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQtdGA0LXQstC+INCz0YDQsNGE");
 			// The row template is looked up only when a document is present and this row is not a
 			// template itself, so rowtemplate stays null otherwise.
@@ -775,12 +775,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             IFDJournalParameterColumn fdcol =  null;
             // The list starts with the standard system columns, and the field columns are appended
             // after them in declaration order.
-            List<IFDJournalParameterColumn> result =  BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+            List<IFDJournalParameterColumn> result =  BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             System.Resources.ResourceManager l_rm  = (System.Resources.ResourceManager)Objects.PRIVONEX.Resources.RALDEVIK_TREEHEADER.ResourceManager;
             
             
-            // Integer fields are exposed as Int64 and sorted descending by default, while text
-            // fields sort ascending. A null culture passes a null culture name.
+            // Integer fields are exposed as Int64 and sort as numbers, while text fields sort as
+            // text. A null culture passes a null culture name.
             fdcol = new FDJournalParameterColumn("Sequence", l_rm.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(fdcol);
             

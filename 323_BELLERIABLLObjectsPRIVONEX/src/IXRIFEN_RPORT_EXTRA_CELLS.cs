@@ -289,7 +289,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		/// build so defaults are not treated as edits.
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
-		{rowDataType_ = RowDataType.DATANONSRT;
+		{rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QtdGB0YLQsNC90LTQsNGA0YLQvdGL0LUg0Y/Rh9C10LnQutC4");
 			// Templates and rows without a document get no row template.
 			if(document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("IXRIFEN_RPORT_EXTRA_CELLS");
@@ -306,7 +306,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			{ object[] rowRefArgs = new object[]{Guid.Empty, Manager, "LORRANIA_REPORT_TABLE_ROW", "PRIVONEX", this}; RowRef_ = new FieldRow(F_N_RowRef, rowRefArgs); } 
 			// Limits row choices to rows of the same document by default; the event filter below
 			// narrows this further to the parent table.
-			RowRef_.AddDefaultFilterGroup(FDFilterGroup_operand.or, 0, "", "DocumentID", FDFilter_operand.Equals, DocumentID);
+			RowRef_.AddDefaultFilterGroup(FDFilterGroup_operand.OR, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
 			RowRef_.CodeName = "RowReference";
 			RowRef_.AllowDBNull = true;
 			RowRef_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHRgtGA0L7QutCw");
@@ -405,12 +405,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		{
 			// The group key lets the same root group be reused across filter calls rather than
 			// added again.
-			IFDFilterGroup rootGroup = e.GetGroup("2f8af618dfa34d4c979e6cebc82ef89a", FDFilterGroup_operand.or, true);
+			IFDFilterGroup rootGroup = e.GetGroup("2f8af618dfa34d4c979e6cebc82ef89a", FDFilterGroup_operand.OR, true);
 			{
 				object parentTableId;
-				IFDFilterGroup group = rootGroup.AddFilterGroup(FDFilterGroup_operand.or, 1, string.Empty, "1ad72ebc93e44c8e977de280d96c8ec5");
+				IFDFilterGroup group = rootGroup.AddFilterGroup(FDFilterGroup_operand.OR, 1, string.Empty, "1ad72ebc93e44c8e977de280d96c8ec5");
 				parentTableId = ((LORRANIA_REPORT_TABLE)ParentRow).ID;
-				group.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, parentTableId);
+				group.AddFilter("Row_ParentRowID", FDFilter_operand.equal, parentTableId);
 			}
 		}
 		/// <summary>
@@ -419,12 +419,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		/// </summary>
 		private void RowRef_OnFieldFilter(object sender, BELLERIA.BLL.Document.Events.FieldFilterArgs e)
 		{
-			IFDFilterGroup rootGroup = e.GetGroup("84acd97efdae42abacf2f333e0a21fc2", FDFilterGroup_operand.or, true);
+			IFDFilterGroup rootGroup = e.GetGroup("84acd97efdae42abacf2f333e0a21fc2", FDFilterGroup_operand.OR, true);
 			{
 				object parentTableId;
-				IFDFilterGroup group = rootGroup.AddFilterGroup(FDFilterGroup_operand.or, 1, string.Empty, "1b7746e263194df8b781c4772e051791");
+				IFDFilterGroup group = rootGroup.AddFilterGroup(FDFilterGroup_operand.OR, 1, string.Empty, "1b7746e263194df8b781c4772e051791");
 				parentTableId = ((LORRANIA_REPORT_TABLE)ParentRow).ID;
-				group.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, parentTableId);
+				group.AddFilter("Row_ParentRowID", FDFilter_operand.equal, parentTableId);
 			}
 		}
 		#endregion

@@ -221,17 +221,17 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
                 return null;
             }
 
-            // A read-only document still allows row creation while events are propagating, so rows
-            // added from event handlers are not blocked.
-            if ((document.DocumentStateMode != DocumentStateModeResult.EventsPropagation)
+            // A read-only document still allows row creation while it loads, so stored rows are
+            // not blocked.
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading)
                 && base.Document.ReadOnly) {
                 return null;
             }
 
             bool riseEvents = true;
-            // Events are suppressed during propagation to avoid raising the new row events again
-            // from inside an event chain.
-            if (document.DocumentStateMode == DocumentStateModeResult.EventsPropagation) {
+            // Events are suppressed while loading, so rows rebuilt from storage raise no new-row
+            // events.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 riseEvents = false;
             }
 
@@ -244,7 +244,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
                 // sent as a warning.
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel) {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     record.Dispose();
                     record = null;
                     return null;

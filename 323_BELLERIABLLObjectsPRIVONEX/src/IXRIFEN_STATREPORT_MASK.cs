@@ -223,7 +223,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             // Builds the fields in order: template lookup, removal of ParentRowID, field creation
             // under the load flag, then subscription; fields must exist before loadFieldsBack or
             // subscribers read them.
-            rowDataType_ = RowDataType.SimpleData;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0JzQsNGB0LrQuCDQstCy0L7QtNCwINC/0L4g0YPQvNC+0LvRh9Cw0L3QuNGO");
             if (document_ != null)
                 if (!isTemplate_)

@@ -636,15 +636,15 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 			// The read-only check is bypassed while the document is loading, so a read-only
 			// document can still fill its rows on open.
-			if (this.document.DocumentStateMode != DocumentStateModeResult.AfterOpen
+			if (this.document.DocumentStateMode != DocumentStateModeResult.loading
 				&& this.Document.ReadOnly == true)
 				return null;
 
 			bool rise = true;			//  нужно ли вызывать события
-			// Rows created during loading (AfterOpen) raise no before or after events, so
+			// Rows created during loading raise no before or after events, so
 			// subscribers never get a chance to cancel or react to rows being rebuilt from
 			// storage.
-			if (this.document.DocumentStateMode == DocumentStateModeResult.AfterOpen)
+			if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				// в режиме загрузки события не вызываются
 				rise = false;
@@ -661,7 +661,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				// numerator number has been taken at that point, so there is nothing to release.
 				if (args.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.WARNING));
+					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;
@@ -671,7 +671,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			row.IsNew = true;
 
 			Add(row);
-			if (this.document.DocumentStateMode != DocumentStateModeResult.AfterOpen)
+			if (this.document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				// Нумератор
 

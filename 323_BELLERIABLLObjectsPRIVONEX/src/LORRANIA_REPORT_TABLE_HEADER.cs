@@ -421,7 +421,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
     private void initRow(IRowCollection parent, IRow parentRow)
     {
       // Marks this row as reference data, separate from the per-field settings below.
-      rowDataType_ = RowDataType.Reference;
+      rowDataType_ = RowDataType.Collection;
       current_caption_ = SystemUtils.StringFromBase64String("0JPRgNCw0YTQsCDRgtCw0LHQu9C40YbRiw==");
       // The row template is looked up by type name, so it must stay equal to typeName_.
       if(document_!=null && !isTemplate_) rowtemplate = Document.GetRowTemplate("LORRANIA_REPORT_TABLE_HEADER");

@@ -153,7 +153,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             if(document == null) return null;
             // While the document is loading, rows are created even if it is read-only, so stored
             // data can still be rebuilt.
-            if(document.DocumentStateMode != DocumentStateModeResult.Loading && base.Document.ReadOnly)
+            if(document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
@@ -161,7 +161,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             bool fireEvents = true;
             // Loading skips the before/after events and numbering, so handlers do not run, and the
             // stored Sequence is not overwritten.
-            if(document.DocumentStateMode == DocumentStateModeResult.Loading)
+            if(document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 fireEvents = false;
             }
@@ -176,7 +176,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
                 // reason.
                 if(rnar.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(rnar.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(rnar.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             // of the collection. If it is removed later, its number is released.
             row.IsNew = true;
             this.Add(row);
-            if(document.DocumentStateMode != DocumentStateModeResult.Loading)
+            if(document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 
                 // The numerator result is cast to int. A value above Int32.MaxValue would wrap,

@@ -81,7 +81,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
         {
             IFDJournalParameterColumn cl = null;
-            List<IFDJournalParameterColumn> ret = RowViewHelper.DefaultSystemRowViewColumns(culture);
+            List<IFDJournalParameterColumn> ret = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             ResourceManager rm = Resources.LORRANIA_REPORT_TABLE_HEADER.ResourceManager;
 
             #region Sequence
@@ -117,8 +117,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             #endregion
 
             #region ExcelIndex
-            // ExcelIndex is marked Ascending like Sequence, so this list has more than one
-            // ascending column. How they combine depends on the view that consumes them.
+            // ExcelIndex sorts as a number, like Sequence.
             cl = new FDJournalParameterColumn("ExcelIndex", rm.GetString("ExcelIndex", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
             ret.Add(cl);
             #endregion
@@ -184,7 +183,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         public static List<IFDJournalParameterColumn> GetViewColumns_viewLORRANIA_REPORT_TABLE_HEADER(CultureInfo culture)
         {
             IFDJournalParameterColumn cl = null;
-            List<IFDJournalParameterColumn> ret = RowViewHelper.DefaultSystemRowViewColumns(culture);
+            List<IFDJournalParameterColumn> ret = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             ResourceManager rm = Resources.viewLORRANIA_REPORT_TABLE_HEADER.ResourceManager;
 
             #region Sequence

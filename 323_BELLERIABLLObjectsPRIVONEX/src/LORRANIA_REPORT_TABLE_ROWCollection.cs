@@ -163,16 +163,16 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-            // During import, rows may be created even when the document is read-only.
-            if (document.DocumentStateMode != DocumentStateModeResult.Import && base.Document.ReadOnly)
+            // While loading, rows may be created even when the document is read-only.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
 
             bool RiseEvents = true;
-            // Import creates rows silently: no before or after events are raised and no sequence
+            // Loading creates rows silently: no before or after events are raised and no sequence
             // number is drawn.
-            if (document.DocumentStateMode == DocumentStateModeResult.Import)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 RiseEvents = false;
             }
@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
                 if (e.Cancel)
                 {
                     // если выброшено сообщение об информации, то присоединить его к событию и выбросить это новое
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -200,7 +200,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             row.IsNew = true;
             this.Add(row);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.Import))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 
                 // Draws the next number from the shared numerator using the "%P" format. It is

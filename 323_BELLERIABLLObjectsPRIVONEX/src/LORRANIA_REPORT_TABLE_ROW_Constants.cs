@@ -81,8 +81,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             System.Resources.ResourceManager resources = BELLERIA.BLL.Objects.PRIVONEX.Resources.LORRANIA_REPORT_TABLE_ROW.ResourceManager;
             {
 				
-                // Sequence defaults to descending sort, so the newest numbered rows are listed
-                // first.
+                // Sequence sorts as a number.
                 column = new FDJournalParameterColumn(Sequence, resources.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);
@@ -124,8 +123,8 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			
             {
 				
-                // ExcelIndex, PreferedWidths and PreferedHeights are also typed Int64 and sorted
-                // descending, like Sequence.
+                // ExcelIndex, PreferedWidths and PreferedHeights are also typed Int64 and sort as
+                // numbers, like Sequence.
                 column = new FDJournalParameterColumn(ExcelIndex, resources.GetString("ExcelIndex", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 
                 defauldColumnList.Add(column);

@@ -441,9 +441,9 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		/// </summary>
 		private void RALDEVIK_PIECE_Row_OnNewRow(object sender, RowArgs e) 
 		{ 
-			// New rows that appear while the document is being copied get no actions, so copied
-			// parts keep the values they had in the source document.
-			if (Document.DocumentStateMode == DocumentStateModeResult.CopyDocument) return;
+			// New rows that appear while the document is filled from XML (a copy of another
+			// document) get no actions, so copied parts keep the values they had in the source.
+			if (Document.DocumentStateMode == DocumentStateModeResult.loading_xml) return;
 			// The key is the event name plus the "_Row" suffix that GetRowActionList appends when
 			// actions are registered. For example, "RALDEVIK_PIECEOnNewRow" is stored as
 			// "RALDEVIK_PIECEOnNewRow_Row". If the loader returned nothing, the key is absent
@@ -480,7 +480,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		private void LORRANIA_REPORT_TABLE_Row_OnNewRow(object sender, RowArgs e) 
 		{ 
 			// Copying a document skips the table actions, just as it does for report parts.
-			if (Document.DocumentStateMode == DocumentStateModeResult.CopyDocument) return;
+			if (Document.DocumentStateMode == DocumentStateModeResult.loading_xml) return;
 			// This must match the name passed to GetRowActionList in RegisterRowBLLActions, with
 			// "_Row" appended.
 			if (actions_row.ContainsKey("LORRANIA_REPORT_TABLEOnNewRow" + "_Row"))
@@ -513,7 +513,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		private void LORRANIA_REPORT_TABLE_HEADER_Row_OnNewRow(object sender, RowArgs e) 
 		{ 
 			// New header rows created during a copy are left untouched.
-			if (Document.DocumentStateMode == DocumentStateModeResult.CopyDocument) return;
+			if (Document.DocumentStateMode == DocumentStateModeResult.loading_xml) return;
 			// The lookup key is "LORRANIA_REPORT_TABLE_HEADEROnNewRow_Row", built the same way as
 			// at registration.
 			if (actions_row.ContainsKey("LORRANIA_REPORT_TABLE_HEADEROnNewRow" + "_Row"))
@@ -545,7 +545,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		private void LORRANIA_REPORT_TABLE_ROW_Row_OnNewRow(object sender, RowArgs e) 
 		{ 
 			// New table rows created during a copy are left untouched.
-			if (Document.DocumentStateMode == DocumentStateModeResult.CopyDocument) return;
+			if (Document.DocumentStateMode == DocumentStateModeResult.loading_xml) return;
 			// The lookup key is "LORRANIA_REPORT_TABLE_ROWOnNewRow_Row", built the same way as at
 			// registration.
 			if (actions_row.ContainsKey("LORRANIA_REPORT_TABLE_ROWOnNewRow" + "_Row"))

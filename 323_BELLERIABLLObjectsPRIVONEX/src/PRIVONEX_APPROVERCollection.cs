@@ -240,16 +240,16 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
             if (document == null) return null;
 
-            // Import mode may add rows even to a read-only document, so loading data is not
+            // Loading may add rows even to a read-only document, so loading data is not
             // blocked by the read-only flag.
-            if (document.DocumentStateMode != DocumentStateModeResult.ImportMode && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
             bool raiseEvents = true;
-            // In import mode no before/after events fire, so handlers do not run while rows are
+            // While loading no before/after events fire, so handlers do not run while rows are
             // loaded in bulk.
-            if (document.DocumentStateMode == DocumentStateModeResult.ImportMode)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raiseEvents = false;
             }
@@ -266,7 +266,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
                 Rise_OnBeforeNewRow(this, cancelArgsRow);
                 if (cancelArgsRow.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(cancelArgsRow.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(cancelArgsRow.Reason, InfoEventArg.InfoEventType.warning));
                     newRow.Dispose();
                     newRow = null;
                     return null;
@@ -278,9 +278,9 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             newRow.IsNew = true;
             Add(newRow);
 
-            // Imported rows keep the sequence value they bring with them and do not draw a fresh
+            // Loaded rows keep the sequence value they bring with them and do not draw a fresh
             // number.
-            if (!(document.DocumentStateMode == DocumentStateModeResult.ImportMode))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 // The numerator result is cast to int; a number above Int32.MaxValue would not fit
                 // this field.

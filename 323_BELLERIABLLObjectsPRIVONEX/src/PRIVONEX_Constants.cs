@@ -205,9 +205,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			col.CustomAttributeSet("EnumName","Boolean");
 			l.Add(col);
 
-			// Excel page, column and row positions are Int64 integer fields and sort ascending.
-			// Rows therefore list in sheet order: page, then column, then row, for each period
-			// group.
+			// Excel page, column and row positions are Int64 integer fields and sort as numbers.
 			col = new FDJournalParameterColumn("ExcelPage", rm.GetString("ExcelPage", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
@@ -217,15 +215,15 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			col = new FDJournalParameterColumn("ExcelRow", rm.GetString("ExcelRow", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
-			// The stored file uses DbType.Byte with a file field kind. It carries no sort order.
+			// The stored file uses DbType.Byte with a file field kind.
 			col = new FDJournalParameterColumn("ExcelFile", rm.GetString("ExcelFile", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Byte,typeof(FieldFile));
 			l.Add(col);
 
-			// JSON payloads are memo fields and are not sortable.
+			// JSON payloads are memo fields.
 			col = new FDJournalParameterColumn("PreparedJSONReport", rm.GetString("PreparedJSONReport", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			l.Add(col);
 
-			// Timestamps sort descending, so the newest preparation is listed first.
+			// Timestamps sort as dates.
 			col = new FDJournalParameterColumn("PreparedDT", rm.GetString("PreparedDT", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
 			l.Add(col);
 
@@ -233,7 +231,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			l.Add(col);
 
 			// The year, quarter, month and date groups each repeat the page, column and row triple
-			// with ascending integer sort.
+			// with numeric sort.
 			col = new FDJournalParameterColumn("ExcelPageYear", rm.GetString("ExcelPageYear", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			l.Add(col);
 
@@ -287,7 +285,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			l.Add(col);
 
 			// ActiveFrom and ActiveTo are date-only fields (FieldDate), while the other timestamps
-			// are FieldDateTime. Both sort descending.
+			// are FieldDateTime. Both sort as dates.
 			col = new FDJournalParameterColumn("ActiveFrom", rm.GetString("ActiveFrom", culture), ColumnSortType.AsDate, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			l.Add(col);
 

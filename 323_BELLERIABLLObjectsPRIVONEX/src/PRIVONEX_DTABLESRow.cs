@@ -372,7 +372,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
     	
     	private void initRow(IRowCollection parent, IRow parentRow)
     	{
-    		rowDataType_ = RowDataType.Usual;
+    		rowDataType_ = RowDataType.Collection;
     		current_caption_ = SystemUtils.StringFromBase64String("0JjRgdGC0L7RgNC40Y86INCj0LTQsNC70ZHQvdC90YvQtSDRgtCw0LHQu9C40YbRiw==");
     	    // The template is looked up only for real rows bound to a document; template rows and
     	    // rows without a document leave rowtemplate null.
@@ -678,7 +678,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column.CustomAttributeSet("DocumentTypeName", "STDAccount");
             column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
         	result.Add(column);
-    		// CreatedDT is the only column sorted ascending; all other columns sort descending.
+    		// CreatedDT sorts as a date; the other columns sort as text.
     		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", rm.GetString("CreatedDT", culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
         	result.Add(column);
     		column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ControleCode", rm.GetString("ControleCode", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));

@@ -294,17 +294,16 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			// While the document structure is being modified, rows may be created even if the
-			// document is read-only.
-			if (document.DocumentStateMode != DocumentStateModeResult.StructureModification && base.Document.ReadOnly)
+			// While the document loads, rows may be created even if the document is read-only.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				return null;
 			}
 
-			// During structure modification the before and after new-row events are skipped, so
-			// subscribers never see rows created by that internal path.
+			// While loading the before and after new-row events are skipped, so subscribers
+			// never see rows rebuilt from storage.
 			Boolean itsGoodInternalEnrtyPoint = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.StructureModification)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				itsGoodInternalEnrtyPoint = false;
 			}
@@ -321,7 +320,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				{
 					// A veto is reported as a warning carrying the subscriber's reason, and the
 					// caller just gets null.
-					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;
@@ -332,7 +331,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// unsaved.
 			result.IsNew = true;
 			Add(result);
-			if (document.DocumentStateMode != DocumentStateModeResult.StructureModification)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 			if (itsGoodInternalEnrtyPoint)

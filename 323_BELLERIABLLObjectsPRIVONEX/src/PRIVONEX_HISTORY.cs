@@ -443,8 +443,8 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow) {
 
-            this.rowDataType_ = RowDataType.DOCUMENT;
-            this.current_caption_ = "0JjRgdGC0L7RgNGPINGE0L7RgNC80Ysg0L7RgtGH0ZHRgtC90L7RgdGC0Lg=".StringFromBase64String();
+            this.rowDataType_ = RowDataType.Collection;
+            this.current_caption_ = SystemUtils.StringFromBase64String("0JjRgdGC0L7RgNGPINGE0L7RgNC80Ysg0L7RgtGH0ZHRgtC90L7RgdGC0Lg=");
 
             // A template row never loads a template of its own, and neither does a row with no
             // document. This keeps template construction from recursing into GetRowTemplate.
@@ -467,7 +467,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.CreatedByRef_.CodeName = "RowReference";
             this.CreatedByRef_.AllowDBNull = false;
             this.CreatedByRef_.Caption = 
-                "0KHQvtC30LTQsNC7".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0KHQvtC30LTQsNC7")
                 ;
             this.CreatedByRef_.ParentRow = this;
             this.fieldAdd(F_N_CreatedByRef, this.CreatedByRef_);
@@ -482,7 +482,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.CreatedDT_.CodeName = "DateTime";
             this.CreatedDT_.AllowDBNull = false;
             this.CreatedDT_.Caption = 
-                "0JTQsNGC0LAg0LLQvdC10YHQtdC90LjRjw==".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0JTQsNGC0LAg0LLQvdC10YHQtdC90LjRjw==")
                 ;
             this.CreatedDT_.ParentRow = this;
             this.fieldAdd(F_N_CreatedDT, this.CreatedDT_);
@@ -498,7 +498,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.DateFrom_.CodeName = "Date";
             this.DateFrom_.AllowDBNull = false;
             this.DateFrom_.Caption = 
-                "0JTQtdC50YHRgtCy0L7QstCw0Lsg0L7RgiDQtNCw0YLRiw==".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0JTQtdC50YHRgtCy0L7QstCw0Lsg0L7RgiDQtNCw0YLRiw==")
                 ;
             this.DateFrom_.ParentRow = this;
             this.fieldAdd(F_N_DateFrom, this.DateFrom_);
@@ -508,7 +508,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.DateTo_.CodeName = "Date";
             this.DateTo_.AllowDBNull = false;
             this.DateTo_.Caption = 
-                "0JTQtdC50YHRgtCy0L7QstCw0Lsg0LTQvg==".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0JTQtdC50YHRgtCy0L7QstCw0Lsg0LTQvg==")
                 ;
             this.DateTo_.ParentRow = this;
             this.fieldAdd(F_N_DateTo, this.DateTo_);
@@ -518,7 +518,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.PreparedJSONReport_.CodeName = "JSON";
             this.PreparedJSONReport_.AllowDBNull = false;
             this.PreparedJSONReport_.Caption = 
-                "0J/QvtC00LPQvtGC0L7QstC70LXQvdC90YvQuSDRiNCw0LHQu9C+0L0g0L7RgtGH0ZHRgtCw".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0J/QvtC00LPQvtGC0L7QstC70LXQvdC90YvQuSDRiNCw0LHQu9C+0L0g0L7RgtGH0ZHRgtCw")
                 ;
             this.PreparedJSONReport_.ParentRow = this;
             this.fieldAdd(F_N_PreparedJSONReport, this.PreparedJSONReport_);
@@ -528,7 +528,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.PreparedJSONStruct_.CodeName = "JSON";
             this.PreparedJSONStruct_.AllowDBNull = false;
             this.PreparedJSONStruct_.Caption = 
-                "0J/QvtC00LPQvtGC0L7QstC70LXQvdC90YvQtSBKU09OINGB0YLRgNGD0LrRgtGD0YDRiw==".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0J/QvtC00LPQvtGC0L7QstC70LXQvdC90YvQtSBKU09OINGB0YLRgNGD0LrRgtGD0YDRiw==")
                 ;
             this.PreparedJSONStruct_.ParentRow = this;
             this.fieldAdd(F_N_PreparedJSONStruct, this.PreparedJSONStruct_);
@@ -540,7 +540,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             // report template and structure may not.
             this.PreparedJSONRules_.AllowDBNull = true;
             this.PreparedJSONRules_.Caption = 
-                "0J/QvtC00LPQvtGC0L7QstC70LXQvdC90YvQtSDQv9GA0LDQstC40LvQsA==".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0J/QvtC00LPQvtGC0L7QstC70LXQvdC90YvQtSDQv9GA0LDQstC40LvQsA==")
                 ;
             this.PreparedJSONRules_.ParentRow = this;
             this.fieldAdd(F_N_PreparedJSONRules, this.PreparedJSONRules_);
@@ -550,7 +550,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.PreparedJSONMethodics_.CodeName = "JSON";
             this.PreparedJSONMethodics_.AllowDBNull = true;
             this.PreparedJSONMethodics_.Caption = 
-                "0JTQsNC90L3Ri9C1INC80LXRgtC+0LTQuNC6INGA0LDRgdGH0ZHRgtCw".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0JTQsNC90L3Ri9C1INC80LXRgtC+0LTQuNC6INGA0LDRgdGH0ZHRgtCw")
                 ;
             this.PreparedJSONMethodics_.ParentRow = this;
             this.fieldAdd(F_N_PreparedJSONMethodics, this.PreparedJSONMethodics_);
@@ -560,7 +560,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.PreparedJSONControles_.CodeName = "JSON";
             this.PreparedJSONControles_.AllowDBNull = true;
             this.PreparedJSONControles_.Caption = 
-                "0JTQsNC90L3Ri9C1INC60L7QvdGC0YDQvtC70LXQuSAo0J7Qv9C40YHQsNC90LjQtSk=".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0JTQsNC90L3Ri9C1INC60L7QvdGC0YDQvtC70LXQuSAo0J7Qv9C40YHQsNC90LjQtSk=")
                 ;
             this.PreparedJSONControles_.ParentRow = this;
             this.fieldAdd(F_N_PreparedJSONControles, this.PreparedJSONControles_);
@@ -572,7 +572,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
             this.ExcelFile_.CodeName = "File";
             this.ExcelFile_.AllowDBNull = true;
             this.ExcelFile_.Caption = 
-                "0KTQsNC50Lsg0YjQsNCx0LvQvtC90LAgRXhjZWw=".StringFromBase64String()
+                SystemUtils.StringFromBase64String("0KTQsNC50Lsg0YjQsNCx0LvQvtC90LAgRXhjZWw=")
                 ;
             this.ExcelFile_.ParentRow = this;
             this.fieldAdd(F_N_ExcelFile, this.ExcelFile_);

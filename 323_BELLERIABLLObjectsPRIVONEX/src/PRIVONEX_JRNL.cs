@@ -115,7 +115,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         {
             // The row is marked as a journal row before any field access, so later field lookups
             // follow journal row rules.
-            rowDataType_ = RowDataType.JournalRow;
+            rowDataType_ = RowDataType.Journal;
             // The caption is kept as Base64 and decoded here; the same string is the collection
             // caption.
             current_caption_ = SystemUtils.StringFromBase64String("0K3QutC30LXQvNC/0LvRj9GA0Ys=");
@@ -487,15 +487,15 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// does not run for journal collections.
 			if (virtual_) return null;
 			if (document == null) return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.StructureModification && base.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				return null;
 			}
 
 			Boolean itsGoodInternalEnrtyPoint = true;
-			// During structure modification the before and after new-row events are skipped, so
-			// subscribers never see rows created by that internal path.
-			if (document.DocumentStateMode == DocumentStateModeResult.StructureModification)
+			// While loading the before and after new-row events are skipped, so subscribers
+			// never see rows rebuilt from storage.
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				itsGoodInternalEnrtyPoint = false;
 			}
@@ -510,7 +510,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;
@@ -519,7 +519,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 			result.IsNew = true;
 			Add(result);
-			if (document.DocumentStateMode != DocumentStateModeResult.StructureModification)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 			if (itsGoodInternalEnrtyPoint)

@@ -142,18 +142,18 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			if (document == null)
 				return null;
 			
-			// A read-only document blocks new rows unless it is in View mode, where rows can still
-			// be built, for example while loading.
-			if (document.DocumentStateMode != DocumentStateModeResult.View &&
+			// A read-only document blocks new rows unless it is loading, where rows can still
+			// be built.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading &&
                 base.Document.ReadOnly)
                 {
 	                return null;
                 }
 		
 			bool rise_events = true;
-			// In View mode the row is added without any before/after events, so handlers cannot
+			// While loading the row is added without any before/after events, so handlers cannot
 			// cancel it or react to it.
-			if (document.DocumentStateMode == DocumentStateModeResult.View) 
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) 
 			{
 				rise_events = false;
 			}
@@ -167,7 +167,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				Rise_OnBeforeNewRow(this, ca);
 				if (ca.Cancel) 
 				{
-					Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

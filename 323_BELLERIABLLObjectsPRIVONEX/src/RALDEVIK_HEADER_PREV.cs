@@ -305,7 +305,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		/// </summary>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.TABLE_ROW;
+			this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			// Row caption, stored as a Base64 string and decoded at run time.
 			this.current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JjRgdGC0L7RgNC40Y8g0LfQsNCz0L7Qu9C+0LLQutC+0LI=");
 			if (this.document_ != null && !isTemplate_)
@@ -429,7 +429,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			var groupAnd = e.GetGroup("64296582946a4ec3b3b24fdc578a2332", FDFilterGroup_operand.AND, true);
 			var group = groupAnd.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "391f33020a7541b1ae81ebdecfd1851e");
 			var filter_value = ((this.ParentRow as RALDEVIK_TABLE_PREV).ParentRow as LORRANIA_REPORT_TABLE).ParentRow.ID;
-			group.AddFilter("Row_ParentRowID", FDFilter_operand.EQUAL, filter_value);
+			group.AddFilter("Row_ParentRowID", FDFilter_operand.equal, filter_value);
 		}
 		#endregion
 		#region Методы

@@ -135,17 +135,17 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			if(isTemplate_)return null;
 			if (virtual_)return null;
 			if (document == null)return null;
-			// A read-only document still accepts new rows while its state mode is ReadAll, which
-			// lets rows be filled in during a full load.
-			if (document.DocumentStateMode != DocumentStateModeResult.ReadAll && base.Document.ReadOnly)
+			// A read-only document still accepts new rows while it is loading, which lets rows
+			// be filled in during a load.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				return null;
 			}
 			
-			// Outside ReadAll the before and after new-row events are raised; during ReadAll they
+			// Outside loading the before and after new-row events are raised; while loading they
 			// are skipped, so a load cannot be cancelled by handlers.
 			bool batch = true;
-			if(document.DocumentStateMode == DocumentStateModeResult.ReadAll)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				batch = false;
 			}
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				// row is disposed before returning null.
 				if (b.Cancel)
 				{
-					base.Rise_OnInformation(this, new InfoEventArg(b.Reason, InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new InfoEventArg(b.Reason, InfoEventArg.InfoEventType.warning));
 					r.Dispose();
 					r = null;
 					return null;		//отмена в событии

@@ -100,7 +100,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         /// <summary>
         /// Starts from the system columns and then adds one column per data field, in the same
         /// order as initRow. Every added column passes false and then true in the same two flag
-        /// slots, and all except CreatedDT sort descending.
+        /// slots; CreatedDT sorts as a date and the others as text.
         /// </summary>
         public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
@@ -118,7 +118,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.CreatedByRef,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.CreatedByRef, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -131,12 +131,11 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
             columns.Add(column);
 
-            // This is the only added column with no sort order, and its data type is DateTime
-            // rather than String.
+            // Its data type is DateTime rather than String, so it sorts as a date.
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.CreatedDT,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.CreatedDT, culture),
-                BELLERIA.ColumnSortType.AsDate,
+                BELLERIA.BLL.ColumnSortType.AsDate,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -148,7 +147,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.CurrentHeader,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.CurrentHeader, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -162,7 +161,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.NewControleCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.NewControleCode, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -174,7 +173,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.OldControleCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.OldControleCode, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -186,7 +185,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.NewCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.NewCode, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -198,7 +197,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.OldCode,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.OldCode, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -212,7 +211,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.IsPrevDeleted,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.IsPrevDeleted, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,
@@ -225,7 +224,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
                 RALDEVIK_HEADER_PREV_Constants.OldHeader,
                 resourceManager.GetString(RALDEVIK_HEADER_PREV_Constants.OldHeader, culture),
-                BELLERIA.ColumnSortType.AsString,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture != null ? culture.Name : null,
                 false,
                 true,

@@ -268,7 +268,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.data_table;
+			rowDataType_ = RowDataType.Collection;
 			
 			current_caption_ = SystemUtils.StringFromBase64String("0KDQsNC30LTQtdC7INC+0YLRh9GR0YLQsA==");
 			if((object)document_ != null && !isTemplate_)

@@ -286,12 +286,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             if (isTemplate_) return null; 
 			if (virtual_) return null;
             if (document == null) return null;
-            if (document.DocumentStateMode != DocumentStateModeResult.LoadInstance && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
 			bool send_events = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.LoadInstance)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
 				send_events = false;
             }			
@@ -304,7 +304,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
                 Rise_OnBeforeNewRow(this, args);
                 if (args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.DataEdit));
+                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
                     newRow.Dispose();
                     newRow = null;
                     return null;
@@ -314,7 +314,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             newRow.IsNew = true;
             Add(newRow);
 			
-			if (!(document.DocumentStateMode == DocumentStateModeResult.LoadInstance))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 				newRow.FIELD_Sequence.Value = (Int32)document.Manager.NumeratorGetNewNumber(newRow, new Guid("eef12799-5f70-47c5-a5fd-09491c11f0a5"), "%P");
 			} 

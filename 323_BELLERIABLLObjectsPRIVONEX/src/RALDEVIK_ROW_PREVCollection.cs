@@ -148,17 +148,17 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             if (document == null)
                 return null;
 
-            // During a full restore rows must be recreated even in a read-only document, so the
-            // read-only check is skipped in that mode.
-            if (document.DocumentStateMode != DocumentStateModeResult.FullRestoring &&
+            // While loading rows must be recreated even in a read-only document, so the
+            // read-only check is skipped then.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading &&
                 (Document.ReadOnly))
                 return null;
 			
             bool RiseEvents = true;
 
-            // Events are suppressed during a full restore so rebuilding stored rows does not fire
+            // Events are suppressed while loading so rebuilding stored rows does not fire
             // new-row handlers.
-            if (document.DocumentStateMode == DocumentStateModeResult.FullRestoring)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
                 RiseEvents = false;
             
             RALDEVIK_ROW_PREV temp = new RALDEVIK_ROW_PREV(
@@ -174,7 +174,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
                 if (rowc_args.Cancel)
                 {
                     base.Rise_OnInformation(this, new InfoEventArg(rowc_args.Reason,
-                        InfoEventArg.InfoEventType.Canceled));
+                        InfoEventArg.InfoEventType.warning));
                     temp.Dispose();
                     temp = null;
                     return null;

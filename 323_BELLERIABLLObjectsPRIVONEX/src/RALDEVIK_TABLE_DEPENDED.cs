@@ -284,7 +284,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.MainTable;
+            rowDataType_ = RowDataType.Collection;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JfQsNCy0LjRgdC40LzRi9C1INC+0YLRh9GR0YLRiw==");
 
@@ -594,7 +594,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 		/// <summary>
 		/// Starts from the system default columns and appends the six field columns; the date
-		/// columns sort descending, the others unsorted.
+		/// columns sort as dates, the others as text.
 		/// </summary>
 		public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture) {
 			BELLERIA.BLL.IFDJournalParameterColumn colspec = null;
@@ -605,7 +605,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			// A null culture is passed on as a null culture name; the column caption comes from
 			// the row's resource file.
 			colspec = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_TABLE_DEPENDED_Constants.StatReportRef
-				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.StatReportRef, culture), BELLERIA.BLL.Common.ColumnSortType.AsString, culture==null?null:culture.Name
+				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.StatReportRef, culture), BELLERIA.BLL.ColumnSortType.AsString, culture==null?null:culture.Name
 				, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 			// Reference columns carry the document type name so the journal can resolve the linked
 			// document.
@@ -614,7 +614,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 
 			colspec = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_TABLE_DEPENDED_Constants.IsHavePrev
-				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.IsHavePrev, culture), BELLERIA.BLL.Common.ColumnSortType.AsString, culture==null?null:culture.Name
+				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.IsHavePrev, culture), BELLERIA.BLL.ColumnSortType.AsString, culture==null?null:culture.Name
 				, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			// Enum columns name their enumeration so values can be shown as Boolean captions.
 			colspec.CustomAttributeSet("EnumName", "Boolean");
@@ -622,26 +622,26 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 
 			colspec = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_TABLE_DEPENDED_Constants.ActiveFrom
-				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.ActiveFrom, culture), BELLERIA.BLL.Common.ColumnSortType.AsDate, culture==null?null:culture.Name
+				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.ActiveFrom, culture), BELLERIA.BLL.ColumnSortType.AsDate, culture==null?null:culture.Name
 				, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			columns.Add(colspec);
 
 
 			colspec = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_TABLE_DEPENDED_Constants.ActiveTo
-				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.ActiveTo, culture), BELLERIA.BLL.Common.ColumnSortType.AsDate, culture==null?null:culture.Name
+				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.ActiveTo, culture), BELLERIA.BLL.ColumnSortType.AsDate, culture==null?null:culture.Name
 				, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
 			columns.Add(colspec);
 
 
 			colspec = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_TABLE_DEPENDED_Constants.IsChangesApplied
-				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.IsChangesApplied, culture), BELLERIA.BLL.Common.ColumnSortType.AsString, culture==null?null:culture.Name
+				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.IsChangesApplied, culture), BELLERIA.BLL.ColumnSortType.AsString, culture==null?null:culture.Name
 				, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			colspec.CustomAttributeSet("EnumName", "Boolean");
 			columns.Add(colspec);
 
 
 			colspec = new BELLERIA.BLL.Common.FDJournalParameterColumn(RALDEVIK_TABLE_DEPENDED_Constants.ApplaiedAt
-				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.ApplaiedAt, culture), BELLERIA.BLL.Common.ColumnSortType.AsDate, culture==null?null:culture.Name
+				, manager.GetString(RALDEVIK_TABLE_DEPENDED_Constants.ApplaiedAt, culture), BELLERIA.BLL.ColumnSortType.AsDate, culture==null?null:culture.Name
 				, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 			columns.Add(colspec);
 

@@ -288,18 +288,18 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (this.document == null) return null;
-			// A read-only document still accepts new rows while it is in edit mode; only outside
-			// edit mode does ReadOnly block creation.
-			if (document.DocumentStateMode != DocumentStateModeResult.EditMode && this.Document.ReadOnly)
+			// A read-only document still accepts new rows while it is loading; only outside
+			// loading does ReadOnly block creation.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
 			{
 				return null;
 			}
 			
-			// Edit mode suppresses both the cancellable before-event and the after-events, so rows
-			// added while editing are never vetoed by subscribers. Outside edit mode a read-only
+			// Loading suppresses both the cancellable before-event and the after-events, so rows
+			// added while loading are never vetoed by subscribers. Outside loading a read-only
 			// document has already returned null above, so events fire only for writable
 			// documents.
-			bool raiseEvents = document.DocumentStateMode != DocumentStateModeResult.EditMode;
+			bool raiseEvents = document.DocumentStateMode != DocumentStateModeResult.loading;
 			
 			RALDEVIK_TABLE_PREV newRow = new RALDEVIK_TABLE_PREV(this, ParentRow, rowID);
 			if (raiseEvents)
@@ -313,7 +313,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 				{
 					// The cancel reason is passed on as an information event so the caller learns
 					// why no row was created; the method then returns null.
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Cancel));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 
 					newRow.Dispose();
 					newRow = null;

@@ -433,7 +433,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
         private void initRow(IRowCollection parent, IRow parentRow)
         {
 			
-            rowDataType_ = RowDataType.TYPE_OBJECT;
+            rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0JjRgdGC0L7RgNC40Y8g0YLQsNCx0LvQuNGG0Ys=");
 			
 			// The row template is fetched only for rows that belong to a document and are not
@@ -560,7 +560,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
             // PreviouseStatReport reference can be picked here. The lookup runs every time the
             // filter is raised, so it needs the owning document to be a Document with a non-empty
             // PRIVONEXCollection.
-            e.GetGroup("7b08cd6efa614db09117c850019a76f8", FDFilterGroup_operand.And, true).AddFilterGroup(FDFilterGroup_operand.And, 1, string.Empty, "2ebb73fc0775435baa90ec351cdc1852").AddFilter("DocumentID", FDFilter_operand.Equal, ((Document as Document).PRIVONEXCollection[0,true].FIELD_PreviouseStatReport.DocumentID));
+            e.GetGroup("7b08cd6efa614db09117c850019a76f8", FDFilterGroup_operand.AND, true).AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "2ebb73fc0775435baa90ec351cdc1852").AddFilter("DocumentID", FDFilter_operand.equal, ((Document as Document).PRIVONEXCollection[0,true].FIELD_PreviouseStatReport.DocumentID));
 
         }
         #endregion
