@@ -16,7 +16,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using Microsoft.Reporting.WinForms;
-using _FD_LocalTools = BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

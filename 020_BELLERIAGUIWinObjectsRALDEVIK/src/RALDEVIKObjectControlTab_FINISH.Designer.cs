@@ -35,11 +35,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
             this.toolStripSeparator2 = new global::System.Windows.Forms.ToolStripSeparator();
             this.toolStripButtonReport = new global::System.Windows.Forms.ToolStripButton();
             this.toolStripButtonSecure = new global::System.Windows.Forms.ToolStripButton();
-            this.documentStatusControlRALDEVIK = new global::BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl();
+            this.documentStatusControlRALDEVIK = new global::BELLERIA.GUI.Win.DocumentStatusControl();
             this.panelRALDEVIK = new global::System.Windows.Forms.Panel();
             this.tabControlRALDEVIK = new global::System.Windows.Forms.TabControl();
             this.tabPageDocument = new global::System.Windows.Forms.TabPage();
-            this.documentControlMain = new global::BELLERIA.GUI.Win.DocumentControl.DocumentControl();
+            this.documentControlMain = new global::BELLERIA.GUI.Win.DocumentControl();
             this.toolStripButtonSecure.Enabled = false;
             this.tabPageRALDEVIK_INFO = new global::System.Windows.Forms.TabPage();
             this.control_RALDEVIK_INFO = new global::BELLERIA.GUI.Win.Objects.RALDEVIK.RALDEVIK_INFOControlTab_FINISH(base.GUIObjectManager, this);
@@ -447,7 +447,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
         #endregion
 
         private global::System.Windows.Forms.Panel panelTop;
-        private global::BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl documentStatusControlRALDEVIK;
+        private global::BELLERIA.GUI.Win.DocumentStatusControl documentStatusControlRALDEVIK;
         private global::System.Windows.Forms.Panel panelRALDEVIK;
         private global::System.Windows.Forms.Panel panelBottom;
         private global::System.Windows.Forms.TabControl tabControlRALDEVIK;
@@ -475,7 +475,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
         private global::System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
         private global::System.Windows.Forms.ToolStripButton toolStripButtonReport;
         private global::System.Windows.Forms.TabPage tabPageDocument;
-        private global::BELLERIA.GUI.Win.DocumentControl.DocumentControl documentControlMain;
+        private global::BELLERIA.GUI.Win.DocumentControl documentControlMain;
         private global::System.Windows.Forms.SaveFileDialog saveFileDialogMain;
         private global::System.Windows.Forms.OpenFileDialog openFileDialogMain;
         private global::System.Windows.Forms.ToolStripSeparator toolStripSeparator3;

@@ -11,7 +11,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     /// Approver list panel that swaps to a single-row editor tab for add, edit and view, and hands
     /// selection and language events up to the form.
     /// </summary>
-    public class RALDEVIK_ApproverControlTab_EDIT : BELLERIA.GUI.Win.RowCollectionControl.RowCollectionControlBase
+    public class RALDEVIK_ApproverControlTab_EDIT : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private BELLERIA.GUI.Win.Objects.RALDEVIK.RALDEVIK_ApproverControlOnTab RALDEVIK_ApproverControl;
         private System.Windows.Forms.TabControl tabControlMain;
@@ -38,7 +38,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         private bool is_new = false;
         private bool is_edit = false;
 
-        public RALDEVIK_ApproverControlTab_EDIT(BELLERIA.GUI.Win.Interfaces.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.Interfaces.IDocumentControl documentControl)
+        public RALDEVIK_ApproverControlTab_EDIT(BELLERIA.GUI.Win.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
         {
             GUIObjectManager_ = guiObjectManager;
             documentControl_ = documentControl;

@@ -85,14 +85,14 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             {
                 layoutHelper_ =
 					new LayoutHelper(
-                                        LayoutHelper.LayoutTypeEnum.Card, "RALDEVIK_Approver", string.Empty, 
+                                        LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", string.Empty, 
                                         parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 layoutHelper_ =
 					new LayoutHelper(
-                                        LayoutHelper.LayoutTypeEnum.Card, "RALDEVIK_Approver", string.Empty, 
+                                        LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", string.Empty, 
                                         rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // Keep this after layoutHelper_ is assigned. propertiesFileName and

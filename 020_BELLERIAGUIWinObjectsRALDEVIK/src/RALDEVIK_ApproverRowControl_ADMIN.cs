@@ -26,7 +26,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 	/// to the row's FIELD_ members by name, and the panel is the surface the base class fills and
 	/// clears.
 	/// </summary>
-	public class RALDEVIK_ApproverRowControl_ADMIN : PieceRowControlBase, IRowControl, BELLERIA.GUI.GUIEvents.IActiveItem, BELLERIA.GUI.Win.Common.IControlLocalizator
+	public class RALDEVIK_ApproverRowControl_ADMIN : PieceRowControlBase, IRowControl, BELLERIA.GUI.Win.IActiveItem, BELLERIA.GUI.Win.IControlLocalizator
 	{
 		private System.Windows.Forms.Panel RALDEVIKRowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlRow fieldControlApproverRef;
@@ -68,9 +68,9 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			// collection's document. parentRowCollection must therefore be non-null whenever
 			// rowToEdit is null.
 			if (rowToEdit == null) {
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TypeControlLayout, "RALDEVIK_Approver", "ADMIN", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", "ADMIN", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			} else {
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TypeControlLayout, "RALDEVIK_Approver", "ADMIN", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", "ADMIN", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			
 			base.Init (guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);

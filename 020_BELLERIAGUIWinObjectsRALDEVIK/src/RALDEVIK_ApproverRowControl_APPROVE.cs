@@ -84,9 +84,9 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             // and layout path come from the parent collection's document, so parentRowCollection
             // must then be non-null.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Design, "RALDEVIK_Approver", "APPROVE", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", "APPROVE", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Design, "RALDEVIK_Approver", "APPROVE", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", "APPROVE", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
 

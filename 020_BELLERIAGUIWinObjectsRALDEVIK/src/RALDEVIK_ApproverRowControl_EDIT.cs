@@ -83,10 +83,10 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
       // A null row means a new row is being inserted, so language and layout path come from the
       // parent collection's document. parentRowCollection must then be non-null.
       if (rowToEdit == null)
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Documents, "RALDEVIK_Approver",
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver",
           "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Documents, "RALDEVIK_Approver",
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver",
           "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       // layoutHelper_ must be set before base.Init, because propertiesFileName and
       // propertiesFullFileName read it and throw if it is still null.

@@ -74,11 +74,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			{
 				// The struct name and state passed here must stay in step with documentStructName_
 				// and documentTypeMode_ set in the constructor.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowLayout, "RALDEVIK_Approver", "FINISH", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", "FINISH", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowLayout, "RALDEVIK_Approver", "FINISH", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_Approver", "FINISH", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned before base.Init. propertiesFileName and
 			// propertiesFullFileName dereference it and throw until Init has run.

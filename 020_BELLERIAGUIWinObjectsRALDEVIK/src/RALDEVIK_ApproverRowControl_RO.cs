@@ -77,11 +77,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             {
                 // A null rowToEdit means language and layout path come from the parent
                 // collection's document, so parentRowCollection must not be null in that case.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, documentStructName_, documentTypeMode_, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, documentStructName_, documentTypeMode_, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // propertiesFileName and propertiesFullFileName both read layoutHelper_, so it is

@@ -11,6 +11,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK

@@ -22,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     /// panel. Each field's value, validation, localization and subscription are wired in the same
     /// fixed order.
     /// </summary>
-    public class RALDEVIK_COLORSRowControl : PieceRowControlBase, IRowControl, IActiveItem, BELLERIA.GUI.Common.LocalizeTools.IControlLocalizator
+    public class RALDEVIK_COLORSRowControl : PieceRowControlBase, IRowControl, IActiveItem, BELLERIA.GUI.Win.IControlLocalizator
     {
         #region Controls
 
@@ -68,7 +68,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (rowToEdit == null)
                 layoutHelper_ =
                     new LayoutHelper(
-                        LayoutHelper.LayoutTypeEnum.Rows, 
+                        LayoutHelper.LayoutTypeEnum.RowControl, 
                         "RALDEVIK_COLORS", 
                         string.Empty, 
                         parentRowCollection.Document.Language, 
@@ -76,7 +76,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             else
                 layoutHelper_ =
                     new LayoutHelper(
-                        LayoutHelper.LayoutTypeEnum.Rows, 
+                        LayoutHelper.LayoutTypeEnum.RowControl, 
                         "RALDEVIK_COLORS", 
                         string.Empty, 
                         rowToEdit.Language, 

@@ -11,6 +11,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 
 using static BELLERIA.GUI.Win.RowCollectionControlBase;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -7,6 +7,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using System.Threading;
 using System.Globalization;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -10,6 +10,7 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -57,9 +58,9 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			// its own, so they come from the parent collection's document, and parentRowCollection
 			// must then be non-null.
 			if( rowToEdit ==null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper( BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ByDocument, "RALDEVIK_COMMENTS", "ADMIN",parentRowCollection.Document.Language ,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper( BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_COMMENTS", "ADMIN",parentRowCollection.Document.Language ,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper( BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ByDocument, "RALDEVIK_COMMENTS", "ADMIN",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper( BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_COMMENTS", "ADMIN",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
 			
 			base.Init (guiManager, rowToEdit, parentRowCollection, documentControl,readOnly);
 			

@@ -1,10 +1,10 @@
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
     public class RALDEVIK_COMMENTSRowControl_EDIT : 
-        BELLERIA.GUI.Win.RowCollection.PieceRowControlBase,
-        BELLERIA.GUI.Win.DocumentControlBase.IRowControl,
-        BELLERIA.GUI.Win.DocumentControlBase.IActiveItem,
-        BELLERIA.GUI.Win.Common.ControlLocalizableBase.IControlLocalizator
+        BELLERIA.GUI.Win.Common.PieceRowControlBase,
+        BELLERIA.GUI.Win.IRowControl,
+        BELLERIA.GUI.Win.IActiveItem,
+        BELLERIA.GUI.Win.IControlLocalizator
     {
         private System.Windows.Forms.Panel RALDEVIKRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlInt fieldControlSequence;
@@ -21,7 +21,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         protected string prop_extra_prefix = string.Empty;
         private System.ComponentModel.IContainer components = null;
 
-        public RALDEVIK_COMMENTSRowControl_EDIT(BELLERIA.GUI.Win.Interfaces.IGUIObjectManager manager)
+        public RALDEVIK_COMMENTSRowControl_EDIT(BELLERIA.GUI.Win.IGUIObjectManager manager)
               : base(manager)
         {   
             documentTypeMode_ = "EDIT";
@@ -29,20 +29,20 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             InitializeComponent();
 
             if (!DesignMode && manager != null)
-                Localize(new BELLERIA.GUI.Common.LocalizeParameters(
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters(
                            System.Windows.Forms.Application.CurrentCulture, false, true, false));
         }
 
-        public override void Init(BELLERIA.GUI.Win.Interfaces.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, 
-            BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.DocumentControlBase.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, 
+            BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.VerticalPane, "RALDEVIK_COMMENTS", "EDIT",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_COMMENTS", "EDIT",
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.VerticalPane, "RALDEVIK_COMMENTS", "EDIT",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_COMMENTS", "EDIT",
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -234,7 +234,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             get { return RALDEVIKRowPanelMain; }
         }
 
-        protected override void doLocalize(BELLERIA.GUI.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
             if (localizeParameters.LocalizeInterface)

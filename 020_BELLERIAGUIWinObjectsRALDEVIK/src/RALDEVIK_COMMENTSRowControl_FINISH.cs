@@ -50,9 +50,9 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             // Without a row to edit, language and layout path come from the parent collection's
             // document, so parentRowCollection must not be null then.
             if (rowToEdit == null)
-                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Default, "RALDEVIK_COMMENTS", "FINISH", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_COMMENTS", "FINISH", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Default, "RALDEVIK_COMMENTS", "FINISH", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_COMMENTS", "FINISH", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // layoutHelper_ is built before base.Init because both properties file getters
             // dereference it.
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);

@@ -61,7 +61,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			// parent collection's document. In that case parentRowCollection must not be null.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Form
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
 					, "RALDEVIK_COMMENTS"
 					, "RO"
 					, parentRowCollection.Document.Language
@@ -69,7 +69,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Form
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
 					, "RALDEVIK_COMMENTS"
 					, "RO"
 					, rowToEdit.Language

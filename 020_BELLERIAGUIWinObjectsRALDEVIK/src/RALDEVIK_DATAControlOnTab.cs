@@ -10,7 +10,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         private RowCollectionControlBase rowCollectionControlRALDEVIK_DATA;
 
         private System.ComponentModel.BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private bool loaded_ = false;
         private System.ComponentModel.IContainer components = null;
 
@@ -131,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             typeName_ = "RALDEVIK_DATA";
             // The layout file is chosen by type name, document mode, language code and layout
             // path; this control and the inner grid share that file.
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowCollection, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
             rowCollectionControlRALDEVIK_DATA.ExternalRowEditor = ExternalRowEditor;
             rowCollectionControlRALDEVIK_DATA.SettingsFile = layoutHelper_.FileName;

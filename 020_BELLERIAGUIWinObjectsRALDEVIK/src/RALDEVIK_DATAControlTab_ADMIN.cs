@@ -10,6 +10,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.RALDEVIK;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

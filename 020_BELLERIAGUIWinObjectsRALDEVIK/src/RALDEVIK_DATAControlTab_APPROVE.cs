@@ -9,6 +9,7 @@ using static BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

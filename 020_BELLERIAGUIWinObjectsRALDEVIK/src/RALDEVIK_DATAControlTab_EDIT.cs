@@ -11,7 +11,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 	using BELLERIA.BLL.Document;
 	using BELLERIA.GUI.GUIEvents;
 
-    public partial class RALDEVIK_DATAControlTab_EDIT : BELLERIA.GUI.Win.RowCollection.RowCollectionControlBase
+    public partial class RALDEVIK_DATAControlTab_EDIT : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		public RALDEVIK_DATAControlTab_EDIT() : this(null, null)
 		{
@@ -23,7 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         /// The editor controls are built only at run time with a manager; in the designer or
         /// without a manager, only the designer layout is created.
         /// </summary>
-        public RALDEVIK_DATAControlTab_EDIT(BELLERIA.BLL.IGUIObjectManager guiObjectManager, BELLERIA.Interfaces.IDocumentControl documentControl)
+        public RALDEVIK_DATAControlTab_EDIT(BELLERIA.GUI.Win.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
 		{
 			GUIObjectManager_ = guiObjectManager;
 			documentControl_ = documentControl;

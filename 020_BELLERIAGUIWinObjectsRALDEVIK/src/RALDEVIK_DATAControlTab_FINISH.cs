@@ -11,6 +11,7 @@ using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

@@ -237,7 +237,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			tabControlMain.SelectedTab = tabPageRALDEVIK_DATAControl;
 		}
 
-		private BELLERIA.GUI.Win.Common.ObjectRights.GUIRowCollectionAccess currentAllows = null;
+		private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
 
 		/// <summary>
 		/// Rights are looked up once and cached. While documentControl_ is null or has no entry for

@@ -92,7 +92,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			{
 				// A new record has no row yet, so the language and layout path come from the
 				// parent collection's document. In that case parentRowCollection must not be null.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
 								    ,"RALDEVIK_DATA","ADMIN",
 								    parentRowCollection.Document.Language,
 								    parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
@@ -100,7 +100,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
 								    ,"RALDEVIK_DATA","ADMIN",
 								    rowToEdit.Language,
 								    rowToEdit.Manager.SessionInfo.PathLayouts);				

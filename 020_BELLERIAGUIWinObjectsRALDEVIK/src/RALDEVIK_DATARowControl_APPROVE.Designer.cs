@@ -46,13 +46,13 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			if(rowToEdit == null)
 			{
-				layoutHelper_  = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LTE_Data, 
+				layoutHelper_  = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
 				"RALDEVIK_DATA", "APPROVE",  parentRowCollection.Document.Language, 
 				parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_  = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LTE_Data, 
+				layoutHelper_  = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
 				"RALDEVIK_DATA", "APPROVE",  rowToEdit.Language, 
 				rowToEdit.Manager.SessionInfo.PathLayouts);
 			}

@@ -15,9 +15,9 @@ using BELLERIA.Common;
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
 public partial class RALDEVIK_DATARowControl_EDIT : PieceRowControlBase
-,global::BELLERIA.GUI.IRowControl
-,global::BELLERIA.GUI.IActiveItem
-,global::BELLERIA.GUI.IControlLocalizator
+,global::BELLERIA.GUI.Win.IRowControl
+,global::BELLERIA.GUI.Win.IActiveItem
+,global::BELLERIA.GUI.Win.IControlLocalizator
 
 {
     public RALDEVIK_DATARowControl_EDIT()
@@ -55,12 +55,12 @@ public partial class RALDEVIK_DATARowControl_EDIT : PieceRowControlBase
     {
     	if (rowToEdit == null )
     	{
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EntityDocument, "RALDEVIK_DATA", "EDIT"
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_DATA", "EDIT"
     	    , parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
     	}
     	else
     	{
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EntityDocument, "RALDEVIK_DATA", "EDIT"
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_DATA", "EDIT"
     	    , rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
     	}
 

@@ -71,7 +71,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             // parent collection's document; parentRowCollection must then be non-null.
             if(rowToEdit == null )
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
                     , "RALDEVIK_DATA"
                     , "FINISH"
                     , parentRowCollection.Document.Language
@@ -80,7 +80,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
                     , "RALDEVIK_DATA"
                     , "FINISH"
                     , rowToEdit.Language

@@ -60,7 +60,7 @@ public class RALDEVIK_DATARowControl_RO: BELLERIA.GUI.Win.Common.PieceRowControl
     private System.ComponentModel.IContainer components = null;
     #endregion
 
-	public RALDEVIK_DATARowControl_RO(BELLERIA.GUI.Interfaces.IGUIObjectManager manager)
+	public RALDEVIK_DATARowControl_RO(BELLERIA.GUI.Win.IGUIObjectManager manager)
       : base(manager)
     {
 			// These must match the "RALDEVIK_DATA" and "RO" passed to LayoutHelper in Init.
@@ -76,17 +76,17 @@ public class RALDEVIK_DATARowControl_RO: BELLERIA.GUI.Win.Common.PieceRowControl
     }
 
 		#region Инициализация
-    public override void Init(BELLERIA.GUI.Interfaces.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+    public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
     {
       if (rowToEdit == null)
       { // Вызван для добавления новой строки
         // A null row means a new row is being added. The language and layout path then come from
         // the parent collection's document, so parentRowCollection must be non-null.
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_DATA", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_DATA", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       }
       else
       { // Вызван для редактирования
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_DATA", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_DATA", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       }
       // layoutHelper_ is built before base.Init. Both properties file names dereference it and
       // would throw while it is still null.

@@ -166,7 +166,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             RALDEVIK_INFOControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
 
             RALDEVIK_INFOControl.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
-            Localize(new BELLERIA.GUI.GUIEvents.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
             RALDEVIK_INFOControl.ShowData();
 
             lock (this)
@@ -227,7 +227,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         /// Parameters are always stored. They reach the editor now only if the controls exist;
         /// otherwise FDInitializeComponents applies them later.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.GUIEvents.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             localizeParameters_in = localizeParameters;
             if (components_created) laterDoLocalize();

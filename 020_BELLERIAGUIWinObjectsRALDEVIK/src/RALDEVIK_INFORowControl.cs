@@ -19,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     ///<summary>
     ///document row RALDEVIK_INFO
     ///</summary>
-    public class RALDEVIK_INFORowControl : BELLERIA.GUI.Win.PieceRowControlBase, IRowControl
+    public class RALDEVIK_INFORowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl
     {
 	    /// <summary>
 	    /// The designer needs a parameterless constructor. It passes a null manager, so the
@@ -63,10 +63,10 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             // document, so parentRowCollection must then be non-null. Otherwise that row's own
             // language and manager are used.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_INFO", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_INFO", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned before base.Init. The propertiesFileName and

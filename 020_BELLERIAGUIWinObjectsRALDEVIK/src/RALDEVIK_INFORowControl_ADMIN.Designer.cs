@@ -151,11 +151,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (rowToEdit == null)
             {
                 // Создаем вспомогательный класс, который подберет правильный Layout для формы
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.StructName_Layout_Language, "RALDEVIK_INFO", "ADMIN", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_INFO", "ADMIN", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.StructName_Layout_Language, "RALDEVIK_INFO", "ADMIN", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_INFO", "ADMIN", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);

@@ -248,11 +248,11 @@ public BELLERIA.GUI.Win.Fields.FieldControlEnum fieldControlIsSubSummary;
             // in that case. For an existing row, both values come from the row itself.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, documentStructName_, documentTypeMode_, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, documentStructName_, documentTypeMode_, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // layoutHelper_ is built before base.Init because propertiesFileName and

@@ -77,11 +77,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				// With no row yet, the layout language and the layouts path come from the parent
 				// collection's document, so parentRowCollection must be non-null in that case.
 				// Otherwise they come from the row itself.
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FinishPanel, "RALDEVIK_INFO", "FINISH", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_INFO", "FINISH", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FinishPanel, "RALDEVIK_INFO", "FINISH", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_INFO", "FINISH", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}

@@ -19,7 +19,7 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
-  public class RALDEVIK_LINKEDRowControl_FINISH : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase, IRowControl
+  public class RALDEVIK_LINKEDRowControl_FINISH : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl
   {
     private Panel RALDEVIKRowPanelMain;
    
@@ -67,13 +67,13 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
       // parentRowCollection must not be null then. Both branches use the same struct name and type
       // mode that the constructor sets.
       if(rowToEdit == null)
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Regular,
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
           "RALDEVIK_LINKED",          //documentStructName
           "FINISH",      //Настройки контрола RALDEVIK_LINKED типа FINISH, используемые по умолчанию
           parentRowCollection.Document.Language,      //language
           parentRowCollection.Document.Manager.SessionInfo.PathLayouts);//path
           else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Regular,
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
           "RALDEVIK_LINKED",          //documentStructName
           "FINISH",      //Настройки контрола RALDEVIK_LINKED типа FINISH, используемые по умолчанию
           rowToEdit.Language,      //language

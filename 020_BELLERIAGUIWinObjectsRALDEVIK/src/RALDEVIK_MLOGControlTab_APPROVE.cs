@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

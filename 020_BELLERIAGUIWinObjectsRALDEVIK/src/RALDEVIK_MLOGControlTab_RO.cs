@@ -10,6 +10,7 @@ using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Objects;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
@@ -239,7 +240,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             this.tabControlMain.SelectedTab = this.tabPageRALDEVIK_MLOGControl;
         }
 
-        BELLERIA.GUI.Win.Common.GUIRowCollectionAccess currentAllows = null;
+        BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
         /// <summary>
         /// Rights are looked up once and cached. The result can only turn read-only on, never off.
         /// It returns false when there is no document control or no rights entry, and then

@@ -41,11 +41,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 		   if (rowToEdit == null)
 		   {
-			  layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_SCAN", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+			  layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_SCAN", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 		   }
 		   else
 		   {
-			  layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_SCAN", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+			  layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_SCAN", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 		   }
 		   
 		   base.Init (guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);

@@ -65,11 +65,11 @@ public FieldControlMemo fieldControlTheNote;
 			// document. parentRowCollection must then be non-null.
 			if(rowToEdit == null)
 			{		
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "RALDEVIK_SCAN", "ADMIN", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_SCAN", "ADMIN", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "RALDEVIK_SCAN", "ADMIN", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_SCAN", "ADMIN", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			
 			// layoutHelper_ is assigned before base.Init runs. propertiesFileName and

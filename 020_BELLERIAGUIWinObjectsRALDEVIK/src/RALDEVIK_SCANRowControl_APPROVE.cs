@@ -41,7 +41,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         protected string prop_extra_prefix = string.Empty;
         private System.ComponentModel.IContainer components = null;
 
-        public RALDEVIK_SCANRowControl_APPROVE(BELLERIA.BLL.Document.IGUIObjectManager manager) : base(manager)
+        public RALDEVIK_SCANRowControl_APPROVE(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
         {
             // Mode and structure name are set before InitializeComponent.
             // ControlCollectionSetValues later copies them into every field control.
@@ -64,11 +64,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             // With no row to edit, the language and layout path come from the parent collection's
             // document. Otherwise they come from the row itself.
             if (rowToEdit == null)
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_SCAN", "APPROVE", parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_SCAN", "APPROVE", rowToEdit.Language,
                     rowToEdit.Manager.SessionInfo.PathLayouts);
 

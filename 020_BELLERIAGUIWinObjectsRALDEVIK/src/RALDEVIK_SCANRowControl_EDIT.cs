@@ -18,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 	/// Edit-mode row panel for a RALDEVIK_SCAN row. Every override casts Row to RALDEVIK_SCAN, so a
 	/// row of any other type throws InvalidCastException.
 	/// </summary>
-	public class RALDEVIK_SCANRowControl_EDIT : BELLERIA.GUI.Win.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	public class RALDEVIK_SCANRowControl_EDIT : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
 	{
 		#region Properties
 		private Panel RALDEVIKRowPanelMain;
@@ -64,11 +64,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			if(rowToEdit==null)
 			{
-				layoutHelper_=new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FreeControl,documentStructName_,documentTypeMode_,parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_=new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,documentStructName_,documentTypeMode_,parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_=new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FreeControl,documentStructName_,documentTypeMode_,rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_=new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,documentStructName_,documentTypeMode_,rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// propertiesFileName and propertiesFullFileName dereference layoutHelper_, so it is
 			// built before base.Init runs.

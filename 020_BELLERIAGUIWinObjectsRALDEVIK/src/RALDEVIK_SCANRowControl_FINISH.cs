@@ -1,3 +1,5 @@
+using BELLERIA.GUI.Win.Common;
+
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
   public class RALDEVIK_SCANRowControl_FINISH : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
@@ -49,17 +51,17 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     /// <param name="parentControl">контрол для работы с документом</param>
     /// <param name="readOnly">Только для чтения</param>
     public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection,
-      BELLERIA.GUI.Win.DocumentControl.IDocumentControl documentControl, bool readOnly)
+      BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
     {
       // Set Layout
       if (rowToEdit == null)
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Template
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl
           , "RALDEVIK_SCAN"
           , "FINISH"
           , parentRowCollection.Document.Language
           , parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Template
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl
           , "RALDEVIK_SCAN"
           , "FINISH"
           , rowToEdit.Language
@@ -224,7 +226,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
       // subscribe on document events
       if (documentControl_ != null)
-        ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedDT, scanRow.FIELD_CreatedDT);
+        ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedDT, scanRow.FIELD_CreatedDT);
 
       // This is set after ControlInit so the creation date stays read-only, even though
       // InitializeComponent set IsFieldReadOnly to false.
@@ -246,7 +248,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
       // subscribe on document events
       if (documentControl_ != null)
-        ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedBy, scanRow.FIELD_CreatedBy);
+        ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedBy, scanRow.FIELD_CreatedBy);
 
       // The author is locked the same way as the creation date, independent of ReadOnly.
       fieldControlCreatedBy.IsFieldReadOnly = true;
@@ -269,7 +271,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
       // subscribe on document events
       if (documentControl_ != null)
-        ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheImage, scanRow.FIELD_TheImage);
+        ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheImage, scanRow.FIELD_TheImage);
 
 
       // Note
@@ -286,7 +288,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
       // subscribe on document events
       if (documentControl_ != null)
-        ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheNote, scanRow.FIELD_TheNote);
+        ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheNote, scanRow.FIELD_TheNote);
 
 
       // The base runs only after all four controls are registered in FieldControls and subscribed.

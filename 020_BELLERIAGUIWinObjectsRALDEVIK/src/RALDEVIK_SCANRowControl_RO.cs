@@ -77,7 +77,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			if (rowToEdit == null)
 			{
 				//====Layout=====
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Pieces,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 														 documentStructName_, documentTypeMode_,
 														 parentRowCollection.Document.Language,
 														 parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
@@ -85,7 +85,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			else
 			{
 				//====Layout=====
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Pieces,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 														 documentStructName_,
                                                          documentTypeMode_,
 														 rowToEdit.Language,

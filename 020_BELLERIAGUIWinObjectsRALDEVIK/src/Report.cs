@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
+using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {

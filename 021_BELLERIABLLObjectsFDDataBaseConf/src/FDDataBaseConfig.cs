@@ -313,10 +313,10 @@ namespace BELLERIA.BLL.Objects.FDDataBaseConfig
                 {
                     if (FieldKeys.Count > 0)
                     {
-                        IField @field = FieldByName(F_N_Name);
-                        if (@field != null && @field.FieldValue != null)
+                        IField field = FieldByName(F_N_Name);
+                        if (field != null && field.FieldValue != null)
                         {
-                            result = @field.FieldValue.ToString();
+                            result = field.FieldValue.ToString();
                         }
                         else
                         {

@@ -10,7 +10,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL;
 using BELLERIA.Common.ResourceManager;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Fields
 {

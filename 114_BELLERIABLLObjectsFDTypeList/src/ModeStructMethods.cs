@@ -301,10 +301,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 		// is cut to at most 511 characters.
 		if (FieldKeys.Count > 0)
 		{
-		IField @field = this.FieldByName("Name");
-		if (@field != null && @field.FieldValue != null)
+		IField field = this.FieldByName("Name");
+		if (field != null && field.FieldValue != null)
 		{
-		result = @field.FieldValue.ToString();
+		result = field.FieldValue.ToString();
 		}
 		else
 		{

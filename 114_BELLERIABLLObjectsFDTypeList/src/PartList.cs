@@ -509,9 +509,9 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 				{
 					if (FieldKeys.Count>0)
 					{
-						BELLERIA.BLL.Document.IField @field= this.FieldByName(F_N_Name);
-						if (@field != null && @field.FieldValue != null)
-							result = @field.FieldValue.ToString();
+						BELLERIA.BLL.Document.IField field= this.FieldByName(F_N_Name);
+						if (field != null && field.FieldValue != null)
+							result = field.FieldValue.ToString();
 						else
 						{
 						// Captions of 512 characters or more are shortened to their first 511

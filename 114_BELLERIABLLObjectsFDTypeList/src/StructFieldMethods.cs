@@ -349,10 +349,10 @@ summary_template_="";
 					{
 						if ( FieldKeys.Count > 0 )
 						{
-							IField @field = FieldByName("Name");
-							if ( @field != null && @field.FieldValue != null )
+							IField field = FieldByName("Name");
+							if ( field != null && field.FieldValue != null )
 							{
-								summaryString = @field.FieldValue.ToString();
+								summaryString = field.FieldValue.ToString();
 							}
 							else
 							{

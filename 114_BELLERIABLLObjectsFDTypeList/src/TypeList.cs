@@ -417,10 +417,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                     {
                         // Name is tried first and its raw FieldValue is used, not its display
                         // text.
-                        IField @field = this.FieldByName("Name");
-                        if (@field != null && @field.FieldValue != null)
+                        IField field = this.FieldByName("Name");
+                        if (field != null && field.FieldValue != null)
                         {
-                            result = @field.FieldValue.ToString();
+                            result = field.FieldValue.ToString();
                         }
                         else
                         {

@@ -594,10 +594,10 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 {
                     if (FieldKeys.Count > 0)
                     {
-                        var @field = FieldByName(F_N_Name);
-                        if (@field != null && @field.FieldValue != null)
+                        var field = FieldByName(F_N_Name);
+                        if (field != null && field.FieldValue != null)
                         {
-                            result = @field.FieldValue.ToString();
+                            result = field.FieldValue.ToString();
                         }
                         else
                         {

@@ -59,10 +59,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                     // "journal_viewRALDEVIK_INFO_" plus the caller ID, so each caller keeps its
                     // own grid settings. For example, caller "A1" uses
                     // "journal_viewRALDEVIK_INFO_A1".
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalControl, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // This second helper supplies the filter data settings file; the filter
                     // settings file comes from the grid helper's FileNameExtraProperties.
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     // Устанавливает реквизиты расположения настроек
                     ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
@@ -75,11 +75,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
         /// <summary>
         /// ID настроек для сохранения в регистре по умолчанию
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         /// <summary>
         /// ID настроек для сохранения в регистре по умолчанию для фильтра
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
         /// <summary>
         /// Built lazily on first read and cached in journalParametersContainer_; later reads return
         /// the same instance, so CallerID should be set before the first read or the setter will
@@ -96,8 +96,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
 
                 // Uses callerID_ as it is now; when it is empty the key is
                 // "journal_viewRALDEVIK_INFO_" with nothing after it.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalControl, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 // The header texts are looked up in the resources of JournalUserControl, not of
                 // this class.
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Year"
                     , "Год"
-                    , BELLERIA.BLL.ColumnSortType.Int
+                    , BELLERIA.BLL.ColumnSortType.AsNumeric
                     , true
                     , false
                     , string.Empty);
@@ -166,7 +166,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSummary"
                     , "Сводный отчёт"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT"
                     , "Дата и время создания"
-                    , BELLERIA.BLL.ColumnSortType.Datetime
+                    , BELLERIA.BLL.ColumnSortType.AsDate
                     , true
                     , false
                     , string.Empty);
@@ -196,7 +196,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("QUAVEVIA_Ref"
                     , "Медицинская организация"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -211,7 +211,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PrivoNexRef"
                     , "Отчёт (шаблон)"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -226,7 +226,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Month"
                     , "Месяц"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -241,7 +241,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FinishedDT"
                     , "Дата и время завершения"
-                    , BELLERIA.BLL.ColumnSortType.Datetime
+                    , BELLERIA.BLL.ColumnSortType.AsDate
                     , true
                     , false
                     , string.Empty);
@@ -256,7 +256,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy"
                     , "Создал"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -271,7 +271,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ApproverRef"
                     , "Текущее утверждение"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -286,7 +286,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Quarter"
                     , "Квартал"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -301,7 +301,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DelegateApproverDRAROLIO"
                     , "Утверждающая организация"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -316,7 +316,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsDelegated"
                     , "Для подведомственной организации"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -331,7 +331,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DateOn"
                     , "Дата отчётности"
-                    , BELLERIA.BLL.ColumnSortType.Datetime
+                    , BELLERIA.BLL.ColumnSortType.AsDate
                     , true
                     , false
                     , string.Empty);
@@ -346,7 +346,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSigned"
                     , "Подписан"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -361,7 +361,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportType"
                     , "Тип периода отчётности"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -376,7 +376,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportTypeRef"
                     , "Тип отчёта"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -391,7 +391,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsYearSummary"
                     , "Дополнительный годовой отчёт"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -406,7 +406,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("TagComment"
                     , "Примечание"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -421,7 +421,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSubSummary"
                     , "Является сборным с подведомственных"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -436,7 +436,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsCalculated"
                     , "Расчётная форма"
-                    , BELLERIA.BLL.ColumnSortType.RTF
+                    , BELLERIA.BLL.ColumnSortType.AsString
                     , true
                     , false
                     , string.Empty);
@@ -451,7 +451,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO
                 catch { }
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WeekNumber"
                     , "Неделя №"
-                    , BELLERIA.BLL.ColumnSortType.Int
+                    , BELLERIA.BLL.ColumnSortType.AsNumeric
                     , true
                     , false
                     , string.Empty);

@@ -110,7 +110,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					// settings paths below must be reassigned together, or the container would
 					// keep pointing at the previous caller's files.
 					layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterLayout, "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
 					((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 					((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 				// ends with "_", and later setting CallerID to a non-empty value rebuilds these
 				// helpers through the setter.
 				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterLayout, "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				// The resource manager looks up column header captions stored for
 				// JournalUserControl.
 				System.ComponentModel.ComponentResourceManager journalComponentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
@@ -197,7 +197,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Медицинская организация";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add QUAVEVIA_Ref column
@@ -211,7 +211,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Создал";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", "Создал", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add CreatedBy column
@@ -225,7 +225,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Текущее утверждение";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add ApproverRef column
@@ -239,7 +239,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Отчёт (шаблон)";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add PrivoNexRef column
@@ -253,7 +253,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Квартал";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Quarter", "Квартал", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add Quarter column
@@ -267,7 +267,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Год";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Year", "Год", ColumnSortType.Decrement, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty);
 
 
 				#endregion Add Year column
@@ -281,7 +281,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Дата и время завершения";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.Increment, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty);
 
 
 				#endregion Add FinishedDT column
@@ -295,7 +295,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Сводный отчёт";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add IsSummary column
@@ -309,7 +309,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Месяц";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Month", "Месяц", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add Month column
@@ -323,7 +323,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Дата и время создания";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.Increment, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty);
 
 
 				#endregion Add CreatedDT column
@@ -337,7 +337,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Подписан";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSigned", "Подписан", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add IsSigned column
@@ -351,7 +351,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Дата отчётности";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.Increment, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty);
 
 
 				#endregion Add DateOn column
@@ -365,7 +365,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Тип периода отчётности";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add ReportType column
@@ -379,7 +379,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Для подведомственной организации";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add IsDelegated column
@@ -393,7 +393,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Утверждающая организация";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add DelegateApproverDRAROLIO column
@@ -407,7 +407,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Тип отчёта";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add ReportTypeRef column
@@ -421,7 +421,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Дополнительный годовой отчёт";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add IsYearSummary column
@@ -435,7 +435,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Примечание";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("TagComment", "Примечание", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add TagComment column
@@ -449,7 +449,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Является сборным с подведомственных";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add IsSubSummary column
@@ -463,7 +463,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Неделя №";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.Decrement, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty);
 
 
 				#endregion Add WeekNumber column
@@ -477,7 +477,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 					ResourceValue = "Расчётная форма";
 					}
 				} catch {}
-				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.None, true, false, string.Empty);
+				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion Add IsCalculated column
@@ -490,7 +490,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERA
 
 				((IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewRALDEVIK_INFO", SourceFilter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(SourceFilter,
                     "Document_StatusID",
-                    FDFilter_operand.Equal, new Guid("672f159b-8939-4247-99db-bec5f0afa266")));
+                    FDFilter_operand.equal, new Guid("672f159b-8939-4247-99db-bec5f0afa266")));
 
 
 				#endregion Journal sources

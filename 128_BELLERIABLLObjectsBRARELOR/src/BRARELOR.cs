@@ -245,7 +245,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Metadata;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = SystemUtils.StringFromBase64String("0J7Qv9C40YHQsNC90LjQtSDQv9GA0LDQstC40Lsg0L7RgtGH0ZHRgtCw");
 
             // Template rows and rows without a document get no row template.

@@ -178,18 +178,18 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             if (document == null)
                 return null;
 
-			// In generated mode rows may be created even when the document is read-only; in every
-			// other mode read-only blocks creation.
-			if(document.DocumentStateMode != DocumentStateModeResult.Generated && Document.ReadOnly)
+			// While loading rows may be created even when the document is read-only; otherwise
+			// read-only blocks creation.
+			if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
                 
                 return null;
 			}
 
-			// Generated mode skips the before-new event and both new-row events, so handlers
-			// cannot cancel or react to rows built during generation.
+			// Loading skips the before-new event and both new-row events, so handlers
+			// cannot cancel or react to rows rebuilt from storage.
 			bool NotAttachMode = true;
-			if(document.DocumentStateMode == DocumentStateModeResult.Generated)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				NotAttachMode = false;
 			}
@@ -210,7 +210,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 				{        		
 					// On cancel the reason from the event arguments is reported as a warning, and
 					// the half-built row is disposed before it is ever added.
-					base.Rise_OnInformation(this, new InfoEventArg(((FDCancelEvetnArgs)eventArgsBeforeNewCancell).Reason, InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new InfoEventArg(((FDCancelEvetnArgs)eventArgsBeforeNewCancell).Reason, InfoEventArg.InfoEventType.warning));
 
 					row.Dispose();
 					row = null;
@@ -225,7 +225,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 			//добавляем в список строк
 			Add (row);
 
-			if(document.DocumentStateMode != DocumentStateModeResult.Generated)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading)
 			{              
 			}
 			

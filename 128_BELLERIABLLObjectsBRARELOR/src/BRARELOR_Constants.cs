@@ -116,17 +116,17 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 
             	// A null culture is passed through as a null culture name rather than failing, and
             	// the resource lookup then uses the current UI culture.
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.ReportTemplate, manager.GetString(BRARELOR_Constants.ReportTemplate, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.ReportTemplate, manager.GetString(BRARELOR_Constants.ReportTemplate, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 // Reference column: the attribute names the document type the stored value points
                 // to, and it must stay in step with that document's system name.
                 tmpColumn.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 				columns.Add(tmpColumn);
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.IsActive, manager.GetString(BRARELOR_Constants.IsActive, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.IsActive, manager.GetString(BRARELOR_Constants.IsActive, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 // IsActive is shown as an enum column bound to the "Boolean" enumeration, even
                 // though its DbType is String.
                 tmpColumn.CustomAttributeSet("EnumName", "Boolean");
 				columns.Add(tmpColumn);
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.CreatedByAcc, manager.GetString(BRARELOR_Constants.CreatedByAcc, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.CreatedByAcc, manager.GetString(BRARELOR_Constants.CreatedByAcc, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 // Row reference needs both the owning document type and the row type, so the
                 // journal can resolve the user row.
                 tmpColumn.CustomAttributeSet("DocumentTypeName", "FDUsers");
@@ -134,15 +134,14 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 				columns.Add(tmpColumn);
             	// The three prepared JSON fields are memo columns; their filter names carry no
             	// "_ID" suffix, unlike the reference fields.
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedJSONMethodics, manager.GetString(BRARELOR_Constants.PreparedJSONMethodics, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedJSONMethodics, manager.GetString(BRARELOR_Constants.PreparedJSONMethodics, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 				columns.Add(tmpColumn);
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedJSONControles, manager.GetString(BRARELOR_Constants.PreparedJSONControles, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedJSONControles, manager.GetString(BRARELOR_Constants.PreparedJSONControles, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 				columns.Add(tmpColumn);
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedJSONRule, manager.GetString(BRARELOR_Constants.PreparedJSONRule, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedJSONRule, manager.GetString(BRARELOR_Constants.PreparedJSONRule, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 				columns.Add(tmpColumn);
-            	// PreparedDT is the only column sorted descending, so the default journal lists
-            	// the newest prepared entries first.
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedDT, manager.GetString(BRARELOR_Constants.PreparedDT, culture), ColumnSortType.Desc, culture != null ? culture.Name : null, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+            	// PreparedDT sorts as a date.
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.PreparedDT, manager.GetString(BRARELOR_Constants.PreparedDT, culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 				columns.Add(tmpColumn);
 
             return columns;
@@ -159,14 +158,14 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // must be renamed in the other too.
             System.Resources.ResourceManager manager = BELLERIA.BLL.Objects.BRARELOR.Resources.viewBRARELOR.ResourceManager;
 			
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.CreatedByAcc, manager.GetString(BRARELOR_Constants.CreatedByAcc, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.CreatedByAcc, manager.GetString(BRARELOR_Constants.CreatedByAcc, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 tmpColumn.CustomAttributeSet("DocumentTypeName", "FDUsers");
                 tmpColumn.CustomAttributeSet("RowTypeName", "Users");
 				columns.Add(tmpColumn);
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.IsActive, manager.GetString(BRARELOR_Constants.IsActive, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.IsActive, manager.GetString(BRARELOR_Constants.IsActive, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 tmpColumn.CustomAttributeSet("EnumName", "Boolean");
 				columns.Add(tmpColumn);
-            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.ReportTemplate, manager.GetString(BRARELOR_Constants.ReportTemplate, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            	tmpColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(BRARELOR_Constants.ReportTemplate, manager.GetString(BRARELOR_Constants.ReportTemplate, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 tmpColumn.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 				columns.Add(tmpColumn);
             return columns;

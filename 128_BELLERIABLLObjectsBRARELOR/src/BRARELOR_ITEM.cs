@@ -234,7 +234,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 		/// </summary>
 		void initRow( IRowCollection parent, IRow parentRow) {
 			
-			rowDataType_ 		= RowDataType.Persistent;
+			rowDataType_ 		= RowDataType.Collection;
 			current_caption_	= SystemUtils.StringFromBase64String("0KTQvtGA0LzRg9C70YzQvdGL0LUg0L/RgNCw0LLQuNC70LA=");
 			// Template rows never fetch a row template, and neither do rows without a document.
 			if (document_ != null && !isTemplate_)
@@ -344,10 +344,10 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 		/// are offered.
 		/// </summary>
 		private void TableRef_OnFieldFilter( object sender, FieldFilterArgs e) {
-			IFDFilterGroup group0 = e.GetGroup("6eb747e3eeeb41bd849eae732a3a43cf", FDFilterGroup_operand.AndGroup, true);
+			IFDFilterGroup group0 = e.GetGroup("6eb747e3eeeb41bd849eae732a3a43cf", FDFilterGroup_operand.AND, true);
 			
-			IFDFilterGroup groupRef0 = group0.AddFilterGroup( FDFilterGroup_operand.AndGroup, 1, string.Empty, "ac97a5c6fa794316bfc0095613fcc960");
-			groupRef0.AddFilter( "DocumentID", FDFilter_operand.In, null).AddFilterValuesList("BRARELOR", "ReportTemplate", "DocumentID", FDFilter_operand.Eq, this.DocumentID);
+			IFDFilterGroup groupRef0 = group0.AddFilterGroup( FDFilterGroup_operand.AND, 1, string.Empty, "ac97a5c6fa794316bfc0095613fcc960");
+			groupRef0.AddFilter( "DocumentID", FDFilter_operand.in_block, null).AddFilterValuesList("BRARELOR", "ReportTemplate", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 		}
 
 		/// <summary>
@@ -355,13 +355,13 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 		/// filter compares against the table field's empty RowID.
 		/// </summary>
 		private void HeaderRef_OnFieldFilter( object sender, FieldFilterArgs e) {
-			IFDFilterGroup group0 = e.GetGroup("dc0981e0445f456aa26320f399598452", FDFilterGroup_operand.AndGroup, true);
+			IFDFilterGroup group0 = e.GetGroup("dc0981e0445f456aa26320f399598452", FDFilterGroup_operand.AND, true);
 
 			object rowRefValue;
 			
-			IFDFilterGroup groupRef0 = group0.AddFilterGroup( FDFilterGroup_operand.AndGroup, 1, string.Empty, "84ef02d7bd194fc5b939297bb36f304c");
+			IFDFilterGroup groupRef0 = group0.AddFilterGroup( FDFilterGroup_operand.AND, 1, string.Empty, "84ef02d7bd194fc5b939297bb36f304c");
 			rowRefValue = FIELD_TableRef.RowID;
-groupRef0.AddFilter( "Row_ParentRowID", FDFilter_operand.Eq, rowRefValue);
+groupRef0.AddFilter( "Row_ParentRowID", FDFilter_operand.equal, rowRefValue);
 		}
 
 		/// <summary>
@@ -369,13 +369,13 @@ groupRef0.AddFilter( "Row_ParentRowID", FDFilter_operand.Eq, rowRefValue);
 		/// TableRef changes which rows can be picked.
 		/// </summary>
 		private void RowRef_OnFieldFilter( object sender, FieldFilterArgs e) {
-			IFDFilterGroup group0 = e.GetGroup("f2a23dfffe59440b96f9ead93d91d3c5", FDFilterGroup_operand.AndGroup, true);
+			IFDFilterGroup group0 = e.GetGroup("f2a23dfffe59440b96f9ead93d91d3c5", FDFilterGroup_operand.AND, true);
 
 			object rowRefValue;
 			
-			IFDFilterGroup groupRef0 = group0.AddFilterGroup( FDFilterGroup_operand.AndGroup, 1, string.Empty, "a6ac53ec02654cf0b0fe325ab661f479");
+			IFDFilterGroup groupRef0 = group0.AddFilterGroup( FDFilterGroup_operand.AND, 1, string.Empty, "a6ac53ec02654cf0b0fe325ab661f479");
 			rowRefValue = FIELD_TableRef.RowID;
-groupRef0.AddFilter( "Row_ParentRowID", FDFilter_operand.Eq, rowRefValue);
+groupRef0.AddFilter( "Row_ParentRowID", FDFilter_operand.equal, rowRefValue);
 		}
         /// <summary>
         /// Template rows skip the base save and report success, but the manual hooks still run

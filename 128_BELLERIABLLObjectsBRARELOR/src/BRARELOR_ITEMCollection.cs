@@ -194,14 +194,14 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 			
 			if (virtual_) return null;
 			if (document == null) return null;
-			if ((document.DocumentStateMode != DocumentStateModeResult.CreateDocument) && base.Document.ReadOnly)
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && base.Document.ReadOnly)
 			{
 				return null;
 			}
 			bool sendEvent = true;
-			// While the document is being created, no before/after events are raised and no
+			// While the document loads, no before/after events are raised and no
 			// sequence number is assigned.
-			if (document.DocumentStateMode == DocumentStateModeResult.CreateDocument) { sendEvent = false; }
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) { sendEvent = false; }
 			BRARELOR_ITEM row = new BRARELOR_ITEM(this, base.ParentRow, rowID);
 
 			if (sendEvent)
@@ -212,7 +212,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 				// error. No number has been drawn at that point, so none needs releasing.
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 
 					row.Dispose();
 					row = null;
@@ -224,8 +224,8 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 			Add(row);
 
             // The number is requested only after the row has been added to the collection, and
-            // only outside document creation.
-            if (document.DocumentStateMode != DocumentStateModeResult.CreateDocument)
+            // only outside loading.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 // Same numerator GUID as in Remove and FreeRowResources. The drawn value is cast
                 // to int to fit the field.

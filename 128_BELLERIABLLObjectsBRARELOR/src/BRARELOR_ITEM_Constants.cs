@@ -57,7 +57,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 
 		/// <summary>
 		/// Builds the default column list: the system columns first, then one column for each field
-		/// in initRow order, and only Sequence sorts ascending.
+		/// in initRow order; Sequence sorts as a number.
 		/// </summary>
 		public static System.Collections.Generic.List<IFDJournalParameterColumn> GetDefaultViewColumns( System.Globalization.CultureInfo culture) {
 			IFDJournalParameterColumn column = null;
@@ -71,7 +71,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.Sequence,
 				    resources.GetString(BRARELOR_ITEM_Constants.Sequence, culture), 
-				    ColumnSortType.Asceding,
+				    ColumnSortType.AsNumeric,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -83,7 +83,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.Name,
 				    resources.GetString(BRARELOR_ITEM_Constants.Name, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -95,7 +95,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.TableRef,
 				    resources.GetString(BRARELOR_ITEM_Constants.TableRef, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -111,7 +111,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.HeaderRef,
 				    resources.GetString(BRARELOR_ITEM_Constants.HeaderRef, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -125,7 +125,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.RowRef,
 				    resources.GetString(BRARELOR_ITEM_Constants.RowRef, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -139,7 +139,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.IsActive,
 				    resources.GetString(BRARELOR_ITEM_Constants.IsActive, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -154,7 +154,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.RuleCode,
 				    resources.GetString(BRARELOR_ITEM_Constants.RuleCode, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,
@@ -166,7 +166,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR {
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					BRARELOR_ITEM_Constants.IsSummary,
 				    resources.GetString(BRARELOR_ITEM_Constants.IsSummary, culture), 
-				    ColumnSortType.None,
+				    ColumnSortType.AsString,
 				    culture != null ? culture.Name : null,
 				    false,
 				    true,

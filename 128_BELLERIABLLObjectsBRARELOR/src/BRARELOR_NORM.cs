@@ -548,7 +548,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		/// Строка объекта, с которой текущий объект связан через родителя.
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Table;
+			rowDataType_ = RowDataType.Collection;
 
 			current_caption_ = SystemUtils.StringFromBase64String("0J3QvtGA0LzQsNGC0LjQstC90YvQtSDQv9C+0LrQsNC30LDRgtC10LvQuA==");
 
@@ -655,43 +655,43 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		{
 			// The outer AND group is found by its key, and the last argument lets it be created if
 			// it is missing, so repeated lookups reuse one group.
-			IFDFilterGroup grFilters = e.GetGroup("e043ba64db544d4a807090da7379b9c6", FDFilterGroup_operand._AND, true);
+			IFDFilterGroup grFilters = e.GetGroup("e043ba64db544d4a807090da7379b9c6", FDFilterGroup_operand.AND, true);
 
 			IFDFilterGroup grFilter = null;
 			// Limits tables to those whose DocumentID is in the list of ReportTemplate values held
 			// by the BRARELOR document with this row's DocumentID. Only tables of the chosen
 			// template can be picked.
-			grFilter = grFilters.AddFilterGroup(FDFilterGroup_operand._AND, 1, String.Empty, @"56dfb076c712419fb71672e895ef2081");
+			grFilter = grFilters.AddFilterGroup(FDFilterGroup_operand.AND, 1, String.Empty, @"56dfb076c712419fb71672e895ef2081");
 			grFilter.AddFilter(
-				name: "DocumentID"
-				, operand: FDFilter_operand._IN
-				, value: null)
-				.AddFilterValuesList("BRARELOR", "ReportTemplate", "DocumentID", FDFilter_operand._EQ, DocumentID);
+				left_value: "DocumentID"
+				, operand: FDFilter_operand.in_block
+				, right_value: null)
+				.AddFilterValuesList("BRARELOR", "ReportTemplate", "DocumentID", FDFilter_operand.equal, DocumentID);
 		}
 
 		private void HeaderRef_OnFieldFilter(object sender, FieldFilterArgs e)
 		{
 			// Offers only columns whose parent row is the currently chosen table. The value is
 			// read at lookup time, so a changed table changes the list.
-			IFDFilterGroup grFilters = e.GetGroup("e58b83393d1849b995e38f03c24499ca", FDFilterGroup_operand._AND, true);
+			IFDFilterGroup grFilters = e.GetGroup("e58b83393d1849b995e38f03c24499ca", FDFilterGroup_operand.AND, true);
 
 			IFDFilterGroup grFilter = null;
-			grFilter = grFilters.AddFilterGroup(FDFilterGroup_operand._AND, 1, String.Empty, @"7539e823f85640d0aa1f5b0a9e67e656");
+			grFilter = grFilters.AddFilterGroup(FDFilterGroup_operand.AND, 1, String.Empty, @"7539e823f85640d0aa1f5b0a9e67e656");
 			// With no table chosen, the filter compares against TableRef's empty reference.
 			grFilter
-				.AddFilter(name: "Row_ParentRowID", operand: FDFilter_operand._EQ, FIELD_TableRef.RowID);
+				.AddFilter(left_value: "Row_ParentRowID", operand: FDFilter_operand.equal, FIELD_TableRef.RowID);
 		}
 
 		private void RowRef_OnFieldFilter(object sender, FieldFilterArgs e)
 		{
 			// Same rule as for columns: only report rows belonging to the chosen table are
 			// offered.
-			IFDFilterGroup grFilters = e.GetGroup("62cfaa2f1d1c417a9c1cbd6e94d3f83f", FDFilterGroup_operand._AND, true);
+			IFDFilterGroup grFilters = e.GetGroup("62cfaa2f1d1c417a9c1cbd6e94d3f83f", FDFilterGroup_operand.AND, true);
 
 			IFDFilterGroup grFilter = null;
-			grFilter = grFilters.AddFilterGroup(FDFilterGroup_operand._AND, 1, String.Empty, @"39a48cfdae634d5f8c8c73545f3d9ebd");
+			grFilter = grFilters.AddFilterGroup(FDFilterGroup_operand.AND, 1, String.Empty, @"39a48cfdae634d5f8c8c73545f3d9ebd");
 			grFilter
-				.AddFilter(name: "Row_ParentRowID", operand: FDFilter_operand._EQ, FIELD_TableRef.RowID);
+				.AddFilter(left_value: "Row_ParentRowID", operand: FDFilter_operand.equal, FIELD_TableRef.RowID);
 		}
 
 		/// <summary>

@@ -464,16 +464,16 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		{
 			switch (part)
 			{
-						case BRARELOR_ITEMKey: return Constants.BRARELOR_ITEM_Constants.GetDefaultViewColumns(culture);
-						case BRARELOR_NORMKey: return Constants.BRARELOR_NORM_Constants.GetDefaultViewColumns(culture);
+						case BRARELOR_ITEMKey: return BRARELOR_ITEM_Constants.GetDefaultViewColumns(culture);
+						case BRARELOR_NORMKey: return BRARELOR_NORM_Constants.GetDefaultViewColumns(culture);
 						
-						case BRARELORKey: return Constants.BRARELOR_Constants.GetDefaultViewColumns(culture);
-						case RALDEVIK_CONTROLSKey: return Constants.RALDEVIK_CONTROLS_Constants.GetDefaultViewColumns(culture);
-						case "RALDEVIK_CONTROLS_LNK": return Constants.RALDEVIK_CONTROLS_LNK_Constants.GetDefaultViewColumns(culture);
+						case BRARELORKey: return BRARELOR_Constants.GetDefaultViewColumns(culture);
+						case RALDEVIK_CONTROLSKey: return RALDEVIK_CONTROLS_Constants.GetDefaultViewColumns(culture);
+						case "RALDEVIK_CONTROLS_LNK": return RALDEVIK_CONTROLS_LNK_Constants.GetDefaultViewColumns(culture);
 						
-						case RALDEVIK_BLOCKKey: return Constants.RALDEVIK_BLOCK_Constants.GetDefaultViewColumns(culture);
+						case RALDEVIK_BLOCKKey: return RALDEVIK_BLOCK_Constants.GetDefaultViewColumns(culture);
 						
-						case IXRIFEN_RULE_CALCULATIONSKey: return Constants.IXRIFEN_RULE_CALCULATIONS_Constants.GetDefaultViewColumns(culture);
+						case IXRIFEN_RULE_CALCULATIONSKey: return IXRIFEN_RULE_CALCULATIONS_Constants.GetDefaultViewColumns(culture);
 
 			}
 			return base.GetDefaultRowViewColumns(part, culture);
@@ -488,8 +488,8 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		{
 			switch (view_name)
 			{
-						case "viewBRARELOR": return Constants.BRARELOR_Constants.GetViewColumns_viewBRARELOR(culture);
-						case "viewRALDEVIK_CONTROLS_LNK": return Constants.RALDEVIK_CONTROLS_Constants.GetViewColumns_viewRALDEVIK_CONTROLS_LNK(culture);
+						case "viewBRARELOR": return BRARELOR_Constants.GetViewColumns_viewBRARELOR(culture);
+						case "viewRALDEVIK_CONTROLS_LNK": return RALDEVIK_CONTROLS_Constants.GetViewColumns_viewRALDEVIK_CONTROLS_LNK(culture);
 			}			
 			return base.GetViewColumns(view_name, culture);
 		}

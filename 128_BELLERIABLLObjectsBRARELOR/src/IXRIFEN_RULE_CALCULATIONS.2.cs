@@ -153,17 +153,17 @@ namespace BELLERIA.BLL.Objects.BRARELOR
                 return null;
             if (document == null)
                 return null;
-            // The read-only check applies only to documents that keep state. In NoStateMode a row
-            // is created even if the document is read-only.
-            if (document.DocumentStateMode != DocumentStateModeResult.NoStateMode)
+            // The read-only check applies only outside loading. While loading a row is created
+            // even if the document is read-only.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 if (Document.ReadOnly)
                     return null;
             }
             // doShowChilds decides both the cancellable before-event and the after-events.
-            // Documents without state get neither, and get no sequence number either.
+            // Loading documents get neither, and get no sequence number either.
             bool doShowChilds = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.NoStateMode)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
                 doShowChilds = false; // Если тип документа не хранит состояния дакумента 
             IXRIFEN_RULE_CALCULATIONS row = new IXRIFEN_RULE_CALCULATIONS(this, ParentRow, rowID);
             if (doShowChilds)
@@ -175,7 +175,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
                 Rise_OnBeforeNewRow(this, ca);
                 if (ca.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -185,7 +185,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // FreeRowResources release the number only for rows flagged as new.
             row.IsNew = true;
             Add(row);
-            if (!(document.DocumentStateMode == DocumentStateModeResult.NoStateMode))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 // The number is requested only after Add, so the row is already in the collection
                 // when the numerator sees it. The same Guid is passed to NumeratorReleaseNumber in
@@ -362,7 +362,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // IsActive
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.IsActive
                 , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.IsActive, culture)
-                , ColumnSortType.ASC
+                , ColumnSortType.AsString
                 , culture != null ? culture.Name : null
                 , false
                 , true
@@ -376,7 +376,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // Sequence
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.Sequence
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.Sequence, culture)
-           , ColumnSortType.DESC
+           , ColumnSortType.AsNumeric
            , culture != null ? culture.Name : null
            , false
            , true
@@ -387,7 +387,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // Name
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.Name
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.Name, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -398,7 +398,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // TableRef
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.TableRef
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.TableRef, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -414,7 +414,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // HeaderRef
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.HeaderRef
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.HeaderRef, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -427,7 +427,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // RowRef
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.RowRef
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.RowRef, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -440,7 +440,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // CalculateType
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.CalculateType
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.CalculateType, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -453,7 +453,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // DRAROLIORef
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.DRAROLIORef
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.DRAROLIORef, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -467,7 +467,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // DRAROLIOSetRef
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.DRAROLIOSetRef
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.DRAROLIOSetRef, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -479,7 +479,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // DRAROLIORefCodes
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.DRAROLIORefCodes
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.DRAROLIORefCodes, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true
@@ -491,7 +491,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             // PresetCodes
             column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IXRIFEN_RULE_CALCULATIONS_Constants.PresetCodes
            , resManager.GetString(IXRIFEN_RULE_CALCULATIONS_Constants.PresetCodes, culture)
-           , ColumnSortType.ASC
+           , ColumnSortType.AsString
            , culture != null ? culture.Name : null
            , false
            , true

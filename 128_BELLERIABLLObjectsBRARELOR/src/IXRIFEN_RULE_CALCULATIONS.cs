@@ -302,7 +302,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		{
 			// Runs in every constructor. Template rows skip the row template lookup, and so do
 			// rows with no document, which leaves rowtemplate null for them.
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.PieceFromDocumentFile;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQsNGB0YfRkdGC0L3Ri9C1INGE0L7RgNC80YPQu9GL");
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("IXRIFEN_RULE_CALCULATIONS");
 			// This row type has no ParentRowID column, so the field is dropped before the field

@@ -59,61 +59,60 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		public static List<IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
 		{
 			IFDJournalParameterColumn column = null;
-			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			var rm = BELLERIA.BLL.Objects.BRARELOR.Resources.RALDEVIK_CONTROLS.ResourceManager;
-            // Sequence is the only sorted column. It sorts descending, so the most recently
-            // numbered controls are listed first.
+            // Sequence sorts as a number.
             column = new FDJournalParameterColumn(Sequence, rm.GetString(Sequence, culture),
-                  ColumnSortType.Descending, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                  ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             columns.Add(column);
 
             column = new FDJournalParameterColumn(Name, rm.GetString(Name, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(column);
 
             // Enum columns carry their enum name as a custom attribute. Without it the journal
             // cannot turn stored values into captions.
             column = new FDJournalParameterColumn(ControleType, rm.GetString(ControleType, culture),
-                                                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                                                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"IXRIFEN_CONTROLES_TYPE");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsActive, rm.GetString(IsActive, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsSummary, rm.GetString(IsSummary, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
 
             // Rule expressions are memo fields because they can be longer than an ordinary string
             // column.
             column = new FDJournalParameterColumn(LeftRuleCode, rm.GetString(LeftRuleCode, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             columns.Add(column);
 
             column = new FDJournalParameterColumn(ComparsionOp, rm.GetString(ComparsionOp, culture),
-                                                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                                                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Comparison_Operator");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(RuleCode, rm.GetString(RuleCode, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsMutltiForm, rm.GetString(IsMutltiForm, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(SourceOrComment, rm.GetString(SourceOrComment, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsMultiPeriod, rm.GetString(IsMultiPeriod, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
             return columns;
@@ -126,43 +125,43 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 		public static List<IFDJournalParameterColumn> GetViewColumns_viewRALDEVIK_CONTROLS_LNK(System.Globalization.CultureInfo culture)
 		{
 			IFDJournalParameterColumn column = null;
-			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
+			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			var rm = BELLERIA.BLL.Objects.BRARELOR.Resources.viewRALDEVIK_CONTROLS_LNK.ResourceManager;
             column = new FDJournalParameterColumn(IsSummary, rm.GetString(IsSummary, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(ComparsionOp, rm.GetString(ComparsionOp, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Comparison_Operator");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(ControleType, rm.GetString(ControleType, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"IXRIFEN_CONTROLES_TYPE");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(Sequence, rm.GetString(Sequence, culture),
-                  ColumnSortType.Descending, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                  ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsMultiPeriod, rm.GetString(IsMultiPeriod, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsActive, rm.GetString(IsActive, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
 
             column = new FDJournalParameterColumn(Name, rm.GetString(Name, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(column);
 
             column = new FDJournalParameterColumn(IsMutltiForm, rm.GetString(IsMutltiForm, culture),
-                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             columns.Add(column);
             return columns;
@@ -259,13 +258,13 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 			if (isTemplate_) return null;
             if (virtual_) return null;
 			if (document == null) return null;
-            if (document.DocumentStateMode != DocumentStateModeResult.Info && Document.ReadOnly) {
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) {
 				return null;
 			}
-			// In Info mode the before and after new-row events are not raised, so subscribers
+			// While loading the before and after new-row events are not raised, so subscribers
 			// cannot cancel or initialise the row.
 			bool testData = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.Info) {
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) {
 				testData = false;
 			}
 			var newrow = new RALDEVIK_CONTROLS(this, ParentRow, rowID);
@@ -277,7 +276,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
                 Rise_OnBeforeNewRow(this, arg);
                 if (arg.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.Information));
+                    Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.info));
                     newrow.Dispose();
                     newrow = null;
                     return null;
@@ -287,9 +286,9 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 			// FreeRowResources can find it and release its number.
 			newrow.IsNew = true;
 			Add(newrow);
-			// Info mode gets no number, so Sequence stays unset there. The numerator's Int64
+			// Loaded rows get no number, so they keep their stored Sequence. The numerator's Int64
 			// result is narrowed to Int32 before it is stored.
-			if (document.DocumentStateMode != DocumentStateModeResult.Info)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 				((RALDEVIK_CONTROLS)newrow).FIELD_Sequence.Value = (Int32)new Int64?(document.Manager.NumeratorGetNewNumber(newrow, new Guid(@"8f1f6735-cbfa-4cc2-80cd-06e21c54bd00"), "%P"));
 			if (testData) {
                 Rise_OnNewRow(this, new RowArgs(newrow));

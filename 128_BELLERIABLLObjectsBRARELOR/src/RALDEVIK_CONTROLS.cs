@@ -93,7 +93,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow) 
         {
-            rowDataType_ = RowDataType.DataRow;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0JrQvtC90YLRgNC+0LvQuA==");
             // The row template is looked up only for a row that belongs to a document and is not
             // itself a template, so template rows never try to resolve a template of their own
@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         // RALDEVIK_CONTROLS_LNKCollection property return null.
         if (parent != null && !isTemplate_) 
         { 
-            RALDEVIK_CONTROLS_LNKCollection_ = new RALDEVIK_CONTROLS_LNKCollection(RALDEVIK_CONTROLS_LNKKey, parent.Document, this); 
+            RALDEVIK_CONTROLS_LNKCollection_ = new RALDEVIK_CONTROLS_LNKCollection(RALDEVIK_CONTROLS_LNKKey, (Document)parent.Document, this); 
             PieceCollectionAdd(RALDEVIK_CONTROLS_LNKKey, RALDEVIK_CONTROLS_LNKCollection_); 
         }
         if (FieldByName("ParentTreeRowID") != null) { 

@@ -102,7 +102,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
         private void initRow(IRowCollection parent, IRow parentRow)
         {
             // This row type is marked as non-SQL data.
-            rowDataType_ = RowDataType.NonSQLData;                  
+            rowDataType_ = RowDataType.Collection;                  
 			current_caption_ = SystemUtils.StringFromBase64String("0KHQstGP0LfQsNC90L3Ri9C1INC+0YLRh9GR0YLRiw==");
 			// Template rows and rows without a document do not fetch the shared row template.
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("RALDEVIK_CONTROLS_LNK");			
@@ -312,10 +312,10 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 			IFDJournalParameterColumn column = null;
 			// The extra argument to the system column helper differs from the control journal.
 			// What it changes is decided inside that helper.
-			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, true);
+			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			var rm = BELLERIA.BLL.Objects.BRARELOR.Resources.RALDEVIK_CONTROLS_LNK.ResourceManager;
             column = new FDJournalParameterColumn(ReportRef, rm.GetString(ReportRef, culture),
-                                                  ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                                                  ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             // Tells the journal which document type the reference column points to.
             column.CustomAttributeSet("DocumentTypeName", @"PRIVONEX");
             columns.Add(column);

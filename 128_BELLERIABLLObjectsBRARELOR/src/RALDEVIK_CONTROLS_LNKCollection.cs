@@ -140,17 +140,17 @@ namespace BELLERIA.BLL.Objects.BRARELOR
             if (document == null)
                 return null;
 
-            // While the document is binding, rows may be created even if it is read-only; outside
-            // binding a read-only document yields null.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Binding) && (Document.ReadOnly))
+            // While the document loads, rows may be created even if it is read-only; outside
+            // loading a read-only document yields null.
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
             {
                 return null;
             }
             
             bool internalUse = true;
-            // During binding, creation is treated as external: the before-new-row check and
+            // While loading, creation is treated as external: the before-new-row check and
             // new-row events are skipped.
-            if (document.DocumentStateMode == DocumentStateModeResult.Binding)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 internalUse = false;
             }
@@ -166,7 +166,7 @@ namespace BELLERIA.BLL.Objects.BRARELOR
 
                 if (args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.error));
 
                     newRow.Dispose();
                     newRow = null;

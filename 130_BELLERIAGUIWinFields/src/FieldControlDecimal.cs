@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL;
 namespace BELLERIA.GUI.Win.Fields {
     public partial class FieldControlDecimal : FieldControlBase {

@@ -2,7 +2,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Controls;
 using System;
 using System.Windows.Forms;
 

@@ -335,10 +335,10 @@ namespace BELLERIA.BLL.Objects.FDLocalization
 					// summary cut to 511 characters when 512 or longer.
 					if (FieldKeys.Count > 0)
 					{
-						IField @field = FieldByName(F_N_Name);
-						if (@field != null && @field.FieldValue != null)
+						IField field = FieldByName(F_N_Name);
+						if (field != null && field.FieldValue != null)
 						{
-							result = @field.FieldValue.ToString();
+							result = field.FieldValue.ToString();
 						}
 						else
 						{

@@ -22,11 +22,11 @@ namespace IXRIFEN.AWP.FilterGroupExtender
 
             if (filter_ == null)
             {
-                filter_ = new FDFilter(FDFilterGroup_operand.and);
+                filter_ = new FDFilter(FDFilterGroup_operand.AND);
             }
 
             // проверка наличия группы в исходном фильтре
-            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.and, false);
+            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.AND, false);
 
             // условия включения группы не выполнены
             if (workFilterGroup_ != null)
@@ -35,16 +35,16 @@ namespace IXRIFEN.AWP.FilterGroupExtender
             }
 
             // получить группу
-            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.and, true);
+            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.AND, true);
 
             // The approver must appear in QUAVEVIA_Accounts with AccountRef equal to the current
             // account ID.
-            workFilterGroup_.AddFilter("DelegateApproverDRAROLIO_ID", FDFilter_operand.Exists, null)
-                .AddFilterValuesList("QUAVEVIA_Accounts", "DocumentID", "AccountRef", FDFilter_operand.Equal, manager_.CurrentAccountRowInfo.ID);
+            workFilterGroup_.AddFilter("DelegateApproverDRAROLIO_ID", FDFilter_operand.in_block, null)
+                .AddFilterValuesList("QUAVEVIA_Accounts", "DocumentID", "AccountRef", FDFilter_operand.equal, manager_.CurrentAccountRowInfo.ID);
             // Keeps only records flagged as delegated and, next line, drops calculated ones; all
             // conditions are ANDed within the group.
-            workFilterGroup_.AddFilter("IsDelegated_ID", FDFilter_operand.Equal, -1);            
-            workFilterGroup_.AddFilter("IsCalculated_ID", FDFilter_operand.NotEqual, -1);
+            workFilterGroup_.AddFilter("IsDelegated_ID", FDFilter_operand.equal, -1);            
+            workFilterGroup_.AddFilter("IsCalculated_ID", FDFilter_operand.not_equal, -1);
 
             return filter_;
         }

@@ -2,7 +2,6 @@ using System;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win;
 
 
@@ -38,11 +37,11 @@ namespace IXRIFEN.AWP.FilterGroupExtender
 
             if (filter_ == null)
             {
-                filter_ = new FDFilter(FDFilterGroup_operand.and);
+                filter_ = new FDFilter(FDFilterGroup_operand.AND);
             }
 
             // проверка наличия группы в исходном фильтре
-            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.and, false);
+            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.AND, false);
 
             // условия включения группы не выполнены
             if (workFilterGroup_ != null)
@@ -51,13 +50,13 @@ namespace IXRIFEN.AWP.FilterGroupExtender
             }
 
             // получить группу
-            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.and, true);
+            workFilterGroup_ = filter_.GetGroup(groupID_, FDFilterGroup_operand.AND, true);
 
             // A record passes only if its QUAVEVIA_Ref_ID links to a QUAVEVIA_Accounts row
             // whose AccountRef is the current account.
-            workFilterGroup_.AddFilter("QUAVEVIA_Ref_ID", FDFilter_operand.Exists, null)
-                .AddFilterValuesList("QUAVEVIA_Accounts", "DocumentID", "AccountRef", FDFilter_operand.Equal, manager_.CurrentAccountRowInfo.ID);         
-            workFilterGroup_.AddFilter("IsCalculated_ID", FDFilter_operand.NotEqual, -1);
+            workFilterGroup_.AddFilter("QUAVEVIA_Ref_ID", FDFilter_operand.in_block, null)
+                .AddFilterValuesList("QUAVEVIA_Accounts", "DocumentID", "AccountRef", FDFilter_operand.equal, manager_.CurrentAccountRowInfo.ID);         
+            workFilterGroup_.AddFilter("IsCalculated_ID", FDFilter_operand.not_equal, -1);
 
             return filter_;
         }

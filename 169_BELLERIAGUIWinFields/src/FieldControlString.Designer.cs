@@ -83,7 +83,7 @@ namespace BELLERIA.GUI.Win.Fields
             // 
             // pictureBoxMultilang
             // 
-            pictureBoxMultilang.Image = Resources.globe;
+            pictureBoxMultilang.Image = Properties.Resources.globe;
             pictureBoxMultilang.ImageLocation = "";
             pictureBoxMultilang.Location = new System.Drawing.Point(0, 0);
             pictureBoxMultilang.Margin = new Padding(4);

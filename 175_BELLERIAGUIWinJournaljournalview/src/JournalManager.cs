@@ -38,8 +38,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO__GENERATED
           // caller "X" the name is "journal_viewRALDEVIK_INFO__GENERATED_X".
           JournalParametersContainer.CodeName = sJournalName + "_" + callerID_;
           layoutHelper_ = null;
-          layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_LAYOUT, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-          layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_FILTER_DATA, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+          layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+          layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
           // The container's file paths are repointed to the new helpers. Without this it would
           // keep reading and writing the settings files of the previous caller.
           journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -58,8 +58,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO__GENERATED
         if (journalParametersContainer_ != null) return journalParametersContainer_;
 
         // Both helpers use manager_.SessionInfo, so manager_ must be set before the first access.
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_LAYOUT, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-        layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_FILTER_DATA, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+        layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, sJournalName + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
         System.ComponentModel.ComponentResourceManager journalResources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
         string sMNGR = string.Empty;
@@ -94,69 +94,69 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO__GENERATED
           // added with its fixed caption, and any exception from the resource lookup is swallowed.
           string sHeaderText = String.Empty;
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_QUAVEVIA_Ref.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Медицинская организация"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsSummary.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Сводный отчёт"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_Year.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Год"; } } catch {}
           // Year, WeekNumber and the three date columns carry a descending sort type. All other
           // columns have none.
-          journalParametersContainer_.AddJournalColumn("Year", "Год", BELLERIA.BLL.ColumnSortType.DESC, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("Year", "Год", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_Quarter.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Квартал"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_FinishedDT.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Дата и время завершения"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", BELLERIA.BLL.ColumnSortType.DESCDATETIME, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_CreatedDT.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Дата и время создания"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", BELLERIA.BLL.ColumnSortType.DESCDATETIME, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_PrivoNexRef.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Отчёт (шаблон)"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_Month.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Месяц"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("Month", "Месяц", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("Month", "Месяц", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_ApproverRef.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Текущее утверждение"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_CreatedBy.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Создал"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_ReportType.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Тип периода отчётности"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsSigned.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Подписан"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_DateOn.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Дата отчётности"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", BELLERIA.BLL.ColumnSortType.DESCDATETIME, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsDelegated.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Для подведомственной организации"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_DelegateApproverDRAROLIO.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Утверждающая организация"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_ReportTypeRef.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Тип отчёта"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsYearSummary.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Дополнительный годовой отчёт"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_TagComment.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Примечание"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsSubSummary.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Является сборным с подведомственных"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_IsCalculated.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Расчётная форма"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", BELLERIA.BLL.ColumnSortType.NONE, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_WeekNumber.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Неделя №"; } } catch {}
-          journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", BELLERIA.BLL.ColumnSortType.DESC, true, false, String.Empty);
+          journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty);
 
           // The source is registered with a null filter, so no filter is attached to the view
           // source at this point.
@@ -206,8 +206,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO__GENERATED
     protected BELLERIA.GUI.Win.IGUIManager guiManager_ = null;
     protected string documentType_ = string.Empty;
     protected string callerID_ = string.Empty;
-    protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-    protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+    protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+    protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
     protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
     #endregion

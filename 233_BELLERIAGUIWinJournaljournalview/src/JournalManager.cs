@@ -72,7 +72,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                     // come from it. The three settings paths below must be copied again, or they
                     // would still point at the previous caller's files.
                     layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     // The journal settings and the filter's extra properties share layoutHelper_.
                     // Only the filter data file comes from the separate JournalFilter helper.
@@ -97,7 +97,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 // The layout helpers are named from callerID_ as it is now. If CallerID is set
                 // only after this point, its setter renames them.
                 layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_SUMMARY_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 ComponentResourceManager rm = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
                 string strMessage = string.Empty;
@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 }
                 // The first argument is the column key. It must match the first argument of the
                 // AddViewColumn call for the same field in the source section below.
-                journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [CreatedBy] -> "Создал"
@@ -170,7 +170,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [ApproverRef] -> "Текущее утверждение"
@@ -184,7 +184,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [Year] -> "Год"
@@ -199,7 +199,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 {
                 }
                 // Year sorts as a number, so 2019 comes before 2020 and 9 before 10.
-                journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.Numeric, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty);
 
                 //
                 // Колонка [IsSummary] -> "Сводный отчёт"
@@ -213,7 +213,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [PrivoNexRef] -> "Отчёт (шаблон)"
@@ -227,7 +227,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [FinishedDT] -> "Дата и время завершения"
@@ -242,7 +242,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 {
                 }
                 // Date columns use DateTime sorting, so values order by time rather than as text.
-                journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty);
 
                 //
                 // Колонка [Quarter] -> "Квартал"
@@ -256,7 +256,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [Month] -> "Месяц"
@@ -270,7 +270,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [CreatedDT] -> "Дата и время создания"
@@ -284,7 +284,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty);
 
                 //
                 // Колонка [IsSigned] -> "Подписан"
@@ -298,7 +298,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [DateOn] -> "Дата отчётности"
@@ -312,7 +312,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty);
 
                 //
                 // Колонка [IsDelegated] -> "Для подведомственной организации"
@@ -326,7 +326,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [ReportType] -> "Тип периода отчётности"
@@ -340,7 +340,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [DelegateApproverDRAROLIO] -> "Утверждающая организация"
@@ -354,7 +354,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [ReportTypeRef] -> "Тип отчёта"
@@ -368,7 +368,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [IsYearSummary] -> "Дополнительный годовой отчёт"
@@ -382,7 +382,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [TagComment] -> "Примечание"
@@ -396,7 +396,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [IsSubSummary] -> "Является сборным с подведомственных"
@@ -410,7 +410,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [IsCalculated] -> "Расчётная форма"
@@ -424,7 +424,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.None, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty);
 
                 //
                 // Колонка [WeekNumber] -> "Неделя №"
@@ -439,7 +439,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                 {
                 }
                 // WeekNumber sorts as a number, so week 10 comes after week 9.
-                journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.Numeric, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty);
 
                 //
                 // Основной источник данных

@@ -81,7 +81,7 @@ namespace BELLERIA.BLL.Common
             return result_;
         }
 
-        public static List<BELLERIA.BLL.IFDJournalParameterColumn> DefaultSystemRowViewColumns(System.Globalization.CultureInfo culture, bool hasparent, bool istree)
+        public static List<BELLERIA.BLL.IFDJournalParameterColumn> DefaultSystemRowViewColumns(System.Globalization.CultureInfo culture, bool hasparent = false, bool istree = false)
         {
             List<BELLERIA.BLL.IFDJournalParameterColumn> columns = new List<BELLERIA.BLL.IFDJournalParameterColumn>();
             int i = 0;

@@ -121,6 +121,19 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
         }
 
         /// <summary>
+        /// The OK button closes the dialog by its DialogResult (under Mono even before its click
+        /// handler has tried the login); until a login succeeds that close is cancelled, so a
+        /// failed login leaves the dialog open with its error.
+        /// </summary>
+        private void loginForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (DialogResult == DialogResult.OK && !userControlLogin.Success)
+            {
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
         /// Localize the interface
         /// </summary>
         private void userControlLogin_OnLanguageChange(object sender, EventArgs e)
@@ -206,6 +219,7 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Login";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.loginForm_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.loginForm_FormClosed);
             this.Shown += new System.EventHandler(this.loginForm_Shown);
             this.ResumeLayout(false);

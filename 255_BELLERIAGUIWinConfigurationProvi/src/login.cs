@@ -121,6 +121,9 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
                     if (res == LoginResult.Success)
                     {
                         Success = true;
+                        // Closes the dialog; a failed login leaves it open (the form cancels an OK
+                        // close until Success is set).
+                        if (ParentForm != null) ParentForm.DialogResult = DialogResult.OK;
                         documentManager.InterfaceCultureInfo = new CultureInfo(comboBoxLanguage.Text);
                         // Only with the DB Sync box checked does the chosen language also become
                         // the manager's system language.
@@ -160,9 +163,6 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             }
             finally
             {
-                // The OK button closes its dialog by its DialogResult; a failed login keeps the
-                // dialog open for another attempt.
-                if (!Success && ParentForm != null) ParentForm.DialogResult = DialogResult.None;
                 SplashForm.CloseSplashScreen();
             }
         }

@@ -35,12 +35,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
         /// The journal layout helper provides both the settings file and the extra-properties
         /// (filter) file.
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         /// <summary>
         /// This helper is kept separate from the journal helper and supplies only the filter-data
         /// settings file.
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
         #endregion
         #region [.IGUIJournalManager.]
         public BELLERIA.BLL.IDocumentManager Manager
@@ -86,11 +86,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                     // three settings-file paths below must then be copied into the container
                     // again, or it would keep pointing at the files of the previous caller.
                     this.layoutHelper_ = null;
-                    this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                        BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal,
+                    this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                        BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
                         "journal_viewRALDEVIK_INFO_Otkaz_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    this.layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                        BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData,
+                    this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(
+                        BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
                         "journal_viewRALDEVIK_INFO_Otkaz_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).SettingsFile =
                         this.layoutHelper_.FileName;
@@ -119,11 +119,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 
                 // These helpers are created before the container because the settings-file paths
                 // assigned below come from their FileName and FileNameExtraProperties.
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal,
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
                     "journal_viewRALDEVIK_INFO_Otkaz_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                this.layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData,
+                this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
                     "journal_viewRALDEVIK_INFO_Otkaz_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 // This resource manager is bound to JournalUserControl and is used to look up
                 // localized header text for each column.
@@ -182,7 +182,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "Month",
                     @"Месяц",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -204,7 +204,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "FinishedDT",
                     @"Дата и время завершения",
-                    BELLERIA.BLL.ColumnSortType.Date,
+                    BELLERIA.BLL.ColumnSortType.AsDate,
                     true,
                     false,
                     string.Empty);
@@ -226,7 +226,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "IsSummary",
                     @"Сводный отчёт",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -248,7 +248,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "Year",
                     @"Год",
-                    BELLERIA.BLL.ColumnSortType.Integer,
+                    BELLERIA.BLL.ColumnSortType.AsNumeric,
                     true,
                     false,
                     string.Empty);
@@ -270,7 +270,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "CreatedDT",
                     @"Дата и время создания",
-                    BELLERIA.BLL.ColumnSortType.Date,
+                    BELLERIA.BLL.ColumnSortType.AsDate,
                     true,
                     false,
                     string.Empty);
@@ -292,7 +292,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "QUAVEVIA_Ref",
                     @"Медицинская организация",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -314,7 +314,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "CreatedBy",
                     @"Создал",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -336,7 +336,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "Quarter",
                     @"Квартал",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -358,7 +358,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "ApproverRef",
                     @"Текущее утверждение",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -380,7 +380,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "PrivoNexRef",
                     @"Отчёт (шаблон)",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -402,7 +402,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "ReportType",
                     @"Тип периода отчётности",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -424,7 +424,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "IsDelegated",
                     @"Для подведомственной организации",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -446,7 +446,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "DateOn",
                     @"Дата отчётности",
-                    BELLERIA.BLL.ColumnSortType.Date,
+                    BELLERIA.BLL.ColumnSortType.AsDate,
                     true,
                     false,
                     string.Empty);
@@ -468,7 +468,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "DelegateApproverDRAROLIO",
                     @"Утверждающая организация",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -490,7 +490,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "IsSigned",
                     @"Подписан",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -512,7 +512,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "ReportTypeRef",
                     @"Тип отчёта",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -534,7 +534,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "IsYearSummary",
                     @"Дополнительный годовой отчёт",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -556,7 +556,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "TagComment",
                     @"Примечание",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -578,7 +578,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "IsSubSummary",
                     @"Является сборным с подведомственных",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -600,7 +600,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "WeekNumber",
                     @"Неделя №",
-                    BELLERIA.BLL.ColumnSortType.Integer,
+                    BELLERIA.BLL.ColumnSortType.AsNumeric,
                     true,
                     false,
                     string.Empty);
@@ -622,7 +622,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddJournalColumn(
                     "IsCalculated",
                     @"Расчётная форма",
-                    BELLERIA.BLL.ColumnSortType.None,
+                    BELLERIA.BLL.ColumnSortType.AsString,
                     true,
                     false,
                     string.Empty);
@@ -633,7 +633,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
                 // them are filtered together.
                 BELLERIA.IFDFilter filter = null;
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddSource(
-                    "viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.Equal, new Guid("{fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e}")));
+                    "viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, new Guid("{fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e}")));
                 #region [.AddViewColumn.]
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddViewColumn("Month", "viewRALDEVIK_INFO", "Month");
                 (this.journalParametersContainer_ as IFDBLLJournalParametersContainer).AddViewColumn("FinishedDT", "viewRALDEVIK_INFO", "FinishedDT");

@@ -172,11 +172,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 // Layout and filter settings files are keyed by "journal_..._" plus callerID_, so
                 // each calling module keeps its own layout. With an empty callerID_, the key ends
                 // in a bare underscore.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                 // A second helper of type JournalFilterData supplies a separate file for saved
                 // filter data. SettingsFilterFile, by contrast, comes from the main helper's
                 // extra-properties file name.
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
                 // Header texts are looked up in the resources of JournalUserControl. Keys follow
                 // the pattern "journal_..._<Column>.HeaderText".
@@ -229,7 +229,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Медицинская организация";
                 }
-                journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_ApproverRef.HeaderText");
@@ -242,7 +242,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Текущее утверждение";
                 }
-                journalParametersContainer_.AddJournalColumn("ApproverRef", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ApproverRef", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_IsSummary.HeaderText");
@@ -255,7 +255,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Сводный отчёт";
                 }
-                journalParametersContainer_.AddJournalColumn("IsSummary", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsSummary", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_Quarter.HeaderText");
@@ -268,7 +268,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Квартал";
                 }
-                journalParametersContainer_.AddJournalColumn("Quarter", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Quarter", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_CreatedBy.HeaderText");
@@ -281,7 +281,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Создал";
                 }
-                journalParametersContainer_.AddJournalColumn("CreatedBy", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedBy", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_Year.HeaderText");
@@ -297,7 +297,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 // Year sorts ascending, while CreatedDT, FinishedDT and DateOn sort descending and
                 // WeekNumber sorts ascending. All other columns start unsorted. Columns are
                 // registered in the order they appear in this list.
-                journalParametersContainer_.AddJournalColumn("Year", curColumnHeaderText, ColumnSortType.Up, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Year", curColumnHeaderText, ColumnSortType.AsNumeric, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_Month.HeaderText");
@@ -310,7 +310,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Месяц";
                 }
-                journalParametersContainer_.AddJournalColumn("Month", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Month", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_CreatedDT.HeaderText");
@@ -323,7 +323,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Дата и время создания";
                 }
-                journalParametersContainer_.AddJournalColumn("CreatedDT", curColumnHeaderText, ColumnSortType.Down, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedDT", curColumnHeaderText, ColumnSortType.AsDate, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_PrivoNexRef.HeaderText");
@@ -336,7 +336,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Отчёт (шаблон)";
                 }
-                journalParametersContainer_.AddJournalColumn("PrivoNexRef", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("PrivoNexRef", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_FinishedDT.HeaderText");
@@ -349,7 +349,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Дата и время завершения";
                 }
-                journalParametersContainer_.AddJournalColumn("FinishedDT", curColumnHeaderText, ColumnSortType.Down, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("FinishedDT", curColumnHeaderText, ColumnSortType.AsDate, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_IsSigned.HeaderText");
@@ -362,7 +362,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Подписан";
                 }
-                journalParametersContainer_.AddJournalColumn("IsSigned", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsSigned", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_DateOn.HeaderText");
@@ -375,7 +375,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Дата отчётности";
                 }
-                journalParametersContainer_.AddJournalColumn("DateOn", curColumnHeaderText, ColumnSortType.Down, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("DateOn", curColumnHeaderText, ColumnSortType.AsDate, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_IsDelegated.HeaderText");
@@ -388,7 +388,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Для подведомственной организации";
                 }
-                journalParametersContainer_.AddJournalColumn("IsDelegated", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsDelegated", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_ReportType.HeaderText");
@@ -401,7 +401,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Тип периода отчётности";
                 }
-                journalParametersContainer_.AddJournalColumn("ReportType", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ReportType", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_DelegateApproverDRAROLIO.HeaderText");
@@ -414,7 +414,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Утверждающая организация";
                 }
-                journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_ReportTypeRef.HeaderText");
@@ -427,7 +427,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Тип отчёта";
                 }
-                journalParametersContainer_.AddJournalColumn("ReportTypeRef", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ReportTypeRef", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_IsYearSummary.HeaderText");
@@ -440,7 +440,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Дополнительный годовой отчёт";
                 }
-                journalParametersContainer_.AddJournalColumn("IsYearSummary", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsYearSummary", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_TagComment.HeaderText");
@@ -453,7 +453,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Примечание";
                 }
-                journalParametersContainer_.AddJournalColumn("TagComment", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("TagComment", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_IsSubSummary.HeaderText");
@@ -466,7 +466,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Является сборным с подведомственных";
                 }
-                journalParametersContainer_.AddJournalColumn("IsSubSummary", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsSubSummary", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_WeekNumber.HeaderText");
@@ -479,7 +479,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Неделя №";
                 }
-                journalParametersContainer_.AddJournalColumn("WeekNumber", curColumnHeaderText, ColumnSortType.Up, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("WeekNumber", curColumnHeaderText, ColumnSortType.AsNumeric, true, false, String.Empty);
                 try
                 {
                     curColumnHeaderText = resources.GetString("journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_IsCalculated.HeaderText");
@@ -492,13 +492,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Расчётная форма";
                 }
-                journalParametersContainer_.AddJournalColumn("IsCalculated", curColumnHeaderText, ColumnSortType.None, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsCalculated", curColumnHeaderText, ColumnSortType.AsString, true, false, String.Empty);
                 IFDFilter filter = null;
                 // The journal reads from viewRALDEVIK_INFO and shows only rows whose
                 // Document_StatusID equals this fixed Guid. This is what limits the list to a
                 // single document status. The filter variable starts as null, so
                 // CreateSimpleFilter receives no existing filter to extend.
-                journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.equals, new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f")));
+                journalParametersContainer_.AddSource("viewRALDEVIK_INFO", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.equal, new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f")));
                 // Each journal column added above is mapped to the view column of the same name.
                 // The first argument must match a name passed to AddJournalColumn, and the second
                 // must match the source name given to AddSource.
@@ -600,8 +600,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
 
                     // The settings paths are read from manager_.SessionInfo, so manager_ must be
                     // non-null when CallerID is set.
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                     journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
                     journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -638,8 +638,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
         /// that ends in an underscore.
         /// </summary>
         protected string callerID_ = String.Empty;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
         protected IBLLJournalManager BLLJournalManager = null;
 
     }

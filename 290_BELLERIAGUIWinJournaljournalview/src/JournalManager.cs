@@ -140,7 +140,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		}		
 		// Arguments are the column key, header, initial sort, and two flags. The key must match a
 		// view column mapped further down under the same name.
-		journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -157,7 +157,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		}		
 		// Marked descending, like FinishedDT and DateOn, while Year and WeekNumber are ascending.
 		// Each column's sort type is declared independently of the others.
-		journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.Desc, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty);
 					
 		
 
@@ -172,7 +172,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Текущее утверждение";
 		}		
-		journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("ApproverRef", "Текущее утверждение", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -187,7 +187,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Сводный отчёт";
 		}		
-		journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -202,7 +202,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Дата и время завершения";
 		}		
-		journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.Desc, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("FinishedDT", "Дата и время завершения", ColumnSortType.AsDate, true, false, string.Empty);
 					
 		
 
@@ -217,7 +217,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Месяц";
 		}		
-		journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("Month", "Месяц", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -232,7 +232,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Медицинская организация";
 		}		
-		journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -247,7 +247,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Квартал";
 		}		
-		journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("Quarter", "Квартал", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -263,7 +263,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 			temp_string_caption = "Год";
 		}		
 		// Year is one of only two ascending columns; WeekNumber is the other.
-		journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.Asc, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty);
 					
 		
 
@@ -278,7 +278,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Создал";
 		}		
-		journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -293,7 +293,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Дата отчётности";
 		}		
-		journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.Desc, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("DateOn", "Дата отчётности", ColumnSortType.AsDate, true, false, string.Empty);
 					
 		
 
@@ -308,7 +308,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Тип периода отчётности";
 		}		
-		journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("ReportType", "Тип периода отчётности", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -323,7 +323,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Утверждающая организация";
 		}		
-		journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -338,7 +338,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Для подведомственной организации";
 		}		
-		journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("IsDelegated", "Для подведомственной организации", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -353,7 +353,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Подписан";
 		}		
-		journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("IsSigned", "Подписан", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -368,7 +368,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Тип отчёта";
 		}		
-		journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -383,7 +383,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Дополнительный годовой отчёт";
 		}		
-		journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -398,7 +398,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Примечание";
 		}		
-		journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("TagComment", "Примечание", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -413,7 +413,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Является сборным с подведомственных";
 		}		
-		journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -428,7 +428,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Расчётная форма";
 		}		
-		journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.None, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, string.Empty);
 					
 		
 
@@ -443,7 +443,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Неделя №";
 		}		
-		journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.Asc, true, false, string.Empty);
+		journalParametersContainer_.AddJournalColumn("WeekNumber", "Неделя №", ColumnSortType.AsNumeric, true, false, string.Empty);
 					
 
 		
@@ -452,7 +452,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		// Document_StatusID equals this fixed identifier. Passing null as the first argument
 		// starts a new filter rather than extending one. The source has to be registered before
 		// the AddViewColumn calls that name it.
-		journalParametersContainer_.AddSource("viewRALDEVIK_INFO", sourceFilter = FilterHelper.CreateSimpleFilter(sourceFilter, "Document_StatusID", FDFilter_operand.Equal, new Guid("5ee359a6-8cc4-496a-a2e3-8eb708260949")));
+		journalParametersContainer_.AddSource("viewRALDEVIK_INFO", sourceFilter = FilterHelper.CreateSimpleFilter(sourceFilter, "Document_StatusID", FDFilter_operand.equal, new Guid("5ee359a6-8cc4-496a-a2e3-8eb708260949")));
 		
 
         

@@ -57,9 +57,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Dorabotka_GENERATED
             // filter file. manager_ must be set before CallerID is assigned, because
             // manager_.SessionInfo is read here.
             layoutHelper_ = null;
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.GridForm, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
     
-            layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
+            layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
               ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
               ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
               ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -78,9 +78,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Dorabotka_GENERATED
         if (journalParametersContainer_ != null) return journalParametersContainer_;
         // The layout helpers are keyed by the same name as CodeName below, so the file names
         // stored in the container match the journal identity.
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.GridForm, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
     
-            layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
+            layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewRALDEVIK_INFO_Dorabotka_GENERATED_" + callerID_, "", "", manager_.SessionInfo.PathLayouts);
 
         System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Dorabotka_GENERATED.JournalUserControl));
         
@@ -124,7 +124,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("QUAVEVIA_Ref", "Медицинская организация", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -136,7 +136,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -148,7 +148,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ApproverRef", "Текущее утверждение", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ApproverRef", "Текущее утверждение", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -160,7 +160,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", "Создал", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", "Создал", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -172,7 +172,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Quarter", "Квартал", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Quarter", "Квартал", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -184,7 +184,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Month", "Месяц", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Month", "Месяц", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -196,7 +196,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", "Дата и время создания", BELLERIA.BLL.ColumnSortType.Descending, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", "Дата и время создания", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
 
             try
             {
@@ -208,7 +208,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSummary", "Сводный отчёт", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSummary", "Сводный отчёт", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -220,7 +220,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Year", "Год", BELLERIA.BLL.ColumnSortType.Ascending, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Year", "Год", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty);
 
             try
             {
@@ -232,7 +232,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FinishedDT", "Дата и время завершения", BELLERIA.BLL.ColumnSortType.Descending, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FinishedDT", "Дата и время завершения", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
 
             try
             {
@@ -244,7 +244,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSigned", "Подписан", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSigned", "Подписан", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -256,7 +256,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DelegateApproverDRAROLIO", "Утверждающая организация", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -268,7 +268,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsDelegated", "Для подведомственной организации", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsDelegated", "Для подведомственной организации", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -280,7 +280,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DateOn", "Дата отчётности", BELLERIA.BLL.ColumnSortType.Descending, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DateOn", "Дата отчётности", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
 
             try
             {
@@ -292,7 +292,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportType", "Тип периода отчётности", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportType", "Тип периода отчётности", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -304,7 +304,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportTypeRef", "Тип отчёта", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReportTypeRef", "Тип отчёта", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -316,7 +316,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -328,7 +328,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("TagComment", "Примечание", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("TagComment", "Примечание", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -340,7 +340,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsSubSummary", "Является сборным с подведомственных", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
             try
             {
@@ -352,7 +352,7 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WeekNumber", "Неделя №", BELLERIA.BLL.ColumnSortType.Ascending, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WeekNumber", "Неделя №", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty);
 
             try
             {
@@ -364,13 +364,13 @@ try
             }
             catch {};
             
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsCalculated", "Расчётная форма", BELLERIA.BLL.ColumnSortType.Unsorted, true, false, String.Empty);
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsCalculated", "Расчётная форма", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
       // The filter starts as null, and CreateSimpleFilter gets that null as its base. It returns a
       // single equality condition on Document_StatusID, and that result is assigned back to
       // fDFilter. This keeps the source limited to rows with exactly that one status id.
       BELLERIA.IFDFilter fDFilter = null;
-      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewRALDEVIK_INFO", fDFilter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(fDFilter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.Equ, new System.Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17")));
+      ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewRALDEVIK_INFO", fDFilter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(fDFilter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, new System.Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17")));
 
       
     ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("QUAVEVIA_Ref", "viewRALDEVIK_INFO", "QUAVEVIA_Ref");
@@ -453,12 +453,12 @@ try
     /// <summary>
     /// Обработчик файлов разметки
     /// </summary>
-    protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+    protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
     /// <summary>
     /// Layout helper for the filter data file. It is rebuilt together with layoutHelper_ whenever
     /// the caller id changes.
     /// </summary>
-    protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+    protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
     /// <summary>
     /// Set only inside the JournalParametersContainer getter.
     /// </summary>

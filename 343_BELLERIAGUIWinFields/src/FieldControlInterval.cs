@@ -1,4 +1,3 @@
-using BLL = BELLERIA.BLL.Fields;
 using DOC = BELLERIA.BLL.Document;
 using System;
 using System.ComponentModel;
@@ -9,6 +8,8 @@ using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Fields
 {
+    using BLL = BELLERIA.BLL.Fields;
+
     /// <summary>
     /// Элемент, представляющий поле ввода значения из интервала
     /// </summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.Utils;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -359,7 +358,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
         {
             // Changes raised while the document is loading are ignored, so values read from
             // storage never trigger the lookups; only edits made after loading run the actions.
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.Loading) return;
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 
             if (this.actions_field.ContainsKey("QUAVEVIA_RPTCHECK_ReportRefOnChange"))
             {
@@ -401,7 +400,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 
         private void QUAVEVIA_RPTC_PIECE_PieceRef_OnChange(object sender, FieldArgs e)
         {
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.Loading) return;
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 
             if (this.actions_field.ContainsKey("QUAVEVIA_RPTC_PIECE_PieceRefOnChange"))
             {
@@ -440,7 +439,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 
         private void QUAVEVIA_RPTC_TABLE_TableRef_OnChange(object sender, FieldArgs e)
         {
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.Loading) return;
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 
             if (this.actions_field.ContainsKey("QUAVEVIA_RPTC_TABLE_TableRefOnChange"))
             {
@@ -485,7 +484,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 
         private void QUAVEVIA_RPTC_CELL_HeaderRef_OnChange(object sender, FieldArgs e)
         {
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.Loading) return;
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 
             if (this.actions_field.ContainsKey("QUAVEVIA_RPTC_CELL_HeaderRefOnChange"))
             {
@@ -500,7 +499,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 
         private void QUAVEVIA_RPTC_CELL_RowRef_OnChange(object sender, FieldArgs e)
         {
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.Loading) return;
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading) return;
 
             if (this.actions_field.ContainsKey("QUAVEVIA_RPTC_CELL_RowRefOnChange"))
             {

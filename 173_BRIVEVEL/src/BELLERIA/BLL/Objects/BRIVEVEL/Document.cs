@@ -102,7 +102,7 @@ public override int Version { get { return 1; } }
        // This is the live collection, separate from the template above. It is registered in
        // PieceCollection_ under the same key so loadCollectionBack can find it again.
        QUAVEVIA_RPTCHECKCollection_ = new QUAVEVIA_RPTCHECKCollection(QUAVEVIA_RPTCHECKKey, this, null);
-     PieceCollectionAdd(QUAVEVIA_RPTCHECKKey, (object)QUAVEVIA_RPTCHECKCollection_);
+     PieceCollectionAdd(QUAVEVIA_RPTCHECKKey, QUAVEVIA_RPTCHECKCollection_);
      
            
   }
@@ -271,7 +271,7 @@ var d = new Dictionary<Guid, string>();
     public void SubScribe_RowCollection( IRowCollection rowCollection )
     {
       event_processor.SubScribe_RowCollection( rowCollection );
-      rowCollection.OnInformation += new InfoEvent( Document_OnInformationRowCollection );
+      ((IRowCollectionEvents)rowCollection).OnInformation += new InfoEvent( Document_OnInformationRowCollection );
       (rowCollection as IFDDisposable).OnDispose += Document_RowCollection_OnDispose;
     }
 
@@ -386,7 +386,7 @@ var d = new Dictionary<Guid, string>();
       if( event_processor == null )
         return;
       event_processor.UnSubScribe_RowCollection( rowCollection );
-      rowCollection.OnInformation -= new InfoEvent( Document_OnInformationRowCollection );
+      ((IRowCollectionEvents)rowCollection).OnInformation -= new InfoEvent( Document_OnInformationRowCollection );
     }
 
 
@@ -521,7 +521,7 @@ case "QUAVEVIA_RPTC_CELL":
     }
     
       
-      public static List<BELLERIA.BLL.Document.IFDJournalParameterColumn> GetDefaultRowViewColumns(string part, CultureInfo culture)
+      public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultRowViewColumns(string part, CultureInfo culture)
         {
             
             switch (part)
@@ -542,7 +542,7 @@ case "QUAVEVIA_RPTC_CELL":
             return null;
         }   
              
-        public static List<BELLERIA.BLL.Document.IFDJournalParameterColumn> GetViewColumns(string view_name, CultureInfo culture)
+        public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetViewColumns(string view_name, CultureInfo culture)
         {
             
             switch (view_name)

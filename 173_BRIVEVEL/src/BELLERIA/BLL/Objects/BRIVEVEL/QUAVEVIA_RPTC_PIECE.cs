@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.TableRow;
+			rowDataType_ = RowDataType.Collection;
 			
 			current_caption_ = SystemUtils.StringFromBase64String("0KDQsNC30LTQtdC7INC+0YLRh9GR0YLQsA==");
 			// Template rows and rows without a document get no template reference, so rowtemplate
@@ -324,13 +324,13 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 			group = ordGroup.AddFilterGroup(FDFilterGroup_operand.OR, 1, string.Empty, "6607e778eddc47a8b4fba17dc8182a3d");
 			// Adds a RowID IN condition whose value list comes from the PieceRef values of
 			// QUAVEVIA_RPTC_PIECE rows sharing this row's parent.
-			group.AddFilter("RowID", FDFilter_operand.IN, 
+			group.AddFilter("RowID", FDFilter_operand.in_block, 
 			null).AddFilterValuesList("QUAVEVIA_RPTC_PIECE", F_N_PieceRef,
-			"ParentRowID", FDFilter_operand.Equal, ((QUAVEVIA_RPTCHECK)this.ParentRow).ID);
+			"ParentRowID", FDFilter_operand.equal, ((QUAVEVIA_RPTCHECK)this.ParentRow).ID);
 			var ReportRef = ((QUAVEVIA_RPTCHECK)this.ParentRow).FIELD_ReportRef.DocumentID;
 			// Within the group, sections are limited to the report document chosen in the parent's
 			// ReportRef field, so only that report's sections are offered.
-			group.AddFilter("DocumentID", FDFilter_operand.Equal, ReportRef);	
+			group.AddFilter("DocumentID", FDFilter_operand.equal, ReportRef);	
 			#endregion
 		}
         #endregion
@@ -625,7 +625,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 			System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.BRIVEVEL.Resources.QUAVEVIA_RPTC_PIECE.ResourceManager;
 			param = new FDJournalParameterColumn(PieceRef,
 				rm.GetString(PieceRef, culture),
-				ColumnSortType.None, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			// These attributes tell the journal column which document type and row type the
 			// reference points to.
 			param.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
@@ -633,7 +633,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 			lst.Add(param);
 			param = new FDJournalParameterColumn("Code",
 				rm.GetString("Code", culture),
-				ColumnSortType.None, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			lst.Add(param);
 
 			#region Завершение (подчистка заранее объявленных переменных)

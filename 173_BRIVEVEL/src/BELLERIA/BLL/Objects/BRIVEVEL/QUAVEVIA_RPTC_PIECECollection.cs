@@ -148,16 +148,16 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 				return null;
 			if (document == null)
 				return null;
-			// Read-only blocks row creation only for documents that are not new; a new document
-			// always accepts rows.
-			if (document.DocumentStateMode != DocumentStateModeResult.NewDocument)
+			// Read-only blocks row creation only for documents that are not loading; a loading
+			// document always accepts rows.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 				if (Document.ReadOnly)
 					return null;
 
 			bool rise_before_event = true;
-			// For a new document, no before or after events fire, so handlers cannot cancel or
-			// react to rows added during its creation.
-			if (document.DocumentStateMode == DocumentStateModeResult.NewDocument)
+			// While loading, no before or after events fire, so handlers cannot cancel or
+			// react to rows rebuilt from storage.
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 				rise_before_event = false;
 			QUAVEVIA_RPTC_PIECE row = new QUAVEVIA_RPTC_PIECE(this, ParentRow, rowID);
 			if (rise_before_event)
@@ -168,7 +168,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 				Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					// A cancelled row is disposed before being added, and the reason is raised as
 					// a warning; the caller gets null.
 					row.Dispose();

@@ -285,7 +285,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 		{
 
 
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.FieldsAndCollections;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String(@"0KLQsNCx0LvQuNGG0LAg0L7RgtGH0ZHRgtCw");
 
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("QUAVEVIA_RPTC_TABLE") as BELLERIA.BLL.Document.IRow;
@@ -358,13 +358,13 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 			// this type with the same ParentRowID, and the table's own parent row matches the
 			// piece referenced by the parent row. This assumes ParentRow is a
 			// QUAVEVIA_RPTC_PIECE; any other parent throws InvalidCastException.
-			BELLERIA.IFDFilterGroup sgroup = e.GetGroup("de14e6331a3e4c6584a2f18dd557609c", FDFilterGroup_operand.and, true);
+			BELLERIA.IFDFilterGroup sgroup = e.GetGroup("de14e6331a3e4c6584a2f18dd557609c", FDFilterGroup_operand.AND, true);
 
-			BELLERIA.IFDFilterGroup group3 = sgroup.AddFilterGroup(FDFilterGroup_operand.and, 1, string.Empty, "9d9bd0b08d04494fb575079639475002");
+			BELLERIA.IFDFilterGroup group3 = sgroup.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "9d9bd0b08d04494fb575079639475002");
 
-			group3.AddFilter("RowID", FDFilter_operand.Equals, null).AddFilterValuesList("QUAVEVIA_RPTC_TABLE", F_N_TableRef, "ParentRowID", FDFilter_operand.Default, ((QUAVEVIA_RPTC_PIECE)ParentRow).ID);
+			group3.AddFilter("RowID", FDFilter_operand.in_block, null).AddFilterValuesList("QUAVEVIA_RPTC_TABLE", F_N_TableRef, "ParentRowID", FDFilter_operand.equal, ((QUAVEVIA_RPTC_PIECE)ParentRow).ID);
 			var val_Row_ParentRowID = ((QUAVEVIA_RPTC_PIECE)ParentRow).FIELD_PieceRef.RowID;
-			group3.AddFilter("Row_ParentRowID", FDFilter_operand.Default, val_Row_ParentRowID);
+			group3.AddFilter("Row_ParentRowID", FDFilter_operand.equal, val_Row_ParentRowID);
 			
 			
 
@@ -475,9 +475,9 @@ string.Empty;
 
 			// The copy is built as a non-template row under the same parent, parent row and tree
 			// row, and is flagged as a copy before CopyTo fills it.
-			BELLERIA.BLL.Document.IRow tempresult = new BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_TABLE(manager_, document_, this.parent_, ParentRow, ParentTreeRow, false
+			BELLERIA.BLL.Document.IRow tempresult = new BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_TABLE(manager_, document_, this.parent_, ParentRow, ParentTreeRow, false
 , this.TypeName);
-			(tempresult as BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_TABLE).isCopy_ = true;
+			(tempresult as BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_TABLE).isCopy_ = true;
 			this.CopyTo(tempresult);
 			return tempresult;
 		}
@@ -545,7 +545,7 @@ string.Empty;
 		/// </summary>
 		protected override void setCollectionInCopy(BELLERIA.BLL.Document.Row row_in)
 		{
-			(row_in as BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_TABLE).QUAVEVIA_RPTC_CELLCollection_ = QUAVEVIA_RPTC_CELLCollection_;
+			(row_in as BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_TABLE).QUAVEVIA_RPTC_CELLCollection_ = QUAVEVIA_RPTC_CELLCollection_;
 			base.setCollectionInCopy(row_in);
 		}
 

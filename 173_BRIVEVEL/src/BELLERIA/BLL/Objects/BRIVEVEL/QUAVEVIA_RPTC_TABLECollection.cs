@@ -161,16 +161,16 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 				if (isTemplate_) return null;
 				if (virtual_) return null;
 				if (document == null) return null;
-				// In Ignore mode rows can be added even to a read-only document, and no events are
+				// While loading rows can be added even to a read-only document, and no events are
 				// raised.
-				if (document.DocumentStateMode != DocumentStateModeResult.Ignore && Document.ReadOnly)
+				if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 				{
 					// документ доступен только для чтения - разрешить добавлять строки нельзя
 					return null;
 				}
 
 				bool raise_events = true;
-				if (document.DocumentStateMode == DocumentStateModeResult.Ignore)
+				if (document.DocumentStateMode == DocumentStateModeResult.loading)
 				{
 					raise_events = false;
 				}
@@ -185,7 +185,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 				base.Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Information));
+					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info));
 					 newrow.Dispose();
 					 newrow = null; return null;
 				}
@@ -196,7 +196,7 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
 				newrow.IsNew = true;
 
 				this.Add(newrow);
-				if (!(document.DocumentStateMode == DocumentStateModeResult.Ignore))
+				if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 				{
 				}
 

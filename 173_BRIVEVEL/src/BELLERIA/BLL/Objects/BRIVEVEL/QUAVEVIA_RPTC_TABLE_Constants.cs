@@ -56,14 +56,14 @@ namespace BELLERIA.BLL.Objects.BRIVEVEL
             List<IFDJournalParameterColumn> List = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			var resmanager = BELLERIA.BLL.Objects.BRIVEVEL.Resources.IXRIFEN_DRAROLIO_RPTC_TABLE.ResourceManager;
 
-			currentViewParameterColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("TableRef", resmanager.GetString("TableRef", culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			currentViewParameterColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("TableRef", resmanager.GetString("TableRef", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			// These attributes tell the journal which document and row type the reference column
 			// points to, matching the FieldRow set up in initRow.
 			currentViewParameterColumn.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
 			currentViewParameterColumn.CustomAttributeSet("RowTypeName", "LORRANIA_REPORT_TABLE");
 
 			List.Add(currentViewParameterColumn);
-			currentViewParameterColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("Code", resmanager.GetString("Code", culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			currentViewParameterColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("Code", resmanager.GetString("Code", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			List.Add(currentViewParameterColumn);
 		
 			return List;
