@@ -128,7 +128,7 @@ namespace BELLERIA.BLL.Objects.SydeVo
     /// </summary>
     private void initRow(IRowCollection parent, IRow parentRow)
     {
-      rowDataType_ = RowDataType.Table;
+      rowDataType_ = RowDataType.Collection;
       current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQuNC/INC80LXQtNC40YbQuNC90YHQutC+0Lkg0L7RgNCz0LDQvdC40LfQsNGG0LjQuA==");
       // Only non-template rows attached to a document get the row template.
       if (document_ != null && !isTemplate_)  rowtemplate = Document.GetRowTemplate("SydeVo");

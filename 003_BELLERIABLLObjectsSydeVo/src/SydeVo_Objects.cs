@@ -1,7 +1,6 @@
 using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BLL_interfaces;
 
 namespace BELLERIA.BLL.Objects.SydeVo
 {
@@ -134,7 +133,7 @@ namespace BELLERIA.BLL.Objects.SydeVo
 			// While the document is loading, rows are added even if it is read-only, so stored log
 			// rows can be rebuilt; outside loading a read-only document gets no new rows and null
 			// is returned.
-			if ((document.DocumentStateMode != DocumentStateModeResult.Loading) && (Document.ReadOnly))
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
 			{
 				return null;
 			}
@@ -142,7 +141,7 @@ namespace BELLERIA.BLL.Objects.SydeVo
 			bool useEvents = true;
 			// No events are raised during loading, so handlers cannot cancel or react to rows
 			// being restored from storage.
-			if (document.DocumentStateMode == DocumentStateModeResult.Loading)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				useEvents = false;
 			}
@@ -157,7 +156,7 @@ namespace BELLERIA.BLL.Objects.SydeVo
 
 				if (args.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Information));
+					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.info));
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -167,7 +166,7 @@ namespace BELLERIA.BLL.Objects.SydeVo
 			// already in the collection.
 			newRow.IsNew = true;
 			Add(newRow);
-			if (document.DocumentStateMode != DocumentStateModeResult.Loading)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 
 			}

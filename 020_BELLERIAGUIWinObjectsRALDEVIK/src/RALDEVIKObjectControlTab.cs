@@ -16,6 +16,7 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using Microsoft.Reporting.WinForms;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -270,7 +271,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				}
 				// Registered even when empty. SetRowCollection then finds the key but adds no
 				// buttons. The key must equal the TypeName of the DATA collection control.
-				actions_rowcollection.Add("RALDEVIK_DATA", actions_row_info_report1);
+				action_rowcollection.Add("RALDEVIK_DATA", actions_row_info_report1);
 
 				control_RALDEVIK_INFO.Init(guiManager, document_typed.RALDEVIK_INFOCollection, this, readOnly, true);
 				(control_RALDEVIK_INFO as IActiveItem).OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
@@ -413,13 +414,13 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			switch (e.ActionType)
 			{
-				case ActiveItemArgument.ActiveItemType.DocumentControl:
+				case ActiveItemArgument.ActiveItemType.IDocumentControl:
 				{
 					SetDocumentControl();
 					break;
 				}
 
-				case ActiveItemArgument.ActiveItemType.RowCollection:
+				case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 				{
 					IRowCollectionControl control = (IRowCollectionControl)e.ActionObject;
 					SetRowCollection(control);
@@ -428,7 +429,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 					System.Windows.Forms.Application.DoEvents();
 					break;
 				}
-				case ActiveItemArgument.ActiveItemType.Row:
+				case ActiveItemArgument.ActiveItemType.IRowControl:
 				{
 					IRowControl control = (IRowControl)e.ActionObject;
 					SetRow(control);
@@ -587,11 +588,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				last_row_collection = row_collection_control.RowCollection;
 				last_row_collection_control = row_collection_control;
 
-				if (actions_rowcollection.Count <= 0) return;// Действий нет. Ничего кнопки не добавлены
+				if (action_rowcollection.Count <= 0) return;// Действий нет. Ничего кнопки не добавлены
 
-				if (actions_rowcollection.ContainsKey(row_collection_control.TypeName))
+				if (action_rowcollection.ContainsKey(row_collection_control.TypeName))
 				{
-					foreach (IGUIRowCollectionAction action in actions_rowcollection[row_collection_control.TypeName])
+					foreach (IGUIRowCollectionAction action in action_rowcollection[row_collection_control.TypeName])
 					{
 						ToolStripItem button = toolStrip1.Items.Add(action.Name, action.GetIcon());
 						button.ToolTipText = action.Caption;

@@ -16,6 +16,7 @@ using System.Collections.Specialized;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Win.Fields;
 using Microsoft.Reporting.WinForms;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -683,17 +684,17 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			switch (e.ActionType)
 			{
-				case ActiveItemArgument.ActiveItemType.Document:
+				case ActiveItemArgument.ActiveItemType.IDocumentControl:
 					SetDocumentControl();
 					break;
-				case ActiveItemArgument.ActiveItemType.RowCollection:
+				case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					IRowCollectionControl row_collection_control = (IRowCollectionControl)e.ActionObject;
 					SetRowCollection(row_collection_control);
 					// Lets the toolbar repaint after its buttons change. Other queued messages,
 					// including further selections, may run inside this call.
 					Application.DoEvents();
 					break;
-				case ActiveItemArgument.ActiveItemType.Row:
+				case ActiveItemArgument.ActiveItemType.IRowControl:
 					IRowControl row_control = (IRowControl)e.ActionObject;
 					SetRow(row_control);
 					Application.DoEvents();

@@ -14,6 +14,7 @@ using System.Diagnostics;
 using Microsoft.Reporting.WinForms;
 using System.IO;
 using BELLERIA.Common;
+using BELLERIA.GUI.Win.Common.ObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
     public partial class RALDEVIKObjectControlTab_FINISH : DocumentControlBase
@@ -443,15 +444,15 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
         /// </summary>
         protected void Common_OnItemSelect(object sender, ActiveItemArgument e) {
             switch (e.ActionType) {
-                case ActiveItemArgument.ActiveItemType.Document:
+                case ActiveItemArgument.ActiveItemType.IDocumentControl:
                     SetDocumentControl();
                     break;
-                case ActiveItemArgument.ActiveItemType.RowCollection:
+                case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                     IRowCollectionControl rowCollectionControl = (IRowCollectionControl)e.ActionObject;
                     SetRowCollection(rowCollectionControl);
                     Application.DoEvents();
                     break;
-                case ActiveItemArgument.ActiveItemType.Row:
+                case ActiveItemArgument.ActiveItemType.IRowControl:
                     IRowControl rowControl = (IRowControl)e.ActionObject;
                     SetRow(rowControl);
                     Application.DoEvents();

@@ -147,7 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             ComponentResourceManager resources = new ComponentResourceManager(typeof(RALDEVIKPieceControlOnTab));
             if (localizeParameters.LocalizeInterface)
                 resources.ApplyResources(labelProcessInfo, "labelProcessInfo");
-            if (InterfaceResourceSet != null)
+            if (InterfaceResource != null)
                 rowCollectionControlPiece.InterfaceResource = InterfaceResource;
             rowCollectionControlPiece.Localize(localizeParameters);
         }

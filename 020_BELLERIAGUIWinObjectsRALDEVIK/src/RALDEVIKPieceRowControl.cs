@@ -49,7 +49,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             string language = rowToEdit != null ? rowToEdit.Language : parentRowCollection.Document.Language;
-            IDocumentManager manager = rowToEdit != null ? rowToEdit.Manager : parentRowCollection.Document.Manager;
+            BELLERIA.BLL.IDocumentManager manager = rowToEdit != null ? rowToEdit.Manager : parentRowCollection.Document.Manager;
             layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, documentStructName_, documentTypeMode_, language, manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);

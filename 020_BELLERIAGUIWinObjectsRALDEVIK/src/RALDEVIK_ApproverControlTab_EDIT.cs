@@ -154,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 Refresh();
 
                 // Selection is reported only if this panel already has focus when loading ends.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Focus, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -15,6 +15,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.RALDEVIK;
 
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -413,7 +414,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (DesignMode)
                 return;
             // Определить, что строка стала активной и передать управление во внешнюю функцию
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         
         override protected Panel PanelMain

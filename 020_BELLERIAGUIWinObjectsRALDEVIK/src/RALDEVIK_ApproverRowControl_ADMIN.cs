@@ -303,7 +303,7 @@ public override BELLERIA.GUI.Win.Fields.IFieldControl GetFieldControl (string fi
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

@@ -15,6 +15,7 @@ using BELLERIA.Resources;
 using Microsoft.Reporting.WinForms;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.GUI.Win.Objects;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 #endregion
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
@@ -323,7 +324,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         {
             // No selection event is raised on the design surface.
             if (DesignMode) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         protected override System.Windows.Forms.Panel PanelMain
         {

@@ -9,6 +9,7 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.RALDEVIK;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 /*
  * Расширяет стандартный редактор для поля Approver
@@ -307,7 +308,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			// Keeps the designer from raising selection events.
 			if (this.DesignMode) return;			
-			Rise_OnItemSelect( new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control , this));
+			Rise_OnItemSelect( new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl , this));
 		}				
 		#endregion	
 

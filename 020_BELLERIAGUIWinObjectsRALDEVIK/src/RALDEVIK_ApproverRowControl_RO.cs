@@ -9,6 +9,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
@@ -468,7 +469,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (DesignMode) return;
             // Entering the panel announces this control as the active row-control item to
             // listeners.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 

@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				this.Refresh();
 				// Item selection is raised only when this control has focus.
 				if(this.Focused)
-					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.FormGuiObject, this));
+					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -158,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 loaded_ = true;
                 Refresh();
                 if (Focused) Rise_OnItemSelect(
-                    new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                    new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

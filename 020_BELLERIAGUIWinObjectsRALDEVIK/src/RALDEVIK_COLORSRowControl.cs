@@ -308,7 +308,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #region IControlLocalizator Member

@@ -167,7 +167,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 // ItemSelect is raised only if this control already had focus when loading
                 // finished.
                 if (this.Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.SetActive, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -185,11 +185,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
 
             // The separator is added only when it is missing. For example, PathLayouts
-            // "C:\layouts2003" gives "C:\layouts2003\" + TypeDBName + "." + TypeId + "TabControl_"
-            // + Mode + "_.xml". There is no separator between TypeId and "TabControl_".
+            // "C:\layouts2003" gives "C:\layouts2003\RALDEVIK.RALDEVIK_COMMENTSTabControl_" + Mode +
+            // "_.xml".
             SettingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? 
-                manager_.SessionInfo.PathLayouts + RALDEVIK_COMMENTSRow.TypeDBName + "." + RALDEVIK_COMMENTSRow.TypeId + "TabControl_" + documentControl_.Mode + "_.xml" : 
-                manager_.SessionInfo.PathLayouts + @"\" + RALDEVIK_COMMENTSRow.TypeDBName + "." + RALDEVIK_COMMENTSRow.TypeId + "TabControl_" + documentControl_.Mode + "_.xml";
+                manager_.SessionInfo.PathLayouts + "RALDEVIK.RALDEVIK_COMMENTS" + "TabControl_" + documentControl_.Mode + "_.xml" : 
+                manager_.SessionInfo.PathLayouts + @"\" + "RALDEVIK.RALDEVIK_COMMENTS" + "TabControl_" + documentControl_.Mode + "_.xml";
 
 
             if (GuiCommon.AdditionalLayoutPattern.Length > 0)

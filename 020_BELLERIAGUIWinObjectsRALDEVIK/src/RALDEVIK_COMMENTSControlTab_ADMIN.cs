@@ -171,7 +171,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				Refresh();
 				//После того как данные будут загружены, если фокус сейчас у данной формы (this.Focused == true), вызываем событие для его перехода.
 				if (this.Focused == true)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.PERMANENT_FOCUS, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -162,7 +162,7 @@ BackgroundWorker init_worker = null;
 					this.Refresh();
 					// wake up!
 					if (Focused)
-						Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Collection, this));
+						Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 				}
 			}
 		

@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             Refresh();
 
             if (Focused)
-                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

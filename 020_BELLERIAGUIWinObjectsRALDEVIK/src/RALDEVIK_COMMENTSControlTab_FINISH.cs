@@ -159,7 +159,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 // Item selection is raised only if this panel has focus, so a background load does
                 // not take the active item.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
             
         }

@@ -336,7 +336,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 				if (DesignMode) return;
-				Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row,this));
+				Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		protected override Panel PanelMain

@@ -226,7 +226,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

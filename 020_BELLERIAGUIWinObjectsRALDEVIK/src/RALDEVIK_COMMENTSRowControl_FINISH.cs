@@ -313,7 +313,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         {
             // In the designer there is no manager, so no selection event is raised.
             if (this.DesignMode) return;
-            Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.MANAGED_CONTROL , this ));
+            Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl , this ));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

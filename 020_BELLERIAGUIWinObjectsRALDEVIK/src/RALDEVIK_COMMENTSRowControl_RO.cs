@@ -10,6 +10,7 @@ using static BELLERIA.Common.IconManager;
 using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -392,7 +393,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			// Prevents item-selection events from being raised inside the Visual Studio designer.
 			if (this.DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

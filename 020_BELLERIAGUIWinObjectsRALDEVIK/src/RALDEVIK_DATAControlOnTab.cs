@@ -116,7 +116,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 // Only a focused tab reports itself as the active item, so a tab that finishes
                 // loading in the background does not take the selection from another tab.
                 if (Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 // Data is refreshed last, after the grid is visible and loaded_ is set.
                 rowCollectionControlRALDEVIK_DATA.RefreshData();
             }
@@ -324,8 +324,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_DATAControlOnTab));
-            rowCollectionControlRALDEVIK_DATA = (RowCollectionControlBase)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.ReportPartExtender", "RaldeVikGrid");
-            rowCollectionControlRALDEVIK_DATA.ForceInit(GUIObjectManager);
+            rowCollectionControlRALDEVIK_DATA = (RowCollectionControlBase)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.ReportPartExtender", "RaldeVikGrid", new object[] { GUIObjectManager });
             labelProcessInfo = new System.Windows.Forms.Label();
             SuspendLayout();
             resources.ApplyResources(rowCollectionControlRALDEVIK_DATA, "rowCollectionControlRALDEVIK_DATA");

@@ -161,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 this.Refresh();
 
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.InnerProcess, this));
+                    this.Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -158,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
 				// Selection is reported only when this control has focus, so a background load
 				// does not steal the active item.
-				if( this.Focused ) this.Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.RowCollection,this ) );
+				if( this.Focused ) this.Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl,this ) );
 			}
 		}
 	
@@ -175,11 +175,10 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				manager_.SessionInfo.PathLayouts + "RALDEVIK.RALDEVIK_DATATabControl_" + documentControl_.Mode + "_.xml" :
 				manager_.SessionInfo.PathLayouts + @"\" + "RALDEVIK.RALDEVIK_DATATabControl_" + documentControl_.Mode + "_.xml";
 
-			RALDEVIK_DATAControl.LocalizableCaption = LocalizableCaption;
 			// Strings come from the RALDEVIK_DATAControlTab resources, not from this class's
 			// own.
 			RALDEVIK_DATAControl.InterfaceResourceSet = new ComponentResourceManager( typeof( RALDEVIK_DATAControlTab ) );
-			RALDEVIK_DATAControl.Init( guiManager_,rowCollection_,documentControl_ );
+			RALDEVIK_DATAControl.Init( guiManager_,rowCollection_,documentControl_,readOnly_,true );
 
 			( ( IActiveItem )RALDEVIK_DATAControl ).OnItemSelect += new ActiveItemHandler( Piece_OnItemSelect );
 

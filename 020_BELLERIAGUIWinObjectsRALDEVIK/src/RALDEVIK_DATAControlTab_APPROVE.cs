@@ -148,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 //#onActiveItem и в событии подцепляем команды из этого грида -она их перезаписывает и 
                 //#после это не отрабатывают Hot-Keys 
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.collection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

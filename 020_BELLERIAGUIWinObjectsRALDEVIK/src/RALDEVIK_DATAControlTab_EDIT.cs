@@ -132,7 +132,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				RALDEVIK_DATARowControl_onTab.Visible = true;
 				loaded_ = true;
 				this.Refresh();
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.As_Control, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -162,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				loaded_ = true;
 
 				this.Refresh();
-				if(this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ItemSelect, this));
+				if(this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				loaded_ = true;
 				Refresh();
 				if (Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Current, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -257,7 +257,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			// Selection is not raised while the designer hosts the control.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Unknown, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

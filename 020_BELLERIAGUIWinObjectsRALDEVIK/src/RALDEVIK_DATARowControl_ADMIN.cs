@@ -12,6 +12,7 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.RALDEVIK;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -409,7 +410,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			// The designer also raises Enter, so selection is not reported there.
 			if (DesignMode) return;
 			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-				BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row,this));
+				BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		#endregion

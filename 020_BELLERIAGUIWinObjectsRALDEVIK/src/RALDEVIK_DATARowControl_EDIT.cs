@@ -11,6 +11,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -325,7 +326,7 @@ partial class RALDEVIK_DATARowControl_EDIT
 		// Keeps the designer from raising selection events while the panel is edited.
 		if (this.DesignMode) return;
 
-        this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+        this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     protected override Panel PanelMain

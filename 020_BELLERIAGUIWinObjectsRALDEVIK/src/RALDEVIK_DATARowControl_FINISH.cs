@@ -15,6 +15,7 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -266,7 +267,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         {
             if( DesignMode ) return;
             // Entering the panel reports this control as the active row item to subscribers.
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
             #endregion Обработчики событий формы

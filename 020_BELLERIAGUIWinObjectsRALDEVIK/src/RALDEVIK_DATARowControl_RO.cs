@@ -280,7 +280,7 @@ public class RALDEVIK_DATARowControl_RO: BELLERIA.GUI.Win.Common.PieceRowControl
       if (DesignMode) return;
       // Entering the panel reports this row as the active item so the owner can track selection.
       // This is skipped in the designer.
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveRow, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     protected override Panel PanelMain

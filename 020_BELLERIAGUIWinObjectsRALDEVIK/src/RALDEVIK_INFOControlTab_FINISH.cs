@@ -137,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             loaded_ = true;
             Refresh();
             // Selection is announced only when this panel holds the focus.
-            if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControlBase, this));
+            if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         IRow last_row = null;

@@ -13,6 +13,7 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -926,7 +927,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 return;
             // Focus entering anywhere in the panel reports this whole row as the active item, not
             // a single field.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain

@@ -1,3 +1,5 @@
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
+
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
     using BELLERIA.GUI.GUIEvents;
@@ -859,7 +861,7 @@ case "IsSubSummary": retVal = this.fieldControlIsSubSummary; break;
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (this.DesignMode) { return; }
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #region ILocalizableControl Members
 

@@ -1,3 +1,5 @@
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
+
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
     using System;
@@ -1314,7 +1316,7 @@ string hint = string.Empty;
 
             // Entering the panel reports this control as the active row item. In design mode
             // nothing is raised.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

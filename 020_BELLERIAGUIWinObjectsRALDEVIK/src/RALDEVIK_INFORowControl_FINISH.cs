@@ -590,7 +590,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			if(DesignMode)
 				return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveRow, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#region Implementation of IControlLocalizator

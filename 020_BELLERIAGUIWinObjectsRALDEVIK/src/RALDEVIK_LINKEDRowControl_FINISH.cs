@@ -16,6 +16,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL.Objects.RALDEVIK;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -257,7 +258,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
     private void panelMain_Enter(object sender, System.EventArgs e)
     {
         if(DesignMode == true) return;
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control,this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
     }
     
     protected override Panel PanelMain

@@ -158,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
                 // The tab reports itself as the active item only when it holds focus.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Inner, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -184,7 +184,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             RALDEVIK_MLOGControl.OnExternalStartEdit += RALDEVIK_MLOGControl_OnExternalStartEdit;
             RALDEVIK_MLOGControl.OnExternalStartView += RALDEVIK_MLOGControl_OnExternalStartView;
 
-            ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, true));
+            ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
             RALDEVIK_MLOGControl.ShowData();
             
             lock (this)

@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.WindowsControl, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -171,7 +171,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
                 this.Refresh();
                 // ItemSelect is raised only if the control already has focus, so a background load
                 // does not pull selection to itself.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

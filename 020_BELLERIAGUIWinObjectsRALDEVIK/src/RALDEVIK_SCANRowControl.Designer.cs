@@ -10,6 +10,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 {
@@ -218,7 +219,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 		if(DesignMode) return;
-    	Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+    	Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

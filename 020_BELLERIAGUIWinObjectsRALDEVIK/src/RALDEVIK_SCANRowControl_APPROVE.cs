@@ -319,7 +319,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (DesignMode)
                 return;
             
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Object, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #region Component Designer generated code

@@ -252,7 +252,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			// Keeps the designer from raising item-selection events.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IActiveControl,this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 		#endregion
 

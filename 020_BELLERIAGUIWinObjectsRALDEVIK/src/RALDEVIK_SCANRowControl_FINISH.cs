@@ -367,7 +367,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
       if (DesignMode) return;
 
       // Entering the panel reports this whole row control as the active item.
-      Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+      Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     protected override System.Windows.Forms.Panel PanelMain

@@ -47,7 +47,7 @@ namespace IXRIFEN.GUI.NewReport
 
             //если в базе нет ни одного МЦФ принадлежащего 
             //данной базе тогда ругаемся
-            System.Data.DataView DRAROLIO_List = manager_.RowDefView("QUAVEVIA_Accounts", FilterHelper.CreateSimpleFilter("AccountRef_ID", FDFilter_operand.EQ, manager_.CurrentAccountRowInfo.ID));
+            System.Data.DataView DRAROLIO_List = manager_.RowDefView("QUAVEVIA_Accounts", FilterHelper.CreateSimpleFilter("AccountRef_ID", FDFilter_operand.equal, manager_.CurrentAccountRowInfo.ID));
             // With no DRAROLIO linked to the current account the new document is deleted and the row
             // cancelled, since a report cannot exist without a unit.
             if (DRAROLIO_List.Count == 0)
@@ -73,7 +73,7 @@ namespace IXRIFEN.GUI.NewReport
                             "QUAVEVIA_Accounts",
                             FilterHelper.CreateSimpleFilter(
                             "AccountRef_ID",
-                            FDFilter_operand.EQ,
+                            FDFilter_operand.equal,
                             manager_.CurrentAccountRowInfo.ID)
                             );
                     if (rowInfo != null)
@@ -99,7 +99,7 @@ namespace IXRIFEN.GUI.NewReport
 			
             // Only templates with IsActive_ID equal to -1 are offered; the same filter is reused
             // in the chooser dialog below.
-            System.Data.DataView Template_List = manager_.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.EQ, -1));
+            System.Data.DataView Template_List = manager_.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1));
             if (Template_List == null || Template_List.Count == 0)
             {
                 MessageBox.Show(IXRIFEN.GUI.NewReport.Properties.Resources.ERROR_NO_TEMPLATES, IXRIFEN.GUI.NewReport.Properties.Resources.ERROR_CAPTION, MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -119,7 +119,7 @@ namespace IXRIFEN.GUI.NewReport
             else
                 template_Info = guiManager_.ShowDocumentReferenceDialog(
                     "PRIVONEX",
-                    FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.EQ, -1));
+                    FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1));
 
             if (template_Info == null)
             {
@@ -132,7 +132,7 @@ namespace IXRIFEN.GUI.NewReport
                  return;
             }
 
-            BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document template_document = (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document)manager_.DocumentById(template_Info, true);
+            BELLERIA.BLL.Objects.PRIVONEX.Document template_document = (BELLERIA.BLL.Objects.PRIVONEX.Document)manager_.DocumentById(template_Info, true);
             // The template stays locked by this extender while the report is built from it and is
             // unlocked right after.
             template_document.Lock(this);

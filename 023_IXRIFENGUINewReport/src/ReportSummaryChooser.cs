@@ -23,8 +23,8 @@ namespace IXRIFEN.GUI.NewReport
         protected BELLERIA.BLL.IDocumentManager manager_ = null;
         public IXRIFEN.Report.Helper.ReportPeriodInfo Period = null;
         public List<BELLERIA.BLL.Document.IRowInfo> SelectedReports = null;
-        public BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document Template = null;
-        public BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.Document Rules = null;
+        public BELLERIA.BLL.Objects.PRIVONEX.Document Template = null;
+        public BELLERIA.BLL.Objects.BRARELOR.Document Rules = null;
         public int Year = -1;
         public int Month = -1;
         public int Quarter = 1;
@@ -45,11 +45,11 @@ namespace IXRIFEN.GUI.NewReport
         /// Returns true only when the settings form was confirmed; on every false path the passed
         /// document is closed and deleted and CancelEvent_ is set.
         /// </summary>
-        public bool ChooseReport(BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document document_)
+        public bool ChooseReport(BELLERIA.BLL.Objects.RALDEVIK.Document document_)
         {
             bool ret = false;
 
-            System.Data.DataView Template_List = manager_.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.EQ, -1));
+            System.Data.DataView Template_List = manager_.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1));
             if (Template_List == null || Template_List.Count == 0)
             {
                 // The document is closed in the GUI before deletion so no open window refers to a
@@ -69,7 +69,7 @@ namespace IXRIFEN.GUI.NewReport
             else
                 template_Info = guimanager_.ShowDocumentReferenceDialog(
                     "PRIVONEX",
-                    FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.EQ, -1));
+                    FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1));
 
             if (template_Info == null)
             {
@@ -82,8 +82,8 @@ namespace IXRIFEN.GUI.NewReport
                 return false;
             }
 
-            BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document template_document
-                = (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document)manager_.DocumentById(template_Info, false);
+            BELLERIA.BLL.Objects.PRIVONEX.Document template_document
+                = (BELLERIA.BLL.Objects.PRIVONEX.Document)manager_.DocumentById(template_Info, false);
             // Settings are read from the first row of the template's own collection.
             var rpt_info = template_document.PRIVONEXCollection[0, true];
 

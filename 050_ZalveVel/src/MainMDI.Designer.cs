@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
+using WeifenLuo.WinFormsUI.Docking;
 
 namespace ZalveVel;
 
@@ -17,6 +18,10 @@ public partial class MainMDI
         this.t1 = new System.Windows.Forms.Timer(this.components);
         InitializeComponent();
         this.dockPanelMain.Theme = this.vS2005Theme1;
+        // Documents and journals dock as tabs of the dock panel itself, so the form needs no MDI
+        // client (under Mono an MDI client is drawn over the dock panel and hides it).
+        this.dockPanelMain.DocumentStyle = DocumentStyle.DockingWindow;
+        this.IsMdiContainer = false;
         OpenedSelfForms = new Dictionary<string, Form>();
         OpenedNavigatorForms = new Dictionary<string, Form>();
         iconsSummary = WorkPlaceResourcesManager.AllIconList("IXRIFEN", nameof(ZalveVel));

@@ -64,6 +64,12 @@ public class FieldControlMemo : FieldControlBase
       base.ChangeField(field, row_);
     }
 
+    public override void RefreshData()
+    {
+      base.RefreshData();
+      textBoxValue.Text = Value == null ? string.Empty : Value.Value;
+    }
+
     public override void ReadOnlyChange()
     {
       this.textBoxValue.ReadOnly = IsFieldReadOnly;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Xml.Serialization;
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
+using BELLERIA.BLL.Common;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;

@@ -84,7 +84,7 @@ namespace BELLERIA.GUI.Win.Fields
         }
         public override void ReadOnlyChange()
         {
-            dateTimePicker1.Enabled = IsFieldReadOnly;
+            dateTimePicker1.Enabled = !IsFieldReadOnly;
         }
         private void SetData()
         {

@@ -12,7 +12,6 @@ using System.ComponentModel;
 
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using Types = BELLERIA.BLL.Common.Types;
 using Constants = BELLERIA.Constants;
 
 
@@ -349,7 +348,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
         /// <param name="parentRow"></param>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.MainStorage;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JLRi9Cx0L7RgNC60LAg0LzQtdC00LjRhtC40L3RgdC60LjRhSDQvtGA0LPQsNC90LjQt9Cw0YbQuNC5");
             // A row template is looked up only for non-template rows that belong to a document.
             if (document_ != null && !isTemplate_) rowtemplate=Document.GetRowTemplate("SELTAREN");
@@ -696,12 +695,12 @@ namespace BELLERIA.BLL.Objects.SELTAREN
 		
 	// Captions come from the SELTAREN resources; with a null culture, no culture name is
 	// passed to the column.
-	cl = new FDJournalParameterColumn(Name, SELTAREN_resman.GetString(Name, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+	cl = new FDJournalParameterColumn(Name, SELTAREN_resman.GetString(Name, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldString));
 		ret.Add(cl);
 		
 		
-		cl = new FDJournalParameterColumn(AuthorRef, SELTAREN_resman.GetString(AuthorRef, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(AuthorRef, SELTAREN_resman.GetString(AuthorRef, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldRow));
           // These attributes name the referenced document and row types for the author column;
           // they match the types given to AuthorRef_.
@@ -710,17 +709,17 @@ namespace BELLERIA.BLL.Objects.SELTAREN
 		ret.Add(cl);
 		
 		
-		cl = new FDJournalParameterColumn(TheShortName, SELTAREN_resman.GetString(TheShortName, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(TheShortName, SELTAREN_resman.GetString(TheShortName, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldString));
 		ret.Add(cl);
 		
 		
-		cl = new FDJournalParameterColumn(Note, SELTAREN_resman.GetString(Note, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(Note, SELTAREN_resman.GetString(Note, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldMemo));
 		ret.Add(cl);
 		
 		
-		cl = new FDJournalParameterColumn(Code, SELTAREN_resman.GetString(Code, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(Code, SELTAREN_resman.GetString(Code, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldString));
 		ret.Add(cl);
         return ret;
@@ -735,24 +734,24 @@ namespace BELLERIA.BLL.Objects.SELTAREN
         // and leaves out the note column.
         System.Resources.ResourceManager viewSELTAREN_resman = BELLERIA.BLL.Objects.SELTAREN.Resources.viewSELTAREN.ResourceManager;
 		
-		cl = new FDJournalParameterColumn(AuthorRef, viewSELTAREN_resman.GetString(AuthorRef, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(AuthorRef, viewSELTAREN_resman.GetString(AuthorRef, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String,typeof(FieldRow));
 		  cl.CustomAttributeSet("DocumentTypeName", "STDAccount");
 		  cl.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 		ret.Add(cl);
 		
 		
-		cl = new FDJournalParameterColumn(Name, viewSELTAREN_resman.GetString(Name, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(Name, viewSELTAREN_resman.GetString(Name, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldString));
 		ret.Add(cl);
 
 		
-		cl = new FDJournalParameterColumn(TheShortName, viewSELTAREN_resman.GetString(TheShortName, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(TheShortName, viewSELTAREN_resman.GetString(TheShortName, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldString));
 		ret.Add(cl);
 		
 		
-		cl = new FDJournalParameterColumn(Code, viewSELTAREN_resman.GetString(Code, culture) , ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, 
+		cl = new FDJournalParameterColumn(Code, viewSELTAREN_resman.GetString(Code, culture) , ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
 			DbType.String, typeof(FieldString));
 		ret.Add(cl);
         return ret;
@@ -900,7 +899,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
           if (document == null) return null;
           // The read-only check is skipped while the document is loading from the database, so
           // rows can still be filled in while it is read-only.
-          if (document.DocumentStateMode != DocumentStateModeResult.databaseloading)
+          if (document.DocumentStateMode != DocumentStateModeResult.loading)
         		if (Document.ReadOnly) 
         		{
                 	return null;
@@ -908,7 +907,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
           bool not_import = true;
           // During database loading the row counts as an import: the before-new-row event, its
           // cancel path and both new-row notifications are all skipped.
-          if (document.DocumentStateMode == DocumentStateModeResult.databaseloading)
+          if (document.DocumentStateMode == DocumentStateModeResult.loading)
           {
              not_import = false; 
           }
@@ -923,7 +922,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
                // information event and the caller gets null.
                if (arg.Cancel)
                {
-                 Rise_OnInformation(this,new InfoEventArg(arg.Reason,InfoEventArg.InfoEventType.Stop));
+                 Rise_OnInformation(this,new InfoEventArg(arg.Reason,InfoEventArg.InfoEventType.warning));
                  row.Dispose();
                  row = null;
                  return null;

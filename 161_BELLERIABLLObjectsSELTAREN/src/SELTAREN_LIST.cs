@@ -152,7 +152,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
     /// </summary>
     private void initRow(IRowCollection parent, IRow parentRow)
     {
-      rowDataType_ = RowDataType.DefaultData;
+      rowDataType_ = RowDataType.Collection;
       current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQv9C40YHQvtC6INCc0J4=");
 
       // Template rows do not fetch a template themselves, which avoids recursion when a template
@@ -228,7 +228,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
 
 
 		filtgr = gr1.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "e848f4569fcd4d6c802bc512b8ff1395");
-		filtgr.AddFilter("DocumentID", FDFilter_operand.IsNull).AddFilterValuesList(SELTAREN_LIST_Constants.SELTAREN_LIST_TypeName, F_N_DRAROLIORef, "DocumentID", FDFilter_operand.IsEQ, DocumentID);
+		filtgr.AddFilter("DocumentID", FDFilter_operand.not_in_block, null).AddFilterValuesList(SELTAREN_LIST_Constants.SELTAREN_LIST_TypeName, F_N_DRAROLIORef, "DocumentID", FDFilter_operand.equal, DocumentID);
 			#endregion
 		}
 		#endregion

@@ -149,15 +149,15 @@ namespace BELLERIA.BLL.Objects.SELTAREN
 
       if (document == null) return null;
 
-      if (document.DocumentStateMode != DocumentStateModeResult.Read && Document.ReadOnly)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
       {
         return null;
       }
 
       bool handle_events = true;
-      // In Read mode the row is added without raising the before and after new-row events, so
+      // While loading the row is added without raising the before and after new-row events, so
       // handlers are not triggered while rows are being loaded.
-      if (document.DocumentStateMode == DocumentStateModeResult.Read)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
       {
         handle_events = false;
       }
@@ -171,7 +171,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
         // nothing is added.
         if (eBeforeNewRow.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(eBeforeNewRow.Reason, InfoEventArg.InfoEventType.Warning));
+          Rise_OnInformation(this, new InfoEventArg(eBeforeNewRow.Reason, InfoEventArg.InfoEventType.warning));
           row.Dispose();
           row = null;
           return null;

@@ -43,7 +43,7 @@ namespace BELLERIA.BLL.Objects.SELTAREN
 			column = new FDJournalParameterColumn(
 							DRAROLIORef,
 							rfr.GetString(DRAROLIORef, culture),
-							ColumnSortType.None,
+							ColumnSortType.AsString,
 							culture.Name,
 							false,
 							true,

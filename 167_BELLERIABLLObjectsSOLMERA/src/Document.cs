@@ -8,11 +8,8 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.SOLMERA;
-using static BELLERIA.BLL.Common.SystemUtils;
-using static BELLERIA.BLL.Common.ConstantsExceptions;
-using BELLERIA.Interfaces;
+using static BELLERIA.Common.SystemUtils;
 using BELLERIA.BLL.Document.Events;
-using DocumentType = BELLERIA.BLL.Document.DocumentType;
 
 #endregion
 namespace BELLERIA.BLL.Objects.SOLMERA
@@ -386,7 +383,7 @@ namespace BELLERIA.BLL.Objects.SOLMERA
         /// The part is matched exactly, so "solmera" falls through to the base here. Compare
         /// PieceByKey, which ignores case.
         /// </summary>
-        public override List<BELLERIA.Interfaces.IFDJournalParameterColumn> GetDefaultRowViewColumns(string part,CultureInfo culture)
+        public override List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultRowViewColumns(string part,CultureInfo culture)
         {
             switch (part)
             {
@@ -397,7 +394,7 @@ namespace BELLERIA.BLL.Objects.SOLMERA
                     return base.GetDefaultRowViewColumns(part, culture);
             }
         }
-        public override List<BELLERIA.Interfaces.IFDJournalParameterColumn> GetViewColumns(string view_name, CultureInfo culture)
+        public override List<BELLERIA.BLL.IFDJournalParameterColumn> GetViewColumns(string view_name, CultureInfo culture)
         {
             switch (view_name)
             {

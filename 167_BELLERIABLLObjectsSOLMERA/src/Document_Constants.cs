@@ -64,7 +64,7 @@ namespace BELLERIA.BLL.Objects.SOLMERA
         /// <param name="part"></param>
         /// <param name="culture"></param>
         /// <returns></returns>
-        public static List<BELLERIA.Interfaces.IFDJournalParameterColumn> GetDefaultRowViewColumns(string part, CultureInfo culture)
+        public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultRowViewColumns(string part, CultureInfo culture)
         {
             // Unknown parts give null here, whereas Document.GetDefaultRowViewColumns defers to
             // its base class.
@@ -82,7 +82,7 @@ namespace BELLERIA.BLL.Objects.SOLMERA
         /// <param name="view_name"></param>
         /// <param name="culture"></param>
         /// <returns></returns>
-        public static List<BELLERIA.Interfaces.IFDJournalParameterColumn> GetViewColumns(string view_name, CultureInfo culture)
+        public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetViewColumns(string view_name, CultureInfo culture)
         {
             // Only "viewSOLMERA" is known. Any other name returns null.
             switch (view_name)

@@ -6,11 +6,9 @@ using System.Text;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using static BELLERIA.BLL.Common.ConstantsExceptions;
 using BELLERIA.BLL.Document.Events;
 using System.Globalization;
 using System.Resources;
-using BELLERIA.Interfaces;
 #endregion
 namespace BELLERIA.BLL.Objects.SOLMERA
 {
@@ -240,7 +238,7 @@ namespace BELLERIA.BLL.Objects.SOLMERA
     /// </summary>
     private void initRow(IRowCollection parent,IRow parentRow)
     {
-            rowDataType_=RowDataType.Leaf;
+            rowDataType_=RowDataType.Collection;
             current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQniDQv9C+INC/0L7QtNGH0LjQvdC10L3QvdC+0YHRgtC4");
         #region Code for Row template
     // Templates never fetch a template for themselves, and rows with no document get none.
@@ -533,10 +531,10 @@ namespace BELLERIA.BLL.Objects.SOLMERA
             // In the default view Name comes before Code. Column captions come from the SOLMERA
             // resources.
             c = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name,
-                resxManager.GetString(Name, culture), ColumnSortType.NoSort, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                resxManager.GetString(Name, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             cols.Add(c);
             c = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code,
-                resxManager.GetString(Code, culture), ColumnSortType.NoSort, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                resxManager.GetString(Code, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             cols.Add(c);
 
             return cols;
@@ -551,10 +549,10 @@ namespace BELLERIA.BLL.Objects.SOLMERA
             // In viewSOLMERA the order is reversed, with Code first. Captions here come from the
             // viewSOLMERA resources.
             c = new BELLERIA.BLL.Common.FDJournalParameterColumn(Code,
-                resxManager.GetString(Code, culture), ColumnSortType.NoSort, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                resxManager.GetString(Code, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             cols.Add(c);
             c = new BELLERIA.BLL.Common.FDJournalParameterColumn(Name,
-                resxManager.GetString(Name, culture), ColumnSortType.NoSort, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                resxManager.GetString(Name, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             cols.Add(c);
 
             return cols;

@@ -1,3 +1,5 @@
+using System;
+
 namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO__GENERATED
 {
   /// <summary>
@@ -100,8 +102,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO__GENERATED
           journalParametersContainer_.AddJournalColumn("IsSummary", "Сводный отчёт", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_Year.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Год"; } } catch {}
-          // Year, WeekNumber and the three date columns carry a descending sort type. All other
-          // columns have none.
+          // Year and WeekNumber sort as numbers and the three date columns as dates. All other
+          // columns sort as strings.
           journalParametersContainer_.AddJournalColumn("Year", "Год", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty);
 
           try { sHeaderText = journalResources.GetString("journal_viewRALDEVIK_INFO__GENERATED_Quarter.HeaderText"); if (String.IsNullOrWhiteSpace(sHeaderText)) { sHeaderText = "Квартал"; } } catch {}

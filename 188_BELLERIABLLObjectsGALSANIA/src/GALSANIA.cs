@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Objects.GALSANIA
 		}
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-		    rowDataType_ = RowDataType.SimpleRow;
+		    rowDataType_ = RowDataType.Collection;
 		    current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KPRgNC+0LLQtdC90Ywg0JzQniDQv9C+INC+0LrQsNC30LDQvdC40Y4g0LzQtdC00LjRhtC40L3RgdC60L7QuSDQv9C+0LzQvtGJ0Lg=");
 			// Templates skip the template lookup, and so does a row without a document.
 			if ((document_ != null) && (!isTemplate_))
@@ -381,9 +381,9 @@ namespace BELLERIA.BLL.Objects.GALSANIA
             // Code before Name.
             List<IFDJournalParameterColumn> parameterList = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             System.Resources.ResourceManager resource = Resources.GALSANIA.ResourceManager;
-            parameter = new  FDJournalParameterColumn("Name", resource.GetString("Name", culture), ColumnSortType.BuiltIn, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
+            parameter = new  FDJournalParameterColumn("Name", resource.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
             parameterList.Add(parameter);
-            parameter = new  FDJournalParameterColumn("Code", resource.GetString("Code", culture), ColumnSortType.BuiltIn, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
+            parameter = new  FDJournalParameterColumn("Code", resource.GetString("Code", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
             parameterList.Add(parameter);
             return parameterList;
         }
@@ -400,9 +400,9 @@ namespace BELLERIA.BLL.Objects.GALSANIA
             // Column captions come from the view's own resources, so they can differ from those in
             // GetDefaultViewColumns.
             System.Resources.ResourceManager resource = Resources.viewGALSANIA.ResourceManager;
-            parameter = new  FDJournalParameterColumn("Code", resource.GetString("Code", culture), ColumnSortType.BuiltIn, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
+            parameter = new  FDJournalParameterColumn("Code", resource.GetString("Code", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
             parameterList.Add(parameter);
-            parameter = new  FDJournalParameterColumn("Name", resource.GetString("Name", culture), ColumnSortType.BuiltIn, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
+            parameter = new  FDJournalParameterColumn("Name", resource.GetString("Name", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(Fields.FieldString));
             parameterList.Add(parameter);
             return parameterList;
         }

@@ -15,7 +15,6 @@ using System.Xml.Serialization;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using System.Resources;
 using System.ComponentModel.Design;
-using BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 {

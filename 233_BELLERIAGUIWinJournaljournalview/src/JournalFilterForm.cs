@@ -212,148 +212,148 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
     private void buttonOK_Click(object sender, EventArgs e)
     {
       // Группа фильтров, трактуемая как условия типов связанные ИЛИ.
-      var fdGroupOr = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.or);
+      var fdGroupOr = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.OR);
 
       // Группа фильтров, трактуемая как условия типов связанные И.
-      var fdGroupAnd = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.and);
+      var fdGroupAnd = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.AND);
 
       // 'Создана'
       if (this.journalFilterUserControl1.fieldControlCreatedDT.FilterChecked)
-        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, this.journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
+        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, this.journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
 
       // 'Создал'
       if (this.journalFilterUserControl1.fieldControlCreatedBy.FilterChecked)
         if ((this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue.FieldValue == null)
           || (this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue.FieldValue).Equals(System.Guid.Empty))
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
-        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.FieldRow)this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue).RowID);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
+        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.FieldRow)this.journalFilterUserControl1.fieldControlCreatedBy.FieldValue).RowID);
 
       // 'Отчет DRARELIO год за и мес. доку'
       if (this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FilterChecked)
         if ((this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue.FieldValue == null)
           || (this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue.FieldValue).Equals(System.Guid.Empty))
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
-        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.GalbeTec)this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue).DocumentID);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
+        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.GalbeTec)this.journalFilterUserControl1.fieldControlQUAVEVIA_Ref.FieldValue).DocumentID);
 
       // 'DRARELIO_Статотчет'
       if (this.journalFilterUserControl1.fieldControlPrivoNexRef.FilterChecked)
         if ((this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue.FieldValue == null)
           || (this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue.FieldValue).Equals(System.Guid.Empty))
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
-        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.GalbeTec)this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue).DocumentID);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
+        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.GalbeTec)this.journalFilterUserControl1.fieldControlPrivoNexRef.FieldValue).DocumentID);
 
       // 'Дата завершения'
       if (this.journalFilterUserControl1.fieldControlFinishedDT.FilterChecked)
-        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlFinishedDT.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, this.journalFilterUserControl1.fieldControlFinishedDT.FieldValue.FieldValue);
+        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlFinishedDT.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, this.journalFilterUserControl1.fieldControlFinishedDT.FieldValue.FieldValue);
 
       // 'Год'
       if (this.journalFilterUserControl1.fieldControlYear.FilterChecked)
-        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlYear.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, this.journalFilterUserControl1.fieldControlYear.FieldValue.FieldValue);
+        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlYear.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, this.journalFilterUserControl1.fieldControlYear.FieldValue.FieldValue);
 
       // 'Квартал'
       if (this.journalFilterUserControl1.fieldControlQuarter.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlQuarter.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlQuarter.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlQuarter.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlQuarter.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlQuarter.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Месяц'
       if (this.journalFilterUserControl1.fieldControlMonth.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlMonth.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlMonth.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlMonth.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlMonth.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlMonth.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Отчет на дату'
       if (this.journalFilterUserControl1.fieldControlDateOn.FilterChecked)
-        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlDateOn.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, this.journalFilterUserControl1.fieldControlDateOn.FieldValue.FieldValue);
+        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlDateOn.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, this.journalFilterUserControl1.fieldControlDateOn.FieldValue.FieldValue);
 
       // 'Признак годовой отчет'
       if (this.journalFilterUserControl1.fieldControlIsYearSummary.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Запись делегирована'
       if (this.journalFilterUserControl1.fieldControlIsDelegated.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlIsDelegated.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlIsDelegated.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlIsDelegated.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsDelegated.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsDelegated.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Делегировал (подписант_МЦФ)'
       if (this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FilterChecked)
         if ((this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue.FieldValue == null)
           || (this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue.FieldValue).Equals(System.Guid.Empty))
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
-        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.GalbeTec)this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue).DocumentID);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
+        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.GalbeTec)this.journalFilterUserControl1.fieldControlDelegateApproverDRAROLIO.FieldValue).DocumentID);
 
       // 'Признак ведется сводная таблица'
       if (this.journalFilterUserControl1.fieldControlIsSummary.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlIsSummary.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlIsSummary.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlIsSummary.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsSummary.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsSummary.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Вид отчета'
       if (this.journalFilterUserControl1.fieldControlReportTypeRef.FilterChecked)
         if ((this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.FieldValue == null)
           || (this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.FieldValue).Equals(System.Guid.Empty))
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
-        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.FieldRow)this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue).RowID);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
+        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.FieldRow)this.journalFilterUserControl1.fieldControlReportTypeRef.FieldValue).RowID);
 
       // 'Поле расчитано'
       if (this.journalFilterUserControl1.fieldControlIsCalculated.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlIsCalculated.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlIsCalculated.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlIsCalculated.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsCalculated.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsCalculated.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Подписант'
       if (this.journalFilterUserControl1.fieldControlApproverRef.FilterChecked)
         if ((this.journalFilterUserControl1.fieldControlApproverRef.FieldValue.FieldValue == null)
           || (this.journalFilterUserControl1.fieldControlApproverRef.FieldValue.FieldValue).Equals(System.Guid.Empty))
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlApproverRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
-        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlApproverRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.FieldRow)this.journalFilterUserControl1.fieldControlApproverRef.FieldValue).RowID);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlApproverRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
+        else fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlApproverRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.FieldRow)this.journalFilterUserControl1.fieldControlApproverRef.FieldValue).RowID);
 
       // 'Подписан МЧ'
       if (this.journalFilterUserControl1.fieldControlIsSigned.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlIsSigned.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlIsSigned.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlIsSigned.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsSigned.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsSigned.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Тип отчета'
       if (this.journalFilterUserControl1.fieldControlReportType.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlReportType.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlReportType.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlReportType.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlReportType.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlReportType.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Обоснование'
       if (this.journalFilterUserControl1.fieldControlTagComment.FilterChecked)
@@ -361,24 +361,24 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
           && this.journalFilterUserControl1.fieldControlTagComment.FieldValue.FieldValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlTagComment.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.like,
+            BELLERIA.BLL.FDFilter_operand.contains,
             this.journalFilterUserControl1.fieldControlTagComment.FieldValue.FieldValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlTagComment.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlTagComment.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Признак итоговая ведомость'
       if (this.journalFilterUserControl1.fieldControlIsSubSummary.FilterChecked)
         if (this.journalFilterUserControl1.fieldControlIsSubSummary.FieldValue.ViewValue.ToString().Length > 0)
           fdGroupAnd.AddFilter(
             this.journalFilterUserControl1.fieldControlIsSubSummary.FieldValue.Name,
-            BELLERIA.BLL.FDFilter_operand.eq,
+            BELLERIA.BLL.FDFilter_operand.equal,
             this.journalFilterUserControl1.fieldControlIsSubSummary.FieldValue.ViewValue.ToString());
         else
-          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsSubSummary.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+          fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlIsSubSummary.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
 
       // 'Час.Нед./Дек./День'
       if (this.journalFilterUserControl1.fieldControlWeekNumber.FilterChecked)
-        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlWeekNumber.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, this.journalFilterUserControl1.fieldControlWeekNumber.FieldValue.FieldValue);
+        fdGroupAnd.AddFilter(this.journalFilterUserControl1.fieldControlWeekNumber.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, this.journalFilterUserControl1.fieldControlWeekNumber.FieldValue.FieldValue);
 
 
       // All filter together.
@@ -914,7 +914,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
       if (filterDataActive_ == null)
         filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-      keyComboBox1.Init(filterDataContainerList2combo_, null);
+      keyComboBox1.Init(filterDataContainerList2combo_);
 
       // Runs while in_load_settings_combobox is set, so OnItemChanged ignores this selection.
       keyComboBox1.SelectItemByTag(filterDataActive_);

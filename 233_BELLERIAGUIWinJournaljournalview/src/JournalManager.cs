@@ -5,6 +5,7 @@ using System.Text;
 using System.Xml.Serialization;
 
 using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
@@ -627,7 +628,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
             {
                 // The resources come from this assembly's Properties, not from the
                 // JournalUserControl resources read during setup.
-                return Resources.ResourceManager;
+                return Properties.Resources.ResourceManager;
             }
         }
         #endregion

@@ -35,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
             this.tabPageFDSTATUSControl.SuspendLayout();
             this.tabPageFDSTATUS_STEP = new System.Windows.Forms.TabPage();
             this.tabPageFDSTATUS_STEP.SuspendLayout();
-            this.FDSTATUS_STEPControl_onTab = new FDSTATUS_STEPControlTab(this.GUIObjectManager, DocumentControl);
+            this.FDSTATUS_STEPControl_onTab = new FDSTATUS_STEPControlOnTab(this.GUIObjectManager, DocumentControl);
             this.FDSTATUSRowControl_onTab = new FDSTATUSRowControl(this.GUIObjectManager);
             this.tabControlMain.SuspendLayout();
             this.SuspendLayout();

@@ -16,7 +16,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         private TabPage tabPageFDSTATUSControl;
         private FDSTATUSRowControl FDSTATUSRowControl_onTab;
         private TabPage tabPageFDSTATUS_STEP;
-        private FDSTATUS_STEPControlTab FDSTATUS_STEPControl_onTab;
+        private FDSTATUS_STEPControlOnTab FDSTATUS_STEPControl_onTab;
         private  BackgroundWorker init_worker = null;
 
         // control's flags
@@ -141,7 +141,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
                 // The item-select event is raised only if this control holds focus when loading
                 // ends.
                 if (Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.PieceControl, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -202,7 +202,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         private void InitFDSTATUS_STEPTab(BELLERIA.BLL.Document.IRow row)
         {
             FDSTATUS_STEPControl_onTab.SettingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? manager_.SessionInfo.PathLayouts + "FDSTATUS." + "FDSTATUS_STEP" + "OnTab_"  + documentControl_.Mode + "_.xml" : manager_.SessionInfo.PathLayouts + "\\FDSTATUS." + "FDSTATUS_STEP" + "OnTab_"  + documentControl_.Mode + "_.xml";
-            this.FDSTATUS_STEPControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDSTATUS_STEPControlTab));
+            this.FDSTATUS_STEPControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDSTATUS_STEPControlOnTab));
             FDSTATUS_STEPControl_onTab.TypeName = "FDSTATUS_STEP";
             FDSTATUS_STEPControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.FDSTATUS.FDSTATUS) row).FDSTATUS_STEPCollection, documentControl_, readOnly_, immediatelySave_);
             this.FDSTATUS_STEPControl_onTab.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);

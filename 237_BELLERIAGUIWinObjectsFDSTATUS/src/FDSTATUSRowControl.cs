@@ -5,30 +5,24 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.Commands;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDSTATUS;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.FDSTATUS
 {
 	/// <summary>
 	/// Row control class:  FDSTATUSRowControl.
 	/// </summary>
-	public class FDSTATUSRowControl : BELLERIA.GUI.Win.RowControl.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	public class FDSTATUSRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
 	{
         private System.ComponentModel.IContainer components = null;
 
@@ -52,7 +46,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         /// <summary>
         /// Конструктор с заданными параметрами по умолчанию
         /// </summary>
-        public FDSTATUSRowControl(BELLERIA.BLL.Commands.IGUIObjectManager manager)
+        public FDSTATUSRowControl(IGUIObjectManager manager)
             : base(manager)
         {
             // Field controls are created here with GUIObjectManager, so they exist before Localize
@@ -77,7 +71,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
                 // With no row yet, layout settings come from the parent collection's document
                 // language and session; this path dereferences parentRowCollection, so it must not
                 // be null here.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FormLayout, "FDSTATUS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDSTATUS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
 
             //только если айтема нет - устанавливаем язык документа
@@ -85,7 +79,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
             {
                 // An existing row supplies its own language and layout path, which may differ from
                 // the owning document's.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FormLayout, "FDSTATUS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDSTATUS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // The layout helper must exist before base.Init runs, because propertiesFileName and
             // propertiesFullFileName read it during initialization.
@@ -372,7 +366,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
                 return;
 
             // Entering the panel reports this row control as the active item to subscribers.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion Элементы Control collection

@@ -4,6 +4,8 @@ using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.FDSTATUS
 {
@@ -125,7 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
                 // Selection is raised only if focus arrived while loading. Otherwise the selection
                 // event would fire before the collection was visible.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Collection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -137,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         private void InitFDControls()
         {
             typeName_ = "FDSTATUS_STEP";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TabPage, typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             this.rowCollectionControlFDSTATUS_STEP.ExternalRowEditor = ExternalRowEditor;

@@ -9,6 +9,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL.Objects.FDSTATUS;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDSTATUS
@@ -53,9 +54,9 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDSTATUS_STEP", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDSTATUS_STEP", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDSTATUS_STEP", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDSTATUS_STEP", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
             
@@ -183,7 +184,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         {
             if (this.DesignMode)
                 return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain { get { return this.FDSTATUSRowPanelMain; } }

@@ -81,7 +81,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
                 }
                 if (!string.IsNullOrWhiteSpace(assemblyStructName))
                 {
-                    BELLERIA.GUI.Win.Common.IRowControl rc = (BELLERIA.GUI.Win.Common.IRowControl)asm.CreateInstance(assemblyStructName);
+                    BELLERIA.GUI.Win.IRowControl rc = (BELLERIA.GUI.Win.IRowControl)asm.CreateInstance(assemblyStructName);
                     
                     if (rc != null)
                     {

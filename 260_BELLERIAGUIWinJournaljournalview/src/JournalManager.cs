@@ -660,7 +660,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 
                 // The filter form is initialised with the finished container, so it has to come
                 // after the columns and the source are added.
-                JournalFilter journalFilter_ = new BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED.JournalFilter();
+                JournalFilter journalFilter_ = new BELLERIA.GUI.Win.Journal.JournalFilter();
                 journalFilter_.Init(this.journalParametersContainer_);
                 this.journalParametersContainer_.FilterForm = journalFilter_;
 

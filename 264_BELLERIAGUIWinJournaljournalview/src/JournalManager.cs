@@ -294,8 +294,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
                 {
                     curColumnHeaderText = "Год";
                 }
-                // Year sorts ascending, while CreatedDT, FinishedDT and DateOn sort descending and
-                // WeekNumber sorts ascending. All other columns start unsorted. Columns are
+                // Year sorts as a number, while CreatedDT, FinishedDT and DateOn sort as dates and
+                // WeekNumber sorts as a number. All other columns sort as strings. Columns are
                 // registered in the order they appear in this list.
                 journalParametersContainer_.AddJournalColumn("Year", curColumnHeaderText, ColumnSortType.AsNumeric, true, false, String.Empty);
                 try

@@ -140,7 +140,7 @@ namespace BELLERIA.GUI.Win.Fields
 
         private void menuSelect_Click(object sender, EventArgs e)
         {
-            FieldCancelEventArgument CheckEvents = new FieldCancelEventArgument(FieldValue, Row);
+            FieldCancelEventArgument CheckEvents = new FieldCancelEventArgument(FieldValue, Row, false);
 
             // A handler that cancels before-edit stops the action before the file dialog opens, so
             // nothing changes.
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Fields
 
         private void menuClear_Click(object sender, EventArgs e)
         {
-            FieldCancelEventArgument CheckEvents = new FieldCancelEventArgument(FieldValue, Row);
+            FieldCancelEventArgument CheckEvents = new FieldCancelEventArgument(FieldValue, Row, false);
 
             // If before-edit is cancelled, both the field and the picture stay as they were.
             Rise_OnBeforeEdit(this, CheckEvents);

@@ -11,7 +11,6 @@ using System.Resources;
 #region fd references
 
 using BELLERIA.BLL;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win;
@@ -413,7 +412,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
                         ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).DocumentManager, true, field_IsSummary.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlIsSummary);
             
-            BELLERIA.BLL.Fields.FieldRow field_ReportTypeRef = new BELLERIA.BLL.Fields.FieldRow("ReportTypeRef", System.Guid.Empty, manager, "GETPROPERTY returns Null", string.Empty, null);
+            BELLERIA.BLL.Fields.FieldRow field_ReportTypeRef = new BELLERIA.BLL.Fields.FieldRow("ReportTypeRef", System.Guid.Empty, manager, "SELTARA", string.Empty, null);
             field_ReportTypeRef.Caption = resourceManager.GetString("fieldControlReportTypeRef.FieldCaption");
             field_ReportTypeRef.ParentRow = null;
             this.fieldControlReportTypeRef.ControlInit(journalParametersContainer_.GUIManager, null, field_ReportTypeRef, false,

@@ -111,6 +111,15 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
             JournalClosed = true;
         }
 
+        /// <summary>
+        /// Controls are shown by the parent forms host; this window only passes the request on.
+        /// </summary>
+        public void ShowControl(Control control, Guid menuGuid, string Caption, bool SingleInstance, bool ExternalForm, bool IsDialog)
+        {
+            if ((this as BELLERIA.GUI.Win.IFormsHost).Parent != null)
+                ((this as BELLERIA.GUI.Win.IFormsHost).Parent).ShowControl(control, menuGuid, Caption, SingleInstance, ExternalForm, IsDialog);
+        }
+
         public BELLERIA.GUI.Win.IDocumentControl ShowDocument(BELLERIA.BLL.Document.IDocument document, string documentMode, bool ExternalForm, bool NewForm)
         {
             return ShowDocument(document.DocumentID, document.TypeName, documentMode, ExternalForm, NewForm);

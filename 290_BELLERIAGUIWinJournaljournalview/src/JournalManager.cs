@@ -5,14 +5,11 @@ using System.ComponentModel;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.Constants;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 {
@@ -138,7 +135,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Отчёт (шаблон)";
 		}		
-		// Arguments are the column key, header, initial sort, and two flags. The key must match a
+		// Arguments are the column key, header, sort type, and two flags. The key must match a
 		// view column mapped further down under the same name.
 		journalParametersContainer_.AddJournalColumn("PrivoNexRef", "Отчёт (шаблон)", ColumnSortType.AsString, true, false, string.Empty);
 					
@@ -155,7 +152,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Дата и время создания";
 		}		
-		// Marked descending, like FinishedDT and DateOn, while Year and WeekNumber are ascending.
+		// Sorted as a date, like FinishedDT and DateOn, while Year and WeekNumber sort as numbers.
 		// Each column's sort type is declared independently of the others.
 		journalParametersContainer_.AddJournalColumn("CreatedDT", "Дата и время создания", ColumnSortType.AsDate, true, false, string.Empty);
 					
@@ -262,7 +259,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 		{
 			temp_string_caption = "Год";
 		}		
-		// Year is one of only two ascending columns; WeekNumber is the other.
+		// Year is one of only two numeric columns; WeekNumber is the other.
 		journalParametersContainer_.AddJournalColumn("Year", "Год", ColumnSortType.AsNumeric, true, false, string.Empty);
 					
 		

@@ -216,7 +216,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
                 resources_ = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 
             journalControl.OpenDocumentDialogStyle = false;
-            journalControl.JournalViewType = BELLERIA.GUI.Win.JournalViewType.Alike;
+            journalControl.JournalViewType = BELLERIA.GUI.Win.JournalViewType.grid;
 
             if (mandatoryFilter_ != null && this.BLLJournalManager_ != null)
             {
@@ -265,7 +265,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
                     text += System.Environment.NewLine + e.RowSummary.Substring(0, 200);
             }
 
-            if (MessageBox.Show(text, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
+            if (System.Windows.Forms.MessageBox.Show(text, caption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) != DialogResult.OK)
             {
                 e.Cancel = true;
             }

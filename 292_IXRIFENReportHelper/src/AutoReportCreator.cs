@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using System.Data;
 using BELLERIA.BLL.Common;
 using System.Diagnostics;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using IXRIFEN.Report.JSON;
@@ -13,6 +12,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using IXRIFEN.Resources.IXRIFEN.Report.Helper;
+using enumRaldeVikInterval = BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -73,8 +73,8 @@ namespace IXRIFEN.Report.Helper
 
                 //Найдем список статотчетов для которых нужно выпускать отчет - теперь в этом списке находятся и
                 // годовые отчеты, для которых определен код типа отчета 0 - вначале году
-                IFDFilter filter = FilterHelper.CreateSimpleFilter("AutoCreate_ID", FDFilter_operand.OPERAND_EQUAL, -1);
-                filter.AddFilter("IsActive_ID", FDFilter_operand.OPERAND_EQUAL, -1);//only active reports
+                IFDFilter filter = FilterHelper.CreateSimpleFilter("AutoCreate_ID", FDFilter_operand.equal, -1);
+                filter.AddFilter("IsActive_ID", FDFilter_operand.equal, -1);//only active reports
                 // The filter is disposed right after the query, so it must not be reused after
                 // this point.
                 dv_stat_reports = manager_.RowDefView("PRIVONEX",
@@ -167,7 +167,7 @@ namespace IXRIFEN.Report.Helper
                     // neither moved nor saved.
                     switch (stat_report_info.TheIntervalStyle)
                     {
-                        case enumRaldeVikInterval.ReportIntervalYear:
+                        case enumRaldeVikInterval.Year:
                             //Для типа отчета в течение года, создадим свой отчет
                             {
                                 int Year = -1;
@@ -197,7 +197,7 @@ namespace IXRIFEN.Report.Helper
                                 stat_report_info.Save();
                             }
                             break;
-                        case enumRaldeVikInterval.ReportIntervalMonthly:
+                        case enumRaldeVikInterval.Month:
                             //Для типа отчета в течение года, создадим свой отчет
                             {
                                 int Year = -1;
@@ -226,7 +226,7 @@ namespace IXRIFEN.Report.Helper
                                     //Так как год кончается, то создадим еще отчет с признаком "Конец года"
                                     if (Month == 12)
                                     {
-                                        if (stat_report_info.IsYearSummary == -1)
+                                        if ((int)stat_report_info.IsYearSummary == -1)
                                         {
                                             //Создадим обычные отчеты
                                             CheckReports4UniversalDRAROLIO(
@@ -249,7 +249,7 @@ namespace IXRIFEN.Report.Helper
                             }
                             break;
                             //Данные вида 6: интервал отчетности – полугодие
-                        case enumRaldeVikInterval.ReportIntervalHalfYear:
+                        case enumRaldeVikInterval.HalfYear:
                             //Для типа отчета в течение года, создадим свой отчет
                             {
                                 int Year = -1;
@@ -276,7 +276,7 @@ namespace IXRIFEN.Report.Helper
                                     // produces the year summary when that flag is on.
                                     if (Quarter == 4)
                                     {
-                                        if (stat_report_info.IsYearSummary == -1)
+                                        if ((int)stat_report_info.IsYearSummary == -1)
                                         {
                                             CheckReports4UniversalDRAROLIO(
                                                 stat_report,
@@ -297,7 +297,7 @@ namespace IXRIFEN.Report.Helper
                             }
                             break;
                         //Данные вида 1: интервал отчетности – квартал	
-                        case enumRaldeVikInterval.ReportIntervalQuarterly:
+                        case enumRaldeVikInterval.Quarter:
                             //Для типа отчета в течение года, создадим свой отчет
                             {
                                 int Year = -1;
@@ -322,7 +322,7 @@ namespace IXRIFEN.Report.Helper
 
                                     if (Quarter == 4)
                                     {
-                                        if (stat_report_info.IsYearSummary == -1)
+                                        if ((int)stat_report_info.IsYearSummary == -1)
                                         {
                                             CheckReports4UniversalDRAROLIO(
                                                 stat_report,
@@ -343,7 +343,7 @@ namespace IXRIFEN.Report.Helper
                             }
                             break;
                         //Данные вида 5: интервал отчетности – неделя
-                        case enumRaldeVikInterval.ReportIntervalWeekly:
+                        case enumRaldeVikInterval.Week:
                             //Для типа отчета в течение года, создадим свой отчет
                             {
                                 int Year = -1;
@@ -373,7 +373,7 @@ namespace IXRIFEN.Report.Helper
 
                                     if (Quarter == 4)
                                     {
-                                        if (stat_report_info.IsYearSummary == -1)
+                                        if ((int)stat_report_info.IsYearSummary == -1)
                                         {
                                             CheckReports4UniversalDRAROLIO(
                                                 stat_report,
@@ -743,9 +743,9 @@ namespace IXRIFEN.Report.Helper
             DateTime? DateOn)
         {
             IFDFilter filter = FilterHelper.CreateSimpleFilter("ReportTemplate_ID",
-                FDFilter_operand.OPERAND_EQUAL,
+                FDFilter_operand.equal,
                 stat_report.DocumentID);
-            filter.AddFilter("IsActive_ID", FDFilter_operand.OPERAND_EQUAL, -1);//only active reports
+            filter.AddFilter("IsActive_ID", FDFilter_operand.equal, -1);//only active reports
             // Takes the first active rule linked to the template; with no rule, null is passed to
             // the builder.
             var sourceOfRules_Dv = manager_.RowDefView("BRARELOR", filter);

@@ -16,6 +16,7 @@ using BELLERIA.BLL.Objects.BRARELOR;
 using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
 using SELTAREN = BELLERIA.BLL.Objects.SELTAREN;
 using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
+using enumBoolean = BELLERIA.BLL.Objects.BRARELOR.enumBoolean;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -44,7 +45,7 @@ namespace IXRIFEN.Report.Helper
 
             if (rules.IXRIFEN_RULE_CALCULATIONSCollection.UnfilteredCount > 0)
             {
-                jsonRoot = JSONHelper.CreateRootElement( JsonableElementType.ObjectOrRow, "RALDEVIK_CALCULATES");
+                jsonRoot = (JsonableElement)JSONHelper.CreateRootElement( JsonableElementType.row, "RALDEVIK_CALCULATES");
                 ((JsonableConstructor)jsonRoot).AddProperty("Version", System.Data.DbType.String, typeof(Int32), 1);
 
                 var jsonCalcCol = ((JsonableConstructor)jsonRoot).AddCollection("RALDEVIK_CALC_METHODICS");
@@ -58,7 +59,7 @@ namespace IXRIFEN.Report.Helper
 
                     // Only rows with a name, a table, a row, a header and the active flag set
                     // produce a JSON entry; anything else is skipped.
-                    if (!(String.IsNullOrWhiteSpace(methodic.Name) || methodic.TableRef == null || methodic.RowRef == null || methodic.HeaderRef == null || methodic.IsActive != IXRIFEN_RULE_CALCULATIONS.IXRIFEN_RULE_CALCULATIONS_TRUE))
+                    if (!(String.IsNullOrWhiteSpace(methodic.Name) || methodic.TableRef == null || methodic.RowRef == null || methodic.HeaderRef == null || methodic.IsActive != enumBoolean.Yes))
                     {
                         // Making JSONMethodics data
                         try
@@ -116,7 +117,7 @@ namespace IXRIFEN.Report.Helper
                             ((BELLERIA.BLL.Document.Row)methodic)?.Manager?.RegisterException(ex);
                         }
                     }
-                    else if (methodic.IsActive == IXRIFEN_RULE_CALCULATIONS.IXRIFEN_RULE_CALCULATIONS_TRUE)
+                    else if (methodic.IsActive == enumBoolean.Yes)
                     {
                         
                         // Active but incomplete rules only raise an informational message; no JSON

@@ -15,7 +15,6 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.RALDEVIK;
 
-using BELLERIA.BLL.Common.Types;
 
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
@@ -142,7 +141,7 @@ namespace IXRIFEN.Report.Helper
 
                 // The method type reads raw cell values, text included, and concatenates them
                 // instead of summing numbers.
-                if (cal_to == BRARELOR.enumIXRIFEN_CALCULATE_TYPE.method)
+                if (cal_to == BRARELOR.enumIXRIFEN_CALCULATE_TYPE.CONCAT)
                 {
                     object value = ReadOneMethodicsCell(
                         DataReadHelper, 
@@ -425,9 +424,9 @@ namespace IXRIFEN.Report.Helper
 
                 switch (cal_to)
                 {
-                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.sum:
-                    // method is summed here too, for callers that pass it to this numeric path.
-                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.method:
+                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.SUM:
+                    // CONCAT is summed here too, for callers that pass it to this numeric path.
+                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.CONCAT:
                         // Nulls are skipped; results 2, null, 3 give 5. All null gives null, not
                         // 0.
                         if (AllNullable) av = null; else
@@ -442,7 +441,7 @@ namespace IXRIFEN.Report.Helper
                         break;
 
                     //sqrt 
-                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.avq:
+                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.MEANDEV:
                         // Root mean square over non-null values only; results 3, null, 4 give
                         // sqrt((9+16)/2) ≈ 3.54.
                         if (AllNullable) av = null; else
@@ -472,7 +471,7 @@ namespace IXRIFEN.Report.Helper
                         }
                         break;
 
-                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.avr:
+                    case BRARELOR.enumIXRIFEN_CALCULATE_TYPE.AVERAGE:
                         if (AllNullable) av = null; else
                         {
                             av = 0;

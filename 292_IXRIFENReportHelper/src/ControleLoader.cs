@@ -14,6 +14,7 @@ using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win;
 using IXRIFEN.Resources.IXRIFEN.Strings;
+using enumBoolean = BELLERIA.BLL.Objects.BRARELOR.enumBoolean;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -195,30 +196,30 @@ namespace IXRIFEN.Report.Helper
 							comparsion_op = enumComparison_Operator.NotEqual;
 							break;
 						case ">":
-							comparsion_op = enumComparison_Operator.More;
+							comparsion_op = enumComparison_Operator.Greater;
 							break;
 						case "<":
 							comparsion_op = enumComparison_Operator.Less;
 							break;
 						case ">=":
-							comparsion_op = enumComparison_Operator.MoreAndEqual;
+							comparsion_op = enumComparison_Operator.GreaterOrEqual;
 							break;
 						case "<=":
-							comparsion_op = enumComparison_Operator.LessAndEqual;
+							comparsion_op = enumComparison_Operator.LessOrEqual;
 							break;
 						case "&&":
 						case "&":
 						case "and":
-							comparsion_op = enumComparison_Operator.AndOper;
+							comparsion_op = enumComparison_Operator.AND;
 							break;
 						case "||":
 						case "|":
 						case "or":
-							comparsion_op = enumComparison_Operator.OrOper;
+							comparsion_op = enumComparison_Operator.OR;
 							break;
 						case "xor":
 						case "^":
-							comparsion_op = enumComparison_Operator.XOrOper;
+							comparsion_op = enumComparison_Operator.XOR;
 							break;
 						default:
 							comparsion_op = enumComparison_Operator.Equal;
@@ -420,7 +421,7 @@ namespace IXRIFEN.Report.Helper
 						s_right_formula = s_right_formula.Replace("'", "");
 						control_row.RuleCode = s_right_formula;
 
-						control_row.IsActive = enumBoolean.True;
+						control_row.IsActive = enumBoolean.Yes;
 						// max_order is never advanced, so Sequence restarts at 0 for every
 						// spreadsheet row.
 						control_row.Sequence = a + max_order;
@@ -455,10 +456,10 @@ namespace IXRIFEN.Report.Helper
 							string other_data_formula = s_left_formula + " " + comparsion_op.ToString() + " " + s_right_formula;
 							Rise_OnCounterTick(0, "=> " + other_data_formula);
 						}
-						if (is_multiform) control_row.IsMutltiForm = enumBoolean.True;
-						else control_row.IsMutltiForm = enumBoolean.False;
-						if (is_multiperiod) control_row.IsMultiPeriod = enumBoolean.True;
-						else control_row.IsMultiPeriod = enumBoolean.False;
+						if (is_multiform) control_row.IsMutltiForm = enumBoolean.Yes;
+						else control_row.IsMutltiForm = enumBoolean.No;
+						if (is_multiperiod) control_row.IsMultiPeriod = enumBoolean.Yes;
+						else control_row.IsMultiPeriod = enumBoolean.No;
 						// The save result is not checked.
 						bool control_saved = control_row.Save();
 					}
@@ -1049,7 +1050,7 @@ namespace IXRIFEN.Report.Helper
 							rule_items.Document.ReadOnly = false;
 						}
 						BRARELOR_ITEM rule_item = rule_items.NewRow();
-						rule_item.IsActive = enumBoolean.True;
+						rule_item.IsActive = enumBoolean.Yes;
 						rule_item.TableRef = report_table;
 						rule_item.HeaderRef = report_table_header;
 						rule_item.RowRef = report_table_row;
@@ -1125,7 +1126,7 @@ namespace IXRIFEN.Report.Helper
 											rule_items.Document.ReadOnly = false;
 										}
 										BRARELOR_ITEM rule_item = rule_items.NewRow();
-										rule_item.IsActive = enumBoolean.True;
+										rule_item.IsActive = enumBoolean.Yes;
 										rule_item.TableRef = check_table.Table;
 										rule_item.HeaderRef = target_header;
 										rule_item.RowRef = target_row;
@@ -1655,7 +1656,7 @@ namespace IXRIFEN.Report.Helper
 				bool is_equal_codes = false;
 
 				BELLERIA.BLL.Document.IRowInfo report_row_info = null;
-				IFDFilter is_unical_filter = FilterHelper.CreateSimpleFilter("ControlCode", FDFilter_operand.Equal, form_control_code);
+				IFDFilter is_unical_filter = FilterHelper.CreateSimpleFilter("ControlCode", FDFilter_operand.equal, form_control_code);
 				DataView dv = Manager.RowDefView("PRIVONEX", is_unical_filter);
 				// Only a single match is taken automatically; several matches mark the report as
 				// having equal codes.
@@ -1670,7 +1671,7 @@ namespace IXRIFEN.Report.Helper
 				if (report_row_info == null && interact_)
 				{
 					is_unical_filter = null;
-					is_unical_filter = FilterHelper.CreateSimpleFilter("ControlCode", FDFilter_operand.Equal, form_control_code);
+					is_unical_filter = FilterHelper.CreateSimpleFilter("ControlCode", FDFilter_operand.equal, form_control_code);
 					string message = "Код \"" + not_guided_url + "\" Выберите соответствующий отчёт (форму).";
 					report_row_info = GUIManager.ShowRowReferenceDialog("PRIVONEX", "PRIVONEX", is_unical_filter, message);
 				}

@@ -28,7 +28,7 @@ namespace IXRIFEN.Report.Helper
 
 			if (rules.RALDEVIK_CONTROLSCollection.UnfilteredCount > 0)
 			{
-				controlesRoot = JSONHelper.CreateRootElement(JsonableElementType.Array, "RALDEVIK_CONTROLES");
+				controlesRoot = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.collection, "RALDEVIK_CONTROLES");
 				controlesRoot.AddProperty("Version", DbType.String, typeof(int), 1);
 				var jelemCollection = controlesRoot.AddCollection("RALDEVIK_FORMULA_CONTROLES");
 				Dictionary<Guid, IDocument> documentsDict = new Dictionary<Guid, IDocument>();

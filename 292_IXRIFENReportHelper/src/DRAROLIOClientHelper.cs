@@ -17,7 +17,7 @@ namespace IXRIFEN.Report.Helper
         public static bool IsDRAROLIOHasSubDRAROLIO(IDocumentManager manager, System.Guid DRAROLIO_ID)
         {
             bool _result = false;
-            IFDFilter filterDRAROLIOTree = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equals, DRAROLIO_ID);
+            IFDFilter filterDRAROLIOTree = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, DRAROLIO_ID);
             System.Data.DataView _ddvNode = manager.RowDefView("QUAVEVIA_TREE", filterDRAROLIOTree);
             if (_ddvNode != null && _ddvNode.Count > 0)
             {

@@ -6,6 +6,7 @@ using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper.NIT;
+using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
 
 namespace IXRIFEN.Report.Helper
 {

@@ -15,7 +15,7 @@ namespace IXRIFEN.Report.Helper
     /// <summary>
     /// Выгрузка отчета в заполненный шаблон Excel
     /// </summary>
-    public class ExcelDirectExport : BELLERIA.BLL.Objects.RALDEVIK.IXRIFENInformerBase
+    public class ExcelDirectExport : IXRIFENInformerBase
     {
         #region Данные
 
@@ -247,9 +247,9 @@ namespace IXRIFEN.Report.Helper
                         // row still grows the table when the data holds more than one row.
                         LORRANIA_REPORT_TABLE_ROW trow_one_row = struct_table.LORRANIA_REPORT_TABLE_ROWCollection[0, true];
 
-                        if ((trow_one_row.RowType != enumIXRIFEN_ROWTYPE.FW) &&
-                            (trow_one_row.RowType != enumIXRIFEN_ROWTYPE.FA) &&
-                            (trow_one_row.RowType != enumIXRIFEN_ROWTYPE.SM)
+                        if ((trow_one_row.RowType != enumIXRIFEN_ROWTYPE.Repeated) &&
+                            (trow_one_row.RowType != enumIXRIFEN_ROWTYPE.RepeatedWithSumm) &&
+                            (trow_one_row.RowType != enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
                             )
                         {
                             generic_rows = true;
@@ -320,7 +320,7 @@ namespace IXRIFEN.Report.Helper
                                 {
                                     // A SURJECT header is not filled from the data. It marks the
                                     // column that receives the running row number.
-                                    if (theader_col.HeaderType == enumIXRIFEN_COLUMN_TYPE.SURJECT)
+                                    if (theader_col.HeaderType == enumIXRIFEN_COLUMN_TYPE.Numeration)
                                     {
                                         first_header_column_idx = theader_col.ExcelIndex;
                                         first_header_idx++;
@@ -353,16 +353,16 @@ namespace IXRIFEN.Report.Helper
                                     {
                                         switch (theader_col.DataType)
                                         {
-                                            case enumIXRIFEN_RDATATYPE.XS_STRING:
-                                            case enumIXRIFEN_RDATATYPE.XS_DATE_DD_MM_YYYY:
-                                            case enumIXRIFEN_RDATATYPE.XS_DATE_MM_DD_YYYY:
-                                            case enumIXRIFEN_RDATATYPE.XS_DATETIME_DD_MM_YYYY_24H:
+                                            case enumIXRIFEN_RDATATYPE.String:
+                                            case enumIXRIFEN_RDATATYPE.Date:
+                                            case enumIXRIFEN_RDATATYPE.Time:
+                                            case enumIXRIFEN_RDATATYPE.DateTime:
 
                                                 SetCellValue1Based(sheet, row_index, column_index, value.ToString());
 
                                                 break;
-                                            case enumIXRIFEN_RDATATYPE.XS_DECIMAL:
-                                            case enumIXRIFEN_RDATATYPE.XS_LONG:
+                                            case enumIXRIFEN_RDATATYPE.Decimal:
+                                            case enumIXRIFEN_RDATATYPE.Integer:
 
                                                 try
                                                 {
@@ -550,16 +550,16 @@ namespace IXRIFEN.Report.Helper
                                             {
                                                 switch (theader_col.DataType)
                                                 {
-                                                    case enumIXRIFEN_RDATATYPE.XS_STRING:
-                                                    case enumIXRIFEN_RDATATYPE.XS_DATE_DD_MM_YYYY:
-                                                    case enumIXRIFEN_RDATATYPE.XS_DATE_MM_DD_YYYY:
-                                                    case enumIXRIFEN_RDATATYPE.XS_DATETIME_DD_MM_YYYY_24H:
+                                                    case enumIXRIFEN_RDATATYPE.String:
+                                                    case enumIXRIFEN_RDATATYPE.Date:
+                                                    case enumIXRIFEN_RDATATYPE.Time:
+                                                    case enumIXRIFEN_RDATATYPE.DateTime:
 
                                                         SetCellValue1Based(sheet, row_index, column_index, current_cell_value.ToString());
 
                                                         break;
-                                                    case enumIXRIFEN_RDATATYPE.XS_DECIMAL:
-                                                    case enumIXRIFEN_RDATATYPE.XS_LONG:
+                                                    case enumIXRIFEN_RDATATYPE.Decimal:
+                                                    case enumIXRIFEN_RDATATYPE.Integer:
                                                         SetCellValue1Based(sheet, row_index, column_index, Convert.ToDouble(current_cell_value));
                                                         break;
                                                 }

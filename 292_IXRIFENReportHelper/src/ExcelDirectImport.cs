@@ -1,9 +1,8 @@
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.Common.ExecutionResult;
+using static BELLERIA.Common.ExecutionResult;
 using BELLERIA.JSON;
 using IXRIFEN.Resources.IXRIFEN.Strings;
 using NPOI.HSSF.UserModel;
@@ -14,6 +13,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using IRow = NPOI.SS.UserModel.IRow;
 
 
 namespace IXRIFEN.Report.Helper
@@ -105,7 +105,7 @@ namespace IXRIFEN.Report.Helper
                     // A table whose first row is not GENERAL is always read as appended rows. A
                     // GENERAL table can still opt in through the IsAppendRow flag in the stored
                     // data.
-                    if (tb.LORRANIA_REPORT_TABLE_ROWCollection[0].RowType != enumIXRIFEN_ROWTYPE.GENERAL) isAppendRow = true;
+                    if (tb.LORRANIA_REPORT_TABLE_ROWCollection[0].RowType != enumIXRIFEN_ROWTYPE.Single) isAppendRow = true;
                     if (!isAppendRow)
                     {
 
@@ -297,25 +297,25 @@ namespace IXRIFEN.Report.Helper
             }
             switch (datatype)
             {
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.PRESET:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.String:
                     iFDJsonableProperty.Value = cellValue;
                     break;
                 // Calculated cells are never filled from the sheet and keep their stored value.
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.CALC:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.General:
                     break;
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.INTNUMERIC:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Integer:
                     decimal? cc = ObjectToDecimal(cellValue);
                     // Text that does not parse as a number stores null, so an earlier value in the
                     // property is cleared.
                     if (cc.HasValue) iFDJsonableProperty.Value = cc.Value; else iFDJsonableProperty.Value = null;
                     break;
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.NUMERIC:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Decimal:
                     decimal? dd = ObjectToDecimal(cellValue);
                     if (dd.HasValue) iFDJsonableProperty.Value = dd.Value; else iFDJsonableProperty.Value = null;
                     break;
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.DATE:
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.DATETIME:
-                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.TIME:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Date:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.DateTime:
+                case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Time:
 
                     if (cellValue != null)
                     {

@@ -5,9 +5,8 @@ using NPOI.SS.UserModel;
 using NPOI.SS.Format;
 using NPOI.HSSF.UserModel;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.Common.ExecutionResult;
+using static BELLERIA.Common.ExecutionResult;
 
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 
 using IXRIFEN.Resources.IXRIFEN.Strings;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.PRIVONEX;
@@ -101,24 +100,24 @@ namespace IXRIFEN.Report.Helper
 			report_info.QUAVEVIA_Ref = drarolio;
 			report_info.PrivoNexRef = tempalte;
 			report_info.ActiveRules = rules;
-			report_info.ReportType = template_info.TheIntervalStyle;
+			report_info.ReportType = (BELLERIA.BLL.Objects.RALDEVIK.enumRaldeVikInterval)template_info.TheIntervalStyle;
 			report_info.Code = template_info.ObjectTypeName;
 			report_info.FIELD_ReportTypeRef.AssignValue( template_info.FIELD_ReportTypeRef.RowInfo );
-			report_info.IsYearSummary = IsYearSummary ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.no;
-			report_info.IsAllowSubReports = template_info.IsAllowSubReports;
-			report_info.IsCalculated = IsCalculated ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.no;
-			report_info.IsSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.no;
+			report_info.IsYearSummary = IsYearSummary ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
+			report_info.IsAllowSubReports = (BELLERIA.BLL.Objects.RALDEVIK.enumBoolean)template_info.IsAllowSubReports;
+			report_info.IsCalculated = IsCalculated ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
+			report_info.IsSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
 
 			switch (template_info.TheIntervalStyle)
 			{
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.MonthWeekLy:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Week:
 					report_info.Year = Year;
 					report_info.Quarter = (BELLERIA.BLL.Objects.RALDEVIK.enumQuarter)Quarter;
 					report_info.Month = (BELLERIA.BLL.Objects.RALDEVIK.enumMonths)Month;
 					report_info.WeekNumber = WeekNumber;
 					if (DateOn.HasValue) report_info.DateOn = DateOn.Value;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.MonthLy:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Miday:
 					report_info.Year = Year;
 					report_info.Quarter = (BELLERIA.BLL.Objects.RALDEVIK.enumQuarter)Quarter;
 					report_info.Month = (BELLERIA.BLL.Objects.RALDEVIK.enumMonths)Month;
@@ -126,19 +125,19 @@ namespace IXRIFEN.Report.Helper
 					if (DateOn.HasValue) report_info.DateOn = DateOn.Value;
 					break;
 
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.YearlyOnly:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Year:
 					report_info.Year = Year;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.QuarterLy:
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Periodic:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Quarter:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.HalfYear:
 					report_info.Year = Year;
 					report_info.Quarter = (BELLERIA.BLL.Objects.RALDEVIK.enumQuarter)Quarter;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.YearAndMonthly:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Month:
 					report_info.Year = Year;
 					report_info.Month = (BELLERIA.BLL.Objects.RALDEVIK.enumMonths)Month;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.DayOnly:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Day:
 					// The DayOnly interval reads DateOn.Value, so DateOn must be set for this
 					// interval.
 					report_info.Year = DateOn.Value.Year;
@@ -205,15 +204,15 @@ namespace IXRIFEN.Report.Helper
 					NewApover.Sequence = ap.Sequence;
 					NewApover.ApproverRef = ap.ApproverRef;
 					NewApover.FIELD_LastApprove.FieldValue = null;
-					NewApover.IsBackDRAROLIO = (ap.IsBackDRAROLIO == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.yes) ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.no;
-					NewApover.IsResetApprover = (ap.IsResetApprover == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.yes) ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.no;
+					NewApover.IsBackDRAROLIO = (ap.IsBackDRAROLIO == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes) ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
+					NewApover.IsResetApprover = (ap.IsResetApprover == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes) ? BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes : BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
 					NewApover.Save();
 				}
 			}
 			else
 			{
-				if(report_info.IsCalculated != BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.yes)
-				report_info.IsSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.yes;
+				if(report_info.IsCalculated != BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes)
+				report_info.IsSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes;
 			}
 
 			report_info.Save();
@@ -445,8 +444,8 @@ namespace IXRIFEN.Report.Helper
 										BELLERIA.JSON.JsonableCollection new_rows_collection = null;
 										foreach (BELLERIA.JSON.JsonableElement row in j_table.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_STRUCT"].Items)
 										{
-											if ((Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.MultiHeader
-												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.HeaderData
+											if ((Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Header
+												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated
 												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Single)
 											{
 												// The replacement struct collection is seeded once,
@@ -839,7 +838,7 @@ namespace IXRIFEN.Report.Helper
 		{
 			Boolean create_now = false;
 			rule_root_element = null;
-			BELLERIA.JSON.JsonableElement rrootr = (JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.Element, "BRARELOR", "Code");
+			BELLERIA.JSON.JsonableElement rrootr = (JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.row, "BRARELOR", "Code");
 			rrootr.AddProperty("Version", DbType.String, typeof(Int32), 1);
 			JsonableCollection piece_c = (JsonableCollection)rrootr.AddCollection("RALDEVIK_PIECE");
 			// The counter range is the item count plus one, and the ticks start at 1.
@@ -848,7 +847,7 @@ namespace IXRIFEN.Report.Helper
 			foreach (BELLERIA.BLL.Objects.BRARELOR.BRARELOR_ITEM brareLor in rules.BRARELOR_ITEMCollection.UnfilteredRows)
 			{
 				CurrentInformer?.Do_OnCounterTick(counter++, string.Empty);
-				if (brareLor.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.yes && brareLor.IsSummary == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.no
+				if (brareLor.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes && brareLor.IsSummary == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.No
 					&& brareLor.TableRef != null && brareLor.HeaderRef != null && brareLor.RowRef != null)
 				{
 					create_now = true;
@@ -896,7 +895,7 @@ namespace IXRIFEN.Report.Helper
 					j_rule.AddProperty("HighValue", DbType.String, typeof(decimal), 0);
 					j_rule.AddProperty("LowValue", DbType.String, typeof(decimal), 0);
 				}
-				else if (brareLor.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.yes && brareLor.IsSummary == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.no)
+				else if (brareLor.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes && brareLor.IsSummary == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.No)
 				{
 					// Only active rules with no table, or with neither header nor row, are
 					// reported. A rule missing just one of header and row is skipped silently.
@@ -917,7 +916,7 @@ namespace IXRIFEN.Report.Helper
 			foreach (BELLERIA.BLL.Objects.BRARELOR.BRARELOR_NORM rule_norm in rules.BRARELOR_NORMCollection.UnfilteredRows)
 			{
 				CurrentInformer?.Do_OnCounterTick(counter++, string.Empty);
-				if (rule_norm.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.yes && rule_norm.FIELD_TheNormaRef != null && rule_norm.TableRef != null && rule_norm.HeaderRef != null && rule_norm.RowRef != null)
+				if (rule_norm.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes && rule_norm.FIELD_TheNormaRef != null && rule_norm.TableRef != null && rule_norm.HeaderRef != null && rule_norm.RowRef != null)
 				{
 					create_now = true;
 					RALDEVIK_PIECE piece = (RALDEVIK_PIECE)rule_norm.TableRef.ParentRow;
@@ -976,7 +975,7 @@ namespace IXRIFEN.Report.Helper
 						}
 					}
 				}
-				else if (rule_norm.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.yes)
+				else if (rule_norm.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes)
 				{
 					if (rule_norm.FIELD_TheNormaRef == null || rule_norm.TableRef == null || rule_norm.HeaderRef == null || rule_norm.RowRef == null)
 					{
@@ -991,7 +990,7 @@ namespace IXRIFEN.Report.Helper
 			}
 			foreach (BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK blockRow in rules.RALDEVIK_BLOCKCollection.UnfilteredRows)
 			{
-				if (blockRow.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.yes && blockRow.TableRef != null && blockRow.HeaderRef != null && blockRow.RowRef != null)
+				if (blockRow.IsActive == BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes && blockRow.TableRef != null && blockRow.HeaderRef != null && blockRow.RowRef != null)
 				{
 					create_now = true;
 					RALDEVIK_PIECE piece = (RALDEVIK_PIECE)blockRow.TableRef.ParentRow;
@@ -1049,14 +1048,14 @@ namespace IXRIFEN.Report.Helper
 		/// <summary> Создание JSON. </summary>
 		public void CreateReportJSONs(BELLERIA.BLL.Objects.PRIVONEX.Document tempalte, BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX template_info, out BELLERIA.JSON.JsonableElement struct_root_element, out BELLERIA.JSON.JsonableElement data_root_element)
 		{
-			data_root_element = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.Element, "RALDEVIK", "Code");
+			data_root_element = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.row, "RALDEVIK", "Code");
 			data_root_element.AddProperty("Code", DbType.String, typeof(string), template_info.ObjectTypeName);
 			data_root_element.AddProperty("Name", DbType.String, typeof(string), template_info.Name);
 			data_root_element.AddProperty("StructDT", DbType.DateTime2, typeof(DateTime), template_info.PreparedDT);
 			data_root_element.AddProperty("Version", DbType.String, typeof(Int32), 3);
 			data_root_element.AddProperty("RulesExecuted", DbType.String, typeof(Int32), 1);
 
-			struct_root_element = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.Element, "RALDEVIK_STRUCT", "Code");
+			struct_root_element = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.row, "RALDEVIK_STRUCT", "Code");
 			struct_root_element.AddProperty("Code", DbType.String, typeof(string), template_info.ObjectTypeName);
 			struct_root_element.AddProperty("StructDT", DbType.DateTime2, typeof(DateTime), template_info.PreparedDT);
 			struct_root_element.AddProperty("HasThRepeatRows", DbType.Boolean, typeof(Boolean), false);
@@ -1083,7 +1082,7 @@ namespace IXRIFEN.Report.Helper
 
 			foreach (RALDEVIK_PIECE piece in tempalte.RALDEVIK_PIECECollection.UnfilteredRows)
 			{
-				if (piece.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.no)
+				if (piece.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No)
 					continue;
 
 				CurrentInformer?.Do_OnExtraInfo(piece.Summary + ":");
@@ -1111,7 +1110,7 @@ namespace IXRIFEN.Report.Helper
 				piece.LORRANIA_REPORT_TABLECollection.Sort = "Sequence";
 				foreach (LORRANIA_REPORT_TABLE table in piece.LORRANIA_REPORT_TABLECollection.UnfilteredRows)
 				{
-					if (table.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.no)
+					if (table.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No)
 						continue;
 
 					CurrentInformer?.Do_OnExtraInfo(table.Summary);
@@ -1175,7 +1174,7 @@ namespace IXRIFEN.Report.Helper
 			table.LORRANIA_REPORT_TABLE_ROWCollection.Sort = "Sequence";
 			foreach (LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
 			{
-				if (row.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.no)
+				if (row.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No)
 					continue;
 
 				BELLERIA.JSON.JsonableElement struct_j_row = (BELLERIA.JSON.JsonableElement)struct_j_rows_collection.AddRow("LORRANIA_REPORT_TABLE_ROW_STRUCT");
@@ -1203,7 +1202,7 @@ namespace IXRIFEN.Report.Helper
 				struct_j_row.AddProperty("HasDRAROLIOPresetData", DbType.Boolean, typeof(Boolean), false);
 				// Any repeating row type flags the table, its section and the whole report, so
 				// later passes can skip tables without repeating rows.
-				if (row.RowType == enumIXRIFEN_ROWTYPE.MultiHeader || row.RowType == enumIXRIFEN_ROWTYPE.HeaderData || row.RowType == enumIXRIFEN_ROWTYPE.Single)
+				if (row.RowType == enumIXRIFEN_ROWTYPE.Header || row.RowType == enumIXRIFEN_ROWTYPE.Repeated || row.RowType == enumIXRIFEN_ROWTYPE.Single)
 				{
 					struct_j_table.PropertiesDictionary["HasThRepeatRows"].Value = true;
 					struct_j_razdel.PropertiesDictionary["HasThRepeatRows"].Value = true;
@@ -1215,7 +1214,7 @@ namespace IXRIFEN.Report.Helper
 				{
 					// Extra cells belong to the table and are matched to rows by ID. Only cells
 					// carrying some own setting are written out.
-					if (extra_cell.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.yes && extra_cell.RowRef.ID == row.ID)
+					if (extra_cell.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes && extra_cell.RowRef.ID == row.ID)
 					{
 						if (IsExtraCellHasData(extra_cell, null))
 						{
@@ -1259,7 +1258,7 @@ namespace IXRIFEN.Report.Helper
 				JsonableCollection extra_cells = null;
 				foreach (BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT extra_cell in table.RALDEVIK_CELL_COMMENTCollection.UnfilteredRows)
 				{
-					if (extra_cell.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.yes && extra_cell.RowRef.ID == row.ID)
+					if (extra_cell.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes && extra_cell.RowRef.ID == row.ID)
 					{
 						if (extra_cells == null)
 						{
@@ -1275,7 +1274,7 @@ namespace IXRIFEN.Report.Helper
 			table.LORRANIA_REPORT_TABLE_HEADERCollection.Sort = "Sequence";
 			foreach (LORRANIA_REPORT_TABLE_HEADER header in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
 			{
-				if (header.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.no)
+				if (header.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No)
 					continue;
 
 				BELLERIA.JSON.JsonableElement struct_j_header = (BELLERIA.JSON.JsonableElement)struct_j_headers_collection.AddRow("LORRANIA_REPORT_TABLE_HEADER_STRUCT");
@@ -1322,7 +1321,7 @@ namespace IXRIFEN.Report.Helper
 			table.LORRANIA_REPORT_TABLE_ROWCollection.Sort = "Sequence";
 			foreach (LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
 			{
-				if (row.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.no)
+				if (row.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No)
 					continue;
 
 				BELLERIA.JSON.JsonableElement j_table_r_collection = (BELLERIA.JSON.JsonableElement)j_table_rows_collection.AddRow("LORRANIA_REPORT_TABLE_ROW");
@@ -1332,7 +1331,7 @@ namespace IXRIFEN.Report.Helper
 				// header code.
 				foreach (LORRANIA_REPORT_TABLE_HEADER header in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
 				{
-					if (header.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.no)
+					if (header.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No)
 						continue;
 					else
 						j_table_r_collection.AddProperty(header.DBCode, DbType.Decimal, typeof(decimal), null);
@@ -1404,7 +1403,7 @@ namespace IXRIFEN.Report.Helper
 			if (header == null)
 				header = (LORRANIA_REPORT_TABLE_HEADER)extra_cell.HeaderRef;
 			// A data type differing from the header's counts only when one is explicitly set.
-			if (extra_cell.DataType != header.DataType && extra_cell.DataType != BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.NotSet)
+			if (extra_cell.DataType != header.DataType && extra_cell.DataType != BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.General)
 				return true;
 			return false;
 		}
@@ -1475,11 +1474,11 @@ namespace IXRIFEN.Report.Helper
 
 			switch (row_type)
 			{
-				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.MultiHeader:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Header:
 					single = true;
 					group_row_prefix = true;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.HeaderData:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated:
 					single = true;
 					group_row_prefix = false;
 					break;
@@ -1529,7 +1528,7 @@ namespace IXRIFEN.Report.Helper
 
 			foreach (BELLERIA.BLL.Objects.QUAVEVIA.IXRIFEN_THERAP_DISTRICT dist in th_districts.UnfilteredRows)
 			{
-				if (dist.IsActive == BELLERIA.BLL.Objects.QUAVEVIA.enumBoolean.no)
+				if (dist.IsActive == BELLERIA.BLL.Objects.QUAVEVIA.enumBoolean.No)
 					continue;
 
 				num++;
@@ -1785,7 +1784,7 @@ namespace IXRIFEN.Report.Helper
 				if (!create)
 					return null;
 
-				rule_root = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.Element, "BRARELOR", "Code");
+				rule_root = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.CreateRootElement(BELLERIA.JSON.JsonableElementType.row, "BRARELOR", "Code");
 				rule_root.AddProperty("Version", DbType.String, typeof(Int32), 1);
 				JsonableCollection rule_r_col = (JsonableCollection)rule_root.AddCollection("RALDEVIK_PIECE");
 				JsonableElement twho_mess_i_rule_r_row = (BELLERIA.JSON.JsonableElement)rule_r_col.AddRow("RALDEVIK_PIECE");
@@ -1913,7 +1912,7 @@ namespace IXRIFEN.Report.Helper
 				// A header is summed only if it is General or Summ and has no rule of its own; a
 				// DCount preset header is always summed. Headers that already have a rule keep it
 				// instead of receiving a generated sum.
-				if (datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.General || datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Summ)
+				if (datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.General || datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Decimal)
 				{
 					if (IgnorePersistsRule) //Добавка чтоб в многострочные заголовок суммированные по калиграфии не попал
 					{
@@ -1956,7 +1955,7 @@ namespace IXRIFEN.Report.Helper
 
 				BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE datatype = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE)(Int32)head.GetPropertyValue("DataType");
 				Int32 therapydata = (Int32)head.GetPropertyValue("TherapyPresetData");
-				if (datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.General || datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Summ)
+				if (datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.General || datatype == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_RDATATYPE.Decimal)
 				{
 					result.Add(head);
 				}
@@ -2153,7 +2152,7 @@ namespace IXRIFEN.Report.Helper
 					tree_header.AddProperty("HeaderType", DbType.Int32, typeof(Int32), (root.HeaderRef as BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER).HeaderType);
 				else
 				{
-					tree_header.AddProperty("HeaderType", DbType.Int32, typeof(Int32), BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.NotSet);
+					tree_header.AddProperty("HeaderType", DbType.Int32, typeof(Int32), BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal);
 				}
 			}
 		}

@@ -1,7 +1,5 @@
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Mail;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.RALDEVIK;

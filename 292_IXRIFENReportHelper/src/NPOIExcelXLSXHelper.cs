@@ -7,6 +7,7 @@ using IXRIFEN.Resources;
 using NPOI.XSSF.UserModel;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.Util;
+using BorderStyle = NPOI.SS.UserModel.BorderStyle;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -82,7 +83,7 @@ namespace IXRIFEN.Report.Helper
 			// The width is in NPOI column width units, not pixels or characters; only the index is
 			// shifted from 1-based to 0-based.
 			--column_index;
-			return sheet.GetColumnWidth(column_index);
+			return (int)sheet.GetColumnWidth(column_index);
 		}
 
 		/// <summary>

@@ -19,10 +19,10 @@ namespace IXRIFEN.Report.Helper
         public static QUAVEVIA_RPTCHECK GetReportCheckData(Guid MCFID, string ReportCode, IDocumentManager Manager, bool IsSummary, bool ReadOnly)
         {
             QUAVEVIA_RPTCHECK _rawed = null;
-            FDFilter localFilter = (FDFilter)FilterHelper.CreateSimpleFilter("DRAROLIORef_ID", FDFilter_operand.equals, MCFID);
-            localFilter.AddFilter("Code", FDFilter_operand.equals, ReportCode);
-            if (IsSummary) localFilter.AddFilter("IsSummary_ID", FDFilter_operand.notequals, 0);
-            else localFilter.AddFilter("IsSummary_ID", FDFilter_operand.equals, 0);
+            FDFilter localFilter = (FDFilter)FilterHelper.CreateSimpleFilter("DRAROLIORef_ID", FDFilter_operand.equal, MCFID);
+            localFilter.AddFilter("Code", FDFilter_operand.equal, ReportCode);
+            if (IsSummary) localFilter.AddFilter("IsSummary_ID", FDFilter_operand.not_equal, 0);
+            else localFilter.AddFilter("IsSummary_ID", FDFilter_operand.equal, 0);
             System.Data.DataView reportCheckDataView = Manager.RowDefView("QUAVEVIA_RPTCHECK", localFilter);
             if (reportCheckDataView != null && reportCheckDataView.Count > 0)
             {

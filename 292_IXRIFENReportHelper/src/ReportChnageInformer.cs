@@ -38,7 +38,7 @@ namespace IXRIFEN.Report.Helper
             if (report.RALDEVIK_INFOCollection.UnfilteredCount > 0)
             {
                 // Mail goes out only when the first info row links to an organisation document.
-                drarolioDoc = report.RALDEVIK_INFOCollection[0, true].QUAVEVIA_Ref;
+                drarolioDoc = (BELLERIA.BLL.Objects.QUAVEVIA.Document)report.RALDEVIK_INFOCollection[0, true].QUAVEVIA_Ref;
                 if (drarolioDoc != null)
                     isOrg = true;
             }

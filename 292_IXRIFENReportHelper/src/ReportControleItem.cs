@@ -76,9 +76,7 @@ namespace IXRIFEN.Report.Helper
 			}
 			switch (Operator)
 			{
-				// The NAND case passes only when both values are non-zero, so it behaves as a
-				// logical AND.
-				case enumComparison_Operator.NAND:
+				case enumComparison_Operator.AND:
 					result = left != 0 && right != 0 ? controleResult.OK : controleResult.Failed;
 					break;
 				case enumComparison_Operator.OR:
@@ -89,15 +87,15 @@ namespace IXRIFEN.Report.Helper
 					break;
 				case enumComparison_Operator.Equal:
 					if (left == right) result = controleResult.OK; else result = controleResult.Failed; break;
-				case enumComparison_Operator.IsGreater:
+				case enumComparison_Operator.Greater:
 					if (left > right) result = controleResult.OK; else result = controleResult.Failed; break;
-				case enumComparison_Operator.IsGreaterOrEqual:
+				case enumComparison_Operator.GreaterOrEqual:
 					if (left >= right) result = controleResult.OK; else result = controleResult.Failed; break;
-				case enumComparison_Operator.IsLess:
+				case enumComparison_Operator.Less:
 					if (left < right) result = controleResult.OK; else result = controleResult.Failed; break;
-				case enumComparison_Operator.IsLessOrEqual:
+				case enumComparison_Operator.LessOrEqual:
 					if (left <= right) result = controleResult.OK; else result = controleResult.Failed; break;
-				case enumComparison_Operator.NonEqual:
+				case enumComparison_Operator.NotEqual:
 					if (left != right) result = controleResult.OK; else result = controleResult.Failed; break;
 				// Operators not listed here give NoData rather than Failed.
 				default:

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Linq;
 using System.Data;
-using ExecutionResult.ExecutionResult;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Document;
 
@@ -68,7 +67,7 @@ namespace IXRIFEN.Report.Helper
               foreach (JsonableElement struct_row in struct_table_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_STRUCT"].Items)
               {
                 BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE RowType = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE)(int)struct_row.PropertiesDictionary["RowType"].Value;
-                if (RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_ALL || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_LIST || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_NONE)
+                if (RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithSumm || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
                 {
                   HasThRepeatRows = true;
                   break;
@@ -103,7 +102,7 @@ namespace IXRIFEN.Report.Helper
               {
                 int? TherapyPresetData = (int?)struct_head.GetPropertyValue("TherapyPresetData");
                 BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE HeaderType = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE)(int)struct_head.GetPropertyValue("HeaderType");
-                if (HeaderType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.DATASOURCE)
+                if (HeaderType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal)
                 {
                   // TherapyPresetData 1 puts the total label, with DRAROLIOName filled in, into the
                   // column. Any other positive value empties the column. With no value, or zero or
@@ -236,7 +235,7 @@ namespace IXRIFEN.Report.Helper
                 foreach (JsonableElement struct_row in struct_table_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_STRUCT"].Items)
                 {
                   BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE RowType = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE)(int)struct_row.PropertiesDictionary["RowType"].Value;
-                  if (RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_ALL || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_LIST || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_NONE)
+                  if (RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithSumm || RowType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
                   {
                     SumAddedTherapyRows = true;
                     break;
@@ -353,7 +352,7 @@ namespace IXRIFEN.Report.Helper
                   BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE row_str_rt = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE)(int)rst_row_str.PropertiesDictionary["RowType"].Value;
                   switch (row_str_rt)
                   {
-                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.SINGLE:
+                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Single:
                       #region single
                       string RowCode = rst_row_str.PropertiesDictionary["Code"].Value.ToString();
                       JsonableElement data_row = (JsonableElement)JSONHelper.FindElementOneLevel(data_table.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW"] as IFDJsonable, "LORRANIA_REPORT_TABLE_ROW", "Code", RowCode);
@@ -361,7 +360,7 @@ namespace IXRIFEN.Report.Helper
                       foreach (JsonableElement struct_head in struct_table_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_STRUCT"].Items)
                       {
                         BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE HeaderType = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE)(int)struct_head.PropertiesDictionary["HeaderType"].Value;
-                        if (HeaderType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.DATASOURCE)
+                        if (HeaderType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal)
                         {
                           string HeaderCode = struct_head.PropertiesDictionary["Code"].Value.ToString();
                           object value_to = data_row.PropertiesDictionary[HeaderCode].Value;
@@ -372,9 +371,9 @@ namespace IXRIFEN.Report.Helper
                       }
                       break;
                     #endregion
-                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_ALL:
-                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_LIST:
-                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.THERAPY_REPEAT_NONE:
+                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated:
+                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithSumm:
+                    case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm:
                       break;
                   }
                 }
@@ -495,10 +494,10 @@ namespace IXRIFEN.Report.Helper
       new_info_report.Code = root_info_report.Code;
       new_info_report.DateOn = root_info_report.DateOn;
       new_info_report.DelegateApproverDRAROLIO = ApproverDRAROLIO;
-      new_info_report.IsDelegated = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.__TRUE;
-      new_info_report.IsSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.__NULL;
+      new_info_report.IsDelegated = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes;
+      new_info_report.IsSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
       new_info_report.IsYearSummary = root_info_report.IsYearSummary;
-      new_info_report.IsAllowSubReports = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.__TRUE;
+      new_info_report.IsAllowSubReports = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes;
       new_info_report.PrivoNexRef = root_info_report.PrivoNexRef;
       new_info_report.QUAVEVIA_Ref = ForceDRAROLIO;
       new_info_report.Month = root_info_report.Month;
@@ -564,7 +563,7 @@ namespace IXRIFEN.Report.Helper
                     {
                       int? TherapyPresetData = (int?)struct_head.GetPropertyValue("TherapyPresetData");
                       BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE HeaderType = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE)(int)struct_head.GetPropertyValue("HeaderType");
-                      if (HeaderType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.DATASOURCE)
+                      if (HeaderType == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal)
                       {
                         if (TherapyPresetData.HasValue && TherapyPresetData > 0)
                         {

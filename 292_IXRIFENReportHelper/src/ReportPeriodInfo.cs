@@ -23,7 +23,7 @@ namespace IXRIFEN.Report.Helper
         public string ReportCode = string.Empty;
         public Guid TemplateReportID = Guid.Empty;
 
-        public enumRaldeVikInterval ReportInterval = enumRaldeVikInterval.DATE; // периодичность отчета
+        public enumRaldeVikInterval ReportInterval = enumRaldeVikInterval.Day; // периодичность отчета
 
         /// <summary>
         /// Builds a key that tells periods apart. The report code is used if set, otherwise the
@@ -91,30 +91,30 @@ namespace IXRIFEN.Report.Helper
                 {
                     switch (ReportInterval)
                     {
-                        case enumRaldeVikInterval.ANNUALY:
+                        case enumRaldeVikInterval.Year:
                             {
                                 return Year.ToString();
                             }
-                        case enumRaldeVikInterval.QUARTER:
-                        case enumRaldeVikInterval.SEMESTER:
+                        case enumRaldeVikInterval.Quarter:
+                        case enumRaldeVikInterval.HalfYear:
                             {
                                 // Quarter and semester periods show the quarter number, with 1 or
                                 // 3 for a half-year.
                                 return Year.ToString() + " " + Quarter.ToString();
                             }
-                        case enumRaldeVikInterval.MONTH:
+                        case enumRaldeVikInterval.Month:
                             {
                                 return Year.ToString() + " " + DateTimeFormatInfo.CurrentInfo.GetMonthName(Month);
                             }
-                        case enumRaldeVikInterval.WEEK:
+                        case enumRaldeVikInterval.Week:
                             {
                                 // A week shows its number and the date that SystemUtils works out
                                 // for it.
                                 return Year.ToString() + " неделя " + WeekNumber.ToString() + "(" +
                                       SystemUtils.WeekNumber2Date(Year, WeekNumber) + ")";
                             }
-                        case enumRaldeVikInterval.DATE:
-                        case enumRaldeVikInterval.QUARTER_GIBRID:
+                        case enumRaldeVikInterval.Day:
+                        case enumRaldeVikInterval.Miday:
                             {
                                 string dx = 
                                                     DateOn != null 
@@ -156,7 +156,7 @@ namespace IXRIFEN.Report.Helper
             DateTime val;
             switch (ReportInterval)
             {
-                case enumRaldeVikInterval.ANNUALY:
+                case enumRaldeVikInterval.Year:
                     {
                         if (max)
                         {
@@ -169,7 +169,7 @@ namespace IXRIFEN.Report.Helper
                         else
                             return new DateTime(basis.Year, 1, 1);
                     }
-                case enumRaldeVikInterval.SEMESTER:
+                case enumRaldeVikInterval.HalfYear:
                     {
                         int q = SystemUtils.GetQuarter(basis);
                         // Quarters 3 and 4 form the second half-year and 1 and 2 the first.
@@ -196,7 +196,7 @@ namespace IXRIFEN.Report.Helper
                                 return SystemUtils.GetFirstDayOfQuarter(basis.Year, 1);
                         }
                     }
-                case enumRaldeVikInterval.QUARTER:
+                case enumRaldeVikInterval.Quarter:
                     {
                         int q = SystemUtils.GetQuarter(basis);
                         if (max)
@@ -208,7 +208,7 @@ namespace IXRIFEN.Report.Helper
                         else
                             return SystemUtils.GetFirstDayOfQuarter(basis.Year, q);
                     }
-                case enumRaldeVikInterval.MONTH:
+                case enumRaldeVikInterval.Month:
                     {
                         if (max)
                         {
@@ -219,7 +219,7 @@ namespace IXRIFEN.Report.Helper
                         else
                             return new DateTime(basis.Year, basis.Month, 1);
                     }
-                case enumRaldeVikInterval.WEEK:
+                case enumRaldeVikInterval.Week:
                     {
                         if (max)
                         {
@@ -257,7 +257,7 @@ namespace IXRIFEN.Report.Helper
             {
                 switch (ReportInterval)
                 {
-                    case enumRaldeVikInterval.ANNUALY:
+                    case enumRaldeVikInterval.Year:
                         {
                             if (max)
                             {
@@ -268,7 +268,7 @@ namespace IXRIFEN.Report.Helper
                             else
                                 return new DateTime(Year, 1, 1);
                         }
-                    case enumRaldeVikInterval.SEMESTER:
+                    case enumRaldeVikInterval.HalfYear:
                         {
                             if (Quarter > 2)
                             {
@@ -294,7 +294,7 @@ namespace IXRIFEN.Report.Helper
                                     return SystemUtils.GetFirstDayOfQuarter(Year, 1);
                             }
                         }
-                    case enumRaldeVikInterval.QUARTER:
+                    case enumRaldeVikInterval.Quarter:
                         {
                             if (max)
                             {
@@ -305,7 +305,7 @@ namespace IXRIFEN.Report.Helper
                             else
                                 return SystemUtils.GetFirstDayOfQuarter(Year, Quarter);
                         }
-                    case enumRaldeVikInterval.MONTH:
+                    case enumRaldeVikInterval.Month:
                         {
                             if (max)
                             {
@@ -316,7 +316,7 @@ namespace IXRIFEN.Report.Helper
                             else
                                 return new DateTime(Year, Month, 1);
                         }
-                    case enumRaldeVikInterval.WEEK:
+                    case enumRaldeVikInterval.Week:
                         {
                             // A week ends 7 days after its start date, minus 1 ms.
                             DateTime wedt = SystemUtils.WeekNumber2Date(Year, WeekNumber);
@@ -371,12 +371,12 @@ namespace IXRIFEN.Report.Helper
             ReportPeriodInfo ret = Copy();
             switch (ReportInterval)
             {
-                case enumRaldeVikInterval.ANNUALY:
+                case enumRaldeVikInterval.Year:
                     {
                         ret.Year = from.Year;
                         break;
                     }
-                case enumRaldeVikInterval.SEMESTER:
+                case enumRaldeVikInterval.HalfYear:
                     {
                         int q = BELLERIA.Common.SystemUtils.GetQuarter(from);
                         if (q > 2)
@@ -391,20 +391,20 @@ namespace IXRIFEN.Report.Helper
                         }
                         break;
                     }
-                case enumRaldeVikInterval.QUARTER:
+                case enumRaldeVikInterval.Quarter:
                     {
                         int q = BELLERIA.Common.SystemUtils.GetQuarter(from);
                         ret.Year = from.Year;
                         ret.Quarter = q;
                         break;
                     }
-                case enumRaldeVikInterval.MONTH:
+                case enumRaldeVikInterval.Month:
                     {
                         ret.Year = from.Year;
                         ret.Month = from.Month;
                         break;
                     }
-                case enumRaldeVikInterval.WEEK:
+                case enumRaldeVikInterval.Week:
                     {
                         ret.Year = from.Year;
                         ret.Month = from.Month;

@@ -142,8 +142,8 @@ namespace IXRIFEN.Report.Helper
                 table_proposedText = tablename + " " + controlcode;
 
                 BELLERIA.BLL.Document.IRowInfo selected_table_row_info = null;
-                BELLERIA.IFDFilter filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.Equal, ReportTemplate.DocumentID);
-                filter.AddFilter("Name", BELLERIA.BLL.FDFilter_operand.Contains, controlcode);
+                BELLERIA.IFDFilter filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, ReportTemplate.DocumentID);
+                filter.AddFilter("Name", BELLERIA.BLL.FDFilter_operand.contains, controlcode);
                 var dw_table = manager_.RowDefView("LORRANIA_REPORT_TABLE", filter);
                 if (dw_table.Count == 1)
                 {
@@ -165,7 +165,7 @@ namespace IXRIFEN.Report.Helper
                 if (selected_table_row_info == null && Interact)
                 {
                     filter = null;
-                    filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.Equal, ReportTemplate.DocumentID);
+                    filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, ReportTemplate.DocumentID);
                     //Запрашиваем необходимую таблицу.
                     string title = @"Код """ + table_proposedText + @""" Выберите соответствующую таблицу.";
                     selected_table_row_info = guiManager_.ShowRowReferenceDialog(

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.BLL.Common.Types;
 using IXRIFEN.Resources;
 using BELLERIA.BLL.Document;
 

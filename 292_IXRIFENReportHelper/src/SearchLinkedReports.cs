@@ -5,7 +5,6 @@ using System.Data;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.QUAVEVIA;
@@ -18,7 +17,7 @@ using BELLERIA.BLL.Objects.SELTAREN;
 using STORM = BELLERIA.BLL.Objects.PRIVONEX;
 
 using IXRIFEN.Resources.IXRIFEN.Strings;
-using BELLERIA.Common.ExecutionResult;
+using static BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Common.Utils;
 
 namespace IXRIFEN.Report.Helper
@@ -167,7 +166,7 @@ namespace IXRIFEN.Report.Helper
                                                 _localLink.ActiveFrom = _reportLink.ActiveFrom;
                                                 _localLink.ActiveTo = _reportLink.ActiveTo;
                                                 if (_reportLink.FIELD_PreviouseStatReport.IsEmpty)
-                                                    _localLink.IsHavePrev = STORM.enumBoolean.Non;
+                                                    _localLink.IsHavePrev = STORM.enumBoolean.No;
                                                 else
                                                     _localLink.IsHavePrev = STORM.enumBoolean.Yes;
                                                 if (m == 0) // controle 
@@ -191,9 +190,9 @@ namespace IXRIFEN.Report.Helper
                                                     var _localLink = report.PRIVONEX_REFCollection.NewRow();
                                                     _localLink.ActiveFrom = _reportLink.ActiveFrom;
                                                     _localLink.ActiveTo = _reportLink.ActiveTo;
-                                                    _localLink.IsChangesApplied = STORM.enumBoolean.Non;
+                                                    _localLink.IsChangesApplied = STORM.enumBoolean.No;
                                                     if (_reportLink.FIELD_PreviouseStatReport.IsEmpty)
-                                                        _localLink.IsHavePrev = STORM.enumBoolean.Non;
+                                                        _localLink.IsHavePrev = STORM.enumBoolean.No;
                                                     else
                                                         _localLink.IsHavePrev = STORM.enumBoolean.Yes;
                                                     _localLink.FIELD_StatReportRef.AssignValue(_lDoc.IDocumentInfo);

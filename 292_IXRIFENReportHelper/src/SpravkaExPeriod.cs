@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using IXRIFEN.Resources;
 
 namespace IXRIFEN.Report.Helper

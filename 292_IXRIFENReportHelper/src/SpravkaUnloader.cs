@@ -8,8 +8,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
-using IXRIFEN_DISTRICT_DICT = BELLERIA.BLL.Objects.IXRIFEN_DISTRICT_DICT;
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
+using IRow = BELLERIA.BLL.Document.IRow;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -203,7 +203,7 @@ namespace IXRIFEN.Report.Helper
                 {
                     QUAVEVIA.Document drarolio_document = (QUAVEVIA.Document)Manager.DocumentById(prepared.FIELD_DRAROLIORef.DocumentInfo, true);
                     QUAVEVIA.QUAVEVIA drarolio_data = drarolio_document.QUAVEVIACollection[0];
-                    IXRIFEN_DISTRICT_DICT.IXRIFEN_DISTRICT_DICT distict = (IXRIFEN_DISTRICT_DICT.IXRIFEN_DISTRICT_DICT)drarolio_data.DefaultDistrict;
+                    BELLERIA.BLL.Document.IRow distict = drarolio_data.FIELD_DefaultDistrict.Value;
 
                     Guid district_id = Guid.Empty;
                     string district_name = string.Empty; 
@@ -214,7 +214,7 @@ namespace IXRIFEN.Report.Helper
                     else
                     {
                         district_id = distict.ID;
-                        district_name = distict.Name;
+                        district_name = Convert.ToString(distict.FieldByName("Name").TypedValue);
                     }
 
                     // Organisations without a district are collected under Guid.Empty with the

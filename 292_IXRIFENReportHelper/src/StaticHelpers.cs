@@ -18,6 +18,7 @@ using BELLERIA.Common;
 using BELLERIA.JSON;
 using IXRIFEN.Report.JSON;
 using IXRIFEN.Report.Helper.RulesProcessor;
+using enumRaldeVikInterval = BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -78,9 +79,9 @@ namespace IXRIFEN.Report.Helper
                 }
 
                 //Обнулить признак одобрения
-                if (ixrifen_appr.IsApproved == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.dbTrue)
+                if (ixrifen_appr.IsApproved == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes)
                 {
-                    ixrifen_appr.IsApproved = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.dbFalse;
+                    ixrifen_appr.IsApproved = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
                     ixrifen_appr.Save();
                 }
             }
@@ -175,7 +176,7 @@ namespace IXRIFEN.Report.Helper
 
                         foreach (RALDEVIK_Approver ixrifen_appr in report.RALDEVIK_ApproverCollection.UnfilteredRows)
                         {
-                            ixrifen_appr.IsApproved = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.dbFalse;
+                            ixrifen_appr.IsApproved = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
                         }
                     }
                 }
@@ -606,7 +607,7 @@ namespace IXRIFEN.Report.Helper
         {
             List<IXRIFEN.Report.Helper.Cache.ReportPieceTableCodeCahce> retVal = null;
 
-            var dv2 = base_report.Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.Equal, new_report_controlecode));
+            var dv2 = base_report.Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.equal, new_report_controlecode));
 
             // This returns null unless more than one template matches. That is the complement of
             // RPTCGetReportCahceItem, which requires exactly one.
@@ -651,7 +652,7 @@ namespace IXRIFEN.Report.Helper
             }
             else
             {
-                var dv2 = base_report.Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.Equal, new_report_controlecode));
+                var dv2 = base_report.Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.equal, new_report_controlecode));
                 // Anything other than exactly one template with this code returns null.
                 if (dv2 != null && dv2.Count == 1)
                 {
@@ -675,7 +676,7 @@ namespace IXRIFEN.Report.Helper
         public static BELLERIA.BLL.Document.IDocumentInfo GetDRAROLIOByCode(BELLERIA.BLL.IDocumentManager Manager, string code)
         {
             // The code is trimmed. Anything other than exactly one match returns null.
-            var filter = FilterHelper.CreateSimpleFilter("Code", BELLERIA.BLL.FDFilter_operand.Equal, code.Trim());
+            var filter = FilterHelper.CreateSimpleFilter("Code", BELLERIA.BLL.FDFilter_operand.equal, code.Trim());
             var dv1 = Manager.RowDefView("QUAVEVIA", filter);
             if (dv1 != null && dv1.Count == 1)
             {
@@ -693,7 +694,7 @@ namespace IXRIFEN.Report.Helper
             if (MCFID.Equals(Guid.Empty))
                 return null;
 
-            var filter = FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.Equal, MCFID);
+            var filter = FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, MCFID);
             var dv1 = Manager.RowDefView("QUAVEVIA", filter);
             if (dv1 != null && dv1.Count == 1)
             {
@@ -708,7 +709,7 @@ namespace IXRIFEN.Report.Helper
 
         public static BELLERIA.BLL.Document.IDocumentInfo GetSELTARENByCode(BELLERIA.BLL.IDocumentManager Manager, string code)
         {
-            var filter = FilterHelper.CreateSimpleFilter("Code", BELLERIA.BLL.FDFilter_operand.Equal, code.Trim());
+            var filter = FilterHelper.CreateSimpleFilter("Code", BELLERIA.BLL.FDFilter_operand.equal, code.Trim());
             var dv1 = Manager.RowDefView("SELTAREN", filter);
             if (dv1 != null && dv1.Count == 1)
             {
@@ -856,7 +857,7 @@ namespace IXRIFEN.Report.Helper
                 (cell.NewRowIndex == 0 || cell.NewRowIndex == -1) && 
                 (cell.NewColumnIndex == 0 || cell.NewColumnIndex == -1))
             {
-                if (cell.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.dbFalse) return false;
+                if (cell.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.No) return false;
 
                 if (cell.FIELD_DataType.FieldValue == null) return true;
 
@@ -956,10 +957,10 @@ namespace IXRIFEN.Report.Helper
         }
         public static BELLERIA.BLL.Objects.BRARELOR.Document GetReportRules(IDocumentManager manager_, Guid TemplateID, bool create)
         {
-            var filter_rules = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", BELLERIA.BLL.FDFilter_operand.Equal, TemplateID);
+            var filter_rules = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", BELLERIA.BLL.FDFilter_operand.equal, TemplateID);
             // Active flags are stored as -1. Only the first active rule set for the template is
             // used.
-            filter_rules.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+            filter_rules.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
 
             var dv1 = manager_.RowDefView("BRARELOR", filter_rules);
 
@@ -977,7 +978,7 @@ namespace IXRIFEN.Report.Helper
                 rules = (BELLERIA.BLL.Objects.BRARELOR.Document)manager_.DocumentNew(Guid.NewGuid(), "BRARELOR", "BRARELOR");
                 var rules_row = rules.BRARELORCollection.NewRow();
                 rules_row.ReportTemplate = manager_.DocumentById("PRIVONEX", TemplateID, true);
-                rules_row.IsActive = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.dbTrue;
+                rules_row.IsActive = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes;
                 rules_row.Save();
             }
 
@@ -986,8 +987,8 @@ namespace IXRIFEN.Report.Helper
 
         public static BELLERIA.BLL.Document.IDocumentInfo GetReportRulesInfo(IDocumentManager manager_, Guid TemplateID)
         {
-            var filter_rules = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", BELLERIA.BLL.FDFilter_operand.Equal, TemplateID);
-            filter_rules.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+            var filter_rules = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", BELLERIA.BLL.FDFilter_operand.equal, TemplateID);
+            filter_rules.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
 
             var dv1 = manager_.RowDefView("BRARELOR", filter_rules);
 
@@ -1018,11 +1019,11 @@ namespace IXRIFEN.Report.Helper
             {
                 if(IsSummary.Value)
                 {
-                    prepared_filter = FilterHelper.CreateSimpleFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+                    prepared_filter = FilterHelper.CreateSimpleFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
                 }
                 else
                 {
-                    prepared_filter = FilterHelper.CreateSimpleFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NtEqual, -1);
+                    prepared_filter = FilterHelper.CreateSimpleFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
                 }
             }
 
@@ -1031,32 +1032,32 @@ namespace IXRIFEN.Report.Helper
                 if (IsCalculated.Value)
                 {
                     if (prepared_filter != null)
-                        prepared_filter.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+                        prepared_filter.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
                     else
-                        prepared_filter = FilterHelper.CreateSimpleFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+                        prepared_filter = FilterHelper.CreateSimpleFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
                 }
                 else
                 {
                     if (prepared_filter != null)
-                        prepared_filter.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NtEqual, -1);
+                        prepared_filter.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
                     else
-                        prepared_filter = FilterHelper.CreateSimpleFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NtEqual, -1);
+                        prepared_filter = FilterHelper.CreateSimpleFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
                 }
             }
 
             if (IsYearSummary)
             {
                 if (prepared_filter != null)
-                    prepared_filter.AddFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+                    prepared_filter.AddFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
                 else
-                    prepared_filter = FilterHelper.CreateSimpleFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.Equal, -1);
+                    prepared_filter = FilterHelper.CreateSimpleFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
             }
             else
             {
                 if (prepared_filter != null)
-                    prepared_filter.AddFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.NtEqual, -1);
+                    prepared_filter.AddFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
                 else
-                    prepared_filter = FilterHelper.CreateSimpleFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.NtEqual, -1);
+                    prepared_filter = FilterHelper.CreateSimpleFilter("IsYearSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
             }
 
             
@@ -1066,14 +1067,14 @@ namespace IXRIFEN.Report.Helper
             Guid empty_int = Guid.Empty;
             if (!empty_int.Equals(MCG_ID))
             {
-                prepared_filter.AddFilter("QUAVEVIA_Ref_ID", BELLERIA.BLL.FDFilter_operand.Equal, MCG_ID);
+                prepared_filter.AddFilter("QUAVEVIA_Ref_ID", BELLERIA.BLL.FDFilter_operand.equal, MCG_ID);
             }
 
             // A report code, when given, replaces the template id in the filter.
             if (string.IsNullOrWhiteSpace(ReportCode))
-                prepared_filter.AddFilter("PrivoNexRef_ID", BELLERIA.BLL.FDFilter_operand.Equal, TEMPLATE_ID);
+                prepared_filter.AddFilter("PrivoNexRef_ID", BELLERIA.BLL.FDFilter_operand.equal, TEMPLATE_ID);
             else
-                prepared_filter.AddFilter("Code", BELLERIA.BLL.FDFilter_operand.Equal, ReportCode);
+                prepared_filter.AddFilter("Code", BELLERIA.BLL.FDFilter_operand.equal, ReportCode);
 
             switch (TheIntervalStyle)
             {
@@ -1090,8 +1091,8 @@ namespace IXRIFEN.Report.Helper
                     lastDayOfWeek = lastDayOfWeek.AddMinutes(59.0);
                     lastDayOfWeek = lastDayOfWeek.AddSeconds(59.0);
 
-                    prepared_filter.AddFilter("DateOn", BELLERIA.BLL.FDFilter_operand.BetweenDateValue, firstDayOfWeek);
-                    prepared_filter.AddFilter("DateOn", BELLERIA.BLL.FDFilter_operand.AndBetweenDateValue, lastDayOfWeek);
+                    prepared_filter.AddFilter("DateOn", BELLERIA.BLL.FDFilter_operand.greater_or_equal, firstDayOfWeek);
+                    prepared_filter.AddFilter("DateOn", BELLERIA.BLL.FDFilter_operand.less_or_equal, lastDayOfWeek);
 
                     dv1 = manager_.RowDefView("RALDEVIK_INFO", prepared_filter);
 
@@ -1102,32 +1103,32 @@ namespace IXRIFEN.Report.Helper
                         return dv1;
 
                     // The time part is dropped, so only the calendar date is compared.
-                    prepared_filter.AddFilter("DateOn", BELLERIA.BLL.FDFilter_operand.Equal, new DateTime(DateOn.Value.Year, DateOn.Value.Month, DateOn.Value.Day));
+                    prepared_filter.AddFilter("DateOn", BELLERIA.BLL.FDFilter_operand.equal, new DateTime(DateOn.Value.Year, DateOn.Value.Month, DateOn.Value.Day));
 
                     dv1 = manager_.RowDefView("RALDEVIK_INFO", prepared_filter);
 
                     break;
                 case enumRaldeVikInterval.Year:
-                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.Equal, year);
+                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.equal, year);
 
                     dv1 = manager_.RowDefView("RALDEVIK_INFO", prepared_filter);
                     break;
                 case enumRaldeVikInterval.HalfYear:
                     // A half-year is stored in Quarter_ID as its closing quarter, 2 or 4.
-                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.Equal, year);
-                    prepared_filter.AddFilter("Quarter_ID", BELLERIA.BLL.FDFilter_operand.Equal, quarter);
+                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.equal, year);
+                    prepared_filter.AddFilter("Quarter_ID", BELLERIA.BLL.FDFilter_operand.equal, quarter);
                     dv1 = manager_.RowDefView("RALDEVIK_INFO", prepared_filter);
                     break;
                 case enumRaldeVikInterval.Quarter:
-                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.Equal, year);
-                    prepared_filter.AddFilter("Quarter_ID", BELLERIA.BLL.FDFilter_operand.Equal, quarter);
+                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.equal, year);
+                    prepared_filter.AddFilter("Quarter_ID", BELLERIA.BLL.FDFilter_operand.equal, quarter);
 
                     dv1 = manager_.RowDefView("RALDEVIK_INFO", prepared_filter);
 
                     break;
                 case enumRaldeVikInterval.Month:
-                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.Equal, year);
-                    prepared_filter.AddFilter("Month_ID", BELLERIA.BLL.FDFilter_operand.Equal, month);
+                    prepared_filter.AddFilter("Year", BELLERIA.BLL.FDFilter_operand.equal, year);
+                    prepared_filter.AddFilter("Month_ID", BELLERIA.BLL.FDFilter_operand.equal, month);
                     dv1 = manager_.RowDefView("RALDEVIK_INFO", prepared_filter);
                     break;
             }
@@ -1300,7 +1301,7 @@ namespace IXRIFEN.Report.Helper
             List<OneRuleProcessor> FormulaeList = new List<OneRuleProcessor>();
             FormulaeList = new List<OneRuleProcessor>();
 
-            if (json_data.JsonableType == JsonableElementType.Object)
+            if (json_data.JsonableType == JsonableElementType.row)
             {
                 JsonableElement j_elem_object = (JsonableElement)json_struct;
 
@@ -2270,12 +2271,12 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
         {
             ReportPeriodInfo retVal = null;
 
-            var filterSR = FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.Equal, reportCode);
-            filterSR.AddFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.Equal, reportCode);
+            var filterSR = FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.equal, reportCode);
+            filterSR.AddFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.equal, reportCode);
 
             if (OnlyIsActive)
             {
-                filterSR.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.Equal, BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.dbTrue);
+                filterSR.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.equal, BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes);
             }
 
             var dv1 = manager.RowDefView("PRIVONEX", filterSR);
@@ -2312,7 +2313,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
         {
             ReportPeriodInfo retVal = null;
 
-            var filterSR = FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.Equal, ReportID);
+            var filterSR = FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, ReportID);
 
             var dv1 = manager.RowDefView("PRIVONEX", filterSR);
 
@@ -2350,7 +2351,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             period_info.Quarter = (int)report_info.Quarter;
             period_info.ReportCode = report_info.Code;
             period_info.TemplateReportID = report_info.FIELD_PrivoNexRef.DocumentID;
-            period_info.ReportInterval = report_info.ReportType;
+            period_info.ReportInterval = (enumRaldeVikInterval)report_info.ReportType;
             period_info.WeekNumber = report_info.WeekNumber;
             period_info.Year = report_info.Year;
             period_info.DateOn = report_info.DateOn;

@@ -26,10 +26,10 @@ namespace IXRIFEN.Report.Helper
 		private ReportStub GetReportStubByCode(ReportStub source, string CodeControleIn, string ExtraCodeHelp = null)
 		{
 			BELLERIA.IFDFilter filter = null;
-			filter = CreateSimpleFilter(nameof(ReportStub.ControlCode), FDFilter_operand.Equal, source.ControlCode);
+			filter = CreateSimpleFilter(nameof(ReportStub.ControlCode), FDFilter_operand.equal, source.ControlCode);
 			// Excluding the source document keeps the dialog from offering the form that failed to
 			// resolve the code.
-			filter.AddFilter(nameof(source.ReportTemplate.DocumentID), FDFilter_operand.NotEqual, source.ReportTemplate.DocumentID);
+			filter.AddFilter(nameof(source.ReportTemplate.DocumentID), FDFilter_operand.not_equal, source.ReportTemplate.DocumentID);
 			string messageHead = "Код \"" + source.ControlCode + "\" Выберите соответствующий отчёт (форму).";
 			Tuple<string, int> helpString = CurrentStubInformer.GetActualHelpString(ExtraCodeHelp);
 			IRowInfo row_out = GUIManager.ShowRowReferenceDialog("PRIVONEX", "PRIVONEX", filter, messageHead, helpString.Item1, helpString.Item2);

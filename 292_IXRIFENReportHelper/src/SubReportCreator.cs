@@ -82,9 +82,9 @@ namespace IXRIFEN.Report.Helper
 
             // The root is flagged and saved only when something was added and the flag is not
             // already set, which avoids a needless save.
-            if (modified && !(RALDEVIKINFO.IsSubSummary == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Да))
+            if (modified && !(RALDEVIKINFO.IsSubSummary == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes))
             {
-                RALDEVIKINFO.IsSubSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Да;
+                RALDEVIKINFO.IsSubSummary = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes;
                 RALDEVIKINFO.Save();
             }
 

@@ -83,8 +83,8 @@ namespace IXRIFEN.Report.Helper
             Rise_OnCounterSet(SelectedReports.Count + 2);
             Rise_OnCounterTick(1, Resource.PREPARE);
             //создаю отчет
-            var flt = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", FDFilter_operand.Equal, template.DocumentID);
-            ((BELLERIA.IFDFilterGroup)flt).AddFilter("IsActive_ID", FDFilter_operand.Equal, -1);
+            var flt = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", FDFilter_operand.equal, template.DocumentID);
+            ((BELLERIA.IFDFilterGroup)flt).AddFilter("IsActive_ID", FDFilter_operand.equal, -1);
             var rule_rows = Manager.RowDefView("BRARELOR", flt);
             BELLERIA.BLL.Objects.BRARELOR.Document rep_rule = null;
             // Only the first active rule document linked to the template is used. When there is
@@ -376,8 +376,8 @@ namespace IXRIFEN.Report.Helper
                             }
                             switch (multiple_row_info.RowType)
                             {
-                                case enumIXRIFEN_ROWTYPE.Summarizeble:
-                                case enumIXRIFEN_ROWTYPE.GroupingWithSumm:
+                                case enumIXRIFEN_ROWTYPE.RepeatedWithSumm:
+                                case enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm:
                                     if (summ_data_rules != null)
                                     {
                                         // Rules prepared for an appended table are built once per
@@ -695,7 +695,7 @@ namespace IXRIFEN.Report.Helper
                 {
                     var reportLink = summary_report.RALDEVIK_LINKEDCollection.NewRow();
                     reportLink.ReportRef = doc;
-                    reportLink.IXRIFENSubType = enumMRI_LNK_TYPE.Linked_Report;
+                    reportLink.IXRIFENSubType = enumMRI_LNK_TYPE.Report;
                     reportLink.DRAROLIORef = doc.RALDEVIK_INFOCollection[0, true].QUAVEVIA_Ref;
                     reportLink.Save();
                 }

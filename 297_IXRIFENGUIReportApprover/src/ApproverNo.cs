@@ -82,7 +82,7 @@ namespace IXRIFEN.GUI.Report.Approver
                         // logged-in account while that row is still unapproved. Every matching row
                         // gets LastApprove stamped.
                         if (row.FIELD_ApproverRef.RowID == manager_.CurrentAccountRowInfo.ID || // Если согласующий есть текущий пользователь 
-                            (row.FIELD_ApproverRef.RowID == manager_.CurrentLoggedAccountRowInfo.ID && row.IsApproved == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.False))  // или если согласующий есть залогиненный пользователь и согласование текущего согласующего ещё не выполнено
+                            (row.FIELD_ApproverRef.RowID == manager_.CurrentLoggedAccountRowInfo.ID && row.IsApproved == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No))  // или если согласующий есть залогиненный пользователь и согласование текущего согласующего ещё не выполнено
                         {
                             // Устанавливается текущий согласующий
                             row.LastApprove = DateTime.Now;
@@ -90,7 +90,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
                             // IsBackDRAROLIO ends the walk at once. No next approver is set, and the
                             // report goes to StatusID_Dorabotka with approvals reset.
-                            if (row.IsBackDRAROLIO == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.True)    // если нажали отправить в МСФО ТУ, то сбросить все согласования
+                            if (row.IsBackDRAROLIO == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes)    // если нажали отправить в МСФО ТУ, то сбросить все согласования
                             {
                                 restApproves = false;
                                 falseToDorabotka = true;
@@ -99,7 +99,7 @@ namespace IXRIFEN.GUI.Report.Approver
                             }
                             // IsResetApprover still lets the next approver be assigned, but all
                             // approvals are reset afterwards.
-                            if (row.IsResetApprover == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.True)    // то, что пришли некорректные и требуется сброс всех согласований
+                            if (row.IsResetApprover == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes)    // то, что пришли некорректные и требуется сброс всех согласований
                             {
                                 restApproves = true;
                                 findApp = false;

@@ -96,9 +96,9 @@ namespace IXRIFEN.GUI.Report.Approver
                     repInfo.Save();
                 }
                 // Only rows that actually change are saved.
-                if (row.IsApproved == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.True)
+                if (row.IsApproved == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes)
                 {
-                    row.IsApproved = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.False;
+                    row.IsApproved = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.No;
                     row.Save();
                 }
             }
@@ -117,12 +117,12 @@ namespace IXRIFEN.GUI.Report.Approver
             if (!document_in.Permissions.StatusChange || document_in.Permissions.Deny_StatusChange || document_in.ReadOnly)
                 return false;
 
-            // The button is shown only when at least one linked row is LINKED_SUBREPORT. The mode
+            // The button is shown only when at least one linked row is a SubReport. The mode
             // and status checks used by ApproverNo are not applied here.
             bool find = false;
             foreach (RALDEVIK_LINKED row in (document_in as BELLERIA.BLL.Objects.RALDEVIK.Document).RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (row.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.LINKED_SUBREPORT)
+                if (row.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     find = true;
                     break;

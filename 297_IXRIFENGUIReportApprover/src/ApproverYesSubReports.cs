@@ -51,7 +51,7 @@ namespace IXRIFEN.GUI.Report.Approver
                     // Пытаемся подтверждать сразу и главный отчет
                     try
                     {
-                        dynamic myWorkplaceID = guimanager_.WorkPlace?.WORKPLACEID;
+                        dynamic myWorkplaceID = ((dynamic)guimanager_.WorkPlace)?.WORKPLACEID;
                         // The main report is approved as well only in this one workplace, and only
                         // after the user answers Yes.
                         if (myWorkplaceID != null && myWorkplaceID is Guid && ((Guid)myWorkplaceID).Equals(new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930")))
@@ -87,12 +87,12 @@ namespace IXRIFEN.GUI.Report.Approver
             if (!document_in.Permissions.StatusChange || document_in.Permissions.Deny_StatusChange || document_in.ReadOnly)
                 return false;
 
-            // The button is shown only when at least one linked row is LINKED_SUBREPORT. No mode
+            // The button is shown only when at least one linked row is a SubReport. No mode
             // or status check applies.
             bool find = false;
             foreach (RALDEVIK_LINKED row in (document_in as BELLERIA.BLL.Objects.RALDEVIK.Document).RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (row.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.LINKED_SUBREPORT)
+                if (row.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     find = true;
                     break;

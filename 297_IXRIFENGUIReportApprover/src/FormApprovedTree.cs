@@ -52,7 +52,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
         private IXRIFEN.Report.Helper.IXRIFENInformerBase mib = null;
 
-        private BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document Report = null;
+        private BELLERIA.BLL.Objects.RALDEVIK.Document Report = null;
 
         private bool in_check = false;
 
@@ -61,7 +61,7 @@ namespace IXRIFEN.GUI.Report.Approver
         /// linked report's own links. Every report shown is locked with this form as owner, and
         /// ClearResources releases those locks.
         /// </summary>
-        public void Init(BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document report)
+        public void Init(BELLERIA.BLL.Objects.RALDEVIK.Document report)
         {
             // построение дерева связанных отчетов на основе объекта Document
 
@@ -71,16 +71,16 @@ namespace IXRIFEN.GUI.Report.Approver
 
             ((BELLERIA.IFDDisposable)this.Report).Lock(this, false);
 
-            foreach (BELLERIA.BLL.Objects.IXRIFEN_REPORT.IXRIFEN_REPORT_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
+            foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.IXRIFEN_REPORT.enumMRI_LNK_TYPE.Report)
+                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.Report)
                 {
-                    this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document, this.treeViewReports.Nodes);
+                    this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.RALDEVIK.Document, this.treeViewReports.Nodes);
                 }
             }
         }
 
-        private void AddReportToTree(BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document report, TreeNodeCollection nodes)
+        private void AddReportToTree(BELLERIA.BLL.Objects.RALDEVIK.Document report, TreeNodeCollection nodes)
         {
             // добавление ветки с отчетом в объект дерева
 
@@ -123,11 +123,11 @@ namespace IXRIFEN.GUI.Report.Approver
             }
 
 
-            foreach (BELLERIA.BLL.Objects.IXRIFEN_REPORT.IXRIFEN_REPORT_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
+            foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.IXRIFEN_REPORT.enumMRI_LNK_TYPE.Report)
+                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.Report)
                 {
-                    this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document, node.Nodes);
+                    this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.RALDEVIK.Document, node.Nodes);
                 }
             }
         }
@@ -302,9 +302,9 @@ namespace IXRIFEN.GUI.Report.Approver
             bool now;
 
             if (!this.Approve)
-                now = StaticHelpers.ChangeStatusToDoraborkaForce(this.mib, node.Tag as BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document, true);
+                now = StaticHelpers.ChangeStatusToDoraborkaForce(this.mib, node.Tag as BELLERIA.BLL.Objects.RALDEVIK.Document, true);
             else
-                now = StaticHelpers.ChangeStatusToApprocedForce(this.mib, node.Tag as BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document);
+                now = StaticHelpers.ChangeStatusToApprocedForce(this.mib, node.Tag as BELLERIA.BLL.Objects.RALDEVIK.Document);
 
             // A failure on one report does not stop the walk, and its ticked sub-reports are still
             // processed.

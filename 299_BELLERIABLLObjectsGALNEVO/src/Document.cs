@@ -344,7 +344,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
         public void SubScribe_RowCollection(IRowCollection rowCollection)
         {
             event_processor.SubScribe_RowCollection(rowCollection);
-            rowCollection.OnInformation += new InfoEvent(Document_OnInformationRowCollection);
+            ((IRowCollectionEvents)rowCollection).OnInformation += new InfoEvent(Document_OnInformationRowCollection);
             (rowCollection as IFDDisposable).OnDispose += new EventHandler(Document_RowCollection_OnDispose);
         }
 
@@ -475,7 +475,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 
             event_processor.UnSubScribe_RowCollection(rowCollection);
-            rowCollection.OnInformation -= new InfoEvent(Document_OnInformationRowCollection);
+            ((IRowCollectionEvents)rowCollection).OnInformation -= new InfoEvent(Document_OnInformationRowCollection);
         }
         #endregion
         /// <summary>

@@ -156,8 +156,8 @@ namespace BELLERIA.BLL.Objects.GALNEVO
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.UserData;
-			current_caption_ = @"0K3QutGB0L/QvtGA0YIg0LIg0JzQtdC00KHRgtCw0YIgLSDQntCx0YnQtdC1".StringFromBase64String();
+            rowDataType_ = RowDataType.Row;
+			current_caption_ = @SystemUtils.StringFromBase64String("0K3QutGB0L/QvtGA0YIg0LIg0JzQtdC00KHRgtCw0YIgLSDQntCx0YnQtdC1");
 			// A template row never asks for a template, which avoids fetching itself recursively.
 			if (document_ != null && !isTemplate_) this.rowtemplate = this.Document.GetRowTemplate("GALNEVO"); 
 
@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             // Both fields reject database nulls, so MCode defaults to an empty string rather than
             // null.
             this.MCode_.AllowDBNull = false;
-			this.MCode_.Caption = @"0JrQvtC0INCc0JjQkNCm".StringFromBase64String();
+			this.MCode_.Caption = @SystemUtils.StringFromBase64String("0JrQvtC0INCc0JjQkNCm");
             this.MCode_.ParentRow = this;
             this.fieldAdd(F_N_MCode, MCode_);
             #endregion
@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             this.MFile_ = new FieldFile(F_N_MFile, MFile_Param);
             this.MFile_.CodeName = "File";
             this.MFile_.AllowDBNull = false;
-			this.MFile_.Caption = @"0KTQsNC50LsgLSDRiNCw0LHQu9C+0L0g0LLRi9Cz0YDRg9C30LrQuA==".StringFromBase64String();
+			this.MFile_.Caption = @SystemUtils.StringFromBase64String("0KTQsNC50LsgLSDRiNCw0LHQu9C+0L0g0LLRi9Cz0YDRg9C30LrQuA==");
             this.MFile_.ParentRow = this;
             this.fieldAdd(F_N_MFile, MFile_);
             #endregion

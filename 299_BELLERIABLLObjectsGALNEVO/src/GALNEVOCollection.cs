@@ -96,7 +96,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
         }
         protected override string getTypeNameCaption()
         {
-			return @"0K3QutGB0L/QvtGA0YIg0LIg0JzQtdC00KHRgtCw0YIgLSDQntCx0YnQtdC1".StringFromBase64String();
+			return @SystemUtils.StringFromBase64String("0K3QutGB0L/QvtGA0YIg0LIg0JzQtdC00KHRgtCw0YIgLSDQntCx0YnQtdC1");
         }
         public override bool Remove(IRow row)
         {
@@ -124,12 +124,12 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             if (isTemplate_) return null;
             if (virtual_ ) return null;
             if (document == null) return null;
-            // Read-only documents block new rows except in configuration mode.
-            if (document.DocumentStateMode != DocumentStateModeResult.Configuration && Document.ReadOnly) { return null; }
+            // Read-only documents block new rows except while loading.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) { return null; }
             bool isLoading = true;
-			// In configuration mode, rows are created silently: the cancellable before-event and
+			// While loading, rows are created silently: the cancellable before-event and
 			// the new-row events are skipped.
-			if (document.DocumentStateMode == DocumentStateModeResult.Configuration) { isLoading = false; }
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) { isLoading = false; }
             GALNEVO rslt = new GALNEVO(this, this.ParentRow, rowID);
             if (isLoading)
             {
@@ -139,7 +139,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
                 // is disposed.
                 if (arg.Cancel)
                 {
-                    this.Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.Warning));
+                    this.Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.warning));
                     rslt.Dispose();
                     rslt = null;
                     return null;
@@ -154,7 +154,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             // the collection.
             this.Add(rslt);
             
-            if (document.DocumentStateMode != DocumentStateModeResult.Configuration)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{	
 			}
             if (isLoading) 

@@ -54,11 +54,11 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             ResourceManager manager = Resources.GALNEVO.ResourceManager;
 			
 			// MCode
-			column = new FDJournalParameterColumn(MCode, manager.GetString(MCode, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(MCode, manager.GetString(MCode, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			rslt.Add(column);
 			
 			// MFile
-			column = new FDJournalParameterColumn(MFile, manager.GetString(MFile, culture), ColumnSortType.None, culture?.Name, false, true, DbType.Byte, typeof(FieldFile));
+			column = new FDJournalParameterColumn(MFile, manager.GetString(MFile, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Byte, typeof(FieldFile));
 			rslt.Add(column);
 			return rslt;
 		}

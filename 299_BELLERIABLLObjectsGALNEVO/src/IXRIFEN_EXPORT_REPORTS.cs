@@ -299,7 +299,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
         private void initRow(IRowCollection parent, IRow parentRow)
         {
 
-            this.rowDataType_ = RowDataType.Normal;
+            this.rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0KHRgtGA0L7QutC4INCy0YvQs9GA0YPQt9C60Lg=");
             // Template rows and rows without a document never look up the shared row template.
             if (document_ != null && !isTemplate_) rowtemplate = base.Document.GetRowTemplate("IXRIFEN_EXPORT_ROWS");
@@ -610,28 +610,27 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             List<IFDJournalParameterColumn> retVal = new List<IFDJournalParameterColumn>();
             IFDJournalParameterColumn currCol = null;
             System.Resources.ResourceManager resources = global::BELLERIA.BLL.Objects.GALNEVO.Resources.IXRIFEN_EXPORT_ROWS.ResourceManager;
-            retVal.AddRange(RowViewHelper.DefaultSystemRowViewColumns(culture));
-            // Sequence is the only column sorted by default, in ascending order, so the journal
-            // lists rows in export order.
+            retVal.AddRange(RowViewHelper.DefaultSystemRowViewColumns(culture, false, false));
+            // Sequence sorts as a number, so the journal can list rows in export order.
             currCol = new FDJournalParameterColumn("Sequence", resources.GetString("Sequence", culture),
-                     ColumnSortType.Ascending, culture != null ? culture.Name : null,
+                     ColumnSortType.AsNumeric, culture != null ? culture.Name : null,
                      false, true, DbType.Int64, typeof(BLL.Fields.FieldInt)); retVal.Add(currCol);
             currCol = new FDJournalParameterColumn("MCode", resources.GetString("MCode", culture),
-                     ColumnSortType.NoSort, culture != null ? culture.Name : null,
+                     ColumnSortType.AsString, culture != null ? culture.Name : null,
                      false, true, DbType.String, typeof(BLL.Fields.FieldString)); retVal.Add(currCol);
             // The DocumentTypeName and RowTypeName attributes repeat the reference target defined
             // in initRow.
             currCol = new FDJournalParameterColumn(RowRef, resources.GetString(RowRef, culture),
-                     ColumnSortType.NoSort, culture != null ? culture.Name : null,
+                     ColumnSortType.AsString, culture != null ? culture.Name : null,
                      false, true, DbType.String, typeof(BLL.Fields.FieldRow));
             currCol.CustomAttributeSet("DocumentTypeName", "PRIVONEX");
             currCol.CustomAttributeSet("RowTypeName", "LORRANIA_REPORT_TABLE_ROW");
             retVal.Add(currCol);
             currCol = new FDJournalParameterColumn("InternalFullCode", resources.GetString("InternalFullCode", culture),
-                     ColumnSortType.NoSort, culture != null ? culture.Name : null,
+                     ColumnSortType.AsString, culture != null ? culture.Name : null,
                      false, true, DbType.String, typeof(BLL.Fields.FieldString)); retVal.Add(currCol);
             currCol = new FDJournalParameterColumn(IsActive, resources.GetString(IsActive, culture),
-                     ColumnSortType.NoSort, culture != null ? culture.Name : null,
+                     ColumnSortType.AsString, culture != null ? culture.Name : null,
                      false, true, DbType.String, typeof(BLL.Fields.FieldEnum));
             // EnumName "Boolean" must match the enumerator loaded for IsActive in initRow.
             currCol.CustomAttributeSet("EnumName", "Boolean");

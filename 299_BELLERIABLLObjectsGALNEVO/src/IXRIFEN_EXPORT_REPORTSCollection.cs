@@ -139,18 +139,18 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 		public IXRIFEN_EXPORT_REPORTS NewRow(Guid rowID)
 		{
 			// The same null result also covers virtual collections, a missing document and a
-			// read-only document outside Codification mode.
+			// read-only document outside loading.
 			if ( isTemplate_ ) return null;
 			if ( virtual_ ) return null;
             else if (document == null) return null;
-            else if (document.DocumentStateMode != DocumentStateModeResult.Codification && this.Document.ReadOnly )
+            else if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly )
 			{
 				return  null;
 			}
-			// In Codification mode rows are created silently: no before-new-row veto and no
+			// While loading rows are created silently: no before-new-row veto and no
 			// new-row events are raised.
 			bool CancelRaise = true;
-			if ( document.DocumentStateMode == DocumentStateModeResult.Codification) { CancelRaise = false; } 
+			if ( document.DocumentStateMode == DocumentStateModeResult.loading) { CancelRaise = false; } 
 			IXRIFEN_EXPORT_REPORTS row =  new IXRIFEN_EXPORT_REPORTS(this ,  this.ParentRow, rowID);
 			if(CancelRaise)
 			{
@@ -160,7 +160,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 				Rise_OnBeforeNewRow(this, e); 
 				if ( e.Cancel )
 				{
-					Rise_OnInformation(this,  new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.Critical));
+					Rise_OnInformation(this,  new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.error));
 					row.Dispose();
 					row = null;
 					return null;
@@ -170,7 +170,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 			// row.
 			row.IsNew = true;
 			this.Add(row); 
-            if ((document.DocumentStateMode != DocumentStateModeResult.Codification))
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading))
             {
             }
 			if ( CancelRaise  )

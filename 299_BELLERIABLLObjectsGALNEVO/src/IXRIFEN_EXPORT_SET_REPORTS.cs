@@ -267,7 +267,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
         {
            
 		
-            rowDataType_ = RowDataType.TypicalDocumentRow;
+            rowDataType_ = RowDataType.Collection;
             
             
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7RgtGH0ZHRgtGL");
@@ -300,7 +300,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
          
 			// This limits the selectable reports to rows whose DocumentID equals this row's
 			// DocumentID, so only reports of the same document can be linked.
-			ExportReportRef_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.Eq, DocumentID);
+			ExportReportRef_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
 			
 			
 			ExportReportRef_.CodeName = "RowReference";
@@ -341,13 +341,13 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 			// The group keys are fixed identifiers. Reusing them lets each filter event find the
 			// same group again through GetGroup instead of stacking a new one.
 			IFDFilterGroup FDFilterGroup_corp_filter_cond =
-                                e.GetGroup("a46e06d1e9fa42f081d335347acd0079", FDFilterGroup_operand.and, true);
+                                e.GetGroup("a46e06d1e9fa42f081d335347acd0079", FDFilterGroup_operand.AND, true);
 			IFDFilterGroup FDFilterGroup_filter_usr =
                                 FDFilterGroup_corp_filter_cond.AddFilterGroup( 
-                                    FDFilterGroup_operand.and, 1, string.Empty, "35ff56d4191c421093c08ca919445d3f");
+                                    FDFilterGroup_operand.AND, 1, string.Empty, "35ff56d4191c421093c08ca919445d3f");
 
                             var FDFilter_filter2 =
-                                    FDFilterGroup_filter_usr.AddFilter( "RowID", FDFilter_operand.NotIn, null);
+                                    FDFilterGroup_filter_usr.AddFilter( "RowID", FDFilter_operand.not_in_block, null);
                                     // Rows of this collection whose ParentRowID equals the owning
                                     // set's ID give the ExportReportRef values to exclude. Any
                                     // report already linked from the same set drops out of the
@@ -355,7 +355,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
                                     // set. The cast expects the parent row to be a
                                     // IXRIFEN_EXPORT_SET and throws if it is anything else.
                                     FDFilter_filter2.AddFilterValuesList("IXRIFEN_EXPORT_SET_REPORTS", F_N_ExportReportRef,
-                                                        "ParentRowID", FDFilter_operand.Eq, ((IXRIFEN_EXPORT_SET)ParentRow).ID);
+                                                        "ParentRowID", FDFilter_operand.equal, ((IXRIFEN_EXPORT_SET)ParentRow).ID);
 		}
 
         /// <summary>
@@ -653,12 +653,12 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             
             System.Resources.ResourceManager resource_manager =
                 BELLERIA.BLL.Objects.GALNEVO.Resources.IXRIFEN_EXPORT_SET_REPORTS.ResourceManager;
-            // Sequence is the default descending sort in the journal. Its column is declared as
+            // Sequence sorts as a number in the journal. Its column is declared as
             // Int64, while the field holds Int32.
             journalColumn = new FDJournalParameterColumn(
                         "Sequence",
                         resource_manager.GetString("Sequence",
-                        culture), ColumnSortType.Descending, culture != null ? culture.Name : null, false,
+                        culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false,
                         true, DbType.Int64, typeof(FieldInt));
     
             columns.Add(journalColumn);
@@ -667,7 +667,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             journalColumn = new FDJournalParameterColumn(
     "ExportReportRef",
     resource_manager.GetString("ExportReportRef",
-    culture), ColumnSortType.None, culture != null ? culture.Name : null, false,
+    culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false,
     true, DbType.String, typeof(FieldRow));
                     // These attributes tell the journal which document and row type the reference
                     // column points to.
@@ -914,20 +914,20 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 			if (isTemplate_) return null;
 			
 			if (virtual_) return null;
-			// Without a document no row can be created. In search mode the read-only check is
-			// skipped, so search criteria rows can be added even to a read-only document.
+			// Without a document no row can be created. While loading the read-only check is
+			// skipped, so stored rows can be added even to a read-only document.
 			if (document == null) return null;
 			
-            	if (document.DocumentStateMode != DocumentStateModeResult.Search && Document.ReadOnly)
+            	if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
 
             Boolean handleEvents = true;
 
-            // In search mode the before-new-row and new-row events are not raised, and no sequence
+            // While loading the before-new-row and new-row events are not raised, and no sequence
             // number is taken.
-            if (document.DocumentStateMode == DocumentStateModeResult.Search)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 handleEvents = false;
             }
@@ -945,7 +945,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
                 // a warning. Callers must handle a null result.
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -958,7 +958,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             // The row is added to the collection here, even though the summary says not to add it.
             Add(row);
             
-            if (!(document.DocumentStateMode == DocumentStateModeResult.Search))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
                 row.FIELD_Sequence.Value = (int)document.Manager.NumeratorGetNewNumber(row, new Guid("0697b4ed-3e14-4adb-a4b6-1b25fa92d681"), "%P");
             
             if (handleEvents)

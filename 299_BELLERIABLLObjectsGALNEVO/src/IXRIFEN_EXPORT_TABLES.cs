@@ -3,41 +3,24 @@ using System.Data;
 using FDDocument = BELLERIA.BLL.Document;
 using FieldString = BELLERIA.BLL.Fields.FieldString;
 using FieldInt = BELLERIA.BLL.Fields.FieldInt;
-using FieldBoolean = BELLERIA.BLL.Fields.FieldBoolean;
-using FieldChars = BELLERIA.BLL.Fields.FieldChars;
 using FieldDouble = BELLERIA.BLL.Fields.FieldDouble;
 using FieldEnum = BELLERIA.BLL.Fields.FieldEnum;
-using FieldFolder = BELLERIA.BLL.Fields.FieldFolder;
 using FieldRow = BELLERIA.BLL.Fields.FieldRow;
 using FieldMemo = BELLERIA.BLL.Fields.FieldMemo;
-using FieldIdentificator = BELLERIA.BLL.Fields.FieldIdentificator;
 using FieldGuid = BELLERIA.BLL.Fields.FieldGuid;
-using FieldDBMS_ID = BELLERIA.BLL.Fields.FieldDBMS_ID;
-using FieldVersion = BELLERIA.BLL.Fields.FieldVersion;
 using FieldDateTime = BELLERIA.BLL.Fields.FieldDateTime;
-using FieldDateTimeDiapason = BELLERIA.BLL.Fields.FieldDateTimeDiapason;
 using GalbeTec = BELLERIA.BLL.Fields.GalbeTec;
-using FieldSection = BELLERIA.BLL.Fields.FieldSection;
-using FieldImages = BELLERIA.BLL.Fields.FieldImages;
-using FieldRichEditDocument = BELLERIA.BLL.Fields.FieldRichEditDocument;
-using FieldSpreadsheet = BELLERIA.BLL.Fields.FieldSpreadsheet;
-using FieldUndetected = BELLERIA.BLL.Fields.FieldUndetected;
 using FieldFile = BELLERIA.BLL.Fields.FieldFile;
-using FieldByteArray = BELLERIA.BLL.Fields.FieldByteArray;
-using GalbeTec_Template = BELLERIA.BLL.Fields.GalbeTec_Template;
-using FieldType = BELLERIA.BLL.Fields.FieldType;
-using FieldObjectConfigGroup = BELLERIA.BLL.Fields.FieldObjectConfigGroup;
 using IField = BELLERIA.BLL.Document.IField;
 using IRow = BELLERIA.BLL.Document.IRow;
 using IDocument = BELLERIA.BLL.Document.IDocument;
-using IDocumentManager = BELLERIA.BLL.Document.IDocumentManager;
+using IDocumentManager = BELLERIA.BLL.IDocumentManager;
 using FDocument = BELLERIA.BLL.Document.Document;
 using IRowCollection = BELLERIA.BLL.Document.IRowCollection;
 using IPieceCollection = BELLERIA.BLL.Document.IPieceCollection;
 using IRowEvents = BELLERIA.BLL.Document.IRowEvents;
 using Row = BELLERIA.BLL.Document.Row;
 using RowDataType = BELLERIA.BLL.Document.RowDataType;
-using enumBoolean = BELLERIA.BLL.Document.enumBoolean;
 using IXRIFEN_EXPORT_ROWS = BELLERIA.BLL.Objects.GALNEVO.IXRIFEN_EXPORT_ROWS;
 using IXRIFEN_EXPORT_ROWSCollection = BELLERIA.BLL.Objects.GALNEVO.IXRIFEN_EXPORT_ROWSCollection;
 using GALNEVO = BELLERIA.BLL.Objects.GALNEVO.GALNEVO;
@@ -206,7 +189,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 				/// </summary>
 				private void initRow(IRowCollection parent, IRow parentRow)
 				{
-					this.rowDataType_ = RowDataType.ORDINARY;
+					this.rowDataType_ = RowDataType.Collection;
 					current_caption_ = SystemUtils.StringFromBase64String("0KLQsNCx0LvQuNGG0Ysg0LTQu9GPINCy0YvQs9GA0YPQt9C60Lg=");
 
 					// The template is fetched only for a real row that has a document; a template
@@ -281,7 +264,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 					// collection, so IXRIFEN_EXPORT_ROWSCollection stays null for them.
 					if (parent != null && !isTemplate_)
 					{
-					IXRIFEN_EXPORT_ROWSCollection_ = new IXRIFEN_EXPORT_ROWSCollection(IXRIFEN_EXPORT_ROWSKey, (global::BELLERIA.BLL.Document.Document)parent.Document, this);
+					IXRIFEN_EXPORT_ROWSCollection_ = new IXRIFEN_EXPORT_ROWSCollection(IXRIFEN_EXPORT_ROWSKey, (Document)parent.Document, this);
 					PieceCollectionAdd(IXRIFEN_EXPORT_ROWSKey, IXRIFEN_EXPORT_ROWSCollection_);
 					}
 					// Only rows whose type defines ParentTreeRowID store the tree parent; a

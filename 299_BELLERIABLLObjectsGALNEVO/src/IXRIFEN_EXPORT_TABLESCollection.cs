@@ -319,17 +319,17 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
             if (this.virtual_) return null;
             if (this.document == null) return null;
-            // In Add mode, rows can be created even when the document reports read-only. In any
-            // other mode, read-only blocks creation.
-            if ((this.document.DocumentStateMode != DocumentStateModeResult.Add) && (this.Document.ReadOnly))
+            // While loading, rows can be created even when the document reports read-only. Otherwise
+            // read-only blocks creation.
+            if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && (this.Document.ReadOnly))
             {
                 return null;
             }
 
-            // While a document is being added, no before/after new-row events are raised for these
+            // While a document is loading, no before/after new-row events are raised for these
             // rows.
             bool doEvents = true;
-            if (this.document.DocumentStateMode == DocumentStateModeResult.Add)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 doEvents = false;
             }
@@ -345,7 +345,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
                 if (cea.Cancel == true)
                 {
 #pragma warning disable 618
-                    this.Rise_OnInformation(this, new InfoEventArg(cea.Reason, InfoEventArg.InfoEventType.Information));
+                    this.Rise_OnInformation(this, new InfoEventArg(cea.Reason, InfoEventArg.InfoEventType.info));
 #pragma warning restore 618
                     row.Dispose();
                     row = null;
@@ -359,9 +359,9 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             // The row is added to the collection before it asks the numerator for a number.
             this.Add(row);
 
-            // Outside Add mode the row gets the next number from the document numerator. In Add
-            // mode the sequence field is left as the row set it.
-            if (!(this.document.DocumentStateMode == DocumentStateModeResult.Add))
+            // Outside loading the row gets the next number from the document numerator. While
+            // loading the sequence field is left as the row set it.
+            if (!(this.document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 // The numerator result is narrowed to int for the field.
                 row.FIELD_Sequence.Value = (int)(this.document.Manager.NumeratorGetNewNumber(row, new Guid("50ef092e-960f-4e55-8b8e-9d8e27c48cb3"),"%P"));

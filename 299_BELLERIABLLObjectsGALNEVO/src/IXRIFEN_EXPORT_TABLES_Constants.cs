@@ -96,7 +96,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 			/// <summary>
 			/// Adds this type's columns after the default system columns; Sequence sorts
-			/// descending, the rest ascending.
+			/// as a number, the rest by their data type.
 			/// </summary>
 			public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
 			{
@@ -108,7 +108,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 				// Sequence is listed as Int64 even though the field is a FieldInt.
 				column = new FDJournalParameterColumn("Sequence",
 					 	resManager.GetString("Sequence", culture),
-						ColumnSortType.Descending,
+						ColumnSortType.AsNumeric,
 						culture == null ? null : culture.Name,
 						false,
 						true,
@@ -116,7 +116,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 				columns.Add(column);
 				column = new FDJournalParameterColumn("MCode",
 					 	resManager.GetString("MCode", culture),
-						ColumnSortType.Ascending,
+						ColumnSortType.AsString,
 						culture == null ? null : culture.Name,
 						false,
 						true,
@@ -125,7 +125,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 				column = new FDJournalParameterColumn(TableRef,
 					 	resManager.GetString(TableRef, culture),
-						ColumnSortType.Ascending,
+						ColumnSortType.AsString,
 						culture == null ? null : culture.Name,
 						false,
 						true,
@@ -138,7 +138,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 				column = new FDJournalParameterColumn(IsColumnsShifted,
 					 	resManager.GetString(IsColumnsShifted, culture),
-						ColumnSortType.Ascending,
+						ColumnSortType.AsString,
 						culture == null ? null : culture.Name,
 						false,
 						true,
@@ -150,7 +150,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 				column = new FDJournalParameterColumn(IsAllColumns,
 					 	resManager.GetString(IsAllColumns, culture),
-						ColumnSortType.Ascending,
+						ColumnSortType.AsString,
 						culture == null ? null : culture.Name,
 						false,
 						true,
@@ -160,7 +160,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 				column = new FDJournalParameterColumn(IsActive,
 					 	resManager.GetString(IsActive, culture),
-						ColumnSortType.Ascending,
+						ColumnSortType.AsString,
 						culture == null ? null : culture.Name,
 						false,
 						true,
@@ -170,7 +170,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
 
 				column = new FDJournalParameterColumn(IsRowsAsOnecolumn,
 					 	resManager.GetString(IsRowsAsOnecolumn, culture),
-						ColumnSortType.Ascending,
+						ColumnSortType.AsString,
 						culture == null ? null : culture.Name,
 						false,
 						true,

@@ -1,5 +1,4 @@
 using System;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Actions.Base;
 namespace IXRIFEN.Report.StatusCheck
@@ -16,6 +15,9 @@ namespace IXRIFEN.Report.StatusCheck
 
         public override void RunAction()
         {
+            // One instance serves every status change of its document, so each run starts unvetoed.
+            CancelEvent_ = false;
+            CloseEvent_ = false;
             // The document is loaded from its info when it was not passed in; with neither, the
             // action cancels.
             if (document_ == null && documentInfo_ != null)
@@ -47,7 +49,7 @@ namespace IXRIFEN.Report.StatusCheck
             // becomes current again and every approval is cleared.
             if (doc.StatusID == UtverzhdeniekStatusDocumentID && status_.StatusID == DorabotkaStatusDocumentID)
             {
-                if (docInfo.IsDelegated != enumBoolean.TRUE)
+                if (docInfo.IsDelegated != enumBoolean.Yes)
                 {
                     doc.RALDEVIK_ApproverCollection.Sort = "Sequence";
                     bool frstHit = true;
@@ -59,9 +61,9 @@ namespace IXRIFEN.Report.StatusCheck
                             docInfo.FIELD_ApproverRef.AssignValue(ma.FIELD_ApproverRef.RowInfo);
                             docInfo.Save();
                         }
-                        if(ma.IsApproved == enumBoolean.TRUE)
+                        if(ma.IsApproved == enumBoolean.Yes)
                         {
-                            ma.IsApproved = enumBoolean.FALSE;
+                            ma.IsApproved = enumBoolean.No;
                             ma.Save();
                         }
                     }
@@ -88,9 +90,9 @@ namespace IXRIFEN.Report.StatusCheck
                         {
                             if (approve.FIELD_ApproverRef.RowID == manager_.CurrentAccountRowInfo.ID ||
                                 (approve.FIELD_ApproverRef.RowID == manager_.CurrentLoggedAccountRowInfo.ID &&
-                                approve.IsApproved == enumBoolean.FALSE))
+                                approve.IsApproved == enumBoolean.No))
                             {
-                                approve.IsApproved = enumBoolean.TRUE;
+                                approve.IsApproved = enumBoolean.Yes;
                                 approve.LastApprove = DateTime.Now;
                                 approve.Save();
                                 break;
@@ -100,7 +102,7 @@ namespace IXRIFEN.Report.StatusCheck
                         {
                             // The first unapproved row in Sequence order becomes the next
                             // approver; this relies on the Sort set above.
-                            if (approve.IsApproved == enumBoolean.FALSE)
+                            if (approve.IsApproved == enumBoolean.No)
                             {
                                 docInfo.FIELD_ApproverRef.AssignValue(approve.FIELD_ApproverRef.RowInfo);
                                 docInfo.Save();

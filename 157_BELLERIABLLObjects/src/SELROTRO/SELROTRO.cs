@@ -276,7 +276,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Persist;
+            rowDataType_ = RowDataType.Row;
 			current_caption_ = StringFromBase64String("0J/QvtC60LDQt9Cw0YLQtdC70Lg=");
 
 			if (document_ != null && !isTemplate_)

@@ -163,15 +163,15 @@ namespace BELLERIA.BLL.Objects.SELROTRO
             if (document == null)
                 return null;
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Design && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             #endregion
 
             bool rise_events = true;
-            // In design mode no before/after events fire and no number is drawn.
-            if (document.DocumentStateMode == DocumentStateModeResult.Design)
+            // While loading no before/after events fire and no number is drawn.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 rise_events = false;
             }
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
                 Rise_OnBeforeNewRow(this, ec_args);
                 if (ec_args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(ec_args.Reason, InfoEventArg.InfoEventType.Exclamation));
+                    Rise_OnInformation(this, new InfoEventArg(ec_args.Reason, InfoEventArg.InfoEventType.warning));
                     newRow.Dispose();
                     newRow = null;
                     return null;
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
             // Added before numbering so the numerator sees the row as part of the collection.
             Add(newRow);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.Design))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 // The numerator's long result is cast to Int32, so a number above Int32.MaxValue
                 // would not fit the field.

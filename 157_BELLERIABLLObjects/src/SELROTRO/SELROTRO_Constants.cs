@@ -55,10 +55,10 @@ namespace BELLERIA.BLL.Objects.SELROTRO
             IFDJournalParameterColumn column = null;
             List<IFDJournalParameterColumn> result = RowViewHelper.DefaultSystemRowViewColumns(culture,false,false); 
 			ResourceManager DocRes = BELLERIA.BLL.Objects.SELROTRO.Resources.SELROTRO.ResourceManager;
-			// Sorted ascending by sequence, then by the low and high bounds.
+			// Sequence and the low and high bounds sort as numbers.
 			column = new FDJournalParameterColumn("Sequence"
 					, DocRes.GetString("Sequence", culture)
-					, ColumnSortType.Asc
+					, ColumnSortType.AsNumeric
 					, culture != null ? culture.Name : null
 					, false
 					, true
@@ -66,7 +66,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
 			result.Add(column);
 			column = new FDJournalParameterColumn("Name"
 					, DocRes.GetString("Name", culture)
-					, ColumnSortType.No
+					, ColumnSortType.AsString
 					, culture != null ? culture.Name : null
 					, false
 					, true
@@ -74,7 +74,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
 			result.Add(column);
 			column = new FDJournalParameterColumn("TheNote"
 					, DocRes.GetString("TheNote", culture)
-					, ColumnSortType.No
+					, ColumnSortType.AsString
 					, culture != null ? culture.Name : null
 					, false
 					, true
@@ -82,7 +82,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
 			result.Add(column);
 			column = new FDJournalParameterColumn("LowValue"
 					, DocRes.GetString("LowValue", culture)
-					, ColumnSortType.Asc
+					, ColumnSortType.AsNumeric
 					, culture != null ? culture.Name : null
 					, false
 					, true
@@ -90,7 +90,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
 			result.Add(column);
 			column = new FDJournalParameterColumn("HighValue"
 					, DocRes.GetString("HighValue", culture)
-					, ColumnSortType.Asc
+					, ColumnSortType.AsNumeric
 					, culture != null ? culture.Name : null
 					, false
 					, true
@@ -100,7 +100,7 @@ namespace BELLERIA.BLL.Objects.SELROTRO
 			// name is IsSummary_ID.
 			column = new FDJournalParameterColumn(IsSummary
 					, DocRes.GetString(IsSummary, culture)
-					, ColumnSortType.No
+					, ColumnSortType.AsString
 					, culture != null ? culture.Name : null
 					, false
 					, true

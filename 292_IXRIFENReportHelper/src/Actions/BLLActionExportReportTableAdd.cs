@@ -4,6 +4,7 @@ using BELLERIA.BLL.Actions.Base;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using System.Collections.Generic;
+using enumBoolean = BELLERIA.BLL.Objects.GALNEVO.enumBoolean;
 
 namespace IXRIFEN.Report.Helper.Actions
 {
@@ -22,7 +23,7 @@ namespace IXRIFEN.Report.Helper.Actions
 
                 // When all columns are exported, no per-row list is kept, so there is nothing to
                 // sync.
-                if (exportTable.IsAllColumns == enumBoolean.e_True)
+                if (exportTable.IsAllColumns == enumBoolean.Yes)
                 return;
                 
                 LORRANIA_REPORT_TABLE reportTable = (LORRANIA_REPORT_TABLE)exportTable.TableRef;
@@ -79,7 +80,7 @@ namespace IXRIFEN.Report.Helper.Actions
                         exportRow.MCode = StaticHelpers.leadingZerro(kvp.Value.Sequence.ToString(), 3, true);
                     }
 
-                    exportRow.IsActive = enumBoolean.e_True;
+                    exportRow.IsActive = enumBoolean.Yes;
 
                     // Each new row is saved individually as it is created.
                     exportRow.Save();

@@ -29,8 +29,8 @@ namespace IXRIFEN.Report.Helper.Cache
             // call and returns null.
             if (Tables.ContainsKey(DBCode)) return Tables[DBCode];
 
-            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equals, ID);
-            filter.AddFilter("DBCode", FDFilter_operand.Equals, DBCode);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, ID);
+            filter.AddFilter("DBCode", FDFilter_operand.equal, DBCode);
 
             DataView dv = manager.RowDefView("LORRANIA_REPORT_TABLE", filter);
 
@@ -78,9 +78,9 @@ namespace IXRIFEN.Report.Helper.Cache
         {
             if (Headers.ContainsKey(DBCode)) return Headers[DBCode];
 
-            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equals, DocumentID);
-            filter.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, ID);
-            filter.AddFilter("DBCode", FDFilter_operand.Equals, DBCode);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, DocumentID);
+            filter.AddFilter("Row_ParentRowID", FDFilter_operand.equal, ID);
+            filter.AddFilter("DBCode", FDFilter_operand.equal, DBCode);
 
             DataView dv = manager.RowDefView("LORRANIA_REPORT_TABLE_HEADER", filter);
 
@@ -99,9 +99,9 @@ namespace IXRIFEN.Report.Helper.Cache
         {
             if (Rows.ContainsKey(DBCode)) return Rows[DBCode];
 
-            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equals, DocumentID);
-            filter.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, ID);
-            filter.AddFilter("DBCode", FDFilter_operand.Equals, DBCode);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, DocumentID);
+            filter.AddFilter("Row_ParentRowID", FDFilter_operand.equal, ID);
+            filter.AddFilter("DBCode", FDFilter_operand.equal, DBCode);
 
             DataView dv = manager.RowDefView("LORRANIA_REPORT_TABLE_ROW", filter);
 

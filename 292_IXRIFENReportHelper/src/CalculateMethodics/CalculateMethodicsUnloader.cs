@@ -7,7 +7,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 //
-using BELLERIA.BLL.Objects.STDSMTPServer;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.BLL.Objects.RALDEVIK;

@@ -11,6 +11,8 @@ using System.Windows.Forms;
 using NPOI.HSSF.Util;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
+using Document = BELLERIA.BLL.Objects.PRIVONEX.Document;
+using HorizontalAlignment = NPOI.SS.UserModel.HorizontalAlignment;
 
 namespace IXRIFEN.Report.Helper.ControleProcessor
 {
@@ -88,12 +90,12 @@ namespace IXRIFEN.Report.Helper.ControleProcessor
                     switch (Row.ComparsionOp)
                     {
                         case enumComparison_Operator.AND: { szOp = "and"; break; }
-                        case enumComparison_Operator.EQUAL: { szOp = "="; break; }
-                        case enumComparison_Operator.GREATER: { szOp = ">"; break; }
-                        case enumComparison_Operator.GREATER_EQUAL: { szOp = ">="; break; }
-                        case enumComparison_Operator.LESS: { szOp = "<"; break; }
-                        case enumComparison_Operator.LESS_EQUAL: { szOp = "<="; break; }
-                        case enumComparison_Operator.NOT_EQUAL: { szOp = "!="; break; }
+                        case enumComparison_Operator.Equal: { szOp = "="; break; }
+                        case enumComparison_Operator.Greater: { szOp = ">"; break; }
+                        case enumComparison_Operator.GreaterOrEqual: { szOp = ">="; break; }
+                        case enumComparison_Operator.Less: { szOp = "<"; break; }
+                        case enumComparison_Operator.LessOrEqual: { szOp = "<="; break; }
+                        case enumComparison_Operator.NotEqual: { szOp = "!="; break; }
                         case enumComparison_Operator.OR: { szOp = "or"; break; }
                         case enumComparison_Operator.XOR: { szOp = "xor"; break; }
                         // Any operator not listed is written as "=".

@@ -241,8 +241,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                                     // the control code set.
                                     if (old_report != null)
                                     {
-                                        var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, old_report.DocumentID);
-                                        filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, codetable);
+                                        var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, old_report.DocumentID);
+                                        filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.equal, codetable);
                                         var ttable = Report.Manager.RowDefView("LORRANIA_REPORT_TABLE", filter);
                                         if (ttable != null && ttable.Count > 0)
                                         {
@@ -282,7 +282,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                                 {
                                     // Записать информацию
                                     load_header.OldControleCode = codeheader;
-                                    load_header.IsPrevDeleted = enumBoolean.True;
+                                    load_header.IsPrevDeleted = enumBoolean.Yes;
                                     load_header.Save();
 
                                     // On delete the following headers always move down by one at
@@ -311,7 +311,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                                 {
                                     // Записать информацию
                                     load_row.OldControleCode = coderow;
-                                    load_row.IsPrevDeleted = enumBoolean.True;
+                                    load_row.IsPrevDeleted = enumBoolean.Yes;
                                     load_row.Save();
                                                                    
                                     if (order != -1)
@@ -332,7 +332,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                                 if (load_header != null)
                                 {
                                     // Записать информацию
-                                    load_header.IsPrevDeleted = enumBoolean.False;
+                                    load_header.IsPrevDeleted = enumBoolean.No;
                                     load_header.Save();
 
                                     if(order != -1)
@@ -365,7 +365,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                                 if(load_row != null)
                                 {
                                     // Записать информацию
-                                    load_row.IsPrevDeleted = enumBoolean.False;
+                                    load_row.IsPrevDeleted = enumBoolean.No;
                                     load_row.Save();
 
                                     if (order != -1)
@@ -406,7 +406,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
         {
             // Deletes every table link of this document. Row and header links are attached under
             // the table links, which is why only the table level is enumerated here.
-            var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, report.DocumentID);
+            var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, report.DocumentID);
             var view = report.Manager.RowDefView("RALDEVIK_TABLE_PREV", filter);
             if(view != null && view.Count > 0)
             {
@@ -945,8 +945,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
             // Matches children of the given table by local control code. Only the first match is
             // used, so duplicate codes in one table resolve to whichever row the view returns
             // first.
-            var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BELLERIA.BLL.FDFilter_operand.foEqualTo, TableID);
-            filter.AddFilter("ControlCodeLocal", BELLERIA.BLL.FDFilter_operand.foEqualTo, header_code);
+            var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BELLERIA.BLL.FDFilter_operand.equal, TableID);
+            filter.AddFilter("ControlCodeLocal", BELLERIA.BLL.FDFilter_operand.equal, header_code);
 
             var view = Manager.RowDefView("LORRANIA_REPORT_TABLE_HEADER", filter);
             if(view != null && view.Count > 0)
@@ -970,8 +970,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
         {
             // Same lookup for rows. Only the first row with that local code under the table is
             // returned.
-            var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BELLERIA.BLL.FDFilter_operand.foEqualTo, TableID);
-            filter.AddFilter("ControlCodeLocal", BELLERIA.BLL.FDFilter_operand.foEqualTo, row_code);
+            var filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BELLERIA.BLL.FDFilter_operand.equal, TableID);
+            filter.AddFilter("ControlCodeLocal", BELLERIA.BLL.FDFilter_operand.equal, row_code);
 
             var view = Manager.RowDefView("LORRANIA_REPORT_TABLE_ROW", filter);
             if (view != null && view.Count > 0)
@@ -1001,9 +1001,9 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                 // An existing table link of this document is reused when both the old and the new
                 // control code match, compared after trimming. A null table_was or table_new fails
                 // on Trim.
-                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, report.DocumentID);
-                filter.AddFilter("OldControleCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_was.Trim());
-                filter.AddFilter("NewControleCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_new.Trim());
+                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, report.DocumentID);
+                filter.AddFilter("OldControleCode", BELLERIA.BLL.FDFilter_operand.equal, table_was.Trim());
+                filter.AddFilter("NewControleCode", BELLERIA.BLL.FDFilter_operand.equal, table_new.Trim());
 
                 var view = report.Manager.RowDefView("RALDEVIK_TABLE_PREV", filter);
 
@@ -1015,8 +1015,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
 
             }else
             {
-                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, report.DocumentID);
-                filter.AddFilter("NewCodeTable", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_new.Trim());
+                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, report.DocumentID);
+                filter.AddFilter("NewCodeTable", BELLERIA.BLL.FDFilter_operand.equal, table_new.Trim());
 
                 var view = report.Manager.RowDefView("RALDEVIK_TABLE_PREV", filter);
                 if (view != null && view.Count > 0)
@@ -1034,8 +1034,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                 LORRANIA_REPORT_TABLE previouseTable = null;
 
                 // Получить таблицы если попробуем загрузить удалённую таблицу добавленную предыдущим
-                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, report.DocumentID);
-                filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_new);
+                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, report.DocumentID);
+                filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.equal, table_new);
                 var view = report.Manager.RowDefView("LORRANIA_REPORT_TABLE", filter);
                 if (view != null && view.Count > 0)
                 {
@@ -1047,8 +1047,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                 // The previous report is searched only after the current table has been found.
                 if (currentTable != null)
                 {
-                    filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, PreviouseReport.DocumentID);
-                    filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_was);
+                    filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, PreviouseReport.DocumentID);
+                    filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.equal, table_was);
 
                     view = report.Manager.RowDefView("LORRANIA_REPORT_TABLE", filter);
                     if (view != null && view.Count > 0)
@@ -1068,8 +1068,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
             else
             {
                 // Получить таблицы если попробуем загрузить удалённую таблицу добавленную предыдущим
-                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, report.DocumentID);
-                filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_new);
+                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, report.DocumentID);
+                filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.equal, table_new);
                 var view = report.Manager.RowDefView("LORRANIA_REPORT_TABLE", filter);
 
                 LORRANIA_REPORT_TABLE found_table = null;
@@ -1089,8 +1089,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                 view?.Dispose();
                 view = null;
 
-                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.foEqualTo, report.DocumentID);
-                filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.foEqualTo, table_was);
+                filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, report.DocumentID);
+                filter.AddFilter("ControlCode", BELLERIA.BLL.FDFilter_operand.equal, table_was);
                 var view2 = report.Manager.RowDefView("LORRANIA_REPORT_TABLE", filter);
                 if (view2 == null)
                     return null;

@@ -8,6 +8,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
     using BELLERIA.BLL.Objects.PRIVONEX;
 
     using BELLERIA.BLL.Objects.BRARELOR;
+    using Document = BELLERIA.BLL.Objects.PRIVONEX.Document;
+    using enumBoolean = BELLERIA.BLL.Objects.PRIVONEX.enumBoolean;
 
     /// <summary>
     /// Propagates changes of a report's tables, rows and headers into its linked reports, reporting
@@ -95,7 +97,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
 
             // table row
 
-            BELLERIA.IFDFilter flt = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.Equal, Report.DocumentID);
+            BELLERIA.IFDFilter flt = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID", BELLERIA.BLL.FDFilter_operand.equal, Report.DocumentID);
 
             DataView dv_table = Report.Manager.RowDefView("RALDEVIK_TABLE_PREV", flt);
 
@@ -128,7 +130,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
 
 
                     BELLERIA.IFDFilter flt_rows = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID",
-                        BELLERIA.BLL.FDFilter_operand.Equal, (Guid)tbrow["RowID"]);
+                        BELLERIA.BLL.FDFilter_operand.equal, (Guid)tbrow["RowID"]);
 
                     DataView dv_tb_rows = Report.Manager.RowDefView("RALDEVIK_ROW_PREV",
                         flt_rows);
@@ -264,7 +266,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                 // check, so later runs skip changes older than tm.
                 LinkedRepor.ApplaiedAt = tm;
 
-                LinkedRepor.IsChangesApplied = enumBoolean._TRUE;
+                LinkedRepor.IsChangesApplied = enumBoolean.Yes;
                 LinkedRepor.Save();
             }
 
@@ -293,14 +295,14 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                 if (linked_ref.StatReportRef.ReadOnly) linked_ref.StatReportRef.ReadOnly = false;
             }
 
-            if ((linked_ref.IsForceCreateCopy == enumBoolean._FALSE) && (!this.ForceCopyReports))
+            if ((linked_ref.IsForceCreateCopy == enumBoolean.No) && (!this.ForceCopyReports))
             {
                 return;
             }
 
 
             // A copy is made at most once per reference; later calls reuse NewStatReportRef.
-            if (linked_ref.IsCopyPrepared == enumBoolean._TRUE) return;
+            if (linked_ref.IsCopyPrepared == enumBoolean.Yes) return;
 
 
             Rise_OnExtraInfo(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_COPING);
@@ -318,7 +320,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
             cr = null;
 
 
-            linked_ref.IsCopyPrepared = enumBoolean._TRUE;
+            linked_ref.IsCopyPrepared = enumBoolean.Yes;
             linked_ref.NewStatReportRef = newdoc;
             linked_ref.CopyStatReportDate = DateTime.Now;
             // Saved at once so a failure later in the run still leaves the copy recorded.
@@ -337,9 +339,9 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
 
             // Each flag limits which kinds of dependent items (formulas, checks, methods) are
             // rewritten for this link.
-            bool InRules = linked_ref.IsFormulaDepends == enumBoolean._TRUE;
-            bool InControles = linked_ref.IsControleDepends == enumBoolean._TRUE;
-            bool InMethodics = linked_ref.IsMethodicDepends == enumBoolean._TRUE;
+            bool InRules = linked_ref.IsFormulaDepends == enumBoolean.Yes;
+            bool InControles = linked_ref.IsControleDepends == enumBoolean.Yes;
+            bool InMethodics = linked_ref.IsMethodicDepends == enumBoolean.Yes;
 
 
 
@@ -461,9 +463,9 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
             if (linked_ref.NewStatReportRef != null) new_report_ref = linked_ref.NewStatReportRef;
             else new_report_ref = linked_ref.StatReportRef;
 
-            bool InRules = linked_ref.IsFormulaDepends == enumBoolean._TRUE;
-            bool InControles = linked_ref.IsControleDepends == enumBoolean._TRUE;
-            bool InMethodics = linked_ref.IsMethodicDepends == enumBoolean._TRUE;
+            bool InRules = linked_ref.IsFormulaDepends == enumBoolean.Yes;
+            bool InControles = linked_ref.IsControleDepends == enumBoolean.Yes;
+            bool InMethodics = linked_ref.IsMethodicDepends == enumBoolean.Yes;
 
             DeleteAllReferences(process_codes, new_report_ref, InRules, InControles, InMethodics);
         }

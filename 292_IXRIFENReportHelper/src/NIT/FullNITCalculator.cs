@@ -1,5 +1,5 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.JSON;
 using IXRIFEN.Resources;
 using IXRIFEN.Resources.IXRIFEN.Strings;
@@ -69,7 +69,7 @@ namespace IXRIFEN.Report.Helper.NIT
 						// copied in the first pass.
 						enumIXRIFEN_COLUMN_TYPE ct = (enumIXRIFEN_COLUMN_TYPE)(int)hdr_item.PropertiesDictionary["HeaderType"].Value;
 
-						if (ct == enumIXRIFEN_COLUMN_TYPE.InputHeader || ct == enumIXRIFEN_COLUMN_TYPE.PreparedHeader)
+						if (ct == enumIXRIFEN_COLUMN_TYPE.Predefined || ct == enumIXRIFEN_COLUMN_TYPE.Calculated)
 						{
 							header_mask.Add(hdr_item.PropertiesDictionary["Code"].Value.ToString());
 						}

@@ -6,9 +6,10 @@ using System.Diagnostics;
 
 using IXRIFEN.Resources;
 using BELLERIA.BLL.Common ;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.RALDEVIK;
+using BELLERIA.BLL.Objects.BRARELOR;
+using BELLERIA.BLL.Objects.PRIVONEX;
+using enumRaldeVikInterval = BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval;
 
 namespace IXRIFEN.Report.Helper.RulesProcessor
 {

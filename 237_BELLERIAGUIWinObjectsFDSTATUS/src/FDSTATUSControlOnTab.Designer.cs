@@ -1,0 +1,79 @@
+using BELLERIA.GUI.Win.Common;
+
+namespace BELLERIA.GUI.Win.Objects.FDSTATUS
+{
+    partial class FDSTATUSControlOnTab
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDSTATUSControlOnTab));
+            this.rowCollectionControlFDSTATUS = new RowCollectionControl(this.GUIObjectManager);
+            this.labelProcessInfo = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // rowCollectionControlFDSTATUS
+            // 
+            resources.ApplyResources(this.rowCollectionControlFDSTATUS, "rowCollectionControlFDSTATUS");
+            this.rowCollectionControlFDSTATUS.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rowCollectionControlFDSTATUS.Location = new System.Drawing.Point(0, 0);
+            this.rowCollectionControlFDSTATUS.Name = "rowCollectionControlFDSTATUS";
+            this.rowCollectionControlFDSTATUS.Size = new System.Drawing.Size(639, 362);
+            this.rowCollectionControlFDSTATUS.TabIndex = 1;
+            this.rowCollectionControlFDSTATUS.Visible = false;
+            this.rowCollectionControlFDSTATUS.ShowEditPanel = false;
+            this.rowCollectionControlFDSTATUS.ExternalRowEditor = true;
+            this.rowCollectionControlFDSTATUS.RowLoadStyle = true;
+            // 
+            // labelProcessInfo
+            // 
+            resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            this.labelProcessInfo.AutoSize = true;
+            this.labelProcessInfo.Location = new System.Drawing.Point(15, 15);
+            this.labelProcessInfo.Name = "labelProcessInfo";
+            this.labelProcessInfo.Size = new System.Drawing.Size(54, 13);
+            this.labelProcessInfo.TabIndex = 3;
+            this.labelProcessInfo.Text = "Loading...";
+            // 
+            // FDSTATUSControlOnTab
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.labelProcessInfo);
+            this.Controls.Add(this.rowCollectionControlFDSTATUS);
+            this.Name = "FDSTATUS";
+            this.Size = new System.Drawing.Size(639, 362);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+        #endregion
+        private RowCollectionControl rowCollectionControlFDSTATUS;
+        private System.Windows.Forms.Label labelProcessInfo;
+
+
+    }
+}

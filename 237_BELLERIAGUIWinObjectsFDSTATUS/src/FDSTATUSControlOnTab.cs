@@ -1,0 +1,333 @@
+using System.ComponentModel;
+using System.Windows.Forms;
+using BELLERIA.Common;
+using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Document;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
+namespace BELLERIA.GUI.Win.Objects.FDSTATUS
+{
+    /// <summary>
+    /// The list of the document's statuses (the FDSTATUS rows) that FDSTATUSControlTab shows; built
+    /// like FDSTATUS_STEPControlOnTab, the list of a status's steps.
+    /// </summary>
+    public partial class FDSTATUSControlOnTab : RowCollectionControlBase
+    {
+        /// <summary>
+        /// The parameterless constructor passes a null manager, so the control comes up disabled;
+        /// it exists for the designer.
+        /// </summary>
+        public FDSTATUSControlOnTab()
+            : this(null, null)
+        {
+        }
+
+        public delegate void OnEndHandler();
+
+        private BackgroundWorker init_worker = null;
+        protected LayoutHelper layoutHelper_ = null;
+        private bool loaded_ = false;
+
+
+        /// <summary>
+        /// With a manager, the collection's language changes are forwarded and the interface is
+        /// localized at once. Without one, the collection is shown but disabled.
+        /// </summary>
+        public FDSTATUSControlOnTab(IGUIObjectManager manager, IDocumentControl documentControl)
+            : base(manager)
+        {
+            this.documentControl_ = documentControl;
+            InitializeComponent();
+
+            if (!this.DesignMode && manager != null)
+            {
+                this.rowCollectionControlFDSTATUS.OnLanguageChanged += new LanguageChanged(rowControl_OnLanguageChanged);
+                this.Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+            }
+            else if (manager == null)
+            {
+                this.rowCollectionControlFDSTATUS.Enabled = false;
+                this.rowCollectionControlFDSTATUS.Visible = true;
+            }
+        }
+
+        private void rowControl_OnLanguageChanged(object sender, LanguageChangedArgument e)
+        {
+            this.Rise_OnLanguageChanged(sender, e);
+        }
+
+        public bool Loaded
+        {
+            get { return loaded_; }
+        }
+
+        public void ShowData()
+        {
+            ShowData(true);
+        }
+
+        /// <summary>
+        /// Loading happens at most once: after OnEnd_Loading sets loaded_, later calls return at
+        /// once. When synchronized is false, only the first call starts a worker, so repeated calls
+        /// before loading ends do not start a second load.
+        /// </summary>
+        public void ShowData(bool synchronized)
+        {
+            if (loaded_)
+                return;
+
+            if (synchronized)
+            {
+                InitFDControls();
+            }
+            else
+            {
+                if (this.init_worker == null)
+                {
+                    this.init_worker = new BackgroundWorker();
+                    this.init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    this.init_worker.RunWorkerAsync();
+                }
+            }
+        }
+
+        /// <summary>
+        /// The worker thread does not take the interface culture from the UI thread. It is set here
+        /// before InitFDControls, so that resource lookups and the layout file choice use the
+        /// manager's language and not the machine default.
+        /// </summary>
+        private void init_worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
+            InitFDControls();
+        }
+
+        /// <summary>
+        /// This may be reached from the background worker, so it marshals itself onto the UI thread
+        /// before touching controls. Invoke blocks the worker until the UI thread has run it.
+        /// </summary>
+        private void OnEnd_Loading()
+        {
+            if (this.InvokeRequired)
+            {
+                OnEndHandler d = new OnEndHandler(OnEnd_Loading);
+                this.Invoke(d, new object[] { });
+            }
+            else
+            {
+                // The designer starts the collection hidden with the "Loading..." label on top.
+                // The two are swapped only here, once the data and the layout are ready.
+                this.labelProcessInfo.Visible = false;
+                this.rowCollectionControlFDSTATUS.Visible = true;
+
+                // Указываем, что последовательность инициализации нашего контрола 
+                // пройдена полностью (данные считаны, контролы расставлены)
+                this.loaded_ = true;
+                this.Refresh();
+                // Selection is raised only if focus arrived while loading. Otherwise the selection
+                // event would fire before the collection was visible.
+                if (this.Focused)
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
+            }
+        }
+
+
+        /// <summary>
+        /// The layout file is chosen by type name, document mode and interface language.
+        /// SettingsFile must be set before Init so that the collection reads the matching layout.
+        /// </summary>
+        private void InitFDControls()
+        {
+            typeName_ = "FDSTATUS";
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            SettingsFile = layoutHelper_.FileName;
+
+            this.rowCollectionControlFDSTATUS.ExternalRowEditor = ExternalRowEditor;
+            this.rowCollectionControlFDSTATUS.SettingsFile = layoutHelper_.FileName;
+            this.rowCollectionControlFDSTATUS.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDSTATUSControlOnTab));
+
+            System.ComponentModel.ComponentResourceManager viResources = new System.ComponentModel.ComponentResourceManager(typeof(FDSTATUSControlOnTab));
+
+            // Init runs before the event handlers below are attached, so events raised during Init
+            // itself are not forwarded.
+            this.rowCollectionControlFDSTATUS.Init(this.guiManager_, this.rowCollection_,
+                this.documentControl_, this.readOnly_, this.immediatelySave_);
+            ((IActiveItem)this.rowCollectionControlFDSTATUS).OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
+
+            this.rowCollectionControlFDSTATUS.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnAfterSelection);
+            this.rowCollectionControlFDSTATUS.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnAfterAdd);
+            this.rowCollectionControlFDSTATUS.OnAfterDelete += new BELLERIA.GUI.GUIEvents.RowCollectionRowInfoEventHandler(this.rowCollectionControlFDSTATUS_OnAfterDelete);
+            this.rowCollectionControlFDSTATUS.OnAfterEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnAfterEdit);
+            this.rowCollectionControlFDSTATUS.OnBeforeAdd += new BELLERIA.GUI.GUIEvents.RowCancelEventHandler(this.rowCollectionControlFDSTATUS_OnBeforeAdd);
+            this.rowCollectionControlFDSTATUS.OnBeforeDelete += new BELLERIA.GUI.GUIEvents.RowCancelEventHandler(this.rowCollectionControlFDSTATUS_OnBeforeDelete);
+            this.rowCollectionControlFDSTATUS.OnBeforeEdit += new BELLERIA.GUI.GUIEvents.RowCancelEventHandler(this.rowCollectionControlFDSTATUS_OnBeforeEdit);
+            this.rowCollectionControlFDSTATUS.OnCancelAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnCancelAdd);
+            this.rowCollectionControlFDSTATUS.OnCancelDelete += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnCancelDelete);
+            this.rowCollectionControlFDSTATUS.OnCancelEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnCancelEdit);
+            this.rowCollectionControlFDSTATUS.OnExternalCancelEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnExternalCancelEdit);
+            this.rowCollectionControlFDSTATUS.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnExternalStartEdit);
+            this.rowCollectionControlFDSTATUS.OnExternalCancelAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnExternalCancelAdd);
+            this.rowCollectionControlFDSTATUS.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnExternalStartAdd);
+            this.rowCollectionControlFDSTATUS.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnExternalCancelView);
+            this.rowCollectionControlFDSTATUS.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDSTATUS_OnExternalStartView);
+
+            this.rowCollectionControlFDSTATUS.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDSTATUS_OnAfterRowCollectionSelection);
+            this.rowCollectionControlFDSTATUS.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDSTATUS_OnItemSelect);
+            // OnLanguageChanged is also attached in the constructor, so a language change is
+            // raised twice once loading is done.
+            this.rowCollectionControlFDSTATUS.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(this.rowCollectionControlFDSTATUS_OnLanguageChanged);
+
+            ((IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+
+            // OnEnd_Loading runs with this control's monitor held. When called from the worker,
+            // that lock is held across the blocking Invoke.
+            lock (this)
+            {
+                OnEnd_Loading();
+            }
+        }
+
+        private void Piece_OnItemSelect(object sender, ActiveItemArgument e)
+        {
+            Rise_OnItemSelect(e);
+        }
+
+        /// <summary>
+        /// The label is re-localized only when the interface is localized. The inner collection
+        /// always gets the fresh resource set and the parameters.
+        /// </summary>
+        protected override void doLocalize(LocalizeParameters localizeParameters)
+        {
+            System.ComponentModel.ComponentResourceManager viResources = new System.ComponentModel.ComponentResourceManager(typeof(FDSTATUSControlOnTab));
+            if (localizeParameters.LocalizeInterface)
+            {
+                viResources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            }
+           rowCollectionControlFDSTATUS.InterfaceResourceSet = viResources;
+           rowCollectionControlFDSTATUS.Localize(localizeParameters);
+        }
+
+	    private void rowCollectionControlFDSTATUS_OnAfterAdd(object sender, RowEventArgument e)
+	    {
+		    Rise_OnAfterAdd(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnAfterDelete(object sender, RowCollectionRowInfoEventArgument e)
+	    {
+		    Rise_OnAfterDelete(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnAfterEdit(object sender, RowEventArgument e)
+	    {
+		    Rise_OnAfterEdit(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnAfterRowCollectionSelection(object sender, RowCollectionEventArgument e)
+	    {
+		    Rise_OnAfterRowCollectionSelection((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnAfterSelection(object sender, RowEventArgument e)
+	    {
+		    Rise_OnAfterSelection(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnBeforeAdd(object sender, RowCancelEventArgument e)
+	    {
+		    Rise_OnBeforeAdd(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnBeforeDelete(object sender, RowCancelEventArgument e)
+	    {
+		    Rise_OnBeforeDelete(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnBeforeEdit(object sender, RowCancelEventArgument e)
+	    {
+		    Rise_OnBeforeEdit(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnCancelAdd(object sender, RowEventArgument e)
+	    {
+		    Rise_OnCancelAdd(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnCancelDelete(object sender, RowEventArgument e)
+	    {
+		    Rise_OnCancelDelete(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnCancelEdit(object sender, RowEventArgument e)
+	    {
+		    Rise_OnCancelEdit(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnExternalCancelAdd(object sender, RowEventArgument e)
+	    {
+		    Rise_OnExternalCancelAdd((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnExternalCancelEdit(object sender, RowEventArgument e)
+	    {
+		    Rise_OnExternalCancelEdit((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnExternalCancelView(object sender, RowEventArgument e)
+	    {
+		    Rise_OnExternalCancelView((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnExternalStartAdd(object sender, RowEventArgument e)
+	    {
+		    Rise_OnExternalStartAdd((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnExternalStartEdit(object sender, RowEventArgument e)
+	    {
+		    Rise_OnExternalStartEdit((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnExternalStartView(object sender, RowEventArgument e)
+	    {
+		    Rise_OnExternalStartView((IRowCollectionControl) sender, e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnItemSelect(object sender, ActiveItemArgument e)
+	    {
+		    Rise_OnItemSelect(e);
+	    }
+
+	    private void rowCollectionControlFDSTATUS_OnLanguageChanged(object sender, LanguageChangedArgument e)
+	    {
+		    Rise_OnLanguageChanged(sender, e);
+	    }
+
+    /// <summary>
+    /// The Finish and ChangeRowCollection overrides hand the outcome of the external row editor
+    /// straight to the inner collection control.
+    /// </summary>
+    public override void FinishAdd(BELLERIA.BLL.Document.IRow row, DialogResult result)
+	{
+		this.rowCollectionControlFDSTATUS.FinishAdd(row, result);
+	}
+
+	public override void FinishEdit(BELLERIA.BLL.Document.IRow row, DialogResult result)
+	{
+		this.rowCollectionControlFDSTATUS.FinishEdit(row, result);
+	}
+
+	public override void FinishDelete(BELLERIA.BLL.Document.IRowInfo rowinfo, DialogResult result)
+	{
+		this.rowCollectionControlFDSTATUS.FinishDelete(rowinfo, result);
+	}
+
+	public override void ChangeRowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection)
+	{
+		this.rowCollectionControlFDSTATUS.ChangeRowCollection(rowCollection);
+	}
+    }
+}
