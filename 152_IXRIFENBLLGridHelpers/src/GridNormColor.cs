@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
+using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
+using BELLERIA.BLL.Objects.QUAVEVIA;
 using IXRIFEN.Report.Helper;
+using BELLERIA.BLL.Objects.BRIVEVEL;
 
 namespace IXRIFEN.BLL.GridHelpers
 {
@@ -89,7 +90,7 @@ namespace IXRIFEN.BLL.GridHelpers
         /// A null document still marks the object initialized with empty indexes, so callers see
         /// "no norms" rather than "not loaded".
         /// </summary>
-        public void Init(BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO.Document drarolio_document, string ReportCode)
+        public void Init(BELLERIA.BLL.Objects.QUAVEVIA.Document drarolio_document, string ReportCode)
         {
 
             full_path_norms = new Dictionary<string, GridNormItem>();

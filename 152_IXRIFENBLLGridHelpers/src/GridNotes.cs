@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
+using BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace IXRIFEN.BLL.GridHelpers
 {

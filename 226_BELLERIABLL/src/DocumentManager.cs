@@ -739,6 +739,9 @@ namespace BELLERIA.BLL
                     localDocument = GetDocumentAssembly(typeName, dllPath_, false, markAsReadOnly, markAsNew);
                 if (localDocument == null)
                     localDocument = GetDocumentAssembly(typeName, System.IO.Path.GetDirectoryName(GetType().Assembly.Location),false,markAsReadOnly,markAsNew);
+                // A type with no BLL assembly of its own is served by the universal document.
+                if (localDocument == null)
+                    localDocument = GetDocumentAssembly(typeName, System.IO.Path.GetDirectoryName(GetType().Assembly.Location), true, markAsReadOnly, markAsNew);
 
             }
 

@@ -197,7 +197,7 @@ namespace IXRIFEN.Report.Helper
 
                 Rise_OnCounterTick(idx, IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_REBUILD_FORMULAS);
 
-                StaticHelpers.RecalculateData(DataReadHelper, jsonReportData, jsonStruct, jsonRules);
+                StaticHelpers.RecalculateData(DataReadHelper, jsonReportData, jsonStruct, jsonRules, this);
             }
 
             Rise_OnCounterTick(idx, IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_DONE);
@@ -236,7 +236,7 @@ namespace IXRIFEN.Report.Helper
 
                 foreach (IDocumentInfo m_item in DRAROLIOList.Values)
                 {
-                    Object val = dataReadHelper.GetCellValue(methodic, m_item.ID);
+                    Object val = dataReadHelper.GetCellValue(methodic, m_item.ID, null, null);
                     vals.Add(val);
                     if (val != null) AllNullable = false;
                 }

@@ -30,17 +30,17 @@ namespace IXRIFEN.Report.Helper
 			{
 				controlesRoot = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.collection, "RALDEVIK_CONTROLES");
 				controlesRoot.AddProperty("Version", DbType.String, typeof(int), 1);
-				var jelemCollection = controlesRoot.AddCollection("RALDEVIK_FORMULA_CONTROLES");
+				var jelemCollection = (JsonableCollection)controlesRoot.AddCollection("RALDEVIK_FORMULA_CONTROLES");
 				Dictionary<Guid, IDocument> documentsDict = new Dictionary<Guid, IDocument>();
 				foreach (RALDEVIK_CONTROLS control in rules.RALDEVIK_CONTROLSCollection.UnfilteredRows)
 				{
 					if (CurrentInformer == null) { }
 					else
-						CurrentInformer.Do_OnCounterTick(it_counter++);
+						CurrentInformer.Do_OnCounterTick(it_counter++, String.Empty);
 					if (!string.IsNullOrWhiteSpace(control.LeftRuleCode) && !string.IsNullOrWhiteSpace(control.RuleCode)
 						&& (int)control.IsActive == -1)
 					{
-						var jelem = jelemCollection.AddRow("RALDEVIK_CONTROLE");
+						var jelem = (JsonableElement)jelemCollection.AddRow("RALDEVIK_CONTROLE");
 						jelem.AddProperty("Left", DbType.String, typeof(string), control.LeftRuleCode);
 						jelem.AddProperty("Operand", DbType.Int32, typeof(int), (int)control.ComparsionOp);
 						jelem.AddProperty("Type", DbType.Int32, typeof(int), (int)control.ControleType);
@@ -57,7 +57,7 @@ namespace IXRIFEN.Report.Helper
 						// example, "Check {a ; b }" gives Comment "Check " and Subjects "a;b".
 						if (!string.IsNullOrWhiteSpace(commentString) && commentString.EndsWith("}"))
 						{
-							if (commentString.Contains('{'))
+							if (commentString.Contains("{"))
 							{
 								var subjectsString = commentString.Substring(commentString.IndexOf('{') + 1);
 								subjectsString = subjectsString.Substring(0, subjectsString.Length - 1);
@@ -75,13 +75,13 @@ namespace IXRIFEN.Report.Helper
 									{
 										subjectsString = subjectsString.Substring(0, subjectsString.Length - 1);
 									}
-									jelem.AddProperty(nameof(RALDEVIK_CONTROLS_Enumerable.Subjects), DbType.String, typeof(string), subjectsString);
+									jelem.AddProperty("Subjects", DbType.String, typeof(string), subjectsString);
 								}
 							}
 						}
 						// Comment is written even when null or empty, because ReportControleItem
 						// reads it without checking.
-						jelem.AddProperty(nameof(RALDEVIK_CONTROLS_Enumerable.Comment), DbType.String, typeof(string), commentString);
+						jelem.AddProperty("Comment", DbType.String, typeof(string), commentString);
 
 					}
 				}

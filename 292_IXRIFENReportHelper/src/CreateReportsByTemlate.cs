@@ -160,7 +160,7 @@ namespace IXRIFEN.Report.Helper
             {
                 pos++;
                 //надо выяснить - а не существует ли такого отчета.
-                IDocumentInfo existReport = StaticHelpers.GetExistsReportByPeriod(Manager, drarolio.DocumentID, PeriodMain);
+                IDocumentInfo existReport = StaticHelpers.GetExistsReportByPeriod(Manager, drarolio.DocumentID, PeriodMain, null, null);
                 // Without Replace an existing report is kept and that source is skipped. With
                 // Replace the old report is deleted before the new one is built.
                 if (existReport != null && !Replace)

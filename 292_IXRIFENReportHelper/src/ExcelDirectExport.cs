@@ -54,7 +54,7 @@ namespace IXRIFEN.Report.Helper
             {
                 // Missing report data raises the cancel event, but the template has already been
                 // saved to the path by this point.
-                Rise_OnCancel(Strings.Resource.ERROR_NO_DATA_RALDEVIK_DATA);
+                Rise_OnCancel(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_DATA_RALDEVIK_DATA);
                 return result;
             }
 

@@ -134,7 +134,7 @@ namespace IXRIFEN.Report.Helper
                         {
                             foreach (LORRANIA_REPORT_TABLE_HEADER th in tb.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                             {
-                                if (th.HeaderType != enumIXRIFEN_HEADERTYPE.GENERAL) continue;
+                                if (th.HeaderType != enumIXRIFEN_COLUMN_TYPE.Normal) continue;
                                 if (ignore_dic.ContainsKey(th.DBCode)) continue;
                                 // Appended rows are read one sheet row apart, starting at the
                                 // first template row's position. The third stored row (index 2)
@@ -178,7 +178,7 @@ namespace IXRIFEN.Report.Helper
                         }
                         foreach (LORRANIA_REPORT_TABLE_HEADER th in tb.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                         {
-                            if (th.HeaderType != enumIXRIFEN_HEADERTYPE.GENERAL) continue;
+                            if (th.HeaderType != enumIXRIFEN_COLUMN_TYPE.Normal) continue;
                             foreach (LORRANIA_REPORT_TABLE_ROW row in tb.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
                             {
                                 foreach (JsonableElement row_data in tb_data.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW"].Items)

@@ -181,13 +181,13 @@ namespace IXRIFEN.Report.Helper
 
 			// Approvers are copied in Sequence order, and the first one with a reference becomes
 			// the report's current approver.
-			template_info.PRIVONEX_APPROVERCollection.Sort = "Sequence";
+			tempalte.PRIVONEX_APPROVERCollection.Sort = "Sequence";
 			Boolean first = true;
 			CurrentInformer?.Do_OnExtraInfo(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_PROCESS_APPROVERS);
 
 			if (drarolio != null)
 			{
-				foreach (BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_APPROVER ap in template_info.PRIVONEX_APPROVERCollection.UnfilteredRows)
+				foreach (BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_APPROVER ap in tempalte.PRIVONEX_APPROVERCollection.UnfilteredRows)
 				{
 					// Approver entries without a reference are skipped and do not take the
 					// current-approver slot.
@@ -1125,7 +1125,7 @@ namespace IXRIFEN.Report.Helper
 			BELLERIA.JSON.JsonableElement struct_j_table = (BELLERIA.JSON.JsonableElement)struct_j_table_collection.AddRow(table.DBCode);
 			struct_j_table.Tag = table;
 			struct_j_table.AddProperty("Sequence", DbType.Int32, typeof(Int32), table.Sequence);
-			if (table.IsAutoNIT == BELLERIA.BLL.Objects.PRIVONEX.enumNitDynamic.yes && !table.FIELD_NITTableFor.IsEmpty)
+			if (table.IsAutoNIT == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes && !table.FIELD_NITTableFor.IsEmpty)
 			{
 				LORRANIA_REPORT_TABLE NIT_table_orig = (LORRANIA_REPORT_TABLE)table.NITTableFor;
 				struct_j_table.AddProperty("Name", DbType.String, typeof(string), table.Name);
@@ -1243,7 +1243,7 @@ namespace IXRIFEN.Report.Helper
 							}
 							// A form preset flags every level down to the row, so
 							// SetPresetDRAROLIODataJSON can descend only into flagged parts.
-							if (extra_cell.PresetDRAROLIOData != BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.NotSET)
+							if (extra_cell.PresetDRAROLIOData != BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.PRESET_DRAROLIO_DATA_UNDEFINED)
 							{
 								struct_j_table.PropertiesDictionary["HasDRAROLIOPresetData"].Value = true;
 								struct_j_razdel.PropertiesDictionary["HasDRAROLIOPresetData"].Value = true;
@@ -1392,7 +1392,7 @@ namespace IXRIFEN.Report.Helper
 		{
 			if (!string.IsNullOrWhiteSpace(extra_cell.PresetValue))
 				return true;
-			if (extra_cell.PresetDRAROLIOData != BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.NotSET)
+			if (extra_cell.PresetDRAROLIOData != BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.PRESET_DRAROLIO_DATA_UNDEFINED)
 				return true;
 			if (!string.IsNullOrWhiteSpace(extra_cell.ExcelMask))
 				return true;
@@ -1923,7 +1923,7 @@ namespace IXRIFEN.Report.Helper
 						result.Add(head.GetPropertyValue("Code").ToString());
 					}
 				}
-				else if (therapydata == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.DCount)
+				else if (therapydata == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.DCount)
 				{
 					result.Add(head.GetPropertyValue("Code").ToString());
 				}
@@ -1959,7 +1959,7 @@ namespace IXRIFEN.Report.Helper
 				{
 					result.Add(head);
 				}
-				else if (therapydata == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.DCount)
+				else if (therapydata == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.DCount)
 				{
 					result.Add(head);
 				}
@@ -1978,7 +1978,7 @@ namespace IXRIFEN.Report.Helper
 					object val = null;
 					switch (the_data_enum)
 					{
-						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.Name:
+						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.Name:
 							// The Name column shows the group caption on group summary rows, the
 							// form name on the first (full summary) row, and otherwise the
 							// department name.
@@ -1991,17 +1991,17 @@ namespace IXRIFEN.Report.Helper
 							else
 								val = department_name;
 							break;
-						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.THDType:
+						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.THDType:
 							// Type, FIO and count values are per district and are left empty on
 							// group rows.
 							if (!is_group_row)
 								val = distr.THType_Summary.Trim();
 							break;
-						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.FIO:
+						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.FIO:
 							if (!is_group_row)
 								val = distr.FIO;
 							break;
-						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.DCount:
+						case (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.DCount:
 							if (!is_group_row)
 								val = distr.PCount;
 							break;
@@ -2019,7 +2019,7 @@ namespace IXRIFEN.Report.Helper
 					if (struct_extra_cell != null)
 					{
 						int? mcfdatavalue = (Int32?)struct_extra_cell.GetPropertyValue("DRAROLIOPresetData");
-						if ((mcfdatavalue != null) && (mcfdatavalue != (int)BELLERIA.BLL.Objects.PRIVONEX.enumDRAROLIO_PRESET_DATA.NotSET))
+						if ((mcfdatavalue != null) && (mcfdatavalue != (int)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.PRESET_DRAROLIO_DATA_UNDEFINED))
 						{
 							object val = StaticHelpers.DRAROLIOPresetCode2Value(mcfdatavalue.Value, drarolio);
 							// A blank preset value from the form does not overwrite what the row

@@ -6,6 +6,7 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Document;
+using enumBoolean = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean;
 
 namespace IXRIFEN.Report.Helper
 {
@@ -31,7 +32,7 @@ namespace IXRIFEN.Report.Helper
             // and sub-summary before calculated, so a report flagged as more than one kind takes
             // the first match.
             var repInfo = report.RALDEVIK_INFOCollection[0, true];
-            if (repInfo.IsSummary == enumYesNo.Yes)  
+            if (repInfo.IsSummary == enumBoolean.Yes)  
             {
                 object total = null;
 
@@ -80,7 +81,7 @@ namespace IXRIFEN.Report.Helper
                 // still returned.
                 return new Tuple<decimal?, List<Tuple<string, decimal?>>>(null, setValues);
             }
-            else if (repInfo.IsSubSummary == enumYesNo.Yes)
+            else if (repInfo.IsSubSummary == enumBoolean.Yes)
             {
                 object total = null;
                 foreach (RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
@@ -117,7 +118,7 @@ namespace IXRIFEN.Report.Helper
                 }
                 return new Tuple<decimal?, List<Tuple<string, decimal?>>>(null, setValues);
             }
-            else if (repInfo.IsCalculated == enumYesNo.Yes && methodics_root != null)
+            else if (repInfo.IsCalculated == enumBoolean.Yes && methodics_root != null)
             {
                 // The method is looked up by the cell's four-part code; the Methodic, Operator,
                 // Subject and Preset properties must all be present and non-null or the indexing
@@ -172,7 +173,7 @@ namespace IXRIFEN.Report.Helper
             // summary and calculated branches, so callers must check for null first.
             string history = string.Empty;
             var repInfo = report.RALDEVIK_INFOCollection[0, true];
-            if (repInfo.IsSummary == enumYesNo.Yes || repInfo.IsSubSummary == enumYesNo.Yes)  
+            if (repInfo.IsSummary == enumBoolean.Yes || repInfo.IsSubSummary == enumBoolean.Yes)  
             {
                 if (historyEx.Item2 != null)
                 {
@@ -196,7 +197,7 @@ namespace IXRIFEN.Report.Helper
                     history = "null";
                 }
             }
-            else if (repInfo.IsCalculated == enumYesNo.Yes && methodics_root != null)
+            else if (repInfo.IsCalculated == enumBoolean.Yes && methodics_root != null)
             {
                 if (historyEx.Item2 != null)
                 {
@@ -230,7 +231,7 @@ namespace IXRIFEN.Report.Helper
             // Builds the same history as GetCellHistoryEx straight into text, without the
             // intermediate tuple.
             var repInfo = report.RALDEVIK_INFOCollection[0, true];
-            if (repInfo.IsSummary == enumYesNo.Yes)  
+            if (repInfo.IsSummary == enumBoolean.Yes)  
             {
                 object total = null;
                 string history = string.Empty;
@@ -264,7 +265,7 @@ namespace IXRIFEN.Report.Helper
                 else history += "= null";
                 return history;
             }
-            else if (repInfo.IsSubSummary == enumYesNo.Yes)  
+            else if (repInfo.IsSubSummary == enumBoolean.Yes)  
             {
                 object total = null;
                 string history = string.Empty;
@@ -296,7 +297,7 @@ namespace IXRIFEN.Report.Helper
                 else history += "= null";
                 return history;
             }
-            else if (repInfo.IsCalculated == enumYesNo.Yes && methodics_root != null)
+            else if (repInfo.IsCalculated == enumBoolean.Yes && methodics_root != null)
             {
                 JsonableElement mcell = (JsonableElement)JSONHelper.FindElementOneLevelRevers(methodics_root.CollectionsDictionary["RALDEVIK_CALC_METHODICS"],
                                 "RALDEVIK_CALC_METHODICS", "Cell", cell.To4String());

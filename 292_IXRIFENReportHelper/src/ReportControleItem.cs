@@ -209,7 +209,7 @@ namespace IXRIFEN.Report.Helper
 				}
 				else
 				{
-					var data_formula = CommonCalculator.CalculateDataWithFormulas(replacedRuleLeft);
+					var data_formula = CommonCalculator.CalculateDataWithFormulas(replacedRuleLeft, false);
 					if (data_formula != null)
 					{
 						formulaLeft_calculated = data_formula.Value;

@@ -207,7 +207,7 @@ namespace IXRIFEN.Report.Helper
                         var body = string.Format(IXRIFEN.Resources.IXRIFEN.MailSubsystem.Resource.SendBodyDorabotka, docuemnt.Name,
                             MailHelper.GetReportPeriodDefinition(docuemnt));
 
-                        MailHelper.SendMessage(docuemnt.Manager, s,  IXRIFEN.Resources.IXRIFEN.MailSubsystem.Resource.SendSubjectDorabortka, body);
+                        MailHelper.SendMessage(docuemnt.Manager, s,  IXRIFEN.Resources.IXRIFEN.MailSubsystem.Resource.SendSubjectDorabortka, body, false, null);
                     }
                 }
             }
@@ -1675,7 +1675,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("codepart", DbType.String, codepart, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meisearchreport_bycontrolecodes", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meisearchreport_bycontrolecodes", pt, null, out exec_status);
 
             if (dv1 != null && exec_status.Success)
             {
@@ -1693,7 +1693,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("codepart", DbType.String, codepart, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meisearchreport_bymethodiccodes", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meisearchreport_bymethodiccodes", pt, null, out exec_status);
 
             if (dv1 != null && exec_status.Success)
             {
@@ -1711,7 +1711,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("codepart", DbType.String, codepart, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meisearchreport_byrulecodes", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meisearchreport_byrulecodes", pt, null, out exec_status);
 
             if (dv1 != null && exec_status.Success)
             {
@@ -1729,7 +1729,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("codepart", DbType.String, codepart, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meisearchcontroles_bycontrolecodes", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meisearchcontroles_bycontrolecodes", pt, null, out exec_status);
 
             if (dv1 != null && exec_status.Success)
             {
@@ -1747,7 +1747,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("codepart", DbType.String, codepart, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meisearchmethodics_bymethodiccodes", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meisearchmethodics_bymethodiccodes", pt, null, out exec_status);
 
             if (dv1 != null && exec_status.Success)
             {
@@ -1764,7 +1764,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("codepart", DbType.String, codepart, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meisearchrules_byrulecodes", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meisearchrules_byrulecodes", pt, null, out exec_status);
 
             if (dv1 != null && exec_status.Success)
             {
@@ -1785,7 +1785,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("tablecode", DbType.String, tablecode, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("IXRIFENGetTableRows", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("IXRIFENGetTableRows", pt, null, out exec_status);
 
             // The stored procedure is tried first. The document is loaded and parsed only when the
             // procedure fails or returns no rows.
@@ -1863,7 +1863,7 @@ dataTableReaderHelper?.BaseTableCode + " :" + table_rule_client?.PropertiesDicti
             pt.Add(new BELLERIA.FDParameter("rowcode", DbType.String, rowcode, ParameterDirection.Input, 512));
 
             ExecutionResult exec_status = null;
-            var dv1 = manager.ExecuteRegisteredProcData("meigetonetablerow", pt, null, ref exec_status);
+            var dv1 = manager.ExecuteRegisteredProcData("meigetonetablerow", pt, null, out exec_status);
 
             // A successful procedure result is returned even when it is null. When several rows
             // come back, the last one wins. The document fallback runs only when the call fails.

@@ -39,7 +39,7 @@ namespace IXRIFEN.Report.Helper
             foreach (var drarolio_sub_report in MCFs)
             {
                 bool sub_report_found = false;
-                foreach (var link_row in RootReport.RALDEVIK_LINKEDCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link_row in RootReport.RALDEVIK_LINKEDCollection.UnfilteredRows)
                 {
                     if (link_row.FIELD_DRAROLIORef.DocumentID == drarolio_sub_report.DocumentID)
                     {

@@ -153,7 +153,7 @@ namespace IXRIFEN.Report.Helper
             int num = -1;
             int rowSequenceIndex = -1;
             bool needRebuildControles = false;
-            IXRIFEN.IXRIFENCellItemList ixriFenCellItemList = new IXRIFENCellItemList();
+            IXRIFENCellItemList ixriFenCellItemList = new IXRIFENCellItemList();
             bool controlsHasChange = false;
             //основной цикл
             foreach (var report_info in SelectedReports)
@@ -221,10 +221,10 @@ namespace IXRIFEN.Report.Helper
                             if (tableSystemSettings.PropertiesDictionary.ContainsKey("SUMMARY_TYPE"))
                             {
                                 // SUMMARY_TYPE is stored as a boxed int, which is unboxed before
-                                // the cast to the enum. Only append_row makes the table one that
+                                // the cast to the enum. Only ROWWISE makes the table one that
                                 // appends rows instead of summing cells.
                                 var summValue = (TableInDG.SummaryTypeInTable)(int)(object)tableSystemSettings.PropertiesDictionary["SUMMARY_TYPE"].Value;
-                                if (summValue == TableInDG.SummaryTypeInTable.append_row)
+                                if (summValue == TableInDG.SummaryTypeInTable.ROWWISE)
                                 {
                                     isMultipleTable = true;
                                 }
@@ -290,7 +290,7 @@ namespace IXRIFEN.Report.Helper
                                 // The first template row is kept as a deep copy before the rows
                                 // are cleared. It is later reused as the shape of the summary row,
                                 // which is inserted at position 0.
-                                first_row__copy = (table_multiple_rows.GetItem(0) as BELLERIA.JSON.JsonableElement).Copy(true);
+                                first_row__copy = (table_multiple_rows[0] as BELLERIA.JSON.JsonableElement).Copy(true);
                                 table_multiple_rows.RemoveAll();
                             }
                             //calculation row data
@@ -376,8 +376,8 @@ namespace IXRIFEN.Report.Helper
                             }
                             switch (multiple_row_info.RowType)
                             {
-                                case enumIXRIFEN_ROWTYPE.RepeatedWithSumm:
                                 case enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm:
+                                case enumIXRIFEN_ROWTYPE.Header:
                                     if (summ_data_rules != null)
                                     {
                                         // Rules prepared for an appended table are built once per
@@ -525,7 +525,7 @@ namespace IXRIFEN.Report.Helper
                             foreach (LORRANIA_REPORT_TABLE_HEADER header in tableInfo.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                             {
                                 //пропускаем заголовки под подтаблицы
-                                if (header.HeaderType != IXRIFEN_HEADER_STATUS.Available) continue;
+                                if (header.HeaderType != enumIXRIFEN_COLUMN_TYPE.Normal) continue;
                                 foreach (LORRANIA_REPORT_TABLE_ROW row in tableInfo.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
                                 {
                                     object defValue = null;
@@ -639,7 +639,7 @@ namespace IXRIFEN.Report.Helper
                                         ixriFenCellItemList.HeadersList[basic_row_code].Add((item.PropertiesDictionary["Code"].Value)
                                             .ToString());
 
-                                        var ixriFenCellItem = new IXRIFEN.IXRIFENCellItem();
+                                        var ixriFenCellItem = new IXRIFENCellItem();
                                         ixriFenCellItem.ReportCode = row_code;
                                         ixriFenCellItem.PieceCode = piece_code;
                                         ixriFenCellItem.TableCode = basic_row_code;
@@ -671,7 +671,7 @@ namespace IXRIFEN.Report.Helper
                                             foreach (BELLERIA.JSON.JsonableElement item in rowRuleObject.CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_STRUCT"].Items)
                                             {
                                                 //HEADER STRUCT
-                                                var ixriFenCellItem = new IXRIFEN.IXRIFENCellItem();
+                                                var ixriFenCellItem = new IXRIFENCellItem();
                                                 ixriFenCellItem.ReportCode = row_code;
                                                 ixriFenCellItem.PieceCode = piece_code;
                                                 ixriFenCellItem.TableCode = basic_row_code;

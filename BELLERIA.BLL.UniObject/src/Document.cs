@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
 
 namespace BELLERIA.BLL.UniObject
@@ -14,7 +15,7 @@ namespace BELLERIA.BLL.UniObject
     /// made from the columns of &lt;Part&gt;_GetRows. Header and rows are read, saved and deleted
     /// through the same manager calls as a generated document.
     /// </summary>
-    public class Document : BELLERIA.BLL.Document.Document, IDocument
+    public class Document : BELLERIA.BLL.Document.Document, IDocument, IObjectSubscriber
     {
         protected ISession session_ = null;
 
@@ -168,6 +169,83 @@ namespace BELLERIA.BLL.UniObject
             }
             return base.GetDocumentView();
         }
+
+        #region IObjectSubscriber
+        /// <summary>
+        /// Rows report their saves, deletes and messages to the document as the rows of a generated
+        /// document do; the handlers come off again when the row is taken out.
+        /// </summary>
+        public void SubScribe_Row(IRow row)
+        {
+            IRowEvents events = (IRowEvents)row;
+            events.OnInformation += Row_OnInformation;
+            events.OnBeforeDelete += Row_OnBeforeDelete;
+            events.OnDelete += Row_OnDelete;
+            events.OnBeforeSave += Row_OnBeforeSave;
+            events.OnSave += Row_OnSave;
+        }
+
+        public void UnSubScribe_Row(IRow row)
+        {
+            IRowEvents events = (IRowEvents)row;
+            events.OnInformation -= Row_OnInformation;
+            events.OnBeforeDelete -= Row_OnBeforeDelete;
+            events.OnDelete -= Row_OnDelete;
+            events.OnBeforeSave -= Row_OnBeforeSave;
+            events.OnSave -= Row_OnSave;
+        }
+
+        public void SubScribe_RowCollection(IRowCollection rowCollection)
+        {
+            ((IRowCollectionEvents)rowCollection).OnInformation += Row_OnInformation;
+        }
+
+        public void UnSubScribe_RowCollection(IRowCollection rowCollection)
+        {
+            ((IRowCollectionEvents)rowCollection).OnInformation -= Row_OnInformation;
+        }
+
+        public void SubScribe_Field(IRow row, IField field)
+        {
+        }
+
+        public void UnSubScribe_Field(IRow row, IField field)
+        {
+        }
+
+        public void SubScribe_Document(IDocument document)
+        {
+        }
+
+        public void UnSubScribe_Document(IDocument document)
+        {
+        }
+
+        private void Row_OnInformation(object sender, InfoEventArg e)
+        {
+            Rise_OnInformation(e);
+        }
+
+        private void Row_OnBeforeDelete(object sender, RowCancelArgs e)
+        {
+            Rise_OnBeforeDeleteRow(e);
+        }
+
+        private void Row_OnDelete(object sender, RowArgs e)
+        {
+            Rise_OnDeleteRow(e);
+        }
+
+        private void Row_OnBeforeSave(object sender, RowCancelArgs e)
+        {
+            Rise_OnBeforeSaveRow(e);
+        }
+
+        private void Row_OnSave(object sender, RowArgs e)
+        {
+            Rise_OnSaveRow(e);
+        }
+        #endregion
 
         protected override void CleanResources(bool force)
         {

@@ -58,6 +58,7 @@ namespace BELLERIA.BLL.UniObject
             {
                 FieldByName("ParentTreeRowID").FieldValue = ParentTreeRow == null ? Guid.Empty : ParentTreeRow.ID;
             }
+            if (Document is IObjectSubscriber) ((IObjectSubscriber)Document).SubScribe_Row(this);
             onload = false;
         }
 

@@ -20,12 +20,14 @@ namespace BELLERIA.BLL.UniObject
             : base(name, document, parentRow)
         {
             style_ = style;
+            if (document is IObjectSubscriber) ((IObjectSubscriber)document).SubScribe_RowCollection(this);
         }
 
         public UniRowCollection(string name, IDocument document, IRow parentRow, RowStyle style, bool template)
             : base(name, document, parentRow, template)
         {
             style_ = style;
+            if (document is IObjectSubscriber) ((IObjectSubscriber)document).SubScribe_RowCollection(this);
         }
 
         public RowStyle Style

@@ -109,7 +109,7 @@ namespace IXRIFEN.ReportPartExtender
         }
         public JCellTag ActiveTagCell { get;  set; }
         public System.Windows.Forms.DataGridViewCell ActiveGridCell { get;  set; }
-        public BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document ReportDocument { get;  set; }
+        public BELLERIA.BLL.Objects.RALDEVIK.Document ReportDocument { get;  set; }
         public BELLERIA.GUI.Win.IGUIManager GUIManager { get;  set; }
         public BELLERIA.GUI.Win.IDocumentControl DocumentControl { get;  set; }
         public IXRIFEN.BLL.GridHelpers.GridNotes GridNotes { get;  set; }

@@ -22,7 +22,7 @@ namespace IXRIFEN.ReportPartExtender
         /// designer, so the panel then only shows comments and cannot change them.
         /// </summary>
         public void Init(BELLERIA.GUI.Win.IGUIManager gUIManager, BELLERIA.GUI.Win.IDocumentControl documentControl,
-            IXRIFEN.BLL.GridHelpers.GridNotes gridNotes, BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document reportDocument, bool disableButtons)
+            IXRIFEN.BLL.GridHelpers.GridNotes gridNotes, BELLERIA.BLL.Objects.RALDEVIK.Document reportDocument, bool disableButtons)
         {
             GridNotes = gridNotes;
             DocumentControl = documentControl;
@@ -86,7 +86,7 @@ namespace IXRIFEN.ReportPartExtender
 
         private void addCellColor(System.Drawing.Color color, DataGridViewCell cell)
         {
-            BELLERIA.BLL.Objects.IXRIFEN_REPORT.IXRIFEN_REPORT_COLORS item = null;
+            BELLERIA.BLL.Objects.RALDEVIK.IXRIFEN_REPORT_COLORS item = null;
             // cell.Tag must be a JCellTag, or this cast throws.
             JCellTag jTag = (JCellTag)cell.Tag;
             // With no colour on the tag a new row is made. Otherwise the row matching the four
@@ -144,7 +144,7 @@ namespace IXRIFEN.ReportPartExtender
                 return;
             }
 
-            BELLERIA.BLL.Objects.IXRIFEN_REPORT.IXRIFEN_REPORT_COLORS item = null;
+            BELLERIA.BLL.Objects.RALDEVIK.IXRIFEN_REPORT_COLORS item = null;
             foreach (var ct in ReportDocument.RALDEVIK_COLORSCollection.UnfilteredRows)
             {
                 if (ct.PieceCode == ActiveTagCell.PieceCode &&

@@ -12,7 +12,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
-using Types = BELLERIA.BLL.Common.Types.Types;
 
 
 namespace IXRIFEN.ReportPartExtender

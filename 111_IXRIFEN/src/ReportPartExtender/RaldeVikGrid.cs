@@ -1,8 +1,8 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.QUAVEVIA;
+using BELLERIA.BLL.Objects.RALDEVIK;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win;
 
 using IXRIFEN.BLL.GridHelpers;
@@ -24,8 +24,8 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Diagnostics;
 
-using RALDEVIK = BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document;
-using QUAVEVIA = BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO.Document;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK.Document;
+using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA.Document;
 
 namespace IXRIFEN.ReportPartExtender
 {
@@ -448,7 +448,7 @@ namespace IXRIFEN.ReportPartExtender
                         if (row_.FIELD_JSONRules.IsEmpty == false)
                             JSON_Rules = (JsonableElement)JSONHelper.ParseJSON(row_.JSONRules, "Code");
 
-                        report_info = ((Document as BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document)).RALDEVIK_INFOCollection[0, true];
+                        report_info = ((Document as BELLERIA.BLL.Objects.RALDEVIK.Document)).RALDEVIK_INFOCollection[0, true];
                         DRAROLIOCode = Report.Helper.StaticHelpers.GetDRAROLIOCodeByID(Manager, report_info.FIELD_QUAVEVIA_Ref.DocumentID);
 
                         // History is offered unless the report is both summary and calculated, and
@@ -462,7 +462,7 @@ namespace IXRIFEN.ReportPartExtender
                         }
                         this.ReportPeriodInfo = StaticHelpers.GetPeriodInfoFromReport(report_info);
                         
-                        this.DataReadHelper = Report.Helper.DataReadHelper.GetOrCreateDataReadHelper((BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document)((BELLERIA.BLL.Document.Row)this.report_info).Document, true);
+                        this.DataReadHelper = Report.Helper.DataReadHelper.GetOrCreateDataReadHelper((BELLERIA.BLL.Objects.RALDEVIK.Document)((BELLERIA.BLL.Document.Row)this.report_info).Document, true);
                         
                         if ((JSON_Struct as JsonableElement).PropertiesDictionary.ContainsKey("NIT"))
                         {
@@ -494,9 +494,9 @@ namespace IXRIFEN.ReportPartExtender
                         timer_load_grid_data.Start();
                         if (JSON_Data.JsonableType == JsonableElementType.Element)
                         {
-                            GridCollors.Init((BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document)((BELLERIA.BLL.Document.Row)this.row_).Document);
-                            GridNotes.Init((BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document)((BELLERIA.BLL.Document.Row)this.row_).Document);
-                            RALDEVIK_INFO row_info = ((BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document)Document).RALDEVIK_INFOCollection[0, true];
+                            GridCollors.Init((BELLERIA.BLL.Objects.RALDEVIK.Document)((BELLERIA.BLL.Document.Row)this.row_).Document);
+                            GridNotes.Init((BELLERIA.BLL.Objects.RALDEVIK.Document)((BELLERIA.BLL.Document.Row)this.row_).Document);
+                            RALDEVIK_INFO row_info = ((BELLERIA.BLL.Objects.RALDEVIK.Document)Document).RALDEVIK_INFOCollection[0, true];
                             if (row_info != null) {
                                 this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Annually;
                                 switch (row_info.ReportType) {
@@ -789,7 +789,7 @@ namespace IXRIFEN.ReportPartExtender
                         {
                             JsonableElement json_jelement_header = (JsonableElement)json_iterable_header;
 
-                            if ((int)(json_jelement_header.PropertiesDictionary["HeaderType"].Value) != (int)BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE.Numeration)
+                            if ((int)(json_jelement_header.PropertiesDictionary["HeaderType"].Value) != (int)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Numeration)
                             {
                                 DataGridViewColumn col = new DataGridViewColumn();
                                 col.HeaderText = (json_jelement_header.PropertiesDictionary["Name"].Value).ToString();
@@ -904,14 +904,14 @@ namespace IXRIFEN.ReportPartExtender
                                 foreach (IFDJsonableElement json_iterable_cell_structs in ((JsonableElement)(tableElement_struct)).CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_STRUCT"].Items)
                                 {
                                     JsonableElement tableElement_data_cell_struct = (JsonableElement)json_iterable_cell_structs;
-                                    BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE ct = (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE)((int)(tableElement_data_cell_struct.PropertiesDictionary["HeaderType"].Value));
+                                    BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE ct = (BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE)((int)(tableElement_data_cell_struct.PropertiesDictionary["HeaderType"].Value));
 
-                                    if (ct != BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE.Numeration)
+                                    if (ct != BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Numeration)
                                     {
 
                                         Nullable<System.Drawing.Color> color2undo = null;
 
-                                        if (ct == BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE.RowCode)
+                                        if (ct == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.RowCode)
                                         {
                                             // Row-code cells are grey and never receive the JSON
                                             // value; see the check before the value is assigned.
@@ -951,7 +951,7 @@ namespace IXRIFEN.ReportPartExtender
                                                 // only where no value is stored yet.
                                                 if (valAllowedNull != null)
                                                 {
-                                                    if (ct == BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE.RowCode)
+                                                    if (ct == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.RowCode)
                                                     {
                                                         dgrow_new.Cells[row_row].Value = valAllowedNull;
                                                     }
@@ -1031,7 +1031,7 @@ namespace IXRIFEN.ReportPartExtender
 
                                         #endregion
 
-                                        if (!(ct == BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.enumIXRIFEN_COLUMN_TYPE.RowCode))
+                                        if (!(ct == BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_COLUMN_TYPE.RowCode))
                                             dgrow_new.Cells[row_row].Value = json_jelement_cell_data.Value;
 
                                         timer_load_grid_data.Stop();
@@ -1764,19 +1764,19 @@ namespace IXRIFEN.ReportPartExtender
                 switch (cellTag.CellValueType)
                 {
 
-                    case BELLERIA.BLL.Objects.IXRIFEN_REPORT.JCellTag.JCellTag_enum_ValueType.Date:
+                    case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Date:
                         this.cellDateTimePicker.Format = DateTimePickerFormat.Custom;
                         this.cellDateTimePicker.CustomFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
                         if (dgr_sender.CurrentCell.Value != null)
                             this.cellDateTimePicker.Value = ((DateTime)(dgr_sender.CurrentCell.Value));
                         break;
-                    case BELLERIA.BLL.Objects.IXRIFEN_REPORT.JCellTag.JCellTag_enum_ValueType.Time:
+                    case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Time:
                         this.cellDateTimePicker.Format = DateTimePickerFormat.Time;
                         this.cellDateTimePicker.ShowUpDown = true;
                         if (dgr_sender.CurrentCell.Value != null)
                             this.cellDateTimePicker.Value = DateTime.Now.Date.Add(TimeSpan.Parse(dgr_sender.CurrentCell.Value.ToString()));
                         break;
-                    case BELLERIA.BLL.Objects.IXRIFEN_REPORT.JCellTag.JCellTag_enum_ValueType.DateTime:
+                    case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.DateTime:
                         this.cellDateTimePicker.Format = DateTimePickerFormat.Custom;
                         this.cellDateTimePicker.CustomFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.FullDateTimePattern;
                         if (dgr_sender.CurrentCell.Value != null) this.cellDateTimePicker.Value = ((DateTime)(dgr_sender.CurrentCell.Value));
@@ -1808,13 +1808,13 @@ namespace IXRIFEN.ReportPartExtender
             switch (jcell.CellValueType)
             {
 
-                case BELLERIA.BLL.Objects.IXRIFEN_REPORT.JCellTag.JCellTag_enum_ValueType.Date:
+                case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Date:
                     (cellDateTimePicker.Tag as DataGridViewCell).Value = cellDateTimePicker.Value.Date;
                     break;
-                case BELLERIA.BLL.Objects.IXRIFEN_REPORT.JCellTag.JCellTag_enum_ValueType.Time:
+                case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Time:
                     (cellDateTimePicker.Tag as DataGridViewCell).Value = cellDateTimePicker.Value.TimeOfDay;
                     break;
-                case BELLERIA.BLL.Objects.IXRIFEN_REPORT.JCellTag.JCellTag_enum_ValueType.DateTime:
+                case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.DateTime:
                     (cellDateTimePicker.Tag as DataGridViewCell).Value = cellDateTimePicker.Value;
                     break;
 

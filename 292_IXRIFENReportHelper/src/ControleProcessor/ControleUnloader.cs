@@ -117,7 +117,7 @@ namespace IXRIFEN.Report.Helper.ControleProcessor
                     if (!string.IsNullOrWhiteSpace(szCheck))
                         if (szCheck.EndsWith("}"))
                         {
-                            if (szCheck.Contains('{'))
+                            if (szCheck.Contains("{"))
                             {
                                 string szMeth = szCheck.Substring(szCheck.IndexOf('{') + 1);
                                 // Drops the last two characters after '{', which includes the

@@ -27,7 +27,7 @@ namespace IXRIFEN.Report.Helper.FDWorkers
 
             try
             {
-                WriteLog("Started", IFDWorkerLogLevel.Debug);
+                WriteLog("Started", IFDWorkerLogLevel.info);
 
                 AutoReportCreator auto = new AutoReportCreator(Manager);
 
@@ -39,13 +39,13 @@ namespace IXRIFEN.Report.Helper.FDWorkers
                 // when ProcessReports throws.
                 auto.InfoEvent -= this.ARC_InfoEvent;
 
-                WriteLog("Done", IFDWorkerLogLevel.Debug);
+                WriteLog("Done", IFDWorkerLogLevel.info);
 
             }
             catch (Exception e)
             {
 
-                WriteLog(e.Message, IFDWorkerLogLevel.Error);
+                WriteLog(e.Message, IFDWorkerLogLevel.error);
                 return false;
 
             }
@@ -59,16 +59,16 @@ namespace IXRIFEN.Report.Helper.FDWorkers
             {
                 // Warnings are logged at Error level so they pass the lowest log thresholds.
                 case BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning:
-                    WriteLog(e.Information, IFDWorkerLogLevel.Error);
+                    WriteLog(e.Information, IFDWorkerLogLevel.error);
                     break;
-                case BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.post:
-                    WriteLog(e.Information, IFDWorkerLogLevel.Info);
+                case BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info:
+                    WriteLog(e.Information, IFDWorkerLogLevel.warning);
                     break;
-                case BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.debug:
-                    WriteLog(e.Information, IFDWorkerLogLevel.Debug);
+                case BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error:
+                    WriteLog(e.Information, IFDWorkerLogLevel.info);
                     break;
                 default:
-                    WriteLog(e.Information, IFDWorkerLogLevel.Debug);
+                    WriteLog(e.Information, IFDWorkerLogLevel.info);
                     break;
             }
         }

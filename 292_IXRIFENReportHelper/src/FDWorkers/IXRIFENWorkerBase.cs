@@ -17,7 +17,7 @@ namespace IXRIFEN.Report.Helper.FDWorkers
     {
         public IDocumentManager Manager { get; set; } = null;
 
-        public IFDWorkerLogLevel IFDWorkerLogLevel { get; set; } = IFDWorkerLogLevel.None;
+        public IFDWorkerLogLevel IFDWorkerLogLevel { get; set; } = IFDWorkerLogLevel.none;
 
         public bool UseSysLog { get; set; } = false;
 
@@ -33,8 +33,8 @@ namespace IXRIFEN.Report.Helper.FDWorkers
 
         public virtual bool DoWork()
         {
-            WriteLog("Starting... Job", IFDWorkerLogLevel.Debug);
-            WriteLog("Done Job", IFDWorkerLogLevel.Debug);
+            WriteLog("Starting... Job", IFDWorkerLogLevel.info);
+            WriteLog("Done Job", IFDWorkerLogLevel.info);
             this.OnDone?.Invoke(this, EventArgs.Empty);
 
             return true;
@@ -96,12 +96,12 @@ namespace IXRIFEN.Report.Helper.FDWorkers
         }
         public void WriteLog(string message)
         {
-            WriteLog(message, IFDWorkerLogLevel.Debug);
+            WriteLog(message, IFDWorkerLogLevel.info);
         }
         public void WriteLog(string message, IFDWorkerLogLevel log_level)
         {
             // Level None turns off all logging for both the file and the event log.
-            if (this.IFDWorkerLogLevel == IFDWorkerLogLevel.None) return;
+            if (this.IFDWorkerLogLevel == IFDWorkerLogLevel.none) return;
             if (this.UseLogFile)
                 WriteLogFile(message, log_level);
             else
@@ -109,10 +109,10 @@ namespace IXRIFEN.Report.Helper.FDWorkers
                 EventLogEntryType et = EventLogEntryType.Information;
                 switch (log_level)
                 {
-                    case IFDWorkerLogLevel.Error:
+                    case IFDWorkerLogLevel.error:
                         et = EventLogEntryType.Error;
                         break;
-                    case IFDWorkerLogLevel.Info:
+                    case IFDWorkerLogLevel.warning:
                         // Info is written as an event log Warning, because WriteSyslog filters
                         // Warning by the Info threshold.
                         et = EventLogEntryType.Warning;
@@ -124,7 +124,7 @@ namespace IXRIFEN.Report.Helper.FDWorkers
         }
         protected void WriteLogFile(string message, IFDWorkerLogLevel log_level)
         {
-            if (log_level == IFDWorkerLogLevel.None) return;
+            if (log_level == IFDWorkerLogLevel.none) return;
             // Writes only when the message level is not above the configured level in enum order.
             if (!(log_level > this.IFDWorkerLogLevel))
                 try
@@ -147,7 +147,7 @@ namespace IXRIFEN.Report.Helper.FDWorkers
         }
         protected void WriteSyslog(string message, EventLogEntryType eetype)
         {
-            if (this.IFDWorkerLogLevel == IFDWorkerLogLevel.None) return;
+            if (this.IFDWorkerLogLevel == IFDWorkerLogLevel.none) return;
 
             int wwvl = (int)this.IFDWorkerLogLevel;
             // write starts as true and is only ever set to true, so every entry that passes the
@@ -161,12 +161,12 @@ namespace IXRIFEN.Report.Helper.FDWorkers
                     write = true;
                     break;
                 case EventLogEntryType.Warning:
-                    if (wwvl <= (int)IFDWorkerLogLevel.Info) write = true;
+                    if (wwvl <= (int)IFDWorkerLogLevel.warning) write = true;
                     break;
                 case EventLogEntryType.Information:
 
                 case EventLogEntryType.SuccessAudit:
-                    if (wwvl <= (int)IFDWorkerLogLevel.Debug) write = true;
+                    if (wwvl <= (int)IFDWorkerLogLevel.info) write = true;
                     break;
             }
 

@@ -306,7 +306,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
 
 
             Rise_OnExtraInfo(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_COPING);
-            LinkedWasNow.CopyReport cr = new CopyReport();
+            CopyReport cr = new CopyReport();
 
             cr.current_informer = this;
             cr.RiseOnDone = false;

@@ -20,7 +20,7 @@ namespace IXRIFEN.Report.Helper.NIT
 		{
 			// The progress maximum starts at the number of pieces and grows by each NIT piece's
 			// table count, so ticks for pieces and tables share one counter.
-			int prg = struct_root.CollectionsDictionary["RALDEVIK_PIECE_STRUCT"].ItemsDictionary.Count();
+			int prg = ((JsonableCollection)struct_root.CollectionsDictionary["RALDEVIK_PIECE_STRUCT"]).ItemsDictionary.Count();
 
 			int i = 0;
 
@@ -98,7 +98,7 @@ namespace IXRIFEN.Report.Helper.NIT
 
 					// Data comes from the source piece and table named in NITPiece and NITTable,
 					// which can differ from the target table's own codes.
-					var threadData = DataReadHelper.GetTableRows(0, DataReadHelper.BaseReportCode, piece_original, table_original, DataReadHelper.ThisMCFID, DataReadHelper.IsThisSummary, DataReadHelper.IsThisCalculated);
+					var threadData = DataReadHelper.GetTableRows(0, DataReadHelper.BaseReportCode, piece_original, table_original, DataReadHelper.ThisMCFID, DataReadHelper.IsThisSummary, DataReadHelper.IsThisCalculated, false);
 					// The copy pass must run before the sum pass; summing first would have its
 					// totals overwritten.
 					NITProcessor.Append2Table(json_table, threadData, true, header_mask, cell_header);
