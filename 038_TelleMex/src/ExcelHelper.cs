@@ -129,7 +129,7 @@ namespace TelleMex
         }
         public System.Drawing.Image GetIcon()
         {
-            return ICONS.Resource.MRSTLoadDefinitionExcel.ToBitmap();
+            return IXRIFEN.Resources.IXRIFEN.ICONS.Resource.MRSTLoadDefinitionExcel.ToBitmap();
         }
         public string Name
         {

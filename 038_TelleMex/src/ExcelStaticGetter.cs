@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Common.Types;
 
 namespace TelleMex {
     public static class ExcelStaticGetter {

@@ -1,6 +1,5 @@
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Actions;
 using IXRIFEN.Resources.IXRIFEN.ICONS;
 using Microsoft.Office.Interop.Excel;

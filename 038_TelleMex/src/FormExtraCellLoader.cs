@@ -4,9 +4,9 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
+using BELLERIA.BLL.Objects.BRARELOR;
 using IXRIFEN.Resources;
 
 namespace TelleMex
@@ -99,12 +99,12 @@ namespace TelleMex
                 Table.IXRIFEN_RPORT_EXTRA_CELLSCollection.RemoveAll();
             }
             Table.LORRANIA_REPORT_TABLE_HEADERCollection.Load(true);
-            // Only columns of type HEADER are scanned for filled cells.
+            // Only data (Normal) columns are scanned for filled cells.
             if (lock_filled)
             {
-                foreach (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                 {
-                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.HEADER)
+                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.Normal)
                     {
                         readColumnLockFilled(source, TableHeader, Table, false);
                     }
@@ -112,18 +112,18 @@ namespace TelleMex
             }
             if (check_preset_non_digit)
             {
-                foreach (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                 {
-                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.CALCULATED) continue;
+                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.Calculated) continue;
                     readColumn4presetData(source, TableHeader, Table, true, false, false);
                 }
             }
 
             if (chech_preset)
             {
-                foreach (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                 {
-                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.PREDEFINED)
+                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.Predefined)
                     {
                         readColumn4presetData(source, TableHeader, Table, true, false, false);
                     }
@@ -134,10 +134,10 @@ namespace TelleMex
             // together with the colored option.
             if (check_colored_disable)
             {
-                foreach (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER TableHeader in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                 {
-                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.PREDEFINED) continue;
-                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.CALCULATED) continue;
+                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.Predefined) continue;
+                    if (TableHeader.HeaderType == enumIXRIFEN_COLUMN_TYPE.Calculated) continue;
                     readColumn4presetData(source, TableHeader, Table, false, check_mask, check_colored_disable);
                 }
             }
@@ -155,14 +155,14 @@ namespace TelleMex
             // cell and clears its preset. Rows with no matching table row are skipped.
             for (int row = table.RowExcel; row <= table.RowLastExcel; row++)
             {
-                object CellData = BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.ExcelInteropHelper.GetCellValueObject(sheet, header.ExcelIndex, row);
+                object CellData = ExcelInteropHelper.GetCellValueObject(sheet, header.ExcelIndex, row);
                 if (CellData != null && !string.IsNullOrWhiteSpace(CellData.ToString()))
                 {
                     IXRIFEN_RPORT_EXTRA_CELLS cell = getExtraCell(table, header, row);
                     if (cell != null)
                     {
                         LogMessage("Lock cell X: " + header.ExcelIndex.ToString() + " Y: " + row.ToString());
-                        cell.DataType = enumIXRIFEN_RDATATYPE.DISABLED;
+                        cell.DataType = (enumIXRIFEN_RDATATYPE)999;
                         cell.PresetValue = string.Empty;
                         cell.Save();
                     }
@@ -181,10 +181,10 @@ namespace TelleMex
             // this order: text preset, colored lock, then mask check.
             for (int row = table.RowExcel; row <= table.RowLastExcel; row++)
             {
-                object CellData = BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.ExcelInteropHelper.GetCellValueObject(sheet, header.ExcelIndex, row);
-                string Formula = BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.ExcelInteropHelper.GetCellFormula(sheet, header.ExcelIndex, row);
-                object color = BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.ExcelInteropHelper.GetCellColor(sheet, header.ExcelIndex, row);
-                object format = BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.ExcelInteropHelper.GetCellFormat(sheet, header.ExcelIndex, row);
+                object CellData = ExcelInteropHelper.GetCellValueObject(sheet, header.ExcelIndex, row);
+                string Formula = ExcelInteropHelper.GetCellFormula(sheet, header.ExcelIndex, row);
+                object color = ExcelInteropHelper.GetCellColor(sheet, header.ExcelIndex, row);
+                object format = ExcelInteropHelper.GetCellFormat(sheet, header.ExcelIndex, row);
                 if (string.IsNullOrWhiteSpace(Formula))
                 {
                     if (checkAsHPredefinedData)
@@ -199,7 +199,7 @@ namespace TelleMex
                                 IXRIFEN_RPORT_EXTRA_CELLS cell = getExtraCell(table, header, row);
                                 if (cell != null)
                                 {
-                                    cell.DataType = enumIXRIFEN_RDATATYPE.STRING;
+                                    cell.DataType = enumIXRIFEN_RDATATYPE.String;
                                     cell.PresetValue = fixstring(CellData.ToString());
                                     cell.Save();
                                 }
@@ -221,7 +221,7 @@ namespace TelleMex
                         IXRIFEN_RPORT_EXTRA_CELLS cell = getExtraCell(table, header, row);
                         if (cell != null)
                         {
-                            cell.DataType = enumIXRIFEN_RDATATYPE.DISABLED;
+                            cell.DataType = (enumIXRIFEN_RDATATYPE)999;
                             cell.PresetValue = string.Empty;
                             cell.Save();
                         }
@@ -233,27 +233,27 @@ namespace TelleMex
                     else if (checkMask)
                     {
                         IXRIFEN_RPORT_EXTRA_CELLS cell = null;
-                        enumIXRIFEN_RDATATYPE CheckedDataType = enumIXRIFEN_RDATATYPE.INT;
+                        enumIXRIFEN_RDATATYPE CheckedDataType = enumIXRIFEN_RDATATYPE.Integer;
                         string CellMask = string.Empty;
                         if (format != null)
                         {
                             CellMask = format.ToString();
                             // The checks run in order and the first match wins. "0.00%" is
-                            // PERCENT, and "dd.mm.yyyy" is DATETIME because "mm" is tested before
-                            // "dd". "#,##0" is INT. A format matching none of them is STRING and
+                            // Percent, and "dd.mm.yyyy" is DateTime because "mm" is tested before
+                            // "dd". "#,##0" is Integer. A format matching none of them is String and
                             // keeps the format as its mask.
-                            if (CellMask.Contains('%')) CheckedDataType = enumIXRIFEN_RDATATYPE.PERCENT;
-                            else if (CellMask.Contains("[$-F400]") || CellMask.Contains("[$-409]") || CellMask.Contains("мм") || CellMask.Contains("mm")) CheckedDataType = enumIXRIFEN_RDATATYPE.DATETIME;
-                            else if (CellMask.Contains("[$-F800]") || CellMask.Contains("[$-809]") || CellMask.Contains("ДД") || CellMask.Contains("dd")) CheckedDataType = enumIXRIFEN_RDATATYPE.DATE;
-                            else if (CellMask.Contains('0')) CheckedDataType = enumIXRIFEN_RDATATYPE.INT;
+                            if (CellMask.Contains('%')) CheckedDataType = enumIXRIFEN_RDATATYPE.Percent;
+                            else if (CellMask.Contains("[$-F400]") || CellMask.Contains("[$-409]") || CellMask.Contains("мм") || CellMask.Contains("mm")) CheckedDataType = enumIXRIFEN_RDATATYPE.DateTime;
+                            else if (CellMask.Contains("[$-F800]") || CellMask.Contains("[$-809]") || CellMask.Contains("ДД") || CellMask.Contains("dd")) CheckedDataType = enumIXRIFEN_RDATATYPE.Date;
+                            else if (CellMask.Contains('0')) CheckedDataType = enumIXRIFEN_RDATATYPE.Integer;
                             else if (CellMask == "General" || CellMask == "Основной")
                             {
                                 // A general format yields an empty mask, so it compares equal to a
                                 // column with no mask.
-                                CheckedDataType = enumIXRIFEN_RDATATYPE.STRING;
+                                CheckedDataType = enumIXRIFEN_RDATATYPE.String;
                                 CellMask = string.Empty;
                             }
-                            else CheckedDataType = enumIXRIFEN_RDATATYPE.STRING;
+                            else CheckedDataType = enumIXRIFEN_RDATATYPE.String;
 
                             // An extra cell is written only when the cell's mask or type differs
                             // from the column's own.
@@ -350,7 +350,7 @@ namespace TelleMex
         private void checkBoxLockFilled_CheckedChanged(object sender, EventArgs e)
         {
             // Lock-filled and the non-digit preset pass conflict. The preset pass runs later and
-            // would turn locked text cells into STRING presets.
+            // would turn locked text cells into String presets.
             if (checkBoxLockFilled.Checked)
             {
                 checkBoxVIANonDigit.Checked = false;

@@ -2,8 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
+using BELLERIA.BLL.Objects.PRIVONEX;
+using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using IXRIFEN.Resources;
@@ -26,7 +26,7 @@ namespace TelleMex
             Cursor saveCursor = Cursor.Current;
             Cursor.Current = Cursors.WaitCursor;
             RuleCreator creator = new RuleCreator();
-            creator.ReportTemplate = (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document)document_;
+            creator.ReportTemplate = (BELLERIA.BLL.Objects.PRIVONEX.Document)document_;
             // On failure the error text includes the kept exception's message, or an empty string
             // when there is none.
             if (!creator.CreateRules(true))

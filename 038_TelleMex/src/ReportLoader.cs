@@ -1,8 +1,8 @@
 using System;
 using System.Linq;
 
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.RALDEVIK;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
 
 using IXRIFEN.Resources;
@@ -24,12 +24,12 @@ namespace TelleMex
         /// <summary>
         /// Same as the three-argument overload with showMessages set to true.
         /// </summary>
-        public bool LoadReport(BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document report, string path)
+        public bool LoadReport(BELLERIA.BLL.Objects.RALDEVIK.Document report, string path)
         {
             return LoadReport(report, path, true);
         }
 
-        public bool LoadReport(BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document report, string path, bool showMessages)
+        public bool LoadReport(BELLERIA.BLL.Objects.RALDEVIK.Document report, string path, bool showMessages)
         {
             bool bRes = false;
             Excel.Application ExcelApp = null;
@@ -39,7 +39,7 @@ namespace TelleMex
             }
             // The template is the stat report referenced by the report's first info row. Without
             // it nothing is loaded.
-            BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document template = (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document) report.RALDEVIK_INFOCollection[0, true].PrivoNexRef;
+            BELLERIA.BLL.Objects.PRIVONEX.Document template = (BELLERIA.BLL.Objects.PRIVONEX.Document) report.RALDEVIK_INFOCollection[0, true].PrivoNexRef;
 
             if(template == null)
             {
@@ -148,7 +148,7 @@ namespace TelleMex
                                         }
                                     }
                                         
-                                    object value = BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.ExcelInteropHelper.GetCellValueObject(worksheet, NewColumnIndex, NewRowIndex);
+                                    object value = ExcelInteropHelper.GetCellValueObject(worksheet, NewColumnIndex, NewRowIndex);
                                     // A value whose text contains this code is stored as null. Any
                                     // other value is stored as read.
                                     if (value != null && value.ToString().Contains("-2146826281"))

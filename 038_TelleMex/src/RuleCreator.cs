@@ -16,11 +16,8 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using System.Data;
 using IXRIFEN.GUI.Helper;
-using BELLERIA.GUI.Win.Controls;
-using BELLERIA.GUI.Win.Forms;
 using System.Windows.Forms;
 using IXRIFEN.Resources;
-using TelleMex.Properties;
 using BELLERIA.BLL.Objects.PRIVONEX;
 
 namespace TelleMex
@@ -111,7 +108,7 @@ namespace TelleMex
                         {
                             foreach (LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
                             {
-                                string formula = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetCellFormula(sheet, column.ExcelIndex, row.ExcelIndex);
+                                string formula = ExcelInteropHelper.GetCellFormula(sheet, column.ExcelIndex, row.ExcelIndex);
                                 if (!string.IsNullOrWhiteSpace(formula))
                                 {
                                     formula = FixFormula(formula);
@@ -120,8 +117,8 @@ namespace TelleMex
                                     rule.TableRef = table;
                                     rule.RowRef = row;
                                     rule.HeaderRef = column;
-                                    rule.IsActive = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.BOOLEAN_TRUE;
-                                    rule.IsSummary = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.BOOLEAN_FALSE;
+                                    rule.IsActive = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes;
+                                    rule.IsSummary = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.No;
                                     // RuleCode holds the formula with every cell address replaced
                                     // by brace-delimited database codes.
                                     rule.RuleCode = ParseFormula(formula, table);
@@ -301,7 +298,7 @@ namespace TelleMex
                 else
                     charAfter = formula[index + cellCode.Length];
 
-                if (exceptChars.Contains(charBefore) && exceptChars.Contains(charAfter))
+                if (exceptChars.IndexOf(charBefore) >= 0 && exceptChars.IndexOf(charAfter) >= 0)
                 {
                     string newFormula = string.Empty;
 
@@ -356,8 +353,8 @@ namespace TelleMex
             }
             else
             {
-                int sheet_name_1 = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcellIndexByName(addr_name_part_1);
-                int sheet_name_2 = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcellIndexByName(addr_name_part_2);
+                int sheet_name_1 = ExcelInteropHelper.GetExcellIndexByName(addr_name_part_1);
+                int sheet_name_2 = ExcelInteropHelper.GetExcellIndexByName(addr_name_part_2);
 
                 string row_1 = splitted[0].Substring(addr_name_part_1.Length);
                 string row_2 = splitted[1].Substring(addr_name_part_2.Length);
@@ -366,7 +363,7 @@ namespace TelleMex
                 {
                     for (int sht_index = sheet_name_1; sht_index <= sheet_name_2; sht_index++)
                     {
-                        addresses.Add(IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcelColumnName(sht_index) + row_1);
+                        addresses.Add(ExcelInteropHelper.GetExcelColumnName(sht_index) + row_1);
                     }
                 }
                 else
@@ -380,7 +377,7 @@ namespace TelleMex
                     {
                         for (int sht_index = sheet_name_1; sht_index <= sheet_name_2; sht_index++)
                         {
-                            addresses.Add(IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcelColumnName(sht_index) + index.ToString());
+                            addresses.Add(ExcelInteropHelper.GetExcelColumnName(sht_index) + index.ToString());
                         }
                     }
                 }
@@ -444,8 +441,8 @@ namespace TelleMex
 
             bool row_found = false;
             bool header_found = false;
-            int indexColumn = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcellIndexByName(IXRIFEN.GUI.Helper.ExcelInteropHelper.CellAddress2ColumnName(p_founded));
-            int indexRow = IXRIFEN.GUI.Helper.ExcelInteropHelper.CellAddress2RowIndex(p_founded);
+            int indexColumn = ExcelInteropHelper.GetExcellIndexByName(ExcelInteropHelper.CellAddress2ColumnName(p_founded));
+            int indexRow = ExcelInteropHelper.CellAddress2RowIndex(p_founded);
             // Cells outside RowExcel..RowLastExcel or HeaderExcel..HeaderLastExcel give an empty
             // string. Callers then try the sheet-wide lookup.
             if ((table.RowExcel <= indexRow) && (indexRow <= table.RowLastExcel) && (table.HeaderExcel <= indexColumn)
@@ -576,13 +573,13 @@ namespace TelleMex
             }
             else
             {
-                int sheet_name_1 = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcellIndexByName(addr_name_part_1);
-                int sheet_name_2 = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcellIndexByName(addr_name_part_2);
+                int sheet_name_1 = ExcelInteropHelper.GetExcellIndexByName(addr_name_part_1);
+                int sheet_name_2 = ExcelInteropHelper.GetExcellIndexByName(addr_name_part_2);
                 string row = splitted[0].Substring(addr_name_part_1.Length);
 
                 for (int index = sheet_name_1; index <= sheet_name_2; index++)
                 {
-                    addresses.Add(IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcelColumnName(index) + row);
+                    addresses.Add(ExcelInteropHelper.GetExcelColumnName(index) + row);
                 }
             }
 
@@ -656,8 +653,8 @@ namespace TelleMex
                 {
                     // The address does not change per table, so these indexes are the same on
                     // every iteration.
-                    int indexColumn = IXRIFEN.GUI.Helper.ExcelInteropHelper.GetExcellIndexByName(IXRIFEN.GUI.Helper.ExcelInteropHelper.CellAddress2ColumnName(cell_address));
-                    int indexRow = IXRIFEN.GUI.Helper.ExcelInteropHelper.CellAddress2RowIndex(cell_address);
+                    int indexColumn = ExcelInteropHelper.GetExcellIndexByName(ExcelInteropHelper.CellAddress2ColumnName(cell_address));
+                    int indexRow = ExcelInteropHelper.CellAddress2RowIndex(cell_address);
 
                     if ((table.RowExcel <= indexRow) && (indexRow <= table.RowLastExcel) && (table.HeaderExcel <= indexColumn)
                         && (indexColumn <= table.HeaderLastExcel))
@@ -761,8 +758,8 @@ namespace TelleMex
         {
             // Looks for an active rule document (IsActive_ID = -1) bound to this template and
             // reuses the first one found. If none exists, it creates and saves a new header row.
-            BELLERIA.IFDFilter filter = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", FDFilter_operand.EQUAL, ReportTemplate.DocumentID);
-            filter.AddFilter("IsActive_ID", FDFilter_operand.EQUAL, -1);
+            BELLERIA.IFDFilter filter = FilterHelper.CreateSimpleFilter("ReportTemplate_ID", FDFilter_operand.equal, ReportTemplate.DocumentID);
+            filter.AddFilter("IsActive_ID", FDFilter_operand.equal, -1);
             System.Data.DataView rows = manager_.RowDefView("BRARELOR", filter);
             BELLERIA.BLL.Objects.BRARELOR.Document rtmp = null;
             if (rows.Count > 0)
@@ -776,7 +773,7 @@ namespace TelleMex
                 rtmp = (BELLERIA.BLL.Objects.BRARELOR.Document)manager_.DocumentNew(System.Guid.NewGuid(), "BRARELOR", "BRARELOR");
                 BRARELOR rule = rtmp.BRARELORCollection.NewRow();
                 rule.ReportTemplate = ReportTemplate;
-                rule.IsActive = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.BOOLEAN_TRUE;
+                rule.IsActive = BELLERIA.BLL.Objects.BRARELOR.enumBoolean.Yes;
                 rule.Save();
             }
             return rtmp;

@@ -66,7 +66,7 @@ namespace TelleMex
                 int parentRow = firstRow - 1;
 
                 int firstColWithData = firstCol;
-                // On a parse failure this becomes 0, not firstCol, which moves the DATA/UNDEFINED
+                // On a parse failure this becomes 0, not firstCol, which moves the Normal/HeaderComment
                 // threshold used below.
                 int.TryParse(this.textBoxFirstHWithData.Text, out firstColWithData);
 
@@ -77,7 +77,7 @@ namespace TelleMex
                     int hcolumns = (int)((excelApp.ActiveSheet as Microsoft.Office.Interop.Excel.Worksheet).Cells[firstRow, CurnCol]).MergeArea.Columns.Count;
                     int lastCol = CurnCol;
                     int columnIndex = CurnCol;
-                    JsonableElement jPath = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.Object, "H_PATH");
+                    JsonableElement jPath = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "H_PATH");
                     jPath.AddProperty("Rows", System.Data.DbType.Int32, typeof(Int32), hrows);
                     jPath.AddProperty("Columns", System.Data.DbType.Int32, typeof(Int32), hcolumns);
                     // The number format is taken from a cell below the header, addRows4Mask rows
@@ -85,7 +85,7 @@ namespace TelleMex
                     // with an empty mask.
                     object xc = ExcelInteropHelper.GetCellFormat((excelApp.ActiveSheet as Microsoft.Office.Interop.Excel.Worksheet), CurnCol, firstRow + addRows4Mask);
 
-                    enumIXRIFEN_RDATATYPE rowDataType = enumIXRIFEN_RDATATYPE.DECIMAL;
+                    enumIXRIFEN_RDATATYPE rowDataType = enumIXRIFEN_RDATATYPE.Decimal;
                     string format = string.Empty;
 
                     if (xc != null)
@@ -96,33 +96,33 @@ namespace TelleMex
                         // because a mask such as "0.00%" also contains '0'.
                         if (format.Contains('%'))
                         {
-                            rowDataType = enumIXRIFEN_RDATATYPE.PERCENTAGE;
+                            rowDataType = enumIXRIFEN_RDATATYPE.Percent;
                             LogMessage("format: Percent");
                         }
                         else if (format.Contains("[$-F400]") || format.Contains("[$-409]") || format.Contains("мм") || format.Contains("mm"))
                         {
-                            rowDataType = enumIXRIFEN_RDATATYPE.TIME;
+                            rowDataType = enumIXRIFEN_RDATATYPE.Time;
                             LogMessage("format: Time");
                         }
                         else if (format.Contains("[$-F800]") || format.Contains("[$-809]") || format.Contains("ДД") || format.Contains("dd"))
                         {
-                            rowDataType = enumIXRIFEN_RDATATYPE.DATE;
+                            rowDataType = enumIXRIFEN_RDATATYPE.Date;
                             LogMessage("format: Date");
                         }
                         else if (format.Contains('0'))
                         {
-                            rowDataType = enumIXRIFEN_RDATATYPE.DECIMAL;
+                            rowDataType = enumIXRIFEN_RDATATYPE.Decimal;
                             LogMessage("format: Decimal");
                         }
                         else if (format == "General" || format == "Основной")
                         {
-                            rowDataType = enumIXRIFEN_RDATATYPE.STRING;
+                            rowDataType = enumIXRIFEN_RDATATYPE.String;
                             format = string.Empty;
                             LogMessage("format: GENERAL");
                         }
                         else
                         {
-                            rowDataType = enumIXRIFEN_RDATATYPE.STRING;
+                            rowDataType = enumIXRIFEN_RDATATYPE.String;
                             LogMessage("format: STRING");
                         }
                     }
@@ -254,7 +254,7 @@ namespace TelleMex
                             LORRANIA_REPORT_TABLE_HEADER th = hList.NewRow();
 
                             th.Sequence = sequence;
-                            th.IsActive = enumBoolean.TRUE;
+                            th.IsActive = enumBoolean.Yes;
                             th.Name = headerName;
                             th.Note = hPath;
                             // Gives codes such as "T1_H4" for a table code "T1" and sequence 4.
@@ -268,12 +268,12 @@ namespace TelleMex
                             th.JSystemSettings = jPath.GetJSON();
 
                             // Columns before firstColWithData + FirstColumnToSet - 1 are
-                            // UNDEFINED. For example, with 3 and 2 the threshold is 4, so columns
-                            // 1 to 3 are UNDEFINED and 4 onward are DATA.
+                            // HeaderComment. For example, with 3 and 2 the threshold is 4, so columns
+                            // 1 to 3 are HeaderComment and 4 onward are Normal.
                             if (lastCol < firstColWithData + FirstColumnToSet - 1)
-                                th.HeaderType = enumIXRIFEN_COLUMN_TYPE.UNDEFINED;
+                                th.HeaderType = enumIXRIFEN_COLUMN_TYPE.HeaderComment;
                             else
-                                th.HeaderType = enumIXRIFEN_COLUMN_TYPE.DATA;
+                                th.HeaderType = enumIXRIFEN_COLUMN_TYPE.Normal;
 
                             th.Save();
                         }

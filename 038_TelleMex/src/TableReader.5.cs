@@ -101,7 +101,7 @@ namespace TelleMex
                     }
                 }
                 int CellcolHeight = excelApp.ActiveSheet.Cells[rw, col].MergeArea.Columns.Count;
-                JsonableElement jsonable = JSONHelper.CreateRootElement(JsonableElementType.Object, "H_PATH");
+                JsonableElement jsonable = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "H_PATH");
                 jsonable.AddProperty("Rows", DbType.Int32, typeof(int), Mergecount + ccount);
                 jsonable.AddProperty("Columns", DbType.Int32, typeof(int), CellcolHeight);
                 try
@@ -186,8 +186,8 @@ namespace TelleMex
                         note = parent + Environment.NewLine + note;
                         // Each parent is nested one level under the previous one, so the JSON path
                         // mirrors the header hierarchy.
-                        JsonableCollection collection = child.AddCollection("H_PATH");
-                        child = collection.AddRow("H_PATH");
+                        JsonableCollection collection = (JsonableCollection)child.AddCollection("H_PATH");
+                        child = (JsonableElement)collection.AddRow("H_PATH");
                         child.AddProperty("Rows", DbType.Int32, typeof(int), row11);
                         child.AddProperty("Columns", DbType.Int32, typeof(int), col11);
                         child.AddProperty("Name", DbType.String, typeof(string), parent);
@@ -202,7 +202,7 @@ namespace TelleMex
                 {
                     LORRANIA_REPORT_TABLE_ROW newRow = rows.NewRow();
                     newRow.Sequence = sequence;
-                    newRow.IsActive = enumBoolean.True;
+                    newRow.IsActive = enumBoolean.Yes;
                     newRow.Name = name;
                     newRow.Note = note;
                     // Builds the code from the table's DBCode and the sequence number. For

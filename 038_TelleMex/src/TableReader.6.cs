@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Objects.RALDEVIK;

@@ -63,7 +63,7 @@ namespace TelleMex
         /// Builds the header tree and then the row tree. It refuses when either tree already has
         /// items, so it never appends to an existing hierarchy.
         /// </summary>
-        protected void DoHTreeBuild(BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE table)
+        protected void DoHTreeBuild(BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE table)
         {
             if (table.RALDEVIK_TREEHEADERCollection.UnfilteredCount > 0 || table.RALDEVIK_TREEROWSCollection.UnfilteredCount > 0)
             {
@@ -76,7 +76,7 @@ namespace TelleMex
             // Each header is placed by its JSON H_PATH when it has settings, otherwise by its
             // delimiter-split name. The name is then rewritten with "/" and saved, so a later
             // build would split it differently.
-            foreach (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE_HEADER header in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
+            foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER header in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
             {
                 List<string> arr = HSplit(header.Name);
                 if (arr.Count > max)
@@ -84,7 +84,7 @@ namespace TelleMex
 
                 if (!String.IsNullOrWhiteSpace(header.JSystemSettings))
                 {
-                    BELLERIA.JSON.JsonableElement json_root = BELLERIA.JSON.JSONHelper.ParseJSON(header.JSystemSettings, "Code");
+                    BELLERIA.JSON.JsonableElement json_root = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.ParseJSON(header.JSystemSettings, "Code");
                     int max_el = calculate_count(json_root, "H_PATH");
                     json_root = revert_json_sequence(json_root, "H_PATH");
                     addListTreeJSONStyle(ref h_items, header, json_root, max_el, 0, null);
@@ -105,7 +105,7 @@ namespace TelleMex
             h_items = new List<hItem>();
             max = 0;
             table.LORRANIA_REPORT_TABLE_ROWCollection.Sort = "Sequence";
-            foreach (BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
+            foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
             {
                 List<string> arr = HSplit(row.Name);
                 if (arr.Count > max)
@@ -113,7 +113,7 @@ namespace TelleMex
 
                 if (!String.IsNullOrWhiteSpace(row.JSystemSettings))
                 {
-                    BELLERIA.JSON.JsonableElement json_root = BELLERIA.JSON.JSONHelper.ParseJSON(row.JSystemSettings, "Code");
+                    BELLERIA.JSON.JsonableElement json_root = (BELLERIA.JSON.JsonableElement)BELLERIA.JSON.JSONHelper.ParseJSON(row.JSystemSettings, "Code");
                     int max_el = calculate_count(json_root, "H_PATH");
                     json_root = revert_json_sequence(json_root, "H_PATH");
                     addListTreeJSONStyle(ref h_items, row, json_root, max_el, 0, null);

@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects.BRARELOR;
@@ -205,7 +204,7 @@ namespace TelleMex
             {
                 if (return_value == null)
                 {
-                    return_value = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.value, key);
+                    return_value = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, key);
                     copyProperties(first_element, return_value);
 
                     _PATH_item_elem = return_value;

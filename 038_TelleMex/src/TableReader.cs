@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using Microsoft.Office.Interop.Excel;

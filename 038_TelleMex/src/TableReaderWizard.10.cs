@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 
-using BELLERIA.GUI.Win.Actions.GUIRowActionBase;
+using static BELLERIA.GUI.Win.Actions.GUIRowActionBase;
 
 
 

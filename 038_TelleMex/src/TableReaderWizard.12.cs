@@ -13,23 +13,6 @@ namespace TelleMex
 {
     public partial class TableReaderWizard : Form
     {
-        /// <summary>
-        /// Separator between the levels of a multi-level name, three characters long. Stored names
-        /// get "/" in its place once the trees are built.
-        /// </summary>
-        public const string H_DELIMETER = @"{\}";
-
-        private CheckBox checkBoxRenumber;
-        private Panel panelRows;
-        private Panel panelProcess;
-
-        /// <summary>
-        /// The report table being edited. The extra-cell button casts it directly, so it must be an
-        /// LORRANIA_REPORT_TABLE.
-        /// </summary>
-        public BELLERIA.BLL.Document.IRow row;
-        private IContainer components;
-
         protected void DoHTreeBuild(LORRANIA_REPORT_TABLE table)
         {
             // Saving always appends new tree rows, so a table that already has a header or row

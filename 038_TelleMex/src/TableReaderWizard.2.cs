@@ -4,16 +4,12 @@ using System.Xml.Linq;
 using System.Media;
 
 using IXRIFEN.Resources;
-using TelleMex.Properties;
 
-using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
-using BELLERIA.BLL.Common.Types;
+using BELLERIA.BLL.Objects.PRIVONEX;
+using BELLERIA.BLL.Objects.RALDEVIK;
+using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.GUI.Win.Interfaces;
 using IXRIFEN.GUI.Helper;
 
 

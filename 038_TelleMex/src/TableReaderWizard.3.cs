@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;

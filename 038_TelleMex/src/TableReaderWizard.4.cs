@@ -1,6 +1,6 @@
 using Excel = Microsoft.Office.Interop.Excel;
 using IXRIFEN.Resources.IXRIFEN.Strings;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.JSON;
 using System;
 using System.Linq;
@@ -110,7 +110,7 @@ namespace TelleMex
                     int Rows = excelApp.ActiveSheet.Cells[rowStart, c].MergeArea.Rows.Count;
                     int Columns = excelApp.ActiveSheet.Cells[rowStart, c].MergeArea.Columns.Count;
 
-                    JsonableElement jx = JSONHelper.CreateRootElement(JsonableElementType.Element, "H_PATH");
+                    JsonableElement jx = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "H_PATH");
                     jx.AddProperty("Rows", System.Data.DbType.Int32, typeof(Int32), Rows);
                     jx.AddProperty("Columns", System.Data.DbType.Int32, typeof(Int32), Columns);
 
@@ -343,7 +343,7 @@ namespace TelleMex
                             LORRANIA_REPORT_TABLE_HEADER r = h_.NewRow();
 
                             r.Sequence = seq;
-                            r.IsActive = enumBoolean.True;
+                            r.IsActive = enumBoolean.Yes;
                             r.Name = name;
                             if (!String.IsNullOrWhiteSpace(add))
                                 nameFull = add + Environment.NewLine + nameFull;
@@ -362,11 +362,11 @@ namespace TelleMex
                             r.JSystemSettings = jx.GetJSON();
 
                             // The same leading-column test as the span correction decides between
-                            // First and Normal here.
+                            // HeaderComment and Normal here.
                             if (!(on < firstColumnIndex + firstColumnWithData - 1))
                                 r.HeaderType = enumIXRIFEN_COLUMN_TYPE.Normal;
                             else
-                                r.HeaderType = enumIXRIFEN_COLUMN_TYPE.First;
+                                r.HeaderType = enumIXRIFEN_COLUMN_TYPE.HeaderComment;
 
                             r.Save();
                         }

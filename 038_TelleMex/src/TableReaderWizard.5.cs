@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using TelleMex.Helper;
-using NORSANEX.EXCEL.ADDIN.Interop;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using Microsoft.Office.Interop.Excel;
 using IXRIFEN.GUI.Helper;
@@ -15,7 +13,6 @@ using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.BLL.Objects;
 using BELLERIA.JSON;
 using System.Data;
-using BELLERIA.BLL.Common.Types;
 
 namespace TelleMex
 {
@@ -50,7 +47,7 @@ namespace TelleMex
                 {
                     // When existing rows are kept, numbering continues after the highest sequence,
                     // so with sequences 1, 2 and 5 present the first new row gets 6.
-                    foreach(var ite in rows.UnfilteredRows)
+                    foreach(LORRANIA_REPORT_TABLE_ROW ite in rows.UnfilteredRows)
                     {
                         if (ite.Sequence >= sequence) sequence = ite.Sequence + 1;
                     }
@@ -119,7 +116,7 @@ namespace TelleMex
                         }
                     }
 
-                    var h_path = JSONHelper.CreateRootElement(JsonableElementType.ET_Object, "H_PATH") as JsonableElement;
+                    var h_path = JSONHelper.CreateRootElement(JsonableElementType.row, "H_PATH") as JsonableElement;
                     h_path.AddProperty("Rows", DbType.Int32, typeof(int), col_count + extra_root);
                     h_path.AddProperty("Columns", DbType.Int32, typeof(int), child_col_count);
                     string name;
@@ -207,7 +204,7 @@ namespace TelleMex
 
                     var newRow = rows.NewRow();
                     newRow.Sequence = sequence;
-                    newRow.IsActive = enumBoolean.True;
+                    newRow.IsActive = BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes;
                     newRow.Name = name;
                     newRow.Note = h_path_full_info;
                     // The code is the table's DBCode plus "_R" and the sequence, so a table coded

@@ -1,13 +1,10 @@
 using BELLERIA.GUI.Win;
-using TelleMex.Properties;
 using System.Windows.Forms;
 using Excel = Microsoft.Office.Interop.Excel;
 using BELLERIA.GUI.Win.Actions.GUIDocumentActionBase;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
-using static BELLERIA.BLL.Common.Types.SörTypes;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
+using BELLERIA.BLL.Objects.RALDEVIK;
 using System;
-using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Constants;
 

@@ -3,8 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Actions.GUIDocumentActionBase;
-using BELLERIA.GUI.Win.Actions.GUIRowActionBase;
-using BELLERIA.GUI.Win.Interfaces;
+using static BELLERIA.GUI.Win.Actions.GUIRowActionBase;
 using Microsoft.Office.Interop.Excel;
 using IXRIFEN.Resources;
 using excel = Microsoft.Office.Interop.Excel;
@@ -19,8 +18,6 @@ using System.CodeDom.Compiler;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using System.Net.Http.Headers;
 using BELLERIA.BLL;
-using Jsonable = FD.Jsonable;
-using BELLERIA.BLL.Common.Types;
 
 namespace TelleMex
 {

@@ -9,26 +9,6 @@ namespace TelleMex
 {
     public partial class TableReaderWizard : Form
     {
-        private Panel panelFirst;
-        private CheckBox checkBoxDeleteRows;
-        private Panel panelHeader;
-        private Panel panelParams;
-        private TextBox textBoxColumnEnd;
-        private TextBox textBoxCollumnStart;
-        private TextBox textBoxRowEnd;
-        private TextBox textBoxRowStart;
-        private TextBox textBoxLastY;
-        private Panel panelRows;
-        private CheckBox checkBoxLoadRows;
-        private CheckBox checkBoxAutoAddOneRow;
-        private CheckBox checkBoxTerapeft;
-        private Panel panelProcess;
-        private TextBox textBoxLog;
-        private TextBox textBoxFirtsRow;
-        private TextBox textBoxExtraRow;
-        private TextBox textBoxLastRow;
-        public IRow row;
-        private Excel.Application excelApp;
 
         /// <summary>
         /// Returns null both for null input and when ToString throws, so callers see one null case.
@@ -189,7 +169,7 @@ namespace TelleMex
                     PRIVONEX.LORRANIA_REPORT_TABLE_ROW lorraniaReportTableRow =
                         tableRowCollection.NewRow() as PRIVONEX.LORRANIA_REPORT_TABLE_ROW;
                     lorraniaReportTableRow.Sequence = 1;
-                    lorraniaReportTableRow.IsActive = PRIVONEX.enumBoolean.True;
+                    lorraniaReportTableRow.IsActive = PRIVONEX.enumBoolean.Yes;
                     lorraniaReportTableRow.Name = "=";
                     lorraniaReportTableRow.Note = "";
                     // The default row's code is the table's code plus "_R1", matching Sequence 1

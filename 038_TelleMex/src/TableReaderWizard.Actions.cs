@@ -1,5 +1,4 @@
-using BELLERIA.GUI.Win.Actions.GUIRowActionBase;
-using BELLERIA.GUI.Win.Interfaces;
+using static BELLERIA.GUI.Win.Actions.GUIRowActionBase;
 using IXRIFEN.GUI.Helper;
 using IXRIFEN.Resources;
 using Microsoft.Office.Interop.Excel;

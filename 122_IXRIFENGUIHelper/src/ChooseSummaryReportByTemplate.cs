@@ -10,6 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using enumRaldeVikInterval = BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval;
 
 namespace IXRIFEN.GUI.Helper
 {
@@ -43,10 +44,10 @@ namespace IXRIFEN.GUI.Helper
         /// template. max_interval then decides which period controls are enabled and which search
         /// branch each template takes.
         /// </summary>
-        private enumRaldeVikInterval common_interval = enumRaldeVikInterval.RaldeVikIntervalDay;
+        private enumRaldeVikInterval common_interval = enumRaldeVikInterval.Day;
 
-        private enumRaldeVikInterval max_interval = enumRaldeVikInterval.RaldeVikIntervalPeriod;
-        private enumRaldeVikInterval min_interval = enumRaldeVikInterval.RaldeVikIntervalPeriod;
+        private enumRaldeVikInterval max_interval = enumRaldeVikInterval.Miday;
+        private enumRaldeVikInterval min_interval = enumRaldeVikInterval.Miday;
         private CheckedListBox checkedListBoxPrefered;
         private Button buttonCheck;
 
@@ -146,7 +147,7 @@ namespace IXRIFEN.GUI.Helper
             // After filtering, the values left are 2 and 4, the ends of the two half-years.
             // getActualReports relies on this: Quarter 2 means the first half and anything else
             // the second.
-            if (max_interval == enumRaldeVikInterval.RaldeVikIntervalHalfYear)
+            if (max_interval == enumRaldeVikInterval.HalfYear)
             {
                 //если только полугодовые - то убираем первый и третий кварталы
                 List<DataRow> tr = new List<DataRow>();
@@ -174,22 +175,22 @@ namespace IXRIFEN.GUI.Helper
             // when it is enabled, and a disabled combo yields -1.
             switch (max_interval)
             {
-                case enumRaldeVikInterval.RaldeVikIntervalYear:
+                case enumRaldeVikInterval.Year:
                     comboBoxMonth.Enabled = false;
                     comboBoxQuarter.Enabled = false;
                     dateTimePickerDateOn.Enabled = false;
                     break;
-                case enumRaldeVikInterval.RaldeVikIntervalHalfYear:
+                case enumRaldeVikInterval.HalfYear:
                     comboBoxMonth.Enabled = false;
                     comboBoxQuarter.Enabled = true;
                     dateTimePickerDateOn.Enabled = false;
                     break;
-                case enumRaldeVikInterval.RaldeVikIntervalQuarter:
+                case enumRaldeVikInterval.Quarter:
                     comboBoxMonth.Enabled = false;
                     comboBoxQuarter.Enabled = true;
                     dateTimePickerDateOn.Enabled = false;
                     break;
-                case enumRaldeVikInterval.RaldeVikIntervalMonth:
+                case enumRaldeVikInterval.Month:
                     comboBoxMonth.Enabled = true;
                     comboBoxQuarter.Enabled = false;
                     dateTimePickerDateOn.Enabled = false;
@@ -236,11 +237,11 @@ namespace IXRIFEN.GUI.Helper
                     common_interval = sr.TheIntervalStyle;
                     max_interval = sr.TheIntervalStyle;
                     min_interval = sr.TheIntervalStyle;
-                    have_year = sr.IsYearSummary == enumYesNo.Yes;
+                    have_year = sr.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes;
                 }
                 else
                 {
-                    have_year = have_year || sr.IsYearSummary == enumYesNo.Yes;
+                    have_year = have_year || sr.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes;
                     // max_interval is raised only in the else branch. So the template whose
                     // interval first differs from common_interval does not raise it in this step.
                     if (one_interval && common_interval != sr.TheIntervalStyle)
@@ -322,10 +323,10 @@ namespace IXRIFEN.GUI.Helper
                 {
                     // The second call flips IsYearReports, so both values of that argument are
                     // tried.
-                    actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, Month, null, string.Empty, true, IsYearReports, false, ref filter);
+                    actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, Month, null, string.Empty, true, IsYearReports, false, out filter);
                     if (actual_reports == null || actual_reports.Count == 0)
                     {
-                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, Month, null, string.Empty, true, !IsYearReports, false, ref filter);
+                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, Month, null, string.Empty, true, !IsYearReports, false, out filter);
                     }
                 }
                 else
@@ -335,7 +336,7 @@ namespace IXRIFEN.GUI.Helper
                     // exactly. Narrower templates are searched at the last sub-period inside it.
                     if (max_interval == report.TheIntervalStyle)
                     {
-                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, Month, null, string.Empty, true, false, false, ref filter);
+                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, Month, null, string.Empty, true, false, false, out filter);
                     }
                     else
                     {
@@ -345,101 +346,101 @@ namespace IXRIFEN.GUI.Helper
                             // Interval pairs without a case leave actual_reports null, so that
                             // template adds nothing to the results. For example, a Day template
                             // under a Year maximum adds nothing.
-                            case enumRaldeVikInterval.RaldeVikIntervalYear://ищем отчёты для выгрузки годового отчёта
+                            case enumRaldeVikInterval.Year://ищем отчёты для выгрузки годового отчёта
                                 switch (report.TheIntervalStyle)
                                 {
-                                    case enumRaldeVikInterval.RaldeVikIntervalQuarter:
-                                    case enumRaldeVikInterval.RaldeVikIntervalHalfYear:
+                                    case enumRaldeVikInterval.Quarter:
+                                    case enumRaldeVikInterval.HalfYear:
                                         //ищем отчёты за 4 квартал
-                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, -1/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, -1/* Month*/, null, string.Empty, true, true, false, out filter);
                                         if (actual_reports == null || actual_reports.Count == 0)
                                         {
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, -1/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, -1/* Month*/, null, string.Empty, true, false, false, out filter);
                                         }
 
                                         break;
-                                    case enumRaldeVikInterval.RaldeVikIntervalMonth:
+                                    case enumRaldeVikInterval.Month:
                                         //сначала ищем годовые
-                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, 12/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, 12/* Month*/, null, string.Empty, true, true, false, out filter);
                                         if (actual_reports == null || actual_reports.Count == 0)
                                         {
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, 12/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, 12/* Month*/, null, string.Empty, true, false, false, out filter);
                                         }
                                         if (actual_reports == null || actual_reports.Count == 0)
                                         {
                                             //затем ищем отчёты за 4 квартал
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, 12/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, 12/* Month*/, null, string.Empty, true, true, false, out filter);
                                             if (actual_reports == null || actual_reports.Count == 0)
                                             {
-                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, 12/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, 12/* Month*/, null, string.Empty, true, false, false, out filter);
                                             }
                                         }
                                         break;
-                                    case enumRaldeVikInterval.RaldeVikIntervalWeek:
+                                    case enumRaldeVikInterval.Week:
                                         //ищем только за последнюю неделю года
                                         var last_first_day = SystemUtils.GetFirstDayOfLastWeek(Year);
-                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, -1/* Month*/, last_first_day, string.Empty, true, true, false, ref filter);
+                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, -1/* Month*/, last_first_day, string.Empty, true, true, false, out filter);
                                         if (actual_reports == null || actual_reports.Count == 0)
                                         {
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, -1/* Month*/, last_first_day, string.Empty, true, false, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, -1/* Month*/, last_first_day, string.Empty, true, false, false, out filter);
                                         }
                                         break;
                                 }
                                 break;
 
-                            case enumRaldeVikInterval.RaldeVikIntervalHalfYear:
+                            case enumRaldeVikInterval.HalfYear:
                                 switch (report.TheIntervalStyle)
                                 {
-                                    case enumRaldeVikInterval.RaldeVikIntervalQuarter:
+                                    case enumRaldeVikInterval.Quarter:
                                         //ищем только квартальные отчёты
-                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, -1/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, -1/* Month*/, null, string.Empty, true, true, false, out filter);
                                         if (actual_reports == null || actual_reports.Count == 0)
                                         {
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, -1/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, Quarter, -1/* Month*/, null, string.Empty, true, false, false, out filter);
                                         }
 
                                         break;
-                                    case enumRaldeVikInterval.RaldeVikIntervalMonth:
+                                    case enumRaldeVikInterval.Month:
                                         int lastquaterMonth = -1;
                                         // Quarter 2 ends the first half-year, so month 6. Any
                                         // other value, normally 4, means month 12.
                                         if (Quarter == 2)//ищем только месячные отчёты за первое полугодие
                                         {
                                             lastquaterMonth = 6;
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                             if (actual_reports == null || actual_reports.Count == 0)
                                             {
-                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 2/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 2/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                             }
                                         }
                                         else
                                         {
                                             lastquaterMonth = 12;
                                             //сначала ищем только месячные
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, true, false, out filter);
                                             if (actual_reports == null || actual_reports.Count == 0)
                                             {
-                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                                 if (actual_reports == null || actual_reports.Count == 0)
                                                 {
                                                     //ищем месячные отчёты за 4 квартал
-                                                    actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                    actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                                 }
                                             }
 
                                         }
                                         break;
-                                    case enumRaldeVikInterval.RaldeVikIntervalWeek:
+                                    case enumRaldeVikInterval.Week:
                                         //сначала ищем за полугодие
-                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, -1/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                        actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, -1/* Month*/, null, string.Empty, true, true, false, out filter);
 
                                         break;
                                 }
                                 break;
-                            case enumRaldeVikInterval.RaldeVikIntervalQuarter:
+                            case enumRaldeVikInterval.Quarter:
                                 switch (report.TheIntervalStyle)
                                 {
-                                    case enumRaldeVikInterval.RaldeVikIntervalMonth:
+                                    case enumRaldeVikInterval.Month:
                                         //ищем месячные отчёты за последний месяц квартала
                                         int lastquaterMonth = -1;
                                         // Quarter 4 gets the extra fallback chain, the same one
@@ -448,14 +449,14 @@ namespace IXRIFEN.GUI.Helper
                                         {
                                             lastquaterMonth = 12;
                                             //сначала ищем только месячные
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, true, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, true, false, out filter);
                                             if (actual_reports == null || actual_reports.Count == 0)
                                             {
-                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                                 if (actual_reports == null || actual_reports.Count == 0)
                                                 {
                                                     //ищем месячные отчёты за 4 квартал
-                                                    actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                    actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                                 }
                                             }
                                         }
@@ -465,10 +466,10 @@ namespace IXRIFEN.GUI.Helper
                                             // example, Q1 gives 3, Q2 gives 6 and Q3 gives 9.
                                             lastquaterMonth = Quarter * 3;
                                             //ищем только месячные отчёты за последний месяц квартала
-                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                            actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, -1/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                             if (actual_reports == null || actual_reports.Count == 0)
                                             {
-                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, ref filter);
+                                                actual_reports = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsWithFilter(Manager, report.TheIntervalStyle, Guid.Empty, report.DocumentID, Year, 4/*Quarter*/, lastquaterMonth/* Month*/, null, string.Empty, true, false, false, out filter);
                                             }
 
                                         }

@@ -143,7 +143,7 @@ namespace IXRIFEN.GUI.Helper
             // added_row until save or close settles it.
             RALDEVIK_CONTROLS newCtrl = IXRIFEN_R_CONTROLSCollection.NewRow();
 
-            newCtrl.ComparsionOp = enumComparison_Operator.eqco_Equal;
+            newCtrl.ComparsionOp = enumComparison_Operator.Equal;
 
             added_row = AddItem2Grid(newCtrl);
 

@@ -413,7 +413,7 @@ namespace IXRIFEN.GUI.Helper
 
             // For TEXT columns the text becomes "0". For other types SetTextData keeps its current
             // value.
-            if (ActiveCell.CellReferences.Header.DataType == enumIXRIFEN_RDATATYPE.TEXT)
+            if (ActiveCell.CellReferences.Header.DataType == enumIXRIFEN_RDATATYPE.String)
                 SetTextData = "0";
 
             //

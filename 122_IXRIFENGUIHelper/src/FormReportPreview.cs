@@ -6,14 +6,14 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.BRARELOR;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win;
 using BELLERIA.JSON;
 using IXRIFEN.DockPanelTheme;
 using IXRIFEN.Report.Helper;
 
-using Document = BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document;
+using Document = BELLERIA.BLL.Objects.PRIVONEX.Document;
 using BELLERIA.BLL.Common;
 using System.Data;
 
@@ -45,7 +45,7 @@ namespace IXRIFEN.GUI.Helper
         ControlesList controlesList = null;
         bool controlesList_inited = false;
 
-        public BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.Document rule_document = null;
+        public BELLERIA.BLL.Objects.BRARELOR.Document rule_document = null;
 
         Document Report_Template = null;
 
@@ -156,7 +156,7 @@ namespace IXRIFEN.GUI.Helper
             }
         }
 
-        public bool Init(IDocumentManager manager, IGUIManager guimanager, BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document report_Template)
+        public bool Init(IDocumentManager manager, IGUIManager guimanager, BELLERIA.BLL.Objects.PRIVONEX.Document report_Template)
         {
             Manager = manager;
             GUIManager = guimanager;
@@ -310,7 +310,7 @@ namespace IXRIFEN.GUI.Helper
             }
         }
 
-        BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.IXRIFEN_REPORT_CONTROLSCollection getControlesCollection()
+        BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLSCollection getControlesCollection()
         {
 
             // The rule document is fetched once and cached. If none exists, the user is asked
@@ -318,14 +318,14 @@ namespace IXRIFEN.GUI.Helper
             // next show asks again.
             if (rule_document == null)
             {
-                rule_document = StaticHelpers.GetReportRules(Manager, Report_Template.DocumentID);
+                rule_document = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, Report_Template.DocumentID);
 
                 if (rule_document == null)
                 {
                     if (MessageBox.Show(Resources.IXRIFEN.GUI.Helper.FormReportPreview.Resource.CreateRules,string.Empty,
                         MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        rule_document = StaticHelpers.GetReportRules(Manager, Report_Template.DocumentID, true);
+                        rule_document = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, Report_Template.DocumentID, true);
                         if (rule_document == null)
                         {
                             MessageBox.Show(Resources.IXRIFEN.GUI.Helper.FormReportPreview.Resource.ErrorCreateRuleDocument);
@@ -366,7 +366,7 @@ namespace IXRIFEN.GUI.Helper
             Document ReportDoc = (Document)Manager.DocumentById(report_info.DocumentTypeName, report_info.DocumentID, true);
             if (ReportDoc == null) return null;
 
-            BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.IXRIFEN_STAT_REPORT report = ReportDoc.PRIVONEXCollection[0, true];
+            BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_STAT_REPORT report = ReportDoc.PRIVONEXCollection[0, true];
 
             if (report == null) return null;
 
@@ -466,7 +466,7 @@ namespace IXRIFEN.GUI.Helper
                     Document doc_for_read = (Document)Manager.DocumentById(PropertiesHelper.DocumentInfoFromRowView(dv[0]), true);
                     if (doc_for_read == null) return new Tuple<string, string, string, string>(String.Empty,String.Empty, string.Empty,string.Empty);
 
-                    BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.IXRIFEN_STAT_REPORT report = doc_for_read.PRIVONEXCollection[0, true];
+                    BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_STAT_REPORT report = doc_for_read.PRIVONEXCollection[0, true];
 
                     if (report == null) return new Tuple<string, string, string, string>(String.Empty,String.Empty, string.Empty, string.Empty);
 

@@ -153,7 +153,7 @@ namespace IXRIFEN.GUI.Helper
             DataView v = new DataView(t);
             int realquart = SystemUtils.GetQuarter(now);
             int realmonth;
-            if (rpt_info.TheIntervalStyle == enumRaldeVikInterval.Полугодовой)
+            if (rpt_info.TheIntervalStyle == enumRaldeVikInterval.HalfYear)
             {
                 // Rows are collected first and removed afterwards, because removing from t.Rows
                 // inside its own foreach throws InvalidOperationException.
@@ -197,21 +197,21 @@ namespace IXRIFEN.GUI.Helper
             // enabled controls, so each style must enable exactly what its filter uses.
             switch (rpt_info.TheIntervalStyle)
             {
-                case enumRaldeVikInterval.Первичный:
+                case enumRaldeVikInterval.Miday:
                     this.comboBoxMonth.Enabled = false;
                     this.comboBoxQuarter.Enabled = false;
                     this.dateTimePickerDateOn.Enabled = false;
                     break;
-                case enumRaldeVikInterval.Квартальный:
-                case enumRaldeVikInterval.Полугодовой:
+                case enumRaldeVikInterval.Quarter:
+                case enumRaldeVikInterval.HalfYear:
                     this.comboBoxMonth.Enabled = false;
                     this.dateTimePickerDateOn.Enabled = false;
                     break;
-                case enumRaldeVikInterval.Месячный:
+                case enumRaldeVikInterval.Month:
                     this.comboBoxQuarter.Enabled = false;
                     this.dateTimePickerDateOn.Enabled = false;
                     break;
-                case enumRaldeVikInterval.Недельный:
+                case enumRaldeVikInterval.Week:
                     this.comboBoxMonth.Enabled = false;
                     this.comboBoxQuarter.Enabled = false;
                     // Weekly templates take the year from the picked date, through the
@@ -225,14 +225,14 @@ namespace IXRIFEN.GUI.Helper
                     // initial date. The ValueChanged raised during setup returned early.
                     dateTimePickerDateOn_ValueChanged(this, EventArgs.Empty);
                     break;
-                case enumRaldeVikInterval.Ежедневный:
+                case enumRaldeVikInterval.Day:
                     this.numericUpDownYear.Enabled = false;
                     this.comboBoxMonth.Enabled = false;
                     this.comboBoxQuarter.Enabled = false;
                     this.dateTimePickerDateOn.Enabled = true;
                     dateTimePickerDateOn_ValueChanged(this, EventArgs.Empty);
                     break;
-                case enumRaldeVikInterval.Итоговый:
+                case enumRaldeVikInterval.Year:
                     this.numericUpDownYear.Enabled = false;
                     this.comboBoxMonth.Enabled = false;
                     this.comboBoxQuarter.Enabled = false;
@@ -358,35 +358,35 @@ namespace IXRIFEN.GUI.Helper
             // its value between clicks.
             if ((SelectedRows == null || SelectedRows.Count == 0) && IsSummary)
             {
-                IFDFilter filter = FilterHelper.CreateSimpleFilter("PrivoNexRef_ID", FDFilter_operand.Equal, rpt_info.DocumentID);
+                IFDFilter filter = FilterHelper.CreateSimpleFilter("PrivoNexRef_ID", FDFilter_operand.equal, rpt_info.DocumentID);
                 // IsSummary_ID = 0 keeps existing summary reports out of the source set.
-                filter.AddFilter("IsSummary_ID", FDFilter_operand.Equal, 0);
+                filter.AddFilter("IsSummary_ID", FDFilter_operand.equal, 0);
                 if (checkBoxHideSubMed.Checked)
                 {
                     // The hide checkbox is checked by default, so delegated reports are excluded
                     // unless the user clears it.
-                    filter.AddFilter("IsDelegated_ID", FDFilter_operand.Equal, 0);
+                    filter.AddFilter("IsDelegated_ID", FDFilter_operand.equal, 0);
                 }
                 switch (rpt_info.TheIntervalStyle)
                 {
-                    case enumRaldeVikInterval.Первичный:
-                        filter.AddFilter("Year", FDFilter_operand.Equal, Year);
+                    case enumRaldeVikInterval.Miday:
+                        filter.AddFilter("Year", FDFilter_operand.equal, Year);
                         break;
-                    case enumRaldeVikInterval.Квартальный:
-                    case enumRaldeVikInterval.Полугодовой:
-                        filter.AddFilter("Year", FDFilter_operand.Equal, Year);
-                        filter.AddFilter("Quarter_ID", FDFilter_operand.Equal, Quarter);
+                    case enumRaldeVikInterval.Quarter:
+                    case enumRaldeVikInterval.HalfYear:
+                        filter.AddFilter("Year", FDFilter_operand.equal, Year);
+                        filter.AddFilter("Quarter_ID", FDFilter_operand.equal, Quarter);
                         break;
-                    case enumRaldeVikInterval.Месячный:
-                        filter.AddFilter("Year", FDFilter_operand.Equal, Year);
-                        filter.AddFilter("Month_ID", FDFilter_operand.Equal, Month);
+                    case enumRaldeVikInterval.Month:
+                        filter.AddFilter("Year", FDFilter_operand.equal, Year);
+                        filter.AddFilter("Month_ID", FDFilter_operand.equal, Month);
                         break;
-                    case enumRaldeVikInterval.Итоговый:
-                        filter.AddFilter("Year", FDFilter_operand.Equal, Year);
-                        filter.AddFilter("WeekNumber", FDFilter_operand.Equal, WeekNumber);
+                    case enumRaldeVikInterval.Year:
+                        filter.AddFilter("Year", FDFilter_operand.equal, Year);
+                        filter.AddFilter("WeekNumber", FDFilter_operand.equal, WeekNumber);
                         break;
-                    case enumRaldeVikInterval.Недельный:
-                    case enumRaldeVikInterval.Ежедневный:
+                    case enumRaldeVikInterval.Week:
+                    case enumRaldeVikInterval.Day:
                         // dx1 is the start of the chosen day minus 1 ms and dx2 is the start of
                         // the next day minus 1 ms. With strict Greater/Less this keeps DateOn from
                         // 00:00:00.000 to 23:59:59.998 of that day. For day D, dx1 is the previous
@@ -397,34 +397,34 @@ namespace IXRIFEN.GUI.Helper
                         dx2 = dx2.AddDays(1);
                         dx2 = dx2.AddMilliseconds(-1);
 
-                        filter.AddFilter("DateOn", FDFilter_operand.Greater, dx1);
-                        filter.AddFilter("DateOn", FDFilter_operand.Less, dx2);
+                        filter.AddFilter("DateOn", FDFilter_operand.greater, dx1);
+                        filter.AddFilter("DateOn", FDFilter_operand.less, dx2);
                         break;
                 }
                 // The status condition is applied only when the "only approved" box is checked.
                 // That box is checked by default.
                 if (checkBoxOnlyCompleted.Checked)
                 {
-                    filter.AddFilter("Document_StatusID", FDFilter_operand.Equal, StatusID_Utverzhdyon);
+                    filter.AddFilter("Document_StatusID", FDFilter_operand.equal, StatusID_Utverzhdyon);
                 }
 
                 // The IsYearSummary_ID condition is always added. It uses -1 when checked and 0
                 // otherwise, so an ordinary run never picks year-summary reports.
                 if (checkBoxIsYearSummary.Checked == true)
                 {
-                    filter.AddFilter("IsYearSummary_ID", FDFilter_operand.Equal, -1);
+                    filter.AddFilter("IsYearSummary_ID", FDFilter_operand.equal, -1);
                 }
                 else
                 {
-                    filter.AddFilter("IsYearSummary_ID", FDFilter_operand.Equal, 0);
+                    filter.AddFilter("IsYearSummary_ID", FDFilter_operand.equal, 0);
                 }
 
                 if (this.PreparedDRAROLIO != null)
                 {
                     // Restricts quavevia_ref_id to the DRAROLIORef values listed for the chosen
                     // preset document.
-                    filter.AddFilter("quavevia_ref_id", FDFilter_operand.InList, null)
-                        .AddFilterValuesList("SELTAREN_LIST", "DRAROLIORef", "DocumentID", FDFilter_operand.Equal, this.PreparedDRAROLIO.DocumentID);
+                    filter.AddFilter("quavevia_ref_id", FDFilter_operand.in_block, null)
+                        .AddFilterValuesList("SELTAREN_LIST", "DRAROLIORef", "DocumentID", FDFilter_operand.equal, this.PreparedDRAROLIO.DocumentID);
                 }
 
                 DataView dv1 = manager_.RowDefView("RALDEVIK_INFO", filter);
@@ -475,47 +475,47 @@ namespace IXRIFEN.GUI.Helper
             // If the text does not parse, w_n stays 0.
             int.TryParse(this.textBoxWeekNumber.Text, out w_n);
 
-            IFDFilter filter = FilterHelper.CreateSimpleFilter("PrivoNexRef_ID", FDFilter_operand.Equal, rpt_info.DocumentID);
-            filter.AddFilter("IsSummary_ID", FDFilter_operand.Equal, 0);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter("PrivoNexRef_ID", FDFilter_operand.equal, rpt_info.DocumentID);
+            filter.AddFilter("IsSummary_ID", FDFilter_operand.equal, 0);
             if (checkBoxHideSubMed.Checked)
             {
-                filter.AddFilter("IsDelegated_ID", FDFilter_operand.Equal, 0);
+                filter.AddFilter("IsDelegated_ID", FDFilter_operand.equal, 0);
             }
             if (checkBoxOnlyCompleted.Checked)
             {
-                filter.AddFilter("Document_StatusID", FDFilter_operand.Equal, StatusID_Utverzhdyon);
+                filter.AddFilter("Document_StatusID", FDFilter_operand.equal, StatusID_Utverzhdyon);
             }
 
             if (checkBoxIsYearSummary.Checked == true)
             {
-                filter.AddFilter("IsYearSummary_ID", FDFilter_operand.Equal, -1);
+                filter.AddFilter("IsYearSummary_ID", FDFilter_operand.equal, -1);
             }
             else
             {
-                filter.AddFilter("IsYearSummary_ID", FDFilter_operand.Equal, 0);
+                filter.AddFilter("IsYearSummary_ID", FDFilter_operand.equal, 0);
             }
 
             switch (rpt_info.TheIntervalStyle)
             {
-                case enumRaldeVikInterval.Первичный:
-                    filter.AddFilter("Year", FDFilter_operand.Equal, year);
+                case enumRaldeVikInterval.Miday:
+                    filter.AddFilter("Year", FDFilter_operand.equal, year);
                     break;
-                case enumRaldeVikInterval.Квартальный:
-                case enumRaldeVikInterval.Полугодовой:
-                    filter.AddFilter("Year", FDFilter_operand.Equal, year);
-                    filter.AddFilter("Quarter_ID", FDFilter_operand.Equal, quart);
+                case enumRaldeVikInterval.Quarter:
+                case enumRaldeVikInterval.HalfYear:
+                    filter.AddFilter("Year", FDFilter_operand.equal, year);
+                    filter.AddFilter("Quarter_ID", FDFilter_operand.equal, quart);
                     break;
-                case enumRaldeVikInterval.Месячный:
-                    filter.AddFilter("Year", FDFilter_operand.Equal, year);
-                    filter.AddFilter("Quarter_ID", FDFilter_operand.Equal, quart);
-                    filter.AddFilter("Month_ID", FDFilter_operand.Equal, month);
+                case enumRaldeVikInterval.Month:
+                    filter.AddFilter("Year", FDFilter_operand.equal, year);
+                    filter.AddFilter("Quarter_ID", FDFilter_operand.equal, quart);
+                    filter.AddFilter("Month_ID", FDFilter_operand.equal, month);
                     break;
-                case enumRaldeVikInterval.Итоговый:
-                    filter.AddFilter("Year", FDFilter_operand.Equal, year);
-                    filter.AddFilter("WeekNumber", FDFilter_operand.Equal, w_n);
+                case enumRaldeVikInterval.Year:
+                    filter.AddFilter("Year", FDFilter_operand.equal, year);
+                    filter.AddFilter("WeekNumber", FDFilter_operand.equal, w_n);
                     break;
-                case enumRaldeVikInterval.Недельный:
-                case enumRaldeVikInterval.Ежедневный:
+                case enumRaldeVikInterval.Week:
+                case enumRaldeVikInterval.Day:
                     // Same one-day window as in buttonSet_Click. DateOn is always set just above
                     // for these styles, because the date picker is enabled for them.
                     DateTime dx1 = new DateTime(DateOn.Value.Year, DateOn.Value.Month, DateOn.Value.Day);
@@ -524,14 +524,14 @@ namespace IXRIFEN.GUI.Helper
                     dx2 = dx2.AddDays(1);
                     dx2 = dx2.AddMilliseconds(-1);
 
-                    filter.AddFilter("DateOn", FDFilter_operand.Greater, dx1);
-                    filter.AddFilter("DateOn", FDFilter_operand.Less, dx2);
+                    filter.AddFilter("DateOn", FDFilter_operand.greater, dx1);
+                    filter.AddFilter("DateOn", FDFilter_operand.less, dx2);
                     break;
             }
             if (this.PreparedDRAROLIO != null)
             {
-                filter.AddFilter("quavevia_ref_id", FDFilter_operand.InList, null)
-                    .AddFilterValuesList("SELTAREN_LIST", "DRAROLIORef", "DocumentID", FDFilter_operand.Equal, this.PreparedDRAROLIO.DocumentID);
+                filter.AddFilter("quavevia_ref_id", FDFilter_operand.in_block, null)
+                    .AddFilterValuesList("SELTAREN_LIST", "DRAROLIORef", "DocumentID", FDFilter_operand.equal, this.PreparedDRAROLIO.DocumentID);
             }
 
             // Uses dialog style, so the user's selection lands in SelectedRows and buttonSet_Click
@@ -549,12 +549,12 @@ namespace IXRIFEN.GUI.Helper
             if (!inited) return;
             switch (rpt_info.TheIntervalStyle)
             {
-                case enumRaldeVikInterval.Недельный:
+                case enumRaldeVikInterval.Week:
                     this.numericUpDownYear.Value = dateTimePickerDateOn.Value.Year;
                     SetQuarter(SystemUtils.GetQuarter(dateTimePickerDateOn.Value));
                     SetMonth(dateTimePickerDateOn.Value.Month);
                     break;
-                case enumRaldeVikInterval.Ежедневный:
+                case enumRaldeVikInterval.Day:
                     this.numericUpDownYear.Value = dateTimePickerDateOn.Value.Year;
                     SetQuarter(SystemUtils.GetQuarter(dateTimePickerDateOn.Value));
                     SetMonth(dateTimePickerDateOn.Value.Month);

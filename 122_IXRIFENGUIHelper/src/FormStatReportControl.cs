@@ -58,7 +58,7 @@ namespace IXRIFEN.GUI.Helper {
         private void buttonUnloadMethodics_Click(object sender, EventArgs e) {
             // Only the first miss queries the rules. After that the cached Rules is used even if
             // the template's rules have since changed.
-            if (Rules == null) Rules = StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
+            if (Rules == null) Rules = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
             if (Rules == null) {
                 logTextIMEIInformer1.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_RULES);
                 return;
@@ -74,7 +74,7 @@ namespace IXRIFEN.GUI.Helper {
             cmu.UnloadMethodics(StatReport.Manager, StatReport, Rules, fileSelectMethodics.FilePath);
         }
         private void buttonControles_Click(object sender, EventArgs e) {
-            if (Rules == null) Rules = StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
+            if (Rules == null) Rules = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
             if (Rules == null) {
                 logTextIMEIInformer1.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_RULES);
                 return;
@@ -170,25 +170,25 @@ namespace IXRIFEN.GUI.Helper {
                     // target is out_path + Year + separator + Month + separator. Intervals not
                     // listed leave subdir empty, so their files land directly in out_path.
                     switch (pi.ReportInterval) {
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Anually: {
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Year: {
                                 subdir = pi.Year.ToString();
                                 break;
                             }
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Quarterly:
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.AnualToDate: {
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Quarter:
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.HalfYear: {
                                 subdir = pi.Year.ToString() + Path.DirectorySeparatorChar + pi.Quarter;
                                 break;
                             }
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Monthly: {
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Month: {
                                 subdir = pi.Year.ToString() + Path.DirectorySeparatorChar + pi.Month;
                                 break;
                             }
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Weekly: {
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Week: {
                                 subdir = pi.Year.ToString() + Path.DirectorySeparatorChar + pi.WeekNumber;
                                 break;
                             }
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Daily:
-                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.ActiveFromTo: {
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Day:
+                        case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Miday: {
                                 // Day of year (1..366) keeps daily folders unique within the year.
                                 // DateOn.Value throws InvalidOperationException if the period has
                                 // no DateOn.
@@ -217,7 +217,7 @@ namespace IXRIFEN.GUI.Helper {
 
         private void UnloadOnePeriod(ReportPeriodInfo period2unload, string out_dir) {
             //получить список всех сохранённых отчётов за период(все)
-            List<IDocumentInfo> reports_infos = StaticHelpers.GetExistsReportsByPeriod(Manager, Guid.Empty, period2unload, false, StatReportInfo.IsCalculated == IsCalculatedEnum.enmYES ? true : false);
+            List<IDocumentInfo> reports_infos = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsByPeriod(Manager, Guid.Empty, period2unload, false, StatReportInfo.IsCalculated == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes ? true : false);
             if (reports_infos == null || reports_infos.Count == 0) {
                 logTextIMEIInformer2.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_REPORTS);
                 return;
@@ -257,7 +257,7 @@ namespace IXRIFEN.GUI.Helper {
                 }
                 else {
                     if (usePreapredDRAROLIO) {
-                        if (!StaticHelpers.IsDRAROLIOInPREPARED_DRAROLIO(prDRAROLIO, rpt_info.FIELD_QUAVEVIA_Ref.DocumentID)) {
+                        if (!IXRIFEN.Report.Helper.StaticHelpers.IsDRAROLIOInPREPARED_DRAROLIO(prDRAROLIO, rpt_info.FIELD_QUAVEVIA_Ref.DocumentID)) {
                             logTextIMEIInformer2.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_SKIP);
                             // A skipped report does not advance cntr, so the bar ends short of the
                             // report count.
@@ -319,7 +319,7 @@ namespace IXRIFEN.GUI.Helper {
 
             // The object type name must be unique among templates. The trimmed text is what gets
             // checked and stored.
-            System.Data.DataView dv = Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", FDFilter_operand.opEQ, textBoxNewOT.Text.Trim()));
+            System.Data.DataView dv = Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", FDFilter_operand.equal, textBoxNewOT.Text.Trim()));
             if (dv != null && dv.Count > 0) {
                 logTextIMEIInformer3.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_STATREPORT_EXISTS);
                 return;
@@ -332,7 +332,7 @@ namespace IXRIFEN.GUI.Helper {
                     logTextIMEIInformer3.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.COMMON_ERROR);
                     return;
                 }
-                dv = Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ControlCode", FDFilter_operand.opEQ, textBoxNewControle.Text.Trim()));
+                dv = Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ControlCode", FDFilter_operand.equal, textBoxNewControle.Text.Trim()));
                 if (dv != null && dv.Count > 0) {
                     logTextIMEIInformer3.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_STATREPORT_EXISTS_CONTROLE);
                     return;
@@ -373,7 +373,7 @@ namespace IXRIFEN.GUI.Helper {
                 retVal = this.CopyRowCollection(rows_source, rows_dest, replace_dict, false, rows2ChangeIDs);
             }
             // СОЗДАНИЕ РАВИЛ 
-            BELLERIA.BLL.Objects.BRARELOR.Document Rules_prev = StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
+            BELLERIA.BLL.Objects.BRARELOR.Document Rules_prev = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
             if (Rules_prev != null) {
                 logTextIMEIInformer3.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_PROCESS_RULES);
                 BELLERIA.BLL.Objects.BRARELOR.Document Rules_new = (BELLERIA.BLL.Objects.BRARELOR.Document)Manager.DocumentNew(Guid.NewGuid(), "BRARELOR", textBoxNameNew.Text);
@@ -397,7 +397,7 @@ namespace IXRIFEN.GUI.Helper {
                     new_item.IsActive = item.IsActive;
                     // Formulas embed the report's object type name, so the current name is
                     // replaced with the new one.
-                    new_item.RuleCode = StaticHelpers.ChangeFormulaReportID(item.RuleCode, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
+                    new_item.RuleCode = IXRIFEN.Report.Helper.StaticHelpers.ChangeFormulaReportID(item.RuleCode, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
                     new_item.Save();
                 }
                 //--NORMS (BRARELOR_NORM)
@@ -422,11 +422,11 @@ namespace IXRIFEN.GUI.Helper {
                     new_item.IsSummary = item.IsSummary;
                     new_item.ComparsionOp = item.ComparsionOp;
                     new_item.IsMutltiForm = item.IsMutltiForm;
-                    new_item.LeftRuleCode = StaticHelpers.ChangeFormulaReportID(item.LeftRuleCode, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
-                    new_item.RuleCode = StaticHelpers.ChangeFormulaReportID(item.RuleCode, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
+                    new_item.LeftRuleCode = IXRIFEN.Report.Helper.StaticHelpers.ChangeFormulaReportID(item.LeftRuleCode, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
+                    new_item.RuleCode = IXRIFEN.Report.Helper.StaticHelpers.ChangeFormulaReportID(item.RuleCode, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
                     // The readable source or comment text refers to the control code, not the
                     // object type, so it gets the control-code replacement.
-                    new_item.SourceOrComment = StaticHelpers.ChangeViewableFormulaReportCode(item.SourceOrComment, textBoxControleCurrent.Text, textBoxNewControle.Text.Trim());
+                    new_item.SourceOrComment = IXRIFEN.Report.Helper.StaticHelpers.ChangeViewableFormulaReportCode(item.SourceOrComment, textBoxControleCurrent.Text, textBoxNewControle.Text.Trim());
                     new_item.Save();
                 }
                 // --METHODICS (IXRIFEN_RULE_CALCULATIONS) 
@@ -438,7 +438,7 @@ namespace IXRIFEN.GUI.Helper {
                     new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, Rules_new.DocumentID));
                     new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, Rules_new.DocumentID));
                     // A methodic name embeds the object type name the same way formulas do.
-                    new_item.Name = StaticHelpers.ChangeFormulaReportID(item.Name, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
+                    new_item.Name = IXRIFEN.Report.Helper.StaticHelpers.ChangeFormulaReportID(item.Name, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
                     new_item.CalculateType = item.CalculateType;
                     new_item.DRAROLIORefCodes = item.DRAROLIORefCodes;
                     new_item.PresetCodes = item.PresetCodes;
@@ -617,13 +617,13 @@ namespace IXRIFEN.GUI.Helper {
             List<IDocumentInfo> reports_infos = null;
             if (StatReportInfo == null) StatReportInfo = StatReport.PRIVONEXCollection[0, true];
             if (radioButtonPeriod.Checked) {
-                reports_infos = StaticHelpers.GetExistsReportsByPeriodByReportGUID(Manager, Guid.Empty, Period2Del, false, StatReportInfo.IsCalculated == IsCalculatedEnum.enmYES ? true : false);
+                reports_infos = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsByPeriodByReportGUID(Manager, Guid.Empty, Period2Del, false, StatReportInfo.IsCalculated == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes ? true : false);
             }
             else {
                 reports_infos = new List<IDocumentInfo>();
                 // All mode selects report headers whose template reference equals this template's
                 // document ID.
-                System.Data.DataView dv = Manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("PrivoNexRef_ID", FDFilter_operand.opEQ, StatReport.DocumentID));
+                System.Data.DataView dv = Manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("PrivoNexRef_ID", FDFilter_operand.equal, StatReport.DocumentID));
                 if (dv != null) {
                     foreach (System.Data.DataRowView drv in dv) {
                         IDocumentInfo doc_info = BELLERIA.BLL.Common.Utils.PropertiesHelper.DocumentInfoFromRowView(drv);
@@ -659,7 +659,7 @@ namespace IXRIFEN.GUI.Helper {
                 logTextIMEIInformerFormula.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NOT_SET_FILE);
                 return;
             }
-            if (Rules == null) Rules = StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
+            if (Rules == null) Rules = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
             if (Rules == null) {
                 logTextIMEIInformerFormula.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_RULES);
                 return;
@@ -685,7 +685,7 @@ namespace IXRIFEN.GUI.Helper {
             }
             // Unlike the other handlers this passes true, but only when Rules has not been cached
             // yet.
-            if (Rules == null) Rules = StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, true);
+            if (Rules == null) Rules = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, true);
             if (Rules == null) {
                 logTextIMEIInformerFormula.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_RULES);
                 return;
@@ -764,7 +764,7 @@ namespace IXRIFEN.GUI.Helper {
                 logTextIMEIInformerCC.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NOT_SET_FILE);
                 return;
             }
-            if (Rules == null) Rules = StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
+            if (Rules == null) Rules = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
             if (Rules == null) {
                 logTextIMEIInformerCC.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_RULES);
                 return;
@@ -826,7 +826,7 @@ namespace IXRIFEN.GUI.Helper {
                     BELLERIA.BLL.Objects.SELTAREN.Document prDRAROLIO = (BELLERIA.BLL.Objects.SELTAREN.Document)Manager.DocumentById(BELLERIA.BLL.Common.Utils.PropertiesHelper.DocumentInfoFromRowInfo(ri));
                     foreach (BELLERIA.BLL.Objects.SELTAREN.SELTAREN_LIST item in prDRAROLIO.SELTAREN_LISTCollection.UnfilteredRows) {
                         if (!item.FIELD_DRAROLIORef.IsEmpty) {
-                            IDocumentInfo report_info = StaticHelpers.GetExistsReportByPeriod(Manager, item.FIELD_DRAROLIORef.DocumentID, pi, false, false);
+                            IDocumentInfo report_info = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportByPeriod(Manager, item.FIELD_DRAROLIORef.DocumentID, pi, false, false);
 
                             if (report_info != null) {
                                 ProcessOneReport(Manager, report_info, cu, checkPeriod, onlyWithPeriod, internalCCsMulti, onlyWithMulti, logTextIMEIInformerCC);
@@ -835,7 +835,7 @@ namespace IXRIFEN.GUI.Helper {
                     }
                 }
                 else {
-                    List<IDocumentInfo> reports_infos = StaticHelpers.GetExistsReportsByPeriod(Manager, Guid.Empty, pi, false, false);
+                    List<IDocumentInfo> reports_infos = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsByPeriod(Manager, Guid.Empty, pi, false, false);
                     if (reports_infos != null) {
                         foreach (IDocumentInfo report_info in reports_infos) {
                             ProcessOneReport(Manager, report_info, cu, checkPeriod, onlyWithPeriod, internalCCsMulti, onlyWithMulti, logTextIMEIInformerCC);
@@ -868,14 +868,14 @@ namespace IXRIFEN.GUI.Helper {
                     if (!readingData.FIELD_JSONControles.IsEmpty) {
                         logTextIMEIInformer.AddLog("\tесть контроли, загружается и проверяется " + rpt.Summary);
                         DataReadHelper RH = DataReadHelper.GetOrCreateDataReadHelper(rpt);
-                        BELLERIA.JSON.JsonableElement RepoertControles = StaticHelpers.GetReportJSONControles(rpt);
+                        BELLERIA.JSON.JsonableElement RepoertControles = IXRIFEN.Report.Helper.StaticHelpers.GetReportJSONControles(rpt);
                         List<ReportControleItem> failedControles = null;
-                        string forDRAROLIOCode = StaticHelpers.GetDRAROLIOCodeByID(Manager, rpt.RALDEVIK_INFOCollection[0, true].FIELD_QUAVEVIA_Ref.DocumentID);
+                        string forDRAROLIOCode = IXRIFEN.Report.Helper.StaticHelpers.GetDRAROLIOCodeByID(Manager, rpt.RALDEVIK_INFOCollection[0, true].FIELD_QUAVEVIA_Ref.DocumentID);
                         if (RepoertControles != null) {
                             foreach (BELLERIA.JSON.JsonableElement CCSpecItem in RepoertControles.CollectionsDictionary["RALDEVIK_FORMULA_CONTROLES"].Items) {
                                 // Only controls that apply to this report's DRAROLIO code are
                                 // evaluated.
-                                bool check_this_controle = StaticHelpers.IsThisControleForDRAROLIOCode(forDRAROLIOCode, CCSpecItem);
+                                bool check_this_controle = IXRIFEN.Report.Helper.StaticHelpers.IsThisControleForDRAROLIOCode(forDRAROLIOCode, CCSpecItem);
                                 if (check_this_controle) {
                                     ReportControleItem controleForDoing = new ReportControleItem(RH, RH.BaseReportData, CCSpecItem);
                                     // checkPeriod turns on the period-shift filter, and
@@ -903,7 +903,7 @@ namespace IXRIFEN.GUI.Helper {
                                     ReportControleItem.controleResult resultOfControle = controleForDoing.IsControleOK();
                                     // Only ControlFail is collected. Any other result is treated
                                     // as not failed.
-                                    if (resultOfControle == ReportControleItem.controleResult.ControlFail) {
+                                    if (resultOfControle == ReportControleItem.controleResult.Failed) {
                                         if (failedControles == null) failedControles = new List<ReportControleItem>();
                                         failedControles.Add(controleForDoing);
                                     }

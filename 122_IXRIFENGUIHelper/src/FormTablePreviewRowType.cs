@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using IXRIFEN.Resources;
 using BELLERIA.JSON;
@@ -63,16 +62,16 @@ namespace IXRIFEN.GUI.Helper
         // A RowType outside these four leaves every option unchecked.
         switch ( ActiveCell.CellReferences?.Row.RowType )
         {
-          case enumIXRIFEN_ROWTYPE.FIXED:
+          case enumIXRIFEN_ROWTYPE.Single:
             this.radioButtonFixedRow.Checked = true;
             break;
-          case enumIXRIFEN_ROWTYPE.REPEAT_ROW:
+          case enumIXRIFEN_ROWTYPE.Repeated:
             this.radioButtonRepeatRow.Checked = true;
             break;
-          case enumIXRIFEN_ROWTYPE.REPEAT_ROW_WITH_SUMM:
+          case enumIXRIFEN_ROWTYPE.RepeatedWithSumm:
             this.radioButtonRepeatRowWithSumm.Checked = true;
             break;
-          case enumIXRIFEN_ROWTYPE.REPEAT_ROW_WITH_FREE_SUMM:
+          case enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm:
             this.radioButtonRepeatRowWithFreeSumm.Checked = true;
             break;
         }
@@ -94,22 +93,22 @@ namespace IXRIFEN.GUI.Helper
     {
       if( this.radioButtonFixedRow.Checked )
       {
-        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.FIXED;
+        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.Single;
         ActiveCell.CellReferences.Row.Save();
       }
       else if( this.radioButtonRepeatRow.Checked )
       {
-        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.REPEAT_ROW;
+        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.Repeated;
         ActiveCell.CellReferences.Row.Save();
       }
       else if( this.radioButtonRepeatRowWithSumm.Checked )
       {
-        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.REPEAT_ROW_WITH_SUMM;
+        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.RepeatedWithSumm;
         ActiveCell.CellReferences.Row.Save();
       }
       else if( this.radioButtonRepeatRowWithFreeSumm.Checked )
       {
-        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.REPEAT_ROW_WITH_FREE_SUMM;
+        ActiveCell.CellReferences.Row.RowType = enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm;
         ActiveCell.CellReferences.Row.Save();
       }
 

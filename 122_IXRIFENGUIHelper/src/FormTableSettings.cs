@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using IXRIFEN.Report.Helper;
@@ -72,7 +71,7 @@ namespace IXRIFEN.GUI.Helper
         }
         else
         {
-          json = JSONHelper.CreateRootElement( JsonableElementType.Complex, "REPORT_TABLE_SETTINGS" );
+          json = (JsonableElement)JSONHelper.CreateRootElement( JsonableElementType.row, "REPORT_TABLE_SETTINGS" );
         }
 
         if ( json.PropertiesDictionary.ContainsKey( "SUMMARY_TYPE" ) )

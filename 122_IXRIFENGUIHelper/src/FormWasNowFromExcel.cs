@@ -9,6 +9,7 @@ using BELLERIA.BLL.Objects.FDUsers;
 
 using IXRIFEN.Report.Helper;
 using IXRIFEN.Report.Helper.LinkedWasNow;
+using Document = BELLERIA.BLL.Objects.PRIVONEX.Document;
 
 namespace IXRIFEN.GUI.Helper
 {

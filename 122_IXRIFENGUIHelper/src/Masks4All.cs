@@ -95,7 +95,7 @@ namespace IXRIFEN.GUI.Helper
         {
             foreach (LORRANIA_REPORT_TABLE_HEADER header in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
             {
-                if (header.HeaderType == enumIXRIFEN_COLUMN_TYPE.NORMATIVE)
+                if (header.HeaderType == enumIXRIFEN_COLUMN_TYPE.Predefined)
                 {
                     header.ExcelMask = mask;
                     header.Save();

@@ -7,6 +7,7 @@ using BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.BRARELOR;
+using enumBoolean = BELLERIA.BLL.Objects.BRARELOR.enumBoolean;
 
 namespace IXRIFEN.GUI.Helper
 {
@@ -137,7 +138,7 @@ namespace IXRIFEN.GUI.Helper
                 return;
 
             BRARELOR_NORM result_norm = NormativeCollection.NewRow();
-            result_norm.IsActive = enumBoolean.Да;
+            result_norm.IsActive = enumBoolean.Yes;
             result_norm.TableRef = Table;
             result_norm.HeaderRef = CellTag.CellReferences.Header;
             result_norm.RowRef = CellTag.CellReferences.Row;

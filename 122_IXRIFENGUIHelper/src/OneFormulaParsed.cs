@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Common.Types;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -136,7 +136,7 @@ namespace IXRIFEN.GUI.Helper
                 //.............................
                 if (rule_document == null)
                 {
-                    rule_document = StaticHelpers.GetReportRules(Manager, rpt_info.DocumentID);
+                    rule_document = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, rpt_info.DocumentID);
                     if (rule_document != null)
                     {
                         json_rules = BELLERIA.JSON.JSONHelper.ParseJSON(rule_document.BRARELORCollection[0].PreparedJSONRule, "Code") as JsonableElement;

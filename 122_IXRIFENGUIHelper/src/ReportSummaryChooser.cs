@@ -39,7 +39,7 @@ namespace IXRIFEN.GUI.Helper
             bool result = false;
 
             // Only templates whose IsActive_ID equals -1 are offered.
-            System.Data.DataView dv = manager_.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.Equal, -1));
+            System.Data.DataView dv = manager_.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1));
             // With no templates, the summary document is closed and deleted, and CancelEvent_
             // tells the caller to stop.
             if (dv == null || dv.Count == 0)
@@ -63,7 +63,7 @@ namespace IXRIFEN.GUI.Helper
                 if (dv.Count == 1)
                     rptDocInfo = PropertiesHelper.DocumentInfoFromRowView(dv[0]);
                 else
-                    rptDocInfo = this.guimanager_.ShowDocumentReferenceDialog("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.Equal, -1));
+                    rptDocInfo = this.guimanager_.ShowDocumentReferenceDialog("PRIVONEX", FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1));
                 // Dismissing the template dialog discards the summary document, just as an empty
                 // template list does.
                 if (rptDocInfo == null)

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 using BELLERIA;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
+using BELLERIA.BLL.Objects.BRARELOR;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
@@ -13,7 +13,7 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win;
 
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
 
 namespace IXRIFEN.GUI.Helper
 {
@@ -182,8 +182,8 @@ namespace IXRIFEN.GUI.Helper
                 // Replaces the collection's filter with this cell's row and header. The first
                 // matching item becomes the shown rule.
                 IFDFilter flt = FilterHelper.CreateSimpleFilter("HeaderRef", 
-                    FDFilter_operand.fdEqual, HeaderID);
-                flt.AddFilter("RowRef", FDFilter_operand.fdEqual, RowID);
+                    FDFilter_operand.equal, HeaderID);
+                flt.AddFilter("RowRef", FDFilter_operand.equal, RowID);
                 coll.Filter = flt;
                 if (coll.Count > 0)
                 {

@@ -3,9 +3,9 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.QUAVEVIA;
+using BELLERIA.BLL.Objects.RALDEVIK;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Constants;
 using IXRIFEN.Report.Helper;
 using IXRIFEN.Resources.IXRIFEN.Strings;
@@ -24,7 +24,7 @@ namespace IXRIFEN.GUI.Helper
         /// deleted and closed when the user cancels or the report already exists, and null is
         /// returned in both cases; otherwise it is filled.
         /// </summary>
-        public static IDocument CreateReportGUI(BELLERIA.GUI.Win.IGUIManager GUIManager, IDocument created_document_, IDocumentInfo drarolio_info, BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document template)
+        public static IDocument CreateReportGUI(BELLERIA.GUI.Win.IGUIManager GUIManager, IDocument created_document_, IDocumentInfo drarolio_info, BELLERIA.BLL.Objects.PRIVONEX.Document template)
         {
             // The first report settings row supplies the interval style used in the duplicate
             // check.
@@ -72,19 +72,19 @@ namespace IXRIFEN.GUI.Helper
                 }
                 else
                 {
-                    BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO.Document drarolio_doc = (BELLERIA.BLL.Objects.IXRIFEN_DRAROLIO.Document)doc_manager.DocumentById(drarolio_info, true);
+                    BELLERIA.BLL.Objects.QUAVEVIA.Document drarolio_doc = (BELLERIA.BLL.Objects.QUAVEVIA.Document)doc_manager.DocumentById(drarolio_info, true);
                     Cursor csr = Cursor.Current;
                     Cursor.Current = Cursors.WaitCursor;
                     // Only the first rule document of the template whose IsActive_ID equals -1 is
                     // used. If there is none, the builder receives null.
-                    IFDFilter fl_rule = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("ReportTemplate_ID", BELLERIA.BLL.FDFilter_operand.fdEqual, template.DocumentID);
-                    fl_rule.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.fdEqual, -1);
+                    IFDFilter fl_rule = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("ReportTemplate_ID", BELLERIA.BLL.FDFilter_operand.equal, template.DocumentID);
+                    fl_rule.AddFilter("IsActive_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
                     DataView dvRule = doc_manager.RowDefView("BRARELOR", fl_rule);
-                    BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.Document report_rule_doc = null;
+                    BELLERIA.BLL.Objects.BRARELOR.Document report_rule_doc = null;
                     if (dvRule.Count > 0)
                     {
                         IDocumentInfo rule_info = BELLERIA.BLL.Common.Utils.PropertiesHelper.DocumentInfoFromRowView(dvRule[0]);
-                        report_rule_doc = (BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.Document)doc_manager.DocumentById(rule_info, true);
+                        report_rule_doc = (BELLERIA.BLL.Objects.BRARELOR.Document)doc_manager.DocumentById(rule_info, true);
                     }
                     IDocument created_doc = null;
 
@@ -98,7 +98,7 @@ namespace IXRIFEN.GUI.Helper
                     // A passed-in document is filled in place; otherwise the builder creates a new
                     // one.
                     if (created_document_ != null)
-                        created_doc = builder.CreateReport(template, drarolio_doc, report_rule_doc, (BELLERIA.BLL.Objects.IXRIFEN_REPORT.Document)created_document_);
+                        created_doc = builder.CreateReport(template, drarolio_doc, report_rule_doc, (BELLERIA.BLL.Objects.RALDEVIK.Document)created_document_);
                     else
                         created_doc = builder.CreateReport(template, drarolio_doc, report_rule_doc);
 

@@ -722,7 +722,7 @@ namespace IXRIFEN.GUI.Helper
             // sizes, or neither does, nothing is copied.
             if (bInputIsEmpty && !bBaseIsEmpty)
             {
-                if(this.json_settings_LORRANIA_REPORT_TABLE== null)this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.Object, "REPORT_TABLE_SETTINGS");
+                if(this.json_settings_LORRANIA_REPORT_TABLE== null)this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
 
                 string HeaderWidths_ = tableElement_struct.PropertiesDictionary["HeaderWidths"].Value.ToString();
                 string HeaderHeights_ = tableElement_struct.PropertiesDictionary["HeaderHeights"].Value.ToString();
@@ -824,7 +824,7 @@ namespace IXRIFEN.GUI.Helper
 
             if (this.json_settings_LORRANIA_REPORT_TABLE == null)
             {
-                this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.Object, "REPORT_TABLE_SETTINGS");
+                this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
             }
 
             IXRIFEN.Report.Helper.StaticHelpers.ResetJsonElementSizes(this.json_settings_LORRANIA_REPORT_TABLE);
@@ -1366,7 +1366,7 @@ namespace IXRIFEN.GUI.Helper
 
             if (this.json_settings_LORRANIA_REPORT_TABLE == null)
             {
-                this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.Object, "REPORT_TABLE_SETTINGS");
+                this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
                 
             }
 

@@ -9,13 +9,7 @@ using BELLERIA.Constants;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlDocument;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED;
 using BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED.Properties;
@@ -219,100 +213,100 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_SydeVo.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Тип"; }
                 catch { }
-                // Each column is registered with sorting off. Its name must match a journal field
+                // Each column is registered to sort as text. Its name must match a journal field
                 // name passed to AddViewColumn below.
                 journalParametersContainer_.AddJournalColumn("SydeVo", "Тип",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_Name.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Краткое наименование"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("Name", "Краткое наименование",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_Code.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Код"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("Code", "Код",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_Phones.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Телефон(ы)"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("Phones", "Телефон(ы)",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_ParentDRAROLIO.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Родительское МО"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("ParentDRAROLIO", "Родительское МО",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_email.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "E-Mail"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("email", "E-Mail",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_MainDRAROLIO.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Головная МО"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("MainDRAROLIO", "Головная МО",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_IsMainReporter.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Отчитывается за дочерние МО"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("IsMainReporter", "Отчитывается за дочерние МО",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_IsParentReporter.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Отчитывается за родительскую МО"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("IsParentReporter", "Отчитывается за родительскую МО",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_DefaultDistrict.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Основной район"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("DefaultDistrict", "Основной район",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_StdName.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Наименование"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("StdName", "Наименование",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_OrgForm.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Организационно правовая форма"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("OrgForm", "Организационно правовая форма",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_OrgLeveling.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Уровень МО по оказанию медицинской помощи"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("OrgLeveling", "Уровень МО по оказанию медицинской помощи",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_OrgOwning.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "По подчиненности"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("OrgOwning", "По подчиненности",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_OwnForm.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Форма собственности"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("OwnForm", "Форма собственности",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_DRAVOBEXRef.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Тип структурного подразделения МО"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("DRAVOBEXRef", "Тип структурного подразделения МО",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_QUAVEVIA_SE.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Структурная единица"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("QUAVEVIA_SE", "Структурная единица",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_CitySelo.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "Город/Село"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("CitySelo", "Город/Село",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
                 try{ headerText = resources.GetString("journal_viewQUAVEVIA__GENERATED_INN.HeaderText");
                     if (string.IsNullOrWhiteSpace(headerText)) headerText = "ИНН"; }
                 catch { }
                 journalParametersContainer_.AddJournalColumn("INN", "ИНН",
-                    ColumnSortType.No, true, false, string.Empty);
+                    ColumnSortType.AsString, true, false, string.Empty);
 
                 // Источники
 

@@ -88,10 +88,10 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     // different key than the journal uses.
                     JournalParametersContainer.CodeName = "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JOURNAL,
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
                         "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_,
                         string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FILTER_DATA, "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_,
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_,
                                                                  string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // These assignments go through the field, not the property. The property read
                     // in the condition above has already ensured the field is set.
@@ -116,10 +116,10 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
                 // The layout helpers are created with the caller id current at this moment. If
                 // CallerID is set later, the setter replaces them.
-                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JOURNAL, 
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, 
                                                                "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_,
                                                                string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FILTER_DATA, "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_,
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewQUAVEVIA__GENERATED" + "_" + callerID_,
                                                              string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 string journal_name = string.Empty;
                 
@@ -170,7 +170,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                             // The first argument is the journal column key. checkFilter4View and
                             // renameSourceColumns look columns up by this key, so it must match
                             // the key passed to AddViewColumn.
-                            column = journalParametersContainer_.AddJournalColumn("SydeVo",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("SydeVo",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             // Row-type columns name the dictionary they point into, through both
                             // DocumentTypeName and RowTypeName.
@@ -185,7 +185,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("Name",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("Name",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
@@ -196,7 +196,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("Code",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("Code",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("Phones",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("Phones",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
@@ -220,7 +220,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                 catch { }  
                             // Document-type columns name only DocumentTypeName. ParentDRAROLIO and
                             // MainDRAROLIO both point back to the same document type as this journal.
-                            column = journalParametersContainer_.AddJournalColumn("ParentDRAROLIO",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("ParentDRAROLIO",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                             column.CustomAttributeSet("DocumentTypeName","QUAVEVIA"); 
                 try
@@ -232,7 +232,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("email",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("email",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
@@ -243,7 +243,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("MainDRAROLIO",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("MainDRAROLIO",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                             column.CustomAttributeSet("DocumentTypeName","QUAVEVIA"); 
                 try
@@ -255,7 +255,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("IsMainReporter",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("IsMainReporter",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                             // Enum columns name their enumeration through EnumName instead of a
                             // document type.
@@ -269,7 +269,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("IsParentReporter",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("IsParentReporter",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                             column.CustomAttributeSet("EnumName","Boolean"); 
                 try
@@ -281,7 +281,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("DefaultDistrict",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("DefaultDistrict",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             column.CustomAttributeSet("DocumentTypeName","IXRIFEN_DISTRICT_DICT"); 
                             column.CustomAttributeSet("RowTypeName","IXRIFEN_DISTRICT_DICT"); 
@@ -294,7 +294,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("StdName",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("StdName",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
@@ -305,7 +305,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("OrgForm",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("OrgForm",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             column.CustomAttributeSet("DocumentTypeName","BRIVETRO"); 
                             column.CustomAttributeSet("RowTypeName","BRIVETRO"); 
@@ -318,7 +318,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("OrgLeveling",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("OrgLeveling",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             column.CustomAttributeSet("DocumentTypeName","GALSANIA"); 
                             column.CustomAttributeSet("RowTypeName","GALSANIA"); 
@@ -331,7 +331,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("OrgOwning",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("OrgOwning",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             column.CustomAttributeSet("DocumentTypeName","SOLMERA"); 
                             column.CustomAttributeSet("RowTypeName","SOLMERA"); 
@@ -344,7 +344,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("OwnForm",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("OwnForm",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             column.CustomAttributeSet("DocumentTypeName","IXRIFEN_OWNING_FORM"); 
                             column.CustomAttributeSet("RowTypeName","IXRIFEN_OWNING_FORM"); 
@@ -357,7 +357,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("DRAVOBEXRef",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("DRAVOBEXRef",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                             column.CustomAttributeSet("DocumentTypeName","DRAVOBEX"); 
                             column.CustomAttributeSet("RowTypeName","DRAVOBEX"); 
@@ -370,7 +370,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_SE",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("QUAVEVIA_SE",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                             column.CustomAttributeSet("EnumName","QUAVEVIA_SE"); 
                 try
@@ -382,7 +382,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("CitySelo",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("CitySelo",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                             column.CustomAttributeSet("EnumName","IXRIFEN_CITYTYPE"); 
                 try
@@ -394,7 +394,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 catch { }  
-                            column = journalParametersContainer_.AddJournalColumn("INN",l_s, ColumnSortType.ASC, 
+                            column = journalParametersContainer_.AddJournalColumn("INN",l_s, ColumnSortType.AsString, 
                                                                                     true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                             // This is the only source, so RefreshData takes the single-source path
                             // and uses its view without merging.
@@ -441,8 +441,8 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
         /// </summary>
         public IViewStatusInfo GetJournalStatusInfo()
         {
-            // With no sources the result stays UNKNOWN with a count of 0.
-            BELLERIA.BLL.Common.ViewStatusInfo status = new BELLERIA.BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.UNKNOWN, Count = 0L };
+            // With no sources the result stays unsupported with a count of 0.
+            BELLERIA.BLL.Common.ViewStatusInfo status = new BELLERIA.BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0L };
             if (!initialized_) Init();
             if (!initialized_) return status;
             foreach (System.Collections.Generic.KeyValuePair<string, IFDJournalParameterSource> source in JournalParametersContainer.Sources)
@@ -479,9 +479,9 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                 // checkFilter4View. This makes no difference while the view column names match the
                 // journal keys.
                 IViewStatusInfo info = manager_.GetViewInfo(source.Key, filter);
-                // The first source that does not report OK is returned as is. Counts gathered from
+                // The first source that does not report succed is returned as is. Counts gathered from
                 // earlier sources are dropped.
-                if (info.StatusInfo != ViewStatusInfo_enum.OK)
+                if (info.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return info;
                 }
@@ -663,7 +663,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
 
         /// <summary>
         /// Each read queries the server through GetJournalStatusInfo. While lastDataRead_ is still
-        /// MinValue, any real change time counts as newer. If status is not OK, its Changed value
+        /// MinValue, any real change time counts as newer. If status is not succed, its Changed value
         /// decides the result.
         /// </summary>
         public bool IsNeedRefresh

@@ -3,7 +3,6 @@ using System.Collections.Specialized;
 using System.Linq;
 using System.Reflection;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.BRIVETRO
 {

@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using System.Reflection;
 namespace BELLERIA.GUI.Win.Objects.IXRIFEN_OWNING_FORM
 {
-  public class GUIObjectManager : BELLERIA.GUI.Win.Interfaces.IGUIObjectManager
+  public class GUIObjectManager : BELLERIA.GUI.Win.IGUIObjectManager
   {
 
     public StringCollection ModeList
@@ -19,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_OWNING_FORM
     }
 
 
-    public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDocumentControl(string Mode)
+    public BELLERIA.GUI.Win.IDocumentControl GetDocumentControl(string Mode)
     {
       if (ModeList.Contains(Mode))
       {
@@ -39,7 +39,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_OWNING_FORM
 
 
 
-    public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDefaultDocumentControl()
+    public BELLERIA.GUI.Win.IDocumentControl GetDefaultDocumentControl()
     {
       return new IXRIFEN_OWNING_FORMObjectControlTab(this);
     }

@@ -4,11 +4,9 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.DocumentStatusControl;
 using System.ComponentModel;
 using System.Threading;
 using System.Diagnostics;
@@ -134,7 +132,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_DISTRICT_DICT
 				IXRIFEN_DISTRICT_DICTRowControl_onTab.Visible = true;
 				loaded_ = true;
 				Refresh();
-				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

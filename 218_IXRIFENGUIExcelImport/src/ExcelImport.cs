@@ -44,7 +44,7 @@ namespace IXRIFEN.GUI.ExcelImport
                             frm.Init(information, Properties.Resources.Name);
                             information.Do_OnExtraInfo(ofd.FileName);
                             frm.Show();
-                            report_loader.LoadReport(this.document_, ofd.FileName);
+                            report_loader.LoadReport((BELLERIA.BLL.Objects.RALDEVIK.Document)this.document_, ofd.FileName);
                             frm.Close();
                         }
                         else
@@ -60,11 +60,11 @@ namespace IXRIFEN.GUI.ExcelImport
                             // report_unloader.BaseReportJSONData once loading returns.
                             report_unloader.IsReturnRepotJSON = true;
 
-                            report_unloader.LoadReport(document_, ofd.FileName, false);
+                            report_unloader.LoadReport((BELLERIA.BLL.Objects.RALDEVIK.Document)document_, ofd.FileName, false);
                             // Detached right after loading, so cancel messages are shown only
                             // while this load runs.
                             report_unloader.OnCancel -= this.Report_unloader_OnCancel;
-                            var dataReader = new DataReadHelperReport(this.document_.Manager, this.document_,
+                            var dataReader = new DataReadHelperReport(this.document_.Manager, (BELLERIA.BLL.Objects.RALDEVIK.Document)this.document_,
                                 report_unloader.BaseReportJSONData, true);
                             // Recalculation uses the same informer as the open progress window.
                             dataReader.RecalculateAllData(information, true);

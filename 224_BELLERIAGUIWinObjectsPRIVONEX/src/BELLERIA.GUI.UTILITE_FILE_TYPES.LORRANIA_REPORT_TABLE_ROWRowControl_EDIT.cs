@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
 using BELLERIA.GUI.Common;
@@ -60,11 +59,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// so parentRowCollection must not be null when rowToEdit is null.
 			if (rowToEdit == null) 
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Object, "LORRANIA_REPORT_TABLE_ROW", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_ROW", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else 
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Object, "LORRANIA_REPORT_TABLE_ROW", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_ROW", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}	
 			
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -375,7 +374,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		private void panelMain_Enter(object sender, EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 

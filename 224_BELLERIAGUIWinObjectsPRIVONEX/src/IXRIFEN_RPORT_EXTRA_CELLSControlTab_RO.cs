@@ -5,8 +5,8 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Interfaces;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 loaded_ = true;
                 this.Refresh();
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.SECTION, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -4,6 +4,7 @@ using System;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Fields;
 using System.Collections;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -40,10 +41,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (rowToEdit == null)
             {
-                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.None, "IXRIFEN_RPORT_EXTRA_CELLS", "EDIT",
+                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_RPORT_EXTRA_CELLS", "EDIT",
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
-            else this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.None, "IXRIFEN_RPORT_EXTRA_CELLS", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            else this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_RPORT_EXTRA_CELLS", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // Runs only after layoutHelper_ is assigned on both branches above.
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -320,7 +321,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (this.DesignMode)
                 return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row,
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,
                 this));
         }
 

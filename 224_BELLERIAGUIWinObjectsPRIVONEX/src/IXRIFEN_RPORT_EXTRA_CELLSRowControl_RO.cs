@@ -8,7 +8,6 @@ using System.Data.SqlTypes;
 using BELLERIA.BLL;
 using Fields=BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common;
@@ -16,7 +15,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Win.Common;
 using IconManager=BELLERIA.Common.IconManager;
@@ -78,14 +76,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// and its Document must not be null.
 			if (rowToEdit == null)
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "IXRIFEN_RPORT_EXTRA_CELLS", 
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_RPORT_EXTRA_CELLS", 
 				"RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
 				// An existing row supplies its own language and session layout path. Both branches
 				// use the same struct name and "RO" mode as the constructor.
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "IXRIFEN_RPORT_EXTRA_CELLS", 
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_RPORT_EXTRA_CELLS", 
 							"RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -388,7 +386,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if (DesignMode) return;
-			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.Container, this));
+			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

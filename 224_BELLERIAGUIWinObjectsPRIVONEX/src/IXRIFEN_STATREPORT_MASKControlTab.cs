@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -129,7 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 loaded_ = true;
                 this.Refresh();
                 // The selection is raised only when this control has focus at the end of loading.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Collection, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -13,6 +13,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using System.Collections;
 using BELLERIA.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -192,7 +193,7 @@ private void panelMain_Enter(object sender, EventArgs e)
 {
   // Selection is not raised in the designer.
   if (DesignMode) return;
-  Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlRow, this));
+  Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 }
 
 		protected override Panel PanelMain

@@ -2,7 +2,7 @@ using System;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
-    public class LORRANIA_REPORT_TABLEControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public class LORRANIA_REPORT_TABLEControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
 
         public LORRANIA_REPORT_TABLEControlTab()
@@ -38,7 +38,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         #endregion
 
 
-        public LORRANIA_REPORT_TABLEControlTab(BELLERIA.GUI.Win.Interfaces.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.Interfaces.IDocumentControl documentControl)
+        public LORRANIA_REPORT_TABLEControlTab(BELLERIA.GUI.Win.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
             : base()
         {
             GUIObjectManager_ = guiObjectManager;
@@ -58,7 +58,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         private bool components_created = false;
 
-        private BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters_in = null;
+        private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 
 		private void FDInitializeComponents()
 		{
@@ -69,7 +69,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (localizeParameters_in != null)
                     laterDoLocalize();
 
-                Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 
                 LORRANIA_REPORT_TABLEControl.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
                 LORRANIA_REPORT_TABLERowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
@@ -158,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                         LORRANIA_REPORT_TABLERowControl_onTab.Visible = true;
             loaded_ = true;
             this.Refresh();
-			if(this.Focused)Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ControlType, this));
+			if(this.Focused)Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         #region В связи с тем, что контрол теперь всегда не будет грузиться, а только по требованию - вся инициализация перенесена сюда.
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             LORRANIA_REPORT_TABLEControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(LORRANIA_REPORT_TABLEControl_OnExternalStartAdd);
             LORRANIA_REPORT_TABLEControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(LORRANIA_REPORT_TABLEControl_OnExternalStartEdit);
             LORRANIA_REPORT_TABLEControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(LORRANIA_REPORT_TABLEControl_OnExternalStartView);
-            Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 
 
             LORRANIA_REPORT_TABLEControl.ShowData();
@@ -211,7 +211,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             LORRANIA_REPORT_TABLERowControl_onTab.OnClose += new EventHandler(LORRANIA_REPORT_TABLERowControl_onTab_OnClose);
             LORRANIA_REPORT_TABLERowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(LORRANIA_REPORT_TABLERowControl_onTab_OnAfterSave);
 
-            Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
 
             tabControlsInited_ = true;
 
@@ -529,7 +529,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Rise_OnItemSelect(e);
         }
 
-        protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             localizeParameters_in = localizeParameters;
             if (components_created)

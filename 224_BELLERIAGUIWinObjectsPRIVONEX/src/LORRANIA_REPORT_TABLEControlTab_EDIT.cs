@@ -11,7 +11,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX{
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Objects.PRIVONEX;
 	using BELLERIA.GUI.GUIEvents;
-	using BELLERIA.GUI.Win.RowCollectionControlBase;
+	using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 	#endregion
 	/// <summary>
@@ -208,7 +208,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX{
 				loaded_ = true;
 				Refresh();
 				// Selection is reported to the parent only when this control holds focus.
-				if(this.Focused) Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.ItemObject, this));
+				if(this.Focused) Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -921,19 +921,19 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX{
 			this.LORRANIA_REPORT_TABLE_HEADERControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADERControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
 			this.tabPageRALDEVIK_TREEHEADER = new System.Windows.Forms.TabPage();
 			this.tabPageRALDEVIK_TREEHEADER.SuspendLayout();
-			this.RALDEVIK_TREEHEADERControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADERControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
+			this.RALDEVIK_TREEHEADERControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_TREEHEADERControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
 			this.tabPageRALDEVIK_TREEROWS = new System.Windows.Forms.TabPage();
 			this.tabPageRALDEVIK_TREEROWS.SuspendLayout();
-			this.RALDEVIK_TREEROWSControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWSControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
+			this.RALDEVIK_TREEROWSControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_TREEROWSControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
 			this.tabPageIXRIFEN_RPORT_EXTRA_CELLS = new System.Windows.Forms.TabPage();
 			this.tabPageIXRIFEN_RPORT_EXTRA_CELLS.SuspendLayout();
 			this.IXRIFEN_RPORT_EXTRA_CELLSControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_RPORT_EXTRA_CELLSControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
 			this.tabPageRALDEVIK_CELL_COMMENT = new System.Windows.Forms.TabPage();
 			this.tabPageRALDEVIK_CELL_COMMENT.SuspendLayout();
-			this.RALDEVIK_CELL_COMMENTControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENTControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
+			this.RALDEVIK_CELL_COMMENTControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_CELL_COMMENTControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
 			this.tabPageRALDEVIK_TABLE_PREV = new System.Windows.Forms.TabPage();
 			this.tabPageRALDEVIK_TABLE_PREV.SuspendLayout();
-			this.RALDEVIK_TABLE_PREVControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREVControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
+			this.RALDEVIK_TABLE_PREVControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_TABLE_PREVControlTab_EDIT(this.GUIObjectManager, this.DocumentControl);
 			this.LORRANIA_REPORT_TABLERowControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.LORRANIA_REPORT_TABLERowControl_EDIT(this.GUIObjectManager);
 			this.tabControlMain.SuspendLayout();
 			this.SuspendLayout();

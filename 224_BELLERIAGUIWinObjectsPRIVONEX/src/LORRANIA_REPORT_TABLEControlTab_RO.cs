@@ -2,10 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.ObjectRights;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -187,7 +186,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // the background does not pull the active item away from another control.
                 if (Focused)
                     Rise_OnItemSelect(
-                        new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CollectionItem, this));
+                        new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Objects.PRIVONEX;
@@ -18,7 +17,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// 3) просмотреть все методы с префиксом declared и, при необходимости, переопределить
     /// 4) сделать перекрестное наследование partial классов
     /// </summary>
-    public class LORRANIA_REPORT_TABLERowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+    public class LORRANIA_REPORT_TABLERowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
     {
         /// <summary>
         /// The parameterless constructor passes a null manager, so the localization step in the
@@ -98,16 +97,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // row itself.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                            BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.layRowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                            BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                             "LORRANIA_REPORT_TABLE", string.Empty,
                             parentRowCollection.Document.Language,
                             parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                            BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.layRowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                            BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                             "LORRANIA_REPORT_TABLE", string.Empty,
                             rowToEdit.Language,
                             rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -694,7 +693,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (DesignMode) return;
             // The event argument marks this as an ObjectControl item and passes this control
             // itself.
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ObjectControl, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

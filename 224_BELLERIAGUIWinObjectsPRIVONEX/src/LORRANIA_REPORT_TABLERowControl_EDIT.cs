@@ -12,6 +12,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -69,11 +70,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (rowToEdit == null)
             {
 
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "LORRANIA_REPORT_TABLE", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "LORRANIA_REPORT_TABLE", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // layoutHelper_ is assigned before base.Init. propertiesFileName and
@@ -566,7 +567,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // Selection events are suppressed in the designer, where no manager or listener is set
             // up.
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 

@@ -92,11 +92,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       {
         // The layout helper is created before base.Init so that propertiesFileName and
         // propertiesFullFileName already have a helper to read from when the base runs.
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "LORRANIA_REPORT_TABLE", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       }
       else
       {
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "LORRANIA_REPORT_TABLE", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       }
 
       // Must stay last: the layout helper above has to exist first.
@@ -457,7 +457,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       // The designer can raise Enter too, and selecting an item there is skipped.
       if (DesignMode) return;
       // Focus entering any field on the panel marks this row as the active item.
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     /// <summary>

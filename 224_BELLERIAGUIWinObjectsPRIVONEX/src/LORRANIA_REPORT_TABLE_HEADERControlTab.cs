@@ -3,12 +3,10 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
-  public class LORRANIA_REPORT_TABLE_HEADERControlTab : RowCollectionControlBase.RowCollectionControlBase
+  public class LORRANIA_REPORT_TABLE_HEADERControlTab : RowCollectionControlBase
   {
     private LORRANIA_REPORT_TABLE_HEADERControlOnTab LORRANIA_REPORT_TABLE_HEADERControl;
     private System.Windows.Forms.TabControl tabControlMain;
@@ -78,7 +76,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         if (localizeParameters_in != null)
           laterDoLocalize();
-        this.Localize(new BELLERIA.GUI.GUIEvents.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+        this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 
         LORRANIA_REPORT_TABLE_HEADERControl.OnLanguageChanged += Control_OnLanguageChanged;
         LORRANIA_REPORT_TABLE_HEADERRowControl_onTab.OnLanguageChanged += Control_OnLanguageChanged;
@@ -162,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         this.Refresh();
 
         if (this.Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

@@ -6,14 +6,12 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Journal;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.FormLayout;
 using BLL_LIB = BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Common.IconManager;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using static BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -200,7 +198,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				loaded_ = true;
 				this.Refresh();
 				// Reports this control as the active item only if it has focus when loading ends.
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

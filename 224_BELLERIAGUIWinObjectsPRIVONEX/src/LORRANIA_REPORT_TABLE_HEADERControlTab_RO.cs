@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Win.Common;
@@ -131,7 +129,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         this.Refresh();
         // The selection is announced only when this panel holds focus.
         if (Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ItemCollection, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -155,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       LORRANIA_REPORT_TABLE_HEADERControl.OnExternalStartAdd += new RowEventHandler(LORRANIA_REPORT_TABLE_HEADERControl_OnExternalStartAdd);
       LORRANIA_REPORT_TABLE_HEADERControl.OnExternalStartEdit += new RowEventHandler(LORRANIA_REPORT_TABLE_HEADERControl_OnExternalStartEdit);
       LORRANIA_REPORT_TABLE_HEADERControl.OnExternalStartView += new RowEventHandler(LORRANIA_REPORT_TABLE_HEADERControl_OnExternalStartView);
-      ((IControlLocalizable)(this)).Localize(new GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+      ((IControlLocalizable)(this)).Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
       LORRANIA_REPORT_TABLE_HEADERControl.ShowData();
       lock (this)
         OnEnd_Loading();
@@ -176,7 +174,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       LORRANIA_REPORT_TABLE_HEADERRowControl_onTab.OnClose += new EventHandler(LORRANIA_REPORT_TABLE_HEADERRowControl_onTab_OnClose);
       LORRANIA_REPORT_TABLE_HEADERRowControl_onTab.OnAfterSave += new RowEventHandler(LORRANIA_REPORT_TABLE_HEADERRowControl_onTab_OnAfterSave);
 
-      ((IControlLocalizable)(this)).Localize(new GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
+      ((IControlLocalizable)(this)).Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
 
       tabControlsInited_ = true;
       OnEnd_Loading();

@@ -9,7 +9,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -71,9 +71,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // document, so parentRowCollection must not be null in that case. With a row, they
             // come from the row itself.
             if (rowToEdit == null)
-                layoutHelper_ = new Win.Common.LayoutHelper(Win.Common.LayoutHelper.LayoutTypeEnum.BLL, "LORRANIA_REPORT_TABLE_HEADER", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_HEADER", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new Win.Common.LayoutHelper(Win.Common.LayoutHelper.LayoutTypeEnum.BLL, "LORRANIA_REPORT_TABLE_HEADER", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_HEADER", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned before base.Init, so propertiesFileName and
             // propertiesFullFileName already have a helper to read if anything reaches them from
@@ -475,7 +475,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (DesignMode)
                 return;
             // Entering the panel reports this row control as the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 

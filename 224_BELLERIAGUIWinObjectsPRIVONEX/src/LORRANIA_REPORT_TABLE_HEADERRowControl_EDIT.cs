@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Collections;
 using System.Windows.Forms;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
@@ -12,6 +11,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
 using System.ComponentModel;
 using System.Drawing;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -21,7 +21,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// validate and localize. A new field needs an entry in each of those steps, in GetFieldControl
     /// and in InitializeComponent.
     /// </summary>
-    public class LORRANIA_REPORT_TABLE_HEADERRowControl_EDIT : PieceRowControlBase, IRowControl, Interfaces.IActiveItem, Interfaces.IControlLocalizator
+    public class LORRANIA_REPORT_TABLE_HEADERRowControl_EDIT : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
     {
         #region AutoGenerate
 
@@ -83,9 +83,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // parent collection's document, so parentRowCollection must not be null in that case
             // or this line throws.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControlLayout, "LORRANIA_REPORT_TABLE_HEADER", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_HEADER", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControlLayout, "LORRANIA_REPORT_TABLE_HEADER", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_HEADER", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned first because propertiesFileName and
             // propertiesFullFileName read it. Anything in base.Init that reads those properties
@@ -455,7 +455,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain

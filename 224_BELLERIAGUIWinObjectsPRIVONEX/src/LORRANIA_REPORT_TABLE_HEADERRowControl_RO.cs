@@ -11,7 +11,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     using BELLERIA.BLL.Document;
     using BELLERIA.Common;
     using BELLERIA.BLL.Objects.PRIVONEX;
-    using BELLERIA.BLL.Objects.Common;
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 /// <summary>
 /// Read-only row editor for one LORRANIA_REPORT_TABLE_HEADER row; its twelve field controls are listed
@@ -276,11 +276,11 @@ public class LORRANIA_REPORT_TABLE_HEADERRowControl_RO : PieceRowControlBase, IR
         // collection's document.
         if (rowToEdit == null)
         {
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "LORRANIA_REPORT_TABLE_HEADER", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_HEADER", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
         }
         else
         {
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "LORRANIA_REPORT_TABLE_HEADER", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "LORRANIA_REPORT_TABLE_HEADER", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
         }
         // layoutHelper_ must exist before base.Init, because the properties file name getters
         // below read it.
@@ -458,7 +458,7 @@ public class LORRANIA_REPORT_TABLE_HEADERRowControl_RO : PieceRowControlBase, IR
         // Entering the panel in the designer must not raise a selection event.
         if (this.DesignMode) return;
         // Reports this row as the active item when focus moves into its panel.
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     protected override void doLocalize(LocalizeParameters localizeParameters)

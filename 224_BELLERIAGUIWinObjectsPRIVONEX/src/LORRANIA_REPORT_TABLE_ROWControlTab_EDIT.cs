@@ -8,8 +8,8 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 Refresh();
                 // The collection is reported as the selected item only if this control has focus.
                 if (Focused)
-                   Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Collection, this));
+                   Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         #endregion

@@ -54,12 +54,12 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                    "LORRANIA_REPORT_TABLE_ROW", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                    "LORRANIA_REPORT_TABLE_ROW", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -314,7 +314,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         protected override Panel PanelMain
         {

@@ -4,11 +4,10 @@ using System.Windows.Forms;
 using System.Threading;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.RowCollection;
 
 using System.Diagnostics;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -161,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
                 loaded_ = true;
 				this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ITEM_SELECT, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -184,7 +183,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // is added only when the path does not already end with one.
             SettingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? manager_.SessionInfo.PathLayouts + "PRIVONEX.RALDEVIK_TABLE_DEPENDEDTabControl_" + documentControl_.Mode + "_"  + ".xml" : manager_.SessionInfo.PathLayouts + @"\" + "PRIVONEX.RALDEVIK_TABLE_DEPENDEDTabControl_" +  documentControl_.Mode + "_" + ".xml";
 
-            RALDEVIK_TABLE_DEPENDEDControl.InterfaceResourceSet = Resources.PRIVONEX.RALDEVIK_TABLE_DEPENDEDControlTab.Resource_set;
+            RALDEVIK_TABLE_DEPENDEDControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_TABLE_DEPENDEDControlTab));
 
             RALDEVIK_TABLE_DEPENDEDControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_,true);
 
@@ -211,7 +210,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             checkAllows();
 
-            RALDEVIK_TABLE_DEPENDEDRowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(Resources.PRIVONEX.RALDEVIK_TABLE_DEPENDEDControlTab));
+            RALDEVIK_TABLE_DEPENDEDRowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_TABLE_DEPENDEDControlTab));
             RALDEVIK_TABLE_DEPENDEDRowControl_onTab.ParentRowCollectionControl = this;
             RALDEVIK_TABLE_DEPENDEDRowControl_onTab.Init(guiManager_, row, rowCollection_, documentControl_, readOnly_);
 
@@ -275,7 +274,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
         private void laterDoLocalize()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Resources.PRIVONEX.RALDEVIK_TABLE_DEPENDEDControlTab));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_TABLE_DEPENDEDControlTab));
 
             (RALDEVIK_TABLE_DEPENDEDControl as global::BELLERIA.GUI.Win.Common.LocalizableControlBase).Localize(localizeParameters_in);
             

@@ -33,7 +33,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             this.tabControlMain = new System.Windows.Forms.TabControl();
             this.tabPageRALDEVIK_TABLE_DEPENDEDControl = new System.Windows.Forms.TabPage();
             this.tabPageRALDEVIK_TABLE_DEPENDEDControl.SuspendLayout();
-            this.RALDEVIK_TABLE_DEPENDEDRowControl_onTab = new global::BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDEDRowControl_EDIT(this.GUIObjectManager);
+            this.RALDEVIK_TABLE_DEPENDEDRowControl_onTab = new global::BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDEDRowControl_EDIT(this.GUIObjectManager);
             this.tabControlMain.SuspendLayout();
             this.SuspendLayout();
             // 

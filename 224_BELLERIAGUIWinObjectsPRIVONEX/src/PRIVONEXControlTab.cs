@@ -20,7 +20,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private BELLERIA.GUI.Win.Objects.PRIVONEX.PRIVONEXControlOnTab PRIVONEXControl;
 
 		public PRIVONEXControlTab()
-            : this((IGUIObjectManager)null, (BELLERIA.GUI.IDocumentControl)null)
+            : this((IGUIObjectManager)null, (BELLERIA.GUI.Win.IDocumentControl)null)
 		{
 		}
 
@@ -150,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             this.Refresh();
 
 			if (this.Focused == true) 
-                this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 
 
@@ -164,18 +164,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// The separator is added only when missing. A layout path "L" or "L\" both give
 			// "L\PRIVONEX.PRIVONEXTabControl_" + Mode + "_.xml", which is one layout
 			// file per document mode.
-			this.settingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? 
+			this.SettingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? 
 				manager_.SessionInfo.PathLayouts + "PRIVONEX.PRIVONEXTabControl_" + documentControl_.Mode + "_.xml"
 				: manager_.SessionInfo.PathLayouts + "\\" + "PRIVONEX.PRIVONEXTabControl_" + documentControl_.Mode + "_.xml";
 
 			// An empty collection leaves last_row unchanged.
 			if (rowCollection_.Count > 0) last_row = rowCollection_[0];
 
-            PRIVONEXControl.InterfaceResourceSet = new System.Resources.ResourceManager("BELLERIA.GUI.Win.Objects.PRIVONEX.PRIVONEXControlTab", typeof(PRIVONEXControlTab).Assembly);
+            PRIVONEXControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(PRIVONEXControlTab));
             PRIVONEXControl.Init(guiManager_, rowCollection_, documentControl_, this.readOnly_, true);
             PRIVONEXControl.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
 
-            this.Localize(new BELLERIA.BLL.Document.LocalizeParameters(this.CommonCulture, true, true, false));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
 
             PRIVONEXControl.ShowData();
 

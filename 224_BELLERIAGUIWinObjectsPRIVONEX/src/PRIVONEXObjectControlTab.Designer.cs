@@ -1,8 +1,6 @@
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Controls;
 using BELLERIA.GUI.Win.Fields;
 using System;
 using System.Collections.Generic;
@@ -11,10 +9,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using System.IO;
 using BELLERIA.BLL;
 using System.Drawing;
@@ -22,6 +17,8 @@ using System.Drawing;
 using System.Diagnostics;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Resources;
+using BELLERIA.GUI.Win.Common.ObjectRights;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -789,17 +786,17 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             switch (e.ActionType)
             {
-                case ActiveItemArgument.ActiveItemType.document:
+                case ActiveItemArgument.ActiveItemType.IDocumentControl:
                     SetDocumentControl();
                     break;
 
-                case ActiveItemArgument.ActiveItemType.RowCollection:
+                case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                     IRowCollectionControl row_collection_ctrl = (IRowCollectionControl)e.ActionObject;
                     SetRowCollection(row_collection_ctrl);
                     Application.DoEvents();
                     break;
 
-                case ActiveItemArgument.ActiveItemType.Row:
+                case ActiveItemArgument.ActiveItemType.IRowControl:
                     IRowControl row_ctrl = (IRowControl)e.ActionObject;
                     SetRow(row_ctrl);
                     Application.DoEvents();
@@ -1539,7 +1536,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 }
                 catch { }
                             }
-            documentStatusControlPRIVONEX.Localize(localizeParameters);
+            ((IControlLocalizable)documentStatusControlPRIVONEX).Localize(localizeParameters);
             documentControlMain.Localize(localizeParameters);
             
 												control_PRIVONEX.Localize(localizeParameters);

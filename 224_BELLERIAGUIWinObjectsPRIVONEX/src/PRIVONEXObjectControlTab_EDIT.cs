@@ -9,18 +9,13 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using BELLERIA.Common;
-using BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.ObjectUI;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common.Utils;
+using BELLERIA.GUI.Win.Common.ObjectRights;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -28,7 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	/// <summary>
 	/// ObjectControlTab_EDIT
 	/// </summary>
-    public partial class PRIVONEXObjectControlTab_EDIT : DocumentControlBase, IDisposable, BELLERIA.GUI.Win.UIToolkit.IObjectUISubscriber, BELLERIA.GUI.Common.LocalizeTools.IControlLocalizable, IViewsInfo
+    public partial class PRIVONEXObjectControlTab_EDIT : DocumentControlBase, IDisposable, BELLERIA.GUI.Win.IObjectUISubscriber, BELLERIA.GUI.Win.IControlLocalizable, IViewsInfo
 	{
         // Переделанный тип для Document
         private BELLERIA.BLL.Objects.PRIVONEX.Document document_typed;
@@ -169,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             this.Localize(e.LocalizeParameters);
                 
-            (this as BELLERIA.GUI.Common.IControlLocalizator).Rise_OnLanguageChanged(this, e);
+            (this as BELLERIA.GUI.Win.IControlLocalizator).Rise_OnLanguageChanged(this, e);
         }
 
 
@@ -935,14 +930,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 action_document.Add(Resources.FD.GUI.Win.Objects.Resource.DOCUMENT_CAPTION, action_button_list);
 
                 // Инициализация дополнительных Toolbar кнопок для RowCollection
-                System.Collections.Generic.List<BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction> action_button_list_rowcollection;
+                System.Collections.Generic.List<BELLERIA.GUI.Win.IGUIRowCollectionAction> action_button_list_rowcollection;
 
                 // PRIVONEX_REF collection
 
-                action_button_list_rowcollection = new System.Collections.Generic.List<BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction>();
+                action_button_list_rowcollection = new System.Collections.Generic.List<BELLERIA.GUI.Win.IGUIRowCollectionAction>();
                 
-                BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction rowcollection_actionT1 = null;
-                rowcollection_actionT1 = (BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_SearchLinked");
+                BELLERIA.GUI.Win.IGUIRowCollectionAction rowcollection_actionT1 = null;
+                rowcollection_actionT1 = (BELLERIA.GUI.Win.IGUIRowCollectionAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_SearchLinked");
                                 
                 if (rowcollection_actionT1 != null)
                 {
@@ -951,8 +946,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 
                 rowcollection_actionT1 = null;
 
-                BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction rowcollection_actionT2 = null;
-                rowcollection_actionT2 = (BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_Was2NowFromExcel");
+                BELLERIA.GUI.Win.IGUIRowCollectionAction rowcollection_actionT2 = null;
+                rowcollection_actionT2 = (BELLERIA.GUI.Win.IGUIRowCollectionAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_Was2NowFromExcel");
                                 
                 if (rowcollection_actionT2 != null)
                 {
@@ -961,8 +956,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 
                 rowcollection_actionT2 = null;
 
-                BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction rowcollection_actionT3 = null;
-                rowcollection_actionT3 = (BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowCollectionAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_Was2NowLinked");
+                BELLERIA.GUI.Win.IGUIRowCollectionAction rowcollection_actionT3 = null;
+                rowcollection_actionT3 = (BELLERIA.GUI.Win.IGUIRowCollectionAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_Was2NowLinked");
                                 
                 if (rowcollection_actionT3 != null)
                 {
@@ -980,13 +975,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
   
                 // LORRANIA_REPORT_TABLE
 
-                System.Collections.Generic.List<BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction> action_button_list_row;
+                System.Collections.Generic.List<BELLERIA.GUI.Win.IGUIRowAction> action_button_list_row;
 
                 
-                action_button_list_row = new System.Collections.Generic.List<BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction>();
+                action_button_list_row = new System.Collections.Generic.List<BELLERIA.GUI.Win.IGUIRowAction>();
                                 
-                BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction T1_row_actionT1 = null;
-                T1_row_actionT1 = (BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("TelleMex", "ExcelHelper");
+                BELLERIA.GUI.Win.IGUIRowAction T1_row_actionT1 = null;
+                T1_row_actionT1 = (BELLERIA.GUI.Win.IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("TelleMex", "ExcelHelper");
                 
                 if (T1_row_actionT1 != null)
                 {
@@ -995,8 +990,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 
                 T1_row_actionT1 = null;
                 
-                BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction T1_row_actionT2 = null;
-                T1_row_actionT2 = (BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("TelleMex", "ExtraCellLoader");
+                BELLERIA.GUI.Win.IGUIRowAction T1_row_actionT2 = null;
+                T1_row_actionT2 = (BELLERIA.GUI.Win.IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("TelleMex", "ExtraCellLoader");
                 
                 if (T1_row_actionT2 != null)
                 {
@@ -1005,8 +1000,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 
                 T1_row_actionT2 = null;
                 
-                BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction T1_row_actionT3 = null;
-                T1_row_actionT3 = (BELLERIA.GUI.Win.Common.ObjectUI.IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Action.TablePreview", "TablePreview");
+                BELLERIA.GUI.Win.IGUIRowAction T1_row_actionT3 = null;
+                T1_row_actionT3 = (BELLERIA.GUI.Win.IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Action.TablePreview", "TablePreview");
                 
                 if (T1_row_actionT3 != null)
                 {
@@ -1068,7 +1063,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				// their Enter handlers when the user enters them.
 				control_PRIVONEX.ShowData();
 
-                (this as IControlLocalizable).Localize(new BELLERIA.GUI.Common.LocalizeParameters(System.Threading.Thread.CurrentThread.CurrentCulture, true, true, false));
+                (this as IControlLocalizable).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Threading.Thread.CurrentThread.CurrentCulture, true, true, false));
 
                 // Runs after the plug-in buttons and child controls exist, and only adjusts the
                 // built-in buttons and the status control.
@@ -1178,10 +1173,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // interface that matches ActionType, or the cast below throws InvalidCastException.
             switch (e.ActionType)
             {
-                case ActiveItemArgument.ActiveItemType.DOCUMENT:
+                case ActiveItemArgument.ActiveItemType.IDocumentControl:
                     SetDocumentControl();
                     break;
-                case ActiveItemArgument.ActiveItemType.ROWCOLLECTION:
+                case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                     IRowCollectionControl rc = (IRowCollectionControl)e.ActionObject;                    
                     SetRowCollection(rc);
                     // DoEvents processes pending window messages, including repaints of the
@@ -1189,7 +1184,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                     // can run during that call.
                     Application.DoEvents();
                     break;
-                case ActiveItemArgument.ActiveItemType.ROW:
+                case ActiveItemArgument.ActiveItemType.IRowControl:
                     IRowControl row = (IRowControl)e.ActionObject;                    
                     SetRow(row);
                     Application.DoEvents();
@@ -1852,7 +1847,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         /// </summary>
         /// <param name="name">Part name</param>
         /// <returns>Row Control</returns>
-        public override BELLERIA.GUI.Win.RowControlBase.IRowControl GetPieceRowControl(string name)
+        public override BELLERIA.GUI.Win.IRowControl GetPieceRowControl(string name)
         {
             // Each known part name gets a new edit row control. An unknown name falls back to the
             // base implementation. A new language-change subscription is made on every call,
@@ -1940,7 +1935,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // A child row control's language change re-localizes this control and is raised again
             // with this control as sender.
             this.Localize(e.LocalizeParameters);
-            (this as BELLERIA.GUI.Common.IControlLocalizator).Rise_OnLanguageChanged(this, e);
+            (this as BELLERIA.GUI.Win.IControlLocalizator).Rise_OnLanguageChanged(this, e);
         }
 
         protected void initEventProcessor()
@@ -2763,11 +2758,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
         this.toolStripButtonReport = new System.Windows.Forms.ToolStripButton();
         this.toolStripButtonSecure = new System.Windows.Forms.ToolStripButton();
-        this.documentStatusControlPRIVONEX = new BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl();
+        this.documentStatusControlPRIVONEX = new BELLERIA.GUI.Win.DocumentStatusControl();
         this.panelPRIVONEX = new System.Windows.Forms.Panel();
         this.tabControlPRIVONEX = new System.Windows.Forms.TabControl();
         this.tabPageDocument = new System.Windows.Forms.TabPage();
-        this.documentControlMain = new BELLERIA.GUI.Win.DocumentControl.DocumentControl();
+        this.documentControlMain = new BELLERIA.GUI.Win.DocumentControl();
         this.toolStripButtonSecure.Enabled = false;
         this.tabPagePRIVONEX = new System.Windows.Forms.TabPage();
         this.control_PRIVONEX = new BELLERIA.GUI.Win.Objects.PRIVONEX.PRIVONEXControlTab_EDIT(this.GUIObjectManager, this);
@@ -3248,7 +3243,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     }
 
     private System.Windows.Forms.Panel panelTop;
-    private BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl documentStatusControlPRIVONEX;
+    private BELLERIA.GUI.Win.DocumentStatusControl documentStatusControlPRIVONEX;
     private System.Windows.Forms.Panel panelPRIVONEX;
     private System.Windows.Forms.Panel panelBottom;
     private System.Windows.Forms.TabControl tabControlPRIVONEX;
@@ -3273,7 +3268,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     private System.Windows.Forms.TabPage tabPagePRIVONEX_DTABLES;
     private BELLERIA.GUI.Win.Objects.PRIVONEX.PRIVONEX_DTABLESControlTab_EDIT control_PRIVONEX_DTABLES;
     private System.Windows.Forms.TabPage tabPageDocument;
-    private BELLERIA.GUI.Win.DocumentControl.DocumentControl documentControlMain;
+    private BELLERIA.GUI.Win.DocumentControl documentControlMain;
     private System.Windows.Forms.ToolStrip toolStrip1;
     private System.Windows.Forms.ToolStripButton toolStripButtonClose;
     private System.Windows.Forms.ToolStripButton toolStripButtonProperty;

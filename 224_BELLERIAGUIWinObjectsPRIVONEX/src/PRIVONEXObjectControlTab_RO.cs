@@ -8,25 +8,20 @@ using System.Windows.Forms;
 using BELLERIA;
 
 
-using BELLERIA.Resources.FD.Common;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.GUIEvents;
 using System.Collections.Specialized;
+using BELLERIA.GUI.Win.Common.ObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -594,15 +589,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 					// Each tab control gets its collection and the tree-list mode that matches
 					// readOnly. It then reports selections to Common_OnItemSelect, which builds
 					// the action buttons.
-					control_PRIVONEX.Init(guiManager, document_typed.PRIVONEXCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_RALDEVIK_PIECE.Init(guiManager, document_typed.RALDEVIK_PIECECollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_RALDEVIK_PIECE.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_PRIVONEX_APPROVER.Init(guiManager, document_typed.PRIVONEX_APPROVERCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX_APPROVER.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_PRIVONEX_DRAROLIO.Init(guiManager, document_typed.PRIVONEX_DRAROLIOCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX_DRAROLIO.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_IXRIFEN_STATREPORT_MASK.Init(guiManager, document_typed.IXRIFEN_STATREPORT_MASKCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_IXRIFEN_STATREPORT_MASK.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_PRIVONEX_MLOG.Init(guiManager, document_typed.PRIVONEX_MLOGCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX_MLOG.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_PRIVONEX_JRNL.Init(guiManager, document_typed.PRIVONEX_JRNLCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX_JRNL.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_PRIVONEX_HISTORY.Init(guiManager, document_typed.PRIVONEX_HISTORYCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX_HISTORY.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
-					control_PRIVONEX_REF.Init(guiManager, document_typed.PRIVONEX_REFCollection,	this,readOnly ? IsReadOnlyEnum.isReadOnly_TreeListData : IsReadOnlyEnum.isReadWrite_TreeListData, true); control_PRIVONEX_REF.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX.Init(guiManager, document_typed.PRIVONEXCollection,	this,readOnly, true); control_PRIVONEX.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_RALDEVIK_PIECE.Init(guiManager, document_typed.RALDEVIK_PIECECollection,	this,readOnly, true); control_RALDEVIK_PIECE.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX_APPROVER.Init(guiManager, document_typed.PRIVONEX_APPROVERCollection,	this,readOnly, true); control_PRIVONEX_APPROVER.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX_DRAROLIO.Init(guiManager, document_typed.PRIVONEX_DRAROLIOCollection,	this,readOnly, true); control_PRIVONEX_DRAROLIO.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_IXRIFEN_STATREPORT_MASK.Init(guiManager, document_typed.IXRIFEN_STATREPORT_MASKCollection,	this,readOnly, true); control_IXRIFEN_STATREPORT_MASK.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX_MLOG.Init(guiManager, document_typed.PRIVONEX_MLOGCollection,	this,readOnly, true); control_PRIVONEX_MLOG.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX_JRNL.Init(guiManager, document_typed.PRIVONEX_JRNLCollection,	this,readOnly, true); control_PRIVONEX_JRNL.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX_HISTORY.Init(guiManager, document_typed.PRIVONEX_HISTORYCollection,	this,readOnly, true); control_PRIVONEX_HISTORY.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
+					control_PRIVONEX_REF.Init(guiManager, document_typed.PRIVONEX_REFCollection,	this,readOnly, true); control_PRIVONEX_REF.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
 					// The DTABLES control is the only one initialised with the plain readOnly flag
 					// instead of a tree-list mode.
 					control_PRIVONEX_DTABLES.Init(guiManager, document_typed.PRIVONEX_DTABLESCollection,	this,readOnly, true); control_PRIVONEX_DTABLES.OnItemSelect += new ActiveItemHandler(Common_OnItemSelect);
@@ -734,10 +729,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		{
 			switch (e.ActionType)
 			{
-				case ActiveItemArgument.ActiveItemType.ItemInDocument:
+				case ActiveItemArgument.ActiveItemType.IDocumentControl:
 					SetDocumentControl();
 					break;
-				case ActiveItemArgument.ActiveItemType.ItemInRowCollection:
+				case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					IRowCollectionControl _rcc = (IRowCollectionControl)e.ActionObject;
 					SetRowCollection(_rcc);
 					// DoEvents runs pending window messages, such as painting the new buttons,
@@ -745,14 +740,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 					// can run during this call.
 					Application.DoEvents();					
 					break;
-				case ActiveItemArgument.ActiveItemType.ItemInRow:
+				case ActiveItemArgument.ActiveItemType.IRowControl:
 					IRowControl _rc = (IRowControl)e.ActionObject;
 					SetRow(_rc);
 					// Same message pumping as for a collection selection, with the same chance of
 					// other handlers running first.
 					Application.DoEvents();					
 					break;
-				case ActiveItemArgument.ActiveItemType.NoItem:
+				case ActiveItemArgument.ActiveItemType.none:
 				default:
 					clearToolTip();
 					break;
@@ -1359,7 +1354,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// the base class. Each call hooks a new language handler on the new instance, so a
 		/// language change in any row control re-localises the whole screen.
 		/// </summary>
-		public override BELLERIA.GUI.Win.Interfaces.IRowControl GetPieceRowControl(string name)
+		public override BELLERIA.GUI.Win.IRowControl GetPieceRowControl(string name)
 		{
 			IRowControl _result = null;
 			switch(name)

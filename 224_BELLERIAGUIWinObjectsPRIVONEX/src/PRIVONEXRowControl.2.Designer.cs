@@ -92,7 +92,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ItemSelect, this));
+            Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

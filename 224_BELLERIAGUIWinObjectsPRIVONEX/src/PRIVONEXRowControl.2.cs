@@ -1,13 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 
 using BELLERIA.GUI.Win.Fields;
 
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

@@ -8,24 +8,15 @@ using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 
 
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Interfaces;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-
-using BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO;
 
 
-using DateFieldControl = BELLERIA.GUI.Win.FieldControlDateTime.Date.DateFieldControl;
+
 
 using Timer = System.Windows.Forms.Timer;
 

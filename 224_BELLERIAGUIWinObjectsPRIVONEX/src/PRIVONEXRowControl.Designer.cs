@@ -1,14 +1,11 @@
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
 using System;
 using System.ComponentModel;
 using System.Data;
 using System.Resources;
 using System.Windows.Forms;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {

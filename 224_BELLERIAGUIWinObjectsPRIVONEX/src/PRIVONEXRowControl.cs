@@ -5,7 +5,7 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using SU = BELLERIA.SystemUtils;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -99,7 +99,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			{
 				// Uses the application's current culture at construction time, so a later culture
 				// change is not reflected until Localize is called again.
-				Localize(new BELLERIA.BLL.Document.LocalizeParameters(Application.CurrentCulture, false, true, false));
+				Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false));
 			}
 		}
 		#endregion
@@ -116,16 +116,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// propertiesFullFileName overrides read layoutHelper_ without a null check, so it must be
 		/// set before anything can ask for them.
 		/// </summary>
-		public override void Init(BELLERIA.BLL.Document.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.BLL.Document.IDocumentControl documentControl, bool readOnly)
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
 			// A new row has no rowToEdit, so the language and layouts path come from the parent
 			// collection's document. In that case parentRowCollection must not be null, or this
 			// branch throws before base.Init runs.
 			if (rowToEdit == null)
-				layoutHelper_ = new Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.File,
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
 				  "PRIVONEX", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.File,
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
 				  "PRIVONEX", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			// Runs only after layoutHelper_ is assigned in both branches. Moving this call above
 			// the if-else would leave the layout properties reading a null helper.

@@ -8,7 +8,6 @@ using Microsoft.Reporting.WinForms;
 
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -178,7 +177,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // NullReferenceException.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     documentStructName_, documentTypeMode_, parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
@@ -186,7 +185,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             {
                 // For an existing row, the row's own language and manager are used, so a row in
                 // another language gets its matching layout.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // base.Init runs only after layoutHelper_ exists, because propertiesFileName and
@@ -1060,7 +1059,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             // At design time nothing is raised.
             if (DesignMode) return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ControlLeave, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

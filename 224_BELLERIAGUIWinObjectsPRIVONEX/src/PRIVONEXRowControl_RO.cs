@@ -7,6 +7,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -69,14 +70,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // the parent collection.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.EditCard, "PRIVONEX", "RO",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX", "RO",
                      parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // With an existing row, its own Language and Manager decide the layout.
                 // parentRowCollection is not read on this branch.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.EditCard, "PRIVONEX", "RO",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX", "RO",
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // layoutHelper_ is assigned on both branches before this call. So propertiesFileName
@@ -1059,7 +1060,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 return;
 
             // Entering the panel reports this card as the active control item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ascControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

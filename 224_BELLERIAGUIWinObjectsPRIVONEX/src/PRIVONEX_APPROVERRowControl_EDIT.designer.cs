@@ -4,7 +4,6 @@ using System.Resources;
 using System.Windows.Forms;
 
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 
 
 using BELLERIA.BLL;
@@ -61,13 +60,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                 "PRIVONEX_APPROVER", "EDIT",
                 parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                 "PRIVONEX_APPROVER", "EDIT",
                 rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             };
@@ -284,7 +283,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (DesignMode)
                 return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.control,
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,
                 this));
         }
 

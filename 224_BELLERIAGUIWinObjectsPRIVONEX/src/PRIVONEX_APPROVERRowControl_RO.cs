@@ -6,19 +6,17 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -333,7 +331,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       if (DesignMode)
         return;
 
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlRow, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     /// <summary>

@@ -28,7 +28,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
 
 		private bool components_created = false;
-		private GUI.Common.LocalizeTools.LocalizeParameters localizeParameters_in = null;
+		private LocalizeParameters localizeParameters_in = null;
 
 		public PRIVONEX_DRAROLIOControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
 		{
@@ -58,7 +58,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				// they are applied here first. The current-culture call after them then takes
 				// effect last.
 				if (localizeParameters_in != null) laterDoLocalize();
-				Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+				Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 				PRIVONEX_DRAROLIOControl.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
 				PRIVONEX_DRAROLIORowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
 				components_created = true;
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				loaded_ = true;
 				Refresh();
 				if (Focused)
-					Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Collection, this));
+					Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -178,11 +178,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			PRIVONEX_DRAROLIOControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(PRIVONEX_DRAROLIOControlTab));
 			PRIVONEX_DRAROLIOControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
 			   
-			((BELLERIA.GUI.Win.Common.ActiveItemBase)PRIVONEX_DRAROLIOControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((IActiveItem)PRIVONEX_DRAROLIOControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			PRIVONEX_DRAROLIOControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(PRIVONEX_DRAROLIOControl_OnExternalStartAdd);
 			PRIVONEX_DRAROLIOControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(PRIVONEX_DRAROLIOControl_OnExternalStartEdit);
 			PRIVONEX_DRAROLIOControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(PRIVONEX_DRAROLIOControl_OnExternalStartView);
-			((GUI.Win.Common.IControlLocalizable)this).Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,
+			((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,
 				true, true, false, false));
 			PRIVONEX_DRAROLIOControl.ShowData();
 			lock (this)
@@ -202,12 +202,12 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			PRIVONEX_DRAROLIORowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(PRIVONEX_DRAROLIOControlTab));
 			PRIVONEX_DRAROLIORowControl_onTab.ParentRowCollectionControl = this;
 			PRIVONEX_DRAROLIORowControl_onTab.Init(guiManager_, row, rowCollection_, documentControl_, readOnly_);
-			((BELLERIA.GUI.Win.Common.ActiveItemBase)PRIVONEX_DRAROLIORowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((IActiveItem)PRIVONEX_DRAROLIORowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			PRIVONEX_DRAROLIORowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(PRIVONEX_DRAROLIORowControl_onTab_OnLanguageChanged);
 			PRIVONEX_DRAROLIORowControl_onTab.OnClose += new System.EventHandler(PRIVONEX_DRAROLIORowControl_onTab_OnClose);
 			PRIVONEX_DRAROLIORowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(PRIVONEX_DRAROLIORowControl_onTab_OnAfterSave);
 
-			((GUI.Win.Common.IControlLocalizable)this).Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,
+			((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,
 				false, true, false, true));
 			// Later add, edit and view requests reuse the editor through ChangeTabControls instead
 			// of attaching its handlers again.
@@ -263,7 +263,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// The parameters are always kept, but they are applied only once the child controls exist.
 		/// Until then, FDInitializeComponents replays them when it creates the controls.
 		/// </summary>
-		protected override void doLocalize(GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+		protected override void doLocalize(LocalizeParameters localizeParameters)
 		{
 			localizeParameters_in = localizeParameters;
 			if (components_created) laterDoLocalize();

@@ -11,12 +11,10 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 
-using BELLERIA.GUI.Win.FieldControlRow;
 
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
 using BELLERIA.GUI.GUIEvents;
 
@@ -79,9 +77,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// With no row to edit, the language and layout path come from the parent collection's
 			// document, so parentRowCollection must then be non-null.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.MainControl, "PRIVONEX_DRAROLIO", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_DRAROLIO", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.MainControl, "PRIVONEX_DRAROLIO", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_DRAROLIO", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// layoutHelper_ is created before base.Init, because the two properties getters below
 			// dereference it and have no helper to use until it exists.
@@ -276,7 +274,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		{
 			// In the designer, no selection event is raised.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

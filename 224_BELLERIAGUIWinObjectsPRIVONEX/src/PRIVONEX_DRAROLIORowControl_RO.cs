@@ -12,6 +12,7 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -80,13 +81,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// NullReferenceException.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, 
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
 					"PRIVONEX_DRAROLIO","RO", 
 										parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, 
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
 									"PRIVONEX_DRAROLIO","RO",rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned before base.Init runs, because the properties file name

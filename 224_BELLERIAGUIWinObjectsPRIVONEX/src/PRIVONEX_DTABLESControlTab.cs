@@ -1,5 +1,4 @@
 using System;
-using BELLERIA.Interfaces;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.BLL.Document;
@@ -8,9 +7,6 @@ using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
     using BELLERIA.GUI.GUIEvents;
-    using BELLERIA.GUI.Common.LocalizeTools;
-    using BELLERIA.BLL.FieldString;
-    using BELLERIA.BLL.FieldInt;
     using BELLERIA.Resources;
 
     /// <summary>
@@ -212,17 +208,12 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
                 Refresh();
                 // Raises a selection only when this control has focus, so a background load
                 // finishing does not take the active item away from another control.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Detail, this)); // who clicked
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this)); // who clicked
             }
 
         }
         private void InitFDControls()
         {
-            // Copies the find filter parameters into the collection before the list loads, so the
-            // first ShowData already applies them. This assumes rowCollection_ is a RowCollection.
-            if (FdbParameter_ != null)
-                (rowCollection_ as BELLERIA.BLL.Document.RowCollection).FindAutoWhereParameters = new BELLERIA.BLL.Common.AutoWhereParameters(FdbParameter_.FindAutoWhereParameters);
-
             FDInitializeComponents();           
                         
             // Must run before the list's Init, because it can turn readOnly_ on when the user

@@ -3,19 +3,17 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
-    public class PRIVONEX_DTABLESRowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+    public class PRIVONEX_DTABLESRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
     {
         private System.Windows.Forms.Panel PRIVONEXRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlRow fieldControlCreatedByRef;
@@ -53,9 +51,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // row, they come from the row itself. The layout helper has to exist before base.Init,
             // because the property file name getters read it.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FieldControlsCollection, "PRIVONEX_DTABLES", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_DTABLES", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FieldControlsCollection, "PRIVONEX_DTABLES", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_DTABLES", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -322,7 +320,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 return;
             // Entering any child control reports this whole row control as the active container
             // item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CONTAINER, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         } 		
 
 		#region Load/Create details from/to layout

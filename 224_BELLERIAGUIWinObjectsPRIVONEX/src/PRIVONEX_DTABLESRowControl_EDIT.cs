@@ -15,13 +15,12 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Constants;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
-	public class PRIVONEX_DTABLESRowControl_EDIT : BELLERIA.GUI.Win.Document.PieceRowControlBase
+	public class PRIVONEX_DTABLESRowControl_EDIT : BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
 		/// <summary>
 		/// Empty until setPropertiesPrefix is called.
@@ -81,7 +80,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			{
 				layoutHelper_ =
 				 new LayoutHelper(
-				 	LayoutHelper.LayoutTypeEnum.RowLayout,
+				 	LayoutHelper.LayoutTypeEnum.RowControl,
 				    "PRIVONEX_DTABLES",
 				    "EDIT",
 				    parentRowCollection.Document.Language, 
@@ -91,7 +90,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			{
 				layoutHelper_ =
 				 new LayoutHelper(
-				 	LayoutHelper.LayoutTypeEnum.RowLayout,
+				 	LayoutHelper.LayoutTypeEnum.RowControl,
 				    "PRIVONEX_DTABLES",
 				    "EDIT",
 				    rowToEdit.Language, 
@@ -430,7 +429,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		{
 			if (this.DesignMode == true)
 				return;
-			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Row, this ) );
+			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this ) );
 		}
 
 		/// <summary>

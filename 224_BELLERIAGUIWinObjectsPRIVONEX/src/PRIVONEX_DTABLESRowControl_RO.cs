@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -44,7 +43,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         private System.ComponentModel.IContainer components = null;
 
-        public PRIVONEX_DTABLESRowControl_RO(BELLERIA.GUI.Win.Common.IGUIObjectManager manager)
+        public PRIVONEX_DTABLESRowControl_RO(BELLERIA.GUI.Win.IGUIObjectManager manager)
             : base(manager)
         {
             // Both names are set before InitializeComponent and before any Init.
@@ -63,15 +62,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
 
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection,
-            BELLERIA.GUI.Win.Interfaces.IDocumentControl documentControl, bool readOnly)
+            BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             // With no row to edit, the language and layout path come from the parent collection's
             // document. In that case parentRowCollection must not be null, or this line throws.
             if (rowToEdit == null)
             {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_DTABLES", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_DTABLES", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
-            else this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_DTABLES", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            else this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_DTABLES", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // layoutHelper_ is assigned before base.Init so that propertiesFileName and
             // propertiesFullFileName can be read during base initialisation.
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -377,7 +376,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // In the designer, entering the panel raises no selection event.
             if (this.DesignMode) return;
             // Focusing anything inside the panel reports this row control as the active item.
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain
@@ -385,7 +384,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             get { return PRIVONEXRowPanelMain; }
         }
 
-        protected override void doLocalize(BELLERIA.GUI.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             // Base localization runs first. The field controls then receive this type's resource
             // set, so their own keys resolve against it.

@@ -74,9 +74,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       IDocumentControl documentControl, bool readOnly)
 	  {
       if (rowToEdit == null)
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_HISTORY", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_HISTORY", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_HISTORY", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_HISTORY", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
       base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 	  }
@@ -332,7 +332,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         return;
 
       // создаем событие на выбор текущего элемента
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     #endregion

@@ -12,6 +12,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.PRIVONEX;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -72,11 +73,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // Сначала создаем layoutHelper у ROW EDIT
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.None, "PRIVONEX_HISTORY", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);               
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_HISTORY", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);               
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.None, "PRIVONEX_HISTORY", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_HISTORY", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
                
             }
 
@@ -390,7 +391,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             // Entering the panel in the designer must not raise selection events.
             if (this.DesignMode) return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Field, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         protected override System.Windows.Forms.Panel PanelMain { get { return PRIVONEXRowPanelMain; } }
         #endregion

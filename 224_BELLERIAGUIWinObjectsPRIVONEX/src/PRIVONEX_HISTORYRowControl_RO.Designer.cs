@@ -25,11 +25,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PRIVONEX_HISTORYRowControl_RO));
             this.PRIVONEXRowPanelMain = new System.Windows.Forms.Panel();
-            this.fieldControlCreatedByRef = new BELLERIA.GUI.Win.Fields.FieldControlRow((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager));
-            this.fieldControlCreatedDT = new BELLERIA.GUI.Win.Fields.FieldControlDateTime((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager));
-            this.fieldControlDateFrom = new BELLERIA.GUI.Win.Fields.FieldControlDateTime((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager));
-            this.fieldControlDateTo = new BELLERIA.GUI.Win.Fields.FieldControlDateTime((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager));
-            this.fieldControlExcelFile = new BELLERIA.GUI.Win.Fields.FieldControlFile((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager));
+            this.fieldControlCreatedByRef = new BELLERIA.GUI.Win.Fields.FieldControlRow((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager));
+            this.fieldControlCreatedDT = new BELLERIA.GUI.Win.Fields.FieldControlDateTime((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager));
+            this.fieldControlDateFrom = new BELLERIA.GUI.Win.Fields.FieldControlDateTime((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager));
+            this.fieldControlDateTo = new BELLERIA.GUI.Win.Fields.FieldControlDateTime((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager));
+            this.fieldControlExcelFile = new BELLERIA.GUI.Win.Fields.FieldControlFile((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager));
             this.PRIVONEXRowPanelMain.SuspendLayout();
             this.SuspendLayout();
             // 

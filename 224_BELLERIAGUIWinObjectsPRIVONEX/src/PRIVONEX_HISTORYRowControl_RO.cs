@@ -12,6 +12,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using System.Resources;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -59,13 +60,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			//Для новой строки язык и путь к раскладкам берутся из документа коллекции
 			if (rowToEdit == null)
 				layoutHelper_ = new LayoutHelper(
-					LayoutHelper.LayoutTypeEnum.Row,
+					LayoutHelper.LayoutTypeEnum.RowControl,
 					"PRIVONEX_HISTORY",
 					"RO",
 					parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
 				layoutHelper_ = new LayoutHelper(
-					LayoutHelper.LayoutTypeEnum.Row,
+					LayoutHelper.LayoutTypeEnum.RowControl,
 					"PRIVONEX_HISTORY",
 					"RO",
 					rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -395,7 +396,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		private void panelMain_Enter(object sender, EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.rowControl, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

@@ -4,12 +4,9 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.GUIEvents;
 using Process = System.Diagnostics.Process;
 
@@ -161,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 this.Refresh();
                 // The selection is announced only when this control has focus.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -5,14 +5,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     using BELLERIA.BLL;
     using BELLERIA.GUI;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.Common.MessageBox;
+    using static BELLERIA.GUI.Win.Common.MessageBox;
     using BELLERIA.Constants;
     using BELLERIA.Resources;
     using BELLERIA.BLL.Common;
     using System.Threading;
     using System.ComponentModel;
     using BELLERIA.GUI.GUIEvents;
-    using BELLERIA.GUI.Common.LocalizeTools;
 
 
     public partial class PRIVONEX_MLOGControlTab : RowCollectionControlBase
@@ -160,7 +159,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 Refresh();
                 // Item selection is raised only if this control has focus, so a background load
                 // does not take over the active item.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control,this)); 
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl,this)); 
             }
         }
 

@@ -10,11 +10,8 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -173,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             this.Refresh();
             // Selection is reported only when this control has focus, so a background load does
             // not take the active item from another control.
-            if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CollectionControl, this));
+            if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
 		/// <summary>

@@ -5,7 +5,6 @@ using System.Threading;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 
 
@@ -151,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			Refresh();			
 			// Selection is reported only if this control has focus when loading ends.
 			if (Focused)
-				Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+				Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 
 		private void InitFDControls()

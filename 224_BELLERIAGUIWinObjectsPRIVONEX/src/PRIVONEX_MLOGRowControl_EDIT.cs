@@ -16,7 +16,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 	/// Edit panel for one PRIVONEX_MLOG row. Init must run before layout properties are read
 	/// or rows are bound, and every bound row must be an PRIVONEX_MLOG.
 	/// </summary>
-	public class PRIVONEX_MLOGRowControl_EDIT : BELLERIA.GUI.Win.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator {
+	public class PRIVONEX_MLOGRowControl_EDIT : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator {
 		/// <summary>
 		/// Designer constructor. With a null manager, the constructor skips localization.
 		/// </summary>
@@ -78,9 +78,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			// A null row means a new entry: the layout language then comes from the parent
 			// collection's document, so parentRowCollection must not be null.
 			if(rowToEdit==null) {
-				this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Edit, "PRIVONEX_MLOG", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_MLOG", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			} else {
-				this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Edit, "PRIVONEX_MLOG", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_MLOG", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned first because propertiesFileName and
 			// propertiesFullFileName read it and would throw while it is null.
@@ -256,7 +256,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 		private void panelMain_Enter(object sender, System.EventArgs e) {
 			// Enter also fires in the designer, where no selection event is wanted.
 			if(DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));			
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));			
 		}
 
 		/// <summary>

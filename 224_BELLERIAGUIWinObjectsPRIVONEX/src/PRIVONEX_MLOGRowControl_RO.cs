@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 using System.Collections.Generic;
@@ -59,9 +58,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // no row, the language and layouts path come from the parent collection's
                 // document, so parentRowCollection must not be null in that case.
                 if (rowToEdit == null)
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ListView, "PRIVONEX_MLOG", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_MLOG", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
                 else
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ListView, "PRIVONEX_MLOG", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_MLOG", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
 
@@ -244,7 +243,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			if (DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.EditRowUserControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
         protected override System.Windows.Forms.Panel PanelMain

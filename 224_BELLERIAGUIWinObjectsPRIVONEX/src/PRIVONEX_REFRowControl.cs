@@ -7,7 +7,6 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.BLL.Objects.PRIVONEX;
@@ -18,7 +17,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// <summary>
     /// Визуальный контрол ряда Справочник внешних форм отчётности
     /// </summary>
-    public partial class PRIVONEX_REFRowControl : BELLERIA.GUI.Win.RowControl.PieceRowControlBase
+    public partial class PRIVONEX_REFRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
     {
         /// <summary>
         /// This parameterless form exists for the designer and chains with a null manager. No
@@ -68,9 +67,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // collection's document. In that case parentRowCollection must not be null, or this
             // line throws.
             if (rowToEdit == null)
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_REF", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_REF", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 
             // This call must stay after layoutHelper_ is assigned. Moving it above leaves
@@ -494,7 +493,7 @@ result = result && fieldControlIsForceCreateCopy.ValidateFieldValue();
             // skipped.
             if (DesignMode) return;
                 // Entering any child field selects this row as the active item on its tab.
-                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW_ON_TAB, this));
+                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

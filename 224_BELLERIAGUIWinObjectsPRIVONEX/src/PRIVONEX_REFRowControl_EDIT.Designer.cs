@@ -1,10 +1,9 @@
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Common.LocalizeTools;
 
 
-    public class PRIVONEX_REFRowControl_EDIT : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase, BELLERIA.GUI.Win.RowCollection.IRowControl, BELLERIA.GUI.Win.Common.IActiveItem, BELLERIA.GUI.Win.Common.IControlLocalizator
+    public class PRIVONEX_REFRowControl_EDIT : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl, BELLERIA.GUI.Win.IActiveItem, BELLERIA.GUI.Win.IControlLocalizator
     {
         private System.Windows.Forms.Panel PRIVONEXRowPanelMain;
 
@@ -29,7 +28,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         private System.ComponentModel.IContainer components = null;
 
-        public PRIVONEX_REFRowControl_EDIT(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) : base(manager)
+        public PRIVONEX_REFRowControl_EDIT(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
         {
             documentTypeMode_ = "EDIT";
             documentStructName_ = "PRIVONEX_REF";
@@ -43,15 +42,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             }
         }
 
-        public override void Init(BELLERIA.GUI.GUIEvents.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.DocumentControl.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_REF", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "PRIVONEX_REF", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -227,7 +226,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_StatReportRef).Name, fieldControlStatReportRef);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlStatReportRef, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_StatReportRef);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlStatReportRef, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_StatReportRef);
 
             captionToolTip = resources.GetString("fieldControlIsHavePrev" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsHavePrev" + ".FieldEditToolTip");
@@ -240,7 +239,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsHavePrev).Name, fieldControlIsHavePrev);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsHavePrev, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsHavePrev);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsHavePrev, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsHavePrev);
 
             captionToolTip = resources.GetString("fieldControlActiveFrom" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlActiveFrom" + ".FieldEditToolTip");
@@ -253,7 +252,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ActiveFrom).Name, fieldControlActiveFrom);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlActiveFrom, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ActiveFrom);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlActiveFrom, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ActiveFrom);
 
             captionToolTip = resources.GetString("fieldControlActiveTo" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlActiveTo" + ".FieldEditToolTip");
@@ -266,7 +265,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ActiveTo).Name, fieldControlActiveTo);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlActiveTo, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ActiveTo);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlActiveTo, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ActiveTo);
 
             captionToolTip = resources.GetString("fieldControlIsChangesApplied" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsChangesApplied" + ".FieldEditToolTip");
@@ -279,7 +278,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsChangesApplied).Name, fieldControlIsChangesApplied);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsChangesApplied, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsChangesApplied);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsChangesApplied, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsChangesApplied);
 
             captionToolTip = resources.GetString("fieldControlApplaiedAt" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlApplaiedAt" + ".FieldEditToolTip");
@@ -292,7 +291,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ApplaiedAt).Name, fieldControlApplaiedAt);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlApplaiedAt, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ApplaiedAt);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlApplaiedAt, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_ApplaiedAt);
 
             captionToolTip = resources.GetString("fieldControlIsHaveToChange" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsHaveToChange" + ".FieldEditToolTip");
@@ -305,7 +304,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsHaveToChange).Name, fieldControlIsHaveToChange);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsHaveToChange, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsHaveToChange);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsHaveToChange, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsHaveToChange);
 
             captionToolTip = resources.GetString("fieldControlIsFormulaDepends" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsFormulaDepends" + ".FieldEditToolTip");
@@ -318,7 +317,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsFormulaDepends).Name, fieldControlIsFormulaDepends);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsFormulaDepends, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsFormulaDepends);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsFormulaDepends, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsFormulaDepends);
 
             captionToolTip = resources.GetString("fieldControlIsControleDepends" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsControleDepends" + ".FieldEditToolTip");
@@ -331,7 +330,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsControleDepends).Name, fieldControlIsControleDepends);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsControleDepends, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsControleDepends);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsControleDepends, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsControleDepends);
 
             captionToolTip = resources.GetString("fieldControlIsMethodicDepends" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsMethodicDepends" + ".FieldEditToolTip");
@@ -344,7 +343,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsMethodicDepends).Name, fieldControlIsMethodicDepends);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsMethodicDepends, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsMethodicDepends);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsMethodicDepends, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsMethodicDepends);
 
             captionToolTip = resources.GetString("fieldControlIsCopyPrepared" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsCopyPrepared" + ".FieldEditToolTip");
@@ -357,7 +356,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsCopyPrepared).Name, fieldControlIsCopyPrepared);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsCopyPrepared, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsCopyPrepared);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsCopyPrepared, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsCopyPrepared);
 
             captionToolTip = resources.GetString("fieldControlNewStatReportRef" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlNewStatReportRef" + ".FieldEditToolTip");
@@ -370,7 +369,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_NewStatReportRef).Name, fieldControlNewStatReportRef);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlNewStatReportRef, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_NewStatReportRef);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlNewStatReportRef, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_NewStatReportRef);
 
             captionToolTip = resources.GetString("fieldControlCopyStatReportDate" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlCopyStatReportDate" + ".FieldEditToolTip");
@@ -383,7 +382,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_CopyStatReportDate).Name, fieldControlCopyStatReportDate);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlCopyStatReportDate, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_CopyStatReportDate);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlCopyStatReportDate, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_CopyStatReportDate);
 
             captionToolTip = resources.GetString("fieldControlIsForceCreateCopy" + ".FieldCaptionToolTip");
             editToolTip = resources.GetString("fieldControlIsForceCreateCopy" + ".FieldEditToolTip");
@@ -396,7 +395,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsForceCreateCopy).Name, fieldControlIsForceCreateCopy);
 
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.DocumentControl.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsForceCreateCopy, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsForceCreateCopy);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field((BELLERIA.BLL.Document.IRow)Row, fieldControlIsForceCreateCopy, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX_REF)Row).FIELD_IsForceCreateCopy);
 
 
             base.ControlCollectionInit();
@@ -454,7 +453,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (DesignMode)
                 return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>
@@ -468,7 +467,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         /// <summary>
         /// Локализация
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
             if (localizeParameters.LocalizeInterface)

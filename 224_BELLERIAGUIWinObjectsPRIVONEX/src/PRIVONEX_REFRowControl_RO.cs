@@ -7,27 +7,24 @@ using System.Collections;
 using System.Resources;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Objects.FDocControlRows;
 
 
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.BLL.Journal;
 
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
-    public class PRIVONEX_REFRowControl_RO : BELLERIA.GUI.Win.Objects.FDocControlRows.PieceRowControlBase, BELLERIA.BLL.Document.IRowControl
+    public class PRIVONEX_REFRowControl_RO : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
     {
       
         /// <summary>
@@ -82,11 +79,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             {
                 // This branch is for the case where there is no row yet, so language and session
                 // info are taken through the parent collection instead.
-                this.layoutHelper_ = new LayoutHelper(global::BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new LayoutHelper(global::BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                this.layoutHelper_ = new LayoutHelper(global::BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new LayoutHelper(global::BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PRIVONEX_REF", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             
             // This call comes last so the base sees a ready layoutHelper_.
@@ -501,7 +498,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (this.DesignMode) return;
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         /// <summary>
         /// The base class uses this panel as its container. It is the same panel that

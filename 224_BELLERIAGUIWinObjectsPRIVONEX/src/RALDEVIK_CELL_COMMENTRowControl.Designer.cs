@@ -1,4 +1,5 @@
 using System;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -60,14 +61,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     {
       if (rowToEdit == null)
       {
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-          BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.SingleTUP,
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+          BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
           "RALDEVIK_CELL_COMMENT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       }
       else
       {
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-          BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.SingleTUP,
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+          BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
           "RALDEVIK_CELL_COMMENT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       }
 
@@ -103,19 +104,19 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     protected override void ControlCollectionSetValues(BELLERIA.BLL.Document.IRow Row)
     {
       fieldControlHeaderRef.FieldValue = 
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef as BELLERIA.BLL.Document.IField;
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef as BELLERIA.BLL.Document.IField;
       fieldControlHeaderRef.DocumentTypeMode = base.DocumentTypeMode;
       fieldControlHeaderRef.DocumentStructName = base.DocumentStructName;
-      fieldControlRowRef.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef as BELLERIA.BLL.Document.IField;
+      fieldControlRowRef.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef as BELLERIA.BLL.Document.IField;
       fieldControlRowRef.DocumentTypeMode = base.DocumentTypeMode;
       fieldControlRowRef.DocumentStructName = base.DocumentStructName;
-      fieldControlIsActive.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive as BELLERIA.BLL.Document.IField;
+      fieldControlIsActive.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive as BELLERIA.BLL.Document.IField;
       fieldControlIsActive.DocumentTypeMode = base.DocumentTypeMode;
       fieldControlIsActive.DocumentStructName = base.DocumentStructName;
-      fieldControlNote.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note as BELLERIA.BLL.Document.IField;
+      fieldControlNote.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note as BELLERIA.BLL.Document.IField;
       fieldControlNote.DocumentTypeMode = base.DocumentTypeMode;
       fieldControlNote.DocumentStructName = base.DocumentStructName;
-      fieldControlPresetValue.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue as BELLERIA.BLL.Document.IField;
+      fieldControlPresetValue.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue as BELLERIA.BLL.Document.IField;
       fieldControlPresetValue.DocumentTypeMode = base.DocumentTypeMode;
       fieldControlPresetValue.DocumentStructName = base.DocumentStructName;
 
@@ -153,11 +154,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// </summary>
     protected override void ControlCollectionChangeValues(BELLERIA.BLL.Document.IRow Row)
     {
-      fieldControlHeaderRef.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef as BELLERIA.BLL.Document.IField, Row);
-      fieldControlRowRef.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef as BELLERIA.BLL.Document.IField, Row);
-      fieldControlIsActive.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive as BELLERIA.BLL.Document.IField, Row);
-      fieldControlNote.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note as BELLERIA.BLL.Document.IField, Row);
-      fieldControlPresetValue.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue as BELLERIA.BLL.Document.IField, Row);
+      fieldControlHeaderRef.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef as BELLERIA.BLL.Document.IField, Row);
+      fieldControlRowRef.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef as BELLERIA.BLL.Document.IField, Row);
+      fieldControlIsActive.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive as BELLERIA.BLL.Document.IField, Row);
+      fieldControlNote.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note as BELLERIA.BLL.Document.IField, Row);
+      fieldControlPresetValue.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue as BELLERIA.BLL.Document.IField, Row);
 
       base.ControlCollectionChangeValues(Row);
     }
@@ -176,18 +177,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
       fieldControlHeaderRef.XmlValue = "";
       fieldControlHeaderRef.ParentControl = this;
-      fieldControlHeaderRef.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef, ReadOnly, Manager,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef.AllowDBNull,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef.Caption
+      fieldControlHeaderRef.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef, ReadOnly, Manager,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef.AllowDBNull,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef.Caption
       , toolTip1
       , reason
       , description);
 
       fieldControlHeaderRef.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
       fieldControlHeaderRef.OnSetError +=new EventHandler(fieldControl_OnSetError);
-      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef.Name, fieldControlHeaderRef);
+      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef.Name, fieldControlHeaderRef);
 
-      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlHeaderRef, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_HeaderRef as BELLERIA.BLL.Document.IField);
+      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlHeaderRef, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_HeaderRef as BELLERIA.BLL.Document.IField);
       #endregion
       #region fieldControlRowRef
       reason = resources.GetString("fieldControlRowRef.FieldCaptionToolTip");
@@ -195,18 +196,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
       fieldControlRowRef.XmlValue = "";
       fieldControlRowRef.ParentControl = this;
-      fieldControlRowRef.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef, ReadOnly, Manager,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef.AllowDBNull,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef.Caption
+      fieldControlRowRef.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef, ReadOnly, Manager,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef.AllowDBNull,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef.Caption
       , toolTip1
       , reason
       , description);
 
       fieldControlRowRef.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
       fieldControlRowRef.OnSetError +=new EventHandler(fieldControl_OnSetError);
-      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef.Name, fieldControlRowRef);
+      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef.Name, fieldControlRowRef);
 
-      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlRowRef, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_RowRef as BELLERIA.BLL.Document.IField);
+      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlRowRef, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_RowRef as BELLERIA.BLL.Document.IField);
       #endregion
       #region fieldControlIsActive
       reason = resources.GetString("fieldControlIsActive.FieldCaptionToolTip");
@@ -214,18 +215,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
       fieldControlIsActive.XmlValue = "";
       fieldControlIsActive.ParentControl = this;
-      fieldControlIsActive.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive, ReadOnly, Manager,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive.AllowDBNull,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive.Caption
+      fieldControlIsActive.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive, ReadOnly, Manager,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive.AllowDBNull,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive.Caption
       , toolTip1
       , reason
       , description);
 
       fieldControlIsActive.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
       fieldControlIsActive.OnSetError +=new EventHandler(fieldControl_OnSetError);
-      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive.Name, fieldControlIsActive);
+      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive.Name, fieldControlIsActive);
 
-      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlIsActive, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_IsActive as BELLERIA.BLL.Document.IField);
+      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlIsActive, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_IsActive as BELLERIA.BLL.Document.IField);
       #endregion
       #region fieldControlNote
       reason = resources.GetString("fieldControlNote.FieldCaptionToolTip");
@@ -233,18 +234,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
       fieldControlNote.XmlValue = "";
       fieldControlNote.ParentControl = this;
-      fieldControlNote.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note, ReadOnly, Manager,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note.AllowDBNull,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note.Caption
+      fieldControlNote.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note, ReadOnly, Manager,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note.AllowDBNull,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note.Caption
       , toolTip1
       , reason
       , description);
 
       fieldControlNote.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
       fieldControlNote.OnSetError +=new EventHandler(fieldControl_OnSetError);
-      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note.Name, fieldControlNote);
+      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note.Name, fieldControlNote);
 
-      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlNote, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_Note as BELLERIA.BLL.Document.IField);
+      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlNote, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_Note as BELLERIA.BLL.Document.IField);
       #endregion
       #region fieldControlPresetValue
       reason = resources.GetString("fieldControlPresetValue.FieldCaptionToolTip");
@@ -252,18 +253,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
       fieldControlPresetValue.XmlValue = "";
       fieldControlPresetValue.ParentControl = this;
-      fieldControlPresetValue.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue, ReadOnly, Manager,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue.AllowDBNull,
-        (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue.Caption
+      fieldControlPresetValue.ControlInit(GUIManager, Row, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue, ReadOnly, Manager,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue.AllowDBNull,
+        (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue.Caption
       , toolTip1
       , reason
       , description);
 
       fieldControlPresetValue.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
       fieldControlPresetValue.OnSetError +=new EventHandler(fieldControl_OnSetError);
-      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue.Name, fieldControlPresetValue);
+      FieldControls.Add((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue.Name, fieldControlPresetValue);
 
-      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlPresetValue, (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_CELL_COMMENT).FIELD_PresetValue as BELLERIA.BLL.Document.IField);
+      if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlPresetValue, (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_CELL_COMMENT).FIELD_PresetValue as BELLERIA.BLL.Document.IField);
       #endregion
       
       base.ControlCollectionInit();
@@ -323,7 +324,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       if (DesignMode) return;
 
       Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
     #endregion
 

@@ -15,6 +15,8 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
+using BELLERIA.BLL.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -71,7 +73,7 @@ public class RALDEVIK_CELL_COMMENTRowControl_EDIT : PieceRowControlBase
 		if (rowToEdit == null)
 		{
 			layoutHelper_ = new LayoutHelper(
-				LayoutHelper.LayoutTypeEnum.MainPanel,
+				LayoutHelper.LayoutTypeEnum.RowControl,
 				"RALDEVIK_CELL_COMMENT",
 				"EDIT",
 				parentRowCollection.Document.Language,
@@ -80,7 +82,7 @@ public class RALDEVIK_CELL_COMMENTRowControl_EDIT : PieceRowControlBase
 		else
 		{
 			layoutHelper_ = new LayoutHelper(
-				LayoutHelper.LayoutTypeEnum.MainPanel,
+				LayoutHelper.LayoutTypeEnum.RowControl,
 				"RALDEVIK_CELL_COMMENT",
 				"EDIT",
 				rowToEdit.Language,
@@ -348,7 +350,7 @@ public class RALDEVIK_CELL_COMMENTRowControl_EDIT : PieceRowControlBase
 
 		// Entering the panel reports this row control as the active item. In the designer no event
 		// is raised.
-		Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+		Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 	}
 
 	/// <summary>

@@ -12,8 +12,9 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common;
 
-using LayoutHelper = BELLERIA.GUI.Win.Common.LayoutHelper;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -46,7 +47,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// </summary>
     private System.ComponentModel.IContainer components = null;
 
-    public RALDEVIK_CELL_COMMENTRowControl_RO(BELLERIA.BLL.Document.IGUIObjectManager manager)
+    public RALDEVIK_CELL_COMMENTRowControl_RO(BELLERIA.GUI.Win.IGUIObjectManager manager)
       : base(manager)
     {
       // These must match the structure name and mode passed to LayoutHelper in Init, or the layout
@@ -66,17 +67,17 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     }
 
     public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection,
-                              BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+                              BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
     {
       // With no row, the language and layout path come from the parent collection's document, so
       // parentRowCollection must then be non-null. layoutHelper_ is assigned before base.Init
       // because propertiesFileName and propertiesFullFileName dereference it and would throw while
       // it is null.
       if(rowToEdit == null)
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_CELL_COMMENT", "RO", 
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_CELL_COMMENT", "RO", 
                                       parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_CELL_COMMENT", "RO", 
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_CELL_COMMENT", "RO", 
                                       rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
     }
@@ -277,7 +278,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       if (DesignMode) return;
       // Announces this control as the active row so the surrounding document can follow the
       // selection.
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, (IActiveItem)this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, (IActiveItem)this));
     }
 
     protected override System.Windows.Forms.Panel PanelMain
@@ -288,7 +289,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       }
     }
 
-    protected override void doLocalize(BELLERIA.GUI.Common.LocalizeParameters localizeParameters)
+    protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
     {
       base.doLocalize(localizeParameters);
       if (localizeParameters.LocalizeInterface) // locInterface

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -70,13 +71,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // a NullReferenceException is thrown here.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_HEADER_PREV", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_HEADER_PREV", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // For an existing record, language and layout path come from the record itself, so
                 // the layout matches the row's own language.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_HEADER_PREV", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_HEADER_PREV", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // Must stay after layoutHelper_ is assigned; moving it above would hand the base class
@@ -124,31 +125,31 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // null and the member access throws NullReferenceException. Each field control gets
             // its value first, then the document mode and structure name, so all controls share
             // this panel's mode.
-            fieldControlIsPrevDeleted.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_IsPrevDeleted;
+            fieldControlIsPrevDeleted.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_IsPrevDeleted;
             fieldControlIsPrevDeleted.DocumentTypeMode = DocumentTypeMode;
             fieldControlIsPrevDeleted.DocumentStructName = DocumentStructName;
-            fieldControlCurrentHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CurrentHeader;
+            fieldControlCurrentHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CurrentHeader;
             fieldControlCurrentHeader.DocumentTypeMode = DocumentTypeMode;
             fieldControlCurrentHeader.DocumentStructName = DocumentStructName;
-            fieldControlCreatedByRef.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedByRef;
+            fieldControlCreatedByRef.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedByRef;
             fieldControlCreatedByRef.DocumentTypeMode = DocumentTypeMode;
             fieldControlCreatedByRef.DocumentStructName = DocumentStructName;
-            fieldControlCreatedDT.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedDT;
+            fieldControlCreatedDT.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedDT;
             fieldControlCreatedDT.DocumentTypeMode = DocumentTypeMode;
             fieldControlCreatedDT.DocumentStructName = DocumentStructName;
-            fieldControlNewControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewControleCode;
+            fieldControlNewControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewControleCode;
             fieldControlNewControleCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlNewControleCode.DocumentStructName = DocumentStructName;
-            fieldControlOldControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldControleCode;
+            fieldControlOldControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldControleCode;
             fieldControlOldControleCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlOldControleCode.DocumentStructName = DocumentStructName;
-            fieldControlNewCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewCode;
+            fieldControlNewCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewCode;
             fieldControlNewCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlNewCode.DocumentStructName = DocumentStructName;
-            fieldControlOldCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldCode;
+            fieldControlOldCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldCode;
             fieldControlOldCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlOldCode.DocumentStructName = DocumentStructName;
-            fieldControlOldHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldHeader;
+            fieldControlOldHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldHeader;
             fieldControlOldHeader.DocumentTypeMode = DocumentTypeMode;
             fieldControlOldHeader.DocumentStructName = DocumentStructName;
             // Runs after all nine controls hold their values, so base logic sees a fully filled
@@ -206,15 +207,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // Writes each control back into its own record field. The same cast rule holds: a row
             // of another type throws here. The order follows the panel order, so if one field's
             // change affects another, the later field is written last.
-            fieldControlIsPrevDeleted.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_IsPrevDeleted, Row);
-            fieldControlCurrentHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CurrentHeader, Row);
-            fieldControlCreatedByRef.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedByRef, Row);
-            fieldControlCreatedDT.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedDT, Row);
-            fieldControlNewControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewControleCode, Row);
-            fieldControlOldControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldControleCode, Row);
-            fieldControlNewCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewCode, Row);
-            fieldControlOldCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldCode, Row);
-            fieldControlOldHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldHeader, Row);
+            fieldControlIsPrevDeleted.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_IsPrevDeleted, Row);
+            fieldControlCurrentHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CurrentHeader, Row);
+            fieldControlCreatedByRef.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedByRef, Row);
+            fieldControlCreatedDT.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedDT, Row);
+            fieldControlNewControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewControleCode, Row);
+            fieldControlOldControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldControleCode, Row);
+            fieldControlNewCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewCode, Row);
+            fieldControlOldCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldCode, Row);
+            fieldControlOldHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldHeader, Row);
             // Base handling runs only after all field values are written back.
             base.ControlCollectionChangeValues(Row);
         }
@@ -241,96 +242,96 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             fieldControlIsPrevDeleted.ParentControl = this;
             // Nullability and caption come from the record field, not from the designer settings,
             // so the data layer decides whether the control accepts empty input.
-            fieldControlIsPrevDeleted.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_IsPrevDeleted, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_IsPrevDeleted.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_IsPrevDeleted.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlIsPrevDeleted.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_IsPrevDeleted, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_IsPrevDeleted.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_IsPrevDeleted.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlIsPrevDeleted.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlIsPrevDeleted.OnSetError += new EventHandler(fieldControl_OnSetError);
             // The FieldControls key is the field's Name. doControlCollectionClear iterates these
             // entries to tear the controls down, so a control not added here is never unhooked or
             // disposed by it.
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_IsPrevDeleted.Name, fieldControlIsPrevDeleted);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_IsPrevDeleted.Name, fieldControlIsPrevDeleted);
             // Subscription happens only when a document control was supplied; a standalone panel
             // skips it.
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlIsPrevDeleted, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_IsPrevDeleted);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlIsPrevDeleted, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_IsPrevDeleted);
 
             // Поле CurrentHeader.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlCurrentHeader.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlCurrentHeader.FieldEditToolTip");
             fieldControlCurrentHeader.ParentControl = this;
-            fieldControlCurrentHeader.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CurrentHeader, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CurrentHeader.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CurrentHeader.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlCurrentHeader.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CurrentHeader, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CurrentHeader.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CurrentHeader.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlCurrentHeader.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlCurrentHeader.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CurrentHeader.Name, fieldControlCurrentHeader);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlCurrentHeader, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CurrentHeader);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CurrentHeader.Name, fieldControlCurrentHeader);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlCurrentHeader, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CurrentHeader);
 
             // Поле CreatedByRef.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlCreatedByRef.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlCreatedByRef.FieldEditToolTip");
             fieldControlCreatedByRef.ParentControl = this;
-            fieldControlCreatedByRef.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedByRef, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedByRef.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedByRef.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlCreatedByRef.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedByRef, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedByRef.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedByRef.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlCreatedByRef.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlCreatedByRef.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedByRef.Name, fieldControlCreatedByRef);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlCreatedByRef, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedByRef);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedByRef.Name, fieldControlCreatedByRef);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlCreatedByRef, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedByRef);
 
             // Поле CreatedDT.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlCreatedDT.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlCreatedDT.FieldEditToolTip");
             fieldControlCreatedDT.ParentControl = this;
-            fieldControlCreatedDT.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedDT, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedDT.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedDT.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlCreatedDT.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedDT, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedDT.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedDT.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlCreatedDT.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlCreatedDT.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedDT.Name, fieldControlCreatedDT);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlCreatedDT, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_CreatedDT);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedDT.Name, fieldControlCreatedDT);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlCreatedDT, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_CreatedDT);
 
             // Поле NewControleCode.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlNewControleCode.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlNewControleCode.FieldEditToolTip");
             fieldControlNewControleCode.ParentControl = this;
-            fieldControlNewControleCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewControleCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewControleCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlNewControleCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewControleCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewControleCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlNewControleCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlNewControleCode.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewControleCode.Name, fieldControlNewControleCode);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlNewControleCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewControleCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewControleCode.Name, fieldControlNewControleCode);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlNewControleCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewControleCode);
 
             // Поле OldControleCode.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlOldControleCode.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlOldControleCode.FieldEditToolTip");
             fieldControlOldControleCode.ParentControl = this;
-            fieldControlOldControleCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldControleCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldControleCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlOldControleCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldControleCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldControleCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlOldControleCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlOldControleCode.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldControleCode.Name, fieldControlOldControleCode);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlOldControleCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldControleCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldControleCode.Name, fieldControlOldControleCode);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlOldControleCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldControleCode);
 
             // Поле NewCode.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlNewCode.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlNewCode.FieldEditToolTip");
             fieldControlNewCode.ParentControl = this;
-            fieldControlNewCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlNewCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlNewCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlNewCode.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewCode.Name, fieldControlNewCode);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlNewCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_NewCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewCode.Name, fieldControlNewCode);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlNewCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_NewCode);
 
             // Поле OldCode.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlOldCode.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlOldCode.FieldEditToolTip");
             fieldControlOldCode.ParentControl = this;
-            fieldControlOldCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlOldCode.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldCode, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldCode.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlOldCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlOldCode.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldCode.Name, fieldControlOldCode);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlOldCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldCode.Name, fieldControlOldCode);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlOldCode, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldCode);
 
             // Поле OldHeader.
             fieldCaptionToolTip = objResourceManager.GetString("fieldControlOldHeader.FieldCaptionToolTip");
             fieldEditToolTip = objResourceManager.GetString("fieldControlOldHeader.FieldEditToolTip");
             fieldControlOldHeader.ParentControl = this;
-            fieldControlOldHeader.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldHeader, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldHeader.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldHeader.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+            fieldControlOldHeader.ControlInit(GUIManager, Row, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldHeader, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldHeader.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldHeader.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
             fieldControlOldHeader.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlOldHeader.OnSetError += new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldHeader.Name, fieldControlOldHeader);
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlOldHeader, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row).FIELD_OldHeader);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldHeader.Name, fieldControlOldHeader);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlOldHeader, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row).FIELD_OldHeader);
             // Called only after all nine controls are registered, so base logic sees the complete
             // FieldControls set.
             base.ControlCollectionInit();
@@ -395,7 +396,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // In the designer no selection event is raised.
             if (DesignMode) return;
             // Entering the panel announces this control as the active document item to listeners.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -5,17 +5,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Threading;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.Journal;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
@@ -163,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				loaded_ = true;
 				this.Refresh();
 				if (this.Focused)
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.DocumentTree, this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -258,7 +252,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// stored, and they are applied now only if the components are created; otherwise
 		/// FDInitializeComponents applies them once it builds them.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			localizeParameters_in = localizeParameters;
 			if (components_created)

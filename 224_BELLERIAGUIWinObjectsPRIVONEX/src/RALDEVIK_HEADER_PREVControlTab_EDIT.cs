@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
 #endregion
@@ -190,7 +191,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         Refresh();
         // Selection is announced only if this control currently has focus.
         if (Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CollectionControl, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

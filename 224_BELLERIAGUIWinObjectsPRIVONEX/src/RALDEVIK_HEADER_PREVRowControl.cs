@@ -1,6 +1,6 @@
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
-	public class RALDEVIK_HEADER_PREVRowControl: BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl, BELLERIA.GUI.Win.Common.IActiveItem, BELLERIA.GUI.Win.Common.IControlLocalizator
+	public class RALDEVIK_HEADER_PREVRowControl: BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl, BELLERIA.GUI.Win.IActiveItem, BELLERIA.GUI.Win.IControlLocalizator
 	{
 		#region Variables
 
@@ -47,7 +47,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// <summary>
 		/// Создание объекта контрола
 		/// </summary>
-		public RALDEVIK_HEADER_PREVRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) : base(manager)
+		public RALDEVIK_HEADER_PREVRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
 		{
 			InitializeComponent();
 			// In the designer, or when the parameterless constructor passes a null manager,
@@ -55,7 +55,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// doLocalize is called later.
 			if (!DesignMode && manager != null)
 			{
-				Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+				Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 			}
 		}
 
@@ -65,18 +65,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// <param name="rowToEdit">Строка</param>
 		/// <param name="parentRowCollection">Коллекция строк</param>
 		/// <param name="readOnly">Только для чтения</param>
-		public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
 			if (rowToEdit == null)
 			{
 				// With no row to edit the layout helper takes its language and layout path from
 				// the parent collection's document, so parentRowCollection must not be null in
 				// that case. A null rowToEdit with a null parentRowCollection throws here.
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_HEADER_PREV", string.Empty, parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_HEADER_PREV", string.Empty, parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_HEADER_PREV", string.Empty, rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_HEADER_PREV", string.Empty, rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ has to be set before base.Init runs. The propertiesFileName and
 			// propertiesFullFileName overrides read it and would fail on null if the base asked
@@ -119,31 +119,31 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// Each "as" cast gives null when Row is not a RALDEVIK_HEADER_PREV, so reading
 			// the FIELD_ member then throws NullReferenceException. Only rows of that type may be
 			// passed in.
-			fieldControlCreatedByRef.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedByRef;
+			fieldControlCreatedByRef.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedByRef;
 			fieldControlCreatedByRef.DocumentTypeMode = DocumentTypeMode;
 			fieldControlCreatedByRef.DocumentStructName = DocumentStructName;
-			fieldControlCreatedDT.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedDT;
+			fieldControlCreatedDT.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedDT;
 			fieldControlCreatedDT.DocumentTypeMode = DocumentTypeMode;
 			fieldControlCreatedDT.DocumentStructName = DocumentStructName;
-			fieldControlCurrentHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CurrentHeader;
+			fieldControlCurrentHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CurrentHeader;
 			fieldControlCurrentHeader.DocumentTypeMode = DocumentTypeMode;
 			fieldControlCurrentHeader.DocumentStructName = DocumentStructName;
-			fieldControlNewControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewControleCode;
+			fieldControlNewControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewControleCode;
 			fieldControlNewControleCode.DocumentTypeMode = DocumentTypeMode;
 			fieldControlNewControleCode.DocumentStructName = DocumentStructName;
-			fieldControlOldControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldControleCode;
+			fieldControlOldControleCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldControleCode;
 			fieldControlOldControleCode.DocumentTypeMode = DocumentTypeMode;
 			fieldControlOldControleCode.DocumentStructName = DocumentStructName;
-			fieldControlNewCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewCode;
+			fieldControlNewCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewCode;
 			fieldControlNewCode.DocumentTypeMode = DocumentTypeMode;
 			fieldControlNewCode.DocumentStructName = DocumentStructName;
-			fieldControlOldCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldCode;
+			fieldControlOldCode.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldCode;
 			fieldControlOldCode.DocumentTypeMode = DocumentTypeMode;
 			fieldControlOldCode.DocumentStructName = DocumentStructName;
-			fieldControlIsPrevDeleted.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_IsPrevDeleted;
+			fieldControlIsPrevDeleted.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_IsPrevDeleted;
 			fieldControlIsPrevDeleted.DocumentTypeMode = DocumentTypeMode;
 			fieldControlIsPrevDeleted.DocumentStructName = DocumentStructName;
-			fieldControlOldHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldHeader;
+			fieldControlOldHeader.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldHeader;
 			fieldControlOldHeader.DocumentTypeMode = DocumentTypeMode;
 			fieldControlOldHeader.DocumentStructName = DocumentStructName;
 			// The base call comes after all nine field controls have their values, so any shared
@@ -204,15 +204,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// This writes each control's value back into the matching field of the row, in the
 			// same order the values are set. The base call runs last, after all fields of this row
 			// are updated.
-			fieldControlCreatedByRef.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedByRef, Row);
-			fieldControlCreatedDT.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CreatedDT, Row);
-			fieldControlCurrentHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_CurrentHeader, Row);
-			fieldControlNewControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewControleCode, Row);
-			fieldControlOldControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldControleCode, Row);
-			fieldControlNewCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_NewCode, Row);
-			fieldControlOldCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldCode, Row);
-			fieldControlIsPrevDeleted.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_IsPrevDeleted, Row);
-			fieldControlOldHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV).FIELD_OldHeader, Row);
+			fieldControlCreatedByRef.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedByRef, Row);
+			fieldControlCreatedDT.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CreatedDT, Row);
+			fieldControlCurrentHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_CurrentHeader, Row);
+			fieldControlNewControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewControleCode, Row);
+			fieldControlOldControleCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldControleCode, Row);
+			fieldControlNewCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_NewCode, Row);
+			fieldControlOldCode.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldCode, Row);
+			fieldControlIsPrevDeleted.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_IsPrevDeleted, Row);
+			fieldControlOldHeader.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV).FIELD_OldHeader, Row);
 			base.ControlCollectionChangeValues(Row);
 		}
 
@@ -227,7 +227,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			string fieldEditToolTip = string.Empty;
 			// This is a direct cast, not "as". A Row of any other type throws InvalidCastException
 			// here rather than producing a null that fails further down.
-			BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV headerRow = (BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_HEADER_PREV)Row;
+			BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV headerRow = (BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_HEADER_PREV)Row;
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlCreatedByRef.FieldCaptionToolTip");
@@ -244,7 +244,7 @@ fieldControlCreatedByRef.ParentControl = this;fieldControlCreatedByRef.ControlIn
 			FieldControls.Add(headerRow.FIELD_CreatedByRef.Name, fieldControlCreatedByRef);
 			// Subscription to the document control is optional. When the control is used without
 			// one, the fields still raise OnDataChanged to this control.
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedByRef, headerRow.FIELD_CreatedByRef);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedByRef, headerRow.FIELD_CreatedByRef);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlCreatedDT.FieldCaptionToolTip");
@@ -254,7 +254,7 @@ fieldControlCreatedDT.ParentControl = this;fieldControlCreatedDT.ControlInit(GUI
 			fieldControlCreatedDT.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlCreatedDT.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_CreatedDT.Name, fieldControlCreatedDT);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedDT, headerRow.FIELD_CreatedDT);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedDT, headerRow.FIELD_CreatedDT);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlCurrentHeader.FieldCaptionToolTip");
@@ -264,7 +264,7 @@ fieldControlCurrentHeader.ParentControl = this;fieldControlCurrentHeader.Control
 			fieldControlCurrentHeader.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlCurrentHeader.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_CurrentHeader.Name, fieldControlCurrentHeader);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCurrentHeader, headerRow.FIELD_CurrentHeader);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCurrentHeader, headerRow.FIELD_CurrentHeader);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlNewControleCode.FieldCaptionToolTip");
@@ -274,7 +274,7 @@ fieldControlNewControleCode.ParentControl = this;fieldControlNewControleCode.Con
 			fieldControlNewControleCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlNewControleCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_NewControleCode.Name, fieldControlNewControleCode);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewControleCode, headerRow.FIELD_NewControleCode);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewControleCode, headerRow.FIELD_NewControleCode);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlOldControleCode.FieldCaptionToolTip");
@@ -284,7 +284,7 @@ fieldControlOldControleCode.ParentControl = this;fieldControlOldControleCode.Con
 			fieldControlOldControleCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlOldControleCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_OldControleCode.Name, fieldControlOldControleCode);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldControleCode, headerRow.FIELD_OldControleCode);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldControleCode, headerRow.FIELD_OldControleCode);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlNewCode.FieldCaptionToolTip");
@@ -294,7 +294,7 @@ fieldControlNewCode.ParentControl = this;fieldControlNewCode.ControlInit(GUIMana
 			fieldControlNewCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlNewCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_NewCode.Name, fieldControlNewCode);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewCode, headerRow.FIELD_NewCode);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewCode, headerRow.FIELD_NewCode);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlOldCode.FieldCaptionToolTip");
@@ -304,7 +304,7 @@ fieldControlOldCode.ParentControl = this;fieldControlOldCode.ControlInit(GUIMana
 			fieldControlOldCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlOldCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_OldCode.Name, fieldControlOldCode);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldCode, headerRow.FIELD_OldCode);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldCode, headerRow.FIELD_OldCode);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlIsPrevDeleted.FieldCaptionToolTip");
@@ -314,7 +314,7 @@ fieldControlIsPrevDeleted.ParentControl = this;fieldControlIsPrevDeleted.Control
 			fieldControlIsPrevDeleted.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlIsPrevDeleted.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_IsPrevDeleted.Name, fieldControlIsPrevDeleted);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsPrevDeleted, headerRow.FIELD_IsPrevDeleted);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsPrevDeleted, headerRow.FIELD_IsPrevDeleted);
 
 
 			fieldCaptionToolTip = resources.GetString("fieldControlOldHeader.FieldCaptionToolTip");
@@ -324,7 +324,7 @@ fieldControlOldHeader.ParentControl = this;fieldControlOldHeader.ControlInit(GUI
 			fieldControlOldHeader.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlOldHeader.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add(headerRow.FIELD_OldHeader.Name, fieldControlOldHeader);
-			if (documentControl_ != null)((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldHeader, headerRow.FIELD_OldHeader);
+			if (documentControl_ != null)((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldHeader, headerRow.FIELD_OldHeader);
 
 
 
@@ -393,7 +393,7 @@ fieldControlOldHeader.ParentControl = this;fieldControlOldHeader.ControlInit(GUI
 			if (DesignMode) return;
 			// Entering the main panel reports this whole row control as the active item of type
 			// Field.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Field, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>
@@ -407,7 +407,7 @@ fieldControlOldHeader.ParentControl = this;fieldControlOldHeader.ControlInit(GUI
 			}
 		}
 
-		protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_HEADER_PREVRowControl));

@@ -16,6 +16,7 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 // Row 
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 //BlockForward_User LinkToModule_Header
 
@@ -24,7 +25,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// <summary>
 	/// Построчный контрол Объект
 	/// </summary>
-	public partial class RALDEVIK_HEADER_PREVRowControl_RO : PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl
+	public partial class RALDEVIK_HEADER_PREVRowControl_RO : PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 	{
         protected string prop_extra_prefix = string.Empty;
         //BlockForward_User BlockForward_Data
@@ -58,7 +59,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         /// propertiesFullFileName read it. Creating it after the base call would cause a null
         /// dereference there.
         /// </summary>
-        public override void Init(BELLERIA.GUI.Common.IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             //BlockForward_User BlockForward_Init
 
@@ -68,14 +69,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			                                            // parent collection's document. In this case
 			                                            // parentRowCollection must not be null, or this line
 			                                            // throws.
-			                                            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowView, "RALDEVIK_HEADER_PREV", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+			                                            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_HEADER_PREV", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
 				            // With a row, the row's own language and manager decide the layout,
 				            // even if the parent collection belongs to a document in another
 				            // language.
-				            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowView, "RALDEVIK_HEADER_PREV", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_HEADER_PREV", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
             //BlockEnd_User BlockForward_Init
@@ -220,7 +221,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// The resource base name must match this type's full name. If the class or namespace
 			// is renamed without updating this string, the lookups fail. GetString returns null
 			// for a key that is missing from the resources.
-			System.Resources.ResourceManager res_man = new System.Resources.ResourceManager("BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_HEADER_PREVRowControl_RO", typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_HEADER_PREVRowControl_RO).Assembly);
+			System.ComponentModel.ComponentResourceManager res_man = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_HEADER_PREVRowControl_RO));
 
 			
 			string FieldCaptionToolTip = string.Empty;
@@ -386,7 +387,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (DesignMode)
                 return;
             // Entering the panel tells listeners that this row control has become the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 
             //BlockForward_User BlockForward_panelMain_Enter
             //BlockEnd_User BlockForward_panelMain_Enter
@@ -409,7 +410,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
 			if (localizeParameters.LocalizeInterface)
 			{
-                System.Resources.ResourceManager res_man = new System.Resources.ResourceManager("BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_HEADER_PREVRowControl_RO", typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_HEADER_PREVRowControl_RO).Assembly);
+                System.ComponentModel.ComponentResourceManager res_man = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_HEADER_PREVRowControl_RO));
 				// The summary template is set only when a row is bound. If the resource key is
 				// missing, the template becomes null.
 				if (Row != null) Row.SummaryTemplate = res_man.GetString("SummaryTemplate");

@@ -19,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     /// <summary>
     /// Построчный контрол Объект
     /// </summary>
-    public partial class RALDEVIK_HEADER_PREVRowControl_RO : PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl
+    public partial class RALDEVIK_HEADER_PREVRowControl_RO : PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
     {
         #region Base
 

@@ -123,5 +123,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
 
         #endregion
+
+        private System.Windows.Forms.TabControl tabControlMain;
+        private System.Windows.Forms.TabPage tabPageRALDEVIK_PIECEControl;
+        private System.Windows.Forms.TabPage tabPageLORRANIA_REPORT_TABLE;
+        private LORRANIA_REPORT_TABLEControlTab LORRANIA_REPORT_TABLEControl_onTab;
+        private RALDEVIK_PIECERowControl RALDEVIK_PIECERowControl_onTab;
     }
 }

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
 
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.Common.ObjectRights;
+using static BELLERIA.Common.IconManager;
 
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Common.Utils;
@@ -13,17 +12,11 @@ using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlEnum;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -158,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // Report selection only when this control has focus, so a background load does not
                 // change the active item.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.TreeControl, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

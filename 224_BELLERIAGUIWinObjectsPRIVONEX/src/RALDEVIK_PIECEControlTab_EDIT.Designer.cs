@@ -13,8 +13,7 @@ using BELLERIA.Constants;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Interfaces;
-using BELLERIA.Utils;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -126,7 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 loaded_ = true;
                 this.Refresh();
                 if (Focused)
-                    base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.GotFocus, this));
+                    base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()
@@ -390,14 +389,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_PIECEControlTab_EDIT));
-            this.RALDEVIK_PIECEControl = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_PIECEControlOnTab(base.GUIObjectManager, base.DocumentControl);
+            this.RALDEVIK_PIECEControl = new BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_PIECEControlOnTab(base.GUIObjectManager, base.DocumentControl);
             this.tabControlMain = new System.Windows.Forms.TabControl();
             this.tabPageRALDEVIK_PIECEControl = new System.Windows.Forms.TabPage();
             this.tabPageRALDEVIK_PIECEControl.SuspendLayout();
             this.tabPageLORRANIA_REPORT_TABLE = new System.Windows.Forms.TabPage();
             this.tabPageLORRANIA_REPORT_TABLE.SuspendLayout();
             this.LORRANIA_REPORT_TABLEControl_onTab = new LORRANIA_REPORT_TABLEControlTab_EDIT(base.GUIObjectManager, base.DocumentControl);
-            this.RALDEVIK_PIECERowControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_PIECERowControl_EDIT(base.GUIObjectManager);
+            this.RALDEVIK_PIECERowControl_onTab = new BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_PIECERowControl_EDIT(base.GUIObjectManager);
             this.tabControlMain.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -277,7 +278,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 loaded_ = true;
                 this.Refresh();
 				// The item-select event is raised only if this control has focus.
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ACTIVATE_OBJECT, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()
@@ -340,7 +341,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             LORRANIA_REPORT_TABLEControl_onTab.TypeName = "LORRANIA_REPORT_TABLE";
             // The row is cast to RALDEVIK_PIECE to reach its table collection. last_row is
             // set by the start-add, start-edit and start-view handlers.
-            LORRANIA_REPORT_TABLEControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)row).LORRANIA_REPORT_TABLECollection, documentControl_, readOnly_, immediatelySave_);
+            LORRANIA_REPORT_TABLEControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)row).LORRANIA_REPORT_TABLECollection, documentControl_, readOnly_, immediatelySave_);
             LORRANIA_REPORT_TABLEControl_onTab.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);		 
             
             // For a new synthetic row, the tables tab is enabled from the row returned by
@@ -358,7 +359,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
         private void ChangeLORRANIA_REPORT_TABLETab(IRow row)
         {
-            LORRANIA_REPORT_TABLEControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)row).LORRANIA_REPORT_TABLECollection);
+            LORRANIA_REPORT_TABLEControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)row).LORRANIA_REPORT_TABLECollection);
             if (row.IsNew && row.IsSynthetic)
             {
                 IRow r = (IRow)row.GetLocalized(String.Empty);

@@ -12,6 +12,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.PRIVONEX;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -58,11 +59,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // collection's document. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Edit, "RALDEVIK_PIECE", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Edit, "RALDEVIK_PIECE", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
      
      // layoutHelper_ has to be assigned before base.Init, because propertiesFileName and
@@ -106,37 +107,37 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             field_control_base = this.fieldControlSequence;
             // The hard cast throws InvalidCastException unless Row is a RALDEVIK_PIECE, and a
             // null Row fails on the FIELD_ access. Row must be a bound piece.
-            BELLERIA.BLL.Fields.FieldBase fieldSequence = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Sequence;
+            BELLERIA.BLL.Fields.FieldBase fieldSequence = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Sequence;
             field_control_base.FieldValue = fieldSequence;
             field_control_base.DocumentTypeMode = DocumentTypeMode;
             field_control_base.DocumentStructName = DocumentStructName;
 
             field_control_base = this.fieldControlName;
-            BELLERIA.BLL.Fields.FieldBase fieldName = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Name;
+            BELLERIA.BLL.Fields.FieldBase fieldName = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Name;
             field_control_base.FieldValue = fieldName;
             field_control_base.DocumentTypeMode = DocumentTypeMode;
             field_control_base.DocumentStructName = DocumentStructName;
 
             field_control_base = this.fieldControlCode;
-            BELLERIA.BLL.Fields.FieldBase fieldCode = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Code;
+            BELLERIA.BLL.Fields.FieldBase fieldCode = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Code;
             field_control_base.FieldValue = fieldCode;
             field_control_base.DocumentTypeMode = DocumentTypeMode;
             field_control_base.DocumentStructName = DocumentStructName;
 
             field_control_base = this.fieldControlNote;
-            BELLERIA.BLL.Fields.FieldBase fieldNote = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Note;
+            BELLERIA.BLL.Fields.FieldBase fieldNote = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Note;
             field_control_base.FieldValue = fieldNote;
             field_control_base.DocumentTypeMode = DocumentTypeMode;
             field_control_base.DocumentStructName = DocumentStructName;
 
             field_control_base = this.fieldControlIsActive;
-            BELLERIA.BLL.Fields.FieldBase fieldIsActive = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_IsActive;
+            BELLERIA.BLL.Fields.FieldBase fieldIsActive = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_IsActive;
             field_control_base.FieldValue = fieldIsActive;
             field_control_base.DocumentTypeMode = DocumentTypeMode;
             field_control_base.DocumentStructName = DocumentStructName;
 
             field_control_base = this.fieldControlExcelSheet;
-            BELLERIA.BLL.Fields.FieldBase fieldExcelSheet = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_ExcelSheet;
+            BELLERIA.BLL.Fields.FieldBase fieldExcelSheet = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_ExcelSheet;
             field_control_base.FieldValue = fieldExcelSheet;
             field_control_base.DocumentTypeMode = DocumentTypeMode;
             field_control_base.DocumentStructName = DocumentStructName;
@@ -184,22 +185,22 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         { 
 BELLERIA.BLL.Fields.FieldBase field = null;
 
-      field = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Sequence;
+      field = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Sequence;
       this.fieldControlSequence.ChangeField(field, Row);
 
-      field = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Name;
+      field = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Name;
       this.fieldControlName.ChangeField(field, Row);
 
-      field = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Code;
+      field = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Code;
       this.fieldControlCode.ChangeField(field, Row);
 
-      field = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_Note;
+      field = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_Note;
       this.fieldControlNote.ChangeField(field, Row);
 
-      field = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_IsActive;
+      field = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_IsActive;
       this.fieldControlIsActive.ChangeField(field, Row);
 
-      field = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE).FIELD_ExcelSheet;
+      field = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE).FIELD_ExcelSheet;
       this.fieldControlExcelSheet.ChangeField(field, Row);
 
             // As in ControlCollectionSetValues, the base call follows the per-field work.
@@ -224,78 +225,78 @@ BELLERIA.BLL.Fields.FieldBase field = null;
           fieldEditToolTip = resources.GetString("fieldControlSequence.FieldEditToolTip");
           fieldControlSequence.XmlValue = "";
           fieldControlSequence.ParentControl = this;
-          fieldControlSequence.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Sequence, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Sequence.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Sequence.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+          fieldControlSequence.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Sequence, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Sequence.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Sequence.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
           fieldControlSequence.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
           fieldControlSequence.OnSetError += new EventHandler(fieldControl_OnSetError);
           // Controls are keyed by the field's Name. IDictionary.Add throws on a duplicate key, so
           // this method cannot run a second time until doControlCollectionClear has emptied
           // FieldControls.
-          FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Sequence.Name, fieldControlSequence);
+          FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Sequence.Name, fieldControlSequence);
 
           // The field is subscribed only when a document control was supplied; otherwise no
           // document-level listener is told about it.
           if (documentControl_ != null)
-             ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Sequence);
+             ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Sequence);
 
            fieldCaptionToolTip = resources.GetString("fieldControlName.FieldCaptionToolTip");
            fieldEditToolTip = resources.GetString("fieldControlName.FieldEditToolTip");
            fieldControlName.XmlValue = "";
            fieldControlName.ParentControl = this;
-           fieldControlName.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Name, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Name.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Name.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+           fieldControlName.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Name, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Name.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Name.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
            fieldControlName.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
            fieldControlName.OnSetError += new EventHandler(fieldControl_OnSetError);
-           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Name.Name, fieldControlName);
+           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Name.Name, fieldControlName);
 
            if (documentControl_ != null)
-               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlName, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Name);
+               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlName, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Name);
 
            fieldCaptionToolTip = resources.GetString("fieldControlCode.FieldCaptionToolTip");
            fieldEditToolTip = resources.GetString("fieldControlCode.FieldEditToolTip");
            fieldControlCode.XmlValue = "";
            fieldControlCode.ParentControl = this;
-           fieldControlCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Code, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Code.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Code.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+           fieldControlCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Code, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Code.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Code.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
            fieldControlCode.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
            fieldControlCode.OnSetError += new EventHandler(fieldControl_OnSetError);
-           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Code.Name, fieldControlCode);
+           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Code.Name, fieldControlCode);
 
            if (documentControl_ != null)
-               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCode, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Code);
+               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCode, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Code);
 
            fieldCaptionToolTip = resources.GetString("fieldControlNote.FieldCaptionToolTip");
            fieldEditToolTip = resources.GetString("fieldControlNote.FieldEditToolTip");
            fieldControlNote.XmlValue = "";
            fieldControlNote.ParentControl = this;
-           fieldControlNote.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Note, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Note.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Note.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+           fieldControlNote.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Note, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Note.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Note.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
            fieldControlNote.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
            fieldControlNote.OnSetError += new EventHandler(fieldControl_OnSetError);
-           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Note.Name, fieldControlNote);
+           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Note.Name, fieldControlNote);
 
            if (documentControl_ != null)
-               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNote, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_Note);
+               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNote, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_Note);
 
            fieldCaptionToolTip = resources.GetString("fieldControlIsActive.FieldCaptionToolTip");
            fieldEditToolTip = resources.GetString("fieldControlIsActive.FieldEditToolTip");
            fieldControlIsActive.XmlValue = "";
            fieldControlIsActive.ParentControl = this;
-           fieldControlIsActive.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_IsActive, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_IsActive.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_IsActive.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+           fieldControlIsActive.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_IsActive, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_IsActive.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_IsActive.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
            fieldControlIsActive.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
            fieldControlIsActive.OnSetError += new EventHandler(fieldControl_OnSetError);
-           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_IsActive.Name, fieldControlIsActive);
+           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_IsActive.Name, fieldControlIsActive);
 
            if (documentControl_ != null)
-               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_IsActive);
+               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_IsActive);
 
            fieldCaptionToolTip = resources.GetString("fieldControlExcelSheet.FieldCaptionToolTip");
            fieldEditToolTip = resources.GetString("fieldControlExcelSheet.FieldEditToolTip");
            fieldControlExcelSheet.XmlValue = "";
            fieldControlExcelSheet.ParentControl = this;
-           fieldControlExcelSheet.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_ExcelSheet, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_ExcelSheet.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_ExcelSheet.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+           fieldControlExcelSheet.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_ExcelSheet, ReadOnly, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_ExcelSheet.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_ExcelSheet.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
            fieldControlExcelSheet.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
            fieldControlExcelSheet.OnSetError += new EventHandler(fieldControl_OnSetError);
-           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_ExcelSheet.Name, fieldControlExcelSheet);
+           FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_ExcelSheet.Name, fieldControlExcelSheet);
 
            if (documentControl_ != null)
-               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlExcelSheet, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_PIECE)Row).FIELD_ExcelSheet);
+               ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlExcelSheet, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_PIECE)Row).FIELD_ExcelSheet);
 
             // The base call comes last, after every field control has been initialized and
             // registered in FieldControls.
@@ -358,7 +359,7 @@ BELLERIA.BLL.Fields.FieldBase field = null;
             if (DesignMode)
                 return;
             // Entering the panel reports this row control as the active item.
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.itRowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain

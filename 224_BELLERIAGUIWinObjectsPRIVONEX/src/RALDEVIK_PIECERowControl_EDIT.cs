@@ -5,19 +5,14 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using System.Drawing;
 using System.Text;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
 using BELLERIA.Resources;
 using System.Collections.Generic;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Common.Utils;
 
 
@@ -67,19 +62,19 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             }
         }
 
-        public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             // With no row to edit, the language and layout path come from the parent collection's
             // document, so parentRowCollection must not be null in that case.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltTableRow, "RALDEVIK_PIECE", "EDIT",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "EDIT",
                  parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltTableRow, "RALDEVIK_PIECE", "EDIT",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "EDIT",
                  rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             }
@@ -304,7 +299,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (this.DesignMode)
                 return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.aitControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
        }
 
         protected override System.Windows.Forms.Panel PanelMain { get { return PRIVONEXRowPanelMain; } }

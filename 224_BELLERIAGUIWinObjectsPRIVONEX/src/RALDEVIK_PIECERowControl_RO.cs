@@ -8,10 +8,8 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.Document;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -77,9 +75,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// come from the parent collection's document, so parentRowCollection must not be null
 			// in that case.
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_PIECE", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -354,7 +352,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			if (DesignMode) return;
 
 			// When focus enters the panel, this row control is reported as the active item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		
 		/// <summary>

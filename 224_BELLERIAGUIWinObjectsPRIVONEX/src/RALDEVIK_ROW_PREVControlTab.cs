@@ -8,7 +8,7 @@ using BELLERIA.BLL.Objects.PRIVONEX;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Common.LocalizeTools;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 this.Refresh();
                 // The item-select notification is raised only when this control has focus, so
                 // background loading does not change the active item.
-                if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -6,12 +6,12 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
 using System.Threading;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
 using BELLERIA.Resources;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -143,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 RALDEVIK_ROW_PREVRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

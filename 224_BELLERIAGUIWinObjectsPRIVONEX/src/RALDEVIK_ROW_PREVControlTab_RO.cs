@@ -3,12 +3,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
 using System.Threading;
 using System.Diagnostics;
 using BELLERIA.BLL;
-using BELLERIA.GUI.Win.Interfaces;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -143,7 +142,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // not take the active item from another control.
                 if (this.Focused)
                 {
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Data, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
             }
         }

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using System.Text;
 using System.Windows.Forms;
 
-using BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 
@@ -13,6 +12,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.PRIVONEX;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -49,13 +49,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // document, so parentRowCollection must not be null in that case. With a row, the
             // row's own language and manager are used.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_ROW_PREV",
                     string.Empty,
                     parentRowCollection.Document.Language,                    
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_ROW_PREV",
                     string.Empty,
                     rowToEdit.Language,
@@ -490,7 +490,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (DesignMode)
                 return;
             
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

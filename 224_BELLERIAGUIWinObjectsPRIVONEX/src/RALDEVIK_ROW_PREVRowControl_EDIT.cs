@@ -1,10 +1,8 @@
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Controls;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
@@ -13,13 +11,14 @@ using System.ComponentModel;
 using System.Collections;
 using BELLERIA.GUI.Common;
 using System;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
     /// <summary>
     /// Строка предыдущего статотчета (Редактирование)
     /// </summary>
-    public class RALDEVIK_ROW_PREVRowControl_EDIT : BELLERIA.GUI.Win.Controls.Base.PieceRowControlBase
+    public class RALDEVIK_ROW_PREVRowControl_EDIT : BELLERIA.GUI.Win.Common.PieceRowControlBase
     {		
         /// <summary>
         /// Panel для размещения полей ввода
@@ -113,9 +112,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // document, so parentRowCollection must not be null in that case. With a row, both
             // come from the row itself.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.oltControl, "RALDEVIK_ROW_PREV", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_ROW_PREV", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.oltControl, "RALDEVIK_ROW_PREV", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_ROW_PREV", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ has to exist before base.Init runs, because propertiesFileName and
             // propertiesFullFileName read it. Calling base.Init first would leave them with no
@@ -514,7 +513,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (this.DesignMode) return;
             // Entering the panel reports this whole control as the active object, not a single
             // field.
-            base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.aitObject,this));
+            base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
         }
 
         /// <summary>

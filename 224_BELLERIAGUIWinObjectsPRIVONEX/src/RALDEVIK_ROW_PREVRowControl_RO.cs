@@ -10,13 +10,11 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Fields;
-using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -77,13 +75,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // NullReferenceException.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.TABLE, "RALDEVIK_ROW_PREV", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_ROW_PREV", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // With a row, its own language and manager decide which layout file is used,
                 // whatever the parent collection holds.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.TABLE, "RALDEVIK_ROW_PREV", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_ROW_PREV", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // layoutHelper_ has to be assigned before base.Init, because propertiesFileName and
@@ -220,7 +218,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             // One resource manager serves every field's tooltip keys, which are named "<control
             // name>.FieldCaptionToolTip" and "<control name>.FieldEditToolTip".
-            System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_ROW_PREVRowControl_RO));
+            System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_ROW_PREVRowControl_RO));
             string caption = string.Empty;
             string tip = string.Empty;
             string all = string.Empty;
@@ -384,7 +382,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (DesignMode) return ;
             // Entering the panel marks this row as the active item, so focus in any field selects
             // the whole row.
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain
@@ -403,7 +401,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // left to the base call.
             if (localizeParameters.LocalizeInterface)
             {
-                System.ComponentModel.ComponentResourceManager resManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_ROW_PREVRowControl_RO));
+                System.ComponentModel.ComponentResourceManager resManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_ROW_PREVRowControl_RO));
                 // The summary template comes from this control's resources, so it follows the UI
                 // culture of the latest Localize call.
                 if (Row!=null) Row.SummaryTemplate = resManager.GetString("SummaryTemplate");
@@ -495,7 +493,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.IXRIFEN_REPORT_ROW_PREVRowControl_RO));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_ROW_PREVRowControl_RO));
             this.PRIVONEXRowPanelMain = new System.Windows.Forms.Panel();
             this.fieldControlCurrentRow = new BELLERIA.GUI.Win.Fields.FieldControlRow(this.GUIObjectManager);
             this.fieldControlIsPrevDeleted = new BELLERIA.GUI.Win.Fields.FieldControlEnum(this.GUIObjectManager);

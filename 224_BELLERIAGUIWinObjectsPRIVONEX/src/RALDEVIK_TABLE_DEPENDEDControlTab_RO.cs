@@ -2,16 +2,12 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common.Utils;
 
 using System.Diagnostics;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
 /// <summary>
@@ -155,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
                 Refresh();
 
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.document_piece, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

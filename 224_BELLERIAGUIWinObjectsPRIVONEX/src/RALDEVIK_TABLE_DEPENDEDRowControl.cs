@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
@@ -77,10 +76,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       // A new row has no Language or Manager of its own, so the layout settings come from the
       // parent collection's document instead. In that case parentRowCollection must not be null.
       if ( rowToEdit == null )
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "RALDEVIK_TABLE_DEPENDED",
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_DEPENDED",
           string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts); 
       else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "RALDEVIK_TABLE_DEPENDED",
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_DEPENDED",
           string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       
       
@@ -327,7 +326,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
           return;
         // Entering the panel reports this row as the active item. In the designer, no selection
         // event is raised.
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
       }
       
       protected override System.Windows.Forms.Panel PanelMain

@@ -14,13 +14,14 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
 
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
 	/// <summary>
 	/// ”правл€ющий элемент документа.
 	/// </summary>
-    public class RALDEVIK_TABLE_DEPENDEDRowControl_EDIT : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase, BELLERIA.GUI.Win.RowCollection.IRowControl
+    public class RALDEVIK_TABLE_DEPENDEDRowControl_EDIT : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 	{	/// <summary>
 		/// ѕанель дл€ отображени€ строки.
 		/// </summary>
@@ -49,7 +50,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		}
 
 
-        public RALDEVIK_TABLE_DEPENDEDRowControl_EDIT(BELLERIA.BLL.Document.IGUIObjectManager manager) : base (manager)
+        public RALDEVIK_TABLE_DEPENDEDRowControl_EDIT(BELLERIA.GUI.Win.IGUIObjectManager manager) : base (manager)
 		{	
 			// Mode and structure name are fixed here and handed to every field control in
 			// ControlCollectionSetValues, so they must match the layout name used in Init.
@@ -84,14 +85,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // language and layout path win.
             if (rowToEdit==null)
             {	
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_TABLE_DEPENDED",
                     "EDIT",
                     parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                 "RALDEVIK_TABLE_DEPENDED",
                 "EDIT",
                 rowToEdit.Language,
@@ -447,7 +448,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// Selection events are not raised while the control is in the designer.
 			if (DesignMode) return;
 			// Entering the panel announces this row control as the active item to listeners.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.AIT_ROWInterfaceObject,this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
         
         

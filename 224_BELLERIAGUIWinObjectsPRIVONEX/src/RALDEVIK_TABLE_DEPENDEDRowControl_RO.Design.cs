@@ -5,6 +5,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
     using BELLERIA.BLL.Objects.PRIVONEX;
     using BELLERIA.GUI.Win.Fields;
     using BELLERIA.Common;
+    using BELLERIA.GUI.Win.Common;
 
     /// <summary>
     /// Предоставление отчетов
@@ -24,7 +25,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         private System.ComponentModel.IContainer components = null;
 
-        public RALDEVIK_TABLE_DEPENDEDRowControl_RO(BELLERIA.BLL.Document.IGUIObjectManager manager) : base(manager)
+        public RALDEVIK_TABLE_DEPENDEDRowControl_RO(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
         {
             // Mode and struct name are set before InitializeComponent. ControlCollectionSetValues
             // later copies them onto every field control.
@@ -36,7 +37,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // parameterless constructor passes null, so it never localizes here.
             if (!DesignMode && manager != null)
             {
-                this.Localize(new BELLERIA.GUI.Common.LocalizeParameters (System.Windows.Forms.Application.CurrentCulture, false, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters (System.Windows.Forms.Application.CurrentCulture, false, true, false));
             }
         }
 
@@ -48,18 +49,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         /// <param name="parentRowCollection">коллекция, к которой привязаны строки документа. Параметром указывается, какая коллекция будет основной(например для навигации). Помимо этого по данному параметру будет доступ к основному документу в случае необходимости</param>
         /// <param name="documentControl">контрол документа</param>
         /// <param name="readOnly">режим документа. редактировать или только просмотр</param>
-        public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Document.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             // With no row (for example a list with nothing selected yet), the language and layout
             // path come from the parent collection's document. In that case parentRowCollection
             // must not be null.
             if (rowToEdit == null)
             {
-            	layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.List, "RALDEVIK_TABLE_DEPENDED", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+            	layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_DEPENDED", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-            	layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.List, "RALDEVIK_TABLE_DEPENDED", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            	layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_DEPENDED", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             } 
             // The layout helper has to exist before base.Init runs, because propertiesFileName and
             // propertiesFullFileName read layoutHelper_ with no null check.
@@ -86,22 +87,22 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             // Every access casts Row to RALDEVIK_TABLE_DEPENDED. Any other row type throws
             // InvalidCastException.
-            this.fieldControlStatReportRef.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef;
+            this.fieldControlStatReportRef.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef;
         	this.fieldControlStatReportRef.DocumentTypeMode = this.DocumentTypeMode;
         	this.fieldControlStatReportRef.DocumentStructName = this.DocumentStructName;
-            this.fieldControlIsHavePrev.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev;
+            this.fieldControlIsHavePrev.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev;
         	this.fieldControlIsHavePrev.DocumentTypeMode = this.DocumentTypeMode;
         	this.fieldControlIsHavePrev.DocumentStructName = this.DocumentStructName;
-            this.fieldControlActiveFrom.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom;
+            this.fieldControlActiveFrom.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom;
         	this.fieldControlActiveFrom.DocumentTypeMode = this.DocumentTypeMode;
         	this.fieldControlActiveFrom.DocumentStructName = this.DocumentStructName;
-            this.fieldControlActiveTo.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo;
+            this.fieldControlActiveTo.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo;
         	this.fieldControlActiveTo.DocumentTypeMode = this.DocumentTypeMode;
         	this.fieldControlActiveTo.DocumentStructName = this.DocumentStructName;
-            this.fieldControlIsChangesApplied.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied;
+            this.fieldControlIsChangesApplied.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied;
         	this.fieldControlIsChangesApplied.DocumentTypeMode = this.DocumentTypeMode;
         	this.fieldControlIsChangesApplied.DocumentStructName = this.DocumentStructName;
-            this.fieldControlApplaiedAt.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt;
+            this.fieldControlApplaiedAt.FieldValue = ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt;
         	this.fieldControlApplaiedAt.DocumentTypeMode = this.DocumentTypeMode;
         	this.fieldControlApplaiedAt.DocumentStructName = this.DocumentStructName;
             // The field values and modes are assigned first, then the base class gets the row.
@@ -137,12 +138,12 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             // Passes each field and the whole row to its control. The order matches
             // ControlCollectionSetValues, and the base call comes last.
-            this.fieldControlStatReportRef.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef, Row);
-            this.fieldControlIsHavePrev.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev, Row);
-            this.fieldControlActiveFrom.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom, Row);
-            this.fieldControlActiveTo.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo, Row);
-            this.fieldControlIsChangesApplied.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied, Row);
-            this.fieldControlApplaiedAt.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt, Row);
+            this.fieldControlStatReportRef.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef, Row);
+            this.fieldControlIsHavePrev.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev, Row);
+            this.fieldControlActiveFrom.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom, Row);
+            this.fieldControlActiveTo.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo, Row);
+            this.fieldControlIsChangesApplied.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied, Row);
+            this.fieldControlApplaiedAt.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt, Row);
             base.ControlCollectionChangeValues(Row);
         }
 
@@ -161,68 +162,68 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             this.fieldControlStatReportRef.ParentControl = this;
             // Caption and nullability come from the row's field metadata (Caption, AllowDBNull),
             // not from the AllowNull and FieldCaption set in InitializeComponent.
-            this.fieldControlStatReportRef.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
+            this.fieldControlStatReportRef.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
             this.fieldControlStatReportRef.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlStatReportRef.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             // The dictionary key is the field's Name from the row metadata.
             // doControlCollectionClear later walks this dictionary to detach and dispose the
             // controls.
-            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef.Name, this.fieldControlStatReportRef);
+            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef.Name, this.fieldControlStatReportRef);
             
             // A field is subscribed to document-level notifications only when the row control is
             // hosted in a document control, and that document control must implement
             // IObjectUISubscriber.
-            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlStatReportRef, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_StatReportRef);
+            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlStatReportRef, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_StatReportRef);
 
 			FieldCaptionToolTipValue  = resources.GetString("fieldControlIsHavePrev.FieldCaptionToolTip");
 			FieldEditToolTipValue = resources.GetString("fieldControlIsHavePrev.FieldEditToolTip");
             this.fieldControlIsHavePrev.ParentControl = this;
-            this.fieldControlIsHavePrev.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
+            this.fieldControlIsHavePrev.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
             this.fieldControlIsHavePrev.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlIsHavePrev.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
-            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev.Name, this.fieldControlIsHavePrev);
+            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev.Name, this.fieldControlIsHavePrev);
             
-            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlIsHavePrev, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsHavePrev);
+            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlIsHavePrev, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsHavePrev);
 
 			FieldCaptionToolTipValue  = resources.GetString("fieldControlActiveFrom.FieldCaptionToolTip");
 			FieldEditToolTipValue = resources.GetString("fieldControlActiveFrom.FieldEditToolTip");
             this.fieldControlActiveFrom.ParentControl = this;
-            this.fieldControlActiveFrom.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
+            this.fieldControlActiveFrom.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
             this.fieldControlActiveFrom.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlActiveFrom.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
-            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom.Name, this.fieldControlActiveFrom);
+            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom.Name, this.fieldControlActiveFrom);
             
-            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlActiveFrom, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveFrom);
+            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlActiveFrom, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveFrom);
 
 			FieldCaptionToolTipValue  = resources.GetString("fieldControlActiveTo.FieldCaptionToolTip");
 			FieldEditToolTipValue = resources.GetString("fieldControlActiveTo.FieldEditToolTip");
             this.fieldControlActiveTo.ParentControl = this;
-            this.fieldControlActiveTo.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
+            this.fieldControlActiveTo.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
             this.fieldControlActiveTo.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlActiveTo.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
-            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo.Name, this.fieldControlActiveTo);
+            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo.Name, this.fieldControlActiveTo);
             
-            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlActiveTo, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ActiveTo);
+            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlActiveTo, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ActiveTo);
 
 			FieldCaptionToolTipValue  = resources.GetString("fieldControlIsChangesApplied.FieldCaptionToolTip");
 			FieldEditToolTipValue = resources.GetString("fieldControlIsChangesApplied.FieldEditToolTip");
             this.fieldControlIsChangesApplied.ParentControl = this;
-            this.fieldControlIsChangesApplied.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
+            this.fieldControlIsChangesApplied.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
             this.fieldControlIsChangesApplied.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlIsChangesApplied.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
-            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied.Name, this.fieldControlIsChangesApplied);
+            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied.Name, this.fieldControlIsChangesApplied);
             
-            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlIsChangesApplied, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_IsChangesApplied);
+            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlIsChangesApplied, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_IsChangesApplied);
 
 			FieldCaptionToolTipValue  = resources.GetString("fieldControlApplaiedAt.FieldCaptionToolTip");
 			FieldEditToolTipValue = resources.GetString("fieldControlApplaiedAt.FieldEditToolTip");
             this.fieldControlApplaiedAt.ParentControl = this;
-            this.fieldControlApplaiedAt.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
+            this.fieldControlApplaiedAt.ControlInit(GUIManager, this.Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt, true, this.Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt.Caption, this.toolTip1, FieldCaptionToolTipValue, FieldEditToolTipValue);
             this.fieldControlApplaiedAt.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlApplaiedAt.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
-            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt.Name, this.fieldControlApplaiedAt);
+            this.FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt.Name, this.fieldControlApplaiedAt);
             
-            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlApplaiedAt, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_DEPENDED)Row).FIELD_ApplaiedAt);
+            if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlApplaiedAt, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_DEPENDED)Row).FIELD_ApplaiedAt);
             // The base runs only after all six fields are registered in FieldControls.
             base.ControlCollectionInit();
         }
@@ -278,14 +279,14 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // Selection events are raised only at run time, never in the designer.
             if(DesignMode) return;
             // Entering the panel reports this row control as the active item to subscribers.
-            Rise_OnItemSelect (new BELLERIA.GUI.GUIEvents.ActiveItemArgument (BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect (new BELLERIA.GUI.GUIEvents.ActiveItemArgument (BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>
         /// The base class works with this panel as the container of the field controls.
         /// </summary>
         protected override System.Windows.Forms.Panel PanelMain { get { return this.PRIVONEXRowPanelMain;}}
-        protected override void doLocalize(BELLERIA.GUI.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
             // Captions and tooltips are swapped only when interface localization is requested.

@@ -2,14 +2,13 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -174,7 +173,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // The selection is raised only when this piece has focus, so a background load
                 // finishing later does not steal the active item.
                 if (this.Focused)
-                    base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.piece, this));
+                    base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -5,10 +5,8 @@ using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.PRIVONEX;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Constants;
 using BELLERIA.GUI.GUIEvents;
@@ -250,7 +248,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 RALDEVIK_TABLE_PREVRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
             return;
         }
@@ -280,7 +278,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             RALDEVIK_TABLE_PREVControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(RALDEVIK_TABLE_PREVControl_OnExternalStartAdd);
             RALDEVIK_TABLE_PREVControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(RALDEVIK_TABLE_PREVControl_OnExternalStartEdit);
             RALDEVIK_TABLE_PREVControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(RALDEVIK_TABLE_PREVControl_OnExternalStartView);
-            ((BELLERIA.GUI.Win.Common.IControlLocalizable)this).Localize(new LocalizeParameters(
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(
                 System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
             RALDEVIK_TABLE_PREVControl.ShowData();
             // Takes the lock on this control while OnEnd_Loading runs, which may block on Invoke
@@ -300,7 +298,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             RALDEVIK_TABLE_PREVRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(RALDEVIK_TABLE_PREVRowControl_onTab_OnLanguageChanged);
             RALDEVIK_TABLE_PREVRowControl_onTab.OnClose += new EventHandler(RALDEVIK_TABLE_PREVRowControl_onTab_OnClose);
             RALDEVIK_TABLE_PREVRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(RALDEVIK_TABLE_PREVRowControl_onTab_OnAfterSave);
-            ((BELLERIA.GUI.Win.Common.IControlLocalizable)this).Localize(new LocalizeParameters(
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(
                 System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
             tabControlsInited_ = true;
             OnEnd_Loading();
@@ -320,7 +318,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	        // The cast assumes the opened row is a RALDEVIK_TABLE_PREV; any other row type
 	        // throws InvalidCastException.
 	        RALDEVIK_ROW_PREVControl_onTab.Init(guiManager_, ((RALDEVIK_TABLE_PREV)row).RALDEVIK_ROW_PREVCollection, documentControl_, this.readOnly_, immediatelySave_);
-	        ((BELLERIA.GUI.Win.Common.IActiveItem)this.RALDEVIK_ROW_PREVControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
+	        ((BELLERIA.GUI.Win.IActiveItem)this.RALDEVIK_ROW_PREVControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
             // A child tab stays disabled while its parent row is new, because child rows need a
             // saved parent. For a new synthetic row, the localized row returned for an empty
             // argument decides instead. The same rule is applied in each Init and Change method.
@@ -352,7 +350,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	        RALDEVIK_HEADER_PREVControl_onTab.InterfaceResourceSet = new ComponentResourceManager(typeof(RALDEVIK_HEADER_PREVControlTab));
 	        RALDEVIK_HEADER_PREVControl_onTab.TypeName = "RALDEVIK_HEADER_PREV";
 	        RALDEVIK_HEADER_PREVControl_onTab.Init(guiManager_, ((RALDEVIK_TABLE_PREV)row).RALDEVIK_HEADER_PREVCollection, documentControl_, this.readOnly_, immediatelySave_);
-	        ((BELLERIA.GUI.Win.Common.IActiveItem)this.RALDEVIK_HEADER_PREVControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
+	        ((BELLERIA.GUI.Win.IActiveItem)this.RALDEVIK_HEADER_PREVControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
             if (row.IsNew && row.IsSynthetic) {IRow localizedRow = row.GetLocalized(String.Empty); tabPageRALDEVIK_HEADER_PREV.Enabled = !localizedRow.IsNew;}
 	        else tabPageRALDEVIK_HEADER_PREV.Enabled = !row.IsNew;
 	        RALDEVIK_HEADER_PREVTabInited = true;
@@ -381,7 +379,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	        RALDEVIK_TABLE_DEPENDEDControl_onTab.InterfaceResourceSet = new ComponentResourceManager(typeof(RALDEVIK_TABLE_DEPENDEDControlTab));
 	        RALDEVIK_TABLE_DEPENDEDControl_onTab.TypeName = "RALDEVIK_TABLE_DEPENDED";
 	        RALDEVIK_TABLE_DEPENDEDControl_onTab.Init(guiManager_, ((RALDEVIK_TABLE_PREV)row).RALDEVIK_TABLE_DEPENDEDCollection, documentControl_, this.readOnly_, immediatelySave_);
-	        ((BELLERIA.GUI.Win.Common.IActiveItem)this.RALDEVIK_TABLE_DEPENDEDControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
+	        ((BELLERIA.GUI.Win.IActiveItem)this.RALDEVIK_TABLE_DEPENDEDControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
             if (row.IsNew && row.IsSynthetic) {IRow localizedRow = row.GetLocalized(String.Empty); tabPageRALDEVIK_TABLE_DEPENDED.Enabled = !localizedRow.IsNew;}
 	        else tabPageRALDEVIK_TABLE_DEPENDED.Enabled = !row.IsNew;
 	        RALDEVIK_TABLE_DEPENDEDTabInited = true;

@@ -8,14 +8,12 @@ using System.Threading;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 
-using BELLERIA.Interfaces;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -184,7 +182,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // Selection is announced only when this control has focus, so a background load
                 // does not take the active item away from another control.
                 if(Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         #endregion

@@ -8,12 +8,10 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Common;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Common.LocalizeTools;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.DocumentControl;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -97,9 +95,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// collection's document; an existing entry supplies them itself. A null row together
 			// with a null parent collection throws here.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_TABLE_PREV", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_PREV", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_TABLE_PREV", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_PREV", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			// The layout helper must exist before base initialization, because propertiesFileName
 			// and propertiesFullFileName read it and throw while it is still null.
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -422,7 +420,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				return;
 			// Entering the panel reports this row control as the active item so the surrounding
 			// document can track which row is selected.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 		#region Локализация UI

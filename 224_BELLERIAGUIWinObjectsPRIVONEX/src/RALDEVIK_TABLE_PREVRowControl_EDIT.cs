@@ -9,7 +9,6 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowControl;
 
 #region
 using BELLERIA.BLL.Fields;
@@ -80,9 +79,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // from, so both come from the parent collection's document. In that case
             // parentRowCollection must not be null, or this line throws.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_TABLE_PREV", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_PREV", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_TABLE_PREV", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_PREV", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // The layout helper is built before base.Init because the base reads
             // propertiesFileName and propertiesFullFileName, which both dereference layoutHelper_.
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -388,7 +387,7 @@ fieldControlNewCodeTable.DocumentStructName = this.DocumentStructName;
             if (DesignMode) return;
             // Entering the panel reports this row control as the active item, so the enclosing UI
             // can track which row is being edited.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

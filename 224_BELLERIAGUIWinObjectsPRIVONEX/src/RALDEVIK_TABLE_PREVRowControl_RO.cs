@@ -11,7 +11,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
-using BELLERIA.Common.ExecutionResult;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -85,11 +84,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // path come from the parent collection's document, so parentRowCollection must not be
             // null in that case.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.twoLanguage, "RALDEVIK_TABLE_PREV", "RO", 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_PREV", "RO", 
                     parentRowCollection.Document.Language, 
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.twoLanguage, "RALDEVIK_TABLE_PREV", "RO", 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TABLE_PREV", "RO", 
                     rowToEdit.Language,
                     rowToEdit.Manager.SessionInfo.PathLayouts);
             //
@@ -125,34 +124,34 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // Row must be a RALDEVIK_TABLE_PREV; any other row type throws
             // InvalidCastException on the first cast. Each field control gets its value first,
             // then the document mode and struct name of this control.
-            fieldControlCreatedByRef.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedByRef;
+            fieldControlCreatedByRef.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedByRef;
             fieldControlCreatedByRef.DocumentTypeMode = DocumentTypeMode;
             fieldControlCreatedByRef.DocumentStructName = DocumentStructName;
-            fieldControlCreatedDT.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedDT;
+            fieldControlCreatedDT.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedDT;
             fieldControlCreatedDT.DocumentTypeMode = DocumentTypeMode;
             fieldControlCreatedDT.DocumentStructName = DocumentStructName;
-            fieldControlNewControleCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewControleCode;
+            fieldControlNewControleCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewControleCode;
             fieldControlNewControleCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlNewControleCode.DocumentStructName = DocumentStructName;
-            fieldControlPreviouseTable.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_PreviouseTable;
+            fieldControlPreviouseTable.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_PreviouseTable;
             fieldControlPreviouseTable.DocumentTypeMode = DocumentTypeMode;
             fieldControlPreviouseTable.DocumentStructName = DocumentStructName;
-            fieldControlTheComment.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_TheComment;
+            fieldControlTheComment.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_TheComment;
             fieldControlTheComment.DocumentTypeMode = DocumentTypeMode;
             fieldControlTheComment.DocumentStructName = DocumentStructName;
-            fieldControlOldPieceCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldPieceCode;
+            fieldControlOldPieceCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldPieceCode;
             fieldControlOldPieceCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlOldPieceCode.DocumentStructName = DocumentStructName;
-            fieldControlNewPieceCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewPieceCode;
+            fieldControlNewPieceCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewPieceCode;
             fieldControlNewPieceCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlNewPieceCode.DocumentStructName = DocumentStructName;
-            fieldControlOldControleCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldControleCode;
+            fieldControlOldControleCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldControleCode;
             fieldControlOldControleCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlOldControleCode.DocumentStructName = DocumentStructName;
-            fieldControlOldTableCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldTableCode;
+            fieldControlOldTableCode.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldTableCode;
             fieldControlOldTableCode.DocumentTypeMode = DocumentTypeMode;
             fieldControlOldTableCode.DocumentStructName = DocumentStructName;
-            fieldControlNewCodeTable.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewCodeTable;
+            fieldControlNewCodeTable.FieldValue = (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewCodeTable;
             fieldControlNewCodeTable.DocumentTypeMode = DocumentTypeMode;
             fieldControlNewCodeTable.DocumentStructName = DocumentStructName;
             // The base call comes last, after every field control has its value and mode.
@@ -210,16 +209,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             // Each control is rebound to the matching field of the new row, cast the same way as
             // in ControlCollectionSetValues.
-            fieldControlCreatedByRef.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_CreatedByRef, Row);
-            fieldControlCreatedDT.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_CreatedDT, Row);
-            fieldControlNewControleCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_NewControleCode, Row);
-            fieldControlPreviouseTable.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_PreviouseTable, Row);
-            fieldControlTheComment.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_TheComment, Row);
-            fieldControlOldPieceCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_OldPieceCode, Row);
-            fieldControlNewPieceCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_NewPieceCode, Row);
-            fieldControlOldControleCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_OldControleCode, Row);
-            fieldControlOldTableCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_OldTableCode, Row);
-            fieldControlNewCodeTable.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV) Row).FIELD_NewCodeTable, Row);
+            fieldControlCreatedByRef.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_CreatedByRef, Row);
+            fieldControlCreatedDT.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_CreatedDT, Row);
+            fieldControlNewControleCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_NewControleCode, Row);
+            fieldControlPreviouseTable.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_PreviouseTable, Row);
+            fieldControlTheComment.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_TheComment, Row);
+            fieldControlOldPieceCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_OldPieceCode, Row);
+            fieldControlNewPieceCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_NewPieceCode, Row);
+            fieldControlOldControleCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_OldControleCode, Row);
+            fieldControlOldTableCode.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_OldTableCode, Row);
+            fieldControlNewCodeTable.ChangeField(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV) Row).FIELD_NewCodeTable, Row);
             base.ControlCollectionChangeValues(Row);
         }
 
@@ -248,16 +247,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // ParentControl is set before ControlInit, so the control knows its owner during
             // initialization.
             fieldControlCreatedByRef.ParentControl = this;
-            fieldControlCreatedByRef.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedByRef, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedByRef.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedByRef.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlCreatedByRef.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedByRef, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedByRef.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedByRef.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlCreatedByRef.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlCreatedByRef.OnSetError +=new EventHandler(fieldControl_OnSetError);
             // FieldControls is keyed by the business field's Name, not by the control's Name.
             // doControlCollectionClear walks and empties this collection, so every control that
             // needs cleanup must be added here.
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedByRef.Name, fieldControlCreatedByRef);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedByRef.Name, fieldControlCreatedByRef);
             // Subscription happens only when a document control was supplied. That object must
             // implement IObjectUISubscriber, or the cast throws.
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedByRef, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedByRef);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedByRef, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedByRef);
 			//
             // "{FIELD_CreatedDT.Name}" || "fieldControlCreatedDT"
 			//
@@ -265,11 +264,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlCreatedDT.FieldEditToolTip");
 
             fieldControlCreatedDT.ParentControl = this;
-            fieldControlCreatedDT.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedDT, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedDT.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedDT.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlCreatedDT.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedDT, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedDT.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedDT.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlCreatedDT.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlCreatedDT.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedDT.Name, fieldControlCreatedDT);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedDT, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_CreatedDT);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedDT.Name, fieldControlCreatedDT);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlCreatedDT, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_CreatedDT);
 			//
             // "{FIELD_NewControleCode.Name}" || "fieldControlNewControleCode"
 			//
@@ -277,11 +276,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlNewControleCode.FieldEditToolTip");
 
             fieldControlNewControleCode.ParentControl = this;
-            fieldControlNewControleCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewControleCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewControleCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlNewControleCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewControleCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewControleCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlNewControleCode.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlNewControleCode.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewControleCode.Name, fieldControlNewControleCode);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewControleCode, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewControleCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewControleCode.Name, fieldControlNewControleCode);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewControleCode, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewControleCode);
 			//
             // "{FIELD_PreviouseTable.Name}" || "fieldControlPreviouseTable"
 			//
@@ -289,11 +288,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlPreviouseTable.FieldEditToolTip");
 
             fieldControlPreviouseTable.ParentControl = this;
-            fieldControlPreviouseTable.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_PreviouseTable, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_PreviouseTable.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_PreviouseTable.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlPreviouseTable.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_PreviouseTable, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_PreviouseTable.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_PreviouseTable.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlPreviouseTable.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlPreviouseTable.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_PreviouseTable.Name, fieldControlPreviouseTable);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlPreviouseTable, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_PreviouseTable);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_PreviouseTable.Name, fieldControlPreviouseTable);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlPreviouseTable, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_PreviouseTable);
 			// This comes after ControlInit, so the link to the earlier table stays read-only
 			// whatever ControlInit or the designer set.
 			fieldControlPreviouseTable.IsFieldReadOnly = true;
@@ -304,11 +303,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlTheComment.FieldEditToolTip");
 
             fieldControlTheComment.ParentControl = this;
-            fieldControlTheComment.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_TheComment, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_TheComment.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_TheComment.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlTheComment.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_TheComment, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_TheComment.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_TheComment.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlTheComment.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlTheComment.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_TheComment.Name, fieldControlTheComment);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheComment, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_TheComment);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_TheComment.Name, fieldControlTheComment);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheComment, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_TheComment);
 			//
             // "{FIELD_OldPieceCode.Name}" || "fieldControlOldPieceCode"
 			//
@@ -316,11 +315,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlOldPieceCode.FieldEditToolTip");
 
             fieldControlOldPieceCode.ParentControl = this;
-            fieldControlOldPieceCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldPieceCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldPieceCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldPieceCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlOldPieceCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldPieceCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldPieceCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldPieceCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlOldPieceCode.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlOldPieceCode.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldPieceCode.Name, fieldControlOldPieceCode);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldPieceCode, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldPieceCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldPieceCode.Name, fieldControlOldPieceCode);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldPieceCode, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldPieceCode);
 			//
             // "{FIELD_NewPieceCode.Name}" || "fieldControlNewPieceCode"
 			//
@@ -328,11 +327,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlNewPieceCode.FieldEditToolTip");
 
             fieldControlNewPieceCode.ParentControl = this;
-            fieldControlNewPieceCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewPieceCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewPieceCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewPieceCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlNewPieceCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewPieceCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewPieceCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewPieceCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlNewPieceCode.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlNewPieceCode.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewPieceCode.Name, fieldControlNewPieceCode);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewPieceCode, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewPieceCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewPieceCode.Name, fieldControlNewPieceCode);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewPieceCode, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewPieceCode);
 			//
             // "{FIELD_OldControleCode.Name}" || "fieldControlOldControleCode"
 			//
@@ -340,11 +339,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlOldControleCode.FieldEditToolTip");
 
             fieldControlOldControleCode.ParentControl = this;
-            fieldControlOldControleCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldControleCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldControleCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlOldControleCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldControleCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldControleCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldControleCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlOldControleCode.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlOldControleCode.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldControleCode.Name, fieldControlOldControleCode);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldControleCode, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldControleCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldControleCode.Name, fieldControlOldControleCode);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldControleCode, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldControleCode);
 			//
             // "{FIELD_OldTableCode.Name}" || "fieldControlOldTableCode"
 			//
@@ -352,11 +351,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlOldTableCode.FieldEditToolTip");
 
             fieldControlOldTableCode.ParentControl = this;
-            fieldControlOldTableCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldTableCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldTableCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldTableCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlOldTableCode.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldTableCode, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldTableCode.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldTableCode.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlOldTableCode.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlOldTableCode.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldTableCode.Name, fieldControlOldTableCode);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldTableCode, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_OldTableCode);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldTableCode.Name, fieldControlOldTableCode);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlOldTableCode, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_OldTableCode);
 			//
             // "{FIELD_NewCodeTable.Name}" || "fieldControlNewCodeTable"
 			//
@@ -364,11 +363,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             editToolTip = resources.GetString("fieldControlNewCodeTable.FieldEditToolTip");
 
             fieldControlNewCodeTable.ParentControl = this;
-            fieldControlNewCodeTable.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewCodeTable, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewCodeTable.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewCodeTable.Caption, this.toolTip1, captionToolTip, editToolTip); ;
+            fieldControlNewCodeTable.ControlInit(GUIManager, Row, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewCodeTable, true, Manager, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewCodeTable.AllowDBNull, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewCodeTable.Caption, this.toolTip1, captionToolTip, editToolTip); ;
 			fieldControlNewCodeTable.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
             fieldControlNewCodeTable.OnSetError +=new EventHandler(fieldControl_OnSetError);
-            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewCodeTable.Name, fieldControlNewCodeTable);
-            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewCodeTable, ((BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TABLE_PREV)Row).FIELD_NewCodeTable);
+            FieldControls.Add(((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewCodeTable.Name, fieldControlNewCodeTable);
+            if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlNewCodeTable, ((BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TABLE_PREV)Row).FIELD_NewCodeTable);
 
 			// The base call comes after all ten controls are registered, so it sees a full
 			// FieldControls collection.
@@ -427,7 +426,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// In the designer, entering the panel must not raise item selection.
 			if (DesignMode)
 				return;
-			Rise_OnItemSelect( new ActiveItemArgument (ActiveItemArgument.ActiveItemType.rowcontrol, this));
+			Rise_OnItemSelect( new ActiveItemArgument (ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
         protected override Panel PanelMain

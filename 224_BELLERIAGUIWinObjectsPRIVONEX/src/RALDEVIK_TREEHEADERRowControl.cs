@@ -11,7 +11,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	/// Editing panel for one RALDEVIK_TREEHEADER row. It holds seven field controls, one per row
 	/// field. VMerge and RMerge are always shown read-only.
 	/// </summary>
-	public class RALDEVIK_TREEHEADERRowControl : BELLERIA.GUI.Win.RowControlBase.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	public class RALDEVIK_TREEHEADERRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
 	{
 		private System.Windows.Forms.Panel PRIVONEXRowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlInt fieldControlSequence;
@@ -33,7 +33,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
 		private System.ComponentModel.IContainer components = null;
 
-		public RALDEVIK_TREEHEADERRowControl(BELLERIA.GUI.Win.GUIObjects.IGUIObjectManager manager) : base(manager)
+		public RALDEVIK_TREEHEADERRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
 		{
 			this.InitializeComponent();
 
@@ -45,7 +45,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				)
 			{
 				Localize(
-							new BELLERIA.GUI.Win.Common.LocalizeParameters(
+							new BELLERIA.GUI.Win.LocalizeParameters(
 								System.Windows.Forms.Application.CurrentCulture,
 								false,
 								true,
@@ -56,7 +56,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		}
 
 		public override void Init(
-			BELLERIA.GUI.Win.GUIObjects.IGUIManager guiManager,
+			BELLERIA.GUI.Win.IGUIManager guiManager,
 			IRow rowToEdit,
 			IRowCollection parentRowCollection,
 			IDocumentControl documentControl,
@@ -67,8 +67,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// collection's document. In that case parentRowCollection must not be null.
 			if (rowToEdit == null)
 				layoutHelper_ =
-					new BELLERIA.GUI.Win.Common.LayoutHelper(
-						BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+					new BELLERIA.BLL.Common.LayoutHelper(
+						BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
 						"RALDEVIK_TREEHEADER",
 						string.Empty,
 						parentRowCollection.Document.Language,
@@ -76,8 +76,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 					);
 			else
 				layoutHelper_ =
-					new BELLERIA.GUI.Win.Common.LayoutHelper(
-						BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+					new BELLERIA.BLL.Common.LayoutHelper(
+						BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
 						"RALDEVIK_TREEHEADER",
 						string.Empty,
 						rowToEdit.Language,
@@ -378,7 +378,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		{
 			// Selection is not raised in the designer, where no manager or row exists.
 			if (DesignMode==true) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control,this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 
@@ -391,7 +391,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// The base class is localized first, then each field control gets the same resource set.
 		/// The null checks cover calls made before InitializeComponent has created the controls.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 			System.ComponentModel.ComponentResourceManager resources=new System.ComponentModel.ComponentResourceManager(typeof(RALDEVIK_TREEHEADERRowControl));

@@ -7,6 +7,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 	using BELLERIA.BLL.Document;
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Win.Common;
+	using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 	/// <summary>
 	/// Строка в основной шапке
@@ -64,9 +65,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// come from the parent collection's document, so parentRowCollection must be non-null
 			// in that case.
 			if (rowToEdit == null)
-				this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.CheckOutAbout, "RALDEVIK_TREEHEADER", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEHEADER", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.CheckOutAbout, "RALDEVIK_TREEHEADER", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEHEADER", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// layoutHelper_ is assigned before this call. propertiesFileName and
 			// propertiesFullFileName read layoutHelper_, so they are usable only after Init has
@@ -102,27 +103,27 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			// Row is cast with "as". Any row that is not a RALDEVIK_TREEHEADER gives null,
 			// and the member access throws NullReferenceException. The same applies to every cast
 			// in this class.
-			this.fieldControlSequence.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence;
+			this.fieldControlSequence.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence;
 			// Each control gets the mode and struct name the constructor set, so all seven report
 			// the same EDIT mode.
 			this.fieldControlSequence.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlSequence.DocumentStructName = this.DocumentStructName;
-			this.fieldControlHeaderRef.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef;
+			this.fieldControlHeaderRef.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef;
 			this.fieldControlHeaderRef.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlHeaderRef.DocumentStructName = this.DocumentStructName;
-			this.fieldControlLowLevelCount.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount;
+			this.fieldControlLowLevelCount.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount;
 			this.fieldControlLowLevelCount.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlLowLevelCount.DocumentStructName = this.DocumentStructName;
-			this.fieldControlMaxLevels.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels;
+			this.fieldControlMaxLevels.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels;
 			this.fieldControlMaxLevels.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlMaxLevels.DocumentStructName = this.DocumentStructName;
-			this.fieldControlCaption.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption;
+			this.fieldControlCaption.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption;
 			this.fieldControlCaption.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlCaption.DocumentStructName = this.DocumentStructName;
-			this.fieldControlVMerge.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge;
+			this.fieldControlVMerge.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge;
 			this.fieldControlVMerge.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlVMerge.DocumentStructName = this.DocumentStructName;
-			this.fieldControlRMerge.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge;
+			this.fieldControlRMerge.FieldValue = (Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge;
 			this.fieldControlRMerge.DocumentTypeMode = this.DocumentTypeMode;
 			this.fieldControlRMerge.DocumentStructName = this.DocumentStructName;
 			// The base class runs after all seven field values are loaded.
@@ -166,13 +167,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		/// <param name="Row"></param>
 		protected override void ControlCollectionChangeValues(BELLERIA.BLL.Document.IRow Row)
 		{
-			this.fieldControlSequence.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence, Row);
-			this.fieldControlHeaderRef.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef, Row);
-			this.fieldControlLowLevelCount.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount, Row);
-			this.fieldControlMaxLevels.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels, Row);
-			this.fieldControlCaption.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption, Row);
-			this.fieldControlVMerge.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge, Row);
-			this.fieldControlRMerge.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge, Row);
+			this.fieldControlSequence.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence, Row);
+			this.fieldControlHeaderRef.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef, Row);
+			this.fieldControlLowLevelCount.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount, Row);
+			this.fieldControlMaxLevels.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels, Row);
+			this.fieldControlCaption.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption, Row);
+			this.fieldControlVMerge.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge, Row);
+			this.fieldControlRMerge.ChangeField((Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge, Row);
 			// The row is written field by field in display order before the base class handles its
 			// part.
 			base.ControlCollectionChangeValues(Row);
@@ -195,71 +196,71 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			this.fieldControlSequence.ParentControl = this;
 			// Null-allowance and caption are read from the row's field definition at init time,
 			// not from the designer values.
-			this.fieldControlSequence.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlSequence.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlSequence.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlSequence.OnSetError += new EventHandler(this.fieldControl_OnSetError);
 			// Controls are keyed by the row field's Name, not by the designer name. Each key is
 			// added once per init, and doControlCollectionClear empties the collection so a later
 			// init can add the same keys again.
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence.Name, this.fieldControlSequence);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence.Name, this.fieldControlSequence);
 			// Per-field subscription happens only when a document control was passed to Init.
 			// Otherwise the fields are still registered, but nothing is subscribed to them.
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlSequence, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Sequence);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlSequence, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Sequence);
 
 
 
 			FieldCaptionToolTip = resources.GetString("fieldControlHeaderRef.FieldCaptionToolTip");
 			FieldEditToolTip = resources.GetString("fieldControlHeaderRef.FieldEditToolTip");
 			this.fieldControlHeaderRef.ParentControl = this;
-			this.fieldControlHeaderRef.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlHeaderRef.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlHeaderRef.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlHeaderRef.OnSetError += new EventHandler(this.fieldControl_OnSetError);
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef.Name, this.fieldControlHeaderRef);
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlHeaderRef, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_HeaderRef);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef.Name, this.fieldControlHeaderRef);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlHeaderRef, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_HeaderRef);
 
 
 
 			FieldCaptionToolTip = resources.GetString("fieldControlLowLevelCount.FieldCaptionToolTip");
 			FieldEditToolTip = resources.GetString("fieldControlLowLevelCount.FieldEditToolTip");
 			this.fieldControlLowLevelCount.ParentControl = this;
-			this.fieldControlLowLevelCount.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlLowLevelCount.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlLowLevelCount.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlLowLevelCount.OnSetError += new EventHandler(this.fieldControl_OnSetError);
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount.Name, this.fieldControlLowLevelCount);
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlLowLevelCount, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_LowLevelCount);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount.Name, this.fieldControlLowLevelCount);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlLowLevelCount, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_LowLevelCount);
 
 
 
 			FieldCaptionToolTip = resources.GetString("fieldControlMaxLevels.FieldCaptionToolTip");
 			FieldEditToolTip = resources.GetString("fieldControlMaxLevels.FieldEditToolTip");
 			this.fieldControlMaxLevels.ParentControl = this;
-			this.fieldControlMaxLevels.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlMaxLevels.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlMaxLevels.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlMaxLevels.OnSetError += new EventHandler(this.fieldControl_OnSetError);
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels.Name, this.fieldControlMaxLevels);
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlMaxLevels, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_MaxLevels);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels.Name, this.fieldControlMaxLevels);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlMaxLevels, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_MaxLevels);
 
 
 
 			FieldCaptionToolTip = resources.GetString("fieldControlCaption.FieldCaptionToolTip");
 			FieldEditToolTip = resources.GetString("fieldControlCaption.FieldEditToolTip");
 			this.fieldControlCaption.ParentControl = this;
-			this.fieldControlCaption.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlCaption.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlCaption.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlCaption.OnSetError += new EventHandler(this.fieldControl_OnSetError);
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption.Name, this.fieldControlCaption);
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlCaption, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_Caption);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption.Name, this.fieldControlCaption);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlCaption, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_Caption);
 
 
 
 			FieldCaptionToolTip = resources.GetString("fieldControlVMerge.FieldCaptionToolTip");
 			FieldEditToolTip = resources.GetString("fieldControlVMerge.FieldEditToolTip");
 			this.fieldControlVMerge.ParentControl = this;
-			this.fieldControlVMerge.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlVMerge.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlVMerge.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlVMerge.OnSetError += new EventHandler(this.fieldControl_OnSetError);
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge.Name, this.fieldControlVMerge);
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlVMerge, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_VMerge);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge.Name, this.fieldControlVMerge);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlVMerge, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_VMerge);
 
 			// VMerge stays read-only even when this.ReadOnly is false. This line runs after
 			// InitializeComponent, so it replaces the false the designer sets.
@@ -268,11 +269,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			FieldCaptionToolTip = resources.GetString("fieldControlRMerge.FieldCaptionToolTip");
 			FieldEditToolTip = resources.GetString("fieldControlRMerge.FieldEditToolTip");
 			this.fieldControlRMerge.ParentControl = this;
-			this.fieldControlRMerge.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
+			this.fieldControlRMerge.ControlInit(this.GUIManager, this.Row, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge, this.ReadOnly, this.Manager, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge.AllowDBNull, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge.Caption, this.toolTip1, FieldCaptionToolTip, FieldEditToolTip);
 			this.fieldControlRMerge.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
 			this.fieldControlRMerge.OnSetError += new EventHandler(this.fieldControl_OnSetError);
-			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge.Name, this.fieldControlRMerge);
-			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlRMerge, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEHEADER).FIELD_RMerge);
+			this.FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge.Name, this.fieldControlRMerge);
+			if (this.documentControl_ != null) ((IObjectUISubscriber)this.documentControl_).SubScribe_Field(this.Row, this.fieldControlRMerge, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEHEADER).FIELD_RMerge);
 
 			// RMerge is likewise always read-only, whatever readOnly was passed to Init.
 			this.fieldControlRMerge.IsFieldReadOnly = true;
@@ -351,7 +352,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			if (this.DesignMode) return;
 
 			// Entering the panel reports this control as the selected item.
-			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion Внутренние события

@@ -10,7 +10,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
@@ -354,7 +353,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		{
 			// In the designer no selection event is raised.
 			if (DesignMode) return ;
-			Rise_OnItemSelect( new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this) );
+			Rise_OnItemSelect( new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this) );
 		}
 
 		#region свойства

@@ -9,6 +9,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 	using BELLERIA.GUI.Win.Common;
 	using BELLERIA.GUI.Win.Fields;
     using BELLERIA.Common;	
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 	/// <summary>
 	/// Класс графического интерфейса объекта "Дерево (RALDEVIK_TREEROWS)"
 	/// </summary>
@@ -42,7 +43,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 		#endregion
 
 		#region Внутренняя инициализация формы
-		public override void Init(BELLERIA.GUI.IGUIManager guiManager 
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager 
             , BELLERIA.BLL.Document.IRow rowToEdit 
             , BELLERIA.BLL.Document.IRowCollection parentRowCollection 
             , IDocumentControl documentControl 
@@ -51,11 +52,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
         { 
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEROWS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEROWS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEROWS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEROWS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly); 
@@ -82,25 +83,25 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 		
 		protected override void ControlCollectionSetValues(BELLERIA.BLL.Document.IRow Row) {
 			
-  				this.fieldControlSequence.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence;
+  				this.fieldControlSequence.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence;
   				this.fieldControlSequence.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlSequence.DocumentStructName = this.DocumentStructName;
-  				this.fieldControlRowRef.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef;
+  				this.fieldControlRowRef.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef;
   				this.fieldControlRowRef.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlRowRef.DocumentStructName = this.DocumentStructName;
-  				this.fieldControlLowLevelCount.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount;
+  				this.fieldControlLowLevelCount.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount;
   				this.fieldControlLowLevelCount.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlLowLevelCount.DocumentStructName = this.DocumentStructName;
-  				this.fieldControlMaxLevels.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels;
+  				this.fieldControlMaxLevels.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels;
   				this.fieldControlMaxLevels.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlMaxLevels.DocumentStructName = this.DocumentStructName;
-  				this.fieldControlCaption.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption;
+  				this.fieldControlCaption.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption;
   				this.fieldControlCaption.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlCaption.DocumentStructName = this.DocumentStructName;
-  				this.fieldControlVMerge.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge;
+  				this.fieldControlVMerge.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge;
   				this.fieldControlVMerge.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlVMerge.DocumentStructName = this.DocumentStructName;
-  				this.fieldControlRMerge.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge;
+  				this.fieldControlRMerge.FieldValue=(BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge;
   				this.fieldControlRMerge.DocumentTypeMode=this.DocumentTypeMode;
   				this.fieldControlRMerge.DocumentStructName = this.DocumentStructName;
 			base.ControlCollectionSetValues(Row);
@@ -124,13 +125,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 		
 		protected override void ControlCollectionChangeValues(BELLERIA.BLL.Document.IRow Row) {
 			
-  				this.fieldControlSequence.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence, Row);
-  				this.fieldControlRowRef.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef, Row);
-  				this.fieldControlLowLevelCount.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount, Row);
-  				this.fieldControlMaxLevels.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels, Row);
-  				this.fieldControlCaption.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption, Row);
-  				this.fieldControlVMerge.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge, Row);
-  				this.fieldControlRMerge.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge, Row);		
+  				this.fieldControlSequence.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence, Row);
+  				this.fieldControlRowRef.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef, Row);
+  				this.fieldControlLowLevelCount.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount, Row);
+  				this.fieldControlMaxLevels.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels, Row);
+  				this.fieldControlCaption.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption, Row);
+  				this.fieldControlVMerge.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge, Row);
+  				this.fieldControlRMerge.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge, Row);		
 			base.ControlCollectionChangeValues(Row);
 		}
 		#endregion
@@ -153,11 +154,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlSequence.ParentControl=(IRowControl)this;
 			this.fieldControlSequence.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -166,9 +167,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlSequence.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence.Name, fieldControlSequence);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence.Name, fieldControlSequence);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlSequence,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Sequence);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlSequence,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Sequence);
 
 			
             caption = resources.GetString("fieldControlRowRef.FieldCaptionToolTip");
@@ -177,11 +178,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlRowRef.ParentControl=(IRowControl)this;
 			this.fieldControlRowRef.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -190,9 +191,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlRowRef.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef.Name, fieldControlRowRef);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef.Name, fieldControlRowRef);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlRowRef,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RowRef);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlRowRef,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RowRef);
 
 			
             caption = resources.GetString("fieldControlLowLevelCount.FieldCaptionToolTip");
@@ -201,11 +202,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlLowLevelCount.ParentControl=(IRowControl)this;
 			this.fieldControlLowLevelCount.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -214,9 +215,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlLowLevelCount.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount.Name, fieldControlLowLevelCount);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount.Name, fieldControlLowLevelCount);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlLowLevelCount,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_LowLevelCount);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlLowLevelCount,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_LowLevelCount);
 
 			
             caption = resources.GetString("fieldControlMaxLevels.FieldCaptionToolTip");
@@ -225,11 +226,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlMaxLevels.ParentControl=(IRowControl)this;
 			this.fieldControlMaxLevels.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -238,9 +239,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlMaxLevels.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels.Name, fieldControlMaxLevels);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels.Name, fieldControlMaxLevels);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlMaxLevels,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_MaxLevels);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlMaxLevels,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_MaxLevels);
 
 			
             caption = resources.GetString("fieldControlCaption.FieldCaptionToolTip");
@@ -249,11 +250,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlCaption.ParentControl=(IRowControl)this;
 			this.fieldControlCaption.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -262,9 +263,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlCaption.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption.Name, fieldControlCaption);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption.Name, fieldControlCaption);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlCaption,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_Caption);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlCaption,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_Caption);
 
 			
             caption = resources.GetString("fieldControlVMerge.FieldCaptionToolTip");
@@ -273,11 +274,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlVMerge.ParentControl=(IRowControl)this;
 			this.fieldControlVMerge.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -286,9 +287,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlVMerge.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge.Name, fieldControlVMerge);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge.Name, fieldControlVMerge);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlVMerge,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_VMerge);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlVMerge,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_VMerge);
 
 			fieldControlVMerge.IsFieldReadOnly=true;
 			
@@ -298,11 +299,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 			this.fieldControlRMerge.ParentControl=(IRowControl)this;
 			this.fieldControlRMerge.ControlInit(this.GUIManager 
 				, this.Row
-				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge
+				, (BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge
 				,this.ReadOnly  
 				,this.Manager
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge.AllowDBNull
-				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge.Caption
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge.AllowDBNull
+				, (this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge.Caption
 				, toolTip1
 				, caption
                 , toolTip
@@ -311,9 +312,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             fieldControlRMerge.OnSetError += new EventHandler(fieldControl_OnSetError);
             
 
-			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge.Name, fieldControlRMerge);
+			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge.Name, fieldControlRMerge);
 
-			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlRMerge,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_REPORT_TREEROWS).FIELD_RMerge);
+			if(documentControl_!=null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row,(IFieldControl)fieldControlRMerge,(BELLERIA.BLL.Document.IField)(this.Row as BELLERIA.BLL.Objects.PRIVONEX.RALDEVIK_TREEROWS).FIELD_RMerge);
 
 			fieldControlRMerge.IsFieldReadOnly=true;
 			
@@ -361,7 +362,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
 		
 			private void panelMain_Enter(object sender, System.EventArgs e){
 				if(base.DesignMode) return;
-				this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control,this)); 
+				this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this)); 
 			}
 				
 		#endregion

@@ -13,6 +13,7 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -68,12 +69,12 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_TREEROWS", "EDIT", 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEROWS", "EDIT", 
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "RALDEVIK_TREEROWS", "EDIT", 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_TREEROWS", "EDIT", 
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             
@@ -462,7 +463,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #region Свойства
 

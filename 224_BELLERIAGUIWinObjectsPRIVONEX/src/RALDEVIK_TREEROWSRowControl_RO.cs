@@ -6,6 +6,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 {
@@ -58,9 +59,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             // With no row to edit, the language and layout path come from the parent collection's
             // document, so parentRowCollection must not be null in that case.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,"RALDEVIK_TREEROWS", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,"RALDEVIK_TREEROWS", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,"RALDEVIK_TREEROWS","RO",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,"RALDEVIK_TREEROWS","RO",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
              
             // layoutHelper_ is assigned before base.Init, so propertiesFileName and
             // propertiesFullFileName, which read it, already have a value if they are used during
@@ -346,7 +347,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 // Nothing is raised in the designer.
                 if (DesignMode) return;
                 // Entering the panel reports this row as the active item.
-                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ActiveRow, this));
+                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         /// <summary>
         /// Главная панель, ccontrols которой сжимаются

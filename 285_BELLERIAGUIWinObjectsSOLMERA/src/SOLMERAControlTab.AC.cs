@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Resources;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.Resources;
 using BELLERIA.Common;

@@ -4,10 +4,8 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.Resources;
 using BELLERIA.Common;
@@ -171,7 +169,7 @@ namespace BELLERIA.GUI.Win.Objects.SOLMERA
                 loaded_ = true;
                 Refresh();
                 // Selection is announced only when this panel holds focus.
-                if (Focused) base.Rise_OnItemSelect(new  ActiveItemArgument(ActiveItemArgument.ActiveItemType.NewObject, this));
+                if (Focused) base.Rise_OnItemSelect(new  ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 // Each column below is registered with its caption, sort kind, DbType and field
                 // class. The header text from resources is read into s with a built-in fallback,
                 // and a missing resource or lookup error is ignored.
-                BELLERIA.IFDJournalParameterColumn l_column = null;
+                BELLERIA.BLL.IFDJournalParameterColumn l_column = null;
                 string s = String.Empty;
                 try
                 {
@@ -190,8 +190,8 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 catch { }
 
                 // Flag columns are stored as strings and shown through the "Boolean" enum, so they
-                // sort as text (SORT_STR).
-                l_column = journalParametersContainer_.AddJournalColumn("IsActive", "Активный", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                // sort as text (AsString).
+                l_column = journalParametersContainer_.AddJournalColumn("IsActive", "Активный", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "Boolean");
 
                 try
@@ -204,7 +204,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("DateProceedFrom", "Автоматически создавать с", ColumnSortType.SORT_TIME, true, false, String.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+                l_column = journalParametersContainer_.AddJournalColumn("DateProceedFrom", "Автоматически создавать с", ColumnSortType.AsDate, true, false, String.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
                 try
                 {
@@ -216,7 +216,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("LastParsed", "Последняя обработка", ColumnSortType.SORT_TIME, true, false, String.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+                l_column = journalParametersContainer_.AddJournalColumn("LastParsed", "Последняя обработка", ColumnSortType.AsDate, true, false, String.Empty, System.Data.DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
                 try
                 {
@@ -229,7 +229,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 catch { }
 
                 // Sheet row, column and page settings use Int64 with integer sorting.
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelRow", "Excel строка (Организация)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelRow", "Excel строка (Организация)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -241,7 +241,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("IsAllowSubReports", "Разрешить подведомственное утверждение", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("IsAllowSubReports", "Разрешить подведомственное утверждение", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "Boolean");
 
                 try
@@ -254,7 +254,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelColYear", "Excel колонка (Год)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelColYear", "Excel колонка (Год)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -266,7 +266,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("Name", "Наименование", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                l_column = journalParametersContainer_.AddJournalColumn("Name", "Наименование", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -278,7 +278,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowDate", "Excel строка (Дата)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowDate", "Excel строка (Дата)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -290,7 +290,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowQuarter", "Excel строка (Квартал)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowQuarter", "Excel строка (Квартал)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -302,7 +302,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageDate", "Excel страница (Дата)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageDate", "Excel страница (Дата)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -314,7 +314,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "Boolean");
 
                 try
@@ -329,7 +329,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
 
                 // Link column: DocumentTypeName and RowTypeName tell FieldRow which document and
                 // row type the value refers to.
-                l_column = journalParametersContainer_.AddJournalColumn("STDAccOwner", "Ответственный сотрудник", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                l_column = journalParametersContainer_.AddJournalColumn("STDAccOwner", "Ответственный сотрудник", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 l_column.CustomAttributeSet("DocumentTypeName", "STDAccount");
                 l_column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 
@@ -343,7 +343,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowYear", "Excel строка (Год)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowYear", "Excel строка (Год)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -355,7 +355,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageMonth", "Excel страница (Месяц)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageMonth", "Excel страница (Месяц)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -367,7 +367,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelPage", "Excel страница (Организация)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelPage", "Excel страница (Организация)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -379,7 +379,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ObjectTypeName", "Тип объекта в БД", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                l_column = journalParametersContainer_.AddJournalColumn("ObjectTypeName", "Тип объекта в БД", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -391,7 +391,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageYear", "Excel страница (Год)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageYear", "Excel страница (Год)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -403,7 +403,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowMonth", "Excel строка (Месяц)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelRowMonth", "Excel строка (Месяц)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -415,7 +415,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ControlCode", "Код контролей", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                l_column = journalParametersContainer_.AddJournalColumn("ControlCode", "Код контролей", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -429,7 +429,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
 
                 // Link to the report type, resolved through SELTARA for both document and
                 // row type.
-                l_column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                l_column = journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 l_column.CustomAttributeSet("DocumentTypeName", "SELTARA");
                 l_column.CustomAttributeSet("RowTypeName", "SELTARA");
 
@@ -443,7 +443,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("AutoCreate", "Создавать автоматически", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("AutoCreate", "Создавать автоматически", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "Boolean");
 
                 try
@@ -456,7 +456,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelCol", "Excel колонка (Организация)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelCol", "Excel колонка (Организация)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -468,7 +468,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageQarter", "Excel страница (Квартал)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelPageQarter", "Excel страница (Квартал)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -480,7 +480,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelColMonth", "Excel колонка (Месяц)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelColMonth", "Excel колонка (Месяц)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -492,7 +492,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelColQarter", "Excel колонка (Квартал)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelColQarter", "Excel колонка (Квартал)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -505,7 +505,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 catch { }
 
                 // The day is shown through the "DayInWeek" enum, not as a number.
-                l_column = journalParametersContainer_.AddJournalColumn("DayOfWeek", "День недели", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("DayOfWeek", "День недели", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "DayInWeek");
 
                 try
@@ -518,7 +518,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("ExcelColDate", "Excel колонка (Дата)", ColumnSortType.SORT_INT, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+                l_column = journalParametersContainer_.AddJournalColumn("ExcelColDate", "Excel колонка (Дата)", ColumnSortType.AsNumeric, true, false, String.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 
                 try
                 {
@@ -531,7 +531,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 catch { }
 
                 // The reporting interval is shown through the "RaldeVikInterval" enum.
-                l_column = journalParametersContainer_.AddJournalColumn("TheIntervalStyle", "Интервал отчётности", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("TheIntervalStyle", "Интервал отчётности", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "RaldeVikInterval");
 
                 try
@@ -544,7 +544,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("IsForceSubReports", "Принудительное создание подведомственных отчётов", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("IsForceSubReports", "Принудительное создание подведомственных отчётов", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "Boolean");
 
                 try
@@ -557,7 +557,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
                 catch { }
 
-                l_column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.SORT_STR, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                l_column = journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", ColumnSortType.AsString, true, false, String.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 l_column.CustomAttributeSet("EnumName", "Boolean");
                 // The single source is added with no mandatory filter of its own. Conditions come
                 // only from MandatoryFilter and CurrentFilter set on this manager.
@@ -803,7 +803,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
         /// is always built with identical view and journal names, so for it each rename keeps the
         /// same name.
         /// </summary>
-        protected void renameSourceColumns(BELLERIA.IFDJournalParameterSource journal_source)
+        protected void renameSourceColumns(BELLERIA.BLL.IFDJournalParameterSource journal_source)
         {
             if (journal_source != null && journal_source.DataSource != null)
             {

@@ -69,7 +69,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                      layoutHelper_ = null;
                      layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal
                          , "journal_viewQUAVEVIA_RPTCHECK__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                     layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FilterDataJournal
+                     layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData
                          , "journal_viewQUAVEVIA_RPTCHECK__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                      // These three assignments must come after the two helpers are recreated.
                      // Otherwise the container keeps the file names of the previous caller.
@@ -98,7 +98,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                  // получить раскладку журнала
                   layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal
                          , "journal_viewQUAVEVIA_RPTCHECK__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                 layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FilterDataJournal
+                 layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData
                          , "journal_viewQUAVEVIA_RPTCHECK__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                                    
                  // определить основную сущность журнала
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                  }
 
                  // The Month value is displayed through the enum named "Months".
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("Month", @"Месяц", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("Month", @"Месяц", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  journal_param_column.CustomAttributeSet("EnumName", @"Months");
 
 
@@ -180,7 +180,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
 
                  // This column is a document reference, resolved against the document type named
                  // "QUAVEVIA".
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("DRAROLIORef", @"Медицинская организация", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("DRAROLIORef", @"Медицинская организация", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                  journal_param_column.CustomAttributeSet("DocumentTypeName", @"QUAVEVIA");
 
 
@@ -199,7 +199,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                      // на случай отсутствия локализации
                  }
 
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("Code", @"Код", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("Code", @"Код", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
 
                                   
@@ -219,7 +219,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
 
                  // The summary flag is shown through the enum named "Boolean", although the
                  // column's DbType is String.
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("IsSummary", @"Сводный отчёт", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("IsSummary", @"Сводный отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  journal_param_column.CustomAttributeSet("EnumName", @"Boolean");
 
 
@@ -240,7 +240,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
 
                  // This column is a document reference, resolved against the document type named
                  // "PRIVONEX".
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("ReportRef", @"Отчёт", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("ReportRef", @"Отчёт", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                  journal_param_column.CustomAttributeSet("DocumentTypeName", @"PRIVONEX");
 
 
@@ -260,7 +260,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                  }
 
                  // The Quarter value is displayed through the enum named "Quarter".
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("Quarter", @"Квартал", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("Quarter", @"Квартал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  journal_param_column.CustomAttributeSet("EnumName", @"Quarter");
 
 
@@ -279,9 +279,9 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                      // на случай отсутствия локализации
                  }
 
-                 // Year is the only column given a sort order. It sorts descending, so the newest
-                 // years come first. It is also the only column declared as Int64.
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("Year", @"Год", ColumnSortType.DESC, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
+                 // Year is the only column that sorts as a number. It is also the only column
+                 // declared as Int64.
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("Year", @"Год", ColumnSortType.AsNumeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInterval));
 
 
                                   
@@ -301,7 +301,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
 
                  // CreatedBy points at a row, which needs both a document type name and a row type
                  // name.
-                 journal_param_column = journalParametersContainer_.AddJournalColumn("CreatedBy", @"Создал", ColumnSortType.NoSort, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                 journal_param_column = journalParametersContainer_.AddJournalColumn("CreatedBy", @"Создал", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                  journal_param_column.CustomAttributeSet("DocumentTypeName", @"STDAccount");
                  journal_param_column.CustomAttributeSet("RowTypeName", @"STDAcc_Account");
              
@@ -399,9 +399,9 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
         /// <returns>Информация о состоянии одного или нескольких источников данных журнала</returns>
         public IViewStatusInfo GetJournalStatusInfo()
         {
-            // The default result is Unknown with a Count of 0. It is returned as is when
+            // The default result is unsupported with a Count of 0. It is returned as is when
             // initialisation fails.
-            BELLERIA.BLL.Common.ViewStatusInfo view_status_info = new BELLERIA.BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.Unknown, Count = 0 };
+            BELLERIA.BLL.Common.ViewStatusInfo view_status_info = new BELLERIA.BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0 };
 
             // if no initialized
             if (!initialized_)
@@ -440,10 +440,10 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
 
 
 
-                // A status other than Common is returned straight away. Sources after it are not
+                // A status other than succed is returned straight away. Sources after it are not
                 // queried, and totals gathered so far are dropped.
                 IViewStatusInfo status = manager_.GetViewInfo(view_source.Key, filter);
-                if (status.StatusInfo != ViewStatusInfo_enum.Common)
+                if (status.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return status;
                 }
@@ -671,7 +671,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
             get
             {
                 // lastDataRead_ starts at DateTime.MinValue, so before the first read any reported
-                // change time means a refresh is needed. An Unknown status that keeps its default
+                // change time means a refresh is needed. An unsupported status that keeps its default
                 // change time never triggers a refresh.
                 IViewStatusInfo view_status_info = GetJournalStatusInfo();
                 if (view_status_info.Changed > lastDataRead_)

@@ -7,11 +7,14 @@
 -- * A second approver of the ZalveVel role (90_seed.sql): login "approver", password "approver",
 --   with its account, so that a report's approver chain (RALDEVIK_Approver: admin, then approver)
 --   hands the report on and refuses a move by an account that is not the current approver.
+-- * That chain on every active report template (PRIVONEX, 91_seed_reports.sql) that has none yet
+--   (PRIVONEX_APPROVER: 1 admin, 2 approver): a report made from the template copies it
+--   (JSONReportBuilder), the first approver becoming the report's current one.
 
 DO $$
 DECLARE
     doc_types uuid; doc_role uuid; doc_users uuid; doc_accounts uuid; doc_smtp uuid;
-    user_approver uuid;
+    user_approver uuid; acc_admin uuid; acc_approver uuid;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
     SELECT documentid INTO doc_role FROM fd_document WHERE typename = 'FDRoles' AND name = 'ZalveVel';
@@ -46,7 +49,19 @@ BEGIN
     INSERT INTO users (documentid, login, password)
     VALUES (doc_users, 'approver', crypt('approver', gen_salt('bf'))) RETURNING id INTO user_approver;
     INSERT INTO stdacc_account (documentid, login, personsurname, isactive)
-    VALUES (doc_accounts, user_approver, 'Согласующий', -1);
-    INSERT INTO fdrolemembers (documentid, sequence, theuser)
-    SELECT doc_role, 2, a.id FROM stdacc_account a WHERE a.login = user_approver;
+    VALUES (doc_accounts, user_approver, 'Согласующий', -1) RETURNING id INTO acc_approver;
+    INSERT INTO fdrolemembers (documentid, sequence, theuser) VALUES (doc_role, 2, acc_approver);
+
+    -- The approver chain of the templates
+    SELECT a.id INTO acc_admin FROM stdacc_account a JOIN users u ON u.id = a.login WHERE u.login = 'admin';
+    INSERT INTO privonex_approver (documentid, description, sequence, approverref, approverref_rtn,
+                                   approverref_documentid, approverref_dtn, approverref_summary,
+                                   isresetapprover, isbackdrarolio)
+    SELECT p.documentid, v.row_description, c.seq, c.acc, 'STDAcc_Account', v.documentid, 'STDAccount',
+           v.row_description, 0, 0
+      FROM privonex p
+     CROSS JOIN (VALUES (1, acc_admin), (2, acc_approver)) AS c(seq, acc)
+      JOIN v_stdacc_account v ON v.rowid = c.acc
+     WHERE p.isactive = -1
+       AND NOT EXISTS (SELECT 1 FROM privonex_approver x WHERE x.documentid = p.documentid);
 END $$;

@@ -9,9 +9,26 @@ namespace Microsoft.Office.Interop.Excel
     /// <summary>An Excel instance: the workbooks it has open and its active workbook, sheet, cell and selection.</summary>
     public class Application
     {
+        private static readonly List<Application> running = new List<Application>();
+
         public Application()
         {
             Workbooks = new Workbooks();
+            lock (running)
+                running.Add(this);
+        }
+
+        /// <summary>
+        /// The Excel instances running, oldest first. Office finds them through the running object table; here they
+        /// are the instances created in this process and not yet quit.
+        /// </summary>
+        public static IList<Application> Running
+        {
+            get
+            {
+                lock (running)
+                    return running.ToArray();
+            }
         }
 
         public Workbooks Workbooks { get; }
@@ -41,10 +58,12 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>The range last selected on the active sheet, else its active cell.</summary>
         public dynamic Selection => ActiveWorkbook?.ActiveSheet.Selection;
 
-        /// <summary>Closes the open workbooks without saving them.</summary>
+        /// <summary>Closes the open workbooks without saving them and ends the instance.</summary>
         public void Quit()
         {
             Workbooks.Close();
+            lock (running)
+                running.Remove(this);
         }
     }
 

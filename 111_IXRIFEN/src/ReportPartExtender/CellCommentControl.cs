@@ -86,7 +86,7 @@ namespace IXRIFEN.ReportPartExtender
 
         private void addCellColor(System.Drawing.Color color, DataGridViewCell cell)
         {
-            BELLERIA.BLL.Objects.RALDEVIK.IXRIFEN_REPORT_COLORS item = null;
+            BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_COLORS item = null;
             // cell.Tag must be a JCellTag, or this cast throws.
             JCellTag jTag = (JCellTag)cell.Tag;
             // With no colour on the tag a new row is made. Otherwise the row matching the four
@@ -97,7 +97,7 @@ namespace IXRIFEN.ReportPartExtender
             }
             else
             {
-                foreach (var ct in ReportDocument.RALDEVIK_COLORSCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_COLORS ct in ReportDocument.RALDEVIK_COLORSCollection.UnfilteredRows)
                 {
                     if (ct.PieceCode == jTag.PieceCode &&
                         ct.TableCode == jTag.TableCode &&
@@ -144,8 +144,8 @@ namespace IXRIFEN.ReportPartExtender
                 return;
             }
 
-            BELLERIA.BLL.Objects.RALDEVIK.IXRIFEN_REPORT_COLORS item = null;
-            foreach (var ct in ReportDocument.RALDEVIK_COLORSCollection.UnfilteredRows)
+            BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_COLORS item = null;
+            foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_COLORS ct in ReportDocument.RALDEVIK_COLORSCollection.UnfilteredRows)
             {
                 if (ct.PieceCode == ActiveTagCell.PieceCode &&
                     ct.TableCode == ActiveTagCell.TableCode &&

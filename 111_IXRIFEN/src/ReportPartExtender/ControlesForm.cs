@@ -147,7 +147,7 @@ namespace IXRIFEN.ReportPartExtender
     {
       foreach (ReportControleItemGui i in resultedControles)
       {
-        if (i.LastCheckStatus == ReportControleItem.controleResult.NEED_EXPLANATION
+        if (i.LastCheckStatus == ReportControleItem.controleResult.NoData
             || ((int)i.LastCheckStatus) == 999)
         {
           setDGVRData(i, i.ApplayedToRow, i.LastCheckStatus, !checkBoxColorOne.Checked);
@@ -156,7 +156,7 @@ namespace IXRIFEN.ReportPartExtender
 
       foreach (ReportControleItemGui i in resultedControles)
       {
-        if (i.LastCheckStatus == ReportControleItem.controleResult.EXPLANATION_EXIST
+        if (i.LastCheckStatus == ReportControleItem.controleResult.Succed
             ||
             i.LastCheckStatus == ReportControleItem.controleResult.OK)
         {
@@ -165,7 +165,7 @@ namespace IXRIFEN.ReportPartExtender
       }
       foreach (ReportControleItemGui i in resultedControles)
       {
-        if (i.LastCheckStatus == ReportControleItem.controleResult.ERROR)
+        if (i.LastCheckStatus == ReportControleItem.controleResult.Failed)
         {
           setDGVRData(i, i.ApplayedToRow, i.LastCheckStatus, !checkBoxColorOne.Checked);
         }
@@ -186,19 +186,19 @@ namespace IXRIFEN.ReportPartExtender
     {
       switch (res)
       {
-        case ReportControleItem.controleResult.ERROR:
+        case ReportControleItem.controleResult.Failed:
           dgrv.Cells[1].Style.BackColor = Color.Red;
           dgrv.Cells[0].Value = "X";
           if(color_greed) ColorCells(rci, Color.Red, false);
           break;
-        case ReportControleItem.controleResult.NEED_EXPLANATION:
-        case ReportControleItem.controleResult.OTHER_PROBLEMS:
+        case ReportControleItem.controleResult.NoData:
+        case ReportControleItem.controleResult.NONINIT:
           dgrv.Cells[1].Style.BackColor = Color.LightYellow;
           if(color_greed) ColorCells(rci, Color.Aqua, false);
           dgrv.Cells[0].Value = "";
           break;
         case ReportControleItem.controleResult.OK:
-        case ReportControleItem.controleResult.EXPLANATION_EXIST:
+        case ReportControleItem.controleResult.Succed:
           dgrv.Cells[1].Style.BackColor = Color.Green;
           if(color_greed) ColorCells(rci, Color.Green, false);
           dgrv.Cells[0].Value = "V";

@@ -246,12 +246,12 @@ namespace IXRIFEN.ReportPartExtender {
                 }
                 if(tableElement_struct.CollectionsDictionary.ContainsKey("LORRANIA_REPORT_TABLE_HEADER_TREE")) {
                     Has_Header_Tree = true;
-                    JsonableCollection_Columns_tree = tableElement_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_TREE"];
+                    JsonableCollection_Columns_tree = (JsonableCollection)tableElement_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_TREE"];
                 }
 
                 if(tableElement_struct.CollectionsDictionary.ContainsKey("LORRANIA_REPORT_TABLE_ROW_TREE")) {
                     Has_Rows_Tree = true;
-                    JsonableCollection_Rows_tree = tableElement_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_TREE"];
+                    JsonableCollection_Rows_tree = (JsonableCollection)tableElement_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_TREE"];
                 }
 
                 if(pieceElement_struct.PropertiesDictionary.ContainsKey("Version")) {

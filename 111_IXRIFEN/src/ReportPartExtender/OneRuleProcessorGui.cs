@@ -34,21 +34,21 @@ namespace IXRIFEN.ReportPartExtender
 
         void NewOneRuleProcessor_OnNormColorChanged(object sender, System.EventArgs e)
         {
-            // Every colour except right and calculate, norm included, paints the cell red.
+            // Values outside the norm paint the cell red, a value within it green, a formula cell grey.
             switch (NormColor)
             {
-                case ORColor.norm:
-                case ORColor.tooless:
-                case ORColor.toomuch:
-                case ORColor.wrong:
+                case ORColor.extra_high_value:
+                case ORColor.low_value:
+                case ORColor.high_value:
+                case ORColor.extra_low_value:
                     EffectiveCell.Style.BackColor = System.Drawing.Color.Red;
                     break;
-                case ORColor.right:
+                case ORColor.norm:
                     EffectiveCell.Style.BackColor = System.Drawing.Color.LightGreen;
                     break;
-                case ORColor.calculate:
+                case ORColor.formula_collor:
                     EffectiveCell.Style.BackColor = System.Drawing.Color.LightGray;
-                    // A calculated cell is made read-only here, independent of LockCell.
+                    // A formula cell is made read-only here, independent of LockCell.
                     EffectiveCell.ReadOnly = true;
                     break;
             }

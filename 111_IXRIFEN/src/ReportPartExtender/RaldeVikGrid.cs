@@ -87,7 +87,7 @@ namespace IXRIFEN.ReportPartExtender
         public HistoryForm HistoryForm = null;
         public bool HasCalculateMethodics = false;
 
-        private Report.Helper.RulesProcessor.RulePeriodTypeEnum ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Annually;
+        private Report.Helper.RulesProcessor.RulePeriodTypeEnum ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Year;
         private GridNormColor GridNormColors = new GridNormColor();
         private int Month = -1;
         private int Quarter = -1;
@@ -142,6 +142,14 @@ namespace IXRIFEN.ReportPartExtender
                 // Cleanup is tied to Disposed, and closing stops the deferred resize work.
                 this.Disposed += RaldeVikGrid_Disposed;
             }
+        }
+        /// <summary>
+        /// Used when the grid is loaded by name for a document tab: the GUI object manager is
+        /// the one of that tab.
+        /// </summary>
+        public RaldeVikGrid(IGUIObjectManager guiObjectManager) : this()
+        {
+            GUIObjectManager_ = guiObjectManager;
         }
         public bool GetHasNITData()
         {
@@ -391,7 +399,7 @@ namespace IXRIFEN.ReportPartExtender
             if (initialized_)
             {
                 LoadJSONReport();
-                base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.MetadataSelected, this));
+                base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -472,7 +480,7 @@ namespace IXRIFEN.ReportPartExtender
                                 this.PreviouseNITReport = Report.Helper.NIT.NITProcessor.GetPreviouse(this.DataReadHelper,
                                     (int)this.report_info.IsSummary == -1,
                                     (int)this.report_info.IsCalculated == -1,
-                                    ref IsNITFirst);
+                                    out IsNITFirst);
                                  
                             }
                         }
@@ -492,19 +500,19 @@ namespace IXRIFEN.ReportPartExtender
                         Document.CustomObjectAdd(this.JSON_Methodics, "JSON_Methodics",true);
 
                         timer_load_grid_data.Start();
-                        if (JSON_Data.JsonableType == JsonableElementType.Element)
+                        if (JSON_Data.JsonableType == JsonableElementType.row)
                         {
                             GridCollors.Init((BELLERIA.BLL.Objects.RALDEVIK.Document)((BELLERIA.BLL.Document.Row)this.row_).Document);
                             GridNotes.Init((BELLERIA.BLL.Objects.RALDEVIK.Document)((BELLERIA.BLL.Document.Row)this.row_).Document);
                             RALDEVIK_INFO row_info = ((BELLERIA.BLL.Objects.RALDEVIK.Document)Document).RALDEVIK_INFOCollection[0, true];
                             if (row_info != null) {
-                                this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Annually;
+                                this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Year;
                                 switch (row_info.ReportType) {
-                                    case enumRaldeVikInterval.AnnualReport: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Annually; break;
-                                    case enumRaldeVikInterval.SubMonthReport: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.SubMonthly; break;
-                                    case enumRaldeVikInterval.MonthReport: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Monthly; break;
-                                    case enumRaldeVikInterval.__2Year: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Biennially; break;
-                                    case enumRaldeVikInterval.QuarterReport: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Quarterly; break;
+                                    case BELLERIA.BLL.Objects.RALDEVIK.enumRaldeVikInterval.Year: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Year; break;
+                                    case BELLERIA.BLL.Objects.RALDEVIK.enumRaldeVikInterval.Week: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Free; break;
+                                    case BELLERIA.BLL.Objects.RALDEVIK.enumRaldeVikInterval.Month: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Month; break;
+                                    case BELLERIA.BLL.Objects.RALDEVIK.enumRaldeVikInterval.HalfYear: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.HalfYear; break;
+                                    case BELLERIA.BLL.Objects.RALDEVIK.enumRaldeVikInterval.Quarter: this.ReportType = Report.Helper.RulesProcessor.RulePeriodTypeEnum.Quarter; break;
                                 }
 
 
@@ -1764,19 +1772,19 @@ namespace IXRIFEN.ReportPartExtender
                 switch (cellTag.CellValueType)
                 {
 
-                    case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Date:
+                    case JCellTag.JCellTag_enum_ValueType.Date:
                         this.cellDateTimePicker.Format = DateTimePickerFormat.Custom;
                         this.cellDateTimePicker.CustomFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
                         if (dgr_sender.CurrentCell.Value != null)
                             this.cellDateTimePicker.Value = ((DateTime)(dgr_sender.CurrentCell.Value));
                         break;
-                    case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Time:
+                    case JCellTag.JCellTag_enum_ValueType.Time:
                         this.cellDateTimePicker.Format = DateTimePickerFormat.Time;
                         this.cellDateTimePicker.ShowUpDown = true;
                         if (dgr_sender.CurrentCell.Value != null)
                             this.cellDateTimePicker.Value = DateTime.Now.Date.Add(TimeSpan.Parse(dgr_sender.CurrentCell.Value.ToString()));
                         break;
-                    case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.DateTime:
+                    case JCellTag.JCellTag_enum_ValueType.DateTime:
                         this.cellDateTimePicker.Format = DateTimePickerFormat.Custom;
                         this.cellDateTimePicker.CustomFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.FullDateTimePattern;
                         if (dgr_sender.CurrentCell.Value != null) this.cellDateTimePicker.Value = ((DateTime)(dgr_sender.CurrentCell.Value));
@@ -1808,13 +1816,13 @@ namespace IXRIFEN.ReportPartExtender
             switch (jcell.CellValueType)
             {
 
-                case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Date:
+                case JCellTag.JCellTag_enum_ValueType.Date:
                     (cellDateTimePicker.Tag as DataGridViewCell).Value = cellDateTimePicker.Value.Date;
                     break;
-                case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.Time:
+                case JCellTag.JCellTag_enum_ValueType.Time:
                     (cellDateTimePicker.Tag as DataGridViewCell).Value = cellDateTimePicker.Value.TimeOfDay;
                     break;
-                case BELLERIA.BLL.Objects.RALDEVIK.JCellTag.JCellTag_enum_ValueType.DateTime:
+                case JCellTag.JCellTag_enum_ValueType.DateTime:
                     (cellDateTimePicker.Tag as DataGridViewCell).Value = cellDateTimePicker.Value;
                     break;
 
@@ -2077,11 +2085,11 @@ namespace IXRIFEN.ReportPartExtender
 
         private void RaldeVikGrid_Enter(object sender, EventArgs e)
         {
-            base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.MetadataSelected, this));
+            base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
         public void RiseSelect()
         {
-            base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.MetadataSelected, this));
+            base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
         private void historyToolStripMenuItem_Click(object sender, EventArgs e)
         {

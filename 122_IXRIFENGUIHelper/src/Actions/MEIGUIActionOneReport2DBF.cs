@@ -37,7 +37,7 @@ namespace IXRIFEN.GUI.Helper.Actions
                 if (doc_i == null) return;
 
                 //Необходимо построить отчет
-                GUI.Helper.Common.ChooseSummaryReportByTemplate csr = new GUI.Helper.Common.ChooseSummaryReportByTemplate();
+                GUI.Helper.ChooseSummaryReportByTemplate csr = new GUI.Helper.ChooseSummaryReportByTemplate();
 
                 // The dialog takes a list of export templates. Here a one-element list is passed,
                 // so the same dialog serves both single and set exports.

@@ -57,7 +57,7 @@ namespace IXRIFEN.GUI.Helper.Actions
                 // If no entry qualifies, no dialog opens.
                 if (t_list_exp.Count > 0)
                 {
-                    GUI.Helper.Common.ChooseSummaryReportByTemplate csr = new GUI.Helper.Common.ChooseSummaryReportByTemplate();
+                    GUI.Helper.ChooseSummaryReportByTemplate csr = new GUI.Helper.ChooseSummaryReportByTemplate();
                     csr.TemplatesExports = t_list_exp;
                     csr.Manager = documentManager_;
                     System.Windows.Forms.Cursor.Current = c;

@@ -7,6 +7,7 @@ using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using IXRIFEN.GUI.Helper.dbf;
 using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
+using enumBoolean = BELLERIA.BLL.Objects.RALDEVIK.enumBoolean;
 
 
 namespace IXRIFEN.GUI.Helper.Actions
@@ -44,7 +45,7 @@ namespace IXRIFEN.GUI.Helper.Actions
             // проверка на сводный отчет
             if ((doc_in as Document).RALDEVIK_INFOCollection.UnfilteredCount == 0) return false;
             // Assumes doc_in is a RALDEVIK Document and reads only its first info row.
-            if ((doc_in as Document).RALDEVIK_INFOCollection[0, true].IsSummary== enumBoolean.Нет) return false;
+            if ((doc_in as Document).RALDEVIK_INFOCollection[0, true].IsSummary== enumBoolean.No) return false;
             template_ref_field = (doc_in as Document).RALDEVIK_INFOCollection[0, true].FIELD_PrivoNexRef;
             if (template_ref_field.IsEmpty) return false;
 

@@ -150,7 +150,7 @@ namespace IXRIFEN.GUI.Helper.Actions
             // already had.
             if (field_.IsEmpty)
             {
-                row.IsAutoNIT = enumBoolean.Не;
+                row.IsAutoNIT = enumBoolean.No;
             }
             else
             {
@@ -160,13 +160,13 @@ namespace IXRIFEN.GUI.Helper.Actions
                 if (selfReportRow != null && selfReportRow.ID == row.ID)
                 {
                     (field_ as BELLERIA.BLL.Fields.FieldRow ).Value = null;
-                    row.IsAutoNIT = enumBoolean.Не;
+                    row.IsAutoNIT = enumBoolean.No;
                     selfReportRow = null;
                 }
 
                 if(selfReportRow != null)
                 {
-                    row.IsAutoNIT = enumBoolean.Да;
+                    row.IsAutoNIT = enumBoolean.Yes;
                     // Both codes get a "NIT" suffix, e.g. DBCode "A10" becomes "A10NIT".
                     string e_DB = selfReportRow.DBCode + "NIT";
                     // The text before the first space of the source name is the candidate table

@@ -4,13 +4,13 @@ using System.Drawing;
 using IXRIFEN.Resources.IXRIFEN.GUI.Helper.Actions;
 using BELLERIA.BLL.Document;
 using System.Diagnostics;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
+using BELLERIA.BLL.Objects.RALDEVIK;
 using IXRIFEN.Report.Helper;
 using IXRIFEN.GUI.Helper.Actions.RulesUpload;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using IXRIFEN.GUI.Helper.Common;
-using RALDEVIK = BELLERIA.BLL.Objects.IXRIFEN_REPORT;
-using PRIVONEX = BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
 
 namespace IXRIFEN.GUI.Helper.Actions
 {   

@@ -6,6 +6,7 @@ using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
 using System;
 using System.Drawing;
+using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
 
 namespace IXRIFEN.GUI.Helper.Actions
 {
@@ -51,7 +52,7 @@ namespace IXRIFEN.GUI.Helper.Actions
             bool use = false;
             foreach (RALDEVIK_LINKED rowLnk in doc.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if(rowLnk.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.ВложенныйОтчёт)
+                if(rowLnk.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     use = true;
                     break;
@@ -69,7 +70,7 @@ namespace IXRIFEN.GUI.Helper.Actions
             // saved.
             foreach (RALDEVIK_LINKED rowLnk in doc.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (rowLnk.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.ВложенныйОтчёт)
+                if (rowLnk.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     needSum = true;
                     break;
@@ -98,7 +99,7 @@ namespace IXRIFEN.GUI.Helper.Actions
                     bool firstLoad = true;
                     foreach (RALDEVIK_LINKED rowLnk in doc.RALDEVIK_LINKEDCollection.UnfilteredRows)
                     {
-                        if (rowLnk.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.ВложенныйОтчёт)
+                        if (rowLnk.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                         {
                             Document docVl = (Document)rowLnk.ReportRef;
                             if (docVl != null)
@@ -117,7 +118,7 @@ namespace IXRIFEN.GUI.Helper.Actions
                 DataReadHelper dataReader = new DataReadHelper(info.Manager, info, jsonData, false);
                 // Recalculation runs once, after all children are summed and before anything is
                 // written back.
-                StaticHelpers.RecalculateData(dataReader, jsonData, jsonStruct, jsonRule, null);
+                IXRIFEN.Report.Helper.StaticHelpers.RecalculateData(dataReader, jsonData, jsonStruct, jsonRule, null);
 
                 data.ReportJSONData = jsonData.GetJSON();
                 // Rules are written back only if they serialize to non-blank JSON. Otherwise the

@@ -40,7 +40,7 @@ namespace IXRIFEN.GUI.Helper.Common
         /// <summary>
         /// Макимальная длина сообщени автоматом очищается
         /// </summary>
-        public int LimitOutput { get; set; } = 64000;
+        public long LimitOutput { get; set; } = 64000;
 
         private System.ComponentModel.IContainer components = null;
 

@@ -1,10 +1,10 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT;
+using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
 using IXRIFEN.Report.Helper.NIT;
 using IXRIFEN.Resources.IXRIFEN.GUI.Helper.Actions;
-using RALDEVIK = BELLERIA.BLL.Objects.IXRIFEN_REPORT;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace IXRIFEN.GUI.Helper.Actions.NIT
 {
@@ -48,11 +48,11 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
                         data_root = (JsonableElement)JSONHelper.ParseJSON(data.ReportJSONData, "Code");
                         var info = report.RALDEVIK_INFOCollection[0, true];
                         DataReadHelper = new DataReadHelper(report.Manager, info, data_root, true);
-                        rules_root = StaticHelpers.GetReportJSONRules(report);
-                        struct_root = StaticHelpers.GetReportJSONStruct(report);
+                        rules_root = IXRIFEN.Report.Helper.StaticHelpers.GetReportJSONRules(report);
+                        struct_root = IXRIFEN.Report.Helper.StaticHelpers.GetReportJSONStruct(report);
                         // A value of -1 in these fields is treated as true.
                         PreviouseNITReport = NITProcessor.GetPreviouse(DataReadHelper, (int)info.IsSummary == -1 ,
-                            (int)info.IsCalculated==-1, ref IsFirst);
+                            (int)info.IsCalculated==-1, out IsFirst);
                     }
                 }
             }

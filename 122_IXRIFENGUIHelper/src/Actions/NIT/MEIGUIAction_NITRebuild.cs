@@ -6,9 +6,7 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
     using BELLERIA.BLL.Objects.RALDEVIK;
     using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Actions.GUIRowCollectionActionBase;
-    using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-    using BELLERIA.GUI.Win.Interfaces;
-    using IXRIFEN.GUI.Helper.Actions.CalculateMethodics;
+            using IXRIFEN.GUI.Helper.Actions.CalculateMethodics;
     using IXRIFEN.GUI.Helper.Common;
     using IXRIFEN.Report.Helper;
     using System;
@@ -61,7 +59,7 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
 
                 // Summary status is stored here because doRunAction relies on it and has no other
                 // way to know it.
-                IsSummary = (rowCollection_in.Document as BELLERIA.BLL.Objects.RALDEVIK.Document).RALDEVIK_INFOCollection[0, true].IsSummary == enumMRI_IS_SUMMARY.YES;
+                IsSummary = (rowCollection_in.Document as BELLERIA.BLL.Objects.RALDEVIK.Document).RALDEVIK_INFOCollection[0, true].IsSummary == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes;
                 if (IsSummary)
                 {
                     (l_DocManager as BELLERIA.BLL.Common.IFDLogger).Verbose("MEIGUIAction_NITRebuild.IsActivate -> CheckResult = true (due to IsSummary)");
@@ -166,7 +164,7 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
                         sr.SelectedReports = l_RRs;
 
                         var mri = l_Doc.RALDEVIK_INFOCollection[0, true];
-                        bool IsYearSummary = mri.IsYearSummary == enumMRI_ST_YEARSUMMARY.YES;
+                        bool IsYearSummary = mri.IsYearSummary == BELLERIA.BLL.Objects.RALDEVIK.enumBoolean.Yes;
                         DateTime? l_DateOn = null;
                         if (!mri.FIELD_DateOn.IsEmpty)
                         {

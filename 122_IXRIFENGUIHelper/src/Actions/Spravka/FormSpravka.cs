@@ -34,7 +34,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
         /// Records which kind of list guiRowChooseDetails was last initialised with. Column means
         /// the details are table rows; Row means they are type-0 headers.
         /// </summary>
-        init_details initDetails = init_details.None;
+        init_details initDetails = init_details.none;
 
         public FormSpravka()
         {
@@ -57,7 +57,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             }
 
             // Only tables that belong to this report document can be chosen.
-            var filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equal, report_template.DocumentID);
+            var filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, report_template.DocumentID);
 
             this.guiRowChooseTable.MultiSelect = false;
             this.guiRowChooseTable.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE", filter);
@@ -91,7 +91,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 this.listBoxPeriods.DataSource = null;
                 this.listBoxPeriods.Refresh();
             }
-            var filter = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.Equal, SelectedTableInfo.ID);
+            var filter = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.equal, SelectedTableInfo.ID);
 
             this.guiRowChooseRow.MultiSelect = false;
             this.guiRowChooseRow.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE_ROW", filter);
@@ -101,7 +101,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             // The header filter copies the row filter and adds HeaderType_ID = 0, so the row
             // filter itself is left unchanged.
             var filter1 = filter.Copy();
-            filter1.AddFilter("HeaderType_ID", FDFilter_operand.Equal, 0);
+            filter1.AddFilter("HeaderType_ID", FDFilter_operand.equal, 0);
 
             this.guiRowChooseHeader.MultiSelect = false;
             this.guiRowChooseHeader.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE_HEADER", filter1);
@@ -120,7 +120,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 this.listBoxPeriods.Refresh();
             }
             SelectedHeaderInfo = guiRowChooseHeader.SelectedRows[0];
-            DoInitDetails(init_details.Column);
+            DoInitDetails(init_details.header);
         }
 
         private void GuiRowChooseRow_OnSelect(object sender, EventArgs e)
@@ -133,7 +133,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 this.listBoxPeriods.Refresh();
             }
             SelectedRowInfo = guiRowChooseRow.SelectedRows[0];
-            DoInitDetails(init_details.Row);
+            DoInitDetails(init_details.row);
         }
 
         /// <summary>
@@ -145,28 +145,28 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
         {
             if (SelectedTableInfo == null)
             {
-                initDetails = init_details.None;
+                initDetails = init_details.none;
                 return;
             }
 
-            if (type_to_init == init_details.Column)
+            if (type_to_init == init_details.header)
             {
-                var filter_1 = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.Equal, SelectedTableInfo.ID);
+                var filter_1 = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.equal, SelectedTableInfo.ID);
                 this.guiRowChooseDetails.MultiSelect = true;
                 this.guiRowChooseDetails.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE_ROW", filter_1);
                 this.guiRowChooseDetails.OnSelect += GuiRowChooseDetails_OnSelect;
                 this.guiRowChooseDetails.Enabled = true;
-                initDetails = init_details.Column;
+                initDetails = init_details.header;
             }
             else
             {
-                var filter_1 = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.Equal, SelectedTableInfo.ID);
-                filter_1.AddFilter("HeaderType_ID", FDFilter_operand.Equal, 0);
+                var filter_1 = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.equal, SelectedTableInfo.ID);
+                filter_1.AddFilter("HeaderType_ID", FDFilter_operand.equal, 0);
                 this.guiRowChooseDetails.MultiSelect = true;
                 this.guiRowChooseDetails.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE_HEADER", filter_1);
                 this.guiRowChooseDetails.OnSelect += GuiRowChooseDetails_OnSelect;
                 this.guiRowChooseDetails.Enabled = true;
-                initDetails = init_details.Row;
+                initDetails = init_details.row;
             }
 
 
@@ -199,18 +199,18 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             {
                 guiRowChooseHeader.Enabled = true;
                 guiRowChooseRow.Enabled = false;
-                if (initDetails != init_details.Column)
+                if (initDetails != init_details.header)
                 {
-                    DoInitDetails(init_details.Column);
+                    DoInitDetails(init_details.header);
                 }
             }
             else
             {
                 guiRowChooseHeader.Enabled = false;
                 guiRowChooseRow.Enabled = true;
-                if (initDetails != init_details.Row)
+                if (initDetails != init_details.row)
                 {
-                    DoInitDetails(init_details.Row);
+                    DoInitDetails(init_details.row);
                 }
             }
         }
@@ -429,11 +429,11 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 var table = Manager.GetRow(SelectedTableInfo.ID, SelectedTableInfo.TypeName, true)
                     as BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE;
 
-                if (initDetails == init_details.Column)
+                if (initDetails == init_details.header)
                 {
                     foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_ROW rowE in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
                     {
-                        if (rowE.IsActive == BELLERIA.BLL.Common.TRISTATE.True)
+                        if (rowE.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes)
                         {
                             Details.Add(rowE.IRowInfo);
                         }
@@ -443,8 +443,8 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 {
                     foreach (BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER headE in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
                     {
-                        if (headE.IsActive == BELLERIA.BLL.Common.TRISTATE.True 
-                            && headE.HeaderType == enumIXRIFEN_COLUMN_TYPE.COLUMN)
+                        if (headE.IsActive == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes 
+                            && headE.HeaderType == enumIXRIFEN_COLUMN_TYPE.Normal)
                         {
                             Details.Add(headE.IRowInfo);
                         }

@@ -103,7 +103,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             {
                 initDetails = init_details.none;
             }
-            else if (type_to_init == init_details.rows)
+            else if (type_to_init == init_details.row)
             {
                 IFDFilter filter = FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.equal, SelectedTableInfo.ID);
 
@@ -112,7 +112,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                     "PRIVONEX", "LORRANIA_REPORT_TABLE_ROW", filter);
                 guiRowChooseDetails.OnSelect += new EventHandler(GuiRowChooseDetails_OnSelect);
                 guiRowChooseDetails.Enabled = true;
-                initDetails = init_details.rows;
+                initDetails = init_details.row;
             }
             else
             {
@@ -124,7 +124,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                     "PRIVONEX", "LORRANIA_REPORT_TABLE_HEADER", filter);
                 guiRowChooseDetails.OnSelect += new EventHandler(GuiRowChooseDetails_OnSelect);
                 guiRowChooseDetails.Enabled = true;
-                initDetails = init_details.headers;
+                initDetails = init_details.header;
             }
         }
 
@@ -188,7 +188,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 Details = null;
             }
             this.SelectedHeaderInfo = guiRowChooseHeader.SelectedRows[0];
-            DoInitDetails(init_details.rows);
+            DoInitDetails(init_details.row);
         }
 
         /// <summary>
@@ -203,7 +203,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                 Details = null;
             }
             this.SelectedRowInfo = guiRowChooseRow.SelectedRows[0];
-            DoInitDetails(init_details.headers);
+            DoInitDetails(init_details.header);
         }
 
         /// <summary>
@@ -252,18 +252,18 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             {
                 guiRowChooseHeader.Enabled = true;
                 guiRowChooseRow.Enabled = false;
-                if(initDetails != init_details.rows)
+                if(initDetails != init_details.row)
                 {
-                    DoInitDetails(init_details.rows);
+                    DoInitDetails(init_details.row);
                 }
             }
             else
             {
                 guiRowChooseHeader.Enabled = false;
                 guiRowChooseRow.Enabled = true;
-                if(initDetails != init_details.headers)
+                if(initDetails != init_details.header)
                 {
-                    DoInitDetails(init_details.headers);
+                    DoInitDetails(init_details.header);
                 }
             }
         }

@@ -1,0 +1,17 @@
+namespace BELLERIA.GUI.Win.Objects.PRIVONEX
+{
+    /// <summary>
+    /// Tab of the IXRIFEN_STATREPORT_MASK rows in the EDIT mode.
+    /// </summary>
+    public class IXRIFEN_STATREPORT_MASKControlTab_EDIT : PRIVONEXPieceControlTab
+    {
+        public IXRIFEN_STATREPORT_MASKControlTab_EDIT() : this(null, null)
+        {
+        }
+
+        public IXRIFEN_STATREPORT_MASKControlTab_EDIT(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
+            : base(guiObjectManager, documentControl, "IXRIFEN_STATREPORT_MASK", new IXRIFEN_STATREPORT_MASKControlOnTab(guiObjectManager, documentControl))
+        {
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace BELLERIA.GUI.Win.Objects.PRIVONEX
+{
+    /// <summary>
+    /// Row of LORRANIA_REPORT_TABLE_ROW on the tab of the document view without a mode. That view only shows the
+    /// document, so the row is shown with the fields and the layout of the RO mode.
+    /// </summary>
+    public class LORRANIA_REPORT_TABLE_ROWRowControl : LORRANIA_REPORT_TABLE_ROWRowControl_RO
+    {
+        public LORRANIA_REPORT_TABLE_ROWRowControl() : this(null)
+        {
+        }
+
+        public LORRANIA_REPORT_TABLE_ROWRowControl(IGUIObjectManager manager) : base(manager)
+        {
+        }
+    }
+}
