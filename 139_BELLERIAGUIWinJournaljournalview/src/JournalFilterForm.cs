@@ -129,8 +129,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            FDFilter filter_and = new FDFilter(FDFilterGroup_operand.and);
-            FDFilter filter_or = new FDFilter(FDFilterGroup_operand.or);
+            FDFilter filter_and = new FDFilter(FDFilterGroup_operand.AND);
+            FDFilter filter_or = new FDFilter(FDFilterGroup_operand.OR);
 			// For text fields, a non-empty value becomes a "contains" match; for example, typing
 			// 12 matches every code containing 12. A ticked field with a null or empty value
 			// becomes "equal to the empty string", not "any value".
@@ -155,12 +155,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 									FDFilter_operand.equal, string.Empty);
 			}
 			// Reference fields are filtered on the field name with "_ID" appended. No selection or
-			// Guid.Empty gives an is_null test; otherwise the selected row's RowID is compared.
+			// Guid.Empty gives an equal_null test; otherwise the selected row's RowID is compared.
 			if (journalFilterUserControl1.fieldControlSydeVo.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlSydeVo.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlSydeVo.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlSydeVo.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlSydeVo.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlSydeVo.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlSydeVo.FieldValue).RowID);
 			}
@@ -179,7 +179,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 			{
 				if (journalFilterUserControl1.fieldControlDRAVOBEXRef.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlDRAVOBEXRef.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlDRAVOBEXRef.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlDRAVOBEXRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlDRAVOBEXRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlDRAVOBEXRef.FieldValue).RowID);
 			}
@@ -226,7 +226,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 			{
 				if (journalFilterUserControl1.fieldControlDefaultDistrict.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlDefaultDistrict.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlDefaultDistrict.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlDefaultDistrict.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlDefaultDistrict.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlDefaultDistrict.FieldValue).RowID);
 			}
@@ -236,7 +236,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 				// compared, not a RowID.
 				if (journalFilterUserControl1.fieldControlMainDRAROLIO.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlMainDRAROLIO.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlMainDRAROLIO.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlMainDRAROLIO.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlMainDRAROLIO.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)journalFilterUserControl1.fieldControlMainDRAROLIO.FieldValue).DocumentID);
 			}
@@ -245,7 +245,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 				// Document link like MainDRAROLIO, compared by DocumentID.
 				if (journalFilterUserControl1.fieldControlParentDRAROLIO.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlParentDRAROLIO.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlParentDRAROLIO.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlParentDRAROLIO.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlParentDRAROLIO.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)journalFilterUserControl1.fieldControlParentDRAROLIO.FieldValue).DocumentID);
 			}
@@ -271,7 +271,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 			{
 				if (journalFilterUserControl1.fieldControlOrgForm.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlOrgForm.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgForm.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgForm.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgForm.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlOrgForm.FieldValue).RowID);
 			}
@@ -279,7 +279,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 			{
 				if (journalFilterUserControl1.fieldControlOwnForm.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlOwnForm.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlOwnForm.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlOwnForm.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlOwnForm.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlOwnForm.FieldValue).RowID);
 			}
@@ -287,7 +287,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 			{
 				if (journalFilterUserControl1.fieldControlOrgLeveling.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlOrgLeveling.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgLeveling.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgLeveling.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgLeveling.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlOrgLeveling.FieldValue).RowID);
 			}
@@ -295,7 +295,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
 			{
 				if (journalFilterUserControl1.fieldControlOrgOwning.FieldValue.FieldValue == null ||
 					journalFilterUserControl1.fieldControlOrgOwning.FieldValue.FieldValue.Equals(Guid.Empty))
-					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgOwning.FieldValue.Name + "_ID", FDFilter_operand.is_null, null);
+					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgOwning.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				else
 					filter_and.AddFilter(journalFilterUserControl1.fieldControlOrgOwning.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlOrgOwning.FieldValue).RowID);
 			}

@@ -607,20 +607,20 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
         /// <summary>
         /// Sums row counts and takes the latest Changed time over all sources, each queried with
         /// the same filters the data load would use. Example: counts of 3 and 5 give 8. Changed
-        /// times of 10:00 and 10:05 give 10:05. The first source with a status other than VSI_Ok is
+        /// times of 10:00 and 10:05 give 10:05. The first source with a status other than succed is
         /// returned as is and the rest are not queried. With no sources the result stays
-        /// VSI_Unknown with count 0.
+        /// unsupported with count 0.
         /// </summary>
         public IViewStatusInfo GetJournalStatusInfo()
         {
             BELLERIA.BLL.Common.ViewStatusInfo l_result = new BELLERIA.BLL.Common.ViewStatusInfo()
             {
-                StatusInfo = ViewStatusInfo_enum.VSI_Unknown,
+                StatusInfo = ViewStatusInfo_enum.unsupported,
                 Count = 0
             };
 
             // Init is retried on every call until the container exists. Until then the status
-            // stays VSI_Unknown.
+            // stays unsupported.
             if (!initialized_) Init();
             if (!initialized_) return l_result;
 
@@ -657,7 +657,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
 
                 IViewStatusInfo l_result_local = manager_.GetViewInfo(v.Key, l_mandatory_filter);
-                if (l_result_local.StatusInfo != ViewStatusInfo_enum.VSI_Ok)
+                if (l_result_local.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return l_result_local;
                 }
