@@ -21,7 +21,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
         }
 
 
-        public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDocumentControl(string Mode)
+        public BELLERIA.GUI.Win.IDocumentControl GetDocumentControl(string Mode)
         {
             // ModeList is always empty, so every mode takes the else branch and gets the tab
             // control.
@@ -37,7 +37,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
             return null;
         }
 
-        public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDefaultDocumentControl()
+        public BELLERIA.GUI.Win.IDocumentControl GetDefaultDocumentControl()
         {
             return new BELLERIA.GUI.Win.Objects.SydeVo.SydeVoObjectControlTab(this);
         }
@@ -77,7 +77,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
                 {
                     // The cast throws if the matched type does not implement IRowControl; it needs
                     // a public parameterless constructor.
-                    BELLERIA.GUI.Win.Fields.IRowControl RowControl = (IRowControl)ass.CreateInstance(namespce);
+                    BELLERIA.GUI.Win.IRowControl RowControl = (IRowControl)ass.CreateInstance(namespce);
 
                     if (RowControl != null)
                     {

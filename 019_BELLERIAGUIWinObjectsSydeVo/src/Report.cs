@@ -5,6 +5,7 @@ using System.Collections;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.SydeVo;
+using Document = BELLERIA.BLL.Objects.SydeVo.Document;
 using BELLERIA.BLL.Document;
 using Microsoft.Reporting.WinForms;
 using BELLERIA.Common;

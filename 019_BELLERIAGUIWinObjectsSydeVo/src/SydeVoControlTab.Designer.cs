@@ -1,6 +1,6 @@
 namespace BELLERIA.GUI.Win.Objects.SydeVo
 {
-  partial class SydeVoControlTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+  partial class SydeVoControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
   {
     private SydeVoControlOnTab SydeVoControl;
     private System.Windows.Forms.TabControl tabControlMain;

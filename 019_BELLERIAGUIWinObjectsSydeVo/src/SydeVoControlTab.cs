@@ -4,6 +4,7 @@ using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using System.ComponentModel;
 
 #endregion Using directives
@@ -152,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
         this.Refresh();
 
         if (this.Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.LOADED, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

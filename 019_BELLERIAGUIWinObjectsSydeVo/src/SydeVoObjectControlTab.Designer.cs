@@ -48,11 +48,11 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 			this.toolStripButtonReport = new System.Windows.Forms.ToolStripButton();
 			this.toolStripButtonSecure = new System.Windows.Forms.ToolStripButton();
 			this.toolStripButtonSecure.Enabled = false;
-			this.documentStatusControlSydeVo = new BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl();
+			this.documentStatusControlSydeVo = new BELLERIA.GUI.Win.DocumentStatusControl();
 			this.panelSydeVo = new System.Windows.Forms.Panel();
 			this.tabControlSydeVo = new System.Windows.Forms.TabControl();
 			this.tabPageDocument = new System.Windows.Forms.TabPage();
-			this.documentControlMain = new BELLERIA.GUI.Win.DocumentControl.DocumentControl();
+			this.documentControlMain = new BELLERIA.GUI.Win.DocumentControl();
 			this.tabPageSydeVo = new System.Windows.Forms.TabPage();
 			this.control_SydeVo = new SydeVoControlTab(this.GUIObjectManager, this);
 			this.tabPageSydeVo_LOG = new System.Windows.Forms.TabPage();
@@ -343,9 +343,9 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 		private SydeVo_LOGControlTab control_SydeVo_LOG;
 
 		private TabPage tabPageDocument;
-		private DocumentControl.DocumentControl documentControlMain;
+		private DocumentControl documentControlMain;
 
-		private DocumentStatusControl.DocumentStatusControl documentStatusControlSydeVo;
+		private DocumentStatusControl documentStatusControlSydeVo;
 
 		private ToolStrip toolStrip1;
 		private ToolStripButton toolStripButtonClose;

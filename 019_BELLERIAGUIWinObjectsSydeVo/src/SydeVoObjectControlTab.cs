@@ -16,13 +16,9 @@ using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.BLL.Objects.SydeVo;
 using Document = BELLERIA.BLL.Objects.SydeVo.Document;
 
@@ -384,13 +380,13 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 			switch (e.ActionType)
 			{
 				// Выбрали документ
-				case BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Document:
+				case BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IDocumentControl:
 					{
 						SetDocumentControl();
 						break;
 					}
 				// Выбрали табличную часть
-				case BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection:
+				case BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					{
 						IRowCollectionControl rowCollection = (IRowCollectionControl)e.ActionObject;
 						SetRowCollection(rowCollection);
@@ -398,7 +394,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 						break;
 					}
 				// Выбрали строку
-				case BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row:
+				case BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl:
 					{
 						IRowControl row = (IRowControl)e.ActionObject;
 						SetRow(row);

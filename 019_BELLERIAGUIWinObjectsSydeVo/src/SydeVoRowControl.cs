@@ -8,17 +8,12 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 	using BELLERIA.BLL;
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Document;
-	using BELLERIA.BLL.FieldInt;
-	using BELLERIA.BLL.FieldString;
 	using BELLERIA.GUI;
 	using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Common;
 	using BELLERIA.GUI.Win.Fields;
-	using BELLERIA.GUI.Win.Common.CommonButtons;
-	using BELLERIA.GUI.Win.DocumentStatusControl;
     using BELLERIA.GUI.Win.Common.ObjectRights;
 	using BELLERIA.GUI.GUIEvents;
-	using BELLERIA.GUI.Win.Interfaces;
 	using System.Resources;
 	using System.Drawing;
     using BELLERIA.Common;
@@ -81,9 +76,9 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
             // collection's document, so parentRowCollection must not be null then. layoutHelper_
             // is built before base.Init because the settings file name properties read it.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "SydeVo", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "SydeVo", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "SydeVo", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "SydeVo", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
 
@@ -248,7 +243,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
             // The designer can raise Enter too, and item selection is only reported at run time.
             if (DesignMode)
                 return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         

@@ -5,12 +5,10 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Common;
 
 

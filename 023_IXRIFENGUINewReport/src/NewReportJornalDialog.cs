@@ -135,10 +135,10 @@ namespace IXRIFEN.GUI.NewReport
             BELLERIA.BLL.Objects.PRIVONEX.Document template_document = (BELLERIA.BLL.Objects.PRIVONEX.Document)manager_.DocumentById(template_Info, true);
             // The template stays locked by this extender while the report is built from it and is
             // unlocked right after.
-            template_document.Lock(this);
+            ((BELLERIA.IFDDisposable)template_document).Lock(this);
             IDocument document;
             document = IXRIFEN.GUI.Helper.StaticHelpers.CreateReportGUI(GUIManager, document_, DRAROLIO_Info, template_document);
-            template_document.UnLock(this);
+            ((BELLERIA.IFDDisposable)template_document).UnLock(this);
 
             // A null result from CreateReportGUI means building failed or was abandoned, so the
             // new row is cancelled.

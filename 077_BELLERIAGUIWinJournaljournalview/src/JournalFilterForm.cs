@@ -186,11 +186,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
         {
             // All ticked conditions are collected into this And group, so a row has to meet every
             // one of them.
-            FDFilterGroup filter__ = new FDFilter(FDFilterGroup_operand.And);
-            FDFilterGroup filter_activity = new FDFilter(FDFilterGroup_operand.Or);
+            FDFilterGroup filter__ = new FDFilter(FDFilterGroup_operand.AND);
+            FDFilterGroup filter_activity = new FDFilter(FDFilterGroup_operand.OR);
 
-            // For text fields, a non-empty value becomes a Like condition on the entered text. A
-            // ticked field left empty still adds a condition, with operand None and an empty
+            // For text fields, a non-empty value becomes a contains condition on the entered text. A
+            // ticked field left empty still adds a condition, with operand equal and an empty
             // string.
             if (journalFilterUserControl1.fieldControlName.FilterChecked)
             {
@@ -198,13 +198,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 && journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name,
-                        FDFilter_operand.Like,
+                        FDFilter_operand.contains,
                         journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -217,13 +217,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -234,20 +234,20 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 && journalFilterUserControl1.fieldControlObjectTypeName.FieldValue.FieldValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlObjectTypeName.FieldValue.Name,
-                        FDFilter_operand.Like,
+                        FDFilter_operand.contains,
                         journalFilterUserControl1.fieldControlObjectTypeName.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlObjectTypeName.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
 
             // Reference fields filter on the key column, named after the field with "_ID"
             // appended: a field named X gives X_ID. With no row chosen, or Guid.Empty, the
-            // condition is notNull, so any row that has a reference passes. Otherwise the
+            // condition is not_null, so any row that has a reference passes. Otherwise the
             // condition matches the chosen RowID, which requires FieldValue to be a FieldRow.
             if (journalFilterUserControl1.fieldControlSTDAccOwner.FilterChecked)
             {
@@ -256,14 +256,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 {
                     filter__.AddFilter(
                         journalFilterUserControl1.fieldControlSTDAccOwner.FieldValue.Name + "_ID",
-                        FDFilter_operand.notNull,
+                        FDFilter_operand.not_null,
                         null);
                 }
                 else
                 {
                     filter__.AddFilter(
                         journalFilterUserControl1.fieldControlSTDAccOwner.FieldValue.Name + "_ID",
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         ((FieldRow)journalFilterUserControl1.fieldControlSTDAccOwner.FieldValue).RowID);
                 }
             }
@@ -273,13 +273,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlTheIntervalStyle.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlTheIntervalStyle.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlTheIntervalStyle.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlTheIntervalStyle.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -289,13 +289,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlDayOfWeek.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlDayOfWeek.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlDayOfWeek.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlDayOfWeek.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -305,13 +305,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlAutoCreate.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlAutoCreate.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlAutoCreate.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlAutoCreate.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -323,14 +323,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 {
                     filter__.AddFilter(
                         journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.Name + "_ID",
-                        FDFilter_operand.notNull,
+                        FDFilter_operand.not_null,
                         null);
                 }
                 else
                 {
                     filter__.AddFilter(
                         journalFilterUserControl1.fieldControlReportTypeRef.FieldValue.Name + "_ID",
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         ((FieldRow)journalFilterUserControl1.fieldControlReportTypeRef.FieldValue).RowID);
                 }
             }
@@ -340,13 +340,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsYearSummary.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -356,13 +356,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlIsAllowSubReports.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsAllowSubReports.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlIsAllowSubReports.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsAllowSubReports.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -372,13 +372,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlIsForceSubReports.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsForceSubReports.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlIsForceSubReports.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsForceSubReports.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -388,105 +388,105 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
             if (journalFilterUserControl1.fieldControlExcelPage.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelPage.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelPage.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelCol.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelCol.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelCol.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelRow.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelRow.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelRow.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelPageYear.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelPageYear.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelPageYear.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelColYear.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelColYear.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelColYear.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelRowYear.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelRowYear.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelRowYear.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelPageQarter.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelPageQarter.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelPageQarter.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelColQarter.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelColQarter.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelColQarter.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelRowQuarter.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelRowQuarter.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelRowQuarter.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelPageMonth.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelPageMonth.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelPageMonth.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelColMonth.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelColMonth.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelColMonth.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelRowMonth.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelRowMonth.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelRowMonth.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelPageDate.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelPageDate.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelPageDate.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelColDate.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelColDate.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelColDate.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlExcelRowDate.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlExcelRowDate.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlExcelRowDate.FieldValue.FieldValue);
             }
 
@@ -495,13 +495,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 if (journalFilterUserControl1.fieldControlIsCalculated.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsCalculated.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         journalFilterUserControl1.fieldControlIsCalculated.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlIsCalculated.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -509,14 +509,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
             if (journalFilterUserControl1.fieldControlDateProceedFrom.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlDateProceedFrom.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlDateProceedFrom.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlLastParsed.FilterChecked)
             {
                 filter__.AddFilter(journalFilterUserControl1.fieldControlLastParsed.FieldValue.Name,
-                    FDFilter_operand.None,
+                    FDFilter_operand.equal,
                     journalFilterUserControl1.fieldControlLastParsed.FieldValue.FieldValue);
             }
 
@@ -526,13 +526,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
                 && journalFilterUserControl1.fieldControlControlCode.FieldValue.FieldValue.ToString().Length > 0)
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlControlCode.FieldValue.Name,
-                        FDFilter_operand.Like,
+                        FDFilter_operand.contains,
                         journalFilterUserControl1.fieldControlControlCode.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
                     filter__.AddFilter(journalFilterUserControl1.fieldControlControlCode.FieldValue.Name,
-                        FDFilter_operand.None,
+                        FDFilter_operand.equal,
                         string.Empty);
                 }
             }
@@ -1256,7 +1256,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(lI, null);
+            keyComboBox1.Init(lI);
             keyComboBox1.SelectItemByTag(filterDataActive_);
             BackFilterToForm();
 

@@ -17,7 +17,6 @@ using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Interfaces;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED

@@ -5,6 +5,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Constants;
 
 using System.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
 {
@@ -20,7 +21,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
     /// <summary>Тип документа журнала</summary>
     public string DocumentType { get { return documentType_; } }
     /// <summary>Return ID of the caller</summary>
-    public string CallerID { get { return callerID_; } set { callerID_ = value; if (!JournalParametersContainer.CodeName.EndsWith("_" + callerID_)) { JournalParametersContainer.CodeName = "journal_viewPRIVONEX__GENERATED_" + callerID_; layoutHelper_ = null; layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataGridViewColumn, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts); layoutHelper_FilterData_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts); journalParametersContainer_.SettingsFile = layoutHelper_.FileName; journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties; journalParametersContainer_.SettingsFilterDataFile=layoutHelper_FilterData_.FileName; } } }
+    public string CallerID { get { return callerID_; } set { callerID_ = value; if (!JournalParametersContainer.CodeName.EndsWith("_" + callerID_)) { JournalParametersContainer.CodeName = "journal_viewPRIVONEX__GENERATED_" + callerID_; layoutHelper_ = null; layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts); layoutHelper_FilterData_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts); journalParametersContainer_.SettingsFile = layoutHelper_.FileName; journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties; journalParametersContainer_.SettingsFilterDataFile=layoutHelper_FilterData_.FileName; } } }
     /// <summary>Параметры журнала</summary>
     public IFDJournalParametersContainer JournalParametersContainer
     {
@@ -34,8 +35,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
         // The layout file names depend on callerID_, so each caller keeps its own column layout
         // and filter data. A CallerID set after this point rebuilds both helpers under the new
         // name. manager_ must be non-null here because its SessionInfo supplies the layouts path.
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataGridViewColumn, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewPRIVONEX__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
         // Column headers are looked up in the resources of JournalUserControl under keys of the
         // form "<journal code>_<column>.HeaderText".
         ResourceManager resourceManager = new ResourceManager(typeof(JournalUserControl));
@@ -80,100 +81,100 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_IsActive.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Активный"; } } catch { }
         // The first argument is the journal column key. It must match the first argument of the
         // AddViewColumn call for the same field further down.
-        journalParametersContainer_.AddJournalColumn("IsActive", "Активный", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("IsActive", "Активный", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_DateProceedFrom.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Автоматически создавать с"; } } catch { }
-        // DateColumn sort type, so rows order by date rather than by the text of the value.
-        journalParametersContainer_.AddJournalColumn("DateProceedFrom", "Автоматически создавать с", BELLERIA.BLL.ColumnSortType.DateColumn, true, false, string.Empty);
+        // AsDate sort type, so rows order by date rather than by the text of the value.
+        journalParametersContainer_.AddJournalColumn("DateProceedFrom", "Автоматически создавать с", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_LastParsed.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Последняя обработка"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("LastParsed", "Последняя обработка", BELLERIA.BLL.ColumnSortType.DateColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("LastParsed", "Последняя обработка", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelRow.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel строка (Организация)"; } } catch { }
-        // NumSortColumn makes the Excel row, column and sheet numbers sort numerically. For
+        // AsNumeric makes the Excel row, column and sheet numbers sort numerically. For
         // example, 10 comes after 9 rather than after 1.
-        journalParametersContainer_.AddJournalColumn("ExcelRow", "Excel строка (Организация)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelRow", "Excel строка (Организация)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_IsAllowSubReports.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Разрешить подведомственное утверждение"; } } catch { }
-        // Flag columns use StringColumn, so they sort by their displayed text.
-        journalParametersContainer_.AddJournalColumn("IsAllowSubReports", "Разрешить подведомственное утверждение", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        // Flag columns use AsString, so they sort by their displayed text.
+        journalParametersContainer_.AddJournalColumn("IsAllowSubReports", "Разрешить подведомственное утверждение", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelColYear.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel колонка (Год)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelColYear", "Excel колонка (Год)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelColYear", "Excel колонка (Год)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_Name.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Наименование"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("Name", "Наименование", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("Name", "Наименование", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelRowDate.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel строка (Дата)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelRowDate", "Excel строка (Дата)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelRowDate", "Excel строка (Дата)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelRowQuarter.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel строка (Квартал)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelRowQuarter", "Excel строка (Квартал)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelRowQuarter", "Excel строка (Квартал)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelPageDate.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel страница (Дата)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelPageDate", "Excel страница (Дата)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelPageDate", "Excel страница (Дата)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_IsYearSummary.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Дополнительный годовой отчёт"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("IsYearSummary", "Дополнительный годовой отчёт", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_STDAccOwner.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Ответственный сотрудник"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("STDAccOwner", "Ответственный сотрудник", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("STDAccOwner", "Ответственный сотрудник", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelRowYear.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel строка (Год)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelRowYear", "Excel строка (Год)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelRowYear", "Excel строка (Год)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelPageMonth.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel страница (Месяц)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelPageMonth", "Excel страница (Месяц)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelPageMonth", "Excel страница (Месяц)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelPage.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel страница (Организация)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelPage", "Excel страница (Организация)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelPage", "Excel страница (Организация)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ObjectTypeName.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Тип объекта в БД"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ObjectTypeName", "Тип объекта в БД", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ObjectTypeName", "Тип объекта в БД", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelPageYear.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel страница (Год)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelPageYear", "Excel страница (Год)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelPageYear", "Excel страница (Год)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelRowMonth.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel строка (Месяц)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelRowMonth", "Excel строка (Месяц)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelRowMonth", "Excel строка (Месяц)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ControlCode.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Код контролей"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ControlCode", "Код контролей", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ControlCode", "Код контролей", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ReportTypeRef.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Тип отчёта"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ReportTypeRef", "Тип отчёта", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_AutoCreate.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Создавать автоматически"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("AutoCreate", "Создавать автоматически", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("AutoCreate", "Создавать автоматически", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelCol.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel колонка (Организация)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelCol", "Excel колонка (Организация)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelCol", "Excel колонка (Организация)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelPageQarter.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel страница (Квартал)"; } } catch { }
         // "Qarter" is spelled this way in the key, and it must match the view column name exactly.
         // The same applies to ExcelColQarter.
-        journalParametersContainer_.AddJournalColumn("ExcelPageQarter", "Excel страница (Квартал)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelPageQarter", "Excel страница (Квартал)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelColMonth.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel колонка (Месяц)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelColMonth", "Excel колонка (Месяц)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelColMonth", "Excel колонка (Месяц)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelColQarter.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel колонка (Квартал)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelColQarter", "Excel колонка (Квартал)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelColQarter", "Excel колонка (Квартал)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_DayOfWeek.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "День недели"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("DayOfWeek", "День недели", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("DayOfWeek", "День недели", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_ExcelColDate.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Excel колонка (Дата)"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("ExcelColDate", "Excel колонка (Дата)", BELLERIA.BLL.ColumnSortType.NumSortColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ExcelColDate", "Excel колонка (Дата)", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_TheIntervalStyle.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Интервал отчётности"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("TheIntervalStyle", "Интервал отчётности", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("TheIntervalStyle", "Интервал отчётности", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_IsForceSubReports.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Принудительное создание подведомственных отчётов"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("IsForceSubReports", "Принудительное создание подведомственных отчётов", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("IsForceSubReports", "Принудительное создание подведомственных отчётов", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         try { JournalColumnHeader = resourceManager.GetString("journal_viewPRIVONEX__GENERATED_IsCalculated.HeaderText" + TRANSLATE_CURRENTCULTURE); if (string.IsNullOrWhiteSpace(JournalColumnHeader)) { JournalColumnHeader = "Расчётная форма"; } } catch { }
-        journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", BELLERIA.BLL.ColumnSortType.StringColumn, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("IsCalculated", "Расчётная форма", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 
         // add source viewPRIVONEX
         BELLERIA.IFDFilter externalSourceFilter = null;

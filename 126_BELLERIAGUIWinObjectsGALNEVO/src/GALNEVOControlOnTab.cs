@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Objects.GALNEVO;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.GALNEVO;
@@ -156,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
                 // Selection is raised only if this tab holds focus when loading ends.
                 if (this.Focused)
                 {
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Active, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
             }
         }

@@ -111,7 +111,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
         loaded_ = true;
         Refresh();
         // Only a focused panel announces itself as the active item.
-        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ToControlsCollection, this));
+        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
     void InitFDControls() {

@@ -9,6 +9,8 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
+using BELLERIA.GUI.GUIEvents;
 
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
@@ -53,10 +55,10 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			// document, so parentRowCollection must then be non-null.
 			if(rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Composite, "GALNEVO", string.Empty,  parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GALNEVO", string.Empty,  parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Composite, "GALNEVO", string.Empty,  rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GALNEVO", string.Empty,  rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
 			// propertiesFileName and propertiesFullFileName read layoutHelper_, so it is assigned
 			// before base initialization.
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -198,7 +200,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		
 			// This keeps the designer from raising selection events.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Active, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 

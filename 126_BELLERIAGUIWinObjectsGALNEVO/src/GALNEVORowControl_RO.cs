@@ -10,6 +10,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
     using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.GUI.Win.Fields;
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
     /// <summary>
     /// Display an BLL.Objects.GALNEVO.GALNEVO document's data row.
@@ -72,9 +73,9 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             // they come from the collection's document, so parentRowCollection must be non-null
             // whenever rowToEdit is null.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Document, "GALNEVO", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GALNEVO", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Document, "GALNEVO", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GALNEVO", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned before base.Init. propertiesFileName and
             // propertiesFullFileName dereference it, so they throw NullReferenceException if read
@@ -259,7 +260,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             // Keeps item-selection events from being raised while the control is hosted in the
             // designer.
             if (this.DesignMode) return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
                       

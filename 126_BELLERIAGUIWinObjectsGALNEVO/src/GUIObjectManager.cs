@@ -1,7 +1,4 @@
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 using System;
 using System.Collections.Specialized;
 using System.Linq;

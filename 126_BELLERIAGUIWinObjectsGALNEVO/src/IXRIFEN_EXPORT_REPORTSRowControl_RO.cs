@@ -11,6 +11,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
 {
@@ -57,10 +59,10 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             // A null row means a new row, so the language and layout path come from the parent
             // collection's document. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.Row, "IXRIFEN_EXPORT_REPORTS", "RO",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_REPORTS", "RO",
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.Row, "IXRIFEN_EXPORT_REPORTS", "RO",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_REPORTS", "RO",
                      rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 
@@ -244,7 +246,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             if (this.DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

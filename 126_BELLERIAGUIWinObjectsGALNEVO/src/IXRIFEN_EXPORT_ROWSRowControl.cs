@@ -6,6 +6,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using ObjectsGeneratedClasses = BELLERIA.BLL.Objects.GALNEVO;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
@@ -41,7 +42,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         /// <summary>
         /// The parameterless form passes a null manager, so the constructor does not localize.
         /// </summary>
-        public IXRIFEN_EXPORT_ROWSRowControl() : this((BELLERIA.GUI.Win.Common.IGUIObjectManager)null){}
+        public IXRIFEN_EXPORT_ROWSRowControl() : this((BELLERIA.GUI.Win.IGUIObjectManager)null){}
 
         /// <summary>
         /// Starts empty; only setPropertiesPrefix changes it.
@@ -53,7 +54,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         /// InitializeComponent must run first, because doLocalize sets resources on the field
         /// controls it creates.
         /// </summary>
-        public IXRIFEN_EXPORT_ROWSRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) : base(manager)
+        public IXRIFEN_EXPORT_ROWSRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
         {
 			InitializeComponent();
             // Localization is skipped in the designer and when no manager is given.
@@ -64,7 +65,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         }
 
        public override void Init(
-	    	BELLERIA.GUI.Win.Common.IGUIManager guiManager,
+	    	BELLERIA.GUI.Win.IGUIManager guiManager,
 		    BELLERIA.BLL.Document.IRow rowToEdit,
 			BELLERIA.BLL.Document.IRowCollection parentRowCollection,
 		    IDocumentControl documentControl,
@@ -75,11 +76,11 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			// parent collection's document; parentRowCollection must then be non-null.
 			if (rowToEdit == null)
 			{
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OBJECT, "IXRIFEN_EXPORT_ROWS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_ROWS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OBJECT, "IXRIFEN_EXPORT_ROWS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_ROWS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
     		// layoutHelper_ is set before base.Init. propertiesFileName and propertiesFullFileName
     		// read it, and it is assigned nowhere else in this class.
@@ -310,7 +311,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         private void panelMain_Enter(object sender, EventArgs e)
         {
 			if (this.DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 		#endregion ViewDocument_On... 
 
@@ -327,7 +328,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         /// Base localization runs first; the field controls are then given this class's resources
         /// and localized with the same parameters.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
 

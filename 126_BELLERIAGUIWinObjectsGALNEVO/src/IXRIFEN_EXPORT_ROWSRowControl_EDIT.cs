@@ -4,10 +4,9 @@ using System;
 using System.ComponentModel;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
+using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using System.Windows.Forms;
@@ -79,11 +78,11 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             // Если строка не задана, то грузим шаблон, иначе - настройки строки
             if (rowToEdit == null)
             {// Для родительской строки коллекции
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.EditRow_Row, "IXRIFEN_EXPORT_ROWS", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_ROWS", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {// Для конкретной строки
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.EditRow_Row, "IXRIFEN_EXPORT_ROWS", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_ROWS", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // базовая инициализация
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -361,7 +360,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			// In design mode no selection is raised, so the designer does not fire menu updates.
 			if (DesignMode) return;
             // Уведомление всех заинтересованных о выборе строки (для меню и пр.служебных кнопок)
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		
 		/// <summary>

@@ -10,6 +10,7 @@ using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 
@@ -38,10 +39,10 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		{
             //if row to edit is empty - create default layout, else - from the document data
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "IXRIFEN_EXPORT_ROWS",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_ROWS",
                     "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);            
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "IXRIFEN_EXPORT_ROWS",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_ROWS",
                                     "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init (guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -246,7 +247,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if( DesignMode ) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ObjectItem, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

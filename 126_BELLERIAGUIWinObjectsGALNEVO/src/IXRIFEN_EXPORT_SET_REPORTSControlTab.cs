@@ -8,9 +8,9 @@ using System.Diagnostics;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
 {
@@ -46,7 +46,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 
 		private bool components_created = false;
 
-		private BELLERIA.GUI.LocalizeParameters localizeParameters_in = null;
+		private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 
 		private bool loaded_ = false;
 
@@ -98,7 +98,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 
 				// Applies a language request that arrived before the controls existed.
 				if( localizeParameters_in != null) laterDoLocalize();
-				this.Localize( new BELLERIA.GUI.LocalizeParameters( Application.CurrentCulture, false, true, false));
+				this.Localize( new BELLERIA.GUI.Win.LocalizeParameters( Application.CurrentCulture, false, true, false));
 
 				this.IXRIFEN_EXPORT_SET_REPORTSControl.OnLanguageChanged +=new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);;
 				this.IXRIFEN_EXPORT_SET_REPORTSRowControl_onTab.OnLanguageChanged +=new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);;
@@ -188,7 +188,19 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 				IXRIFEN_EXPORT_SET_REPORTSRowControl_onTab.Visible = true;
 				loaded_ = true;
 				Refresh();
-				if( Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Document,this));
+				if( Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
+			}
+		}
+
+		/// <summary>
+		/// Layout file of the tab, one per document mode, in the session's layout folder (as the RO
+		/// and EDIT variants of this tab name it).
+		/// </summary>
+		private string ManagerSettingsFile
+		{
+			get
+			{
+				return manager_.SessionInfo.PathLayouts.EndsWith("\\") ? manager_.SessionInfo.PathLayouts + "GALNEVO.IXRIFEN_EXPORT_SET_REPORTSTabControl_" + documentControl_.Mode + "_.xml" : manager_.SessionInfo.PathLayouts + "\\GALNEVO.IXRIFEN_EXPORT_SET_REPORTSTabControl_" + documentControl_.Mode + "_.xml";
 			}
 		}
 
@@ -309,7 +321,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		/// Localization can be requested before the child controls exist. The parameters are kept
 		/// and applied in FDInitializeComponents once they are created.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			localizeParameters_in = localizeParameters;
 			if( components_created) laterDoLocalize();

@@ -5,8 +5,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.ObjectRights;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using System.Diagnostics;
 
 
@@ -167,7 +166,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
                 // A selection event is raised only when this control has focus, so background
                 // loading does not steal the active item.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
 
         }

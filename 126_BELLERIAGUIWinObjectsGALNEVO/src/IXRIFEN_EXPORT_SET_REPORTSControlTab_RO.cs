@@ -4,12 +4,9 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO {
 	/// <summary>
@@ -163,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
 				Refresh();
 				// The selection event is raised only if this control already has focus.
 				if (Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ChildParent, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
 			}
 		}

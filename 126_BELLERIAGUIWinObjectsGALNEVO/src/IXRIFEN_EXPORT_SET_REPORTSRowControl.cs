@@ -14,6 +14,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.GALNEVO;
 
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
 {
@@ -57,11 +58,11 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         {         
 			if(rowToEdit == null) 
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RW, "IXRIFEN_EXPORT_SET_REPORTS", System.String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_SET_REPORTS", System.String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RW, "IXRIFEN_EXPORT_SET_REPORTS", System.String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_SET_REPORTS", System.String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}	
   						
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -234,7 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		private void panelMain_Enter(object sender, EventArgs e)
         {
 			if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain

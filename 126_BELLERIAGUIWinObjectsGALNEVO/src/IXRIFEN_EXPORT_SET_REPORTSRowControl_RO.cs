@@ -8,10 +8,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using Form = BELLERIA.GUI.Win.Common.Form;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Win.Interfaces;
 
 #endregion
 
@@ -53,12 +50,12 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			// parentRowCollection must then be non-null.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Settings, "IXRIFEN_EXPORT_SET_REPORTS", "RO", parentRowCollection.Document.Language,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_SET_REPORTS", "RO", parentRowCollection.Document.Language,
 										         parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Settings, "IXRIFEN_EXPORT_SET_REPORTS", "RO", rowToEdit.Language,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_SET_REPORTS", "RO", rowToEdit.Language,
 										         rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned first because propertiesFileName and
@@ -200,7 +197,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		private void panelMain_Enter(object sender, EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionItemControl, this));
+			Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain
@@ -208,7 +205,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			get { return this.GALNEVORowPanelMain; }
 		}
 
-		protected override void doLocalize(GUI.Common.LocalizeParameters localizeParameters)
+		protected override void doLocalize(GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 

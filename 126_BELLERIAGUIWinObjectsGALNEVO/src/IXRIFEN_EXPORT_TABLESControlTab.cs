@@ -2,11 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using System.Diagnostics;
 using BELLERIA.GUI.Common;
 
@@ -148,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			this.Refresh();
 			// Selection is announced only if the control has focus, so loading in the background
 			// does not take the active item.
-			if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 
 		private void InitFDControls()

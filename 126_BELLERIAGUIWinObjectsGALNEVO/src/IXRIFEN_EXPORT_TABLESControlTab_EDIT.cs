@@ -161,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 
 				// The item-select notification is raised only when this control has focus.
 				// Otherwise finishing the load sends no selection.
-				if (this.Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+				if (this.Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
 			}
 		}
@@ -180,13 +180,13 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			// Texts come from the resources of IXRIFEN_EXPORT_TABLESControlTab, not from this class.
 			this.IXRIFEN_EXPORT_TABLESControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(IXRIFEN_EXPORT_TABLESControlTab));
 			this.IXRIFEN_EXPORT_TABLESControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
-			((BELLERIA.GUI.GUIEvents.IActiveItem) this.IXRIFEN_EXPORT_TABLESControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((BELLERIA.GUI.Win.IActiveItem) this.IXRIFEN_EXPORT_TABLESControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			this.IXRIFEN_EXPORT_TABLESControl.OnExternalStartAdd += new RowEventHandler(IXRIFEN_EXPORT_TABLESControl_OnExternalStartAdd);
 			this.IXRIFEN_EXPORT_TABLESControl.OnExternalStartEdit += new RowEventHandler(IXRIFEN_EXPORT_TABLESControl_OnExternalStartEdit);
 			this.IXRIFEN_EXPORT_TABLESControl.OnExternalStartView += new RowEventHandler(IXRIFEN_EXPORT_TABLESControl_OnExternalStartView);
 			
 			
-			((BELLERIA.GUI.GUIEvents.IControlLocalizable) this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true,false,false));
+			((BELLERIA.GUI.Win.IControlLocalizable) this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true,false,false));
 
 			this.IXRIFEN_EXPORT_TABLESControl.ShowData();
 
@@ -209,11 +209,11 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			IXRIFEN_EXPORT_TABLESRowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(IXRIFEN_EXPORT_TABLESControlTab));
             IXRIFEN_EXPORT_TABLESRowControl_onTab.ParentRowCollectionControl = this;
             IXRIFEN_EXPORT_TABLESRowControl_onTab.Init(guiManager_,row, rowCollection_, documentControl_, readOnly_);
-			((BELLERIA.GUI.GUIEvents.IActiveItem) this.IXRIFEN_EXPORT_TABLESRowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((BELLERIA.GUI.Win.IActiveItem) this.IXRIFEN_EXPORT_TABLESRowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			this.IXRIFEN_EXPORT_TABLESRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(IXRIFEN_EXPORT_TABLESRowControl_onTab_OnLanguageChanged);
 			this.IXRIFEN_EXPORT_TABLESRowControl_onTab.OnClose += new EventHandler(IXRIFEN_EXPORT_TABLESRowControl_onTab_OnClose);
 			this.IXRIFEN_EXPORT_TABLESRowControl_onTab.OnAfterSave += new RowEventHandler(IXRIFEN_EXPORT_TABLESRowControl_onTab_OnAfterSave);
-			((BELLERIA.GUI.GUIEvents.IControlLocalizable) this).Localize(new BELLERIA.GUI.GUIEvents.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true,false,true));			
+			((BELLERIA.GUI.Win.IControlLocalizable) this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true,false,true));			
 			
 			tabControlsInited_ = true;
 			OnEnd_Loading();
@@ -230,7 +230,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			this.IXRIFEN_EXPORT_ROWSControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(IXRIFEN_EXPORT_ROWSControlTab));
 			this.IXRIFEN_EXPORT_ROWSControl_onTab.TypeName = "IXRIFEN_EXPORT_ROWS";
 			this.IXRIFEN_EXPORT_ROWSControl_onTab.Init(guiManager_,((BELLERIA.BLL.Objects.GALNEVO.IXRIFEN_EXPORT_TABLES)row).IXRIFEN_EXPORT_ROWSCollection, documentControl_, readOnly_, immediatelySave_);
-			((BELLERIA.GUI.GUIEvents.IActiveItem) this.IXRIFEN_EXPORT_ROWSControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((BELLERIA.GUI.Win.IActiveItem) this.IXRIFEN_EXPORT_ROWSControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			
 			// For a row that is both new and synthetic, the tab state follows its localized
 			// counterpart from GetLocalized rather than the row itself. The rows tab stays

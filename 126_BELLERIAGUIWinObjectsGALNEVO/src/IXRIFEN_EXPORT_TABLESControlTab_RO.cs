@@ -5,16 +5,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Objects.GALNEVO;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
 
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
@@ -207,7 +198,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         loaded_ = true;
         this.Refresh();
         // The selection event is raised only if this control already has focus.
-        if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.tab, this));
+        if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

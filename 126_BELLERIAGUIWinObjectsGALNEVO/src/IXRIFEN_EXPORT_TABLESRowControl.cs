@@ -13,7 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
     /// separately in set, change, lookup, init, validate and localize, so adding or removing a
     /// field means editing every one of those lists.
     /// </summary>
-    public class IXRIFEN_EXPORT_TABLESRowControl : BELLERIA.GUI.Win.Objects.GALNEVO.PieceRowControlBase 
+    public class IXRIFEN_EXPORT_TABLESRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase 
 	{
 		private System.Windows.Forms.Panel GALNEVORowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlInt fieldControlSequence;
@@ -37,7 +37,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             
         }
 
-        public IXRIFEN_EXPORT_TABLESRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) 
+        public IXRIFEN_EXPORT_TABLESRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) 
 			: base(manager)
         {
 			// Must run before Localize, because doLocalize works on the field controls that this
@@ -64,9 +64,9 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		{
 			// для макетов
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowRowControl, "IXRIFEN_EXPORT_TABLES", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_TABLES", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowRowControl, "IXRIFEN_EXPORT_TABLES", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_TABLES", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -468,7 +468,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #endregion
 

@@ -14,6 +14,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 
 using BELLERIA.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
 {
@@ -80,11 +81,11 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			// document. In that case parentRowCollection must not be null.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT, "IXRIFEN_EXPORT_TABLES", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_TABLES", "EDIT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT, "IXRIFEN_EXPORT_TABLES", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_EXPORT_TABLES", "EDIT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}            
 
             // layoutHelper_ is assigned before base.Init because propertiesFileName and
@@ -335,7 +336,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		{
 			// Keeps the selection event from firing while the control is hosted in the designer.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

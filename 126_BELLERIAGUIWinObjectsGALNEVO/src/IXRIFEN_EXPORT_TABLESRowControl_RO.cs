@@ -15,6 +15,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
 using  BELLERIA.BLL.Objects.GALNEVO;
 using  BELLERIA.GUI.Win.Objects.GALNEVO;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.GALNEVO
 {
@@ -419,7 +420,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 						
 			// Entering the panel, including any field inside it getting focus, reports this row as
 			// the selected DocumentRow item.
-			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentRow, this));
+			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

@@ -1,5 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.GALNEVO;
+using Document = BELLERIA.BLL.Objects.GALNEVO.Document;
 
 using Microsoft.Reporting.WinForms;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR

@@ -12,7 +12,6 @@
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
 {

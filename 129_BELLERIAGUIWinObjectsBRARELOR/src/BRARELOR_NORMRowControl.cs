@@ -12,7 +12,6 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Objects.BRARELOR;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
@@ -81,14 +80,14 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             if (rowToEdit == null)
             {
                 // create a new BRARELOR
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     /* BRARELOR.BRARELOR_NORM */"BRARELOR_NORM", string.Empty,
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // edit an existing BRARELOR_NORM
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     /* BRARELOR.BRARELOR_NORM */"BRARELOR_NORM", string.Empty,
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }

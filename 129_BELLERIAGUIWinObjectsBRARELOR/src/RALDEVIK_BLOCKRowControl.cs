@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using DocumentsDemo.Resources;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
@@ -23,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 	///		- инициализация созданными в дизайн-тайме контролами изменений атрибутов класса документа;
 	///		- заполнение контролов изменений атрибутов класса документа значениями из класса документа;
 	/// </summary>
-	public  class RALDEVIK_BLOCKRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl 
+	public  class RALDEVIK_BLOCKRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl 
 	{
 		// панель корневого контейнера для всех контролов атрибутов
 		private System.Windows.Forms.Panel BRARELORRowPanelMain;
@@ -61,7 +60,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			if(! this.DesignMode)
 				if(manager != null)
 					// Устанавливаем текущую локаль по умолчанию
-					this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+					this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 
 		}
 
@@ -75,9 +74,9 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			// !!! внимание - это должно быть именно до base.init, так как base.init -  зовет applylayout 
 			//  layoutHelper нужен для для всех методов в которых будут использоваться методы доступа к свойствам	
 			if(rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_BLOCK", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_BLOCK", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_BLOCK", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_BLOCK", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 
@@ -222,7 +221,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence.Name, fieldControlSequence);
 			// A control is subscribed to document-level field notifications only when Init
 			// received a document control.
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlTableRef
 			fieldCaptionToolTip = resources.GetString("fieldControlTableRef.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlTableRef.FieldEditToolTip");
@@ -237,7 +236,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			fieldControlTableRef.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlTableRef.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
 			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef.Name, fieldControlTableRef);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTableRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTableRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlHeaderRef
 			fieldCaptionToolTip = resources.GetString("fieldControlHeaderRef.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlHeaderRef.FieldEditToolTip");
@@ -252,7 +251,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			fieldControlHeaderRef.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlHeaderRef.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
 			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef.Name, fieldControlHeaderRef);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlHeaderRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlHeaderRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlRowRef
 			fieldCaptionToolTip = resources.GetString("fieldControlRowRef.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlRowRef.FieldEditToolTip");
@@ -267,7 +266,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			fieldControlRowRef.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlRowRef.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
 			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef.Name, fieldControlRowRef);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlRowRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlRowRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlIsActive
 			fieldCaptionToolTip = resources.GetString("fieldControlIsActive.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlIsActive.FieldEditToolTip");
@@ -282,7 +281,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			fieldControlIsActive.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlIsActive.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
 			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive.Name, fieldControlIsActive);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive);
 
 			// The base initialization runs after all five controls are set up and registered.
 			base.ControlCollectionInit();
@@ -357,7 +356,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 		/// The base localization runs first, then the summary template and each field control
 		/// follow the new language.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters) 
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters) 
 		{
 			// выполняем переопределенный метод базового класса ..
 			base.doLocalize(localizeParameters);

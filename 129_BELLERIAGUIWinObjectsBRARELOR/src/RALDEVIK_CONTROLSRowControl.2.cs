@@ -2,6 +2,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.GUI.Win.Fields;
 using System.Windows.Forms;
+using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
 {	

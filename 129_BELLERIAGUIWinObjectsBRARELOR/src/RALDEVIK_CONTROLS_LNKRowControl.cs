@@ -35,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
     #endregion
     #region Constructors
 
-        public RALDEVIK_CONTROLS_LNKRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager)
+        public RALDEVIK_CONTROLS_LNKRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
             : base(manager)
         {
             InitializeComponent();
@@ -58,10 +58,10 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
         }
 
         public override void Init(
-            BELLERIA.GUI.Win.Common.IGUIManager guiManager,
+            BELLERIA.GUI.Win.IGUIManager guiManager,
             BELLERIA.BLL.Document.IRow rowToEdit,
             BELLERIA.BLL.Document.IRowCollection parentRowCollection,
-            BELLERIA.GUI.Win.Common.IDocumentControl documentControl,
+            BELLERIA.GUI.Win.IDocumentControl documentControl,
             bool readOnly)
         {
         // The layout source depends on whether a row is given. With no row, the language and

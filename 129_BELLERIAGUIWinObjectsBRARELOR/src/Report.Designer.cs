@@ -9,10 +9,10 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 	using BELLERIA.BLL.Objects.BRARELOR;
 	using BELLERIA.Common;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Common.LocalizeTools;
     using BELLERIA.Resources.FD.GUI.Win.Objects;
 	using Microsoft.Reporting.WinForms;
 	using BELLERIA.BLL.Common.Utils;
+	using Document = BELLERIA.BLL.Objects.BRARELOR.Document;
 
 	public class Report : Form
 	{

@@ -3,30 +3,15 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.Common;
 using BELLERIA.BLL;
-using BELLERIA.GUI.Win.RowCollection;
 using Microsoft.Reporting.WinForms;
-using BELLERIA.Common.IconManager;
 using ExecutionResult = BELLERIA.Common.ExecutionResult;
 using ResourceManager = BELLERIA.Common.ResourceManager;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.MessageBox;
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
-    public partial class QUAVEVIA_LOGControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public partial class QUAVEVIA_LOGControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         public QUAVEVIA_LOGControlOnTab()
             : this(null, null)
@@ -38,7 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         
         /// <summary>Флаг загружен контрол или нет</summary>
@@ -51,7 +36,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         /// documentControl is stored before InitializeComponent runs. InitFDControls later reads
         /// its Mode to pick the layout.
         /// </summary>
-        public QUAVEVIA_LOGControlOnTab(BELLERIA.GUI.Win.Interfaces.IGUIObjectManager manager, BELLERIA.GUI.Win.DocumentControl.IDocumentControl documentControl)
+        public QUAVEVIA_LOGControlOnTab(BELLERIA.GUI.Win.IGUIObjectManager manager, BELLERIA.GUI.Win.IDocumentControl documentControl)
             : base(manager)
         {
             base.documentControl_ = documentControl;
@@ -190,7 +175,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 //если контрол в фокусе, то нужно поднять событие о выделении
                 if (this.Focused)
                     this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection,
+                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl,
                         this));
 
             }
@@ -201,11 +186,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         private void InitFDControls()
         {
 
-            //Используется макет TABCONTROLIN
+            //Используется макет Grid
             this.typeName_ = "QUAVEVIA_LOG";
             // This needs a non-null manager and document control. The layout file is chosen from
             // the document mode, the user's language code and the session's layout path.
-            this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.TABCONTROLIN, typeName_,
+            this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_,
                         documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
 
@@ -339,7 +324,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         {
             // The sender is the grid that raised the event. A sender of any other type would throw
             // InvalidCastException on this cast.
-            base.Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnAfterSelection(object sender, GUI.GUIEvents.RowEventArgument e)
@@ -383,32 +368,32 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 
         private void rowCollectionControlQUAVEVIA_LOG_OnExternalCancelAdd(object sender, GUI.GUIEvents.RowEventArgument e)
         {
-            base.Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnExternalCancelEdit(object sender, GUI.GUIEvents.RowEventArgument e)
         {
-            base.Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnExternalCancelView(object sender, GUI.GUIEvents.RowEventArgument e)
         {
-            base.Rise_OnExternalCancelView((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnExternalCancelView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnExternalStartAdd(object sender, GUI.GUIEvents.RowEventArgument e)
         {
-            base.Rise_OnExternalStartAdd((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnExternalStartAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnExternalStartEdit(object sender, GUI.GUIEvents.RowEventArgument e)
         {
-            base.Rise_OnExternalStartEdit((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnExternalStartEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnExternalStartView(object sender, GUI.GUIEvents.RowEventArgument e)
         {
-            base.Rise_OnExternalStartView((BELLERIA.GUI.Win.Interfaces.IRowCollectionControl)sender, e);
+            base.Rise_OnExternalStartView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlQUAVEVIA_LOG_OnItemSelect(object sender, GUI.GUIEvents.ActiveItemArgument e)

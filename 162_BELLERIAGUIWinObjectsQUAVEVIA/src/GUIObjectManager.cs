@@ -1,9 +1,4 @@
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.DocumentStatusControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.Interfaces;
 using System;
 using System.Collections.Specialized;
 using System.Reflection;

@@ -12,7 +12,6 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
     using BELLERIA.BLL.Objects.QUAVEVIA;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.Common.MessageBox;
     using BELLERIA.Resources;
 
     /// <summary>
@@ -73,7 +72,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             {
                 layoutHelper_ = new LayoutHelper
                     (
-                    LayoutHelper.LayoutTypeEnum.ctl,
+                    LayoutHelper.LayoutTypeEnum.RowControl,
                     "IXRIFEN_THERAP_DISTRICT",
                     string.Empty,
                     parentRowCollection.Document.Language,
@@ -84,7 +83,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             {
                 layoutHelper_ = new LayoutHelper
                     (
-                    LayoutHelper.LayoutTypeEnum.ctl,
+                    LayoutHelper.LayoutTypeEnum.RowControl,
                     "IXRIFEN_THERAP_DISTRICT",
                     string.Empty,
                     rowToEdit.Language,
@@ -388,7 +387,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 return;
             // Entering any field in the panel reports this row control as the active item. The
             // report is skipped in the designer.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ctlRow, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

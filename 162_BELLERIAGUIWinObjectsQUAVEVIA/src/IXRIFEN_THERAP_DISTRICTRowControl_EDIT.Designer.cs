@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -72,10 +71,10 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FORM, "IXRIFEN_THERAP_DISTRICT", "EDIT",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_THERAP_DISTRICT", "EDIT",
                                                              parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FORM, "IXRIFEN_THERAP_DISTRICT", "EDIT",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_THERAP_DISTRICT", "EDIT",
                                                              rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
                                                                                                  
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -369,7 +368,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         {
             if (DesignMode)
                 return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #endregion Обработчики событий
 

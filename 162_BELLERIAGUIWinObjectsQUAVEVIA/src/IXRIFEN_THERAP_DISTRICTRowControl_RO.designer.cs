@@ -8,7 +8,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Common;
-using BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Common.Utils;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
@@ -107,11 +106,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		{
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.row, "IXRIFEN_THERAP_DISTRICT", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_THERAP_DISTRICT", "RO", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.row, "IXRIFEN_THERAP_DISTRICT", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "IXRIFEN_THERAP_DISTRICT", "RO", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -422,7 +421,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 			if (DesignMode)
 				return;
 
-			Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.row,this));
+			Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		/// <summary>

@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using System.Threading;
 using BELLERIA.Resources;
 
@@ -162,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 Refresh();
                 // Selection is reported only when this panel already has focus.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

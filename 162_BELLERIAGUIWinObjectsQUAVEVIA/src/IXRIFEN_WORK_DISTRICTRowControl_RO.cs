@@ -10,7 +10,6 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 
@@ -57,13 +56,13 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             {
                 layoutHelper_ =
                     new LayoutHelper(
-                        LayoutHelper.LayoutTypeEnum.None, documentStructName_, documentTypeMode_, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                        LayoutHelper.LayoutTypeEnum.RowControl, documentStructName_, documentTypeMode_, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 layoutHelper_ =
                     new LayoutHelper(
-                        LayoutHelper.LayoutTypeEnum.None, documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                        LayoutHelper.LayoutTypeEnum.RowControl, documentStructName_, documentTypeMode_, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             base.Init (guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -206,7 +205,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             // Keeps the designer from raising selection events.
             if (DesignMode)
                 return;
-            this.Rise_OnItemSelect( new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row,this) );
+            this.Rise_OnItemSelect( new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this) );
         }
 
         protected override Panel PanelMain

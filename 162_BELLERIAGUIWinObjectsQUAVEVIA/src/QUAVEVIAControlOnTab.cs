@@ -7,7 +7,6 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
@@ -188,7 +187,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				{
 					// Selection is announced as Control, unlike the tab panels, which announce
 					// NoneControl.
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 				}
 			}
 		}

@@ -8,7 +8,6 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
@@ -180,7 +179,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				this.Refresh();
 				// Selection is announced as NoneControl, and only when the panel has focus.
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.NoneControl, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -569,7 +568,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				loaded_ = true;
 				this.Refresh();
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.NoneControl, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -943,7 +942,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				loaded_ = true;
 				this.Refresh();
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.NoneControl, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -1,13 +1,11 @@
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
 	using System;
-	using BELLERIA.GUI.Common.LocalizeTools;
 	using BELLERIA.GUI.Win.Common;
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Win.Fields;
 	using BELLERIA.Common;
 	using BELLERIA.BLL.Document;
-	using BELLERIA.GUI.Win.Common.ObjectRights;
 
 	partial class QUAVEVIARowControl
 	{

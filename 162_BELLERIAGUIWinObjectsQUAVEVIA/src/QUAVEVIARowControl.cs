@@ -4,7 +4,6 @@ using BELLERIA.Common;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
@@ -23,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 
         protected string prop_extra_prefix = string.Empty;
 
-        public QUAVEVIARowControl(BELLERIA.BLL.IGUIObjectManager manager)
+        public QUAVEVIARowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
 			:base(manager)
 		{
 			//
@@ -36,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             {
                 // The control is localized to the application's current culture immediately,
                 // before any row is bound.
-                Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters( System.Windows.Forms.Application.CurrentCulture, false, true, false ));
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters( System.Windows.Forms.Application.CurrentCulture, false, true, false ));
             }
 		}
 
@@ -47,8 +46,8 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             // collection's document, so parentRowCollection must not be null in that case, or this
             // line throws. Either way the layout is the editor layout for "QUAVEVIA" with an empty
             // third argument.
-            if (rowToEdit == null) layoutHelper_ = new Common.LayoutHelper( Common.LayoutHelper.LayoutTypeEnum.Editor, "QUAVEVIA", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts );
-            else layoutHelper_ = new Common.LayoutHelper( Common.LayoutHelper.LayoutTypeEnum.Editor, "QUAVEVIA", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts );                       
+            if (rowToEdit == null) layoutHelper_ = new Common.LayoutHelper( Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts );
+            else layoutHelper_ = new Common.LayoutHelper( Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts );                       
             // layoutHelper_ is assigned before base.Init so that propertiesFileName and
             // propertiesFullFileName, which both read it, have a helper if base.Init asks for
             // them.
@@ -582,7 +581,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		private void panelMain_Enter(object sender, EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.FieldContainer, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>
@@ -601,7 +600,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		/// The base localization runs first, then the row's summary template and each field control
 		/// take this type's resources.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
             

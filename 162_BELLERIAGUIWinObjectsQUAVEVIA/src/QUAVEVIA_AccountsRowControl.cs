@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
@@ -88,11 +87,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 			{
 				// The empty third argument selects the default layout, where the edit variant
 				// passes "EDIT".
-				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.NewRowGUI, "QUAVEVIA_Accounts", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts );
+				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA_Accounts", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts );
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.NewRowGUI, "QUAVEVIA_Accounts", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts );
+				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA_Accounts", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts );
 			}
 
 			base.Init( guiManager, rowToEdit, parentRowCollection, documentControl, readOnly );
@@ -295,7 +294,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 			if( DesignMode )
 				return;
 			// Entering the panel makes this row the active item, but only at run time.
-			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.RowControl, this ) );
+			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this ) );
 		}
 
 		/// <summary>

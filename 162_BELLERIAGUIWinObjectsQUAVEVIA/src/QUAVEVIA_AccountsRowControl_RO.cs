@@ -9,14 +9,11 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.IconManager;
 
 using BELLERIA.BLL.Objects.QUAVEVIA;
 
 using BELLERIA.GUI.Win.Objects;
 using System.Drawing.Design;
-using BELLERIA.GUI.Win.DocumentStatusControl;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {
@@ -24,7 +21,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 /// Read-only row panel for one QUAVEVIA_Accounts record, with a row-reference editor for AccountRef
 /// and a memo editor for TheNote.
 /// </summary>
-public class QUAVEVIA_AccountsRowControl_RO : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+public class QUAVEVIA_AccountsRowControl_RO : BELLERIA.GUI.Win.Common.PieceRowControlBase
 {
 	/// <summary>
 	/// Designer entry point. It passes a null manager.
@@ -68,14 +65,14 @@ public class QUAVEVIA_AccountsRowControl_RO : BELLERIA.GUI.Win.RowCollection.Pie
         {
             // Without a row, the language and layout path come from the parent collection's
             // document, so parentRowCollection must not be null here.
-            layoutHelper_ = new LayoutHelper((LayoutHelper.LayoutTypeEnum)(LayoutHelper.LayoutTypeEnum.ObjectControl),
+            layoutHelper_ = new LayoutHelper((LayoutHelper.LayoutTypeEnum)(LayoutHelper.LayoutTypeEnum.RowControl),
                                                 "QUAVEVIA_Accounts",
                                                 "RO", parentRowCollection.Document.Language, 
                                                 parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
         }
         else
         {
-            layoutHelper_ = new LayoutHelper((LayoutHelper.LayoutTypeEnum)(LayoutHelper.LayoutTypeEnum.ObjectControl),
+            layoutHelper_ = new LayoutHelper((LayoutHelper.LayoutTypeEnum)(LayoutHelper.LayoutTypeEnum.RowControl),
                                                "QUAVEVIA_Accounts",
                                                "RO", rowToEdit.Language, 
                                                rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -237,7 +234,7 @@ public class QUAVEVIA_AccountsRowControl_RO : BELLERIA.GUI.Win.RowCollection.Pie
         {
             // No selection event is raised while the control is hosted in the designer.
             if (this.DesignMode) return;
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain { get { return QUAVEVIARowPanelMain; } }

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Threading;
 
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
@@ -130,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         // reported only if the panel has focus.
         loaded_ = true;
         Refresh();
-        if ( Focused ) Rise_OnItemSelect(  new ActiveItemArgument( ActiveItemArgument.ActiveItemType.RowCollectionControl, this ) );
+        if ( Focused ) Rise_OnItemSelect(  new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ) );
       }
     }
 

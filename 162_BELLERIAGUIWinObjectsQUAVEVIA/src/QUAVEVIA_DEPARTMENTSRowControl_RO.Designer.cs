@@ -10,7 +10,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.QUAVEVIA;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.Common;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
@@ -51,11 +50,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "QUAVEVIA_DEPARTMENTS", "RO", parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA_DEPARTMENTS", "RO", parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "QUAVEVIA_DEPARTMENTS", "RO", rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA_DEPARTMENTS", "RO", rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -185,7 +184,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         {            
             if (DesignMode) return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));   
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));   
         }
         #region IControlLocalizator Members
 

@@ -1,7 +1,6 @@
 using BELLERIA.GUI.Win.Common;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {

@@ -18,8 +18,8 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         public QUAVEVIA_TREEControlTab() : this(null, null) { }
 
         //конструктор со всеми параметрами
-        public QUAVEVIA_TREEControlTab(BELLERIA.GUI.Win.Common.IGUIObjectManager guiObjectManager,
-            BELLERIA.GUI.Win.DocumentControl.IDocumentControl documentControl)
+        public QUAVEVIA_TREEControlTab(BELLERIA.GUI.Win.IGUIObjectManager guiObjectManager,
+            BELLERIA.GUI.Win.IDocumentControl documentControl)
         {
             GUIObjectManager_ = guiObjectManager;
             documentControl_ = documentControl;
@@ -146,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 loaded_ = true;
                 this.Refresh();
 
-                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -237,7 +237,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         }
 
         //текущие разрешения на тр
-        private BELLERIA.GUI.Win.Common.GUIRowCollectionAccess currentAllows = null;
+        private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
         //проверка разрешений на строк
         private bool checkAllows()
         {
@@ -274,7 +274,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         }
 
         //если вдруг, еще не проинициированно
-        private BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters_in = null;
+        private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
         //выполняемая в самом конце локализация, когда все проинициированно
         private void laterDoLocalize()
         {
@@ -416,11 +416,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QUAVEVIA_TREEControlTab));
-			this.QUAVEVIA_TREEControl = new BELLERIA.GUI.Win.Objects.QUAVEVIA.QUAVEVIA_TREEControlOnTab((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager), (BELLERIA.GUI.Win.DocumentControl.IDocumentControl)(this.DocumentControl));
+			this.QUAVEVIA_TREEControl = new BELLERIA.GUI.Win.Objects.QUAVEVIA.QUAVEVIA_TREEControlOnTab((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager), (BELLERIA.GUI.Win.IDocumentControl)(this.DocumentControl));
 			this.tabControlMain = new System.Windows.Forms.TabControl();
             this.tabPageQUAVEVIA_TREEControl = new System.Windows.Forms.TabPage();
             this.tabPageQUAVEVIA_TREEControl.SuspendLayout();
-			this.QUAVEVIA_TREERowControl_onTab = new BELLERIA.GUI.Win.Objects.QUAVEVIA.QUAVEVIA_TREERowControl((BELLERIA.GUI.Win.Common.IGUIObjectManager)(this.GUIObjectManager));
+			this.QUAVEVIA_TREERowControl_onTab = new BELLERIA.GUI.Win.Objects.QUAVEVIA.QUAVEVIA_TREERowControl((BELLERIA.GUI.Win.IGUIObjectManager)(this.GUIObjectManager));
 			this.tabControlMain.SuspendLayout();
             this.SuspendLayout();
             // 

@@ -127,7 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 // The active item is raised only when this control has focus, so a load that
                 // finishes in the background does not claim it.
                 if (this.Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ControlGotFocus, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

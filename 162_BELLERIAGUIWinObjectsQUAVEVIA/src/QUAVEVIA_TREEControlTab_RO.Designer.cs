@@ -1,7 +1,5 @@
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {

@@ -3,9 +3,6 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -175,7 +172,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 this.Refresh();
 
                 // The page reports itself as the active item only if it already has focus.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Page, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -1,4 +1,5 @@
 using BELLERIA.BLL.Objects.QUAVEVIA;
+using Document = BELLERIA.BLL.Objects.QUAVEVIA.Document;
 using BELLERIA.BLL.Document;
 using Microsoft.Reporting.WinForms;
 using System;

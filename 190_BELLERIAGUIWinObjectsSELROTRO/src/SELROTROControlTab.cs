@@ -11,7 +11,6 @@ using FDBLL_SELROTRO = BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
 
 
 #endregion
@@ -135,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO {
         // The item-select event is raised only if this control already has focus, so loading in
         // the background does not steal the active item.
         if (this.Focused)
-         this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+         this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

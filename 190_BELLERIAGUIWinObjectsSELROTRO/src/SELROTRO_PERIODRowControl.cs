@@ -9,9 +9,9 @@ using BELLERIA.BLL.Fields;
 using F = BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.SELROTRO;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Document;
 
 namespace BELLERIA.GUI.Win.Objects.SELROTRO
 {
@@ -78,10 +78,10 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
 		}
 		
 		
-		public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, 
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, 
 		                          IRow rowToEdit, 
 		                          BELLERIA.BLL.Document.IRowCollection parentRowCollection, 
-		                          BELLERIA.GUI.Win.Document.IDocumentControl documentControl, 
+		                          BELLERIA.GUI.Win.IDocumentControl documentControl, 
 		                          bool readOnly)
 		{
 			// When no row is given, the language and layout path come from the parent collection's
@@ -90,7 +90,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
 			if (rowToEdit == null)
 			{
 				 this.layoutHelper_ = 
-						new LayoutHelper(LayoutHelper.LayoutTypeEnum.Edit, 
+						new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
 						                 "SELROTRO_PERIOD", 
 						                 String.Empty, 
 						                 parentRowCollection.Document.Language, 
@@ -99,7 +99,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
 			else
 			{
 				 this.layoutHelper_ = 
-						new LayoutHelper(LayoutHelper.LayoutTypeEnum.Edit, 
+						new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
 						                 "SELROTRO_PERIOD", 
 						                 String.Empty, 
 						                 rowToEdit.Language, 
@@ -291,7 +291,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
 			// being raised there.
 			if (base.DesignMode) return;
 			// Entering the panel reports this row control as the active piece row.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.PieceRow, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}		
 
 		/// <summary>

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Linq;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.EnumBLL;
 
 //*******************************************************
 // * Автоматически созданный класс
@@ -45,7 +44,7 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
         public IViewStatusInfo GetJournalStatusInfo()
         {
             BELLERIA.BLL.Common.ViewStatusInfo status_info = new BELLERIA.BLL.Common.ViewStatusInfo();
-            status_info.StatusInfo = BELLERIA.BLL.EnumBLL.ViewStatusInfo_enum.NotExists;
+            status_info.StatusInfo = ViewStatusInfo_enum.unsupported;
             status_info.Count = 0;
 
             if (! this .initialized_ )Init();
@@ -80,10 +79,10 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                 }
                 IViewStatusInfo info_i = this.manager_.GetViewInfo(item.Key, mandat);
 
-                // Any source whose status is not Unchanged ends the loop and its info is returned
+                // Any source whose status is not succed ends the loop and its info is returned
                 // as is. The counts gathered so far are dropped, so the caller never sees a
                 // partial total mixed with a changed status.
-                if (info_i .StatusInfo != ViewStatusInfo_enum.Unchanged)
+                if (info_i .StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return info_i; 
                 }
@@ -392,8 +391,8 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                 {
                     this.JournalParametersContainer.CodeName = "journal_viewBRARELOR__GENERATED_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.journal, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.journal_filterdata, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     this.journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                     this.journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
@@ -414,8 +413,8 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
 
                 //Здесь вызывать методы по формированию описателя журнала
-                layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.journal, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.journal_filterdata, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewBRARELOR__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 string journal_root_table_name = string.Empty;
 
@@ -456,7 +455,7 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                         journal_column = this.journalParametersContainer_.AddJournalColumn(
                             "ReportTemplate",
                             resstr,
-                            BELLERIA.BLL.Common.ColumnSortType.LeftToRight,
+                            BELLERIA.BLL.ColumnSortType.AsString,
                             true,
                             false,
                             string.Empty,
@@ -477,7 +476,7 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                         journal_column = this.journalParametersContainer_.AddJournalColumn(
                             "CreatedByAcc",
                             resstr,
-                            BELLERIA.BLL.Common.ColumnSortType.LeftToRight,
+                            BELLERIA.BLL.ColumnSortType.AsString,
                             true,
                             false,
                             string.Empty,
@@ -499,7 +498,7 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                         journal_column = this.journalParametersContainer_.AddJournalColumn(
                             "IsActive",
                             resstr,
-                            BELLERIA.BLL.Common.ColumnSortType.LeftToRight,
+                            BELLERIA.BLL.ColumnSortType.AsString,
                             true,
                             false,
                             string.Empty,

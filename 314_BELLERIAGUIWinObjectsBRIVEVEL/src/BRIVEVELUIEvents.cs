@@ -2,14 +2,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Resources;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.BRIVEVEL

@@ -19,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
             }
         }
 
-        public BELLERIA.GUI.Win.DocumentControlBase.IDocumentControl GetDocumentControl(string Mode)
+        public BELLERIA.GUI.Win.IDocumentControl GetDocumentControl(string Mode)
         {
             // With an empty mode list this branch never matches, so every mode gets the default
             // view and the null below is not reached.
@@ -35,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
             return null;
         }
 
-        public BELLERIA.GUI.Win.DocumentControlBase.IDocumentControl GetDefaultDocumentControl()
+        public BELLERIA.GUI.Win.IDocumentControl GetDefaultDocumentControl()
         {
             return new BRIVEVELObjectControlTab(this);
         }

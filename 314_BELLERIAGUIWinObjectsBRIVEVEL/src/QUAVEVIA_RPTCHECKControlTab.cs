@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Resources;
 using System.Threading;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.BRIVEVEL;
-using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
@@ -15,7 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
   /// <summary>
   /// Класс- контрол для отображения и редактирования таба для объекта "Фидуциарные карты для проверки(QUAVEVIA_RPTCHECK)"
   /// </summary>
-  public class QUAVEVIA_RPTCHECKControlTab : BELLERIA.GUI.Win.DocumentControlBase.RowCollectionControlBase
+  public class QUAVEVIA_RPTCHECKControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
   {
     /// <summary>
     /// Контрол доступа к данным объекта

@@ -39,7 +39,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     /// </summary>
     private System.ComponentModel.IContainer components = null;
 		
-		public QUAVEVIA_RPTC_CELLRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager)
+		public QUAVEVIA_RPTC_CELLRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
         : 		base(manager)		{
 			// This call is required by the Windows Form Designer.
             InitializeComponent();
@@ -63,13 +63,13 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "QUAVEVIA_RPTC_CELL", string.Empty, parentRowCollection.Document.Language, 
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "QUAVEVIA_RPTC_CELL", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             

@@ -8,6 +8,7 @@ using BELLERIA.GUI.Win.Objects.BRIVEVEL;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 {

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 {
@@ -59,7 +59,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 
 		private bool components_created = false;
 
-		private BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters_in = null;
+		private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 
 		private bool QUAVEVIA_RPTC_CELLTabInited = false;
 
@@ -225,7 +225,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 			QUAVEVIA_RPTC_TABLERowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(QUAVEVIA_RPTC_TABLERowControl_onTab_OnLanguageChanged);
 			QUAVEVIA_RPTC_TABLERowControl_onTab.OnClose += new EventHandler(QUAVEVIA_RPTC_TABLERowControl_onTab_OnClose);
 			QUAVEVIA_RPTC_TABLERowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(QUAVEVIA_RPTC_TABLERowControl_onTab_OnAfterSave);
-			((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture,
+			((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture,
 				false, true, false, true));
 			tabControlsInited_ = true;
 			OnEnd_Loading();

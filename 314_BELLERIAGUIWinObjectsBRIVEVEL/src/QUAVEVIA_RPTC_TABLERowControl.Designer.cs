@@ -11,7 +11,6 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     using System.Drawing.Drawing2D;
     using System.Resources;
     using System.Windows.Forms;
-    using BELLERIA.GUI.Win.DocumentControl;
 
     using System;
     using System.Collections;
@@ -26,7 +25,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     /// <summary>
     /// Табличная часть для редактирования атрибутов и реквизитов объекта.
     /// </summary>
-    public class QUAVEVIA_RPTC_TABLERowControl : BELLERIA.GUI.Win.PieceRowControlBase
+    public class QUAVEVIA_RPTC_TABLERowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
     {
         private System.Windows.Forms.Panel BRIVEVELRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlRow fieldControlTableRef;
@@ -70,14 +69,14 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Object,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Object,
                         "QUAVEVIA_RPTC_TABLE", string.Empty,
                         parentRowCollection.Document.Language,
                         parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Object,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Object,
                         "QUAVEVIA_RPTC_TABLE", string.Empty, rowToEdit.Language,
                         rowToEdit.Manager.SessionInfo.PathLayouts);
             }

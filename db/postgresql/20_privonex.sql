@@ -1,10 +1,11 @@
 -- ZalveVel: the report template (form) document type PRIVONEX
--- (BELLERIA.BLL.Objects.PRIVONEX, 323): its parts and the functions the PostgreSQL data provider
--- (348 DBProvider.cs) calls for them. Nesting (ParentRowID): RALDEVIK_PIECE > LORRANIA_REPORT_TABLE >
--- the table parts (LORRANIA_REPORT_TABLE_ROW, _HEADER, RALDEVIK_TREEHEADER and RALDEVIK_TREEROWS (trees:
--- ParentTreeRowID), IXRIFEN_RPORT_EXTRA_CELLS, RALDEVIK_CELL_COMMENT, RALDEVIK_TABLE_PREV) >
--- RALDEVIK_ROW_PREV, RALDEVIK_HEADER_PREV, RALDEVIK_TABLE_DEPENDED; the other parts are at the top of
--- the document. PRIVONEX_JRNL is a virtual part (never read from the database) and has no table.
+-- (BELLERIA.BLL.Objects.PRIVONEX, 323): its parts and the functions the PostgreSQL data
+-- provider (348 DBProvider.cs) calls for them. Nesting (ParentRowID): RALDEVIK_PIECE >
+-- LORRANIA_REPORT_TABLE > the table parts (LORRANIA_REPORT_TABLE_ROW, _HEADER,
+-- RALDEVIK_TREEHEADER and RALDEVIK_TREEROWS (trees: ParentTreeRowID), IXRIFEN_RPORT_EXTRA_CELLS,
+-- RALDEVIK_CELL_COMMENT, RALDEVIK_TABLE_PREV) > RALDEVIK_ROW_PREV, RALDEVIK_HEADER_PREV,
+-- RALDEVIK_TABLE_DEPENDED; the other parts are at the top of the document. PRIVONEX_JRNL is a
+-- virtual part (never read from the database) and has no table.
 -- Same conventions as 00_core.sql: functions called by lower-case name with every argument by
 -- name as param_<lower name> (CURSESSION first), OUT parameters read back by name, errors
 -- "<text>:<code>" (3 insufficient permission); the client's FILTER is applied by fd_filter_sql and
@@ -14,10 +15,10 @@
 -- Per part (one table each, named as the part): <Part>_GetRows (FDRowCollectionLoad: the rows of
 -- one document, under ParentRowID when given; a tree also takes ParentTreeRowID, NULL for its
 -- top level, absent for all levels), <Part>_GetData (one row by ROWID: RowByDocument),
--- <Part>_Save (FDRowSave: one row, inserted for a new RowID, else updated), <Part>_DELETE,
--- and <Part>_DefView (FDGetRowsView / RowDefView, which the report helpers query by template, organisation,
--- period...: every row of the part with its document's header, as the row view v_<part>; enumerations
--- and references also as <name>_id, the references' summaries as <name>_brief).
+-- <Part>_Save (FDRowSave: one row, inserted for a new RowID, else updated), <Part>_DELETE, and
+-- <Part>_DefView (FDGetRowsView / RowDefView, which the report helpers query by template,
+-- organisation, period...): every row of the part with its document's header, as the row view
+-- v_<part>; enumerations and references also as <name>_id, references' summaries as <name>_brief.
 -- Columns are the BLL field names in lower case (the rows read them case-insensitively):
 --   FieldString text, FieldInt/FieldInterval/FieldEnum integer, FieldDateTime timestamp,
 --   FieldDate date; a FieldRow <X> is x (row id), x_rtn, x_documentid, x_dtn, x_summary, as
@@ -293,7 +294,8 @@ CREATE FUNCTION privonex_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF privonex
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex r WHERE r.id = param_rowid;
 END $$;
 
@@ -450,12 +452,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -494,7 +498,8 @@ CREATE FUNCTION raldevik_piece_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_piece
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_piece r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_piece r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_piece r WHERE r.id = param_rowid;
 END $$;
 
@@ -548,12 +553,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_piece', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_piece_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_piece_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_piece WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_piece
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -609,7 +616,8 @@ CREATE FUNCTION lorrania_report_table_getdata(param_cursession uuid, param_rowid
 RETURNS SETOF lorrania_report_table
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM lorrania_report_table r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM lorrania_report_table r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM lorrania_report_table r WHERE r.id = param_rowid;
 END $$;
 
@@ -702,12 +710,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_lorrania_report_table', param_filter);
 END $$;
 
-CREATE FUNCTION lorrania_report_table_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION lorrania_report_table_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM lorrania_report_table WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM lorrania_report_table
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -752,7 +762,8 @@ CREATE FUNCTION lorrania_report_table_row_getdata(param_cursession uuid, param_r
 RETURNS SETOF lorrania_report_table_row
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM lorrania_report_table_row r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM lorrania_report_table_row r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM lorrania_report_table_row r WHERE r.id = param_rowid;
 END $$;
 
@@ -819,12 +830,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_lorrania_report_table_row', param_filter);
 END $$;
 
-CREATE FUNCTION lorrania_report_table_row_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION lorrania_report_table_row_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM lorrania_report_table_row WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM lorrania_report_table_row
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -872,7 +885,8 @@ CREATE FUNCTION lorrania_report_table_header_getdata(param_cursession uuid, para
 RETURNS SETOF lorrania_report_table_header
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM lorrania_report_table_header r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM lorrania_report_table_header r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM lorrania_report_table_header r WHERE r.id = param_rowid;
 END $$;
 
@@ -944,12 +958,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_lorrania_report_table_header', param_filter);
 END $$;
 
-CREATE FUNCTION lorrania_report_table_header_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION lorrania_report_table_header_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM lorrania_report_table_header WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM lorrania_report_table_header
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -999,7 +1015,8 @@ CREATE FUNCTION raldevik_treeheader_getdata(param_cursession uuid, param_rowid u
 RETURNS SETOF raldevik_treeheader
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_treeheader r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_treeheader r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_treeheader r WHERE r.id = param_rowid;
 END $$;
 
@@ -1074,12 +1091,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_treeheader', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_treeheader_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_treeheader_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_treeheader WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_treeheader
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1126,7 +1145,8 @@ CREATE FUNCTION raldevik_treerows_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF raldevik_treerows
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_treerows r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_treerows r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_treerows r WHERE r.id = param_rowid;
 END $$;
 
@@ -1196,12 +1216,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_treerows', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_treerows_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_treerows_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_treerows WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_treerows
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1252,7 +1274,8 @@ CREATE FUNCTION ixrifen_rport_extra_cells_getdata(param_cursession uuid, param_r
 RETURNS SETOF ixrifen_rport_extra_cells
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM ixrifen_rport_extra_cells r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM ixrifen_rport_extra_cells r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM ixrifen_rport_extra_cells r WHERE r.id = param_rowid;
 END $$;
 
@@ -1335,12 +1358,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_ixrifen_rport_extra_cells', param_filter);
 END $$;
 
-CREATE FUNCTION ixrifen_rport_extra_cells_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION ixrifen_rport_extra_cells_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM ixrifen_rport_extra_cells WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM ixrifen_rport_extra_cells
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1386,7 +1411,8 @@ CREATE FUNCTION raldevik_cell_comment_getdata(param_cursession uuid, param_rowid
 RETURNS SETOF raldevik_cell_comment
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_cell_comment r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_cell_comment r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_cell_comment r WHERE r.id = param_rowid;
 END $$;
 
@@ -1457,12 +1483,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_cell_comment', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_cell_comment_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_cell_comment_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_cell_comment WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_cell_comment
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1513,7 +1541,8 @@ CREATE FUNCTION raldevik_table_prev_getdata(param_cursession uuid, param_rowid u
 RETURNS SETOF raldevik_table_prev
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_table_prev r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_table_prev r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_table_prev r WHERE r.id = param_rowid;
 END $$;
 
@@ -1598,12 +1627,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_table_prev', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_table_prev_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_table_prev_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_table_prev WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_table_prev
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1656,7 +1687,8 @@ CREATE FUNCTION raldevik_row_prev_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF raldevik_row_prev
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_row_prev r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_row_prev r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_row_prev r WHERE r.id = param_rowid;
 END $$;
 
@@ -1747,12 +1779,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_row_prev', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_row_prev_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_row_prev_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_row_prev WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_row_prev
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1805,7 +1839,8 @@ CREATE FUNCTION raldevik_header_prev_getdata(param_cursession uuid, param_rowid 
 RETURNS SETOF raldevik_header_prev
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_header_prev r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_header_prev r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_header_prev r WHERE r.id = param_rowid;
 END $$;
 
@@ -1899,12 +1934,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_header_prev', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_header_prev_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_header_prev_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_header_prev WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_header_prev
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -1944,7 +1981,8 @@ CREATE FUNCTION raldevik_table_depended_getdata(param_cursession uuid, param_row
 RETURNS SETOF raldevik_table_depended
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_table_depended r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_table_depended r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM raldevik_table_depended r WHERE r.id = param_rowid;
 END $$;
 
@@ -2009,12 +2047,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_table_depended', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_table_depended_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_table_depended_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM raldevik_table_depended WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_table_depended
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2053,7 +2093,8 @@ CREATE FUNCTION privonex_approver_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF privonex_approver
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex_approver r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex_approver r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex_approver r WHERE r.id = param_rowid;
 END $$;
 
@@ -2118,12 +2159,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex_approver', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_approver_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_approver_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex_approver WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex_approver
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2158,7 +2201,8 @@ CREATE FUNCTION privonex_drarolio_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF privonex_drarolio
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex_drarolio r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex_drarolio r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex_drarolio r WHERE r.id = param_rowid;
 END $$;
 
@@ -2212,12 +2256,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex_drarolio', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_drarolio_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_drarolio_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex_drarolio WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex_drarolio
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2250,7 +2296,8 @@ CREATE FUNCTION ixrifen_statreport_mask_getdata(param_cursession uuid, param_row
 RETURNS SETOF ixrifen_statreport_mask
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM ixrifen_statreport_mask r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM ixrifen_statreport_mask r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM ixrifen_statreport_mask r WHERE r.id = param_rowid;
 END $$;
 
@@ -2300,12 +2347,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_ixrifen_statreport_mask', param_filter);
 END $$;
 
-CREATE FUNCTION ixrifen_statreport_mask_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION ixrifen_statreport_mask_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM ixrifen_statreport_mask WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM ixrifen_statreport_mask
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2343,7 +2392,8 @@ CREATE FUNCTION privonex_mlog_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF privonex_mlog
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex_mlog r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex_mlog r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex_mlog r WHERE r.id = param_rowid;
 END $$;
 
@@ -2405,12 +2455,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex_mlog', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_mlog_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_mlog_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex_mlog WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex_mlog
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2455,7 +2507,8 @@ CREATE FUNCTION privonex_history_getdata(param_cursession uuid, param_rowid uuid
 RETURNS SETOF privonex_history
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex_history r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex_history r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex_history r WHERE r.id = param_rowid;
 END $$;
 
@@ -2519,12 +2572,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex_history', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_history_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_history_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex_history WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex_history
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2574,7 +2629,8 @@ CREATE FUNCTION privonex_ref_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF privonex_ref
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex_ref r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex_ref r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex_ref r WHERE r.id = param_rowid;
 END $$;
 
@@ -2666,12 +2722,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex_ref', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_ref_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_ref_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex_ref WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex_ref
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -2716,7 +2774,8 @@ CREATE FUNCTION privonex_dtables_getdata(param_cursession uuid, param_rowid uuid
 RETURNS SETOF privonex_dtables
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM privonex_dtables r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM privonex_dtables r WHERE r.id = param_rowid), 'PRIVONEX', 'r');
     RETURN QUERY SELECT * FROM privonex_dtables r WHERE r.id = param_rowid;
 END $$;
 
@@ -2791,11 +2850,13 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_privonex_dtables', param_filter);
 END $$;
 
-CREATE FUNCTION privonex_dtables_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION privonex_dtables_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'PRIVONEX', 'w');
-    DELETE FROM privonex_dtables WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM privonex_dtables
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;

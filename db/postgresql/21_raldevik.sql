@@ -11,10 +11,10 @@
 -- Per part (one table each, named as the part): <Part>_GetRows (FDRowCollectionLoad: the rows of
 -- one document, under ParentRowID when given; a tree also takes ParentTreeRowID, NULL for its
 -- top level, absent for all levels), <Part>_GetData (one row by ROWID: RowByDocument),
--- <Part>_Save (FDRowSave: one row, inserted for a new RowID, else updated), <Part>_DELETE,
--- and <Part>_DefView (FDGetRowsView / RowDefView, which the report helpers query by template, organisation,
--- period...: every row of the part with its document's header, as the row view v_<part>; enumerations
--- and references also as <name>_id, the references' summaries as <name>_brief).
+-- <Part>_Save (FDRowSave: one row, inserted for a new RowID, else updated), <Part>_DELETE, and
+-- <Part>_DefView (FDGetRowsView / RowDefView, which the report helpers query by template,
+-- organisation, period...): every row of the part with its document's header, as the row view
+-- v_<part>; enumerations and references also as <name>_id, references' summaries as <name>_brief.
 -- Columns are the BLL field names in lower case (the rows read them case-insensitively):
 --   FieldString text, FieldInt/FieldInterval/FieldEnum integer, FieldDateTime timestamp,
 --   FieldDate date; a FieldRow <X> is x (row id), x_rtn, x_documentid, x_dtn, x_summary, as
@@ -176,7 +176,8 @@ CREATE FUNCTION raldevik_info_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_info
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_info r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_info r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_info r WHERE r.id = param_rowid;
 END $$;
 
@@ -325,12 +326,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_info', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_info_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_info_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_info WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_info
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -372,7 +375,8 @@ CREATE FUNCTION raldevik_approver_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF raldevik_approver
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_approver r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_approver r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_approver r WHERE r.id = param_rowid;
 END $$;
 
@@ -440,12 +444,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_approver', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_approver_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_approver_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_approver WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_approver
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -483,7 +489,8 @@ CREATE FUNCTION raldevik_data_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_data
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_data r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_data r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_data r WHERE r.id = param_rowid;
 END $$;
 
@@ -530,12 +537,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_data', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_data_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_data_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_data WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_data
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -579,7 +588,8 @@ CREATE FUNCTION raldevik_comments_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF raldevik_comments
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_comments r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_comments r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_comments r WHERE r.id = param_rowid;
 END $$;
 
@@ -646,12 +656,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_comments', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_comments_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_comments_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_comments WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_comments
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -689,7 +701,8 @@ CREATE FUNCTION raldevik_linked_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_linked
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_linked r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_linked r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_linked r WHERE r.id = param_rowid;
 END $$;
 
@@ -749,12 +762,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_linked', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_linked_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_linked_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_linked WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_linked
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -790,7 +805,8 @@ CREATE FUNCTION raldevik_colors_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_colors
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_colors r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_colors r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_colors r WHERE r.id = param_rowid;
 END $$;
 
@@ -844,12 +860,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_colors', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_colors_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_colors_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_colors WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_colors
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -888,7 +906,8 @@ CREATE FUNCTION raldevik_scan_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_scan
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_scan r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_scan r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_scan r WHERE r.id = param_rowid;
 END $$;
 
@@ -946,12 +965,14 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_scan', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_scan_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_scan_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_scan WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_scan
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 
@@ -989,7 +1010,8 @@ CREATE FUNCTION raldevik_mlog_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF raldevik_mlog
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_rpt_require(param_cursession, (SELECT r.documentid FROM raldevik_mlog r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
+    PERFORM fd_rpt_require(param_cursession,
+        (SELECT r.documentid FROM raldevik_mlog r WHERE r.id = param_rowid), 'RALDEVIK', 'r');
     RETURN QUERY SELECT * FROM raldevik_mlog r WHERE r.id = param_rowid;
 END $$;
 
@@ -1051,11 +1073,13 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql('v_raldevik_mlog', param_filter);
 END $$;
 
-CREATE FUNCTION raldevik_mlog_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+CREATE FUNCTION raldevik_mlog_delete(param_cursession uuid, param_documentid uuid,
+    param_rowid uuid)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'RALDEVIK', 'w');
-    DELETE FROM raldevik_mlog WHERE id = param_rowid AND documentid = param_documentid;
+    DELETE FROM raldevik_mlog
+     WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;

@@ -1,10 +1,11 @@
 -- ZalveVel: what the approval path of the RALDEVIK reports reads besides the report itself
 -- (IXRIFEN.Report.StatusCheck on every status change, IXRIFEN.GUI.Report.Approver's actions):
 -- the SMTP server settings (document type STDSMTPServer, part STD_SMTPServerMain) through which
--- the status mails of the path go out (BELLERIA.Common.Mailer). The rows are read as the row
--- view of the part (<Part>_DefView: CURSESSION, FILTER) and, when the settings document is
--- opened, as the document's rows (<Part>_GetRows). The statuses and their rights are in
--- 90_seed.sql; the settings row and the approver accounts are seeded in 94_seed_approval.sql.
+-- the status mails of the path go out (BELLERIA.BLL.Common.Mail.MailHelper opens the settings
+-- dictionary, <Type>ID_DefView, _GetData and <Part>_GetRows, and sends through the active row with
+-- BELLERIA.Common.Mailer); the row view <Part>_DefView (CURSESSION, FILTER) serves pickers and
+-- filters. The statuses and their rights are in 90_seed.sql; the settings row, the second
+-- approver and the templates' approver chain are seeded in 94_seed_approval.sql.
 -- Enumerations (IsActive, IsSSL) are the BLL enumBoolean: -1 yes, 0 no.
 
 CREATE TABLE std_smtpservermain (

@@ -59,7 +59,8 @@ namespace Microsoft.Reporting.WinForms
             foreach (ReportDataSource source in DataSources)
             {
                 text.AppendLine(source.Name);
-                if (source.Value is IEnumerable rows)
+                object value = source.Value is System.Data.DataTable table ? table.DefaultView : source.Value;
+                if (value is IEnumerable rows)
                     foreach (object row in rows)
                         text.AppendLine(row is System.Data.DataRowView view ? string.Join("\t", view.Row.ItemArray) : Convert.ToString(row));
             }

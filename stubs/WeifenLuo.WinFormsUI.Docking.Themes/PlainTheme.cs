@@ -155,6 +155,7 @@ namespace WeifenLuo.WinFormsUI.Docking
         public PlainAutoHideStrip(DockPanel panel) : base(panel)
         {
             SetStyle(ControlStyles.ResizeRedraw | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint | ControlStyles.OptimizedDoubleBuffer, true);
+            panel.ControlAdded += (s, e) => { if (e.Control != this && Parent != null) SendToBack(); };
         }
 
         protected override int MeasureHeight() => Font.Height + 8;

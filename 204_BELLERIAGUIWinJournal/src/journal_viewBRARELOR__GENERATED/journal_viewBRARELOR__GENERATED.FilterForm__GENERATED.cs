@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Controls;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
@@ -184,7 +183,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewBRARELOR__GENERATED
 			{
                 buttonFormDesign.Image = IconExManager.FormDesign;
 
-                Localize(new LocalizeParameters(Application.CurrentCulture,false,true));
+                Localize(new LocalizeParameters(Application.CurrentCulture,false,true,false));
             }
         }
 
@@ -232,15 +231,15 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewBRARELOR__GENERATED
 
             if (journalFilterUserControl1.fieldControlReportTemplate.FilterChecked)
             {
-            	// A null or empty Guid means "any value". The condition becomes IS_NOT_NULL on the
+            	// A null or empty Guid means "any value". The condition becomes not_null on the
             	// id column; for a field named "X" the column is "X_ID".
             	if (journalFilterUserControl1.fieldControlReportTemplate.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlReportTemplate.FieldValue.FieldValue.Equals(Guid.Empty))
 				{
-					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlReportTemplate.FieldValue.Name + "_ID", FDFilter_operand.IS_NOT_NULL, null);
+					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlReportTemplate.FieldValue.Name + "_ID", FDFilter_operand.not_null, null);
 				}
 				else
 				{
-					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlReportTemplate.FieldValue.Name + "_ID", FDFilter_operand.E, ((GalbeTec)journalFilterUserControl1.fieldControlReportTemplate.FieldValue).DocumentID);
+					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlReportTemplate.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)journalFilterUserControl1.fieldControlReportTemplate.FieldValue).DocumentID);
 				}
             }
 
@@ -249,20 +248,20 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewBRARELOR__GENERATED
                     // The active flag is compared by its display text, and an empty display value
                     // becomes equality with an empty string.
                     if (journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString().Length > 0)
-                        FilterGroup.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.E, journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
+                        FilterGroup.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
                     else
-                        FilterGroup.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.E, string.Empty);
+                        FilterGroup.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.equal, string.Empty);
             }
 
             if (journalFilterUserControl1.fieldControlCreatedByAcc.FilterChecked)
             {
             	if (journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue.FieldValue.Equals(Guid.Empty))
 				{
-					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue.Name + "_ID", FDFilter_operand.IS_NOT_NULL, null);
+					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue.Name + "_ID", FDFilter_operand.not_null, null);
 				}
 				else
 				{
-					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue.Name + "_ID", FDFilter_operand.E, ((FieldRow)journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue).RowID);
+					FilterGroup.AddFilter(journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlCreatedByAcc.FieldValue).RowID);
 				}
             }
 
@@ -506,7 +505,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewBRARELOR__GENERATED
 
 
 
-            this.keyComboBox1.Init(kcbi_list, null);
+            this.keyComboBox1.Init(kcbi_list);
             // Selection is by Tag, that is by the container object itself. Each item's Tag must
             // therefore be the same instance that is kept in filterDataContainerList_.
             this.keyComboBox1.SelectItemByTag(this.filterDataActive_);

@@ -1,0 +1,9 @@
+using System;
+
+namespace BELLERIA.GUI.Win.Common.FormLayout
+{
+    /// <exclude/>
+    public class LayoutInfoEventArgument : EventArgs
+    {
+    }
+}
