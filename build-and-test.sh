@@ -6,10 +6,15 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build ZalveVel.sln -m -nologo -clp:ErrorsOnly || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-tests=$(ls bin/*.Tests.dll)
+pgrep -f db/smtp_sink.py >/dev/null || { python3 db/smtp_sink.py & sink=$!; }
+: > TestResults.log
 cd bin
-xvfb-run -a mono "$runner" $(basename -a $tests) -noshadow -parallel none 2>&1 | tee ../TestResults.log
+# Each test assembly runs in a process of its own: the GUI start ends Mono's message loops for good.
+for tests in *.Tests.dll; do
+  xvfb-run -a mono "$runner" "$tests" -noshadow -parallel none 2>&1 | tee -a ../TestResults.log
+done
 cd ..
+[ -n "${sink:-}" ] && kill "$sink"
 total=$(grep -oE 'Total: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')
 failed=$(grep -oE 'Failed: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')
 errors=$(grep -oE 'Errors: [0-9]+' TestResults.log | awk '{s+=$2} END {print s+0}')

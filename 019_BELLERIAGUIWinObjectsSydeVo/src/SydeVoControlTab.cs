@@ -135,7 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 
     /// <summary>
     /// May run on the worker thread; Invoke reruns it on the UI thread before any control is
-    /// touched. LOADED is raised only if this control has focus.
+    /// touched. The item selection is raised only if this control has focus.
     /// </summary>
     private void OnEnd_Loading()
     {

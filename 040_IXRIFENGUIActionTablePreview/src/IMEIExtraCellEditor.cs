@@ -3,7 +3,6 @@ using System;
 using BELLERIA;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 

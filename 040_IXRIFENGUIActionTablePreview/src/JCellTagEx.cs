@@ -9,7 +9,6 @@ using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Actions;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Objects.BRARELOR;

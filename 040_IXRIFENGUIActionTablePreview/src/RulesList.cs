@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win;
 using BELLERIA.JSON;
 
@@ -28,8 +27,8 @@ namespace IXRIFEN.GUI.Action.TablePreview
         {
             // Keeps only rule items whose HeaderRef and RowRef both match. The filter replaces any
             // filter already on coll, and the collection keeps it afterwards.
-            var filter = FilterHelper.CreateSimpleFilter("HeaderRef", FDFilter_operand.EQUAL, HeaderID);
-            ((IFDFilterGroup)filter).AddFilter("RowRef", FDFilter_operand.EQUAL, RowID);
+            var filter = FilterHelper.CreateSimpleFilter("HeaderRef", FDFilter_operand.equal, HeaderID);
+            ((IFDFilterGroup)filter).AddFilter("RowRef", FDFilter_operand.equal, RowID);
 
             coll.Filter = filter;
         

@@ -58,8 +58,8 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
     /// </summary>
     public Dictionary<string, Form> OpenedSelfForms;
     public Dictionary<string, Form> OpenedNavigatorForms;
-    private WorkPlaceController wpcontroller = null;
-    private WorkPlace the_workplace_ = null;
+    private IWorkPlace wpcontroller = null;
+    private IWorkPlaceExtender the_workplace_ = null;
     Guid fdRole_ID = Guid.Empty;
     public Guid WORKPLACEID = Guid.Empty;
     //для иконок документов
@@ -114,7 +114,7 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
 
     bool InDisconnect = false;
 
-    private NavigatorForm navigatorForm;
+    private DockContent navigatorForm;
     private bool firstTime = true;
 
     private void MainMDI_Load(object sender, EventArgs e)
@@ -213,15 +213,15 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
         {
             
             /// Конфигурируем АРМ
-            the_workplace_ = new WorkPlace();            
+            the_workplace_ = CreateWorkPlace();            
             // When Init fails the application exits. The finally block restores the cursor and
             // label on both paths.
             bool workplaceInited = the_workplace_.Init(manager_, guimanager_, this, this.menuStripMain, this.iconsSummary);
 
             if (workplaceInited)
             {
-                wpcontroller = the_workplace_.WorkPlaceController as WorkPlaceController;                    
-                navigatorForm = the_workplace_.WorkPlaceNavigatorForm as NavigatorForm;
+                wpcontroller = the_workplace_.WorkPlaceController;                    
+                navigatorForm = the_workplace_.WorkPlaceNavigatorForm as DockContent;
                 LoadNavigator();
             }
             else
@@ -829,7 +829,7 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
                 // paths.
                 if (wpcontroller.JournalAllows.ContainsKey(JournalGuid))
                 {
-                    JournalAllows _JournalAllows = (JournalAllows)wpcontroller.JournalAllows[JournalGuid];
+                    IFDJournalPermissions _JournalAllows = wpcontroller.JournalAllows[JournalGuid];
                     if (!_JournalAllows.AllowJournal)
                     {
                         return uc;
@@ -1241,6 +1241,14 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
 
     protected virtual void AfterMainFormShown_CustomCode()
     {
+    }
+
+    /// <summary>
+    /// The workplace the Shown handler initialises; a host for another workplace returns its own.
+    /// </summary>
+    protected virtual IWorkPlaceExtender CreateWorkPlace()
+    {
+        return new WorkPlace();
     }
 
     protected virtual void ToolStripMenuItemBeforeClick_CustomCode(object sender)

@@ -1,4 +1,3 @@
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Actions.Base;
 using BELLERIA.BLL.Objects.BRIVEVEL;
 using BELLERIA.BLL.Objects.PRIVONEX;

@@ -529,6 +529,9 @@ namespace BELLERIA.BLL.Document
                 loaded = LoadFrom2(dataSource, true);
                 loading_filtered = false;
                 loading_unfiltered = false;
+                // OnLoad is raised once the rows are in, so a handler that reads Count finds the
+                // collection loaded.
+                Rise_OnLoad(this, new RowCollectionArgs(this));
 
                 // Sort_ is cleared before SetSort is called, because SetSort returns early when
                 // the value is unchanged. Without this, freshly loaded rows would stay unsorted.
@@ -619,6 +622,7 @@ namespace BELLERIA.BLL.Document
                     loaded_filtered = LoadFrom2(dataSource_filtered, true);
                     loading_filtered = false;
                     loading_unfiltered = false;
+                    Rise_OnLoad(this, new RowCollectionArgs(this));
                 }
                 catch (Exception e)
                 {
@@ -813,9 +817,6 @@ namespace BELLERIA.BLL.Document
             if (dv == null)
                 return result;
 
-            // The OnLoad event is raised before any row is touched, so handlers see the collection
-            // as it was before this load.
-            Rise_OnLoad(this, new RowCollectionArgs(this));
             result = true;
 
             // Records every ID seen in the view. With preserve set, rows whose ID is missing here

@@ -419,7 +419,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 				return;
 						
 			// Entering the panel, including any field inside it getting focus, reports this row as
-			// the selected DocumentRow item.
+			// the selected row control item.
 			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 

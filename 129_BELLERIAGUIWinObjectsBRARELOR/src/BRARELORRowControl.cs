@@ -5,6 +5,7 @@ using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
 {
@@ -55,11 +56,11 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             // document, so parentRowCollection must then be non-null. Both property getters below
             // dereference layoutHelper_, so it is built before base.Init runs.
             if( rowToEdit == null )
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "BRARELOR" , 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "BRARELOR" , 
                                 string.Empty, parentRowCollection.Document.Language, 
                                         parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "BRARELOR", 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "BRARELOR", 
                                                     string.Empty,rowToEdit.Language , 
                                             rowToEdit.Manager.SessionInfo.PathLayouts);
             
@@ -300,7 +301,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 
 			// Announces this row control as the selected item whenever focus enters the main
 			// panel, but not in the designer.
-			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

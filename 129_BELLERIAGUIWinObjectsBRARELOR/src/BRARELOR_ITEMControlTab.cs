@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 				// The item selection is raised only when this control has focus, so a background
 				// load does not take the active item from another control.
 				if (this.Focused)
-					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

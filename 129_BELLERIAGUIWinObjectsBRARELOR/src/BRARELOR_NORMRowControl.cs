@@ -373,7 +373,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 				// exit if the designer is loaded						
 				return;
 			// raise the event that selects this control
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		} // panelMain_Enter
 		#region Localize
         #region Properties

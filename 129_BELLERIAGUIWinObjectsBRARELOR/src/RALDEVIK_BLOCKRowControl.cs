@@ -117,25 +117,25 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 		protected override void ControlCollectionSetValues(BELLERIA.BLL.Document.IRow Row)
 		{
 			// Устанавливает значение контрола fieldControlSequence в интерфейсе по значению поля Sequence переданного объекта Row
-			fieldControlSequence.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_Sequence;
+			fieldControlSequence.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_Sequence;
 			// Each control gets the row's document type mode and struct name along with its value,
 			// so these two lines must stay with every field.
 			fieldControlSequence.DocumentTypeMode = this.DocumentTypeMode;
 			fieldControlSequence.DocumentStructName = this.DocumentStructName;
 			// Устанавливает значение контрола fieldControlTableRef в интерфейсе по значению поля TableRef переданного объекта Row
-			fieldControlTableRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_TableRef;
+			fieldControlTableRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_TableRef;
 			fieldControlTableRef.DocumentTypeMode = this.DocumentTypeMode;
 			fieldControlTableRef.DocumentStructName = this.DocumentStructName;
 			// Устанавливает значение контрола fieldControlHeaderRef в интерфейсе по значению поля HeaderRef переданного объекта Row
-			fieldControlHeaderRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_HeaderRef;
+			fieldControlHeaderRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_HeaderRef;
 			fieldControlHeaderRef.DocumentTypeMode = this.DocumentTypeMode;
 			fieldControlHeaderRef.DocumentStructName = this.DocumentStructName;
 			// Устанавливает значение контрола fieldControlRowRef в интерфейсе по значению поля RowRef переданного объекта Row
-			fieldControlRowRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_RowRef;
+			fieldControlRowRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_RowRef;
 			fieldControlRowRef.DocumentTypeMode = this.DocumentTypeMode;
 			fieldControlRowRef.DocumentStructName = this.DocumentStructName;
 			// Устанавливает значение контрола fieldControlIsActive в интерфейсе по значению поля IsActive переданного объекта Row
-			fieldControlIsActive.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_IsActive;
+			fieldControlIsActive.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_IsActive;
 			fieldControlIsActive.DocumentTypeMode = this.DocumentTypeMode;
 			fieldControlIsActive.DocumentStructName = this.DocumentStructName;
 
@@ -177,15 +177,15 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 		protected override void ControlCollectionChangeValues(BELLERIA.BLL.Document.IRow Row)
 		{
 			// Обновляет поле Sequence класса-документа по значению контрола fieldControlSequence в интерфейсе
-			fieldControlSequence.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_Sequence, Row);
+			fieldControlSequence.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_Sequence, Row);
 			// Обновляет поле TableRef класса-документа по значению контрола fieldControlTableRef в интерфейсе
-			fieldControlTableRef.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_TableRef, Row);
+			fieldControlTableRef.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_TableRef, Row);
 			// Обновляет поле HeaderRef класса-документа по значению контрола fieldControlHeaderRef в интерфейсе
-			fieldControlHeaderRef.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_HeaderRef, Row);
+			fieldControlHeaderRef.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_HeaderRef, Row);
 			// Обновляет поле RowRef класса-документа по значению контрола fieldControlRowRef в интерфейсе
-			fieldControlRowRef.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_RowRef, Row);
+			fieldControlRowRef.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_RowRef, Row);
 			// Обновляет поле IsActive класса-документа по значению контрола fieldControlIsActive в интерфейсе
-			fieldControlIsActive.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK).FIELD_IsActive, Row);
+			fieldControlIsActive.ChangeField((Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK).FIELD_IsActive, Row);
 
 			base.ControlCollectionChangeValues(Row);
 
@@ -207,81 +207,81 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			fieldEditToolTip = resources.GetString("fieldControlSequence.FieldEditToolTip");
 			fieldControlSequence.XmlValue = "";
 			fieldControlSequence.ParentControl = this;
-			fieldControlSequence.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence, 
+			fieldControlSequence.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_Sequence, 
 				ReadOnly, 
 				this.Manager, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence.AllowDBNull, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence.Caption,
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_Sequence.AllowDBNull, 
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_Sequence.Caption,
 				this.toolTip1,fieldCaptionToolTip, fieldEditToolTip);
 			fieldControlSequence.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlSequence.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
 			// Controls are registered under the field's Name. doControlCollectionClear walks this
 			// collection to find what to detach and dispose, so a control that is not added here
 			// is never cleaned up by it.
-			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence.Name, fieldControlSequence);
+			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_Sequence.Name, fieldControlSequence);
 			// A control is subscribed to document-level field notifications only when Init
 			// received a document control.
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_Sequence);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_Sequence);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlTableRef
 			fieldCaptionToolTip = resources.GetString("fieldControlTableRef.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlTableRef.FieldEditToolTip");
 			fieldControlTableRef.XmlValue = "";
 			fieldControlTableRef.ParentControl = this;
-			fieldControlTableRef.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef, 
+			fieldControlTableRef.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_TableRef, 
 				ReadOnly, 
 				this.Manager, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef.AllowDBNull, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef.Caption,
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_TableRef.AllowDBNull, 
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_TableRef.Caption,
 				this.toolTip1,fieldCaptionToolTip, fieldEditToolTip);
 			fieldControlTableRef.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlTableRef.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
-			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef.Name, fieldControlTableRef);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTableRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_TableRef);
+			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_TableRef.Name, fieldControlTableRef);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTableRef, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_TableRef);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlHeaderRef
 			fieldCaptionToolTip = resources.GetString("fieldControlHeaderRef.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlHeaderRef.FieldEditToolTip");
 			fieldControlHeaderRef.XmlValue = "";
 			fieldControlHeaderRef.ParentControl = this;
-			fieldControlHeaderRef.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef, 
+			fieldControlHeaderRef.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_HeaderRef, 
 				ReadOnly, 
 				this.Manager, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef.AllowDBNull, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef.Caption,
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_HeaderRef.AllowDBNull, 
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_HeaderRef.Caption,
 				this.toolTip1,fieldCaptionToolTip, fieldEditToolTip);
 			fieldControlHeaderRef.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlHeaderRef.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
-			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef.Name, fieldControlHeaderRef);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlHeaderRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_HeaderRef);
+			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_HeaderRef.Name, fieldControlHeaderRef);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlHeaderRef, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_HeaderRef);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlRowRef
 			fieldCaptionToolTip = resources.GetString("fieldControlRowRef.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlRowRef.FieldEditToolTip");
 			fieldControlRowRef.XmlValue = "";
 			fieldControlRowRef.ParentControl = this;
-			fieldControlRowRef.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef, 
+			fieldControlRowRef.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_RowRef, 
 				ReadOnly, 
 				this.Manager, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef.AllowDBNull, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef.Caption,
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_RowRef.AllowDBNull, 
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_RowRef.Caption,
 				this.toolTip1,fieldCaptionToolTip, fieldEditToolTip);
 			fieldControlRowRef.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlRowRef.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
-			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef.Name, fieldControlRowRef);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlRowRef, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_RowRef);
+			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_RowRef.Name, fieldControlRowRef);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlRowRef, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_RowRef);
 			// Вызываем метод инициализации пользовательского интерфейса для fieldControlIsActive
 			fieldCaptionToolTip = resources.GetString("fieldControlIsActive.FieldCaptionToolTip");
 			fieldEditToolTip = resources.GetString("fieldControlIsActive.FieldEditToolTip");
 			fieldControlIsActive.XmlValue = "";
 			fieldControlIsActive.ParentControl = this;
-			fieldControlIsActive.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive, 
+			fieldControlIsActive.ControlInit(GUIManager,Row, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_IsActive, 
 				ReadOnly, 
 				this.Manager, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive.AllowDBNull, 
-				((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive.Caption,
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_IsActive.AllowDBNull, 
+				((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_IsActive.Caption,
 				this.toolTip1,fieldCaptionToolTip, fieldEditToolTip);
 			fieldControlIsActive.OnDataChanged += new FieldEventHandler(this.ctl_OnDataChanged); 
 			fieldControlIsActive.OnSetError += new EventHandler(this.fieldControl_OnSetError); 
-			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive.Name, fieldControlIsActive);
-			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, ((BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_BLOCK)Row).FIELD_IsActive);
+			this.FieldControls.Add(((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_IsActive.Name, fieldControlIsActive);
+			if(this.documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, ((BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_BLOCK)Row).FIELD_IsActive);
 
 			// The base initialization runs after all five controls are set up and registered.
 			base.ControlCollectionInit();
@@ -338,7 +338,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			// событие сдесь , а не в базовом контроле - из-за дизайнера.
 			if (this.DesignMode) return;
 			// Focus entering the panel reports this row to listeners as the selected item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row,this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		/// <summary>

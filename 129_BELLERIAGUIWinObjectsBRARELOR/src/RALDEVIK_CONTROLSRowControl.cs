@@ -3,6 +3,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
 {
@@ -36,10 +37,10 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             // With no row yet, the language and the layout path come from the parent collection's
             // document. With an existing row, they come from that row's own language and manager.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Multiple, "RALDEVIK_CONTROLS",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_CONTROLS",
                 String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Multiple, "RALDEVIK_CONTROLS",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "RALDEVIK_CONTROLS",
                 String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned before this call, so anything that reads
@@ -490,7 +491,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             if (this.DesignMode)
                  return;
             
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using System.Drawing;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.BRARELOR
 {
@@ -70,7 +71,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
         if (rowToEdit == null)
             layoutHelper_ = new LayoutHelper
                 (
-                    LayoutHelper.LayoutTypeEnum.Row,
+                    LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_CONTROLS_LNK",
                     string.Empty,
                     parentRowCollection.Document.Language,
@@ -79,7 +80,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
         else
            layoutHelper_ = new LayoutHelper
                 (
-                    LayoutHelper.LayoutTypeEnum.Row,
+                    LayoutHelper.LayoutTypeEnum.RowControl,
                     "RALDEVIK_CONTROLS_LNK",
                     string.Empty,
                     rowToEdit.Language,
@@ -125,7 +126,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             // Row must be a RALDEVIK_CONTROLS_LNK. The "as" cast yields null for any other
             // type, and the member access then throws NullReferenceException. The same rule holds
             // wherever this cast appears below.
-            fieldControlReportRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef;
+            fieldControlReportRef.FieldValue = (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef;
             // The document type mode and struct name are copied from this control every time
             // values are loaded, so they follow the row control's current settings.
             fieldControlReportRef.DocumentTypeMode = DocumentTypeMode;
@@ -152,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
         protected override void ControlCollectionChangeValues(BELLERIA.BLL.Document.IRow Row)
         {
             fieldControlReportRef.ChangeField(
-                (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef,
+                (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef,
                  Row);
 
             base.ControlCollectionChangeValues(Row);
@@ -182,11 +183,11 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             fieldControlReportRef.ControlInit(
                     GUIManager,
                     Row,
-                    (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef, 
+                    (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef, 
                     ReadOnly, 
                     Manager,
-                    (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef.AllowDBNull,
-                    (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef.Caption,
+                    (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef.AllowDBNull,
+                    (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef.Caption,
                     this.toolTip1, 
                     fieldControlReportRefCaptionToolTip, 
                     fieldControlReportRefEditToolTip);
@@ -197,10 +198,10 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             // The entry is keyed by the field's Name. doControlCollectionClear walks these entries
             // to detach and dispose each control.
             FieldControls.Add(
-                (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef.Name,
+                (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef.Name,
                 fieldControlReportRef);
             // Binding to the document control happens only when one was supplied.
-            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlReportRef, (Row as BELLERIA.BLL.Objects.BRARELOR.IXRIFEN_REPORT_CONTROLS_LNK).FIELD_ReportRef);
+            if (documentControl_ != null) documentControl_.SubScribe_Field(Row, fieldControlReportRef, (Row as BELLERIA.BLL.Objects.BRARELOR.RALDEVIK_CONTROLS_LNK).FIELD_ReportRef);
 
             base.ControlCollectionInit();
         }
@@ -250,7 +251,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
             if (this.DesignMode) return;
 
             // Entering the panel reports this row as the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain

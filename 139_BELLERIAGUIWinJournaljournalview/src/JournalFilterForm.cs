@@ -709,7 +709,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQUAVEVIA__GENERATED
             // Relies on the list holding at least one preset.
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
-            this.keyComboBox1.Init(items, null);
+            this.keyComboBox1.Init(items);
             this.keyComboBox1.SelectItemByTag(filterDataActive_);
 
             this.BackFilterToForm();

@@ -16,8 +16,9 @@ using System.Windows.Forms;
 // Для работы с отчетами
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Common;
-using AD = BELLERIA.BLL.AttributesDefinition;
 using System.Drawing;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
 
 namespace IXRIFEN.GUI.Action.ControlesLoader
 {
@@ -36,8 +37,8 @@ namespace IXRIFEN.GUI.Action.ControlesLoader
                 // Only active rules linked to this template match. If several match, the first row
                 // returned is used.
                 var filter = FilterHelper.CreateSimpleFilter("ReportTemplate_ID",
-                    FDFilter_operand.EQUAL, report_template_.DocumentID);
-                filter.AddFilter("IsActive_ID", FDFilter_operand.EQUAL, (int)BRARELOR.enumBoolean.myTRUE);
+                    FDFilter_operand.equal, report_template_.DocumentID);
+                filter.AddFilter("IsActive_ID", FDFilter_operand.equal, (int)BRARELOR.enumBoolean.Yes);
 
                 var RuleView = manager_.RowDefView("BRARELOR", filter);
                 if (RuleView.Count > 0)
@@ -53,7 +54,7 @@ namespace IXRIFEN.GUI.Action.ControlesLoader
                     report_rule_ = manager_.DocumentNew(Guid.NewGuid(), "BRARELOR", "BRARELOR") as BRARELOR.Document;
                     BRARELOR.BRARELOR row = report_rule_.BRARELORCollection.NewRow();
                     row.ReportTemplate = report_template_;
-                    row.IsActive = BRARELOR.enumBoolean.myTRUE;
+                    row.IsActive = BRARELOR.enumBoolean.Yes;
                     row.Save();
 
                 }

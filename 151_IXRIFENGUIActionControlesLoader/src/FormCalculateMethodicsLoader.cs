@@ -7,11 +7,10 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.FDGridView.ГDGridFatValues;
-using BELLERIA.GUI.Win.Interfaces;
-using AD = BELLERIA.BLL.AttributesDefinition;
-using IXRIFEN.Resources.IXRIFEN.GUI.Action.ControlesLoader;
 using IXRIFEN.Report.Helper;
+using IXRIFEN.Resources.IXRIFEN.GUI.Action.ControlesLoader;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
 
 namespace IXRIFEN.GUI.Action.ControlesLoader
 {

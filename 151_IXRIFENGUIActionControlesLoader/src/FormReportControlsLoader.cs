@@ -17,7 +17,7 @@ namespace IXRIFEN.GUI.Action.ControlesLoader
         public BELLERIA.BLL.IDocumentManager Manager = null;
         public BELLERIA.GUI.Win.IGUIManager GUIManager = null;
 
-        private enumIXRIFEN_CONTROLES_TYPE controle_type = enumIXRIFEN_CONTROLES_TYPE.REGIONS;
+        private enumIXRIFEN_CONTROLES_TYPE controle_type = enumIXRIFEN_CONTROLES_TYPE.Regional;
         private IXRIFEN.Report.Helper.ControleLoader ControleLoader = null;
 
         public FormReportControlsLoader()
@@ -57,12 +57,12 @@ namespace IXRIFEN.GUI.Action.ControlesLoader
                 }
             }
 
-            // Index 0 is "Федеральный" and maps to RF; any other index, including the default 1
-            // set in the constructor, maps to REGIONS.
+            // Index 0 is "Федеральный" and maps to Federal; any other index, including the default 1
+            // set in the constructor, maps to Regional.
             if (this.comboBoxType.SelectedIndex == 0)
-                this.controle_type = enumIXRIFEN_CONTROLES_TYPE.RF;
+                this.controle_type = enumIXRIFEN_CONTROLES_TYPE.Federal;
             else
-                this.controle_type = enumIXRIFEN_CONTROLES_TYPE.REGIONS;
+                this.controle_type = enumIXRIFEN_CONTROLES_TYPE.Regional;
 
             if (this.checkBoxDeleteOther.Checked)
             {

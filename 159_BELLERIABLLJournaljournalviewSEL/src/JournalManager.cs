@@ -5,7 +5,6 @@ using System.Linq;
 using System.Diagnostics;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 
 using System.Resources;

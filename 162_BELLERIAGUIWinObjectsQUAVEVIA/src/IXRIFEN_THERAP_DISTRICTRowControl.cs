@@ -13,6 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.Resources;
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
     /// <summary>
     /// Editing panel for one IXRIFEN_THERAP_DISTRICT row. It binds seven field controls to the row's

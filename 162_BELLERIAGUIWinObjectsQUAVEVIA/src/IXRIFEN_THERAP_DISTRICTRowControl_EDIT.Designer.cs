@@ -15,6 +15,7 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {

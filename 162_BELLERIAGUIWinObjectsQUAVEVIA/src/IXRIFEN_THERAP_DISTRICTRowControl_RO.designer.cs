@@ -9,6 +9,7 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Common.Utils;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {

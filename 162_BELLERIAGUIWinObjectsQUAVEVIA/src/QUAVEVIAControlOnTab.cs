@@ -185,8 +185,8 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				this.Refresh();
 				if (this.Focused)
 				{
-					// Selection is announced as Control, unlike the tab panels, which announce
-					// NoneControl.
+					// Selection is announced as the collection control, as the tab panels announce
+					// it.
 					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 				}
 			}

@@ -177,10 +177,24 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 			{
 				loaded_ = true;
 				this.Refresh();
-				// Selection is announced as NoneControl, and only when the panel has focus.
+				// Selection is announced as the collection control, and only when the panel has focus.
 				if (this.Focused)
 					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
+		}
+
+		/// <summary>
+		/// Parts of the layout file name of the tab: the object and the tab.
+		/// </summary>
+		private const string ObjectName = "QUAVEVIA";
+		private const string TabName = "QUAVEVIATabControl";
+
+		/// <summary>
+		/// Texts of the tab: the resources of QUAVEVIAControlTab.
+		/// </summary>
+		private System.ComponentModel.ComponentResourceManager GetResourceManager()
+		{
+			return new System.ComponentModel.ComponentResourceManager(typeof(QUAVEVIAControlTab));
 		}
 
 		/// <summary>
@@ -573,6 +587,20 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		}
 
 		/// <summary>
+		/// Parts of the layout file name of the tab: the object and the tab.
+		/// </summary>
+		private const string ObjectName = "QUAVEVIA";
+		private const string TabName = "QUAVEVIATabControl";
+
+		/// <summary>
+		/// Texts of the tab: the resources of QUAVEVIAControlTab.
+		/// </summary>
+		private System.ComponentModel.ComponentResourceManager GetResourceManager()
+		{
+			return new System.ComponentModel.ComponentResourceManager(typeof(QUAVEVIAControlTab));
+		}
+
+		/// <summary>
 		/// Initializa FD controls
 		/// </summary>
 		private void InitFDControls()
@@ -944,6 +972,20 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				if (this.Focused)
 					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
+		}
+
+		/// <summary>
+		/// Parts of the layout file name of the tab: the object and the tab.
+		/// </summary>
+		private const string ObjectName = "QUAVEVIA";
+		private const string TabName = "QUAVEVIATabControl";
+
+		/// <summary>
+		/// Texts of the tab: the resources of QUAVEVIAControlTab.
+		/// </summary>
+		private System.ComponentModel.ComponentResourceManager GetResourceManager()
+		{
+			return new System.ComponentModel.ComponentResourceManager(typeof(QUAVEVIAControlTab));
 		}
 
 		/// <summary>

@@ -46,8 +46,8 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             // collection's document, so parentRowCollection must not be null in that case, or this
             // line throws. Either way the layout is the editor layout for "QUAVEVIA" with an empty
             // third argument.
-            if (rowToEdit == null) layoutHelper_ = new Common.LayoutHelper( Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts );
-            else layoutHelper_ = new Common.LayoutHelper( Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts );                       
+            if (rowToEdit == null) layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper( BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts );
+            else layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper( BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "QUAVEVIA", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts );                       
             // layoutHelper_ is assigned before base.Init so that propertiesFileName and
             // propertiesFullFileName, which both read it, have a helper if base.Init asks for
             // them.

@@ -11,6 +11,7 @@ using BELLERIA.Common;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.QUAVEVIA;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {

@@ -14,6 +14,7 @@ using BELLERIA.BLL.Objects.QUAVEVIA;
 
 using BELLERIA.GUI.Win.Objects;
 using System.Drawing.Design;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 {

@@ -36,6 +36,14 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		}
 
 		/// <summary>
+		/// Init with rows saved as they are edited.
+		/// </summary>
+		public void Init(IGUIManager guiManager, IRowCollection rowCollection, IDocumentControl documentControl, bool readOnly)
+		{
+			Init(guiManager, rowCollection, documentControl, readOnly, true);
+		}
+
+		/// <summary>
 		/// Builds the grid once; later calls do nothing.
 		/// </summary>
 		public void ShowData()

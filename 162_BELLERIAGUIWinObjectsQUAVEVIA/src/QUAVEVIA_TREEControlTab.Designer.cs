@@ -176,11 +176,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                  true // Localize
                  );
 
-            (QUAVEVIA_TREEControl as BELLERIA.GUI.Win.Common.IActiveItem).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+            (QUAVEVIA_TREEControl as BELLERIA.GUI.Win.IActiveItem).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
             QUAVEVIA_TREEControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(QUAVEVIA_TREEControl_OnExternalStartAdd);
             QUAVEVIA_TREEControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(QUAVEVIA_TREEControl_OnExternalStartEdit);
             QUAVEVIA_TREEControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(QUAVEVIA_TREEControl_OnExternalStartView);
-            (this as BELLERIA.GUI.Win.Common.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+            (this as BELLERIA.GUI.Win.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
 
             QUAVEVIA_TREEControl.ShowData();
 
@@ -212,7 +212,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                  this.readOnly_ // ReadOnly
                 );
 
-            (QUAVEVIA_TREERowControl_onTab as BELLERIA.GUI.Win.Common.IActiveItem).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+            (QUAVEVIA_TREERowControl_onTab as BELLERIA.GUI.Win.IActiveItem).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 
             QUAVEVIA_TREERowControl_onTab.OnLanguageChanged +=
                 new BELLERIA.GUI.GUIEvents.LanguageChanged(QUAVEVIA_TREERowControl_onTab_OnLanguageChanged);
@@ -223,7 +223,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             QUAVEVIA_TREERowControl_onTab.OnAfterSave +=
                 new BELLERIA.GUI.GUIEvents.RowEventHandler(QUAVEVIA_TREERowControl_onTab_OnAfterSave);
 
-            (this as BELLERIA.GUI.Win.Common.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+            (this as BELLERIA.GUI.Win.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
 
             tabControlsInited_ = true;
             OnEnd_Loading();

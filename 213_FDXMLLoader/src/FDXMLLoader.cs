@@ -92,7 +92,7 @@ namespace FDXMLLoader
                 else
                 {
                     BELLERIA.BLL.LoginResult loginResult = this.documentManager.Login(Site_name, User_name, User_password, false);
-                    if(loginResult != BELLERIA.BLL.LoginResult.LoginSuccessful)
+                    if(loginResult != BELLERIA.BLL.LoginResult.Success)
                     {
                         Close();
                     }
@@ -527,7 +527,7 @@ namespace FDXMLLoader
             res = document.LoadXML(file);
             if (res && !append)
             {
-                manager.DocumentDelete(document.TypeName, document.DocumentID, ref execResult);
+                manager.DocumentDelete(document.TypeName, document.DocumentID, out execResult);
                 if (!execResult.Success)
                 {
                     this.AddLog(global::FDXMLLoader.Properties.Resources.FAILED_DELETE + "; " + execResult.Message);
@@ -580,7 +580,7 @@ namespace FDXMLLoader
 
             // Because of &&, once one save fails the remaining pieces are not saved at all, not
             // just reported.
-            foreach (var piece in (document as IPieceCollection).PieceList)
+            foreach (IRowCollection piece in (document as IPieceCollection).PieceList)
             {
                 result = result && rowcollection_save_from_xml_to_db(manager, piece, language_from, force_system_language, save_default);
             }
@@ -591,7 +591,7 @@ namespace FDXMLLoader
         {
             bool res = true;
             ExecutionResult execResult = null;
-            foreach (var row in row_coll.Rows)
+            foreach (IRow row in row_coll.Rows)
             {
                 if (row.Language == language_from)
                 {
@@ -616,7 +616,7 @@ namespace FDXMLLoader
                     }
                 }
 
-                foreach (var piece in ((row as IPieceCollection)).PieceList)
+                foreach (IRowCollection piece in ((row as IPieceCollection)).PieceList)
                 {
                     res = res && rowcollection_save_from_xml_to_db(manager, piece, language_from, force_system_language, save_default);
                 }
@@ -690,7 +690,7 @@ namespace FDXMLLoader
                 // In replace mode, the stored record with the same type and DocumentID is deleted
                 // before Save, so the save replaces it. If the delete fails, the file is abandoned
                 // and nothing is saved.
-                use_manager.DocumentDelete(document.TypeName, document.DocumentID, ref execResult);
+                use_manager.DocumentDelete(document.TypeName, document.DocumentID, out execResult);
                 if (!execResult.Success)
                 {
                     this.AddLog(global::FDXMLLoader.Properties.Resources.FAILED_DELETE + "; " + execResult.Message);
@@ -807,9 +807,9 @@ namespace FDXMLLoader
         {
             switch (infoType)
             {
-                case InfoEventArg.InfoEventType.Information: this.AddLog(information); break;
-                case InfoEventArg.InfoEventType.Error: this.AddLog("ОШИБКА: " + information); break;
-                case InfoEventArg.InfoEventType.Warning: this.AddLog("ПРЕДУПРЕЖДЕНИЕ: " + information); break;
+                case InfoEventArg.InfoEventType.info: this.AddLog(information); break;
+                case InfoEventArg.InfoEventType.error: this.AddLog("ОШИБКА: " + information); break;
+                case InfoEventArg.InfoEventType.warning: this.AddLog("ПРЕДУПРЕЖДЕНИЕ: " + information); break;
                 default: this.AddLog(information); break;
             }
         }

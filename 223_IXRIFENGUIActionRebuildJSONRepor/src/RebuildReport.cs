@@ -4,7 +4,6 @@ using BELLERIA.JSON;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win;
-using BELLERIA.Utils;
 using IXRIFEN.Report.Helper;
 
 namespace IXRIFEN.GUI.Action.RebuildJSONReport
@@ -163,7 +162,7 @@ namespace IXRIFEN.GUI.Action.RebuildJSONReport
                 // document type throws an InvalidCastException. That exception lands in the catch
                 // block and is shown as a message.
                 statReport = ((BELLERIA.BLL.Objects.PRIVONEX.Document)document_).PRIVONEXCollection[0, true];
-                creator.CreateReportJSONs((BELLERIA.BLL.Objects.PRIVONEX.Document)document_, statReport, ref jsonableRoot, ref reportRoot);
+                creator.CreateReportJSONs((BELLERIA.BLL.Objects.PRIVONEX.Document)document_, statReport, out jsonableRoot, out reportRoot);
                 // RulesExecuted is reset to 0 on the rebuilt report, which marks the stored rules
                 // as not yet run against the new structure.
                 if (reportRoot != null)
@@ -182,7 +181,7 @@ namespace IXRIFEN.GUI.Action.RebuildJSONReport
                     report_rule_row.PreparedJSONMethodics = null;
                     JsonableElement oJeRules = null;
                     informer.Do_OnExtraInfo(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_PROCESS_RULES);
-                    bool bOkRules = creator.CreateReportRulesJSON(report_rule_doc, ref oJeRules);
+                    bool bOkRules = creator.CreateReportRulesJSON(report_rule_doc, out oJeRules);
                     informer.Do_OnExtraInfo(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_PROCESS_CONTROLES);
                     JsonableElement oJeControles = Controles2JSON.CreateControlesJSON(report_rule_doc, informer);
                     informer.Do_OnExtraInfo(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_PROCESS_METHODICS);

@@ -71,8 +71,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
             IFieldControl result = null;
 
-            // Собираем полное имя класса строки коллекции, e.g. struct "PRIVONEX", piece
-            // "_DTABLES", mode "EDIT" gives "PRIVONEX_DTABLESRowControl_EDIT".
+            // Собираем полное имя класса строки коллекции: <struct><piece>RowControl, with
+            // "_<mode>" appended when a mode is given.
             string fullName = DocumentStructName + PieceName + "RowControl";
             if (!string.IsNullOrWhiteSpace(DocumentTypeMode))
             {

@@ -29,6 +29,9 @@ namespace BELLERIA.GUI.Win.Journal
             journalAssembly_ = Assembly.GetCallingAssembly();
         }
 
+        /// <summary>The culture the journal's form was opened under.</summary>
+        public System.Globalization.CultureInfo CurrentApplicationCulture { get; set; }
+
         /// <summary>
         /// The journal's own filter form; null when the journal has none.
         /// </summary>

@@ -86,8 +86,8 @@ namespace FDXMLSaver
         public void Localize()
         {
             BELLERIA.Common.LocalizeHelper.TranslateFormTo(this,
-                arl: BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.Instance,
-                culture: Application.CurrentCulture);
+                resourceManager: BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.Instance,
+                cultureInfo: Application.CurrentCulture);
         }
 
         private void SaveParams()
@@ -103,7 +103,7 @@ namespace FDXMLSaver
             lp = new BELLERIA.GUI.Win.ConfigurationProviderXML.LoginProvider(documentManager, this);
             // Pooled managers log in silently, reusing the parameters the interactive login at
             // start-up filled in and saved.
-            if (!lp.Login(ref logPars, silent: true))
+            if (!lp.Login(ref logPars, null, autologin: true))
                 return null;
             else
                 return documentManager;
@@ -170,10 +170,10 @@ namespace FDXMLSaver
                         List<IDocumentInfo> list = null;
 
                         // The date filter applies only when the picker's own checkbox is ticked.
-                        // It passes Document_Changed with the RightMore operand against the picked
-                        // value.
+                        // It passes Document_Changed with the greater_or_equal operand against the
+                        // picked value.
                         if (dateTimePicker1.Checked && checkBoxAll.Checked)
-                            list = manager.DocumentsList(type, FilterHelper.CreateSimpleFilter("Document_Changed", FDFilter_operand.RightMore,dateTimePicker1.Value));
+                            list = manager.DocumentsList(type, FilterHelper.CreateSimpleFilter("Document_Changed", FDFilter_operand.greater_or_equal,dateTimePicker1.Value));
                         else
                             list = manager.DocumentsList(type);
 
@@ -269,7 +269,7 @@ namespace FDXMLSaver
                         List<IDocumentInfo> list = null;
 
                         if (dateTimePicker1.Checked && checkBoxAll.Checked)
-                            list = manager.DocumentsList(type, FilterHelper.CreateSimpleFilter("Document_Changed", FDFilter_operand.RightMore, dateTimePicker1.Value));
+                            list = manager.DocumentsList(type, FilterHelper.CreateSimpleFilter("Document_Changed", FDFilter_operand.greater_or_equal, dateTimePicker1.Value));
                         else
                             list = manager.DocumentsList(type);
 

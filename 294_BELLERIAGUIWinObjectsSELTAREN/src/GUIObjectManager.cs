@@ -1,6 +1,6 @@
 using System;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Fields;
 using System.Reflection;
 using System.Collections.Specialized;

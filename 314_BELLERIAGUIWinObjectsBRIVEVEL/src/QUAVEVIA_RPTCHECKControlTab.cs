@@ -257,7 +257,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
       // OnItemSelect is raised only if this control already holds focus when loading ends.
       if (Focused)
         //Сигнализировать о получении фокуса
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
     }
     #endregion
@@ -335,7 +335,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
       // The row must be a QUAVEVIA_RPTCHECK record; any other row type fails the cast, and a
       // null row fails before Init.
       QUAVEVIA_RPTC_PIECEControl_onTab.Init(guiManager_
-        , ((BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTCHECK)row).QUAVEVIA_RPTC_PIECECollection
+        , ((BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTCHECK)row).QUAVEVIA_RPTC_PIECECollection
         , documentControl_
         , readOnly_
         , immediatelySave_);
@@ -364,7 +364,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     {
       // This uses the same cast as the first initialization, so last_row must still be a
       // QUAVEVIA_RPTCHECK record.
-      QUAVEVIA_RPTC_PIECEControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTCHECK)row).QUAVEVIA_RPTC_PIECECollection);
+      QUAVEVIA_RPTC_PIECEControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTCHECK)row).QUAVEVIA_RPTC_PIECECollection);
       if (row.IsNew && row.IsSynthetic)
       {
         BELLERIA.BLL.Document.IRow VirtualRow = row.GetLocalized(string.Empty);

@@ -280,7 +280,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
         {
             if (DesignMode) return;
 
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
  
         protected override global::System.Windows.Forms.Panel PanelMain

@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
                 this.Refresh();
                 // Item selection is reported only when this control has focus.
                 if (this.Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.OnRow, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -260,7 +260,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
             QUAVEVIA_RPTC_TABLEControl_onTab.TypeName = "QUAVEVIA_RPTC_TABLE";
             // The row must be a QUAVEVIA_RPTC_PIECE, otherwise the cast throws
             // InvalidCastException.
-            QUAVEVIA_RPTC_TABLEControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_PIECE)row).QUAVEVIA_RPTC_TABLECollection, documentControl_, readOnly_, immediatelySave_);
+            QUAVEVIA_RPTC_TABLEControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_PIECE)row).QUAVEVIA_RPTC_TABLECollection, documentControl_, readOnly_, immediatelySave_);
             QUAVEVIA_RPTC_TABLEControl_onTab.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
 
             // For a new synthetic row, the tables tab follows the row returned by GetLocalized
@@ -284,7 +284,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
         /// <param name="row">Строка с таблицами</param>
         private void ChangeQUAVEVIA_RPTC_TABLETab(IRow row)
         {
-            QUAVEVIA_RPTC_TABLEControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_PIECE)row).QUAVEVIA_RPTC_TABLECollection);
+            QUAVEVIA_RPTC_TABLEControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_PIECE)row).QUAVEVIA_RPTC_TABLECollection);
             // The same enabling rule as in InitQUAVEVIA_RPTC_TABLETab; the two branches must
             // stay in step.
             if (row.IsNew && row.IsSynthetic)

@@ -177,7 +177,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 				loaded_ = true;
 				this.Refresh();
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.STATUS_CHANGED, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 				manager_.SessionInfo.PathLayouts + "\\BRIVEVEL.QUAVEVIA_RPTC_CELLOnTab_" + documentControl_.Mode + "_.xml";
 			QUAVEVIA_RPTC_CELLControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(QUAVEVIA_RPTC_CELLControlTab));
 			QUAVEVIA_RPTC_CELLControl_onTab.TypeName = "QUAVEVIA_RPTC_CELL";
-			QUAVEVIA_RPTC_CELLControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_TABLE)row).QUAVEVIA_RPTC_CELLCollection, documentControl_, readOnly_, immediatelySave_);
+			QUAVEVIA_RPTC_CELLControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_TABLE)row).QUAVEVIA_RPTC_CELLCollection, documentControl_, readOnly_, immediatelySave_);
 			((IActiveItem)QUAVEVIA_RPTC_CELLControl_onTab).OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
 
 			// Cells need a saved parent row, so the cells page stays disabled while the row is
@@ -255,7 +255,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 
 		private void ChangeQUAVEVIA_RPTC_CELLTab(IRow row)
 		{
-			QUAVEVIA_RPTC_CELLControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_TABLE)row).QUAVEVIA_RPTC_CELLCollection);
+			QUAVEVIA_RPTC_CELLControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.BRIVEVEL.QUAVEVIA_RPTC_TABLE)row).QUAVEVIA_RPTC_CELLCollection);
 
 			if (row.IsNew && row.IsSynthetic)
 			{
@@ -506,7 +506,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
 			tabPageQUAVEVIA_RPTC_CELL = new TabPage();
 			tabPageQUAVEVIA_RPTC_CELL.SuspendLayout();
 			QUAVEVIA_RPTC_CELLControl_onTab = new QUAVEVIA_RPTC_CELLControlTab(this.GUIObjectManager , this.DocumentControl);
-			QUAVEVIA_RPTC_TABLERowControl_onTab = new BELLERIA.GUI.Win.Objects.BRIVEVEL.IXRIFEN_DRAROLIO_RPTC_TABLERowControl(this.GUIObjectManager);
+			QUAVEVIA_RPTC_TABLERowControl_onTab = new BELLERIA.GUI.Win.Objects.BRIVEVEL.QUAVEVIA_RPTC_TABLERowControl(this.GUIObjectManager);
 			tabControlMain.SuspendLayout();
 			SuspendLayout();
 			// 

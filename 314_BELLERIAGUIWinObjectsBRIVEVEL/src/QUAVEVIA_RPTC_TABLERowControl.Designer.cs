@@ -21,6 +21,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     using BELLERIA.BLL.Objects.BRIVEVEL;
     using BELLERIA.GUI.Win.Fields;
     using BELLERIA.GUI.Win.Common;
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
     /// <summary>
     /// Табличная часть для редактирования атрибутов и реквизитов объекта.
@@ -69,14 +70,14 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Object,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                         "QUAVEVIA_RPTC_TABLE", string.Empty,
                         parentRowCollection.Document.Language,
                         parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Object,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                         "QUAVEVIA_RPTC_TABLE", string.Empty, rowToEdit.Language,
                         rowToEdit.Manager.SessionInfo.PathLayouts);
             }
@@ -210,7 +211,7 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
         {
             if (this.DesignMode)
                 return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl,
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,
                 this));
         }
 

@@ -36,7 +36,7 @@ namespace IXRIFEN.GUI.Action.NormValuesColumn
             // Only tables of the report template of the first rule document are offered, so that
             // collection must hold at least one rule.
             IRowInfo ROWINFO = guiManager_.ShowRowReferenceDialog("PRIVONEX", "LORRANIA_REPORT_TABLE",
-                FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equal,
+                FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal,
                 (normRules.Document as BrareLor.Document).BRARELORCollection[0].FIELD_ReportTemplate.DocumentID));
 
             if (ROWINFO == null)
@@ -57,7 +57,7 @@ namespace IXRIFEN.GUI.Action.NormValuesColumn
             // Headers are limited to children of the chosen table, so the header and table in the
             // new rules always belong together.
             ROWINFO = guiManager_.ShowRowReferenceDialog("PRIVONEX", "LORRANIA_REPORT_TABLE_HEADER",
-                FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.Equal,
+                FilterHelper.CreateSimpleFilter("Row_ParentRowID", FDFilter_operand.equal,
                 repTab.ID));
 
             if (ROWINFO == null)
@@ -117,7 +117,7 @@ namespace IXRIFEN.GUI.Action.NormValuesColumn
             {
                 BrareLor.BRARELOR_NORM newRow = normRules.NewRow();
 
-                newRow.IsActive = BrareLor.enumBoolean.TRUE;
+                newRow.IsActive = BrareLor.enumBoolean.Yes;
                 newRow.TableRef = repTab;
                 newRow.HeaderRef = repHead;
                 newRow.RowRef = row;

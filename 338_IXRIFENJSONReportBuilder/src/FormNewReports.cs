@@ -61,7 +61,7 @@ namespace IXRIFEN.JSONReportBuilder
                     var di = PropertiesHelper.DocumentInfoFromRowInfo(drarolio);
                     items.Add(di.ID, di);
                 }
-                foreach (var row in Template.PRIVONEX_DRAROLIOCollection.UnfilteredRows)
+                foreach (PRIVONEX_DRAROLIO row in Template.PRIVONEX_DRAROLIOCollection.UnfilteredRows)
                 {
                     if (!items.ContainsKey(row.FIELD_DRAROLIORef.DocumentInfo.ID))
                     {

@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Win;
 

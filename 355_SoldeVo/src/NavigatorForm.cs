@@ -2,13 +2,11 @@ using System;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win;
 using SoldeVo.Properties;
-using BELLERIA.GUI.Win.GUIManager;
 using System.Collections.Generic;
 using System.Drawing;
-using ProxyInterfaces;
 using System.Linq.Expressions;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL;
+using ZalveVel;
 
 namespace SoldeVo
 {
@@ -680,10 +678,10 @@ namespace SoldeVo
             foreach (Journal_info ji in this.AutoNumerJournals)
             {
                 // The manager type is resolved by name from the journal alias. For example,
-                // "journal_viewRALDEVIK_INFO" gives "FD.BLL.Journal.journal_viewRALDEVIK_INFO"
+                // "journal_viewRALDEVIK_INFO" gives "BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO"
                 // with class "JournalManager", constructed with the connection manager as its only
                 // argument.
-                string model_start_manager = "FD.BLL.Journal." + ji.JournalAlias;
+                string model_start_manager = "BELLERIA.BLL.Journal." + ji.JournalAlias;
                 object[] paramList = { this.WorkPlaceController.Manager };
                 object objMsgBox = BELLERIA.Common.SystemUtils.GetAssembly(
                     model_start_manager, // assembly type name

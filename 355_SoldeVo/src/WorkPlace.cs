@@ -12,9 +12,7 @@ namespace SoldeVo
 	using BELLERIA.BLL.Common;
 	using BELLERIA.GUI.Win;
 	using BELLERIA.Common;
-	using BELLERIA.Common.IconManager;
 	using BELLERIA.GUI.Win.Common.WPUtils;
-	using BELLERIA.Utils;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.Diagnostics;
@@ -22,17 +20,14 @@ namespace SoldeVo
 	using System.IO;
 	using System.Windows.Forms;
 	using BELLERIA.BLL;
-	using BELLERIA.BLL.Common.Types;
 	using BELLERIA.Common;
-	using BELLERIA.Common.IconManager;
 	using BELLERIA.GUI.Win;
 	using BELLERIA.GUI.Win.Common.WPUtils;
-	using BELLERIA.GUI.Win.GUIManager;
 	using BELLERIA.Resources.FD.GUI.AWP;
 	using SoldeVo.Properties;
 	using BELLERIA.Common.ResourceManager;
-	using BELLERIA.GUI.Win.Interfaces;
 	using System.Resources;
+	using ZalveVel;
 
 
 
@@ -1814,11 +1809,11 @@ result = formHost_.ShowJournal(menuGuid, journalGuid, journalAlias, journalCapti
 					// This uses the current account ID. Init returns false when
 					// CurrentAccountRowInfo is null, so this is only reached after a successful
 					// start.
-					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("ApproverRef_ID", BELLERIA.BLL.FDFilter_operand.EQUAL, Manager.CurrentAccountRowInfo.ID);
+					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("ApproverRef_ID", BELLERIA.BLL.FDFilter_operand.equal, Manager.CurrentAccountRowInfo.ID);
 					// The approval journal shows only reports assigned to the current user as
 					// approver and in one fixed document status. Both conditions sit in one AND
 					// group.
-					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("Document_StatusID", BELLERIA.BLL.FDFilter_operand.EQUAL, new System.Guid("672f159b-8939-4247-99db-bec5f0afa266"));
+					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, new System.Guid("672f159b-8939-4247-99db-bec5f0afa266"));
 					return filterRALDEVIK;
 
                 case "{D08609DA-62E5-40E4-A172-895E42254C79}": //RALDEVIK_INFO_CHERNOVIK
@@ -1828,48 +1823,48 @@ result = formHost_.ShowJournal(menuGuid, journalGuid, journalAlias, journalCapti
 					// Status journals exclude summary, delegated and calculated rows by testing
 					// the three flag fields with NEOP against -1. Compare the summary journal,
 					// which uses EQUAL against -1 to select only summaries.
-					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					return filterRALDEVIK_INFO_CHERNOVIK;
 
                 case "{FFB13D30-B68B-4A4F-8B3D-50C556B96D72}": //RALDEVIK_INFO_UTV
 					IFDFilter filterRALDEVIK_INFO_UTV = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_UTV = filterRALDEVIK_INFO_UTV;
 					IFDFilterGroup fgGroup82731f51c98e44d9aa189f913c8f993c = fGroupFilterRALDEVIK_INFO_UTV.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "82731f51c98e44d9aa189f913c8f993c");
-					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					return filterRALDEVIK_INFO_UTV;
 
                 case "{D1A4D335-E4C3-47C4-B71F-B9680911149E}": //RALDEVIK_INFO_DORABOTKA
 					IFDFilter filterRALDEVIK_INFO_DORABOTKA = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_DORABOTKA = filterRALDEVIK_INFO_DORABOTKA;
 					IFDFilterGroup fgGroupc524d791cae84ae9aece4d059ed827ca = fGroupFilterRALDEVIK_INFO_DORABOTKA.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "c524d791cae84ae9aece4d059ed827ca");
-					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					// The rework journal tests the delegated and calculated flags with INOTNULL
 					// instead of NEOP. Its rows therefore differ from the other status journals on
 					// those two fields.
-					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.INOTNULL, -1);
-					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.INOTNULL, -1);
+					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_null, -1);
+					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_null, -1);
 					return filterRALDEVIK_INFO_DORABOTKA;
 
                 case "{19B3DBB5-3258-4F5D-AB54-FBC01A4A64BD}": //RALDEVIK_INFO_UTVERZHDYON
 					IFDFilter filterRALDEVIK_INFO_UTVERZHDYON = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_UTVERZHDYON = filterRALDEVIK_INFO_UTVERZHDYON;
 					IFDFilterGroup fgGroupee1f6e81fcdd497ea6e3a0832dd0960d = fGroupFilterRALDEVIK_INFO_UTVERZHDYON.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "ee1f6e81fcdd497ea6e3a0832dd0960d");
-					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					return filterRALDEVIK_INFO_UTVERZHDYON;
 
                 case "{7326054F-CE10-46EC-A6D7-F64D248AED52}": //RALDEVIK_INFO_OTKAZ
 					IFDFilter filterRALDEVIK_INFO_OTKAZ = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_OTKAZ = filterRALDEVIK_INFO_OTKAZ;
 					IFDFilterGroup fgGroup9c5805cd9cfe462c99905df68d3ab843 = fGroupFilterRALDEVIK_INFO_OTKAZ.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "9c5805cd9cfe462c99905df68d3ab843");
-					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					return filterRALDEVIK_INFO_OTKAZ;
 
                 case "{CBEC600B-0D57-46E4-93F9-2BAB90C49152}": //RALDEVIK_INFO
@@ -1878,8 +1873,8 @@ result = formHost_.ShowJournal(menuGuid, journalGuid, journalAlias, journalCapti
 					IFDFilterGroup fgGroup95765afc6fdf43bab48a3981f22ff7a3 = fGroupFilterRALDEVIK_INFO.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "95765afc6fdf43bab48a3981f22ff7a3");
 					// The general report journal leaves the delegated flag unfiltered and excludes
 					// only calculated and summary rows.
-					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					return filterRALDEVIK_INFO;
 
                 case "{C0A341BC-D6CC-444E-BA27-CDF60AEC990B}": //RALDEVIK_INFO_SUMMARY
@@ -1888,8 +1883,8 @@ result = formHost_.ShowJournal(menuGuid, journalGuid, journalAlias, journalCapti
 					IFDFilterGroup fgGroupe4a41f81983449d7a686f217a09e9c4d = fGroupFilterRALDEVIK_INFO_SUMMARY.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "e4a41f81983449d7a686f217a09e9c4d");
 					// Summary reports are selected with IsSummary_ID = -1, while delegated ones
 					// stay excluded.
-					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.EQUAL, -1);
-					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
+					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					return filterRALDEVIK_INFO_SUMMARY;
 
                 case "{FBE69917-0AD3-4A4F-9476-FBC6C67AC396}": //RALDEVIK_INFO_PSEUDOSUMM
@@ -1897,7 +1892,7 @@ result = formHost_.ShowJournal(menuGuid, journalGuid, journalAlias, journalCapti
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_PSEUDOSUMM = filterRALDEVIK_INFO_PSEUDOSUMM;
 					IFDFilterGroup fgGroupe9b57788542446f6931a79a3c19e6686 = fGroupFilterRALDEVIK_INFO_PSEUDOSUMM.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "e9b57788542446f6931a79a3c19e6686");
 					// Calculated reports are selected by IsCalculated_ID = -1 alone.
-					fgGroupe9b57788542446f6931a79a3c19e6686.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.EQUAL, -1);
+					fgGroupe9b57788542446f6931a79a3c19e6686.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
 					return filterRALDEVIK_INFO_PSEUDOSUMM;
 
                 default:
@@ -1936,15 +1931,15 @@ result = formHost_.ShowJournal(menuGuid, journalGuid, journalAlias, journalCapti
 					// AddFilterGroup appends a group. Running this method twice on the same
 					// journal adds the same restriction group a second time.
 					IFDFilterGroup fgGroup8351f7f8573c432fac7d0f5611cb5982 = fGroupFilterRALDEVIK.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "8351f7f8573c432fac7d0f5611cb5982");
-					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("ApproverRef_ID", BELLERIA.BLL.FDFilter_operand.EQUAL, Manager.CurrentAccountRowInfo.ID);
-					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("Document_StatusID", BELLERIA.BLL.FDFilter_operand.EQUAL, new System.Guid("672f159b-8939-4247-99db-bec5f0afa266"));
+					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("ApproverRef_ID", BELLERIA.BLL.FDFilter_operand.equal, Manager.CurrentAccountRowInfo.ID);
+					fgGroup8351f7f8573c432fac7d0f5611cb5982.AddFilter("Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, new System.Guid("672f159b-8939-4247-99db-bec5f0afa266"));
 					// The filter is written back because a new instance may have been created
 					// above.
 					journal.MandatoryFilter = filterRALDEVIK;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	// The extender library name gets ".dll" appended unless it already ends with it. A name that
 	// already carries the extension is only trimmed.
 	if (!strVal.Trim().EndsWith(".dll"))
@@ -1968,14 +1963,14 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_CHERNOVIK == null) filterRALDEVIK_INFO_CHERNOVIK = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_CHERNOVIK = filterRALDEVIK_INFO_CHERNOVIK;
 					IFDFilterGroup fgGroup2e16efce3f2241d49fa7c252517f6363 = fGroupFilterRALDEVIK_INFO_CHERNOVIK.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "2e16efce3f2241d49fa7c252517f6363");
-					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup2e16efce3f2241d49fa7c252517f6363.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_CHERNOVIK;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -1996,7 +1991,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2016,14 +2011,14 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_UTV == null) filterRALDEVIK_INFO_UTV = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_UTV = filterRALDEVIK_INFO_UTV;
 					IFDFilterGroup fgGroup82731f51c98e44d9aa189f913c8f993c = fGroupFilterRALDEVIK_INFO_UTV.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "82731f51c98e44d9aa189f913c8f993c");
-					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup82731f51c98e44d9aa189f913c8f993c.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_UTV;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2041,7 +2036,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2061,14 +2056,14 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_DORABOTKA == null) filterRALDEVIK_INFO_DORABOTKA = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_DORABOTKA = filterRALDEVIK_INFO_DORABOTKA;
 					IFDFilterGroup fgGroupc524d791cae84ae9aece4d059ed827ca = fGroupFilterRALDEVIK_INFO_DORABOTKA.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "c524d791cae84ae9aece4d059ed827ca");
-					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.INOTNULL, -1);
-					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.INOTNULL, -1);
+					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_null, -1);
+					fgGroupc524d791cae84ae9aece4d059ed827ca.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_null, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_DORABOTKA;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2086,7 +2081,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2106,14 +2101,14 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_UTVERZHDYON == null) filterRALDEVIK_INFO_UTVERZHDYON = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_UTVERZHDYON = filterRALDEVIK_INFO_UTVERZHDYON;
 					IFDFilterGroup fgGroupee1f6e81fcdd497ea6e3a0832dd0960d = fGroupFilterRALDEVIK_INFO_UTVERZHDYON.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "ee1f6e81fcdd497ea6e3a0832dd0960d");
-					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroupee1f6e81fcdd497ea6e3a0832dd0960d.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_UTVERZHDYON;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2131,7 +2126,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2151,14 +2146,14 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_OTKAZ == null) filterRALDEVIK_INFO_OTKAZ = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_OTKAZ = filterRALDEVIK_INFO_OTKAZ;
 					IFDFilterGroup fgGroup9c5805cd9cfe462c99905df68d3ab843 = fGroupFilterRALDEVIK_INFO_OTKAZ.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "9c5805cd9cfe462c99905df68d3ab843");
-					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup9c5805cd9cfe462c99905df68d3ab843.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_OTKAZ;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2176,7 +2171,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2196,13 +2191,13 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO == null) filterRALDEVIK_INFO = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO = filterRALDEVIK_INFO;
 					IFDFilterGroup fgGroup95765afc6fdf43bab48a3981f22ff7a3 = fGroupFilterRALDEVIK_INFO.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "95765afc6fdf43bab48a3981f22ff7a3");
-					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
-					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
+					fgGroup95765afc6fdf43bab48a3981f22ff7a3.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO;
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2220,7 +2215,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2240,7 +2235,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2260,8 +2255,8 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_SUMMARY == null) filterRALDEVIK_INFO_SUMMARY = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_SUMMARY = filterRALDEVIK_INFO_SUMMARY;
 					IFDFilterGroup fgGroupe4a41f81983449d7a686f217a09e9c4d = fGroupFilterRALDEVIK_INFO_SUMMARY.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "e4a41f81983449d7a686f217a09e9c4d");
-					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.EQUAL, -1);
-					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.NEOP, -1);
+					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsSummary_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
+					fgGroupe4a41f81983449d7a686f217a09e9c4d.AddFilter("IsDelegated_ID", BELLERIA.BLL.FDFilter_operand.not_equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_SUMMARY;
 					strVal = string.Empty;
 	iExtender = null;
@@ -2296,7 +2291,7 @@ journal.IJournal);
 					if (filterRALDEVIK_INFO_PSEUDOSUMM == null) filterRALDEVIK_INFO_PSEUDOSUMM = new FDFilter();
 					IFDFilterGroup fGroupFilterRALDEVIK_INFO_PSEUDOSUMM = filterRALDEVIK_INFO_PSEUDOSUMM;
 					IFDFilterGroup fgGroupe9b57788542446f6931a79a3c19e6686 = fGroupFilterRALDEVIK_INFO_PSEUDOSUMM.AddFilterGroup(BELLERIA.BLL.FDFilterGroup_operand.AND, 1, "", "e9b57788542446f6931a79a3c19e6686");
-					fgGroupe9b57788542446f6931a79a3c19e6686.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.EQUAL, -1);
+					fgGroupe9b57788542446f6931a79a3c19e6686.AddFilter("IsCalculated_ID", BELLERIA.BLL.FDFilter_operand.equal, -1);
 					journal.MandatoryFilter = filterRALDEVIK_INFO_PSEUDOSUMM;
 					strVal = string.Empty;
 	iExtender = null;
@@ -2319,7 +2314,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2337,7 +2332,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else
@@ -2370,7 +2365,7 @@ journal.IJournal);
 					strVal = string.Empty;
 	iExtender = null;
 	errorMsg = string.Empty;
-	strVal = "FD.GUI.Win.Journal.Extender.SimpleFilter";
+	strVal = "BELLERIA.GUI.Win.Journal.Extender.SimpleFilter";
 	if (!strVal.Trim().EndsWith(".dll"))
 		strVal = strVal.Trim() + ".dll";
 	else

@@ -13,7 +13,6 @@ using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Interfaces;
 
 namespace SoldeVo{
 

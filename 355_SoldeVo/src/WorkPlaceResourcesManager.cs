@@ -270,7 +270,7 @@ namespace SoldeVo
         /// <returns>список иконок из ресурсов</returns>
         public static Dictionary<string, Icon> GetIcons(string root)
         {
-            return GetIcons(@"FD.Resources", root);
+            return GetIcons(@"BELLERIA.Resources", root);
         }
 
         /// <summary>

@@ -130,7 +130,7 @@ DECLARE
 BEGIN
     t := fd_partial_target(param_table, param_field, 'bytea');
     IF fd_partial_row(param_cursession, t.sch, t.tbl, param_rowid, 'r') IS NOT NULL THEN
-        EXECUTE format('SELECT substring(%I FROM $2 + 1 FOR $3) FROM %I.%I WHERE id = $1', t.col, t.sch, t.tbl)
+        EXECUTE format('SELECT substring(%I FROM ($2 + 1)::integer FOR $3) FROM %I.%I WHERE id = $1', t.col, t.sch, t.tbl)
             INTO param_data USING param_rowid, param_start, param_size;
     END IF;
 END $$;

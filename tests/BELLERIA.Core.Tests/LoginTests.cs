@@ -41,6 +41,10 @@ namespace BELLERIA.Core.Tests
 
             Assert.Equal(LoginResult.Login_Error, manager.Login("local", "admin", "wrong", false, out ExecutionResult result));
             Assert.Equal(openBefore, Database.OpenSessions());
+
+            // The login dialog lets the user try again with the same manager.
+            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out result));
+            Assert.Equal(LogouResult.Success, manager.Logout());
         }
 
         [Fact]

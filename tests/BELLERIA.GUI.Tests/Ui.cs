@@ -1,0 +1,75 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Npgsql;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>
+    /// Runs a form of the program on its own UI thread and drives it step by step from a timer, as a
+    /// user would: each step returns true once it is done, and the next one starts.
+    /// </summary>
+    static class Ui
+    {
+        public static void Run(Func<Form> create, params Func<Form, bool>[] steps)
+        {
+            Exception failure = null;
+            var thread = new Thread(() =>
+            {
+                Form main = create();
+                var queue = new Queue<Func<Form, bool>>(steps);
+                var timer = new System.Windows.Forms.Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    if (queue.Count == 0) return;
+                    try
+                    {
+                        if (queue.Peek()(main)) queue.Dequeue();
+                    }
+                    catch (Exception ex)
+                    {
+                        failure = ex;
+                        timer.Stop();
+                        foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
+                        Application.ExitThread();
+                    }
+                };
+                timer.Start();
+                Application.Run(main);
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+            Xunit.Assert.True(thread.Join(TimeSpan.FromMinutes(3)), "the program did not finish");
+            if (failure != null) throw new Exception("step failed", failure);
+        }
+
+        public static Form OpenForm(string typeName) =>
+            Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == typeName && f.Visible);
+
+        public static T Find<T>(Control parent, string name) where T : Control =>
+            parent.Controls.Find(name, true).OfType<T>().FirstOrDefault();
+
+        /// <summary>Fills the login dialog and presses OK; false while the dialog isn't there yet.</summary>
+        public static bool LogIn(string login, string password)
+        {
+            Form dialog = OpenForm("loginForm");
+            if (dialog == null) return false;
+            Find<TextBox>(dialog, "textBoxLogin").Text = login;
+            Find<TextBox>(dialog, "textBoxPassword").Text = password;
+            Find<Button>(dialog, "buttonOK").PerformClick();
+            return true;
+        }
+
+        public static long OpenSessions()
+        {
+            using (var connection = new NpgsqlConnection("Server=localhost;Port=5432;Database=zalvevel;User Id=zalvevel;Password=zalvevel"))
+            {
+                connection.Open();
+                using (var command = new NpgsqlCommand("SELECT count(*) FROM fd_session WHERE closed IS NULL", connection))
+                    return (long)command.ExecuteScalar();
+            }
+        }
+    }
+}
