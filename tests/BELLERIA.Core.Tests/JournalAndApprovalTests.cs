@@ -1,0 +1,105 @@
+using System;
+using System.Data;
+using System.Linq;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
+using BELLERIA.Common;
+using Xunit;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
+using Chernovik = BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED;
+using Utverzhdenie = BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED;
+
+namespace BELLERIA.Core.Tests
+{
+    [Collection("database")]
+    public class JournalAndApprovalTests
+    {
+        static readonly Guid Utverzhdenie_ = new Guid("672f159b-8939-4247-99db-bec5f0afa266");
+        static readonly Guid Utverzhdyon = new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f");
+
+        static DocumentManager LogIn(string user, string password)
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
+            Assert.Equal(LoginResult.Success, manager.Login("local", user, password, false, out ExecutionResult result));
+            return manager;
+        }
+
+        static bool Lists(DataView view, Guid documentId) =>
+            view.Table.Rows.Cast<DataRow>().Any(r => r["DocumentID"] is Guid g && g == documentId);
+
+        [Fact]
+        public void DraftJournalListsTheDraftAndItsFilterNarrowsIt()
+        {
+            var manager = LogIn("admin", "admin");
+            var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID);
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+            Guid id = report.DocumentID;
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = template;
+            info.Code = template.PRIVONEXCollection[0, true].ObjectTypeName;
+            info.Year = 2024;
+            info.Month = RALDEVIK.enumMonths.March;
+            Assert.True(info.Save());
+            Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+            manager.DocumentClose(report, true);
+
+            var journal = new Chernovik.JournalManager(manager);
+            Assert.True(journal.RefreshData(true));
+            Assert.True(Lists(journal.DataSource, id));
+
+            journal.CurrentFilter = FilterHelper.CreateSimpleFilter("Year", FDFilter_operand.equal, 2023);
+            Assert.True(journal.RefreshData(true));
+            Assert.False(Lists(journal.DataSource, id));
+
+            journal.CurrentFilter = FilterHelper.CreateSimpleFilter("Year", FDFilter_operand.equal, 2024);
+            Assert.True(journal.RefreshData(true));
+            Assert.True(Lists(journal.DataSource, id));
+
+            Assert.True(manager.DocumentDelete("RALDEVIK", id));
+            manager.Logout();
+        }
+
+        [Fact]
+        public void DraftSentForApprovalLandsInTheNextJournalAndOnlyTheNextApproverMayApprove()
+        {
+            var m1 = LogIn("admin", "admin");
+            var m2 = LogIn("approver", "approver");
+
+            var doc = (RALDEVIK.Document)m1.DocumentNew(Guid.NewGuid(), "RALDEVIK", "approval test");
+            Guid id = doc.DocumentID;
+            var info = doc.RALDEVIK_INFOCollection.NewRow();
+            info.FIELD_ApproverRef.AssignValue(m1.CurrentAccountRowInfo);
+            Assert.True(info.Save());
+            var first = doc.RALDEVIK_ApproverCollection.NewRow();
+            first.Sequence = 1;
+            first.FIELD_ApproverRef.AssignValue(m1.CurrentAccountRowInfo);
+            first.IsApproved = RALDEVIK.enumBoolean.No;
+            Assert.True(first.Save());
+            var second = doc.RALDEVIK_ApproverCollection.NewRow();
+            second.Sequence = 2;
+            second.FIELD_ApproverRef.AssignValue(m2.CurrentAccountRowInfo);
+            second.IsApproved = RALDEVIK.enumBoolean.No;
+            Assert.True(second.Save());
+            Assert.True(m1.DocumentSave(doc), doc.LastError?.Message);
+
+            Assert.True(doc.DocumentStatus.ChangeStatus(Utverzhdenie_));
+            var journal = new Utverzhdenie.JournalManager(m1);
+            Assert.True(journal.RefreshData(true));
+            Assert.True(Lists(journal.DataSource, id));
+
+            Assert.False(doc.DocumentStatus.ChangeStatus(Utverzhdyon));
+            Assert.Equal(Utverzhdenie_, doc.DocumentStatus.StatusID);
+            m1.DocumentClose(doc);
+
+            var byApprover = m2.DocumentById("RALDEVIK", id, false);
+            Assert.True(byApprover.DocumentStatus.ChangeStatus(Utverzhdyon));
+            Assert.Equal(Utverzhdyon, (Guid)Database.Scalar("SELECT statusid FROM fd_document WHERE documentid = @id", ("id", id)));
+            m2.DocumentClose(byApprover);
+
+            m1.Logout();
+            m2.Logout();
+        }
+    }
+}
