@@ -1,9 +1,9 @@
 using WeifenLuo.WinFormsUI.Docking;
 
-namespace BELLERIA.GUI.Win.Journal.journal_viewPRIVONEX__GENERATED
+namespace BELLERIA.GUI.Win
 {
     /// <summary>
-    /// Dock tab of the journal window: the journal itself or a document opened from it.
+    /// Dock tab of a journal window: the journal itself or a document opened from it.
     /// </summary>
     public class JournalDockContentForm : DockContent
     {
