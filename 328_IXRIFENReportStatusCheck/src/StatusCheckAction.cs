@@ -32,16 +32,16 @@ namespace IXRIFEN.Report.StatusCheck
             Document doc = (Document)document_;
 
             var docInfo = doc.RALDEVIK_INFOCollection[0, true];
-            
-            Helper.ReportChnageInformer.AddChangeStatusInformer(doc, doc.StatusID, status_.StatusID);
 
 
             // A document without an info row is let through only while new; an existing one
-            // cancels the change. The change is logged before this check either way.
+            // cancels the change. Only a change let through is logged (and mailed).
             if (docInfo == null)
             {
                 if (!doc.IsNew)
                     CancelEvent_ = true;
+                else
+                    Helper.ReportChnageInformer.AddChangeStatusInformer(doc, doc.StatusID, status_.StatusID);
                 return;
             }
 
@@ -134,6 +134,8 @@ namespace IXRIFEN.Report.StatusCheck
                     }
                 }
             }
+            if (!CancelEvent_)
+                Helper.ReportChnageInformer.AddChangeStatusInformer(doc, doc.StatusID, status_.StatusID);
         }
     }
 }

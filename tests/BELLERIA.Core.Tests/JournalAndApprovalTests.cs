@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Linq;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
@@ -98,6 +99,49 @@ namespace BELLERIA.Core.Tests
             Assert.Equal(Utverzhdyon, (Guid)Database.Scalar("SELECT statusid FROM fd_document WHERE documentid = @id", ("id", id)));
             m2.DocumentClose(byApprover);
 
+            m1.Logout();
+            m2.Logout();
+        }
+
+        [Fact]
+        public void OnlyTheLastApproversApprovalMailsTheReportsOrganisation()
+        {
+            string sink = Environment.GetEnvironmentVariable("ZALVEVEL_SMTP_DIR") ?? "/tmp/zalvevel-mail";
+            Directory.CreateDirectory(sink);
+            var m1 = LogIn("admin", "admin");
+            var m2 = LogIn("approver", "approver");
+            var org = m1.DocumentById("QUAVEVIA", (Guid)Database.Scalar("SELECT documentid FROM quavevia WHERE email IS NOT NULL"), true);
+            string to = ((BELLERIA.BLL.Objects.QUAVEVIA.Document)org).QUAVEVIACollection[0].email;
+            var before = Directory.GetFiles(sink, "*.eml");
+            bool Mailed() => Directory.GetFiles(sink, "*.eml").Except(before)
+                .Any(f => File.ReadAllLines(f).Any(l => l.StartsWith("To: ") && l.Contains(to)));
+
+            var doc = (RALDEVIK.Document)m1.DocumentNew(Guid.NewGuid(), "RALDEVIK", "mail test");
+            var info = doc.RALDEVIK_INFOCollection.NewRow();
+            info.QUAVEVIA_Ref = org;
+            info.Year = 2024;
+            info.FIELD_ApproverRef.AssignValue(m1.CurrentAccountRowInfo);
+            Assert.True(info.Save());
+            int sequence = 0;
+            foreach (var account in new[] { m1.CurrentAccountRowInfo, m2.CurrentAccountRowInfo })
+            {
+                var approver = doc.RALDEVIK_ApproverCollection.NewRow();
+                approver.Sequence = ++sequence;
+                approver.FIELD_ApproverRef.AssignValue(account);
+                approver.IsApproved = RALDEVIK.enumBoolean.No;
+                Assert.True(approver.Save());
+            }
+            Assert.True(m1.DocumentSave(doc), doc.LastError?.Message);
+            Assert.True(doc.DocumentStatus.ChangeStatus(Utverzhdenie_));
+            Assert.False(doc.DocumentStatus.ChangeStatus(Utverzhdyon));
+            Assert.False(Mailed());
+            m1.DocumentClose(doc);
+
+            var byApprover = m2.DocumentById("RALDEVIK", doc.DocumentID, false);
+            Assert.True(byApprover.DocumentStatus.ChangeStatus(Utverzhdyon));
+            Assert.True(Mailed());
+            m2.DocumentClose(byApprover);
+            Assert.True(m1.DocumentDelete("RALDEVIK", doc.DocumentID));
             m1.Logout();
             m2.Logout();
         }
