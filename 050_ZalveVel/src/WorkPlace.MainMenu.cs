@@ -811,7 +811,8 @@ mnuDocuments});
 			
     		/// <summary>
     		/// Adjusts the permissions of a journal opened from one of this work place's menu
-    		/// items, before it is shown. Every listed menu forbids Add and Delete. The 'Утверждён'
+    		/// items, before it is shown. Every listed menu forbids Delete, and all but 'Черновик'
+    		/// (whose New opens the new-report dialog) forbid Add. The 'Утверждён'
     		/// and 'Отказ' items, both top-level and subordinate, also forbid Edit. Every other
     		/// flag is assigned to itself, so it keeps whatever the container already held. A menu
     		/// Guid not listed here leaves the container untouched.
@@ -827,7 +828,7 @@ mnuDocuments});
         		switch (menuID.ToString("B").ToUpper())
         		{
             			case "{07C4515A-9A1B-429B-87B0-56E07EB36DE1}":
-                			journalManager.JournalParametersContainer.AllowAdd = false;
+                			journalManager.JournalParametersContainer.AllowAdd = journalManager.JournalParametersContainer.AllowAdd;
                 			journalManager.JournalParametersContainer.AllowOpen = journalManager.JournalParametersContainer.AllowOpen;
                 			journalManager.JournalParametersContainer.AllowEdit = journalManager.JournalParametersContainer.AllowEdit;
                 			journalManager.JournalParametersContainer.AllowDelete = false;

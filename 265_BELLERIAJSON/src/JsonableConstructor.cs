@@ -67,10 +67,12 @@ namespace BELLERIA.JSON
 
         /// <summary>
         /// Parses JSON text. An object becomes a JsonableElement, an array a JsonableCollection whose
-        /// items are its objects. Invalid JSON throws Newtonsoft's JsonReaderException.
+        /// items are its objects. Blank text (a JSON not built yet) gives null; invalid JSON throws
+        /// Newtonsoft's JsonReaderException.
         /// </summary>
         public virtual IFDJsonable ParseJSON(string data)
         {
+            if (string.IsNullOrWhiteSpace(data)) return null;
             JToken token = JToken.Parse(data);
             JsonableBase root;
             if (token.Type == JTokenType.Array)

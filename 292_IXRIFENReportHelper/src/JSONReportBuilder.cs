@@ -444,9 +444,9 @@ namespace IXRIFEN.Report.Helper
 										BELLERIA.JSON.JsonableCollection new_rows_collection = null;
 										foreach (BELLERIA.JSON.JsonableElement row in j_table.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_STRUCT"].Items)
 										{
-											if ((Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Header
-												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated
-												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Single)
+											if ((Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated
+												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithSumm
+												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
 											{
 												// The replacement struct collection is seeded once,
 												// with the rows that precede the first repeating
@@ -1202,7 +1202,7 @@ namespace IXRIFEN.Report.Helper
 				struct_j_row.AddProperty("HasDRAROLIOPresetData", DbType.Boolean, typeof(Boolean), false);
 				// Any repeating row type flags the table, its section and the whole report, so
 				// later passes can skip tables without repeating rows.
-				if (row.RowType == enumIXRIFEN_ROWTYPE.Header || row.RowType == enumIXRIFEN_ROWTYPE.Repeated || row.RowType == enumIXRIFEN_ROWTYPE.Single)
+				if (row.RowType == enumIXRIFEN_ROWTYPE.Repeated || row.RowType == enumIXRIFEN_ROWTYPE.RepeatedWithSumm || row.RowType == enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
 				{
 					struct_j_table.PropertiesDictionary["HasThRepeatRows"].Value = true;
 					struct_j_razdel.PropertiesDictionary["HasThRepeatRows"].Value = true;
