@@ -2693,8 +2693,8 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
             parameter.ParameterDirection = ParameterDirection.Output;
             parameters.Add(parameter);
 
-            ExecutionResultDataView doctyperesult =
-                ExecuteProc(sessionID, ParametersCollection.Find("RTN").Value.ToString() + "_GETDOC", parameters);
+            ExecutionResultFDParameterCollection doctyperesult =
+                ExecuteProcParams(sessionID, ParametersCollection.Find("RTN").Value.ToString() + "_GETDOC", parameters);
 
             if (!(doctyperesult.Success))
             {
