@@ -2970,6 +2970,7 @@ namespace BELLERIA.GUI.Win.Journal
                             }
                         }
                         dataGridViewJournal.DataSource = dv_t;
+						last_column_language = string.Empty; // a new source brings new columns
 						localizeJournalColumns();
 						// The search column list is rebuilt from the visible headers after each
 						// bind. searchInColumn finds its column by that header text.
@@ -3158,6 +3159,7 @@ namespace BELLERIA.GUI.Win.Journal
                                 }
                             }
                             dataGridViewJournal.DataSource = dview_res;
+							last_column_language = string.Empty;
 							localizeJournalColumns();
 							toolStripComboBoxColumns.Items.Clear();
 							foreach (DataGridViewColumn dgvc in dataGridViewJournal.Columns)
