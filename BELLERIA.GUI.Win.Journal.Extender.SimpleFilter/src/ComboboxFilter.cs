@@ -13,13 +13,18 @@ namespace BELLERIA.GUI.Win.Journal.Extender.SimpleFilter
     /// narrows the journal through a filter group of its own in the journal's mandatory filter.
     /// XMLConfig is set before Init and read at Init: the root element's attributes Caption (the
     /// label), AllowNull (an empty item that shows every row) and Default (the item chosen at
-    /// start, by key or text); the child elements Part (the row view the items come from), Field
+    /// start, by key or text); the child elements Part (the row view the items come from, or %YEAR% for the years), Field
     /// (the column shown), KeyField (the column whose value is filtered on; without it the shown
     /// text is), SortField (the order of the items) and JournalColumn (the journal column that is
     /// filtered), each naming its value in the attribute name.
     /// </summary>
     public class ComboboxFilter : JournalExtenderBase
     {
+        /// <summary>
+        /// The Part that names no row view but the list of years.
+        /// </summary>
+        private const string YearPart = "%YEAR%";
+
         private ToolStripLabel label_ = null;
         private ToolStripComboBox combo_ = null;
 
@@ -84,7 +89,17 @@ namespace BELLERIA.GUI.Win.Journal.Extender.SimpleFilter
                     combo_.Items.Add(new FilterItem() { Text = string.Empty, Key = null });
 
                 DataView rows = null;
-                if (manager_ != null && !string.IsNullOrWhiteSpace(part_))
+                if (part_ == YearPart)
+                {
+                    // No row view: the items are the years from the one Field names (else this
+                    // one) up to this year, the latest first, each filtering the column by its number.
+                    int first;
+                    if (!int.TryParse(field_, out first) || first > DateTime.Today.Year)
+                        first = DateTime.Today.Year;
+                    for (int year = DateTime.Today.Year; year >= first; year--)
+                        combo_.Items.Add(new FilterItem() { Text = year.ToString(), Key = year });
+                }
+                else if (manager_ != null && !string.IsNullOrWhiteSpace(part_))
                 {
                     try
                     {
@@ -111,6 +126,8 @@ namespace BELLERIA.GUI.Win.Journal.Extender.SimpleFilter
                 }
 
                 int selected = combo_.Items.Count > 0 ? 0 : -1;
+                if (part_ == YearPart)
+                    selected = allowNull_ ? 1 : 0; // this year, unless Default names another item
                 if (!string.IsNullOrEmpty(default_))
                 {
                     for (int i = 0; i < combo_.Items.Count; i++)
