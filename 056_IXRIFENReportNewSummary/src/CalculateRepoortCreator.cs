@@ -13,6 +13,7 @@ using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Common;
 using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
+using StaticHelpers = IXRIFEN.Report.Helper.StaticHelpers;
 
 namespace IXRIFEN.Report.NewSummary
 	{
@@ -44,8 +45,8 @@ namespace IXRIFEN.Report.NewSummary
 			new_report = e.Document as Document;
 			// The dialog offers only stat reports whose IsActive_ID and IsCalculated_ID both equal
 			// -1.
-			IFDFilter filtr = FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.EQUAL, -1);
-			filtr.AddFilter("IsCalculated_ID", FDFilter_operand.EQUAL, -1);
+			IFDFilter filtr = FilterHelper.CreateSimpleFilter("IsActive_ID", FDFilter_operand.equal, -1);
+			filtr.AddFilter("IsCalculated_ID", FDFilter_operand.equal, -1);
 			IDocumentInfo docInfo = guiManager_.ShowDocumentReferenceDialog("PRIVONEX", filtr, "Отчётность");
 			// A closed dialog, a missing document or missing rules each cancel adding the row.
 			if (docInfo == null)
@@ -69,7 +70,7 @@ namespace IXRIFEN.Report.NewSummary
 				}
 			// The stat report stays locked through the settings dialog and the build; both return
 			// paths below unlock it.
-			srep.Lock(this);
+			((BELLERIA.IFDDisposable)srep).Lock(this);
 			PRIVONEX _rpt_info_ = srep.PRIVONEXCollection[0, true];
 			int dbYear = -1, dbQuarter = -1, dbMonth = -1, dbWeek = -1;
 			bool bStat = false;
@@ -86,7 +87,7 @@ namespace IXRIFEN.Report.NewSummary
 			if (frmymsel.ShowDialog() != DialogResult.OK)
 			{
 				_rpt_info_ = null;
-				srep.UnLock(this);
+				((BELLERIA.IFDDisposable)srep).UnLock(this);
 				srep = null;
 				e.Cancel = true;
 				return;
@@ -109,7 +110,7 @@ namespace IXRIFEN.Report.NewSummary
 			Cursor.Current = savedCursor;
 
 			_rpt_info_ = null;
-			srep.UnLock(this);
+			((BELLERIA.IFDDisposable)srep).UnLock(this);
 			srep = null;
 
 			e.Cancel = false;

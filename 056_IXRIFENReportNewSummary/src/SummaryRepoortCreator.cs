@@ -13,6 +13,7 @@ using BELLERIA.BLL.Objects.BRARELOR;
 using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.BLL.Common;
 using Document = BELLERIA.BLL.Objects.RALDEVIK.Document;
+using ReportSummaryChooser = IXRIFEN.GUI.NewReport.ReportSummaryChooser;
 
 
 namespace IXRIFEN.Report.NewSummary

@@ -13,7 +13,7 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Resources.FD.GUI.Win.Journal;
+using FilterForm = BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm;
 
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewSELTAREN__GENERATED
@@ -144,27 +144,27 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSELTAREN__GENERATED
             FDFilter filter_global = new FDFilter(FDFilterGroup_operand.OR);
 
 
-            // A checked field with text gives a LIKE condition. A checked field with a null or
-            // empty value gives EQUAL to an empty string, not "no condition".
+            // A checked field with text gives a contains condition. A checked field with a null or
+            // empty value gives equal to an empty string, not "no condition".
             if (journalFilterUserControl1.fieldControlName.FilterChecked)
             {
                 if ((journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null) &&
                     (journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0))
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
                 else
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
             }
 
 
             if (journalFilterUserControl1.fieldControlAuthorRef.FilterChecked)
             {
                 // The reference is filtered on the field name plus "_ID", for example X becomes
-                // X_ID. An unset reference or Guid.Empty gives a NONE_NULL test; otherwise the row
+                // X_ID. An unset reference or Guid.Empty gives an equal_null test; otherwise the row
                 // ID must match.
                 if ((journalFilterUserControl1.fieldControlAuthorRef.FieldValue.FieldValue == null) || journalFilterUserControl1.fieldControlAuthorRef.FieldValue.FieldValue.Equals(Guid.Empty))
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlAuthorRef.FieldValue.Name + "_ID", FDFilter_operand.NONE_NULL, null);
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlAuthorRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlAuthorRef.FieldValue.Name + "_ID", FDFilter_operand.EQUAL, ((FieldRow)journalFilterUserControl1.fieldControlAuthorRef.FieldValue).RowID);
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlAuthorRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlAuthorRef.FieldValue).RowID);
 
             }
 
@@ -172,18 +172,18 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSELTAREN__GENERATED
             {
                 if ((journalFilterUserControl1.fieldControlTheShortName.FieldValue.FieldValue != null) &&
                     (journalFilterUserControl1.fieldControlTheShortName.FieldValue.FieldValue.ToString().Length > 0))
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlTheShortName.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlTheShortName.FieldValue.FieldValue.ToString());
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlTheShortName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlTheShortName.FieldValue.FieldValue.ToString());
                 else
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlTheShortName.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlTheShortName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
             }
 
             if (journalFilterUserControl1.fieldControlCode.FilterChecked)
             {
                 if ((journalFilterUserControl1.fieldControlCode.FieldValue.FieldValue != null) &&
                     (journalFilterUserControl1.fieldControlCode.FieldValue.FieldValue.ToString().Length > 0))
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlCode.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlCode.FieldValue.FieldValue.ToString());
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlCode.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlCode.FieldValue.FieldValue.ToString());
                 else
-                    filter_display.AddFilter(journalFilterUserControl1.fieldControlCode.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+                    filter_display.AddFilter(journalFilterUserControl1.fieldControlCode.FieldValue.Name, FDFilter_operand.equal, string.Empty);
             }
 
 
@@ -403,7 +403,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSELTAREN__GENERATED
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             keyComboBox1.SelectItemByTag(filterDataActive_);
             BackFilterToForm();
             if (filterDataActive_.FilterActivated)

@@ -66,7 +66,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
 
 					layoutHelper_ = null;
 					layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSELTAREN__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts );
-					layoutHelper_FilterData_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalExtraPropertiesLayout, "journal_viewSELTAREN__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts );
+					layoutHelper_FilterData_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSELTAREN__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts );
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
 					journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 					journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -83,7 +83,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
 				if( journalParametersContainer_ != null ) return journalParametersContainer_;
 				
 				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSELTAREN__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts );
-				layoutHelper_FilterData_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalExtraPropertiesLayout, "journal_viewSELTAREN__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts );
+				layoutHelper_FilterData_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSELTAREN__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts );
 				
 				String document_columns_id = String.Empty;
 #region Journal columns definition part
@@ -127,7 +127,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
  	    		}
  	    		catch
  	    		{
- 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "TheShortName", "Описание", ColumnSortType.Ascending, true, false, String.Empty, DbType.String, typeof( FieldString ) );
+ 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "TheShortName", "Описание", ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof( FieldString ) );
 
 				
 				columnHeaderText = String.Empty;
@@ -141,7 +141,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
  	    		}
  	    		catch
  	    		{
- 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "Name", "Название", ColumnSortType.Ascending, true, false, String.Empty, DbType.String, typeof( FieldString ) );
+ 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "Name", "Название", ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof( FieldString ) );
 
 				
 				columnHeaderText = String.Empty;
@@ -155,7 +155,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
  	    		}
  	    		catch
  	    		{
- 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "AuthorRef", "Создал", ColumnSortType.Ascending, true, false, String.Empty, DbType.String, typeof( FieldRow ) );
+ 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "AuthorRef", "Создал", ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof( FieldRow ) );
 				// AuthorRef is a row reference, so its column records the document type and row
 				// type it points to.
 				iFDJournalParameterColumn.CustomAttributeSet( "DocumentTypeName", "STDAccount" );
@@ -172,7 +172,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
  	    		}
  	    		catch
  	    		{
- 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "Code", "Код", ColumnSortType.Ascending, true, false, String.Empty, DbType.String, typeof( FieldString ) );
+ 	    		}				iFDJournalParameterColumn = (IFDJournalParameterColumn)journalParametersContainer_.AddJournalColumn( "Code", "Код", ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof( FieldString ) );
 
 				
 
@@ -203,11 +203,11 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
 		{
 			ViewStatusInfo vsi =  new ViewStatusInfo
 			{
-				StatusInfo = ViewStatusInfo_enum.StatusError,
+				StatusInfo = ViewStatusInfo_enum.failed,
 				Count = 0
 			};
 
-			// An uninitialised manager reports StatusError with a count of zero.
+			// An uninitialised manager reports failed with a count of zero.
 			if( !initialized_ ) Init();
 			if( !initialized_ ) return vsi;
 
@@ -245,7 +245,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
 
 				// The first source whose status is not OK is returned as it stands. Counts and
 				// Changed values gathered from earlier sources are dropped.
-				if( svi.StatusInfo != ViewStatusInfo_enum.StatusOK )
+				if( svi.StatusInfo != ViewStatusInfo_enum.succed )
 				{
 					return svi;
 				}

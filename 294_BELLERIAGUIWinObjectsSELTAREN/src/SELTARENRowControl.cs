@@ -8,6 +8,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 using BELLERIA.BLL.Objects.SELTAREN;
 
 namespace BELLERIA.GUI.Win.Objects.SELTAREN
@@ -51,10 +52,10 @@ namespace BELLERIA.GUI.Win.Objects.SELTAREN
 			// With no row to edit, the language and layout path come from the parent collection's
 			// document, so parentRowCollection must not be null in that case.
 			if (rowToEdit == null)
-			{	layoutHelper_ = 	new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW, "SELTAREN", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+			{	layoutHelper_ = 	new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "SELTAREN", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
-			{	layoutHelper_ = 	new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW, "SELTAREN", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+			{	layoutHelper_ = 	new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "SELTAREN", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned before base.Init because propertiesFileName and
 			// propertiesFullFileName dereference it without a null check.
@@ -268,7 +269,7 @@ namespace BELLERIA.GUI.Win.Objects.SELTAREN
 			if (DesignMode) return;
 			// Entering anywhere in the panel reports the whole row as the active item. This is
 			// skipped in the designer.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW,  this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,  this));
 		}
 		#endregion
 
