@@ -45,7 +45,7 @@ namespace IXRIFEN.StatReportCheckDataLoader
 			LORRANIA_REPORT_TABLE RptTable = null;
 			// The picker only offers tables whose DocumentID matches this report. A null result
 			// means the user cancelled, and nothing changes.
-			IRowInfo NodeSource = guimanager_.ShowRowReferenceDialog("PRIVONEX", "LORRANIA_REPORT_TABLE", FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.Equal, STAT.DocumentID));
+			IRowInfo NodeSource = guimanager_.ShowRowReferenceDialog("PRIVONEX", "LORRANIA_REPORT_TABLE", FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, STAT.DocumentID));
 			if (NodeSource == null)
 				return;
 			// The search goes through unfiltered rows so that a table hidden by a filter is still

@@ -8,7 +8,6 @@ using System.IO;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.BLL.Document;
@@ -26,6 +25,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Objects.RALDEVIK;
 using BELLERIA.GUI.Win;
 using IXRIFEN.GUI.Helper.Common;
+using enumRaldeVikInterval = BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval;
 
 namespace IXRIFEN.Reports.BatchLoading
 {
@@ -166,7 +166,7 @@ namespace IXRIFEN.Reports.BatchLoading
             // offers subfolder-per-month loading.
             switch (rpt_info.TheIntervalStyle)
             {
-                case enumRaldeVikInterval.Undefined:
+                case enumRaldeVikInterval.Miday:
                     comboBoxMonth.Enabled = false;
                     comboBoxQuarter.Enabled = false;
                     break;
@@ -251,9 +251,9 @@ namespace IXRIFEN.Reports.BatchLoading
             YearSummaryAdded = this.checkBoxYearSummary.Checked;
 
             IFDFilter fltr = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("ReportTemplate_ID",
-                                FDFilter_operand.Equals, this.template.DocumentID);
+                                FDFilter_operand.equal, this.template.DocumentID);
             // Only active rules for this template are used. Only the first matching row is loaded.
-            fltr.AddFilter("IsActive_ID", FDFilter_operand.Equals, -1);
+            fltr.AddFilter("IsActive_ID", FDFilter_operand.equal, -1);
 
             DataView drv = manager_.RowDefView("BRARELOR", fltr);
 
@@ -370,7 +370,7 @@ namespace IXRIFEN.Reports.BatchLoading
                 string code = GetCodeFromFileName(name);
                 if (!string.IsNullOrWhiteSpace(code))
                 {
-                    IFDFilter drarolio_flt = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Code", FDFilter_operand.Equals, code);
+                    IFDFilter drarolio_flt = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter("Code", FDFilter_operand.equal, code);
                     DataView drv_drarolio = this.manager_.RowDefView("QUAVEVIA", drarolio_flt);
                     // Codes with no matching unit are collected for the summary shown after the
                     // run.

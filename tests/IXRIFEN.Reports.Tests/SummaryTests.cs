@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
+using BELLERIA.BLL.Common.Utils;
+using BELLERIA.BLL.Document;
+using BELLERIA.Common;
+using BELLERIA.JSON;
+using IXRIFEN.Report.Helper;
+using Xunit;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
+using SELTAREN = BELLERIA.BLL.Objects.SELTAREN;
+
+namespace IXRIFEN.Reports.Tests
+{
+    /// <summary>Summary reports over reports of the seeded template МЭО-1 (a monthly form).</summary>
+    [Collection("database")]
+    public class SummaryTests
+    {
+        static readonly int Year = DateTime.Now.Year, Month = DateTime.Now.Month;
+
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
+            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        static PRIVONEX.Document Template(DocumentManager manager) =>
+            (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID);
+
+        /// <summary>A stored report of the current month for the organisation, with R2 C3 = c3.</summary>
+        static void SaveReport(DocumentManager manager, PRIVONEX.Document template, Guid organisation, int c3)
+        {
+            var templateInfo = template.PRIVONEXCollection[0, true];
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = template;
+            info.FIELD_QUAVEVIA_Ref.AssignValue(new DocumentInfo(organisation, "QUAVEVIA", "МО " + c3));
+            info.Code = templateInfo.ObjectTypeName;
+            info.Year = Year;
+            info.Month = (RALDEVIK.enumMonths)Month;
+            Assert.True(info.Save());
+            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = Year, Month = Month }, false)
+                .CreateReportJSONs(template, templateInfo, out JsonableElement structure, out JsonableElement data);
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C3"].Value = c3;
+            var dataRow = report.RALDEVIK_DATACollection.NewRow();
+            dataRow.ReportJSONData = data.GetJSON();
+            dataRow.JSONStruct = structure.GetJSON();
+            Assert.True(dataRow.Save(), report.LastError?.Message);
+            Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+            manager.DocumentClose(report, true);
+        }
+
+        /// <summary>The summary of the reports, as SummaryRepoortCreator builds it; gives its R2 C3.</summary>
+        static int SummaryC3(DocumentManager manager, PRIVONEX.Document template, List<IRowInfo> reports)
+        {
+            var summary = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+            var builder = new SummaryReportBuilder(manager) { SelectedReports = reports };
+            summary = builder.CreateReport(summary, template, true, Year, -1, Month, null, -1, false, true);
+            Assert.NotNull(summary);
+            Assert.Equal(RALDEVIK.enumBoolean.Yes, summary.RALDEVIK_INFOCollection[0, true].IsSummary);
+            var row = (JsonableElement)JSONHelper.FindElement(JSONHelper.ParseJSON(summary.RALDEVIK_DATACollection[0, true].ReportJSONData, "Code"),
+                "LORRANIA_REPORT_TABLE_ROW", "Code", "R2");
+            manager.DocumentClose(summary, true);
+            return Convert.ToInt32(row.GetPropertyValue("C3"));
+        }
+
+        [Fact]
+        public void SummaryOfTwoReportsOfOneFormAddsTheirValues()
+        {
+            var manager = LogIn();
+            var template = Template(manager);
+            Guid organisation = Guid.NewGuid();
+            SaveReport(manager, template, organisation, 30);
+            SaveReport(manager, template, organisation, 12);
+
+            var reports = PropertiesHelper.RowInfoListFromDataView(
+                manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("quavevia_ref_id", FDFilter_operand.equal, organisation)));
+
+            Assert.Equal(2, reports.Count);
+            Assert.Equal(42, SummaryC3(manager, template, reports));
+            manager.Logout();
+        }
+    }
+}
