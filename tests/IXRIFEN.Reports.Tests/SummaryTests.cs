@@ -86,5 +86,40 @@ namespace IXRIFEN.Reports.Tests
             Assert.Equal(42, SummaryC3(manager, template, reports));
             manager.Logout();
         }
+
+        [Fact]
+        public void SelectionOfOrganisationsLimitsTheReportsTheSummaryTakes()
+        {
+            var manager = LogIn();
+            var template = Template(manager);
+            Guid chosen = Guid.NewGuid(), other = Guid.NewGuid();
+            SaveReport(manager, template, chosen, 5);
+            SaveReport(manager, template, other, 7);
+            var selection = (SELTAREN.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "Выборка");
+            var head = selection.SELTARENCollection.NewRow();
+            head.Name = head.Code = "SEL-" + chosen.ToString("N").Substring(0, 8);
+            Assert.True(head.Save());
+            var item = selection.SELTAREN_LISTCollection.NewRow();
+            item.FIELD_DRAROLIORef.AssignValue(new DocumentInfo(chosen, "QUAVEVIA", "МО 5"));
+            Assert.True(item.Save());
+            Assert.True(manager.DocumentSave(selection), selection.LastError?.Message);
+
+            // The summary's settings form as the summary creator fills it, with the selection chosen
+            // (buttonSelectPreset) and not only approved reports; OK (buttonSet) gathers the reports.
+            var form = new IXRIFEN.GUI.Helper.FormReportSettings { manager_ = manager, rpt_info = template.PRIVONEXCollection[0, true], IsSummary = true };
+            Invoke(form, "FormReportSettings_Load");
+            form.PreparedDRAROLIO = (SELTAREN.Document)manager.DocumentById("SELTAREN", selection.DocumentID);
+            ((CheckBox)Field(form, "checkBoxOnlyCompleted")).Checked = false;
+            Invoke(form, "buttonSet_Click");
+
+            Assert.Single(form.SelectedRows);
+            Assert.Equal(5, SummaryC3(manager, template, form.SelectedRows));
+            manager.Logout();
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Invoke(object o, string handler) =>
+            o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
     }
 }
