@@ -445,8 +445,7 @@ namespace IXRIFEN.Report.Helper
 										foreach (BELLERIA.JSON.JsonableElement row in j_table.CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW_STRUCT"].Items)
 										{
 											if ((Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Header
-												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated
-												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Single)
+												|| (Int32)row.PropertiesDictionary["RowType"].Value == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated)
 											{
 												// The replacement struct collection is seeded once,
 												// with the rows that precede the first repeating
@@ -1201,8 +1200,9 @@ namespace IXRIFEN.Report.Helper
 				struct_j_row.AddProperty("RowType", DbType.Int32, typeof(Int32), row.RowType);
 				struct_j_row.AddProperty("HasDRAROLIOPresetData", DbType.Boolean, typeof(Boolean), false);
 				// Any repeating row type flags the table, its section and the whole report, so
-				// later passes can skip tables without repeating rows.
-				if (row.RowType == enumIXRIFEN_ROWTYPE.Header || row.RowType == enumIXRIFEN_ROWTYPE.Repeated || row.RowType == enumIXRIFEN_ROWTYPE.Single)
+				// later passes can skip tables without repeating rows. A Single row is a plain row
+				// (the fixed row of the Excel import), not repeated.
+				if (row.RowType == enumIXRIFEN_ROWTYPE.Header || row.RowType == enumIXRIFEN_ROWTYPE.Repeated)
 				{
 					struct_j_table.PropertiesDictionary["HasThRepeatRows"].Value = true;
 					struct_j_razdel.PropertiesDictionary["HasThRepeatRows"].Value = true;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using BELLERIA.BLL;
@@ -9,8 +10,10 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 using SELTAREN = BELLERIA.BLL.Objects.SELTAREN;
 
@@ -114,6 +117,55 @@ namespace IXRIFEN.Reports.Tests
 
             Assert.Single(form.SelectedRows);
             Assert.Equal(5, SummaryC3(manager, template, form.SelectedRows));
+            manager.Logout();
+        }
+
+        [Fact]
+        public void BatchLoadingReadsAFolderOfReportFilesIntoReports()
+        {
+            var manager = LogIn();
+            var template = Template(manager);
+            string folder = Path.Combine(Path.GetTempPath(), "batch-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            var codes = new Dictionary<string, int>();
+            foreach (int c3 in new[] { 77, 88 })
+            {
+                // An organisation, and a workbook named by its code with R2 C3 (Excel row 3, column 3).
+                string code = "9" + new Random().Next(100000, 999999);
+                var organisation = (QUAVEVIA.Document)manager.DocumentNew(Guid.NewGuid(), "QUAVEVIA", code);
+                var org = organisation.QUAVEVIACollection.NewRow();
+                org.Code = code;
+                org.Name = "МО " + code;
+                Assert.True(org.Save());
+                Assert.True(manager.DocumentSave(organisation), organisation.LastError?.Message);
+                using (var book = new XSSFWorkbook())
+                using (var file = File.Create(Path.Combine(folder, code + ".xlsx")))
+                {
+                    book.CreateSheet("P1").CreateRow(2).CreateCell(2).SetCellValue(c3);
+                    book.Write(file);
+                }
+                codes.Add(code, c3);
+            }
+
+            // The loader's form as after its login and the choice of the template; then "load".
+            var form = new IXRIFEN.Reports.BatchLoading.FormBatchLoading { template = template, rpt_info = template.PRIVONEXCollection[0, true] };
+            form.GetType().GetField("manager_", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, manager);
+            form.GetType().GetMethod("loadReportParams", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            ((BELLERIA.GUI.Win.PathSelect)Field(form, "pathSelect1")).Path = folder;
+            Invoke(form, "buttonDo_Click");
+
+            foreach (var code in codes)
+            {
+                var organisation = PropertiesHelper.DocumentInfoFromRowView(
+                    manager.RowDefView("QUAVEVIA", FilterHelper.CreateSimpleFilter("Code", FDFilter_operand.equal, code.Key))[0]);
+                var reports = manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("quavevia_ref_id", FDFilter_operand.equal, organisation.ID));
+                Assert.Equal(1, reports.Count);
+                var report = (RALDEVIK.Document)manager.DocumentById(PropertiesHelper.DocumentInfoFromRowView(reports[0]));
+                var row = (JsonableElement)JSONHelper.FindElement(JSONHelper.ParseJSON(report.RALDEVIK_DATACollection[0, true].ReportJSONData, "Code"),
+                    "LORRANIA_REPORT_TABLE_ROW", "Code", "R2");
+                Assert.Equal(code.Value, Convert.ToInt32(row.GetPropertyValue("C3")));
+            }
+            Directory.Delete(folder, true);
             manager.Logout();
         }
 
