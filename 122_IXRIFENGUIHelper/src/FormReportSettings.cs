@@ -586,7 +586,7 @@ namespace IXRIFEN.GUI.Helper
                 //Открыть журнал
                 if (Guid.TryParse(guid_uid, out guid_menu))
                 {
-                    string dlname = @"FD.GUI.Win.Journal." + DLERRMessage;
+                    string dlname = @"BELLERIA.GUI.Win.Journal." + DLERRMessage;
                     object[] p = new object[] { manager_, guimanager_ };
                     object jour = SystemUtils.GetAssembly(dlname, "JournalManager", p);
                     if (jour is IGUIJournalManager)
