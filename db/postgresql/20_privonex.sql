@@ -139,11 +139,22 @@ END $$;
 -- PRIVONEX documents
 ------------------------------------------------------------------------------------------------
 
+-- The documents with the flags of their template row, which the template pickers filter on
+-- (IsActive_ID, IsCalculated_ID: the summary and calculated report creators).
 CREATE FUNCTION privonexid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
-RETURNS SETOF v_fd_document
-LANGUAGE sql AS $$
-    SELECT * FROM fd_document_view(param_cursession, 'PRIVONEX', param_filter)
-$$;
+RETURNS TABLE (documentid uuid, document_typename text, document_name text,
+               document_description text, document_statusid uuid, document_created timestamp,
+               document_changed timestamp, document_archived integer,
+               document_locksessionid uuid, document_lockuserid uuid,
+               isactive_id integer, iscalculated_id integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT v.*, p.isactive AS isactive_id, p.iscalculated AS iscalculated_id
+            FROM v_fd_document v LEFT JOIN privonex p ON p.documentid = v.documentid
+           WHERE v.document_typename = ''PRIVONEX'') t', param_filter);
+END $$;
 
 CREATE FUNCTION privonexid_getdata(param_cursession uuid, param_documentid uuid)
 RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
