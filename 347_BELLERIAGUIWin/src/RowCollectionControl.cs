@@ -1527,9 +1527,14 @@ namespace BELLERIA.GUI.Win
 
         }
 
+        private bool entering_ = false;
         private void RowCollectionControl_Enter(object sender, EventArgs e)
         {
+            // Under Mono, selecting the grid raises Enter of this control again.
+            if (entering_) return;
+            entering_ = true;
             dataGridViewMain.Select();
+            entering_ = false;
         }
 
         
