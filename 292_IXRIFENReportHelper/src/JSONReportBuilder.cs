@@ -482,7 +482,7 @@ namespace IXRIFEN.Report.Helper
 
 												j_data_table_rules = GetTableRulesCollection(rule_root_element, piece.GetPropertyValue("Code").ToString(), j_table.GetPropertyValue("Code").ToString());
 												j_table.AddProperty("TherapyRowOneCode", DbType.String, typeof(string), row.Code);
-												bool single_row = ((Int32)row.PropertiesDictionary["RowType"].Value) == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+												bool single_row = ((Int32)row.PropertiesDictionary["RowType"].Value) == (Int32)BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm;
 												Int32 rowCount = appendMultiRowsInStructFromTherapy(data_root_element, ref new_rows_collection, j_table, j_data_table, j_data_table_rules, controles_root_element, row, drarolio, ref rule_root_element, piece, single_row, MCIL);
 												dataHasBeenModified = true;
 												if (rowCount > 1)
@@ -1474,15 +1474,15 @@ namespace IXRIFEN.Report.Helper
 
 			switch (row_type)
 			{
-				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Header:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated:
 					single = true;
 					group_row_prefix = true;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithSumm:
 					single = true;
 					group_row_prefix = false;
 					break;
-				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.Single:
+				case BELLERIA.BLL.Objects.PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm:
 					single = false;
 					group_row_prefix = false;
 					break;
