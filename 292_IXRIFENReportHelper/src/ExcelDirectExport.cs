@@ -242,14 +242,14 @@ namespace IXRIFEN.Report.Helper
                     // Если таблица генерит строки, то крутимся
                     if (struct_table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredCount > 0)
                     {
-                        // Only the first structure row decides the mode. Any type other than FW,
-                        // FA or SM makes the table grow with its data. A single FW/FA/SM structure
-                        // row still grows the table when the data holds more than one row.
+                        // Only the first structure row decides the mode. A Repeated type (with or
+                        // without sums) makes the table grow with its data. A single structure row
+                        // of another type still grows the table when the data holds more than one row.
                         LORRANIA_REPORT_TABLE_ROW trow_one_row = struct_table.LORRANIA_REPORT_TABLE_ROWCollection[0, true];
 
-                        if ((trow_one_row.RowType != enumIXRIFEN_ROWTYPE.Repeated) &&
-                            (trow_one_row.RowType != enumIXRIFEN_ROWTYPE.RepeatedWithSumm) &&
-                            (trow_one_row.RowType != enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
+                        if ((trow_one_row.RowType == enumIXRIFEN_ROWTYPE.Repeated) ||
+                            (trow_one_row.RowType == enumIXRIFEN_ROWTYPE.RepeatedWithSumm) ||
+                            (trow_one_row.RowType == enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm)
                             )
                         {
                             generic_rows = true;

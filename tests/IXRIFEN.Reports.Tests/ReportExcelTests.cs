@@ -76,11 +76,6 @@ namespace IXRIFEN.Reports.Tests
             rules.AddProperty("Version", System.Data.DbType.String, typeof(int), 1);
             rules.AddCollection("RALDEVIK_PIECE");
             report.RALDEVIK_DATACollection[0, true].JSONRules = rules.GetJSON();
-            // Fixed rows (one Excel row per template row) are the export's non-growing mode, taken for
-            // tables whose rows are of a Repeated type; the seeded Single rows make it grow rows instead.
-            var template = (PRIVONEX.Document)report.RALDEVIK_INFOCollection[0, true].PrivoNexRef;
-            foreach (PRIVONEX.LORRANIA_REPORT_TABLE_ROW r in template.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
-                r.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated;
             string path = TempFile(".xlsx");
 
             Assert.True(new ExcelDirectExport().UnloadReport(report, path));
