@@ -66,7 +66,7 @@ namespace IXRIFEN.Report.Helper
 
             // Получим JSON данные отчета
             dynamic report_json_root = BELLERIA.JSON.JSONHelper.ParseJSON(report_data.ReportJSONData,"Code");
-            dynamic report_json_rules = BELLERIA.JSON.JSONHelper.ParseJSON(report_data.JSONRules, "Code");
+            dynamic report_json_rules = report_data.FIELD_JSONRules.IsEmpty ? null : BELLERIA.JSON.JSONHelper.ParseJSON(report_data.JSONRules, "Code");
 
             // Получим мета данные 
             BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_INFO report_info = report.RALDEVIK_INFOCollection[0, true];

@@ -7,7 +7,8 @@
 --
 -- Partial data (DocumentManager savePartialField / loadPartialField / PartialFieldSize): the value
 -- of field FIELD of the row ROWID of part TABLE lives in the column <FIELD> of the part's table
--- <TABLE> (names in lower case). Table and column are looked up in the catalog and quoted, the
+-- <TABLE> (names in lower case; a file field, whose column <FIELD> holds the file name, keeps its
+-- bytes in <FIELD>_DATA). Table and column are looked up in the catalog and quoted, the
 -- values go in as parameters. The text calls (_NTEXT) take a column of a string type, the binary
 -- calls a bytea column. A value is written in chunks: PartialDataSave replaces it with the first
 -- chunk, PartialDataAdd appends each further one; it is read in chunks of SIZE from START
@@ -37,7 +38,7 @@ BEGIN
      WHERE c.relnamespace = (SELECT x.relnamespace FROM pg_class x WHERE x.oid = 'fd_document'::regclass)
        AND c.relkind = 'r'
        AND c.relname = lower(p_table)
-       AND a.attname = lower(p_field)
+       AND a.attname IN (lower(p_field), lower(p_field) || '_data')
        AND CASE p_kind
                WHEN 'bytea' THEN a.atttypid = 'bytea'::regtype
                WHEN 'text'  THEN t.typcategory = 'S'

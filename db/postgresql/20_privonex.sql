@@ -24,7 +24,7 @@
 --   FieldDate date; a FieldRow <X> is x (row id), x_rtn, x_documentid, x_dtn, x_summary, as
 --   FieldRow.PrepareParameter sends them and FieldRow.Read reads them back; a GalbeTec (document
 --   reference) <X> is x (document id), x_dtn, x_summary; FieldFile <X> is x, the file name, sent
---   as <X>_FN. FieldMemo and FieldImage send no save parameter: their columns (text, bytea) are
+--   as <X>_FN, and x_data, its bytes (partial data). FieldMemo and FieldImage send no save parameter: their columns (text, bytea) are
 --   read and written by the generic partial-data calls (PartialData*), not by <Part>_Save.
 -- Description is the row summary the client sends with each row. LOG_NOTE, SAVEACTION and
 -- SAVE_PARTCAPTION are taken and not stored (the change log is the type's own MLOG part).
@@ -247,6 +247,7 @@ CREATE TABLE privonex (
     excelcol        integer,
     excelrow        integer,
     excelfile       text,
+    excelfile_data  bytea,
     preparedjsonreport text,
     prepareddt      timestamp,
     preparedjsonstruct text,

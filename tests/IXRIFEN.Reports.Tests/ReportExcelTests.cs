@@ -71,11 +71,6 @@ namespace IXRIFEN.Reports.Tests
             var report = NewReport(manager, out var templateInfo);
             string templateFile = EmptyWorkbook();
             templateInfo.FIELD_ExcelFile.Value = templateFile;
-            // The export reads the report's rules; a report without rules holds an empty rules root.
-            var rules = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "BRARELOR", "Code");
-            rules.AddProperty("Version", System.Data.DbType.String, typeof(int), 1);
-            rules.AddCollection("RALDEVIK_PIECE");
-            report.RALDEVIK_DATACollection[0, true].JSONRules = rules.GetJSON();
             string path = TempFile(".xlsx");
 
             Assert.True(new ExcelDirectExport().UnloadReport(report, path));
