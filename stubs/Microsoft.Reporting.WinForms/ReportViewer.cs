@@ -34,7 +34,7 @@ namespace Microsoft.Reporting.WinForms
             foreach (ReportDataSource source in LocalReport.DataSources)
             {
                 var page = new TabPage(source.Name);
-                page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, DataSource = source.Value });
+                page.Controls.Add(new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, DataSource = source.Value });
                 pages.TabPages.Add(page);
             }
         }
