@@ -68,9 +68,16 @@ namespace IXRIFEN.Reports.Tests
         public void ExportedWorkbookHoldsTheReportValuesInTheirCells()
         {
             var manager = LogIn();
-            var report = NewReport(manager, out var templateInfo);
+            // The export starts from the template's Excel file, which is kept in the database with the template.
             string templateFile = EmptyWorkbook();
-            templateInfo.FIELD_ExcelFile.Value = templateFile;
+            var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID, false);
+            var row = template.PRIVONEXCollection[0, true];
+            row.FIELD_ExcelFile.Value = templateFile;
+            Assert.True(row.Save());
+            Assert.True(manager.DocumentSave(template), template.LastError?.Message);
+            manager.DocumentClose(template, true);
+            File.Delete(templateFile);
+            var report = NewReport(manager, out var templateInfo);
             string path = TempFile(".xlsx");
 
             Assert.True(new ExcelDirectExport().UnloadReport(report, path));
@@ -83,7 +90,6 @@ namespace IXRIFEN.Reports.Tests
                 Assert.Equal(12345.5d, sheet.GetRow(2).GetCell(3).NumericCellValue);
             }
             File.Delete(path);
-            File.Delete(templateFile);
             manager.DocumentClose(report, true);
             manager.Logout();
         }
