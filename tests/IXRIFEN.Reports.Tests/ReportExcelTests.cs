@@ -68,19 +68,16 @@ namespace IXRIFEN.Reports.Tests
         public void ExportedWorkbookHoldsTheReportValuesInTheirCells()
         {
             var manager = LogIn();
-            var report = NewReport(manager, out var templateInfo);
+            // The export starts from the template's Excel file, which is kept in the database with the template.
             string templateFile = EmptyWorkbook();
-            templateInfo.FIELD_ExcelFile.Value = templateFile;
-            // The export reads the report's rules; a report without rules holds an empty rules root.
-            var rules = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "BRARELOR", "Code");
-            rules.AddProperty("Version", System.Data.DbType.String, typeof(int), 1);
-            rules.AddCollection("RALDEVIK_PIECE");
-            report.RALDEVIK_DATACollection[0, true].JSONRules = rules.GetJSON();
-            // Fixed rows (one Excel row per template row) are the export's non-growing mode, taken for
-            // tables whose rows are of a Repeated type; the seeded Single rows make it grow rows instead.
-            var template = (PRIVONEX.Document)report.RALDEVIK_INFOCollection[0, true].PrivoNexRef;
-            foreach (PRIVONEX.LORRANIA_REPORT_TABLE_ROW r in template.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
-                r.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated;
+            var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID, false);
+            var row = template.PRIVONEXCollection[0, true];
+            row.FIELD_ExcelFile.Value = templateFile;
+            Assert.True(row.Save());
+            Assert.True(manager.DocumentSave(template), template.LastError?.Message);
+            manager.DocumentClose(template, true);
+            File.Delete(templateFile);
+            var report = NewReport(manager, out var templateInfo);
             string path = TempFile(".xlsx");
 
             Assert.True(new ExcelDirectExport().UnloadReport(report, path));
@@ -93,7 +90,6 @@ namespace IXRIFEN.Reports.Tests
                 Assert.Equal(12345.5d, sheet.GetRow(2).GetCell(3).NumericCellValue);
             }
             File.Delete(path);
-            File.Delete(templateFile);
             manager.DocumentClose(report, true);
             manager.Logout();
         }
