@@ -129,6 +129,17 @@ namespace IXRIFEN.GUI.Helper
             return r;
         }
 
+        private void FillItemInGrid(DataGridViewRow r, RALDEVIK_CONTROLS item)
+        {
+            r.Tag = item;
+            r.Cells[ColumnSequence.Index].Value = item.Sequence;
+            r.Cells[ColumnName.Index].Value = item.Name;
+            r.Cells[ColumnLeft.Index].Value = item.LeftRuleCode;
+            r.Cells[ColumnOp.Index].Value = item.ComparsionOp_Summary;
+            r.Cells[ColumnRight.Index].Value = item.RuleCode;
+            r.Cells[ColumnActive.Index].Value = item.IsActive == enumBoolean.Yes;
+        }
+
         private void ControlesList_Enter(object sender, EventArgs e)
         {
             if (OnShow != null)

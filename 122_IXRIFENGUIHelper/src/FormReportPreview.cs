@@ -366,7 +366,7 @@ namespace IXRIFEN.GUI.Helper
             Document ReportDoc = (Document)Manager.DocumentById(report_info.DocumentTypeName, report_info.DocumentID, true);
             if (ReportDoc == null) return null;
 
-            BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_STAT_REPORT report = ReportDoc.PRIVONEXCollection[0, true];
+            BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX report = ReportDoc.PRIVONEXCollection[0, true];
 
             if (report == null) return null;
 
@@ -389,6 +389,12 @@ namespace IXRIFEN.GUI.Helper
             JsonableElement data_json = (JsonableElement)JSONHelper.ParseJSON(report.PreparedJSONReport, "Code");
 
             return getReportCell(ReportCode, report_json, data_json);
+        }
+
+        public IMEISelectedCell GetReportCell(string ReportCode)
+        {
+            if (!report_cache.ContainsKey(ReportCode)) return GetReportCell();
+            return getReportCell(ReportCode, report_cache[ReportCode].Item1, report_cache[ReportCode].Item2);
         }
 
         private IMEISelectedCell getReportCell(string report_code, JsonableElement json_struct2get, JsonableElement json_data2get)
@@ -457,7 +463,7 @@ namespace IXRIFEN.GUI.Helper
             else
             {
                 // Looks the report up by ObjectTypeName and uses only the first matching row.
-                DataView dv = Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.EQUAL, reportCode));
+                DataView dv = Manager.RowDefView("PRIVONEX", FilterHelper.CreateSimpleFilter("ObjectTypeName", BELLERIA.BLL.FDFilter_operand.equal, reportCode));
 
                 if (dv != null && dv.Count > 0)
                 {
@@ -466,7 +472,7 @@ namespace IXRIFEN.GUI.Helper
                     Document doc_for_read = (Document)Manager.DocumentById(PropertiesHelper.DocumentInfoFromRowView(dv[0]), true);
                     if (doc_for_read == null) return new Tuple<string, string, string, string>(String.Empty,String.Empty, string.Empty,string.Empty);
 
-                    BELLERIA.BLL.Objects.PRIVONEX.IXRIFEN_STAT_REPORT report = doc_for_read.PRIVONEXCollection[0, true];
+                    BELLERIA.BLL.Objects.PRIVONEX.PRIVONEX report = doc_for_read.PRIVONEXCollection[0, true];
 
                     if (report == null) return new Tuple<string, string, string, string>(String.Empty,String.Empty, string.Empty, string.Empty);
 
@@ -519,7 +525,7 @@ namespace IXRIFEN.GUI.Helper
                                             // header parts stay empty.
                                             var ht = (int)je_h.PropertiesDictionary["HeaderType"].Value;
 
-                                            if (ht == (int)RALDEVIK_ENUMS.COLUMN_HEADER_TYPES.HIDE)
+                                            if (ht == (int)enumIXRIFEN_COLUMN_TYPE.Numeration)
                                             {
                                                 continue;
                                             }

@@ -126,7 +126,7 @@ namespace IXRIFEN.GUI.Helper
                 {
                     JSONReportBuilder jbuilder = new JSONReportBuilder();
                     jbuilder.Manager = this.Manager;
-                    jbuilder.CreateReportJSONs(report_template, rpt_info, ref jelem_struct_root, ref jelem_data_root);
+                    jbuilder.CreateReportJSONs(report_template, rpt_info, out jelem_struct_root, out jelem_data_root);
                 }
                 else
                 {

@@ -17,6 +17,7 @@ using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using Resource = IXRIFEN.Resources.IXRIFEN.GUI.Helper.FormReportPreview.Resource;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace IXRIFEN.GUI.Helper
 {
@@ -378,7 +379,7 @@ namespace IXRIFEN.GUI.Helper
                 // Header-type columns get no grid column here, and the cell loop below skips them
                 // the same way before col++. This keeps col equal to the grid column index. If
                 // only one of the two skips is changed, values land in the wrong columns.
-                if ((int)item.PropertiesDictionary["HeaderType"].Value == (int)enumIXRIFEN_COLUMN_TYPE.IXRIFEN_HEADER) continue;
+                if ((int)item.PropertiesDictionary["HeaderType"].Value == (int)enumIXRIFEN_COLUMN_TYPE.Numeration) continue;
 
                 DataGridViewColumn new_col = new DataGridViewColumn();               
                 new_col.HeaderText = item.PropertiesDictionary["Name"].Value.ToString();
@@ -448,12 +449,12 @@ namespace IXRIFEN.GUI.Helper
                             
                             // The continue must come before col++ so that this index matches the
                             // columns built above, which leave out header-type entries too.
-                            if (htype == enumIXRIFEN_COLUMN_TYPE.IXRIFEN_HEADER) continue;
+                            if (htype == enumIXRIFEN_COLUMN_TYPE.Numeration) continue;
                             
                             // Every data cell is read-only in this editor. Values are changed only
                             // through the menus and the dock editors.
                             row.Cells[col].ReadOnly = true;
-                            if(htype== enumIXRIFEN_COLUMN_TYPE.IXRIFEN_PERIOD)
+                            if(htype== enumIXRIFEN_COLUMN_TYPE.Predefined)
                             {
                                 row.Cells[col].Style.BackColor = Color.LightGray;
                             }
@@ -507,7 +508,7 @@ namespace IXRIFEN.GUI.Helper
                                     else
                                     if (isPreset != null)
                                     {
-                                        if (htype == enumIXRIFEN_COLUMN_TYPE.IXRIFEN_PERIOD)
+                                        if (htype == enumIXRIFEN_COLUMN_TYPE.Predefined)
                                         {
                                             row.Cells[col].Value = isPreset;
                                         }
@@ -575,7 +576,7 @@ namespace IXRIFEN.GUI.Helper
                                     break;
                             }
                             
-                            if (htype != enumIXRIFEN_COLUMN_TYPE.IXRIFEN_PERIOD)
+                            if (htype != enumIXRIFEN_COLUMN_TYPE.Predefined)
                             {
                                 if (cell_type != JCellTagEx.JCellTag_enum_ValueType.NoData)
                                 {
@@ -722,7 +723,7 @@ namespace IXRIFEN.GUI.Helper
             // sizes, or neither does, nothing is copied.
             if (bInputIsEmpty && !bBaseIsEmpty)
             {
-                if(this.json_settings_LORRANIA_REPORT_TABLE== null)this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
+                if(this.json_settings_LORRANIA_REPORT_TABLE== null)this.json_settings_LORRANIA_REPORT_TABLE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
 
                 string HeaderWidths_ = tableElement_struct.PropertiesDictionary["HeaderWidths"].Value.ToString();
                 string HeaderHeights_ = tableElement_struct.PropertiesDictionary["HeaderHeights"].Value.ToString();
@@ -824,7 +825,7 @@ namespace IXRIFEN.GUI.Helper
 
             if (this.json_settings_LORRANIA_REPORT_TABLE == null)
             {
-                this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
+                this.json_settings_LORRANIA_REPORT_TABLE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
             }
 
             IXRIFEN.Report.Helper.StaticHelpers.ResetJsonElementSizes(this.json_settings_LORRANIA_REPORT_TABLE);
@@ -1366,7 +1367,7 @@ namespace IXRIFEN.GUI.Helper
 
             if (this.json_settings_LORRANIA_REPORT_TABLE == null)
             {
-                this.json_settings_LORRANIA_REPORT_TABLE = JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
+                this.json_settings_LORRANIA_REPORT_TABLE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
                 
             }
 
@@ -1435,7 +1436,7 @@ namespace IXRIFEN.GUI.Helper
             string RowName = string.Empty, HeaderName = string.Empty, rowNameOnly=string.Empty, headerNameOnly=string.Empty;
             foreach (JsonableElement jeement in this.JTable_Struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_STRUCT"].Items)
             {
-                if ((int)jeement.PropertiesDictionary["HeaderType"].Value == (int)enumIXRIFEN_COLUMN_TYPE.IXRIFEN_HEADER) continue;
+                if ((int)jeement.PropertiesDictionary["HeaderType"].Value == (int)enumIXRIFEN_COLUMN_TYPE.Numeration) continue;
                 string CodeInput = jeement.PropertiesDictionary["Code"].Value.ToString();
                 if (CodeInput == HeaderCode)
                 {
@@ -1861,14 +1862,14 @@ namespace IXRIFEN.GUI.Helper
                     ctag.CellReferences.ExtraCell = ctag.CellReferences.Table.IXRIFEN_RPORT_EXTRA_CELLSCollection.NewRow();
                     ctag.CellReferences.ExtraCell.RowRef = ctag.CellReferences.Row;
                     ctag.CellReferences.ExtraCell.HeaderRef = ctag.CellReferences.Header;
-                    ctag.CellReferences.ExtraCell.DataType = enumIXRIFEN_RDATATYPE.IXRIFEN_R_NODATA;
+                    ctag.CellReferences.ExtraCell.DataType = (enumIXRIFEN_RDATATYPE)JCellTagEx.JCellTag_enum_ValueType.NoData;
                     ctag.CellReferences.ExtraCell.Save();
                     cell.Style.BackColor = Color.LightGray;
                     cell.ReadOnly = true;
                 }
                 else
                 {
-                    if (ctag.CellReferences.ExtraCell.DataType == enumIXRIFEN_RDATATYPE.IXRIFEN_R_NODATA)
+                    if (ctag.CellReferences.ExtraCell.DataType == (enumIXRIFEN_RDATATYPE)JCellTagEx.JCellTag_enum_ValueType.NoData)
                     {
                         // int.MinValue is the same unset marker that InitTable checks for.
                         ctag.CellReferences.ExtraCell.FIELD_DataType.FieldValue = int.MinValue;
@@ -1886,7 +1887,7 @@ namespace IXRIFEN.GUI.Helper
                     }
                     else
                     {
-                        ctag.CellReferences.ExtraCell.DataType = enumIXRIFEN_RDATATYPE.IXRIFEN_R_NODATA;
+                        ctag.CellReferences.ExtraCell.DataType = (enumIXRIFEN_RDATATYPE)JCellTagEx.JCellTag_enum_ValueType.NoData;
                         ctag.CellReferences.ExtraCell.Save();
                         cell.Style.BackColor = Color.LightGray;
                         cell.ReadOnly = true;
