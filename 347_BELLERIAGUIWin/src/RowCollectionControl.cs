@@ -1527,9 +1527,15 @@ namespace BELLERIA.GUI.Win
 
         }
 
+        private bool in_enter_ = false;
+
+        // Under Mono, Select raises Enter on this control again before the grid has the focus.
         private void RowCollectionControl_Enter(object sender, EventArgs e)
         {
-            dataGridViewMain.Select();
+            if (in_enter_) return;
+            in_enter_ = true;
+            try { dataGridViewMain.Select(); }
+            finally { in_enter_ = false; }
         }
 
         
