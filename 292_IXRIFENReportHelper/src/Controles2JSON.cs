@@ -28,7 +28,7 @@ namespace IXRIFEN.Report.Helper
 
 			if (rules.RALDEVIK_CONTROLSCollection.UnfilteredCount > 0)
 			{
-				controlesRoot = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.collection, "RALDEVIK_CONTROLES");
+				controlesRoot = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "RALDEVIK_CONTROLES");
 				controlesRoot.AddProperty("Version", DbType.String, typeof(int), 1);
 				var jelemCollection = (JsonableCollection)controlesRoot.AddCollection("RALDEVIK_FORMULA_CONTROLES");
 				Dictionary<Guid, IDocument> documentsDict = new Dictionary<Guid, IDocument>();

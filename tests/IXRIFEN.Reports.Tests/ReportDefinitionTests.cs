@@ -1,0 +1,115 @@
+using System;
+using System.Linq;
+using BELLERIA.BLL;
+using BELLERIA.Common;
+using BELLERIA.JSON;
+using IXRIFEN.Report.Helper;
+using Xunit;
+using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
+
+namespace IXRIFEN.Reports.Tests
+{
+    [Collection("database")]
+    public class ReportDefinitionTests
+    {
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
+            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        /// <summary>A saved report form with piece P1 and table TB1 of integer columns C1, C2 and rows R1, R2.</summary>
+        static PRIVONEX.Document NewForm(DocumentManager manager, string code)
+        {
+            var form = (PRIVONEX.Document)manager.DocumentNew(Guid.NewGuid(), "PRIVONEX", "Form " + code);
+            var info = form.PRIVONEXCollection.NewRow();
+            info.Name = "Form " + code;
+            info.ObjectTypeName = code;
+            info.IsActive = PRIVONEX.enumBoolean.Yes;
+            Assert.True(info.Save(), form.LastError?.Message);
+            var piece = form.RALDEVIK_PIECECollection.NewRow();
+            piece.Sequence = 1; piece.Name = "Piece"; piece.Code = "P1"; piece.IsActive = PRIVONEX.enumBoolean.Yes;
+            Assert.True(piece.Save(), form.LastError?.Message);
+            var table = piece.LORRANIA_REPORT_TABLECollection.NewRow();
+            table.Sequence = 1; table.Name = "Table"; table.DBCode = "TB1"; table.IsActive = PRIVONEX.enumBoolean.Yes;
+            Assert.True(table.Save(), form.LastError?.Message);
+            for (int i = 1; i <= 2; i++)
+            {
+                var header = table.LORRANIA_REPORT_TABLE_HEADERCollection.NewRow();
+                header.Sequence = i; header.Name = "Column " + i; header.DBCode = "C" + i; header.IsActive = PRIVONEX.enumBoolean.Yes;
+                header.ExcelIndex = i; header.DataType = PRIVONEX.enumIXRIFEN_RDATATYPE.Integer; header.HeaderType = PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal;
+                Assert.True(header.Save(), form.LastError?.Message);
+                var row = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
+                row.Sequence = i; row.Name = "Row " + i; row.DBCode = "R" + i; row.IsActive = PRIVONEX.enumBoolean.Yes;
+                row.ExcelIndex = i + 1; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+                Assert.True(row.Save(), form.LastError?.Message);
+            }
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            return form;
+        }
+
+        static string NewCode() => "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        [Fact]
+        public void FormWithATableOfRowsAndColumnsIsSavedAndReadBack()
+        {
+            string code = NewCode();
+            var manager = LogIn();
+            Guid id = NewForm(manager, code).DocumentID;
+            manager.Logout();
+
+            manager = LogIn();
+            var form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", id);
+            Assert.Equal(code, form.PRIVONEXCollection[0, true].ObjectTypeName);
+            var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            Assert.Equal("TB1", table.DBCode);
+            Assert.Equal(new[] { "C1", "C2" }, table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().Select(h => h.DBCode).OrderBy(c => c));
+            Assert.Equal(new[] { "R1", "R2" }, table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Select(r => r.DBCode).OrderBy(c => c));
+            manager.Logout();
+        }
+
+        [Fact]
+        public void RuleOfTheFormIsAppliedWhenAReportOfThatFormIsChecked()
+        {
+            string code = NewCode();
+            var manager = LogIn();
+            var form = NewForm(manager, code);
+            var rules = StaticHelpers.GetReportRules(manager, form.DocumentID, true);
+            var control = rules.RALDEVIK_CONTROLSCollection.NewRow();
+            control.Sequence = 1; control.Name = "R1 >= R2";
+            control.LeftRuleCode = "{P1;TB1;R1;C1}";
+            control.ComparsionOp = BRARELOR.enumComparison_Operator.GreaterOrEqual;
+            control.RuleCode = "{P1;TB1;R2;C1}";
+            control.IsActive = BRARELOR.enumBoolean.Yes;
+            Assert.True(control.Save(), rules.LastError?.Message);
+            Assert.True(manager.DocumentSave(rules), rules.LastError?.Message);
+            manager.Logout();
+
+            manager = LogIn();
+            form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", form.DocumentID);
+            var controls = Controles2JSON.CreateControlesJSON(StaticHelpers.GetReportRules(manager, form.DocumentID));
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", code);
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = form;
+            info.Code = code;
+            info.Year = 2024;
+            info.Month = RALDEVIK.enumMonths.March;
+            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
+                .CreateReportJSONs(form, form.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement data);
+            var check = new ReportControleItem(new DataReadHelper(manager, info, data, false), data,
+                (JsonableElement)controls.CollectionsDictionary["RALDEVIK_FORMULA_CONTROLES"].Items.Single());
+
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 5;
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C1"].Value = 10;
+            Assert.Equal(ReportControleItem.controleResult.Failed, check.IsControleOK());
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 12;
+            Assert.Equal(ReportControleItem.controleResult.OK, check.IsControleOK());
+            manager.DocumentClose(report, true);
+            manager.Logout();
+        }
+    }
+}
