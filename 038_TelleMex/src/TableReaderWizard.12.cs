@@ -365,8 +365,7 @@ namespace TelleMex
         {
             bool have_childs = false;
             JsonableElement next_arg = null;
-            // Columns and Rows are cast straight to int, so every element in the chain must carry
-            // both as integers.
+            // Columns and Rows are read as whole numbers of whatever numeric type the parsed JSON holds.
             string name = (string)current.PropertiesDictionary["Name"].Value;
             if (name == null) name = string.Empty;
 
@@ -380,8 +379,8 @@ namespace TelleMex
             {
                 hItem h = new hItem();
                 h.Name = name;
-                h.MergeColumnsCount = (int)current.PropertiesDictionary["Columns"].Value;
-                h.MergeRowsCount = (int)current.PropertiesDictionary["Rows"].Value;
+                h.MergeColumnsCount = Convert.ToInt32(current.PropertiesDictionary["Columns"].Value);
+                h.MergeRowsCount = Convert.ToInt32(current.PropertiesDictionary["Rows"].Value);
                 h.Data = h_data;
                 h.RealData = h_data;
                 h.done = true;
@@ -404,8 +403,8 @@ namespace TelleMex
                     // Depth counts the levels below this node: with max_count 3, index 0 gives 2
                     // and index 1 gives 1.
                     item.Depth = (max_count) - index - 1;
-                    item.MergeColumnsCount = (int)current.PropertiesDictionary["Columns"].Value;
-                    item.MergeRowsCount = (int)current.PropertiesDictionary["Rows"].Value;
+                    item.MergeColumnsCount = Convert.ToInt32(current.PropertiesDictionary["Columns"].Value);
+                    item.MergeRowsCount = Convert.ToInt32(current.PropertiesDictionary["Rows"].Value);
                     item.Parent = parent;
                     // RealData is kept on inner nodes so analyzeRowTree can hand them their table
                     // row when it collapses a merge.
@@ -415,8 +414,8 @@ namespace TelleMex
                 else
                 {
                     // A reused node takes the column span of the latest entry.
-                    if (item.MergeColumnsCount != (int)current.PropertiesDictionary["Columns"].Value)
-                        item.MergeColumnsCount = (int)current.PropertiesDictionary["Columns"].Value;
+                    if (item.MergeColumnsCount != Convert.ToInt32(current.PropertiesDictionary["Columns"].Value))
+                        item.MergeColumnsCount = Convert.ToInt32(current.PropertiesDictionary["Columns"].Value);
                 }
 
                 addListTreeJSONStyle(ref item.Childs, h_data, next_arg, max_count, index = index + 1, item);

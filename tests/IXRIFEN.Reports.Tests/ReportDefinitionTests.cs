@@ -1,9 +1,12 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.Common;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
 using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
@@ -109,6 +112,54 @@ namespace IXRIFEN.Reports.Tests
             ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 12;
             Assert.Equal(ReportControleItem.controleResult.OK, check.IsControleOK());
             manager.DocumentClose(report, true);
+            manager.Logout();
+        }
+        /// <summary>Types a value into a parameter box of the TelleMex wizard, as its user does.</summary>
+        static void Type(object wizard, string box, object value)
+        {
+            var control = typeof(TelleMex.TableReaderWizard).GetField(box, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(wizard);
+            if (control is NumericUpDown number) number.Value = Convert.ToDecimal(value); else ((Control)control).Text = value.ToString();
+        }
+
+        [Fact]
+        public void TelleMexReadsAWorkbookIntoTheTableStructure()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "form-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new XSSFWorkbook())
+            {
+                var sheet = book.CreateSheet("P1");
+                string[][] cells = { new[] { "Строка", "Графа 1", "Графа 2" }, new[] { "Строка 1", "1", "2" }, new[] { "Строка 2", "3", "4" } };
+                for (int r = 0; r < cells.Length; r++)
+                {
+                    var row = sheet.CreateRow(r);
+                    for (int c = 0; c < 3; c++)
+                        row.CreateCell(c).SetCellValue(cells[r][c]);
+                }
+                using (var file = File.Create(path))
+                    book.Write(file);
+            }
+            var manager = LogIn();
+            var form = NewForm(manager, NewCode());
+            var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            excel.Workbooks.Open(path);
+
+            using (var wizard = new TelleMex.TableReaderWizard { row = table })
+            {
+                typeof(TelleMex.TableReaderWizard).GetField("excelApp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(wizard, excel);
+                // One header row over columns A..C; rows 2..3, named in column A.
+                Type(wizard, "textBoxHCount", 1); Type(wizard, "textBoxLastY", "C");
+                Type(wizard, "textBoxCollumnStart", 1); Type(wizard, "numericUpDownFirstColumn", 1);
+                Type(wizard, "textBoxRowStart", 2); Type(wizard, "textBoxFirtsRow", 2); Type(wizard, "textBoxLastRow", 3);
+                Type(wizard, "textBoxExtraRow", 1); Type(wizard, "textBoxFirstHWithData", 2);
+                Assert.True((bool)typeof(TelleMex.TableReaderWizard).GetMethod("doReadTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wizard, null));
+            }
+            excel.Quit();
+            File.Delete(path);
+
+            Assert.Equal(new[] { "Графа 1", "Графа 2" }, table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().Select(h => h.Name).Where(n => n.StartsWith("Графа")).OrderBy(n => n));
+            Assert.Equal(new[] { "Строка 1", "Строка 2" }, table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Select(r => r.Name).OrderBy(n => n));
+            manager.DocumentClose(form, true);
             manager.Logout();
         }
     }
