@@ -246,7 +246,8 @@ CREATE TABLE privonex (
     excelpage       integer,
     excelcol        integer,
     excelrow        integer,
-    excelfile       text,
+    excelfile_fn    text,            -- the file name; the bytes are the partial data of excelfile
+    excelfile       bytea,
     preparedjsonreport text,
     prepareddt      timestamp,
     preparedjsonstruct text,
@@ -358,7 +359,7 @@ BEGIN
            excelpage = param_excelpage,
            excelcol = param_excelcol,
            excelrow = param_excelrow,
-           excelfile = param_excelfile_fn,
+           excelfile_fn = param_excelfile_fn,
            prepareddt = param_prepareddt,
            excelpageyear = param_excelpageyear,
            excelcolyear = param_excelcolyear,
@@ -392,7 +393,7 @@ BEGIN
             stdaccowner_summary, theintervalstyle, dayofweek, autocreate, reporttyperef,
             reporttyperef_rtn, reporttyperef_documentid, reporttyperef_dtn, reporttyperef_summary,
             isyearsummary, isallowsubreports, isforcesubreports, excelpage, excelcol, excelrow,
-            excelfile, prepareddt, excelpageyear, excelcolyear, excelrowyear, excelpageqarter,
+            excelfile_fn, prepareddt, excelpageyear, excelcolyear, excelrowyear, excelpageqarter,
             excelcolqarter, excelrowquarter, excelpagemonth, excelcolmonth, excelrowmonth,
             excelpagedate, excelcoldate, excelrowdate, iscalculated, dateproceedfrom, lastparsed,
             controlcode, activefrom, activeto, previousestatreport, previousestatreport_dtn,
@@ -434,7 +435,7 @@ SELECT r.id AS rowid, 'PRIVONEX'::text AS row_typename, r.description AS row_des
        r.isyearsummary AS isyearsummary_id, r.isallowsubreports,
        r.isallowsubreports AS isallowsubreports_id, r.isforcesubreports,
        r.isforcesubreports AS isforcesubreports_id, r.excelpage, r.excelcol, r.excelrow,
-       r.excelfile, r.prepareddt, r.excelpageyear, r.excelcolyear, r.excelrowyear,
+       r.excelfile_fn AS excelfile, r.prepareddt, r.excelpageyear, r.excelcolyear, r.excelrowyear,
        r.excelpageqarter, r.excelcolqarter, r.excelrowquarter, r.excelpagemonth, r.excelcolmonth,
        r.excelrowmonth, r.excelpagedate, r.excelcoldate, r.excelrowdate, r.iscalculated,
        r.iscalculated AS iscalculated_id, r.dateproceedfrom, r.lastparsed, r.controlcode,
@@ -2487,7 +2488,8 @@ CREATE TABLE privonex_history (
     preparedjsonrules text,
     preparedjsonmethodics text,
     preparedjsoncontroles text,
-    excelfile       text
+    excelfile_fn    text,
+    excelfile       bytea
 );
 CREATE INDEX ON privonex_history (documentid);
 
@@ -2537,13 +2539,13 @@ BEGIN
            createddt = param_createddt,
            datefrom = param_datefrom,
            dateto = param_dateto,
-           excelfile = param_excelfile_fn
+           excelfile_fn = param_excelfile_fn
      WHERE id = param_rowid AND documentid = param_documentid;
     IF NOT FOUND THEN
         INSERT INTO privonex_history (
             id, documentid, created, changed, description, parentrowid, createdbyref,
             createdbyref_rtn, createdbyref_documentid, createdbyref_dtn, createdbyref_summary,
-            createddt, datefrom, dateto, excelfile)
+            createddt, datefrom, dateto, excelfile_fn)
         VALUES (
             param_rowid, param_documentid, coalesce(param_created, localtimestamp),
             coalesce(param_changed, localtimestamp), param_description, param_parentrowid,
@@ -2561,7 +2563,7 @@ SELECT r.id AS rowid, 'PRIVONEX_HISTORY'::text AS row_typename, r.description AS
        d.statusid AS document_statusid, d.created AS document_created,
        d.changed AS document_changed, d.archived AS document_archived, r.created, r.changed,
        r.createdbyref, r.createdbyref AS createdbyref_id, r.createdbyref_documentid,
-       r.createdbyref_summary AS createdbyref_brief, r.createddt, r.datefrom, r.dateto, r.excelfile
+       r.createdbyref_summary AS createdbyref_brief, r.createddt, r.datefrom, r.dateto, r.excelfile_fn AS excelfile
   FROM privonex_history r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION privonex_history_defview(param_cursession uuid, param_filter text DEFAULT NULL)
