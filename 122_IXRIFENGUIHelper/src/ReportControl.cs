@@ -139,7 +139,9 @@ namespace IXRIFEN.GUI.Helper
                     rule_document = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, rpt_info.DocumentID);
                     if (rule_document != null)
                     {
-                        json_rules = BELLERIA.JSON.JSONHelper.ParseJSON(rule_document.BRARELORCollection[0].PreparedJSONRule, "Code") as JsonableElement;
+                        // A rule document whose rules were never prepared has no rules JSON yet.
+                        if (!string.IsNullOrWhiteSpace(rule_document.BRARELORCollection[0].PreparedJSONRule))
+                            json_rules = BELLERIA.JSON.JSONHelper.ParseJSON(rule_document.BRARELORCollection[0].PreparedJSONRule, "Code") as JsonableElement;
 
                         // This only ever makes the rule document editable, and only when the
                         // template is editable. It never makes it read-only.
