@@ -63,8 +63,7 @@ namespace BELLERIA.BLL.Fields
         {
             get
             {
-                // -1 is the "no value" code: a null or non-int FieldValue yields -1, and the
-                // failed cast is swallowed. Validate relies on this code.
+                // A null or non-int FieldValue yields -1, and the failed cast is swallowed.
                 int val = -1;
                 try
                 {
@@ -247,9 +246,9 @@ namespace BELLERIA.BLL.Fields
 
         public override bool Validate(ref string errorMessage)
         {
-            // A required field fails only when Value is -1, the "no value" code. Code 0 or a code
-            // missing from the table still passes here.
-            if (AllowDBNull || System.Convert.ToInt32(Value) != -1)
+            // A required field fails only when it holds no code; -1 is a code of its own (Yes of
+            // the Boolean enums). A code missing from the table still passes here.
+            if (AllowDBNull || (FieldValue != null && !(FieldValue is System.DBNull)))
             {
                 return base.Validate(ref errorMessage);
             }
