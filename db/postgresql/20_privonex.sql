@@ -2499,7 +2499,8 @@ CREATE TABLE privonex_history (
     preparedjsonrules text,
     preparedjsonmethodics text,
     preparedjsoncontroles text,
-    excelfile       text
+    excelfile       text,
+    excelfile_data  bytea
 );
 CREATE INDEX ON privonex_history (documentid);
 
