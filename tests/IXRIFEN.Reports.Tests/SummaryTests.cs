@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BELLERIA.BLL;
@@ -34,7 +35,7 @@ namespace IXRIFEN.Reports.Tests
         }
 
         static PRIVONEX.Document Template(DocumentManager manager) =>
-            (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID);
+            (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
 
         /// <summary>A stored report of the current month for the organisation, with R2 C3 = c3.</summary>
         static void SaveReport(DocumentManager manager, PRIVONEX.Document template, Guid organisation, int c3)
