@@ -5,13 +5,16 @@ set -uo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build ZalveVel.sln -m -nologo -clp:ErrorsOnly || exit 1
-runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+runner=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 pgrep -f db/smtp_sink.py >/dev/null || { python3 db/smtp_sink.py & sink=$!; }
 : > TestResults.log
 cd bin
+# The runner runs from bin/, so that Application.StartupPath (under Mono the folder of the process's first
+# argument) is bin/, as for the programs.
+cp "$runner"/xunit.console.exe "$runner"/xunit.console.exe.config "$runner"/xunit.runner.utility.net452.dll "$runner"/xunit.runner.reporters.net452.dll .
 # Each test assembly runs in a process of its own: the GUI start ends Mono's message loops for good.
 for tests in *.Tests.dll; do
-  xvfb-run -a mono "$runner" "$tests" -noshadow -parallel none 2>&1 | tee -a ../TestResults.log
+  xvfb-run -a mono xunit.console.exe "$tests" -noshadow -parallel none 2>&1 | tee -a ../TestResults.log
 done
 cd ..
 [ -n "${sink:-}" ] && kill "$sink"
