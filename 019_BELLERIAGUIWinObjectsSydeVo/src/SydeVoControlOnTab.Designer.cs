@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 			this.rowCollectionControlSydeVo.Visible = false;
 			this.rowCollectionControlSydeVo.ShowEditPanel = false;
 			this.rowCollectionControlSydeVo.ExternalRowEditor = true;
+			this.rowCollectionControlSydeVo.RowLoadStyle = true;
 			// 
 			// SydeVoControlOnTab
 			// 

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 			this.rowCollectionControlSydeVo_LOG.Visible = false;
 			this.rowCollectionControlSydeVo_LOG.ShowEditPanel = false;
 			this.rowCollectionControlSydeVo_LOG.ExternalRowEditor = true;
+			this.rowCollectionControlSydeVo_LOG.RowLoadStyle = true;
 			// 
 			// SydeVo_LOGControlOnTab
 			// 

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			this.rowCollectionControlIXRIFEN_EXPORT_ROWS.Visible = false;
 			this.rowCollectionControlIXRIFEN_EXPORT_ROWS.ShowEditPanel = false;
 			this.rowCollectionControlIXRIFEN_EXPORT_ROWS.ExternalRowEditor = true;
+			this.rowCollectionControlIXRIFEN_EXPORT_ROWS.RowLoadStyle = true;
 			// 
 			// IXRIFEN_EXPORT_ROWSControlOnTab
 			// 

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			this.rowCollectionControlIXRIFEN_EXPORT_SET_REPORTS.Visible = false;
 			this.rowCollectionControlIXRIFEN_EXPORT_SET_REPORTS.ShowEditPanel = false;
 			this.rowCollectionControlIXRIFEN_EXPORT_SET_REPORTS.ExternalRowEditor = true;
+			this.rowCollectionControlIXRIFEN_EXPORT_SET_REPORTS.RowLoadStyle = true;
 			// 
 			// IXRIFEN_EXPORT_SET_REPORTSControlOnTab
 			// 

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			this.rowCollectionControlIXRIFEN_EXPORT_TABLES.Visible = false;
 			this.rowCollectionControlIXRIFEN_EXPORT_TABLES.ShowEditPanel = false;
 			this.rowCollectionControlIXRIFEN_EXPORT_TABLES.ExternalRowEditor = true;
+			this.rowCollectionControlIXRIFEN_EXPORT_TABLES.RowLoadStyle = true;
 			// 
 			// IXRIFEN_EXPORT_TABLESControlOnTab
 			// 

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
 			this.rowCollectionControlSELROTRO.Visible = false;
 			this.rowCollectionControlSELROTRO.ShowEditPanel = false;
 			this.rowCollectionControlSELROTRO.ExternalRowEditor = true;
+			this.rowCollectionControlSELROTRO.RowLoadStyle = true;
 			// 
 			// SELROTROControlOnTab
 			// 

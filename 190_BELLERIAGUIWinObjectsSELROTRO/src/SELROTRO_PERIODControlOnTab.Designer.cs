@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
 			this.rowCollectionControlSELROTRO_PERIOD.Visible = false;
 			this.rowCollectionControlSELROTRO_PERIOD.ShowEditPanel = false;
 			this.rowCollectionControlSELROTRO_PERIOD.ExternalRowEditor = true;
+			this.rowCollectionControlSELROTRO_PERIOD.RowLoadStyle = true;
 			// 
 			// SELROTRO_PERIODControlOnTab
 			// 

@@ -247,9 +247,10 @@ namespace BELLERIA.BLL.Fields
 
         public override bool Validate(ref string errorMessage)
         {
-            // A required field fails only when Value is -1, the "no value" code. Code 0 or a code
-            // missing from the table still passes here.
-            if (AllowDBNull || System.Convert.ToInt32(Value) != -1)
+            // A required field fails only when Value is -1, the "no value" code, and the table has
+            // no value -1 (Boolean's "Yes" is -1). Code 0 or a code missing from the table still
+            // passes here.
+            if (AllowDBNull || System.Convert.ToInt32(Value) != -1 || (DataTable != null && !IsEmpty))
             {
                 return base.Validate(ref errorMessage);
             }

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_DISTRICT_DICT
 			this.rowCollectionControlIXRIFEN_DISTRICT_DICT.Visible = false;
 			this.rowCollectionControlIXRIFEN_DISTRICT_DICT.ShowEditPanel = false;
 			this.rowCollectionControlIXRIFEN_DISTRICT_DICT.ExternalRowEditor = true;
+			this.rowCollectionControlIXRIFEN_DISTRICT_DICT.RowLoadStyle = true;
 			// 
 			// IXRIFEN_DISTRICT_DICTControlOnTab
 			// 

@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.SOLMERA
 			this.rowCollectionControlSOLMERA.Visible = false;
 			this.rowCollectionControlSOLMERA.ShowEditPanel = false;
 			this.rowCollectionControlSOLMERA.ExternalRowEditor = true;
+			this.rowCollectionControlSOLMERA.RowLoadStyle = true;
 			// 
 			// SOLMERAControlOnTab
 			// 
