@@ -1527,9 +1527,16 @@ namespace BELLERIA.GUI.Win
 
         }
 
+        private bool selectingGrid_ = false;
+
         private void RowCollectionControl_Enter(object sender, EventArgs e)
         {
-            dataGridViewMain.Select();
+            // Under Mono, selecting the grid raises Enter of its containers again before the focus
+            // lands; that nested Enter is ignored instead of selecting again without end.
+            if (selectingGrid_) return;
+            selectingGrid_ = true;
+            try { dataGridViewMain.Select(); }
+            finally { selectingGrid_ = false; }
         }
 
         
