@@ -931,7 +931,7 @@ namespace BELLERIA.GUI.Win
         }
 
         /// <summary>
-        /// Row-load style adds the row when no grid line has its ID, so this method works both as
+        /// The row is added when no grid line or view row has its ID, so this method works both as
         /// insert and as update.
         /// </summary>
         private void UpdateRowInView(IRow row, bool select)
@@ -957,14 +957,18 @@ namespace BELLERIA.GUI.Win
             {
                 
                 DataView drv = (DataView)dataGridViewMain.DataSource;
+                bool found = false;
                 foreach(DataRowView d_row in drv)
                 {
                     if ((Guid)d_row["ID"] == row.ID)
                     {
                         UpdateRowInDRV(d_row, row);
+                        found = true;
                         break;
                     }
                 }
+                // A row saved for the first time is not in the view yet: it is added, as in row-load style.
+                if (!found) AddRowToView(row, select);
                 
             }
         }

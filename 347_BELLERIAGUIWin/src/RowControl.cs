@@ -166,7 +166,9 @@ namespace BELLERIA.GUI.Win
                     fieldBoxes_[field.Name] = box;
                     rowIndex++;
                 }
-                tableLayoutPanelFields.RowCount = rowIndex;
+                // An empty last row takes the height left over, so the field rows keep their own.
+                tableLayoutPanelFields.RowStyles.Add(new System.Windows.Forms.RowStyle(SizeType.Percent, 100F));
+                tableLayoutPanelFields.RowCount = rowIndex + 1;
             }
             tableLayoutPanelFields.ResumeLayout();
             setButtons();
