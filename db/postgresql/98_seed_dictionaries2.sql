@@ -1,7 +1,8 @@
 -- ZalveVel: seed of SELROTRO (43_selrotro.sql) and GALNEVO (44_galnevo.sql): the types and their
 -- parts in the type list (PartType is a RowStyle: 0 row, 1 collection), the rights of the role
 -- ZalveVel (90_seed.sql) on them, one SELROTRO document with the normative indicators that
--- BRARELOR's norms pick from, and the one (empty) GALNEVO document that "Экспорт в МедСтат" opens.
+-- BRARELOR's norms pick from (their numbers taken in SELROTRO's numerator), and the one (empty)
+-- GALNEVO document that "Экспорт в МедСтат" opens.
 
 DO $$
 DECLARE
@@ -39,6 +40,10 @@ BEGIN
     INSERT INTO selrotro (documentid, sequence, name, lowvalue, highvalue, issummary)
     VALUES (doc, 2, 'Оборот койки', 280, 340, -1),
            (doc, 3, 'Среднее число дней работы койки', 300, 340, 0);
+    -- Their numbers are taken in the numerator new rows get their Sequence from (SELROTROCollection)
+    INSERT INTO fd_numerator (numeratorid, zone, num, ownerrowid, ownerpartname)
+    SELECT '3a81180e-39c6-47ad-976d-209a1538b43a', '', s.sequence, s.id, 'SELROTRO'
+      FROM selrotro s WHERE s.documentid = doc;
 
     INSERT INTO fd_document (typename, name, description)
     VALUES ('GALNEVO', 'Экспорт в МедСтат', 'Экспорт в МедСтат');
