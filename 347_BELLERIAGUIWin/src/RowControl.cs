@@ -241,6 +241,16 @@ namespace BELLERIA.GUI.Win
         {
             if (row_ == null || readOnly_) return false;
             if (!applyValues()) return false;
+            // A value a field refuses (an empty required one) stops the save with the field's message.
+            foreach (KeyValuePair<string, TextBox> pair in fieldBoxes_)
+            {
+                IField field = row_.FieldByName(pair.Key);
+                string message = string.Empty;
+                if (field == null || pair.Value.ReadOnly || field.Validate(ref message)) continue;
+                System.Windows.Forms.MessageBox.Show(label(field) + ": " + message);
+                pair.Value.Focus();
+                return false;
+            }
             Rise_OnAfterEdit(new RowEventArgument(row_));
 
             RowCancelEventArgument rArg = new RowCancelEventArgument(row_, false);
