@@ -63,7 +63,8 @@ namespace BELLERIA.BLL.Fields
         {
             get
             {
-                // A null or non-int FieldValue yields -1, and the failed cast is swallowed.
+                // -1 is the "no value" code: a null or non-int FieldValue yields -1, and the
+                // failed cast is swallowed. Validate relies on this code.
                 int val = -1;
                 try
                 {
@@ -246,9 +247,10 @@ namespace BELLERIA.BLL.Fields
 
         public override bool Validate(ref string errorMessage)
         {
-            // A required field fails only when it holds no code; -1 is a code of its own (Yes of
-            // the Boolean enums). A code missing from the table still passes here.
-            if (AllowDBNull || (FieldValue != null && !(FieldValue is System.DBNull)))
+            // A required field fails only when Value is -1, the "no value" code, and the table has
+            // no value -1 (Boolean's "Yes" is -1). Code 0 or a code missing from the table still
+            // passes here.
+            if (AllowDBNull || System.Convert.ToInt32(Value) != -1 || (DataTable != null && !IsEmpty))
             {
                 return base.Validate(ref errorMessage);
             }

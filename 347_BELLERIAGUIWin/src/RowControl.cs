@@ -166,7 +166,9 @@ namespace BELLERIA.GUI.Win
                     fieldBoxes_[field.Name] = box;
                     rowIndex++;
                 }
-                tableLayoutPanelFields.RowCount = rowIndex;
+                // An empty last row takes the height left over, so the field rows keep their own.
+                tableLayoutPanelFields.RowStyles.Add(new System.Windows.Forms.RowStyle(SizeType.Percent, 100F));
+                tableLayoutPanelFields.RowCount = rowIndex + 1;
             }
             tableLayoutPanelFields.ResumeLayout();
             setButtons();
@@ -239,6 +241,16 @@ namespace BELLERIA.GUI.Win
         {
             if (row_ == null || readOnly_) return false;
             if (!applyValues()) return false;
+            // A value a field refuses (an empty required one) stops the save with the field's message.
+            foreach (KeyValuePair<string, TextBox> pair in fieldBoxes_)
+            {
+                IField field = row_.FieldByName(pair.Key);
+                string message = string.Empty;
+                if (field == null || pair.Value.ReadOnly || field.Validate(ref message)) continue;
+                System.Windows.Forms.MessageBox.Show(label(field) + ": " + message);
+                pair.Value.Focus();
+                return false;
+            }
             Rise_OnAfterEdit(new RowEventArgument(row_));
 
             RowCancelEventArgument rArg = new RowCancelEventArgument(row_, false);
