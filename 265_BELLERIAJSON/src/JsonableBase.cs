@@ -77,6 +77,9 @@ namespace BELLERIA.JSON
                 return type;
 
             JValue jvalue = value as JValue;
+            // A whole number in the int range comes out as int, the type its readers unbox.
+            if (jvalue != null && jvalue.Value is long l && l >= int.MinValue && l <= int.MaxValue)
+                return typeof(int);
             if (jvalue != null && jvalue.Value != null)
                 return jvalue.Value.GetType();
 

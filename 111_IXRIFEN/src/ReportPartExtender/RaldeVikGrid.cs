@@ -1280,12 +1280,18 @@ namespace IXRIFEN.ReportPartExtender
             if (On_ResetSettings!=null) On_ResetSettings(this, new EventArgs());
         }
 
+        private bool tb_struct_entering_ = false;
         private void Tb_struct_Enter(object sender, EventArgs e)
         {
             // Entering a tab moves focus to the grid in the top half of its split container.
+            // Mono raises Enter on the tab again while the grid takes the focus; that nested
+            // Enter returns at once instead of selecting the grid without end.
+            if (tb_struct_entering_) return;
+            tb_struct_entering_ = true;
             if (((sender as Control).Controls[0]) is SplitContainer){
                 (((sender as Control).Controls[0] as SplitContainer).Panel1).Controls[0].Select();
             }
+            tb_struct_entering_ = false;
         }
 
         private void SplitContainer_new_Resize(object sender, EventArgs e)
