@@ -30,7 +30,8 @@ namespace TheArtOfDev.HtmlRenderer.WinForms
 
         public override string Text
         {
-            get { return html_; }
+            // Label measures and paints what Text returns: the plain lines, not the HTML source.
+            get { return base.Text; }
             set
             {
                 html_ = value ?? string.Empty;
