@@ -35,19 +35,20 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
     }
 
     /// <summary>
-    /// Enumeration "IXRIFEN_RDATATYPE": the kind of value a report cell holds. A new column starts
-    /// with General (0).
+    /// Enumeration "IXRIFEN_RDATATYPE": the kind of value a report cell holds. The values are the
+    /// ones the report grid casts a column's DataType to (JCellTag_enum_ValueType of 111): Decimal 0,
+    /// DateTime 1, Percent 3, String 4, Date 5, Time 6; Integer takes the gap, General follows.
     /// </summary>
     public enum enumIXRIFEN_RDATATYPE : int
     {
-        General = 0,
-        String = 1,
+        Decimal = 0,
+        DateTime = 1,
         Integer = 2,
-        Decimal = 3,
-        Percent = 4,
+        Percent = 3,
+        String = 4,
         Date = 5,
-        DateTime = 6,
-        Time = 7
+        Time = 6,
+        General = 7
     }
 
     /// <summary>

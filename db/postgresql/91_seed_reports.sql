@@ -30,14 +30,14 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('MRI_LNK_TYPE', 'Сводный отчёт',           2, 3),
     ('MRI_LNK_TYPE', 'Сводный подотчёт',        3, 4),
     ('MRI_LNK_TYPE', 'Отчёт без таблиц',        4, 5),
-    ('IXRIFEN_RDATATYPE', 'Общий',        0, 1),
-    ('IXRIFEN_RDATATYPE', 'Строка',       1, 2),
+    ('IXRIFEN_RDATATYPE', 'Дробное',      0, 1),
+    ('IXRIFEN_RDATATYPE', 'Дата и время', 1, 2),
     ('IXRIFEN_RDATATYPE', 'Целое',        2, 3),
-    ('IXRIFEN_RDATATYPE', 'Дробное',      3, 4),
-    ('IXRIFEN_RDATATYPE', 'Процент',      4, 5),
+    ('IXRIFEN_RDATATYPE', 'Процент',      3, 4),
+    ('IXRIFEN_RDATATYPE', 'Строка',       4, 5),
     ('IXRIFEN_RDATATYPE', 'Дата',         5, 6),
-    ('IXRIFEN_RDATATYPE', 'Дата и время', 6, 7),
-    ('IXRIFEN_RDATATYPE', 'Время',        7, 8),
+    ('IXRIFEN_RDATATYPE', 'Время',        6, 7),
+    ('IXRIFEN_RDATATYPE', 'Общий',        7, 8),
     ('IXRIFEN_COLUMN_TYPE', 'Обычная',                0, 1),
     ('IXRIFEN_COLUMN_TYPE', 'Код строки',             1, 2),
     ('IXRIFEN_COLUMN_TYPE', 'Нумерация',              2, 3),
@@ -127,11 +127,11 @@ BEGIN
 
     -- Columns: DataType is an IXRIFEN_RDATATYPE, HeaderType an IXRIFEN_COLUMN_TYPE
     FOR c IN SELECT * FROM (VALUES
-        (1, 'Код строки',               'C1', 1, 1, NULL),
-        (2, 'Наименование показателя',  'C2', 1, 0, NULL),
-        (3, 'Число случаев',            'C3', 2, 0, '#,##0'),
-        (4, 'Стоимость, руб.',          'C4', 3, 0, '#,##0.00'),
-        (5, 'Доля в стоимости, %',      'C5', 4, 4, '0.0%')
+        (1, 'Код строки',               'C1', 4, 1, NULL),
+        (2, 'Наименование показателя',  'C2', 4, 0, NULL),
+        (3, 'Число случаев',            'C3', 0, 0, '#,##0'),
+        (4, 'Стоимость, руб.',          'C4', 0, 0, '#,##0.00'),
+        (5, 'Доля в стоимости, %',      'C5', 3, 4, '0.0%')
         ) AS v(seq, name, code, datatype, headertype, mask)
     LOOP
         INSERT INTO lorrania_report_table_header (id, documentid, parentrowid, description, sequence,
