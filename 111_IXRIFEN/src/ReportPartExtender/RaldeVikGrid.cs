@@ -648,6 +648,9 @@ namespace IXRIFEN.ReportPartExtender
                         timer_calc_rule.Stop();
                         timer_load_grid_data.Start();
                         ShowControles();
+                        // Built once: a later Refresh (Mono calls it on every Enabled change, as
+                        // when a message box opens) must not add the same tables again.
+                        tabs_loaded_ = true;
                     }
                 }
             }
