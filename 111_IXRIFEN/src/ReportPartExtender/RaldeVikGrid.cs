@@ -648,6 +648,9 @@ namespace IXRIFEN.ReportPartExtender
                         timer_calc_rule.Stop();
                         timer_load_grid_data.Start();
                         ShowControles();
+                        // Built once: a later Refresh (Mono calls it on every Enabled change, as
+                        // when a message box opens) must not add the same tables again.
+                        tabs_loaded_ = true;
                     }
                 }
             }
@@ -1280,12 +1283,18 @@ namespace IXRIFEN.ReportPartExtender
             if (On_ResetSettings!=null) On_ResetSettings(this, new EventArgs());
         }
 
+        private bool tb_struct_entering_ = false;
         private void Tb_struct_Enter(object sender, EventArgs e)
         {
             // Entering a tab moves focus to the grid in the top half of its split container.
+            // Mono raises Enter on the tab again while the grid takes the focus; that nested
+            // Enter returns at once instead of selecting the grid without end.
+            if (tb_struct_entering_) return;
+            tb_struct_entering_ = true;
             if (((sender as Control).Controls[0]) is SplitContainer){
                 (((sender as Control).Controls[0] as SplitContainer).Panel1).Controls[0].Select();
             }
+            tb_struct_entering_ = false;
         }
 
         private void SplitContainer_new_Resize(object sender, EventArgs e)
