@@ -75,6 +75,8 @@ namespace BELLERIA.GUI.Win.Objects.SELTAREN
 				RowCollectionControl control = new RowCollectionControl(this.GUIObjectManager);
 				control.Name = "control_" + rows.TypeName;
 				control.Dock = DockStyle.Fill;
+				control.RowLoadStyle = true;
+				control.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(SELTARENRowControl));
 				page.Controls.Add(control);
 				control.Init(guiManager, rows, this, readOnly_, true);
 			}
