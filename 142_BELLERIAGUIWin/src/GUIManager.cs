@@ -497,6 +497,9 @@ namespace BELLERIA.GUI.Win
 			IDocument doc = document_control.Document;
 			// The unlock owner is the control, matching the Lock(it) taken when it was created.
 			doc.FDDisposable.UnLock(document_control);
+			// Released by its last holder, the document leaves the manager's cache and its server
+			// lock, so the next open reads it anew instead of the closed controls' instance.
+			if (manager != null) manager.DocumentClose(doc);
 			document_control = null;
 			doc = null;
 			System.GC.Collect();
