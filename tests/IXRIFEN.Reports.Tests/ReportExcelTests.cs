@@ -42,7 +42,7 @@ namespace IXRIFEN.Reports.Tests
         /// <summary>A report (not saved) made from the seeded template МЭО-1, with R2 C3 = 42 and R2 C4 = 12345.5.</summary>
         static RALDEVIK.Document NewReport(DocumentManager manager, out PRIVONEX.PRIVONEX templateInfo)
         {
-            var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+            var template = SummaryTests.Template(manager);
             templateInfo = template.PRIVONEXCollection[0, true];
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
             var info = report.RALDEVIK_INFOCollection.NewRow();
@@ -70,7 +70,7 @@ namespace IXRIFEN.Reports.Tests
             var manager = LogIn();
             // The export starts from the template's Excel file, which is kept in the database with the template.
             string templateFile = EmptyWorkbook();
-            var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID, false);
+            var template = SummaryTests.Template(manager, false);
             var row = template.PRIVONEXCollection[0, true];
             row.FIELD_ExcelFile.Value = templateFile;
             Assert.True(row.Save());

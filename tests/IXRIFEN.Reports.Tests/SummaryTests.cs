@@ -34,8 +34,9 @@ namespace IXRIFEN.Reports.Tests
             return manager;
         }
 
-        static PRIVONEX.Document Template(DocumentManager manager) =>
-            (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+        /// <summary>The seeded template МЭО-1 (other tests add report forms of their own).</summary>
+        internal static PRIVONEX.Document Template(DocumentManager manager, bool readOnly = true) =>
+            (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID, readOnly);
 
         /// <summary>A stored report of the current month for the organisation, with R2 C3 = c3.</summary>
         static void SaveReport(DocumentManager manager, PRIVONEX.Document template, Guid organisation, int c3)
