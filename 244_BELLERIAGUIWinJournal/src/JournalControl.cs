@@ -535,7 +535,6 @@ namespace BELLERIA.GUI.Win.Journal
 					filter_form.DirectFilterForm.Filter = CurrentFilter;
 					filter_form.DirectFilterForm.Init(JournalParameters);
 					(filter_form.DirectFilterForm as DockContent).CloseButtonVisible = false;
-					(filter_form.DirectFilterForm as DockContent).AutoSize = true;
 					(filter_form.DirectFilterForm as Form).ShowIcon = true;
 					(filter_form.DirectFilterForm.DirectFilterForm as DockContent).Text = BELLERIA.Resources.FD.GUI.Win.Journal.Resource
 						.FILTER_WINDOW_CAPTION;
