@@ -120,10 +120,6 @@ namespace IXRIFEN.GUI.Report.Approver
                         restApprovers(document.RALDEVIK_ApproverCollection);
                     if (falseToDorabotka)
                     {
-                        // The mail goes out before the reset and status change. Mail errors are
-                        // swallowed, so they never stop the transition.
-                        SendMail_SendedToDorabotka();
-
                         restApprovers(document.RALDEVIK_ApproverCollection);
                         document_.DocumentStatus.ChangeStatus(StatusID_Dorabotka);
                     }
@@ -133,8 +129,6 @@ namespace IXRIFEN.GUI.Report.Approver
                 {
                     // With no approvers at all, the report goes straight to StatusID_Dorabotka and
                     // no reset is needed.
-                    SendMail_SendedToDorabotka();
-
                     document_.DocumentStatus.ChangeStatus(StatusID_Dorabotka);
                 }
 

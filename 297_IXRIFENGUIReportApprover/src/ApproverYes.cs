@@ -8,8 +8,8 @@ namespace IXRIFEN.GUI.Report.Approver
 {
     /// <summary>
     /// Approve action. StatusID_CHERNOVIK and StatusID_Dorabotka move to StatusID_Utverzhdenie.
-    /// StatusID_Utverzhdenie moves to StatusID_Utverzhdyon and emails the owner. Any other status
-    /// does nothing.
+    /// StatusID_Utverzhdenie moves to StatusID_Utverzhdyon, and the status action then mails the
+    /// owner. Any other status does nothing.
     /// </summary>
     public class ApproverYes : BELLERIA.GUI.Win.Actions.GUIDocumentActionBase.GUIDocumentActionBase
     {
@@ -55,34 +55,11 @@ namespace IXRIFEN.GUI.Report.Approver
             {
                 CalculateNITAndSaveIF_NIT_Was();
 
-                // The lock brackets the status change and the mail. The mail's catch keeps a mail
-                // error from skipping UnLock.
+                // The lock brackets the status change. The status action mails the organisation
+                // once the change goes through.
                 document_.FDDisposable.Lock(this);  // Установка признака блокировки
 
                 document_.DocumentStatus.ChangeStatus(StatusID_Utverzhdyon);
-
-                try
-                {
-                    var repInfo = (document_ as Document).RALDEVIK_INFOCollection[0];
-
-                    var drarolio = repInfo.QUAVEVIA_Ref as BELLERIA.BLL.Objects.QUAVEVIA.Document;
-                    if (drarolio != null)
-                    {
-                        var drarolioItem = drarolio.QUAVEVIACollection[0];
-                        // Nothing is sent when there is no QUAVEVIA document or its email is
-                        // blank.
-                        if (!string.IsNullOrWhiteSpace(drarolioItem.email))
-                        {
-                            var tomail = drarolioItem.email;
-                            var body = string.Format(Resources.IXRIFEN.MailSubsystem.Resource.SendBodyDone,
-                                (document_ as Document).Name,
-                                IXRIFEN.Report.Helper.MailHelper.GetReportPeriodDefinition(document_ as Document)
-                                );
-                            IXRIFEN.Report.Helper.MailHelper.SendMessage(manager_, tomail, Resources.IXRIFEN.MailSubsystem.Resource.SendSubjectDone, body, false, null);
-                        }
-                    }
-                }
-                catch { }
 
                 document_.FDDisposable.UnLock(this); // Снятие признака блокировки
             }
