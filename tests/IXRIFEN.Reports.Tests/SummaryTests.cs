@@ -26,7 +26,7 @@ namespace IXRIFEN.Reports.Tests
     {
         static readonly int Year = DateTime.Now.Year, Month = DateTime.Now.Month;
 
-        static DocumentManager LogIn()
+        internal static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
             Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
@@ -39,7 +39,7 @@ namespace IXRIFEN.Reports.Tests
             (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID, readOnly);
 
         /// <summary>A stored report of the current month for the organisation, with R2 C3 = c3.</summary>
-        static void SaveReport(DocumentManager manager, PRIVONEX.Document template, Guid organisation, int c3)
+        internal static void SaveReport(DocumentManager manager, PRIVONEX.Document template, Guid organisation, int c3)
         {
             var templateInfo = template.PRIVONEXCollection[0, true];
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
