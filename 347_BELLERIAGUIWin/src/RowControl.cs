@@ -14,8 +14,8 @@ namespace BELLERIA.GUI.Win
 {
     /// <summary>
     /// The default row editor of a row collection: one caption and one text box per field of the
-    /// row, used when the document has no row control of its own for the row type. Edits are made
-    /// on a copy of the row and reach the original on Save.
+    /// row (a reference gets its field control), used when the document has no row control of its
+    /// own for the row type. Edits are made on a copy of the row and reach the original on Save.
     /// </summary>
     public partial class RowControl : LocalizableControlBase, IRowControl, IActiveItem
     {
@@ -35,6 +35,10 @@ namespace BELLERIA.GUI.Win
         /// Field name -> its text box.
         /// </summary>
         private Dictionary<string, TextBox> fieldBoxes_ = new Dictionary<string, TextBox>();
+        /// <summary>
+        /// Field name -> the field control of a reference field.
+        /// </summary>
+        private Dictionary<string, IFieldControl> fieldControls_ = new Dictionary<string, IFieldControl>();
 
         public RowControl()
         {
@@ -144,12 +148,15 @@ namespace BELLERIA.GUI.Win
             tableLayoutPanelFields.Controls.Clear();
             tableLayoutPanelFields.RowStyles.Clear();
             fieldBoxes_.Clear();
+            foreach (Control control in fieldControls_.Values) control.Dispose();
+            fieldControls_.Clear();
             if (row_ != null)
             {
                 int rowIndex = 0;
                 foreach (IField field in row_.Fields)
                 {
                     if (field.ServiceField || field.SpecialField) continue;
+                    if (addReferenceControl(field, rowIndex)) { rowIndex++; continue; }
                     Label label = new Label();
                     label.AutoSize = true;
                     label.Anchor = AnchorStyles.Left;
@@ -174,10 +181,34 @@ namespace BELLERIA.GUI.Win
             setButtons();
         }
 
+        /// <summary>
+        /// A reference to a document or a row can't be typed: it gets the field control of its type
+        /// (BELLERIA.GUI.Win.Fields.FieldControl&lt;ShortTypeName&gt; of its plug-in, as the generated
+        /// row controls have), which picks the value from the referenced type's journal. The control
+        /// shows its own caption, across both columns.
+        /// </summary>
+        private bool addReferenceControl(IField field, int rowIndex)
+        {
+            if (field.ShortTypeName != "Document" && field.ShortTypeName != "Row") return false;
+            IFieldControl control = BELLERIA.Common.SystemUtils.GetAssembly("BELLERIA.GUI.Win.FieldControl" + field.ShortTypeName + ".dll",
+                "BELLERIA.GUI.Win.Fields.FieldControl" + field.ShortTypeName) as IFieldControl;
+            if (control == null) return false;
+            control.ParentControl = this;
+            control.ControlInit(guiManager_, row_, field, readOnly_ || field.ReadOnly || field.Calculated, manager_, field.AllowDBNull, label(field), null, null, null);
+            control.OnDataChanged += fieldBox_TextChanged;
+            ((Control)control).Dock = DockStyle.Fill;
+            tableLayoutPanelFields.RowStyles.Add(new System.Windows.Forms.RowStyle(SizeType.AutoSize));
+            tableLayoutPanelFields.Controls.Add((Control)control, 0, rowIndex);
+            tableLayoutPanelFields.SetColumnSpan((Control)control, 2);
+            fieldControls_[field.Name] = control;
+            return true;
+        }
+
         private void setReadOnly(bool readOnly)
         {
             readOnly_ = readOnly;
             foreach (TextBox box in fieldBoxes_.Values) box.ReadOnly = readOnly || box.ReadOnly;
+            foreach (IFieldControl control in fieldControls_.Values) control.IsFieldReadOnly = readOnly || control.IsFieldReadOnly;
             setButtons();
         }
 
@@ -251,6 +282,13 @@ namespace BELLERIA.GUI.Win
                 pair.Value.Focus();
                 return false;
             }
+            foreach (IFieldControl control in fieldControls_.Values)
+            {
+                string message = string.Empty;
+                if (control.IsFieldReadOnly || control.FieldValue.Validate(ref message)) continue;
+                System.Windows.Forms.MessageBox.Show(label(control.FieldValue) + ": " + message);
+                return false;
+            }
             Rise_OnAfterEdit(new RowEventArgument(row_));
 
             RowCancelEventArgument rArg = new RowCancelEventArgument(row_, false);
@@ -320,11 +358,12 @@ namespace BELLERIA.GUI.Win
         }
 
         /// <summary>
-        /// This editor has text boxes, not field controls.
+        /// Only a reference field has a field control; the others have text boxes.
         /// </summary>
         public IFieldControl GetFieldControl(string fieldName)
         {
-            return null;
+            IFieldControl control;
+            return fieldControls_.TryGetValue(fieldName, out control) ? control : null;
         }
 
         private void buttonSave_Click(object sender, EventArgs e)
