@@ -522,12 +522,14 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl
                     DataRowView el = (DataRowView)dgvDocumentView.SelectedRows[0].DataBoundItem;
                     Guid ID = new Guid(el["DocumentID"].ToString());
                     string Name = string.Empty;
-                    if (dgvDocumentView.Columns.Contains("Document_Name"))
+                    // The row's table is asked, not the grid: its lookup ignores case, as the views' lower-case
+                    // column names need (the grid's lookup under Mono does not).
+                    if (el.Row.Table.Columns.Contains("Document_Name"))
                     {
                         Name = el["Document_Name"].ToString();
                     }
                     string DocumentType = string.Empty;
-                    if (dgvDocumentView.Columns.Contains("Document_TypeName"))
+                    if (el.Row.Table.Columns.Contains("Document_TypeName"))
                     {
                         DocumentType = el["Document_TypeName"].ToString();
                     }
