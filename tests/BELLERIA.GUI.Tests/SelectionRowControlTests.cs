@@ -1,12 +1,26 @@
 using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
 using BELLERIA.Common;
+using BELLERIA.GUI.Win.DocumentReferenceControl;
 using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
     public class SelectionRowControlTests
     {
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
         /// <summary>
         /// A selection's organisation list has no row control of its own: the default row control edits
         /// the organisation reference with the document-reference field control, which picks it from the
@@ -15,15 +29,45 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void DefaultRowControlEditsAnOrganisationReferenceWithItsFieldControl()
         {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
-            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            var manager = LogIn();
             var selection = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "SELTAREN");
 
             var control = new BELLERIA.GUI.Win.RowControl();
             control.Init(null, null, selection.PieceByKey("SELTAREN_LIST"), null, false);
 
             Assert.Equal("FieldControlDocument", control.GetFieldControl("DRAROLIORef")?.GetType().Name);
+            Assert.True(manager.DocumentDelete(selection));
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// The document-reference dialog gives the picked document's name as the reference's brief, which
+        /// the summary's preset box (a selection) and a picked organisation show.
+        /// </summary>
+        [Fact]
+        public void ReferenceDialogGivesThePickedDocumentsNameAsItsBrief()
+        {
+            var manager = LogIn();
+            var selection = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "SELTAREN");
+            IRow head = selection.PieceByKey("SELTAREN").NewRow();
+            head.FieldByName("Name").AssignValue("Sel " + selection.DocumentID.ToString("N").Substring(0, 8));
+            Assert.True(head.Save());
+
+            var grid = new DocumentReferenceFDGrid();
+            var form = new Form();
+            form.Controls.Add(grid);
+            form.Show();
+            grid.Init(null, manager, "SELTAREN");
+            IDocumentInfo picked = null;
+            grid.OK_Fire += info => picked = info;
+            var rows = (DataGridView)typeof(DocumentReferenceFDGrid).GetField("dgvDocumentView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            rows.ClearSelection();
+            rows.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["DocumentID"].Equals(selection.DocumentID)).Selected = true;
+            typeof(DocumentReferenceFDGrid).GetMethod("cmdChoose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { grid, EventArgs.Empty });
+            form.Close();
+
+            Assert.StartsWith("Sel ", picked.Brief);
+            Assert.Equal(selection.Name, picked.Brief);
             Assert.True(manager.DocumentDelete(selection));
             manager.Logout();
         }
