@@ -11,7 +11,8 @@ using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
-    public class SelectionRowControlTests
+    /// <summary>Selections of organisations (SELTAREN) in the GUI: their organisation list and the reference dialog that picks them.</summary>
+    public class SelectionTests
     {
         static DocumentManager LogIn()
         {
