@@ -1,8 +1,11 @@
 // Stand-in for Microsoft.Office.Interop.Excel: Excel is a host program and is not on this machine. This is a stand-in,
-// not Excel. It holds only the members the program calls; NPOI reads and writes the workbook files.
+// not Excel. It holds only the members the program calls; NPOI reads and writes the workbook files. What the user does
+// in Excel's window is done in the stand-in's plain one: an instance shown with no workbook open asks for a workbook
+// file (opening it in Excel), and its window is a name box where the user selects cells by address.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -20,12 +23,20 @@ namespace Microsoft.Office.Interop.Excel
 
         /// <summary>
         /// The Excel instances running, oldest first. Office finds them through the running object table; here they
-        /// are the instances created in this process and not yet quit.
+        /// are the instances created in this process and not yet quit. When none runs, the user is asked for the
+        /// workbook they would have open in Excel, and an instance shown with it runs; none runs if they cancel.
         /// </summary>
         public static IList<Application> Running
         {
             get
             {
+                lock (running)
+                    if (running.Count > 0)
+                        return running.ToArray();
+                Application started = new Application();
+                started.Visible = true;
+                if (started.ActiveWorkbook == null)
+                    started.Quit();
                 lock (running)
                     return running.ToArray();
             }
@@ -33,8 +44,36 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbooks Workbooks { get; }
 
-        /// <summary>There is no Excel window here to show; the setting is kept.</summary>
-        public bool Visible { get; set; }
+        /// <summary>
+        /// Showing an instance that has no workbook open asks for a workbook file to open (a plain OpenFileDialog);
+        /// with a workbook open, the instance's window shows.
+        /// </summary>
+        public bool Visible
+        {
+            get => window != null && window.Visible;
+            set
+            {
+                if (!value)
+                {
+                    window?.Close();
+                    return;
+                }
+                if (ActiveWorkbook == null)
+                {
+                    using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Excel|*.xlsx;*.xlsm;*.xls|*.*|*.*" })
+                        if (dialog.ShowDialog() == DialogResult.OK)
+                            Workbooks.Open(dialog.FileName);
+                }
+                if (ActiveWorkbook != null && window == null)
+                {
+                    window = new ExcelWindow(this);
+                    window.FormClosed += (sender, e) => window = null;
+                    window.Show();
+                }
+            }
+        }
+
+        private ExcelWindow window;
 
         /// <summary>The stand-in shows no prompts; the setting is kept.</summary>
         public bool DisplayAlerts { get; set; }
@@ -61,6 +100,7 @@ namespace Microsoft.Office.Interop.Excel
         /// <summary>Closes the open workbooks without saving them and ends the instance.</summary>
         public void Quit()
         {
+            Visible = false;
             Workbooks.Close();
             lock (running)
                 running.Remove(this);

@@ -4,8 +4,10 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
+using NPOI.OpenXmlFormats.Spreadsheet;
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
+using NPOI.XSSF.UserModel;
 
 namespace Microsoft.Office.Interop.Excel
 {
@@ -115,10 +117,25 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>The range last selected, else the selection saved with the sheet (an .xlsx keeps it), else the active cell.</summary>
         internal Range Selection
         {
-            get => selection ?? ActiveCell;
+            get => selection ?? SavedSelection() ?? ActiveCell;
             set => selection = value;
+        }
+
+        /// <summary>The first block of the saved selection of the sheet view's active pane; null when none is saved.</summary>
+        private Range SavedSelection()
+        {
+            CT_SheetViews views = (Sheet as XSSFSheet)?.GetCTWorksheet().sheetViews;
+            if (views == null || views.sizeOfSheetViewArray() == 0)
+                return null;
+            CT_SheetView view = views.GetSheetViewArray(0);
+            CT_Selection saved = view.selection?.Find(s => !view.IsSetPane() || s.pane == view.pane.activePane);
+            if (string.IsNullOrEmpty(saved?.sqref))
+                return null;
+            CellRangeAddress cells = CellRangeAddress.ValueOf(saved.sqref.Split(' ')[0]);
+            return new Range(this, cells.FirstRow + 1, cells.FirstColumn + 1, cells.LastRow + 1, cells.LastColumn + 1);
         }
     }
 }
