@@ -55,7 +55,8 @@ namespace Microsoft.Office.Interop.Excel
             {
                 if (!value)
                 {
-                    window?.Close();
+                    window?.Dispose();
+                    window = null;
                     return;
                 }
                 if (ActiveWorkbook == null)
@@ -64,10 +65,13 @@ namespace Microsoft.Office.Interop.Excel
                         if (dialog.ShowDialog() == DialogResult.OK)
                             Workbooks.Open(dialog.FileName);
                 }
-                if (ActiveWorkbook != null && window == null)
+                if (ActiveWorkbook != null)
                 {
+                    // Shown anew each time: Mono disables every window already open while the program shows a dialog,
+                    // but Excel's window belongs to another program and stays usable beside the program's dialogs.
+                    window?.Dispose();
                     window = new ExcelWindow(this);
-                    window.FormClosed += (sender, e) => window = null;
+                    window.FormClosed += (sender, e) => { if (window == sender) window = null; };
                     window.Show();
                 }
             }
