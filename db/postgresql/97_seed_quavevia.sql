@@ -59,10 +59,10 @@ BEGIN
            s.id, 'SydeVo', s.documentid, 'SydeVo', s.typeex,
            o.id, 'SOLMERA', o.documentid, 'SOLMERA', o.name
       FROM (VALUES
-            (doc1, '001', 'Городская больница №1', '+7 000 000-00-01',
+            (doc1, '101', 'Городская больница №1', '+7 000 000-00-01',
              coalesce(nullif(current_setting('zalvevel.mo_email', true), ''), 'mo1@zalvevel.local'),
              '7700000001', -1, 'Больница'),
-            (doc2, '002', 'Районная поликлиника', '+7 000 000-00-02', NULL, '7700000002', 0, 'Поликлиника')
+            (doc2, '102', 'Районная поликлиника', '+7 000 000-00-02', NULL, '7700000002', 0, 'Поликлиника')
            ) AS v(doc, code, name, phones, email, inn, main, kind)
       LEFT JOIN sydevo s ON s.typeex = v.kind
       LEFT JOIN solmera o ON o.code = '3';
