@@ -1,0 +1,95 @@
+-- ZalveVel: the users dictionary FDUsers as the client reads it. DocumentManager.CurrentUser
+-- loads the first FDUsers document (FDUsersID_DefView) and takes the login's Users row from it;
+-- a row reference to a user (BRARELOR.CreatedByAcc, the author of a rule set) is that row.
+-- These are the read calls of that load, with the conventions of 40_dictionaries.sql; the logins
+-- themselves are the table users of 00_core.sql. The password hash is not handed out (the column
+-- is sent empty): it is written only through FDSaveEncodedField (12_partial_data.sql) and checked
+-- only by fdlogin.
+
+CREATE FUNCTION fdusersid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'FDUsers', param_filter)
+$$;
+
+CREATE FUNCTION fdusersid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'FDUsers', param_documentid)
+$$;
+
+CREATE FUNCTION fdusersid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'FDUsers') x
+$$;
+
+CREATE FUNCTION fdusersid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION fdusersid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_dict_islocked(param_cursession, param_documentid, 'FDUsers')
+$$;
+
+CREATE FUNCTION fdusersid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_dict_lock(param_cursession, param_documentid, 'FDUsers', param_lockmode)
+$$;
+
+CREATE FUNCTION fdusersid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_dict_unlock(param_cursession, param_documentid, 'FDUsers')
+$$;
+
+-- The logins of one document (Users, top level)
+CREATE FUNCTION users_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, login text,
+               password text, domainname text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_require(param_cursession, param_documentid, 'FDUsers', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT u.id, u.documentid, u.created, u.changed, u.login, NULL::text AS password, u.domainname
+            FROM users u WHERE u.documentid = $1) t', param_filter)
+        USING param_documentid;
+END $$;
+
+-- FDGetRowPath (DocumentManager.GetRow of a Users row) asks Users_GETDOC for the row's document
+-- and walks Users_PARENT up to it, as for the accounts (12_partial_data.sql).
+CREATE FUNCTION users_getdoc(param_cursession uuid, param_rowid uuid,
+    OUT param_documentid uuid, OUT param_documenttype text)
+LANGUAGE plpgsql AS $$
+DECLARE
+    rights record;
+BEGIN
+    SELECT d.documentid, d.typename INTO param_documentid, param_documenttype
+      FROM users u JOIN fd_document d ON d.documentid = u.documentid
+     WHERE u.id = param_rowid;
+    rights := fd_rights(param_cursession, param_documentid, coalesce(param_documenttype, 'FDUsers'));
+    IF NOT rights.r OR rights.dr THEN
+        RAISE EXCEPTION 'No read permission:3';
+    ELSIF param_documentid IS NULL THEN
+        RAISE EXCEPTION 'Login % is not stored:2', param_rowid;
+    END IF;
+END $$;
+
+-- Users is a top-level part: its parent is the document.
+CREATE FUNCTION users_parent(param_cursession uuid, param_rowid uuid,
+    OUT param_parentid uuid, OUT param_parenttable text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    SELECT g.param_documentid, g.param_documenttype || 'ID' INTO param_parentid, param_parenttable
+      FROM users_getdoc(param_cursession, param_rowid) g;
+END $$;
