@@ -854,7 +854,7 @@ namespace BELLERIA.GUI.Win
             {
                 IRow row = (IRow)sender;
                 ((IFDDisposable)row).OnDispose -= new EventHandler( RowCollectionControl_OnDispose );
-                if (!((IFDDisposable)this).IsDisposed)
+                if (!this.IsDisposed)
                 {
                     DataGridViewRow ro = searchRowInView(row);
                     if (ro != null)
