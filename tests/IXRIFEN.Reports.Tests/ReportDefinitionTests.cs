@@ -26,7 +26,7 @@ namespace IXRIFEN.Reports.Tests
         }
 
         /// <summary>A saved report form with piece P1 and table TB1 of integer columns C1, C2 and rows R1, R2.</summary>
-        static PRIVONEX.Document NewForm(DocumentManager manager, string code)
+        internal static PRIVONEX.Document NewForm(DocumentManager manager, string code)
         {
             var form = (PRIVONEX.Document)manager.DocumentNew(Guid.NewGuid(), "PRIVONEX", "Form " + code);
             var info = form.PRIVONEXCollection.NewRow();
@@ -55,7 +55,7 @@ namespace IXRIFEN.Reports.Tests
             return form;
         }
 
-        static string NewCode() => "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
+        internal static string NewCode() => "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         [Fact]
         public void FormWithATableOfRowsAndColumnsIsSavedAndReadBack()
