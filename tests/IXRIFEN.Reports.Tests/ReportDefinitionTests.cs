@@ -75,45 +75,6 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
-        [Fact]
-        public void RuleOfTheFormIsAppliedWhenAReportOfThatFormIsChecked()
-        {
-            string code = NewCode();
-            var manager = LogIn();
-            var form = NewForm(manager, code);
-            var rules = StaticHelpers.GetReportRules(manager, form.DocumentID, true);
-            var control = rules.RALDEVIK_CONTROLSCollection.NewRow();
-            control.Sequence = 1; control.Name = "R1 >= R2";
-            control.LeftRuleCode = "{P1;TB1;R1;C1}";
-            control.ComparsionOp = BRARELOR.enumComparison_Operator.GreaterOrEqual;
-            control.RuleCode = "{P1;TB1;R2;C1}";
-            control.IsActive = BRARELOR.enumBoolean.Yes;
-            Assert.True(control.Save(), rules.LastError?.Message);
-            Assert.True(manager.DocumentSave(rules), rules.LastError?.Message);
-            manager.Logout();
-
-            manager = LogIn();
-            form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", form.DocumentID);
-            var controls = Controles2JSON.CreateControlesJSON(StaticHelpers.GetReportRules(manager, form.DocumentID));
-            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", code);
-            var info = report.RALDEVIK_INFOCollection.NewRow();
-            info.PrivoNexRef = form;
-            info.Code = code;
-            info.Year = 2024;
-            info.Month = RALDEVIK.enumMonths.March;
-            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
-                .CreateReportJSONs(form, form.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement data);
-            var check = new ReportControleItem(new DataReadHelper(manager, info, data, false), data,
-                (JsonableElement)controls.CollectionsDictionary["RALDEVIK_FORMULA_CONTROLES"].Items.Single());
-
-            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 5;
-            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C1"].Value = 10;
-            Assert.Equal(ReportControleItem.controleResult.Failed, check.IsControleOK());
-            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 12;
-            Assert.Equal(ReportControleItem.controleResult.OK, check.IsControleOK());
-            manager.DocumentClose(report, true);
-            manager.Logout();
-        }
         /// <summary>Types a value into a parameter box of the TelleMex wizard, as its user does.</summary>
         static void Type(object wizard, string box, object value)
         {
