@@ -30,7 +30,7 @@
 -- SAVE_PARTCAPTION are taken and not stored (the change log is the type's own MLOG part).
 
 ------------------------------------------------------------------------------------------------
--- Shared parts of the per-type functions of the report types (also used by 21_raldevik.sql)
+-- Shared parts of the per-type functions of the report types (also used by 21_raldevik.sql and the dictionaries)
 ------------------------------------------------------------------------------------------------
 
 -- Raises error code 3 unless the session has the right ('r' read, 'w' write, 'd' delete) on the

@@ -21,85 +21,8 @@
 -- Shared parts of the per-type functions
 ------------------------------------------------------------------------------------------------
 
--- Raises error code 3 unless the session has the right ('r' read, 'w' write, 'd' delete) on the
--- document; gives back the session.
-CREATE FUNCTION fd_dict_require(p_session uuid, p_documentid uuid, p_typename text, p_right text)
-RETURNS fd_session
-LANGUAGE plpgsql AS $$
-DECLARE
-    rights record;
-BEGIN
-    rights := fd_rights(p_session, p_documentid, p_typename);
-    IF p_right = 'r' AND (NOT rights.r OR rights.dr) THEN
-        RAISE EXCEPTION 'No read permission:3';
-    ELSIF p_right = 'w' AND (NOT rights.w OR rights.dw) THEN
-        RAISE EXCEPTION 'No write permission:3';
-    ELSIF p_right = 'd' AND (NOT rights.d OR rights.dd) THEN
-        RAISE EXCEPTION 'No delete permission:3';
-    END IF;
-    RETURN fd_session_open(p_session);
-END $$;
-
--- Lock state of a document for the session (a LockResult: 0 none, 1 this session, 3 other
--- session of this user, 4 other user); a lock of a closed session counts as none.
-CREATE FUNCTION fd_dict_islocked(p_session uuid, p_documentid uuid, p_typename text)
-RETURNS integer
-LANGUAGE plpgsql AS $$
-DECLARE
-    s fd_session;
-    d fd_document;
-BEGIN
-    s := fd_session_open(p_session);
-    SELECT * INTO d FROM fd_document WHERE documentid = p_documentid AND typename = p_typename;
-    IF d.locksessionid IS NULL
-       OR NOT EXISTS (SELECT 1 FROM fd_session x WHERE x.sessionid = d.locksessionid AND x.closed IS NULL) THEN
-        RETURN 0;
-    ELSIF d.locksessionid = p_session THEN
-        RETURN 1;
-    ELSIF d.lockuserid = s.userid THEN
-        RETURN 3;
-    END IF;
-    RETURN 4;
-END $$;
-
--- LockMode is a LockType (0 none, 1 session, 2 user); the lock is taken when nobody else holds
--- it. A document not stored yet has nothing to lock and counts as held.
-CREATE FUNCTION fd_dict_lock(p_session uuid, p_documentid uuid, p_typename text, p_lockmode integer)
-RETURNS integer
-LANGUAGE plpgsql AS $$
-DECLARE
-    s fd_session;
-    state integer;
-BEGIN
-    s := fd_session_open(p_session);
-    state := fd_dict_islocked(p_session, p_documentid, p_typename);
-    IF state IN (0, 1) AND coalesce(p_lockmode, 1) <> 0 THEN
-        UPDATE fd_document SET locksessionid = p_session, lockuserid = s.userid
-         WHERE documentid = p_documentid AND typename = p_typename;
-        state := CASE WHEN p_lockmode = 2 THEN 2 ELSE 1 END;
-    END IF;
-    RETURN state;
-END $$;
-
-CREATE FUNCTION fd_dict_unlock(p_session uuid, p_documentid uuid, p_typename text)
-RETURNS integer
-LANGUAGE plpgsql AS $$
-BEGIN
-    PERFORM fd_session_open(p_session);
-    UPDATE fd_document SET locksessionid = NULL, lockuserid = NULL
-     WHERE documentid = p_documentid AND typename = p_typename AND locksessionid = p_session;
-    RETURN 0;
-END $$;
-
--- Deletes the document with its rows (ON DELETE CASCADE); a missing document is no error.
-CREATE FUNCTION fd_dict_document_delete(p_session uuid, p_documentid uuid, p_typename text)
-RETURNS boolean
-LANGUAGE plpgsql AS $$
-BEGIN
-    PERFORM fd_dict_require(p_session, p_documentid, p_typename, 'd');
-    DELETE FROM fd_document WHERE documentid = p_documentid AND typename = p_typename;
-    RETURN true;
-END $$;
+-- Rights and locks: fd_rpt_require, fd_rpt_islocked, fd_rpt_lock, fd_rpt_unlock and
+-- fd_rpt_document_delete of 20_privonex.sql.
 
 -- The header: inserted for a new DocumentID (true is given back), else updated (false). Created
 -- comes only when an archived document is saved.
@@ -109,7 +32,7 @@ CREATE FUNCTION fd_dict_document_save(p_session uuid, p_documentid uuid, p_typen
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(p_session, p_documentid, p_typename, 'w');
+    PERFORM fd_rpt_require(p_session, p_documentid, p_typename, 'w');
     UPDATE fd_document
        SET name = p_name, description = p_description, statusid = p_statusid,
            archived = coalesce(p_archived, 0), changed = coalesce(p_changed, localtimestamp),
@@ -172,7 +95,7 @@ RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" time
                "WasStatus" text, "Note" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SydeVo', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SydeVo', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT l.id, l.documentid, l.created, l.changed, l.userid AS "user",
                  CASE WHEN l.userid IS NULL THEN NULL ELSE ''Users'' END AS user_rtn,
@@ -230,24 +153,24 @@ $$;
 
 CREATE FUNCTION sydevoid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'SydeVo')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'SydeVo')
 $$;
 
 CREATE FUNCTION sydevoid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'SydeVo', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'SydeVo', param_lockmode)
 $$;
 
 CREATE FUNCTION sydevoid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'SydeVo')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'SydeVo')
 $$;
 
 CREATE FUNCTION sydevoid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'SydeVo')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'SydeVo')
 $$;
 
 -- The header; Owner*, StatusName and SAVEACTION are taken and not stored. A new document and a
@@ -294,7 +217,7 @@ CREATE FUNCTION sydevo_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "TypeEx" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SydeVo', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SydeVo', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.typeex FROM sydevo r WHERE r.documentid = $1) t',
         param_filter)
@@ -311,7 +234,7 @@ CREATE FUNCTION sydevo_save(param_cursession uuid, param_documentid uuid, param_
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SydeVo', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SydeVo', 'w');
     UPDATE sydevo
        SET changed = coalesce(param_changed, localtimestamp), typeex = param_typeex
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -330,7 +253,7 @@ CREATE FUNCTION sydevo_delete(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SydeVo', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SydeVo', 'w');
     DELETE FROM sydevo WHERE id = param_rowid AND documentid = param_documentid;
     IF FOUND THEN
         PERFORM fd_dict_sydevo_log(param_cursession, param_documentid, 6, 'SydeVo', NULL, NULL);
@@ -384,24 +307,24 @@ $$;
 
 CREATE FUNCTION solmeraid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'SOLMERA')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'SOLMERA')
 $$;
 
 CREATE FUNCTION solmeraid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'SOLMERA', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'SOLMERA', param_lockmode)
 $$;
 
 CREATE FUNCTION solmeraid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'SOLMERA')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'SOLMERA')
 $$;
 
 CREATE FUNCTION solmeraid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'SOLMERA')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'SOLMERA')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -443,7 +366,7 @@ CREATE FUNCTION solmera_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SOLMERA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SOLMERA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM solmera r WHERE r.documentid = $1) t',
         param_filter)
@@ -460,7 +383,7 @@ CREATE FUNCTION solmera_save(param_cursession uuid, param_documentid uuid, param
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SOLMERA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SOLMERA', 'w');
     UPDATE solmera
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -477,7 +400,7 @@ CREATE FUNCTION solmera_delete(param_cursession uuid, param_documentid uuid, par
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SOLMERA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SOLMERA', 'w');
     DELETE FROM solmera WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -528,24 +451,24 @@ $$;
 
 CREATE FUNCTION galsaniaid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'GALSANIA')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'GALSANIA')
 $$;
 
 CREATE FUNCTION galsaniaid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'GALSANIA', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'GALSANIA', param_lockmode)
 $$;
 
 CREATE FUNCTION galsaniaid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'GALSANIA')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'GALSANIA')
 $$;
 
 CREATE FUNCTION galsaniaid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'GALSANIA')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'GALSANIA')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -587,7 +510,7 @@ CREATE FUNCTION galsania_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALSANIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALSANIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM galsania r WHERE r.documentid = $1) t',
         param_filter)
@@ -604,7 +527,7 @@ CREATE FUNCTION galsania_save(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALSANIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALSANIA', 'w');
     UPDATE galsania
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -621,7 +544,7 @@ CREATE FUNCTION galsania_delete(param_cursession uuid, param_documentid uuid, pa
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALSANIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALSANIA', 'w');
     DELETE FROM galsania WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -672,24 +595,24 @@ $$;
 
 CREATE FUNCTION ixrifen_district_dictid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT')
 $$;
 
 CREATE FUNCTION ixrifen_district_dictid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', param_lockmode)
 $$;
 
 CREATE FUNCTION ixrifen_district_dictid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT')
 $$;
 
 CREATE FUNCTION ixrifen_district_dictid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -731,7 +654,7 @@ CREATE FUNCTION ixrifen_district_dict_getrows(param_cursession uuid, param_docum
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM ixrifen_district_dict r WHERE r.documentid = $1) t',
         param_filter)
@@ -748,7 +671,7 @@ CREATE FUNCTION ixrifen_district_dict_save(param_cursession uuid, param_document
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', 'w');
     UPDATE ixrifen_district_dict
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -765,7 +688,7 @@ CREATE FUNCTION ixrifen_district_dict_delete(param_cursession uuid, param_docume
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'IXRIFEN_DISTRICT_DICT', 'w');
     DELETE FROM ixrifen_district_dict WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -816,24 +739,24 @@ $$;
 
 CREATE FUNCTION ixrifen_owning_formid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM')
 $$;
 
 CREATE FUNCTION ixrifen_owning_formid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', param_lockmode)
 $$;
 
 CREATE FUNCTION ixrifen_owning_formid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM')
 $$;
 
 CREATE FUNCTION ixrifen_owning_formid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -875,7 +798,7 @@ CREATE FUNCTION ixrifen_owning_form_getrows(param_cursession uuid, param_documen
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM ixrifen_owning_form r WHERE r.documentid = $1) t',
         param_filter)
@@ -892,7 +815,7 @@ CREATE FUNCTION ixrifen_owning_form_save(param_cursession uuid, param_documentid
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', 'w');
     UPDATE ixrifen_owning_form
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -909,7 +832,7 @@ CREATE FUNCTION ixrifen_owning_form_delete(param_cursession uuid, param_document
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'IXRIFEN_OWNING_FORM', 'w');
     DELETE FROM ixrifen_owning_form WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -960,24 +883,24 @@ $$;
 
 CREATE FUNCTION seltaraid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'SELTARA')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'SELTARA')
 $$;
 
 CREATE FUNCTION seltaraid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'SELTARA', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'SELTARA', param_lockmode)
 $$;
 
 CREATE FUNCTION seltaraid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'SELTARA')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'SELTARA')
 $$;
 
 CREATE FUNCTION seltaraid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'SELTARA')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'SELTARA')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -1019,7 +942,7 @@ CREATE FUNCTION seltara_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTARA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTARA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM seltara r WHERE r.documentid = $1) t',
         param_filter)
@@ -1036,7 +959,7 @@ CREATE FUNCTION seltara_save(param_cursession uuid, param_documentid uuid, param
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTARA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTARA', 'w');
     UPDATE seltara
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -1053,7 +976,7 @@ CREATE FUNCTION seltara_delete(param_cursession uuid, param_documentid uuid, par
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTARA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTARA', 'w');
     DELETE FROM seltara WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -1104,24 +1027,24 @@ $$;
 
 CREATE FUNCTION brivetroid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'BRIVETRO')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'BRIVETRO')
 $$;
 
 CREATE FUNCTION brivetroid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'BRIVETRO', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'BRIVETRO', param_lockmode)
 $$;
 
 CREATE FUNCTION brivetroid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'BRIVETRO')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'BRIVETRO')
 $$;
 
 CREATE FUNCTION brivetroid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'BRIVETRO')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'BRIVETRO')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -1163,7 +1086,7 @@ CREATE FUNCTION brivetro_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'BRIVETRO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'BRIVETRO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM brivetro r WHERE r.documentid = $1) t',
         param_filter)
@@ -1180,7 +1103,7 @@ CREATE FUNCTION brivetro_save(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'BRIVETRO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'BRIVETRO', 'w');
     UPDATE brivetro
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -1197,7 +1120,7 @@ CREATE FUNCTION brivetro_delete(param_cursession uuid, param_documentid uuid, pa
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'BRIVETRO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'BRIVETRO', 'w');
     DELETE FROM brivetro WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -1248,24 +1171,24 @@ $$;
 
 CREATE FUNCTION dravobexid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'DRAVOBEX')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'DRAVOBEX')
 $$;
 
 CREATE FUNCTION dravobexid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'DRAVOBEX', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'DRAVOBEX', param_lockmode)
 $$;
 
 CREATE FUNCTION dravobexid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'DRAVOBEX')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'DRAVOBEX')
 $$;
 
 CREATE FUNCTION dravobexid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'DRAVOBEX')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'DRAVOBEX')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -1307,7 +1230,7 @@ CREATE FUNCTION dravobex_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "Code" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'DRAVOBEX', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'DRAVOBEX', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.code FROM dravobex r WHERE r.documentid = $1) t',
         param_filter)
@@ -1324,7 +1247,7 @@ CREATE FUNCTION dravobex_save(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'DRAVOBEX', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'DRAVOBEX', 'w');
     UPDATE dravobex
        SET changed = coalesce(param_changed, localtimestamp), name = param_name, code = param_code
      WHERE id = param_rowid AND documentid = param_documentid;
@@ -1341,7 +1264,7 @@ CREATE FUNCTION dravobex_delete(param_cursession uuid, param_documentid uuid, pa
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'DRAVOBEX', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'DRAVOBEX', 'w');
     DELETE FROM dravobex WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;

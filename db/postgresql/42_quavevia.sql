@@ -58,24 +58,24 @@ $$;
 
 CREATE FUNCTION quaveviaid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'QUAVEVIA')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'QUAVEVIA')
 $$;
 
 CREATE FUNCTION quaveviaid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'QUAVEVIA', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'QUAVEVIA', param_lockmode)
 $$;
 
 CREATE FUNCTION quaveviaid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'QUAVEVIA')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'QUAVEVIA')
 $$;
 
 CREATE FUNCTION quaveviaid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'QUAVEVIA')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'QUAVEVIA')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -167,7 +167,7 @@ CREATE FUNCTION quavevia_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS SETOF quavevia
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM quavevia r
             WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -178,7 +178,7 @@ CREATE FUNCTION quavevia_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF quavevia
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession,
+    PERFORM fd_rpt_require(param_cursession,
         (SELECT r.documentid FROM quavevia r WHERE r.id = param_rowid), 'QUAVEVIA', 'r');
     RETURN QUERY SELECT * FROM quavevia r WHERE r.id = param_rowid;
 END $$;
@@ -216,7 +216,7 @@ CREATE FUNCTION quavevia_save(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     UPDATE quavevia SET
            changed = coalesce(param_changed, localtimestamp),
            description = param_description,
@@ -345,7 +345,7 @@ CREATE FUNCTION quavevia_delete(param_cursession uuid, param_documentid uuid, pa
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     DELETE FROM quavevia WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -376,7 +376,7 @@ CREATE FUNCTION quavevia_accounts_getrows(param_cursession uuid, param_documenti
 RETURNS SETOF quavevia_accounts
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM quavevia_accounts r
             WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -387,7 +387,7 @@ CREATE FUNCTION quavevia_accounts_getdata(param_cursession uuid, param_rowid uui
 RETURNS SETOF quavevia_accounts
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession,
+    PERFORM fd_rpt_require(param_cursession,
         (SELECT r.documentid FROM quavevia_accounts r WHERE r.id = param_rowid), 'QUAVEVIA', 'r');
     RETURN QUERY SELECT * FROM quavevia_accounts r WHERE r.id = param_rowid;
 END $$;
@@ -402,7 +402,7 @@ CREATE FUNCTION quavevia_accounts_save(param_cursession uuid, param_documentid u
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     UPDATE quavevia_accounts SET
            changed = coalesce(param_changed, localtimestamp),
            description = param_description,
@@ -449,7 +449,7 @@ CREATE FUNCTION quavevia_accounts_delete(param_cursession uuid, param_documentid
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     DELETE FROM quavevia_accounts WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -478,7 +478,7 @@ CREATE FUNCTION quavevia_departments_getrows(param_cursession uuid, param_docume
 RETURNS SETOF quavevia_departments
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM quavevia_departments r
             WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)
@@ -490,7 +490,7 @@ CREATE FUNCTION quavevia_departments_getdata(param_cursession uuid, param_rowid 
 RETURNS SETOF quavevia_departments
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession,
+    PERFORM fd_rpt_require(param_cursession,
         (SELECT r.documentid FROM quavevia_departments r WHERE r.id = param_rowid), 'QUAVEVIA', 'r');
     RETURN QUERY SELECT * FROM quavevia_departments r WHERE r.id = param_rowid;
 END $$;
@@ -504,7 +504,7 @@ CREATE FUNCTION quavevia_departments_save(param_cursession uuid, param_documenti
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     UPDATE quavevia_departments SET
            changed = coalesce(param_changed, localtimestamp),
            description = param_description,
@@ -547,7 +547,7 @@ CREATE FUNCTION quavevia_departments_delete(param_cursession uuid, param_documen
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     DELETE FROM quavevia_departments WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -591,7 +591,7 @@ CREATE FUNCTION ixrifen_therap_district_getrows(param_cursession uuid, param_doc
 RETURNS SETOF ixrifen_therap_district
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_therap_district r
             WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -602,7 +602,7 @@ CREATE FUNCTION ixrifen_therap_district_getdata(param_cursession uuid, param_row
 RETURNS SETOF ixrifen_therap_district
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession,
+    PERFORM fd_rpt_require(param_cursession,
         (SELECT r.documentid FROM ixrifen_therap_district r WHERE r.id = param_rowid), 'QUAVEVIA', 'r');
     RETURN QUERY SELECT * FROM ixrifen_therap_district r WHERE r.id = param_rowid;
 END $$;
@@ -624,7 +624,7 @@ CREATE FUNCTION ixrifen_therap_district_save(param_cursession uuid, param_docume
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     UPDATE ixrifen_therap_district SET
            changed = coalesce(param_changed, localtimestamp),
            description = param_description,
@@ -694,7 +694,7 @@ CREATE FUNCTION ixrifen_therap_district_delete(param_cursession uuid, param_docu
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     DELETE FROM ixrifen_therap_district WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -724,7 +724,7 @@ CREATE FUNCTION ixrifen_work_district_getrows(param_cursession uuid, param_docum
 RETURNS SETOF ixrifen_work_district
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_work_district r
             WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -735,7 +735,7 @@ CREATE FUNCTION ixrifen_work_district_getdata(param_cursession uuid, param_rowid
 RETURNS SETOF ixrifen_work_district
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession,
+    PERFORM fd_rpt_require(param_cursession,
         (SELECT r.documentid FROM ixrifen_work_district r WHERE r.id = param_rowid), 'QUAVEVIA', 'r');
     RETURN QUERY SELECT * FROM ixrifen_work_district r WHERE r.id = param_rowid;
 END $$;
@@ -750,7 +750,7 @@ CREATE FUNCTION ixrifen_work_district_save(param_cursession uuid, param_document
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     UPDATE ixrifen_work_district SET
            changed = coalesce(param_changed, localtimestamp),
            description = param_description,
@@ -798,7 +798,7 @@ CREATE FUNCTION ixrifen_work_district_delete(param_cursession uuid, param_docume
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     DELETE FROM ixrifen_work_district WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -828,7 +828,7 @@ CREATE FUNCTION quavevia_tree_getrows(param_cursession uuid, param_documentid uu
 RETURNS SETOF quavevia_tree
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM quavevia_tree r
             WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)
@@ -840,7 +840,7 @@ CREATE FUNCTION quavevia_tree_getdata(param_cursession uuid, param_rowid uuid)
 RETURNS SETOF quavevia_tree
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession,
+    PERFORM fd_rpt_require(param_cursession,
         (SELECT r.documentid FROM quavevia_tree r WHERE r.id = param_rowid), 'QUAVEVIA', 'r');
     RETURN QUERY SELECT * FROM quavevia_tree r WHERE r.id = param_rowid;
 END $$;
@@ -855,7 +855,7 @@ CREATE FUNCTION quavevia_tree_save(param_cursession uuid, param_documentid uuid,
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     UPDATE quavevia_tree SET
            changed = coalesce(param_changed, localtimestamp),
            description = param_description,
@@ -901,7 +901,7 @@ CREATE FUNCTION quavevia_tree_delete(param_cursession uuid, param_documentid uui
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'QUAVEVIA', 'w');
     DELETE FROM quavevia_tree WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;

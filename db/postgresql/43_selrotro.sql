@@ -45,24 +45,24 @@ $$;
 
 CREATE FUNCTION selrotroid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'SELROTRO')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'SELROTRO')
 $$;
 
 CREATE FUNCTION selrotroid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'SELROTRO', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'SELROTRO', param_lockmode)
 $$;
 
 CREATE FUNCTION selrotroid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'SELROTRO')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'SELROTRO')
 $$;
 
 CREATE FUNCTION selrotroid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'SELROTRO')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'SELROTRO')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -124,7 +124,7 @@ RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" time
                "HighValue" numeric, "IsSummary" integer)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELROTRO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELROTRO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.sequence, r.name, r.thenote, r.lowvalue,
                  r.highvalue, r.issummary
@@ -144,7 +144,7 @@ CREATE FUNCTION selrotro_save(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELROTRO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELROTRO', 'w');
     UPDATE selrotro
        SET changed = coalesce(param_changed, localtimestamp), sequence = coalesce(param_sequence, 0),
            name = param_name, lowvalue = coalesce(param_lowvalue, 0),
@@ -163,7 +163,7 @@ CREATE FUNCTION selrotro_delete(param_cursession uuid, param_documentid uuid, pa
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELROTRO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELROTRO', 'w');
     DELETE FROM selrotro WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -211,7 +211,7 @@ RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "ParentRowID" uuid, "Created" times
                "LowValue" numeric, "HighValue" numeric, "TheNote" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELROTRO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELROTRO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.parentrowid, r.created, r.changed, r.sequence, r.theinterval,
                  r.lowvalue, r.highvalue, r.thenote
@@ -231,7 +231,7 @@ CREATE FUNCTION selrotro_period_save(param_cursession uuid, param_documentid uui
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELROTRO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELROTRO', 'w');
     UPDATE selrotro_period
        SET changed = coalesce(param_changed, localtimestamp), parentrowid = param_parentrowid,
            sequence = coalesce(param_sequence, 0), theinterval = param_theinterval,
@@ -251,7 +251,7 @@ CREATE FUNCTION selrotro_period_delete(param_cursession uuid, param_documentid u
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELROTRO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELROTRO', 'w');
     DELETE FROM selrotro_period WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;

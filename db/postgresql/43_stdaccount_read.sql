@@ -31,18 +31,18 @@ $$;
 
 CREATE FUNCTION stdaccountid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'STDAccount')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDAccount')
 $$;
 
 CREATE FUNCTION stdaccountid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'STDAccount', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDAccount', param_lockmode)
 $$;
 
 CREATE FUNCTION stdaccountid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'STDAccount')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDAccount')
 $$;
 
 -- The accounts of one document (STDAcc_Account, top level)
@@ -53,7 +53,7 @@ RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, i
                login_rtn text, login_documentid uuid, login_dtn text, login_summary text, note text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'STDAccount', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT a.id, a.documentid, a.created, a.changed, a.isactive, a.personsurname, a.personname,
                  a.personmiddlename, a.login, ''Users''::text AS login_rtn, u.documentid AS login_documentid,
@@ -71,7 +71,7 @@ RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp, ch
                startat timestamp, endsat timestamp, note text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'STDAccount', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed, x.accref,
                  ''STDAcc_Account''::text AS accref_rtn, a.documentid AS accref_documentid,

@@ -55,24 +55,24 @@ $$;
 
 CREATE FUNCTION galnevoid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'GALNEVO')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'GALNEVO')
 $$;
 
 CREATE FUNCTION galnevoid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'GALNEVO', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'GALNEVO', param_lockmode)
 $$;
 
 CREATE FUNCTION galnevoid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'GALNEVO')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'GALNEVO')
 $$;
 
 CREATE FUNCTION galnevoid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'GALNEVO')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'GALNEVO')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -128,7 +128,7 @@ RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" time
                "MCode" text, "MFile" text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.id, r.documentid, r.created, r.changed, r.mcode, r.mfile_fn
             FROM galnevo r WHERE r.documentid = $1) t', param_filter)
@@ -145,7 +145,7 @@ CREATE FUNCTION galnevo_save(param_cursession uuid, param_documentid uuid, param
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     UPDATE galnevo
        SET changed = coalesce(param_changed, localtimestamp), mcode = param_mcode,
            mfile_fn = param_mfile_fn
@@ -162,7 +162,7 @@ CREATE FUNCTION galnevo_delete(param_cursession uuid, param_documentid uuid, par
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     DELETE FROM galnevo WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -206,7 +206,7 @@ CREATE FUNCTION ixrifen_export_reports_getrows(param_cursession uuid, param_docu
 RETURNS SETOF ixrifen_export_reports
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_export_reports r WHERE r.documentid = $1) t', param_filter)
         USING param_documentid;
@@ -224,7 +224,7 @@ CREATE FUNCTION ixrifen_export_reports_save(param_cursession uuid, param_documen
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     UPDATE ixrifen_export_reports
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
            parentrowid = param_parentrowid, mcode = param_mcode, reportref = param_reportref,
@@ -245,7 +245,7 @@ CREATE FUNCTION ixrifen_export_reports_delete(param_cursession uuid, param_docum
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     DELETE FROM ixrifen_export_reports WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -301,7 +301,7 @@ CREATE FUNCTION ixrifen_export_tables_getrows(param_cursession uuid, param_docum
 RETURNS SETOF ixrifen_export_tables
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_export_tables r
            WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -321,7 +321,7 @@ CREATE FUNCTION ixrifen_export_tables_save(param_cursession uuid, param_document
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     UPDATE ixrifen_export_tables
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
            parentrowid = param_parentrowid, sequence = param_sequence, mcode = param_mcode,
@@ -351,7 +351,7 @@ CREATE FUNCTION ixrifen_export_tables_delete(param_cursession uuid, param_docume
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     DELETE FROM ixrifen_export_tables WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -402,7 +402,7 @@ CREATE FUNCTION ixrifen_export_rows_getrows(param_cursession uuid, param_documen
 RETURNS SETOF ixrifen_export_rows
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_export_rows r
            WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -421,7 +421,7 @@ CREATE FUNCTION ixrifen_export_rows_save(param_cursession uuid, param_documentid
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     UPDATE ixrifen_export_rows
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
            parentrowid = param_parentrowid, sequence = coalesce(param_sequence, 0),
@@ -447,7 +447,7 @@ CREATE FUNCTION ixrifen_export_rows_delete(param_cursession uuid, param_document
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     DELETE FROM ixrifen_export_rows WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -487,7 +487,7 @@ CREATE FUNCTION ixrifen_export_set_getrows(param_cursession uuid, param_document
 RETURNS SETOF ixrifen_export_set
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_export_set r WHERE r.documentid = $1) t', param_filter)
         USING param_documentid;
@@ -501,7 +501,7 @@ CREATE FUNCTION ixrifen_export_set_save(param_cursession uuid, param_documentid 
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     UPDATE ixrifen_export_set
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
            parentrowid = param_parentrowid, name = param_name
@@ -519,7 +519,7 @@ CREATE FUNCTION ixrifen_export_set_delete(param_cursession uuid, param_documenti
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     DELETE FROM ixrifen_export_set WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -567,7 +567,7 @@ CREATE FUNCTION ixrifen_export_set_reports_getrows(param_cursession uuid, param_
 RETURNS SETOF ixrifen_export_set_reports
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM ixrifen_export_set_reports r
            WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t', param_filter)
@@ -585,7 +585,7 @@ CREATE FUNCTION ixrifen_export_set_reports_save(param_cursession uuid, param_doc
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     UPDATE ixrifen_export_set_reports
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
            parentrowid = param_parentrowid, sequence = param_sequence,
@@ -611,7 +611,7 @@ CREATE FUNCTION ixrifen_export_set_reports_delete(param_cursession uuid, param_d
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'GALNEVO', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'GALNEVO', 'w');
     DELETE FROM ixrifen_export_set_reports WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;

@@ -38,18 +38,18 @@ $$;
 
 CREATE FUNCTION fdusersid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'FDUsers')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'FDUsers')
 $$;
 
 CREATE FUNCTION fdusersid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'FDUsers', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'FDUsers', param_lockmode)
 $$;
 
 CREATE FUNCTION fdusersid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'FDUsers')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'FDUsers')
 $$;
 
 -- The logins of one document (Users, top level)
@@ -59,7 +59,7 @@ RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, l
                password text, domainname text)
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'FDUsers', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUsers', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT u.id, u.documentid, u.created, u.changed, u.login, NULL::text AS password, u.domainname
             FROM users u WHERE u.documentid = $1) t', param_filter)

@@ -81,24 +81,24 @@ $$;
 
 CREATE FUNCTION seltarenid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_islocked(param_cursession, param_documentid, 'SELTAREN')
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'SELTAREN')
 $$;
 
 CREATE FUNCTION seltarenid_lock(param_cursession uuid, param_documentid uuid,
     param_lockmode integer DEFAULT 1, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_lock(param_cursession, param_documentid, 'SELTAREN', param_lockmode)
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'SELTAREN', param_lockmode)
 $$;
 
 CREATE FUNCTION seltarenid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
 LANGUAGE sql AS $$
-    SELECT fd_dict_unlock(param_cursession, param_documentid, 'SELTAREN')
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'SELTAREN')
 $$;
 
 CREATE FUNCTION seltarenid_delete(param_cursession uuid, param_documentid uuid)
 RETURNS boolean
 LANGUAGE sql AS $$
-    SELECT fd_dict_document_delete(param_cursession, param_documentid, 'SELTAREN')
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'SELTAREN')
 $$;
 
 -- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
@@ -143,7 +143,7 @@ CREATE FUNCTION seltaren_getrows(param_cursession uuid, param_documentid uuid,
 RETURNS SETOF seltaren
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTAREN', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTAREN', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM seltaren r WHERE r.documentid = $1) t', param_filter)
         USING param_documentid;
@@ -163,7 +163,7 @@ CREATE FUNCTION seltaren_save(param_cursession uuid, param_documentid uuid, para
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTAREN', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTAREN', 'w');
     UPDATE seltaren
        SET changed = coalesce(param_changed, localtimestamp), name = param_name,
            authorref = param_authorref, authorref_rtn = param_authorref_rtn,
@@ -187,7 +187,7 @@ CREATE FUNCTION seltaren_delete(param_cursession uuid, param_documentid uuid, pa
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTAREN', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTAREN', 'w');
     DELETE FROM seltaren WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
@@ -220,7 +220,7 @@ CREATE FUNCTION seltaren_list_getrows(param_cursession uuid, param_documentid uu
 RETURNS SETOF seltaren_list
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTAREN', 'r');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTAREN', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT r.* FROM seltaren_list r WHERE r.documentid = $1) t', param_filter)
         USING param_documentid;
@@ -235,7 +235,7 @@ CREATE FUNCTION seltaren_list_save(param_cursession uuid, param_documentid uuid,
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTAREN', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTAREN', 'w');
     UPDATE seltaren_list
        SET changed = coalesce(param_changed, localtimestamp), drarolioref = param_drarolioref,
            drarolioref_dtn = param_drarolioref_dtn, drarolioref_summary = param_drarolioref_summary
@@ -254,7 +254,7 @@ CREATE FUNCTION seltaren_list_delete(param_cursession uuid, param_documentid uui
 RETURNS boolean
 LANGUAGE plpgsql AS $$
 BEGIN
-    PERFORM fd_dict_require(param_cursession, param_documentid, 'SELTAREN', 'w');
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'SELTAREN', 'w');
     DELETE FROM seltaren_list WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
