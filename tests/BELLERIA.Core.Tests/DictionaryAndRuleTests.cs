@@ -13,21 +13,13 @@ namespace BELLERIA.Core.Tests
     [Collection("database")]
     public class DictionaryAndRuleTests
     {
-        static DocumentManager LogIn()
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
-            return manager;
-        }
-
         static IRow FindByCode(IRowCollection rows, string code) =>
             rows.Rows.Cast<IRow>().FirstOrDefault(r => Equals(r.FieldByName("Code").FieldValue?.ToString(), code));
 
         [Fact]
         public void RequiredReportFieldLeftEmptyIsRefusedWithTheFieldMessage()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", "rule test");
             var info = report.RALDEVIK_INFOCollection.NewRow();
 
@@ -45,7 +37,7 @@ namespace BELLERIA.Core.Tests
         public void DictionaryRowsAreListedAndANewRowIsReadBackWithOrWithoutABllPart()
         {
             string code = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var solmera = (SOLMERA.Document)manager.DictionaryByTypeName("SOLMERA", false);
             Assert.NotNull(FindByCode(solmera.SOLMERACollection, "2"));
             var row = solmera.SOLMERACollection.NewRow();
@@ -69,7 +61,7 @@ namespace BELLERIA.Core.Tests
             Assert.Equal(1L, Database.Scalar("SELECT count(*) FROM solmera WHERE code = @code", ("code", code)));
             Assert.Equal(1L, Database.Scalar("SELECT count(*) FROM dravobex WHERE code = @code", ("code", code)));
 
-            manager = LogIn();
+            manager = SiteFile.LogIn();
             solmera = (SOLMERA.Document)manager.DictionaryByTypeName("SOLMERA", false);
             Assert.Equal("Тестовая", ((SOLMERA.SOLMERA)FindByCode(solmera.SOLMERACollection, code))?.Name);
             manager.DocumentClose(solmera, true);

@@ -19,21 +19,13 @@ namespace BELLERIA.Core.Tests
         static readonly Guid Utverzhdenie_ = new Guid("672f159b-8939-4247-99db-bec5f0afa266");
         static readonly Guid Utverzhdyon = new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f");
 
-        static DocumentManager LogIn(string user, string password)
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", user, password, false, out ExecutionResult result));
-            return manager;
-        }
-
         static bool Lists(DataView view, Guid documentId) =>
             view.Table.Rows.Cast<DataRow>().Any(r => r["DocumentID"] is Guid g && g == documentId);
 
         [Fact]
         public void DraftJournalListsTheDraftAndItsFilterNarrowsIt()
         {
-            var manager = LogIn("admin", "admin");
+            var manager = SiteFile.LogIn("admin", "admin");
             var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID);
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
             Guid id = report.DocumentID;
@@ -65,8 +57,8 @@ namespace BELLERIA.Core.Tests
         [Fact]
         public void DraftSentForApprovalLandsInTheNextJournalAndOnlyTheNextApproverMayApprove()
         {
-            var m1 = LogIn("admin", "admin");
-            var m2 = LogIn("approver", "approver");
+            var m1 = SiteFile.LogIn("admin", "admin");
+            var m2 = SiteFile.LogIn("approver", "approver");
 
             var doc = (RALDEVIK.Document)m1.DocumentNew(Guid.NewGuid(), "RALDEVIK", "approval test");
             Guid id = doc.DocumentID;
@@ -108,8 +100,8 @@ namespace BELLERIA.Core.Tests
         {
             string sink = Environment.GetEnvironmentVariable("ZALVEVEL_SMTP_DIR") ?? "/tmp/zalvevel-mail";
             Directory.CreateDirectory(sink);
-            var m1 = LogIn("admin", "admin");
-            var m2 = LogIn("approver", "approver");
+            var m1 = SiteFile.LogIn("admin", "admin");
+            var m2 = SiteFile.LogIn("approver", "approver");
             var org = m1.DocumentById("QUAVEVIA", (Guid)Database.Scalar("SELECT documentid FROM quavevia WHERE email IS NOT NULL"), true);
             string to = ((BELLERIA.BLL.Objects.QUAVEVIA.Document)org).QUAVEVIACollection[0].email;
             var before = Directory.GetFiles(sink, "*.eml");

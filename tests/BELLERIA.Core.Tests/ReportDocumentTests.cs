@@ -12,14 +12,6 @@ namespace BELLERIA.Core.Tests
     [Collection("database")]
     public class ReportDocumentTests
     {
-        static DocumentManager LogIn()
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
-            return manager;
-        }
-
         static JsonableElement Row(string json, string code) =>
             (JsonableElement)JSONHelper.FindElement(JSONHelper.ParseJSON(json, "Code"), "LORRANIA_REPORT_TABLE_ROW", "Code", code);
 
@@ -27,7 +19,7 @@ namespace BELLERIA.Core.Tests
         public void ReportMadeFromTheSeededTemplateKeepsItsValuesAndCanBeDeleted()
         {
             Guid id;
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX")[0].ID);
             var templateInfo = template.PRIVONEXCollection[0, true];
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
@@ -52,7 +44,7 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(report, true);
             manager.Logout();
 
-            manager = LogIn();
+            manager = SiteFile.LogIn();
             report = (RALDEVIK.Document)manager.DocumentById("RALDEVIK", id);
             var saved = Row(report.RALDEVIK_DATACollection[0, true].ReportJSONData, "R2");
             Assert.Equal(42, Convert.ToInt32(saved.GetPropertyValue("C3")));

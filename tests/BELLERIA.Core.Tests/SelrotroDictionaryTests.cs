@@ -12,18 +12,10 @@ namespace BELLERIA.Core.Tests
     [Collection("database")]
     public class SelrotroDictionaryTests
     {
-        static DocumentManager LogIn()
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
-            return manager;
-        }
-
         [Fact]
         public void EmptyNameIsRefusedWithTheFieldMessageAndBooleanYesIsAValue()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var dictionary = (SELROTRO.Document)manager.DictionaryByTypeName("SELROTRO", false);
             var row = dictionary.SELROTROCollection.NewRow();
             row.IsSummary = SELROTRO.enumBoolean.Yes;
@@ -39,7 +31,7 @@ namespace BELLERIA.Core.Tests
         public void ARowWithAPeriodUnderItIsReadBackInANewSession()
         {
             string name = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var dictionary = (SELROTRO.Document)manager.DictionaryByTypeName("SELROTRO", false);
             var row = dictionary.SELROTROCollection.NewRow();
             row.Name = name;
@@ -53,7 +45,7 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(dictionary, true);
             manager.Logout();
 
-            manager = LogIn();
+            manager = SiteFile.LogIn();
             dictionary = (SELROTRO.Document)manager.DictionaryByTypeName("SELROTRO", false);
             var read = dictionary.SELROTROCollection.Rows.Cast<SELROTRO.SELROTRO>().Single(r => r.Name == name);
             Assert.Equal(20m, read.HighValue);

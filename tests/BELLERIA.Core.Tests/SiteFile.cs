@@ -1,9 +1,12 @@
 using System;
 using System.IO;
+using BELLERIA.BLL;
+using BELLERIA.Common;
+using Xunit;
 
 namespace BELLERIA.Core.Tests
 {
-    /// <summary>Writes a site file of the program's format into a temporary folder.</summary>
+    /// <summary>Writes a site file of the program's format into a temporary folder, and logs in through it.</summary>
     static class SiteFile
     {
         public static string Database => Environment.GetEnvironmentVariable("ZALVEVEL_TEST_DB") ?? "zalvevel_test";
@@ -17,6 +20,15 @@ namespace BELLERIA.Core.Tests
                 $"TIMEOUT=\"30\" PROVIDER=\"{provider}\" INTEGRATED=\"False\" INTEGRATEDARM=\"False\" IMAGES=\"\" LAYOUTS=\"\" TEMP=\"\" Port=\"5432\" />" +
                 "</root>");
             return path;
+        }
+
+        /// <summary>Logs a user in to the test database, as the program's login does.</summary>
+        public static DocumentManager LogIn(string user = "admin", string password = "admin")
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect(Write()));
+            Assert.Equal(LoginResult.Success, manager.Login("local", user, password, false, out ExecutionResult result));
+            return manager;
         }
     }
 }

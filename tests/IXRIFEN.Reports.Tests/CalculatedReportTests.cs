@@ -19,7 +19,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void CalculatedReportSumsItsMethodicCellOverTheOrganisationsItNames()
         {
-            var manager = SummaryTests.LogIn();
+            var manager = SiteFile.LogIn();
             var template = SummaryTests.Template(manager);
             int year = DateTime.Now.Year, month = DateTime.Now.Month;
             string codes = "";
@@ -57,7 +57,7 @@ namespace IXRIFEN.Reports.Tests
             Assert.True(manager.DocumentSave(rules), rules.LastError?.Message);
             manager.Logout();
             // The creator's session: the rules are read afresh, their references resolved from the database.
-            manager = SummaryTests.LogIn();
+            manager = SiteFile.LogIn();
             template = SummaryTests.Template(manager);
             try
             {

@@ -21,9 +21,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void AReportMadeFromAFormIsCheckedAgainstTheRuleOfItsRuleSet()
         {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult login));
+            var manager = SiteFile.LogIn();
             var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
             var rules = StaticHelpers.GetReportRules(manager, form.DocumentID, true);
             Assert.Equal("admin", rules.BRARELORCollection[0, true].CreatedByAcc_Summary);

@@ -17,14 +17,6 @@ namespace IXRIFEN.Reports.Tests
     [Collection("database")]
     public class ReportDefinitionTests
     {
-        static DocumentManager LogIn()
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
-            return manager;
-        }
-
         /// <summary>A saved report form with piece P1 and table TB1 of integer columns C1, C2 and rows R1, R2.</summary>
         internal static PRIVONEX.Document NewForm(DocumentManager manager, string code)
         {
@@ -61,11 +53,11 @@ namespace IXRIFEN.Reports.Tests
         public void FormWithATableOfRowsAndColumnsIsSavedAndReadBack()
         {
             string code = NewCode();
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             Guid id = NewForm(manager, code).DocumentID;
             manager.Logout();
 
-            manager = LogIn();
+            manager = SiteFile.LogIn();
             var form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", id);
             Assert.Equal(code, form.PRIVONEXCollection[0, true].ObjectTypeName);
             var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
@@ -99,7 +91,7 @@ namespace IXRIFEN.Reports.Tests
                 using (var file = File.Create(path))
                     book.Write(file);
             }
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var form = NewForm(manager, NewCode());
             var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
             var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();

@@ -16,14 +16,6 @@ namespace IXRIFEN.Reports.Tests
     [Collection("database")]
     public class ReportExcelTests
     {
-        static DocumentManager LogIn()
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
-            return manager;
-        }
-
         static string TempFile(string extension) => Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + extension);
 
         /// <summary>An empty workbook file with one sheet, as the template's Excel file.</summary>
@@ -67,7 +59,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void ExportedWorkbookHoldsTheReportValuesInTheirCells()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             // The export starts from the template's Excel file, which is kept in the database with the template.
             string templateFile = EmptyWorkbook();
             var template = SummaryTests.Template(manager, false);
@@ -97,7 +89,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void ChangedValueOfAWorkbookIsImportedIntoTheReport()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var report = NewReport(manager, out var templateInfo);
             string path = TempFile(".xlsx");
             using (var book = new XSSFWorkbook())
@@ -127,7 +119,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void XmlExportWritesTheDocumentNameAndReportInfoFields()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var report = NewReport(manager, out var templateInfo);
             string path = TempFile(".xml");
 

@@ -26,14 +26,6 @@ namespace IXRIFEN.Reports.Tests
     {
         static readonly int Year = DateTime.Now.Year, Month = DateTime.Now.Month;
 
-        internal static DocumentManager LogIn()
-        {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect(SiteFile.Write()));
-            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
-            return manager;
-        }
-
         /// <summary>The seeded template МЭО-1 (other tests add report forms of their own).</summary>
         internal static PRIVONEX.Document Template(DocumentManager manager, bool readOnly = true) =>
             (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID, readOnly);
@@ -78,7 +70,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void SummaryOfTwoReportsOfOneFormAddsTheirValues()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var template = Template(manager);
             Guid organisation = Guid.NewGuid();
             SaveReport(manager, template, organisation, 30);
@@ -95,7 +87,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void SelectionOfOrganisationsLimitsTheReportsTheSummaryTakes()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var template = Template(manager);
             Guid chosen = Guid.NewGuid(), other = Guid.NewGuid();
             SaveReport(manager, template, chosen, 5);
@@ -125,7 +117,7 @@ namespace IXRIFEN.Reports.Tests
         [Fact]
         public void BatchLoadingReadsAFolderOfReportFilesIntoReports()
         {
-            var manager = LogIn();
+            var manager = SiteFile.LogIn();
             var template = Template(manager);
             string folder = Path.Combine(Path.GetTempPath(), "batch-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
