@@ -141,33 +141,6 @@ namespace IXRIFEN.GUI.Report.Approver
         }
 
         /// <summary>
-        /// Emails the address on the linked QUAVEVIA document. Nothing is sent when there is no
-        /// such document or its email is blank. Any exception is swallowed.
-        /// </summary>
-        private void SendMail_SendedToDorabotka()
-        {
-            try
-            {
-                var repInfo = (document_ as Document).RALDEVIK_INFOCollection[0];
-
-                var drarolio = repInfo.QUAVEVIA_Ref as BELLERIA.BLL.Objects.QUAVEVIA.Document;
-                if (drarolio != null)
-                {
-                    var drarolioItem = drarolio.QUAVEVIACollection[0];
-                    if (!string.IsNullOrWhiteSpace(drarolioItem.email))
-                    {
-                        var tomail = drarolioItem.email;
-                        var body = string.Format(Resources.IXRIFEN.MailSubsystem.Resource.SendBodyDorabotka,
-                            (document_ as Document).Name,
-                            IXRIFEN.Report.Helper.MailHelper.GetReportPeriodDefinition(document_ as Document)
-                            );
-                        IXRIFEN.Report.Helper.MailHelper.SendMessage(manager_, tomail, Resources.IXRIFEN.MailSubsystem.Resource.SendSubjectDorabortka, body, false, null);
-                    }
-                }
-            }
-            catch { }
-        }
-        /// <summary>
         /// Сброс всех согласований
         /// </summary>
         private void restApprovers(BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_ApproverCollection raldeVik_ApproverCollection)
