@@ -7,6 +7,7 @@ namespace BELLERIA.BLL.Common
   {
     public enum EnvironmentVariableType
     {
+      None = 0,
       CurrentUser = 1,
       CurrentDate = 2,
       CurrentDateTime = 3,

@@ -18,6 +18,21 @@ namespace BELLERIA.BLL
         /// <summary>
         /// сортировка как дата
         /// </summary>
-        AsDate
+        AsDate,
+
+        /// <summary>
+        /// без сортировки (колонки сгенерированных журналов и объектов другой версии)
+        /// </summary>
+        None,
+
+        /// <summary>
+        /// по возрастанию
+        /// </summary>
+        Asc,
+
+        /// <summary>
+        /// по убыванию
+        /// </summary>
+        Desc
 	}
 }
