@@ -1,0 +1,43 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.GUI.Win;
+using Xunit;
+
+namespace BELLERIA.GUI.Tests
+{
+    public class GeneratedJournalTests
+    {
+        static DataGridView Grid(Control control) =>
+            control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
+
+        /// <summary>
+        /// A journal of a document type this code base does not hold opens by its alias through the
+        /// workplace's journal loader, with its columns over its (empty) source.
+        /// </summary>
+        [Fact]
+        public void AJournalOfATypeWithoutCodeOpensByItsAliasWithItsColumns()
+        {
+            string[] headers = null;
+            int rows = -1;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    IJournalUserControl journal = ((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(),
+                        "journal_viewSoftTaskMain_Vipolnena_GENERATED", "SoftTask", "SoftTaskMain", false, false);
+                    Assert.NotNull(journal);
+                    DataGridView grid = Grid((Control)journal);
+                    headers = grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                    rows = grid.Rows.Count;
+                    return true;
+                },
+                main => { main.Close(); return true; });
+
+            Assert.Contains("Кратко", headers);
+            Assert.Contains("Исполнитель", headers);
+            Assert.Equal(0, rows);
+        }
+    }
+}
