@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -187,7 +186,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.ROWS;
+			this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JvQvtCz0LjQutCwINC/0L7Qu9GPINC90LAg0YTQvtGA0LzQtQ==");
 
 
@@ -495,7 +494,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			{
 				var resourceManager = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.FIELDVALIDATOR_DefView.ResourceManager;				
-				column = new FDJournalParameterColumn(Target, resourceManager.GetString(Target, culture), ColumnSortType.NONE, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				column = new FDJournalParameterColumn(Target, resourceManager.GetString(Target, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				// These attributes tell the journal which document and row type the Target
 				// reference points to.
 				column.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
@@ -505,7 +504,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			{
 				var resourceManager = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.FIELDVALIDATOR_DefView.ResourceManager;
-				column = new FDJournalParameterColumn(Code, resourceManager.GetString(Code, culture), ColumnSortType.NONE, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+				column = new FDJournalParameterColumn(Code, resourceManager.GetString(Code, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 				
 				paramlist.Add(column);
 			}

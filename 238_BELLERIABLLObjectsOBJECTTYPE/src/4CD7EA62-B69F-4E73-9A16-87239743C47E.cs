@@ -12,7 +12,6 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
 	using BELLERIA.Common;
-	using BELLERIA.BLL.Common.Types;
 	using BELLERIA.BLL.Common.Utils;
 
 	/// <summary>
@@ -66,26 +65,26 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			
 			// A null culture gives a null column culture name and makes GetString use the current
 			// UI culture.
-			parameterColumn = new FDJournalParameterColumn(Target, resManager.GetString(Target, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+			parameterColumn = new FDJournalParameterColumn(Target, resManager.GetString(Target, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 			// These attributes must match the document and row types given to Target_ in the row's
 			// initRow.
 			parameterColumn.CustomAttributeSet(@"DocumentTypeName", @"GENPACKAGE");
 			parameterColumn.CustomAttributeSet(@"RowTypeName", @"GENERATOR_TARGET");
 			result.Add(parameterColumn);
 
-			parameterColumn = new FDJournalParameterColumn(Code, resManager.GetString(Code, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldMemo));
+			parameterColumn = new FDJournalParameterColumn(Code, resManager.GetString(Code, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldMemo));
 			
 			result.Add(parameterColumn);
 
-			parameterColumn = new FDJournalParameterColumn(AssemblyName, resManager.GetString(AssemblyName, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+			parameterColumn = new FDJournalParameterColumn(AssemblyName, resManager.GetString(AssemblyName, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
 			
 			result.Add(parameterColumn);
 
-			parameterColumn = new FDJournalParameterColumn(ClassName, resManager.GetString(ClassName, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+			parameterColumn = new FDJournalParameterColumn(ClassName, resManager.GetString(ClassName, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
 			
 			result.Add(parameterColumn);
 
-			parameterColumn = new FDJournalParameterColumn(ClassConfig, resManager.GetString(ClassConfig, culture), ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldMemo));
+			parameterColumn = new FDJournalParameterColumn(ClassConfig, resManager.GetString(ClassConfig, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldMemo));
 			
 			result.Add(parameterColumn);
 
@@ -225,7 +224,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				return null;
 			
 			// A read-only document still accepts new rows when it is in FullCopy mode.
-			if(document.DocumentStateMode != DocumentStateModeResult.FullCopy && Document.ReadOnly)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -234,7 +233,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			
 			// In FullCopy mode rows are added silently: no before-new-row check and no new-row
 			// events.
-			if(document.DocumentStateMode == DocumentStateModeResult.FullCopy)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				allowNewRowEvents = false;
 			}
@@ -249,7 +248,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// A cancelled row is disposed and never added; callers must handle a null result.
 				if (args.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;

@@ -16,7 +16,6 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE {
@@ -233,13 +232,13 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 
         private void PartRef_OnFieldFilter(object sender, FieldFilterArgs e)
         {
-            var group = e.GetGroup("42f2c4b2271c4eadbb7bc8bcd4eba5a4", FDFilterGroup_operand.OperationAND, true);
+            var group = e.GetGroup("42f2c4b2271c4eadbb7bc8bcd4eba5a4", FDFilterGroup_operand.AND, true);
 
             // The join group holds two conditions: the part must be the row the parent row names
             // through its RefToPart field, and it must belong to the document the parent row names
             // through RefToType. Each value is read from the parent row at the moment the filter
             // is built, so later edits to the parent are picked up the next time the list opens.
-            var group1 = group.AddFilterGroup(FDFilterGroup_operand.OperationJOIN, 1, string.Empty, "a8b39d9b9eaf44158ea8638ba36824fb");
+            var group1 = group.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "a8b39d9b9eaf44158ea8638ba36824fb");
             object local0 = this;
             local0 = PropertiesHelper.GetParentRow(local0);
             local0 = PropertiesHelper.GetField(local0, @"RefToPart");
@@ -249,7 +248,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
             {
                 local0 = (local0 as BELLERIA.BLL.Fields.FieldRow).RowInfo.ID;
             }
-            group1.AddFilter(@"RowID", FDFilter_operand.opEQ, local0);
+            group1.AddFilter(@"RowID", FDFilter_operand.equal, local0);
             local0 = this;
             local0 = PropertiesHelper.GetParentRow(local0);
             local0 = PropertiesHelper.GetField(local0, @"RefToType");
@@ -258,15 +257,15 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
             {
                 local0 = (local0 as BELLERIA.BLL.Fields.FieldRow).RowInfo.DocumentID;
             }
-            group1.AddFilter(@"DocumentID", FDFilter_operand.opEQ, local0);
+            group1.AddFilter(@"DocumentID", FDFilter_operand.equal, local0);
         }
         private void FieldRef_OnFieldFilter(object sender, FieldFilterArgs e)
         {
-            var group = e.GetGroup("ece20dc5d4954eca86e70c3a13204264", FDFilterGroup_operand.OperationAND, true);
+            var group = e.GetGroup("ece20dc5d4954eca86e70c3a13204264", FDFilterGroup_operand.AND, true);
 
-            var group1 = group.AddFilterGroup(FDFilterGroup_operand.OperationAND, 1, string.Empty, "50820bea387740b7bec2e7bbf0ab599c");
+            var group1 = group.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "50820bea387740b7bec2e7bbf0ab599c");
             object local0 = FIELD_PartRef.RowID;
-            group1.AddFilter(@"Row_ParentRowID", FDFilter_operand.opEQ, local0);
+            group1.AddFilter(@"Row_ParentRowID", FDFilter_operand.equal, local0);
         }
 
         /// <summary>
@@ -490,18 +489,18 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
             List<IFDJournalParameterColumn> all=RowViewHelper.DefaultSystemRowViewColumns(culture,true,false);
 
             ResourceManager RM=Resources.FIELD_BACKREF_DefView.ResourceManager;
-            column = new FDJournalParameterColumn(PartRef, RM.GetString(PartRef,culture), document_columnsort_type.None, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldRow));
+            column = new FDJournalParameterColumn(PartRef, RM.GetString(PartRef,culture), ColumnSortType.AsString, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"OBJECTTYPE");
             column.CustomAttributeSet("RowTypeName", @"PART");
             all.Add(column);
-            column = new FDJournalParameterColumn(FieldRef, RM.GetString(FieldRef,culture), document_columnsort_type.None, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldRow));
+            column = new FDJournalParameterColumn(FieldRef, RM.GetString(FieldRef,culture), ColumnSortType.AsString, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName", @"OBJECTTYPE");
             column.CustomAttributeSet("RowTypeName", @"FIELD");
             all.Add(column);
-            column = new FDJournalParameterColumn(IsDocumentRef, RM.GetString(IsDocumentRef,culture), document_columnsort_type.None, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
+            column = new FDJournalParameterColumn(IsDocumentRef, RM.GetString(IsDocumentRef,culture), ColumnSortType.AsString, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             all.Add(column);
-            column = new FDJournalParameterColumn(IsAddNewRow, RM.GetString(IsAddNewRow,culture), document_columnsort_type.None, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
+            column = new FDJournalParameterColumn(IsAddNewRow, RM.GetString(IsAddNewRow,culture), ColumnSortType.AsString, culture==null?null:culture.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", @"Boolean");
             all.Add(column);
 
@@ -614,14 +613,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
                 return null;
             if (document == null)
                 return null;
-            if (document.DocumentStateMode != DocumentStateModeResult.CreatingNew && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                     return null;
             }
             // While the document is being created, no before/after new-row events fire, so
             // handlers cannot cancel or react to rows added during creation.
             bool fireEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.CreatingNew)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 fireEvents = false;
             }
@@ -634,7 +633,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
                 // as an information event.
                 if (ca.Cancel)
                 {
-                    base.Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.CancelResonInfo));
+                    base.Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

@@ -214,7 +214,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			TheField_ = new FieldRow(F_N_TheField, Guid.Empty, this.Manager, "FIELD", "OBJECTTYPE", this);
 			// This base filter keeps the reference to FIELD rows of the same document as this row.
 			// The handler added below narrows the choice further.
-			TheField_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.Equal, this.DocumentID);
+			TheField_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 			TheField_.CodeName = "RowReference";
 			TheField_.AllowDBNull = false;
 			TheField_.Caption = SystemUtils.StringFromBase64String("0J/QvtC70LU=");
@@ -273,12 +273,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			var oGetRuleFilterGroup_1 = oRowFilterGroup.AddFilterGroup(FDFilterGroup_operand.AND, 1, "", "aeed9d8d7f73432b8f3d86abc0545141");
 
-			oGetRuleFilterGroup_1.AddFilter("Row_ParentRowID", FDFilter_operand.Equal, this.GetParentRow().GetParentRow().GetRowID());
+			oGetRuleFilterGroup_1.AddFilter("Row_ParentRowID", FDFilter_operand.equal, this.ParentRow.ParentRow.ID);
 
 			// A NOT filter with a value list taken from sibling rows. For example, if siblings
 			// already hold fields A and B, only fields other than A and B can be chosen.
-			oGetRuleFilterGroup_1.AddFilter("RowID", FDFilter_operand.NOT, null)
-				.AddFilterValuesList("CONSTRAINTFIELD", F_N_TheField, "ParentRowID", FDFilter_operand.Equal, this.GetParentRowID());
+			oGetRuleFilterGroup_1.AddFilter("RowID", FDFilter_operand.not_equal, null)
+				.AddFilterValuesList("CONSTRAINTFIELD", F_N_TheField, "ParentRowID", FDFilter_operand.equal, this.ParentRowID);
 
 		}
 
@@ -591,12 +591,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             // The reference column records the document and row type it points to, so a view can
             // resolve and show FIELD rows.
-            oParameterColumn = new FDJournalParameterColumn("TheField", rm.GetString("TheField", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            oParameterColumn = new FDJournalParameterColumn("TheField", rm.GetString("TheField", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             oParameterColumn.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
             oParameterColumn.CustomAttributeSet("RowTypeName", "FIELD");
             oResultList.Add(oParameterColumn);
 
-            oParameterColumn = new FDJournalParameterColumn("TheCondition", rm.GetString("TheCondition", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            oParameterColumn = new FDJournalParameterColumn("TheCondition", rm.GetString("TheCondition", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             // The enum name lets the view column map stored indexes to the values of
             // FieldConstrainTtype.
             oParameterColumn.CustomAttributeSet("EnumName", "FieldConstrainTtype");

@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			// A read-only document blocks new rows, except in single-thread mode, which skips this
 			// check.
-			if ((document.DocumentStateMode != DocumentStateModeResult.SingleThreadDocument) && (Document.ReadOnly))
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
 			{
 				return null;
 			}
@@ -196,7 +196,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			bool NotReadOnly = true;
 			// In single-thread mode no before-new-row or new-row events are raised, so subscribers
 			// cannot cancel the row or react to it.
-			if (document.DocumentStateMode == DocumentStateModeResult.SingleThreadDocument)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				NotReadOnly = false;
 			}
@@ -214,7 +214,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				if (args.Cancel)
 				{
 
-					base.Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Information));
+					base.Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.info));
 					row.Dispose();
 					row = null;
 					return null;
@@ -227,7 +227,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			Add(row);
 
-			if (!(document.DocumentStateMode == DocumentStateModeResult.SingleThreadDocument))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 			}
 

@@ -49,12 +49,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             ResourceManager RM = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.DOCSTATUS_DefView.ResourceManager;
             string name = StatusRef;
             string caption = RM.GetString(name, culture);
-            c = new FDJournalParameterColumn(name, caption, ColumnSortType.Default, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(GalbeTec)); columns.Add(c);
+            c = new FDJournalParameterColumn(name, caption, ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(GalbeTec)); columns.Add(c);
             // Tells the journal which document type the reference column points to.
             c.CustomAttributeSet("DocumentTypeName", "FDSTATUS"); // Пример задания конкретного типа документа
             name = IsStartUp;
             caption = RM.GetString(name, culture);
-            c = new FDJournalParameterColumn(name, caption, ColumnSortType.Default, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldEnum)); columns.Add(c);
+            c = new FDJournalParameterColumn(name, caption, ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldEnum)); columns.Add(c);
             // Ties the column to the YesNo enumeration, the same one the row field uses.
             c.CustomAttributeSet("EnumName", "YesNo"); // Пример задания конкретного типа перечисления
             return columns;

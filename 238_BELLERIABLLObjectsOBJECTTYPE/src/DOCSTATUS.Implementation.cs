@@ -215,9 +215,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void StatusRef_OnFieldFilter(object sender, BELLERIA.BLL.Document.Events.FieldFilterArgs e)
 		{
-			BELLERIA.IFDFilterGroup group = e.GetGroup("647ccbb90aea4419955e47eef3a6b34c",BELLERIA.IFDFilterGroup.FDFilterGroup_operand.OperandAND, true);
-			BELLERIA.IFDFilterGroup groupOperand = group.AddFilterGroup(BELLERIA.IFDFilterGroup.FDFilterGroup_operand.OperandAND, 1, "", "c91807ec98174f7e94e4bee1439a3681");
-			groupOperand.AddFilter("DocumentID", BELLERIA.IFDFilter.FDFilter_operand.OperandIN, null).AddFilterValuesList("DOCSTATUS",F_N_StatusRef,"DocumentID",BELLERIA.IFDFilter.FDFilter_operand.OperandEQ, this.DocumentID);
+			BELLERIA.IFDFilterGroup group = e.GetGroup("647ccbb90aea4419955e47eef3a6b34c",FDFilterGroup_operand.AND, true);
+			BELLERIA.IFDFilterGroup groupOperand = group.AddFilterGroup(FDFilterGroup_operand.AND, 1, "", "c91807ec98174f7e94e4bee1439a3681");
+			groupOperand.AddFilter("DocumentID", FDFilter_operand.in_block, null).AddFilterValuesList("DOCSTATUS",F_N_StatusRef,"DocumentID",FDFilter_operand.equal, this.DocumentID);
 		}
 		#endregion StatusRef Events
 		#endregion events

@@ -110,7 +110,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (document == null) return null;
 			// A read-only document still allows rows in Select mode. In any other mode it refuses
 			// new rows.
-			if (document.DocumentStateMode != DocumentStateModeResult.Select && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -118,7 +118,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			bool process_new_row = true;
 			// In Select mode the row is added silently: no before-new-row check and no new-row
 			// events.
-			if (document.DocumentStateMode == DocumentStateModeResult.Select)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				process_new_row = false;
 			}
@@ -133,7 +133,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				if (Args.Cancel)
 				{
 					// Вызвать сообщение о таком событии
-					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(Args.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(Args.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 					newrow.Dispose();
 					newrow = null;
 					return null;

@@ -5,9 +5,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
@@ -337,7 +335,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
 			
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.HasDataRow;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8gVUkg0JTQvtC60YPQvNC10L3RgtCw");
 			// Only real rows that belong to a document fetch a template. Template rows and rows

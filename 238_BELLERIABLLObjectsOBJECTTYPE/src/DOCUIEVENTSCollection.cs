@@ -6,7 +6,6 @@ using System.Linq;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
@@ -154,7 +153,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (document==null)
 				return null;
 
-			if (document.DocumentStateMode != DocumentStateModeResult.DesignTime && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -162,7 +161,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			bool eventAfterRise = true;
 
 			// At design time rows are added silently: no cancel check and no new-row events.
-			if (document.DocumentStateMode == BELLERIA.BLL.Document.DocumentStateModeResult.DesignTime)
+			if (document.DocumentStateMode == BELLERIA.BLL.DocumentStateModeResult.loading)
 			{
 				eventAfterRise = false;
 			}
@@ -179,7 +178,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// the collection.
 				if (cancelArgs.Cancel)
 				{
-					base.Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.warning));
 					newRow.Dispose();
 					newRow = null;
 					return null;

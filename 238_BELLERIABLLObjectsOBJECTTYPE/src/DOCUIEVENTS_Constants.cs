@@ -2,7 +2,6 @@ using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 
@@ -92,7 +91,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             column = new FDJournalParameterColumn(
             	Target,
                 resMgr.GetString(Target, culture),
-                ColumnSortType.None, culture != null ? culture.Name : null,
+                ColumnSortType.AsString, culture != null ? culture.Name : null,
                 false, true, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldRow));
             
             // These attributes tell the journal which document and row type the reference points
@@ -106,7 +105,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             column = new FDJournalParameterColumn(
             	UIEvent,
                 resMgr.GetString(UIEvent, culture),
-                ColumnSortType.None, culture != null ? culture.Name : null,
+                ColumnSortType.AsString, culture != null ? culture.Name : null,
                 false, true, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
             
             // Must name the same enumerator that initRow loads into the UIEvent field.
@@ -118,7 +117,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             column = new FDJournalParameterColumn(
             	EventCode,
                 resMgr.GetString(EventCode, culture),
-                ColumnSortType.None, culture != null ? culture.Name : null,
+                ColumnSortType.AsString, culture != null ? culture.Name : null,
                 false, true, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldMemo));
             
             
@@ -128,7 +127,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             column = new FDJournalParameterColumn(
             	AssemblyName,
                 resMgr.GetString(AssemblyName, culture),
-                ColumnSortType.None, culture != null ? culture.Name : null,
+                ColumnSortType.AsString, culture != null ? culture.Name : null,
                 false, true, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
             
             
@@ -138,7 +137,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             column = new FDJournalParameterColumn(
             	ClassName,
                 resMgr.GetString(ClassName, culture),
-                ColumnSortType.None, culture != null ? culture.Name : null,
+                ColumnSortType.AsString, culture != null ? culture.Name : null,
                 false, true, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
             
             
@@ -148,7 +147,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             column = new FDJournalParameterColumn(
             	ClassConfig,
                 resMgr.GetString(ClassConfig, culture),
-                ColumnSortType.None, culture != null ? culture.Name : null,
+                ColumnSortType.AsString, culture != null ? culture.Name : null,
                 false, true, System.Data.DbType.String, typeof (BELLERIA.BLL.Fields.FieldMemo));
             
             

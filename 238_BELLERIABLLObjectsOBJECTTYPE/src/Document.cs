@@ -8,7 +8,6 @@ using BELLERIA.Constants;
 using System.Globalization;
 
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE

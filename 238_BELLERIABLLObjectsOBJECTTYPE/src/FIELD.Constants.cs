@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common;
-using CT=BELLERIA.BLL.Common.Types;
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 { 
     /// <summary>
@@ -116,72 +115,72 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             var manager = Resources.FIELD_DefView.ResourceManager;
             // Sequence and DataSize are the only columns here with a descending sort. All the
             // other columns are unsorted.
-            col = new FDJournalParameterColumn("Sequence", manager.GetString("Sequence", culture), ColumnSortType.STDescending, culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+            col = new FDJournalParameterColumn("Sequence", manager.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             l.Add(col);
-            col = new FDJournalParameterColumn("Caption", manager.GetString("Caption", culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+            col = new FDJournalParameterColumn("Caption", manager.GetString("Caption", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             l.Add(col);
-            col = new FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             l.Add(col);
             // Reference columns are stored as strings. Each one names its target document type and
             // row type through custom attributes, so the pair must match an existing type. For
             // FieldType, that target is a FIELDTYPE row in a FIELDTYPE document.
-            col = new FDJournalParameterColumn(FieldType, manager.GetString(FieldType, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            col = new FDJournalParameterColumn(FieldType, manager.GetString(FieldType, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             col.CustomAttributeSet("DocumentTypeName", "FIELDTYPE");
             col.CustomAttributeSet("RowTypeName", "FIELDTYPE");
             l.Add(col);
             // Flag-like properties are FieldEnum columns bound to the "Boolean" enum rather than
             // bool columns, so their values are strings.
-            col = new FDJournalParameterColumn(IsBrief, manager.GetString(IsBrief, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(IsBrief, manager.GetString(IsBrief, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
-            col = new FDJournalParameterColumn(AllowNull, manager.GetString(AllowNull, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(AllowNull, manager.GetString(AllowNull, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
-            col = new FDJournalParameterColumn("DataSize", manager.GetString("DataSize", culture), ColumnSortType.STDescending, culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+            col = new FDJournalParameterColumn("DataSize", manager.GetString("DataSize", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             l.Add(col);
-            col = new FDJournalParameterColumn(RefToType, manager.GetString(RefToType, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            col = new FDJournalParameterColumn(RefToType, manager.GetString(RefToType, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             col.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
             col.CustomAttributeSet("RowTypeName", "OBJECTTYPE");
             l.Add(col);
-            col = new FDJournalParameterColumn(RefToPart, manager.GetString(RefToPart, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            col = new FDJournalParameterColumn(RefToPart, manager.GetString(RefToPart, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             col.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
             // RefToPart points to a PART row inside an OBJECTTYPE document, while RefToType points
             // to the OBJECTTYPE row itself.
             col.CustomAttributeSet("RowTypeName", "PART");
             l.Add(col);
-            col = new FDJournalParameterColumn(InternalReference, manager.GetString(InternalReference, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(InternalReference, manager.GetString(InternalReference, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
-            col = new FDJournalParameterColumn(CreateRefOnly, manager.GetString(CreateRefOnly, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(CreateRefOnly, manager.GetString(CreateRefOnly, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
-            col = new FDJournalParameterColumn(IsAutoNumber, manager.GetString(IsAutoNumber, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(IsAutoNumber, manager.GetString(IsAutoNumber, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
             // TheNumerator references a whole document, so only DocumentTypeName is set. No row
             // type is needed.
-            col = new FDJournalParameterColumn(TheNumerator, manager.GetString(TheNumerator, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            col = new FDJournalParameterColumn(TheNumerator, manager.GetString(TheNumerator, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             col.CustomAttributeSet("DocumentTypeName", "STDNumerator");
             l.Add(col);
-            col = new FDJournalParameterColumn("ZoneTemplate", manager.GetString("ZoneTemplate", culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new FDJournalParameterColumn("ZoneTemplate", manager.GetString("ZoneTemplate", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             l.Add(col);
             // NumberDateField refers back to another FIELD row of an OBJECTTYPE, so FIELD rows can
             // reference their own kind.
-            col = new FDJournalParameterColumn(NumberDateField, manager.GetString(NumberDateField, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            col = new FDJournalParameterColumn(NumberDateField, manager.GetString(NumberDateField, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             col.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
             col.CustomAttributeSet("RowTypeName", FIELD_TypeName);
             l.Add(col);
-            col = new FDJournalParameterColumn("TheComment", manager.GetString("TheComment", culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            col = new FDJournalParameterColumn("TheComment", manager.GetString("TheComment", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             l.Add(col);
-            col = new FDJournalParameterColumn("shablonBrief", manager.GetString("shablonBrief", culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new FDJournalParameterColumn("shablonBrief", manager.GetString("shablonBrief", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             l.Add(col);
-            col = new FDJournalParameterColumn(UIReadOnly, manager.GetString(UIReadOnly, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(UIReadOnly, manager.GetString(UIReadOnly, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
-            col = new FDJournalParameterColumn(IsHidden, manager.GetString(IsHidden, culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new FDJournalParameterColumn(IsHidden, manager.GetString(IsHidden, culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             l.Add(col);
-            col = new FDJournalParameterColumn("XMLConfig", manager.GetString("XMLConfig", culture), ColumnSortType.STNone, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            col = new FDJournalParameterColumn("XMLConfig", manager.GetString("XMLConfig", culture), ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             l.Add(col);
             return l;
         }

@@ -12,7 +12,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 
 
 
@@ -146,7 +145,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         {
             
             
-            rowDataType_ = RowDataType.ORDINARY;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String(@"0J/QvtC70LU=");
             if (document_ != null && !isTemplate_)
                 rowtemplate = Document.GetRowTemplate("FIELD");
@@ -313,7 +312,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // The default filter restricts candidate rows to this document by DocumentID.
             // OnFieldFilter narrows them further when the filter is built.
             NumberDateField_ = new FieldRow( "NumberDateField",  System.Guid.Empty, ((IRow)this).Manager, "FIELD", "OBJECTTYPE", this );
-            NumberDateField_.AddDefaultFilterGroup(FDFilterGroup_operand.or, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
+            NumberDateField_.AddDefaultFilterGroup(FDFilterGroup_operand.OR, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
             NumberDateField_.CodeName = @"RowReference";
             NumberDateField_.AllowDBNull = true;
             NumberDateField_.Caption = SystemUtils.StringFromBase64String(@"0J/QvtC70LUg0LTQu9GPINGA0LDRgdGH0LXRgtCwINC00LDRgtGL");
@@ -433,9 +432,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// </summary>
         private void NumberDateField_OnFieldFilter(object sender, BELLERIA.BLL.Document.Events.FieldFilterArgs e)
         {
-            IFDFilterGroup group = e.GetGroup("856d7bfe3084489e84424263a02ae30a", FDFilterGroup_operand.or, true);
+            IFDFilterGroup group = e.GetGroup("856d7bfe3084489e84424263a02ae30a", FDFilterGroup_operand.OR, true);
             
-            IFDFilterGroup g = group.AddFilterGroup(FDFilterGroup_operand.or, 1, string.Empty, "e6c0529dce19495294642446a17846d0");
+            IFDFilterGroup g = group.AddFilterGroup(FDFilterGroup_operand.OR, 1, string.Empty, "e6c0529dce19495294642446a17846d0");
             
             object value;
             value = PropertiesHelper.GetRowID(this);
@@ -574,7 +573,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// </summary>
         public override IRow Copy()
         {
-            IRow r = new OBJECTTYPE.FIELD(manager_, document_, parent_, this.ParentRow, this.ParentTreeRow, false, this.TypeName);
+            IRow r = new FIELD(manager_, document_, parent_, this.ParentRow, this.ParentTreeRow, false, this.TypeName);
             (r as FIELD).isCopy_ = true;
             CopyTo(r);
             return r;
@@ -1737,7 +1736,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                             DataView ftd = Manager.RowDefView("FIELDTYPE", fltr);
                             if (ftd != null && ftd.Count > 0)
                             {
-                                IRowInfo ri = ftd[0].RowInfoFromRowView();
+                                IRowInfo ri = BELLERIA.BLL.Common.Utils.PropertiesHelper.RowInfoFromRowView(ftd[0]);
                                 new_ft = Manager.GetRow(ri.ID, ri.TypeName, ri.DocumentID, ri.DocumentTypeName, true);
                                 real_refered_ft = new_ft;
                             }
@@ -1965,7 +1964,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                             DataView ftd = Manager.RowDefView("FIELDTYPE", fltr);
                             if (ftd != null && ftd.Count > 0)
                             {
-                                IRowInfo ri = ftd[0].RowInfoFromRowView();
+                                IRowInfo ri = BELLERIA.BLL.Common.Utils.PropertiesHelper.RowInfoFromRowView(ftd[0]);
                                 new_ft = Manager.GetRow(ri.ID, ri.TypeName, ri.DocumentID, ri.DocumentTypeName, true);
                                 real_refered_ft = new_ft;
                             }
@@ -2092,15 +2091,15 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// </summary>
         protected override void setCollectionInCopy(Row row_in)
         {
-            (row_in as OBJECTTYPE.FIELD).FIELDMENUCollection_ = FIELDMENUCollection_;
-            (row_in as OBJECTTYPE.FIELD).FIELDVALIDATORCollection_ = FIELDVALIDATORCollection_;
-            (row_in as OBJECTTYPE.FIELD).FIELDSRCDEFCollection_ = FIELDSRCDEFCollection_;
-            (row_in as OBJECTTYPE.FIELD).FldExtendersCollection_ = FldExtendersCollection_;
-            (row_in as OBJECTTYPE.FIELD).FIELDEVENTSCollection_ = FIELDEVENTSCollection_;
-            (row_in as OBJECTTYPE.FIELD).FIELDFILTERGROUPCollection_ = FIELDFILTERGROUPCollection_;
-            (row_in as OBJECTTYPE.FIELD).FIELDUIEVENTSCollection_ = FIELDUIEVENTSCollection_;
-            (row_in as OBJECTTYPE.FIELD).FLDDEFAULTCollection_ = FLDDEFAULTCollection_;
-            (row_in as OBJECTTYPE.FIELD).FIELD_BACKREFCollection_ = FIELD_BACKREFCollection_;        
+            (row_in as FIELD).FIELDMENUCollection_ = FIELDMENUCollection_;
+            (row_in as FIELD).FIELDVALIDATORCollection_ = FIELDVALIDATORCollection_;
+            (row_in as FIELD).FIELDSRCDEFCollection_ = FIELDSRCDEFCollection_;
+            (row_in as FIELD).FldExtendersCollection_ = FldExtendersCollection_;
+            (row_in as FIELD).FIELDEVENTSCollection_ = FIELDEVENTSCollection_;
+            (row_in as FIELD).FIELDFILTERGROUPCollection_ = FIELDFILTERGROUPCollection_;
+            (row_in as FIELD).FIELDUIEVENTSCollection_ = FIELDUIEVENTSCollection_;
+            (row_in as FIELD).FLDDEFAULTCollection_ = FLDDEFAULTCollection_;
+            (row_in as FIELD).FIELD_BACKREFCollection_ = FIELD_BACKREFCollection_;        
             
             base.setCollectionInCopy(row_in);
         }

@@ -137,13 +137,13 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 return null;
             if (document == null)
                 return null;
-            if ((document.DocumentStateMode != DocumentStateModeResult.WorkMode) && (Document.ReadOnly))
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
             {
                 return null;
             }
             bool raiseEvents = true;
             // In WorkMode, no before/after events are raised and no sequence number is assigned.
-            if (document.DocumentStateMode == DocumentStateModeResult.WorkMode)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raiseEvents = false;
             }
@@ -156,7 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 // row, and returns null. The row is never added.
                 if (_args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(_args.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(_args.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;
@@ -166,7 +166,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             base.Add(row);
             // The number is requested only after the row is in the collection. The "PARTID=%P"
             // argument is passed with the request as it stands.
-            if (!(document.DocumentStateMode == DocumentStateModeResult.WorkMode))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 // The numerator returns a value that is cast to int here.
                 row.FIELD_Sequence.Value = (int) document.Manager.NumeratorGetNewNumber(row, new Guid("df4c68ab-7396-442c-af23-6bb1b7665b06"), "PARTID=%P");

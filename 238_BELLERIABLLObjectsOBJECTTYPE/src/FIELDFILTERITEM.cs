@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
@@ -216,7 +215,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// Sets up the row type, caption and template, then registers every field under its
 			// F_N_ name. loadFieldsBack later looks the fields up by the same names and casts them
 			// to the same types.
-			rowDataType_ = RowDataType.HaveDataCollections;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0K3Qu9C10LzQtdC90YIg0YTQuNC70YzRgtGA0LA=");
 
 			// A template row has no template of its own. The template is fetched only when a
@@ -271,7 +270,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			PartRef_ = new FieldRow(F_N_PartRef, new object[]{Guid.Empty, this.Manager, "PART", "OBJECTTYPE", this,});
 			// The default filter captures DocumentID as it is when the row is built, so PartRef
 			// offers only parts of this document. It is not re-read if DocumentID changes later.
-			PartRef_.AddDefaultFilterGroup(FDFilterGroup_operand.AND,0,"", "DocumentID", FDFilter_operand.Equals, this.DocumentID );
+			PartRef_.AddDefaultFilterGroup(FDFilterGroup_operand.AND,0,"", "DocumentID", FDFilter_operand.equal, this.DocumentID );
 			PartRef_.CodeName = "RowReference";
 			PartRef_.AllowDBNull = true;
 			PartRef_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KfQsNGB0YLRjA==");
@@ -386,7 +385,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// If the field lookup gives null, the variable stays null and null is passed as the
 			// filter value. Otherwise the FieldRow is replaced by the ID of the row it references.
 			if (link_2_35fc1342dcd54ef2bb8174702ffe7777 != null) { link_2_35fc1342dcd54ef2bb8174702ffe7777 = (link_2_35fc1342dcd54ef2bb8174702ffe7777 as FieldRow).RowInfo.ID; }
-			subgroup_1_7899587d5ebf4046bb6d48c3f9b1e54a.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, link_2_35fc1342dcd54ef2bb8174702ffe7777);
+			subgroup_1_7899587d5ebf4046bb6d48c3f9b1e54a.AddFilter("Row_ParentRowID", FDFilter_operand.equal, link_2_35fc1342dcd54ef2bb8174702ffe7777);
 
 		}
 
@@ -402,7 +401,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// With no PartRef field the comparison value stays null. The cast assumes PartRef is a
 			// FieldRow, which initRow guarantees.
 			if (link_2_e3b46bb3c5344ec08b78872029bb9aa7 != null) { link_2_e3b46bb3c5344ec08b78872029bb9aa7 = (link_2_e3b46bb3c5344ec08b78872029bb9aa7 as FieldRow).RowInfo.ID; }
-			subgroup_1_fb35074e87dd40c69f7c9be8c31da240.AddFilter("Row_ParentRowID", FDFilter_operand.Equals, link_2_e3b46bb3c5344ec08b78872029bb9aa7);
+			subgroup_1_fb35074e87dd40c69f7c9be8c31da240.AddFilter("Row_ParentRowID", FDFilter_operand.equal, link_2_e3b46bb3c5344ec08b78872029bb9aa7);
 
 		}
 

@@ -344,7 +344,7 @@ public class FIELDMENU:Row, IRow, IRowEvents
 	private void initRow(IRowCollection parent, IRow parentRow)
 	{
 		//Начало метода инициализации 
-		this.rowDataType_ = RowDataType.None;
+		this.rowDataType_ = RowDataType.Collection;
 		// The Base64 literals decode at runtime into the Russian captions shown in the trailing
 		// comments. The source encodes them this way so that the file does not depend on its
 		// encoding.
@@ -674,29 +674,29 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			ResourceManager RM = Resources.FIELDMENU_DefView.ResourceManager;
 			// A null culture gives a null culture name. RM.GetString then uses the current UI
 			// culture.
-			column = new FDJournalParameterColumn(Name, RM.GetString(Name,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(Name, RM.GetString(Name,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(Caption, RM.GetString(Caption,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+			column = new FDJournalParameterColumn(Caption, RM.GetString(Caption,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(ToolTip, RM.GetString(ToolTip,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+			column = new FDJournalParameterColumn(ToolTip, RM.GetString(ToolTip,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(IsMenuItem, RM.GetString(IsMenuItem,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new FDJournalParameterColumn(IsMenuItem, RM.GetString(IsMenuItem,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			// The EnumName attribute links the column to the "Boolean" enumerator, the same one
 			// initRow loads for the field.
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columns.Add(column);
-			column = new FDJournalParameterColumn(IsToolBarButton, RM.GetString(IsToolBarButton,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new FDJournalParameterColumn(IsToolBarButton, RM.GetString(IsToolBarButton,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columns.Add(column);
-			column = new FDJournalParameterColumn(HotKey, RM.GetString(HotKey,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(HotKey, RM.GetString(HotKey,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(AssemblyName, RM.GetString(AssemblyName,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(AssemblyName, RM.GetString(AssemblyName,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(ClassName, RM.GetString(ClassName,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(ClassName, RM.GetString(ClassName,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(ClassConfig, RM.GetString(ClassConfig,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new FDJournalParameterColumn(ClassConfig, RM.GetString(ClassConfig,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
-			column = new FDJournalParameterColumn(Code, RM.GetString(Code,culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new FDJournalParameterColumn(Code, RM.GetString(Code,culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
 			return columns;
 		}		

@@ -141,7 +141,7 @@ public class FIELDMENUCollection : RowCollection, IRowCollection
 
 		// While deserializing, the read-only check is skipped, so stored rows can still be loaded
 		// into a read-only document.
-		if (document.DocumentStateMode != DocumentStateModeResult.Deserialize)
+		if (document.DocumentStateMode != DocumentStateModeResult.loading)
 		if (this.Document.ReadOnly) 
 		{
 			return null;
@@ -150,7 +150,7 @@ public class FIELDMENUCollection : RowCollection, IRowCollection
 		bool needEvents = true;
 		// No creation events are raised during deserialization, so a handler can never cancel a
 		// row that is being loaded.
-		if (document.DocumentStateMode == DocumentStateModeResult.Deserialize)
+		if (document.DocumentStateMode == DocumentStateModeResult.loading)
 		{ needEvents = false; }
 
 
@@ -162,7 +162,7 @@ public class FIELDMENUCollection : RowCollection, IRowCollection
 			Rise_OnBeforeNewRow(this, evntData);
 			if (evntData.Cancel)
 			{
-				Rise_OnInformation(this, new InfoEventArg(evntData.Reason, InfoEventArg.InfoEventType.Error));
+				Rise_OnInformation(this, new InfoEventArg(evntData.Reason, InfoEventArg.InfoEventType.error));
 				result.Dispose(); result = null; return null;
 			}
 		}

@@ -193,7 +193,7 @@ protected IRow rowtemplate;
 
 	private void initRow(IRowCollection parent, IRow parentRow)
 	{
-		rowDataType_ = RowDataType.MainData;
+		rowDataType_ = RowDataType.Collection;
 		current_caption_ = SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQvNC10YLQvtC00L7QsiDQv9C+0LvRjw==");
 
 		// A template row, or a row without a document, gets no row template.
@@ -226,7 +226,7 @@ protected IRow rowtemplate;
             TheFieldMethod_ = new FieldRow(F_N_TheFieldMethod, args);
             // Candidate methods are also restricted to the same document as this row through
             // DocumentID.
-            TheFieldMethod_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.RefEquals, DocumentID);
+            TheFieldMethod_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
             TheFieldMethod_.CodeName = "RowReference";
             TheFieldMethod_.AllowDBNull = false;
             TheFieldMethod_.Caption = SystemUtils.StringFromBase64String("0JzQtdGC0L7QtCDQv9C+0LvRjw==");
@@ -281,7 +281,7 @@ protected IRow rowtemplate;
 		// Limits the choice of method to rows whose parent is the field chosen in the parent
 		// FIELDRESTRICTION row; the cast fails if ParentRow is of any other type.
 		_value = ((FIELDRESTRICTION)ParentRow).FIELD_TheField.RowID;
-		group_inner0.AddFilter("Row_ParentRowID", FDFilter_operand.RefEquals, _value);
+		group_inner0.AddFilter("Row_ParentRowID", FDFilter_operand.equal, _value);
 
 
     }
@@ -531,28 +531,28 @@ public static class FIELDMENURESTRICT_Constants
         // Sequence is the only column sorted by default, in descending order, and it is declared
         // as Int64 even though the field is an int.
         column = new Common.FDJournalParameterColumn(
-            columnName: FIELDMENURESTRICT.F_N_Sequence
-            , columnCaption: resources.GetString(FIELDMENURESTRICT_Constants.Sequence, culture)
-            , colSortType: ColumnSortType.Desc
-            , cultureName: culture == null ? null : culture.Name
-            , isDefaultColumn: false
-            , isVisible: true
+            name: FIELDMENURESTRICT.F_N_Sequence
+            , default_caption: resources.GetString(FIELDMENURESTRICT_Constants.Sequence, culture)
+            , sort_type: ColumnSortType.AsNumeric
+            , language: culture == null ? null : culture.Name
+            , system: false
+            , visible: true
 
-            , columnType: System.Data.DbType.Int64
-            , objectType: typeof(FieldInt)
+            , viewDbType: System.Data.DbType.Int64
+            , fdtype: typeof(FieldInt)
         );
         result.Add(column);
         
         column = new Common.FDJournalParameterColumn(
-            columnName: FIELDMENURESTRICT_Constants.TheFieldMethod
-            , columnCaption: resources.GetString(FIELDMENURESTRICT_Constants.TheFieldMethod, culture)
-            , colSortType: ColumnSortType.None
-            , cultureName: culture == null ? null : culture.Name
-            , isDefaultColumn: false
-            , isVisible: true
+            name: FIELDMENURESTRICT_Constants.TheFieldMethod
+            , default_caption: resources.GetString(FIELDMENURESTRICT_Constants.TheFieldMethod, culture)
+            , sort_type: ColumnSortType.AsString
+            , language: culture == null ? null : culture.Name
+            , system: false
+            , visible: true
 
-            , columnType: System.Data.DbType.String
-            , objectType: typeof(FieldRow)
+            , viewDbType: System.Data.DbType.String
+            , fdtype: typeof(FieldRow)
         );
         // These attributes tell the view which document and row type the reference column points
         // to.
@@ -560,15 +560,15 @@ public static class FIELDMENURESTRICT_Constants
         column.CustomAttributeSet("RowTypeName", "FIELDMENU");
         result.Add(column);
         column = new Common.FDJournalParameterColumn(
-            columnName: FIELDMENURESTRICT_Constants.AllowIt
-            , columnCaption: resources.GetString(FIELDMENURESTRICT_Constants.AllowIt, culture)
-            , colSortType: ColumnSortType.None
-            , cultureName: culture == null ? null : culture.Name
-            , isDefaultColumn: false
-            , isVisible: true
+            name: FIELDMENURESTRICT_Constants.AllowIt
+            , default_caption: resources.GetString(FIELDMENURESTRICT_Constants.AllowIt, culture)
+            , sort_type: ColumnSortType.AsString
+            , language: culture == null ? null : culture.Name
+            , system: false
+            , visible: true
 
-            , columnType: System.Data.DbType.String
-            , objectType: typeof(FieldEnum)
+            , viewDbType: System.Data.DbType.String
+            , fdtype: typeof(FieldEnum)
         );
         column.CustomAttributeSet("EnumName", "Boolean");
         result.Add(column);

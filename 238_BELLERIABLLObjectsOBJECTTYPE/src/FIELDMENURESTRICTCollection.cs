@@ -155,7 +155,7 @@ public class FIELDMENURESTRICTCollection : RowCollection, IRowCollection
 
 		// The read-only check is skipped while deserializing, so rows can still be loaded into a
 		// read-only document.
-		if (document.DocumentStateMode != DocumentStateModeResult.Deserialize)
+		if (document.DocumentStateMode != DocumentStateModeResult.loading)
 		if (this.Document.ReadOnly) 
 		{
 			return null;
@@ -164,7 +164,7 @@ public class FIELDMENURESTRICTCollection : RowCollection, IRowCollection
 		// During deserialization the before-new-row and new-row events are not raised, so a loaded
 		// row can never be cancelled by a handler.
 		bool needEvents = true;
-		if (document.DocumentStateMode == DocumentStateModeResult.Deserialize)
+		if (document.DocumentStateMode == DocumentStateModeResult.loading)
 		{ needEvents = false; }
 
 
@@ -176,7 +176,7 @@ public class FIELDMENURESTRICTCollection : RowCollection, IRowCollection
 			Rise_OnBeforeNewRow(this, evntData);
 			if (evntData.Cancel)
 			{
-				Rise_OnInformation(this, new InfoEventArg(evntData.Reason, InfoEventArg.InfoEventType.Error));
+				Rise_OnInformation(this, new InfoEventArg(evntData.Reason, InfoEventArg.InfoEventType.error));
 				// On a cancelled creation the row is disposed before it is added, so the
 				// collection never holds it and no Sequence number has been drawn yet.
 				result.Dispose(); result = null; return null;
@@ -185,7 +185,7 @@ public class FIELDMENURESTRICTCollection : RowCollection, IRowCollection
 
 		result.IsNew = true; this.Add(result);
 
-		if (document.DocumentStateMode != DocumentStateModeResult.Deserialize)
+		if (document.DocumentStateMode != DocumentStateModeResult.loading)
 		{
 			         // Numbering runs only outside deserialization, so rows being loaded keep
 			         // their stored Sequence; the row is added to the collection before it is

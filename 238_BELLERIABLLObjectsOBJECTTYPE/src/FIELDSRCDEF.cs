@@ -140,7 +140,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         }
 
 		/// <summary> Конструктор существующей строки с полными параметрами</summary>
-        public FIELDSRCDEF(BELLERIA.BLL.Document.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, IRowCollection parent, IRow parentRow, IRow parentTreeRow, bool template, string typeName) : 
+        public FIELDSRCDEF(BELLERIA.BLL.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, IRowCollection parent, IRow parentRow, IRow parentTreeRow, bool template, string typeName) : 
 		            base(manager, document, parent, parentRow, parentTreeRow, template, typeName)
         {
 		            BeforeConstructor_ManualCode();
@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         }
 
 		/// <summary> Конструктор существующей строки с полными параметрами</summary>
-        public FIELDSRCDEF(BELLERIA.BLL.Document.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, IRowCollection parent, IRow parentRow, bool template, string typeName) :
+        public FIELDSRCDEF(BELLERIA.BLL.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, IRowCollection parent, IRow parentRow, bool template, string typeName) :
 		            base(manager, document, parent, parentRow, template, typeName)
         {
 		            BeforeConstructor_ManualCode();
@@ -163,7 +163,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-			rowDataType_ = RowDataType.DataRow;
+			rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String(@"0J7Qv9C40YHQsNC90LjQtSDQuNGB0YLQvtGH0L3QuNC60LAg0LTQsNC90L3Ri9GF");
 			if(document_!=null&&!isTemplate_) rowtemplate = Document.GetRowTemplate(@"FIELDSRCDEF");
 			onload = true;

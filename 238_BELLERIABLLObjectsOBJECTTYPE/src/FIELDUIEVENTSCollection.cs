@@ -164,7 +164,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             if (document == null) return null;
             // Import mode bypasses the read-only check so imported rows can be added to a document
             // that is otherwise locked.
-            if (document.DocumentStateMode != DocumentStateModeResult.IMPORT && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -172,7 +172,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // During import no before or after events are raised, so subscribers cannot cancel or
             // react to imported rows.
             bool riseevents = true;
-            if (this.document.DocumentStateMode == DocumentStateModeResult.IMPORT)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 riseevents = false;
             }
@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 {
                     // The cancel reason is passed on as a warning so the user sees why no row
                     // appeared.
-                    base.Rise_OnInformation(this, new InfoEventArg(in_.Reason, InfoEventArg.InfoEventType.Warning));
+                    base.Rise_OnInformation(this, new InfoEventArg(in_.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

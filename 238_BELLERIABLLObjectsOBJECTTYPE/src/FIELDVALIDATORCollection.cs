@@ -155,14 +155,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-            if (document.DocumentStateMode != DocumentStateModeResult.IMPORT && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
 
             // Import mode suppresses all events, so imported rows cannot be cancelled by handlers.
             bool riseevents = true;
-            if (this.document.DocumentStateMode == DocumentStateModeResult.IMPORT)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 riseevents = false;
             }
@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 if (in_.Cancel)
                 {
                     // The cancel reason is raised as a warning on the collection.
-                    base.Rise_OnInformation(this, new InfoEventArg(in_.Reason, InfoEventArg.InfoEventType.Warning));
+                    base.Rise_OnInformation(this, new InfoEventArg(in_.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             private void initRow(IRowCollection parent, IRow parentRow)
             {
 
-                rowDataType_ = RowDataType.TABLEROW;
+                rowDataType_ = RowDataType.Collection;
 
                 current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String(@"0JfQvdCw0YfQtdC90LjQtSDQv9C+INGD0LzQvtC70YfQsNC90LjRjg==");
 

@@ -157,7 +157,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             if (document == null) return null;
             // In single-period edit mode the read-only flag is ignored and the new-row events are
             // not raised.
-            if (document.DocumentStateMode != DocumentStateModeResult.dsmEditOnePeriod)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 if (Document.ReadOnly)
                 {
@@ -165,7 +165,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 }
             }
             bool raiseevents = true;
-            if(document.DocumentStateMode == DocumentStateModeResult.dsmEditOnePeriod)
+            if(document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raiseevents = false;
             }
@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 if (cea.Cancel)
                 {
                     // The cancel reason is reported as an error through the information event.
-                    Rise_OnInformation(this, new InfoEventArg(cea.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(cea.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;

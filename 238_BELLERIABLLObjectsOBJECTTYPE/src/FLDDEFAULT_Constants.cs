@@ -48,14 +48,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             // Target column, typed as FieldRow. The two custom attributes tell the journal which
             // document and row type the reference points to.
-            column = new FDJournalParameterColumn(Target, rm.GetString(Target, culture), ColumnSortType.No, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(Target, rm.GetString(Target, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
             column.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
             list.Add(column);
             
             // EventCode column, typed as FieldMemo. Both columns are unsorted and added after the
             // default system columns.
-            column = new FDJournalParameterColumn("EventCode", rm.GetString("EventCode", culture), ColumnSortType.No, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemo));
+            column = new FDJournalParameterColumn("EventCode", rm.GetString("EventCode", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemo));
             list.Add(column);
     
             return list;

@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
                 private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.DataRow;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0JjQvdGC0LXRgNGE0LXQudGB0Ysg0YDQsNGB0YjQuNGA0LXQvdC40Y8=");
         
             if (document_!=null && !isTemplate_)

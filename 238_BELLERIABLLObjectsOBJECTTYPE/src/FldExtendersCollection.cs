@@ -115,13 +115,13 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             if (document == null)
               return null;
 
-            if (document.DocumentStateMode!=DocumentStateModeResult.LookupDialog && Document.ReadOnly)
+            if (document.DocumentStateMode!=DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             bool raise_events = true;
             
-            if (document.DocumentStateMode==DocumentStateModeResult.LookupDialog)
+            if (document.DocumentStateMode==DocumentStateModeResult.loading)
             {
                 raise_events = false;
             }
@@ -135,7 +135,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 Rise_OnBeforeNewRow(this, beforenew);
                 if (beforenew.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(beforenew.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(beforenew.Reason, InfoEventArg.InfoEventType.warning));
                     nnew.Dispose(); nnew = null;
                     return null;
                 }
@@ -144,7 +144,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             nnew.IsNew = true;
             Add(nnew);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.LookupDialog)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 
             }

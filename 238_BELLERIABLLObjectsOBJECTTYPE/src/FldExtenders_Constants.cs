@@ -42,21 +42,21 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             
             List<IFDJournalParameterColumn> result = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
             
-            col = new FDJournalParameterColumn("TheName", Resources.FldExtenders_DefView.ResourceManager.GetString("TheName", culture), ColumnSortType.None, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new FDJournalParameterColumn("TheName", Resources.FldExtenders_DefView.ResourceManager.GetString("TheName", culture), ColumnSortType.AsString, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             
             result.Add(col);
             
-            col = new FDJournalParameterColumn(TargetPlatform, Resources.FldExtenders_DefView.ResourceManager.GetString("TargetPlatform", culture), ColumnSortType.None, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            col = new FDJournalParameterColumn(TargetPlatform, Resources.FldExtenders_DefView.ResourceManager.GetString("TargetPlatform", culture), ColumnSortType.AsString, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             col.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
             col.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
             
             result.Add(col);
             
-            col = new FDJournalParameterColumn("TheObject", Resources.FldExtenders_DefView.ResourceManager.GetString("TheObject", culture), ColumnSortType.None, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new FDJournalParameterColumn("TheObject", Resources.FldExtenders_DefView.ResourceManager.GetString("TheObject", culture), ColumnSortType.AsString, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             
             result.Add(col);
             
-            col = new FDJournalParameterColumn("TheConfig", Resources.FldExtenders_DefView.ResourceManager.GetString("TheConfig", culture), ColumnSortType.None, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new FDJournalParameterColumn("TheConfig", Resources.FldExtenders_DefView.ResourceManager.GetString("TheConfig", culture), ColumnSortType.AsString, culture!=null? culture.Name: null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             
             result.Add(col);
 

@@ -8,10 +8,8 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Common;
-	using BELLERIA.Objects;
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Common.Utils;
-	using BELLERIA.BLL.Common.Types;
 
     /// <summary>
     /// Row type for one instance-check rule: a target reference plus either a script in Code or an

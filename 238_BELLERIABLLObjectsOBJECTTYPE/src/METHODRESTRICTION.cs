@@ -135,7 +135,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 
 		// метод первичной инициации основных переменных класса строки
 		private void initRow(IRowCollection parent, IRow parentRow) {
-			this.rowDataType_=RowDataType.TableRow;
+			this.rowDataType_=RowDataType.Collection;
 			this.current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String(@"0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQvNC10YLQvtC00L7Qsg==");
 			if(this.document_!=null && !isTemplate_)
 				rowtemplate=Document.GetRowTemplate(@"METHODRESTRICTION");
@@ -145,7 +145,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			summary_template_="";
 			Part_=new BELLERIA.BLL.Fields.FieldRow(F_N_Part, System.Guid.Empty, Manager, @"PART", @"OBJECTTYPE", (IRow)this);
 			// Limits Part choices to rows whose DocumentID equals this row's document.
-			Part_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.Equal, base.DocumentID);
+			Part_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, base.DocumentID);
 			Part_.CodeName = @"RowReference";
 			Part_.AllowDBNull=true;
 			Part_.Caption=BELLERIA.Common.SystemUtils.StringFromBase64String(@"0KHRgtGA0YPQutGC0YPRgNCwLCDQutC+0YLQvtGA0L7QuSDQv9GA0LjQvdCw0LTQu9C10LbQuNGCINC80LXRgtC+0LQ=");
@@ -192,7 +192,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			IFDFilterGroup fg_part = fg.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "d875d839e12c4eae9ab822b066eac2bb");
 
 			object partRowID = FIELD_Part.RowID;
-			fg_part.AddFilter(@"Row_ParentRowID", FDFilter_operand.Equal, partRowID);
+			fg_part.AddFilter(@"Row_ParentRowID", FDFilter_operand.equal, partRowID);
 		}
 
 		/// <summary>

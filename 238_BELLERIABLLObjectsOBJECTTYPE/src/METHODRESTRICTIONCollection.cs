@@ -115,14 +115,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			if (this.isTemplate_) return null;
 			if (this.virtual_) return null;
 			if (this.document == null) return null;
-			if (this.document.DocumentStateMode != DocumentStateModeResult.BuildMode && base.Document.ReadOnly) {
+			if (this.document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly) {
 				return null;
 			}
 			// Diagnostic - проверяем можно ли это делать
 			bool isManuals = true;
 			// In build mode the before/after new-row events are not raised, so handlers cannot
 			// cancel rows created during building.
-			if(this.document.DocumentStateMode == DocumentStateModeResult.BuildMode) {
+			if(this.document.DocumentStateMode == DocumentStateModeResult.loading) {
 				isManuals = false;
 			}
 			METHODRESTRICTION row;
@@ -132,7 +132,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 				Rise_OnBeforeNewRow(this, rba);
 				// A cancelled row is disposed and not added; the reason goes out as a warning.
 				if (rba.Cancel) {
-					Rise_OnInformation(this, new InfoEventArg(rba.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(rba.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;
@@ -142,7 +142,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			// collection.
 			row.IsNew = true;
 			this.Add(row);
-			if (!(this.document.DocumentStateMode == DocumentStateModeResult.BuildMode)) {
+			if (!(this.document.DocumentStateMode == DocumentStateModeResult.loading)) {
 			}
 			if (isManuals) {
 				Rise_OnNewRow(this, new RowArgs(row));

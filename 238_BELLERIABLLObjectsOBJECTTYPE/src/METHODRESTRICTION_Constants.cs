@@ -36,15 +36,15 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			
 			// The document and row type attributes tell the journal which rows the reference
 			// column points to.
-			column = new FDJournalParameterColumn(Part, rm.GetString(Part, culture), ColumnSortType.Ascending, culture.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+			column = new FDJournalParameterColumn(Part, rm.GetString(Part, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 			column.CustomAttributeSet(@"DocumentTypeName", @"OBJECTTYPE");
 			column.CustomAttributeSet(@"RowTypeName", @"PART");
             result.Add(column);
-			column = new FDJournalParameterColumn(Method, rm.GetString(Method, culture), ColumnSortType.Ascending, culture.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
+			column = new FDJournalParameterColumn(Method, rm.GetString(Method, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(FieldRow));
 			column.CustomAttributeSet(@"DocumentTypeName", @"OBJECTTYPE");
 			column.CustomAttributeSet(@"RowTypeName", @"TYPEMENU");
             result.Add(column);
-			column = new FDJournalParameterColumn(IsRestricted, rm.GetString(IsRestricted, culture), ColumnSortType.Ascending, culture.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
+			column = new FDJournalParameterColumn(IsRestricted, rm.GetString(IsRestricted, culture), ColumnSortType.AsString, culture.Name, false, true, System.Data.DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet(@"EnumName", @"Boolean");
             result.Add(column);
             return result;

@@ -4,7 +4,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Globalization;
 using System.Text;
-using System.Transactions;
 using System.Linq.Expressions;
 using System.Linq;
 using BELLERIA.Common;
@@ -66,40 +65,40 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // Sequence is the only column sorted ascending and the only one typed Int64. Captions
             // come from the OBJECTMODE_DefView resources, keyed by the field-name constants.
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.Sequence, RM.GetString(OBJECTMODE_Constants.Sequence, culture),
-                ColumnSortType.Asc, culture ?.Name, false, true, DbType.Int64, typeof(FieldInt));
+                ColumnSortType.AsNumeric, culture ?.Name, false, true, DbType.Int64, typeof(FieldInt));
             RetList.Add(col);
 
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.Name, RM.GetString(OBJECTMODE_Constants.Name, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldString));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
             RetList.Add(col);
 
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.Caption, RM.GetString(OBJECTMODE_Constants.Caption, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             RetList.Add(col);
 
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.DefaultMode, RM.GetString(OBJECTMODE_Constants.DefaultMode, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
 
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.TheComment, RM.GetString(OBJECTMODE_Constants.TheComment, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             RetList.Add(col);
 
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowExcel, RM.GetString(OBJECTMODE_Constants.AllowExcel, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowWord, RM.GetString(OBJECTMODE_Constants.AllowWord, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowXML, RM.GetString(OBJECTMODE_Constants.AllowXML, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowReport, RM.GetString(OBJECTMODE_Constants.AllowReport, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
 
@@ -117,36 +116,36 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             System.Resources.ResourceManager RM = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.viewOBJECTMODE.ResourceManager;
 
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowReport, RM.GetString(OBJECTMODE_Constants.AllowReport, culture),
-            ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowWord, RM.GetString(OBJECTMODE_Constants.AllowWord, culture),
-            ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowXML, RM.GetString(OBJECTMODE_Constants.AllowXML, culture),
-            ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.DefaultMode, RM.GetString(OBJECTMODE_Constants.DefaultMode, culture),
-            ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.AllowExcel, RM.GetString(OBJECTMODE_Constants.AllowExcel, culture),
-            ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.Name, RM.GetString(OBJECTMODE_Constants.Name, culture),
-            ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldString));
+            ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.Sequence, RM.GetString(OBJECTMODE_Constants.Sequence, culture),
-                ColumnSortType.Asc, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+                ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.Caption, RM.GetString(OBJECTMODE_Constants.Caption, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             RetList.Add(col);
             col = new FDJournalParameterColumn(OBJECTMODE_Constants.TheComment, RM.GetString(OBJECTMODE_Constants.TheComment, culture),
-                ColumnSortType.Unsorted, culture?.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+                ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             RetList.Add(col);
 
             return RetList;
@@ -263,7 +262,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             if (document == null) return null;
             // The ReadOnly check is skipped for a document still in the Created state, so rows can
             // be added while it is being built even if it already reports ReadOnly.
-            if (document.DocumentStateMode != DocumentStateModeResult.Created && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
@@ -271,7 +270,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // While the document is in the Created state, rows are added silently. No before/after
             // new-row events are raised, so handlers cannot cancel rows built during creation.
             bool raiseEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Created)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raiseEvents = false;
             }
@@ -287,7 +286,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 if (cancelArgs.Cancel)
                 {
                     base.Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason,
-                        InfoEventArg.InfoEventType.Warning));
+                        InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -299,7 +298,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
              // Numbering is skipped in the Created state, so such rows keep whatever Sequence the
              // constructor gives them. The number is requested only after the row has been added
              // to the collection and marked new, and the row itself is passed to the numerator.
-             if (!(document.DocumentStateMode == DocumentStateModeResult.Created))
+             if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 row.FIELD_Sequence.Value =
                     (int)document.Manager.NumeratorGetNewNumber(row, new Guid("773a0ba2-6669-4657-a5af-2466214217e4"), "%P");

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Constants;
 using BELLERIA.Common;
@@ -304,7 +303,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
       private void initRow(IRowCollection parent, IRow parentRow) 
       {
-      rowDataType_ = RowDataType.Line;
+      rowDataType_ = RowDataType.Collection;
       current_caption_ = SystemUtils.StringFromBase64String("0KDQtdC20LjQvCDRgNCw0LHQvtGC0Ys=");
         // The whole portion of Document described in some Template.  
         if (this.document_ != null && !isTemplate_)  

@@ -3,7 +3,6 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using Fields = BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
@@ -74,7 +73,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // culture?.Name passes null for a null culture instead of throwing. Captions come from
             // the OBJECTTYPE_DefView resources, keyed by the same constant as the column name.
             col = new FDJournalParameterColumn(Package, rm.GetString(Package, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 
             // Package references a GENPACKAGE document. Both the document type and the row type
             // name are set to GENPACKAGE.
@@ -85,21 +84,21 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(Caption, rm.GetString(Caption, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
                 
                 pars.Add(col);
                 
 
                 col = new FDJournalParameterColumn(Name, rm.GetString(Name, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 
                 pars.Add(col);
                 
 
                 col = new FDJournalParameterColumn(IsSingleInstance, rm.GetString(IsSingleInstance, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 // Boolean-like fields are shown as enum columns bound to the "Boolean" enum rather
                 // than as bool columns.
@@ -109,7 +108,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(ChooseView, rm.GetString(ChooseView, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 
                 // ChooseView points at PARTVIEW rows inside OBJECTTYPE documents, which is why it
                 // uses FieldRow rather than GalbeTec.
@@ -120,7 +119,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(AllowRefToObject, rm.GetString(AllowRefToObject, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -128,7 +127,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(AllowSearch, rm.GetString(AllowSearch, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -136,7 +135,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(ReplicaType, rm.GetString(ReplicaType, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 // ReplicaType uses the "ReplicationType" enum, the only enum column here that is
                 // not Boolean.
@@ -148,21 +147,21 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 // The comment column uses the localized memo field type, while Name stays a plain
                 // string and Caption is localized.
                 col = new FDJournalParameterColumn(TheComment, rm.GetString(TheComment, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
 
                 
                 pars.Add(col);
                 
 
                 col = new FDJournalParameterColumn(shablonBrief, rm.GetString(shablonBrief, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
                 
                 pars.Add(col);
                 
 
                 col = new FDJournalParameterColumn(IsJournalChange, rm.GetString(IsJournalChange, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -187,7 +186,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 // Here the type columns begin with AllowRefToObject and end with Package, still
                 // after the shared system columns.
                 col = new FDJournalParameterColumn(AllowRefToObject, rm.GetString(AllowRefToObject, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -195,7 +194,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(ReplicaType, rm.GetString(ReplicaType, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "ReplicationType");
 
@@ -203,7 +202,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(AllowSearch, rm.GetString(AllowSearch, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -211,7 +210,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(IsSingleInstance, rm.GetString(IsSingleInstance, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -219,21 +218,21 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(Name, rm.GetString(Name, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 
                 pars.Add(col);
                 
 
                 col = new FDJournalParameterColumn(Caption, rm.GetString(Caption, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
                 
                 pars.Add(col);
                 
 
                 col = new FDJournalParameterColumn(IsJournalChange, rm.GetString(IsJournalChange, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 
                 col.CustomAttributeSet("EnumName", (object) "Boolean");
 
@@ -241,7 +240,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(ChooseView, rm.GetString(ChooseView, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 
                 // The attributes must match those in the default view, or the two views resolve
                 // ChooseView differently.
@@ -252,7 +251,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 
 
                 col = new FDJournalParameterColumn(shablonBrief, rm.GetString(shablonBrief, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
                 
                 pars.Add(col);
@@ -260,7 +259,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
                 // Package keeps the same GENPACKAGE attributes here as in the default view.
                 col = new FDJournalParameterColumn(Package, rm.GetString(Package, culture),
-                        ColumnSortType.NotSorted, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                        ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 
                 col.CustomAttributeSet("DocumentTypeName", (object) "GENPACKAGE");
                 col.CustomAttributeSet("RowTypeName", (object) "GENPACKAGE");
@@ -399,7 +398,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // LinkCheck mode skips the ReadOnly refusal, so rows can still be created on a
             // read-only document during a link check. Every other mode returns null on a read-only
             // document rather than throwing.
-            if (document.DocumentStateMode != DocumentStateModeResult.LinkCheck &&
+            if (document.DocumentStateMode != DocumentStateModeResult.loading &&
                 Document.ReadOnly) // Лучше вернуть null, чем exception в случае ReadOnly
             {
                 return null;
@@ -408,7 +407,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             bool event_all = true;
             // During LinkCheck the row is added without raising any before or after events, so
             // subscribers cannot cancel it or react to it.
-            if (document.DocumentStateMode == DocumentStateModeResult.LinkCheck)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 event_all = false;
             }
@@ -427,7 +426,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 // above.
                 if (args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

@@ -3,12 +3,10 @@ using System.Data.Common;
 using System.Data;
 using BELLERIA.BLL;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
@@ -276,7 +274,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// ParentTreeRowID assignment and the subscriber registration at the end.
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow){
-			rowDataType_ = RowDataType.Normal;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ =SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8g0LTQvtC60YPQvNC10L3RgtCw");
 
 			if(this.document_!=null && !this.isTemplate_)
@@ -309,7 +307,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				Target_.ParentRow=this;
 				fieldAdd(DOCEVENTS_Constants.Target,Target_); 
 
-				Target_.AssignValue(new BELLERIA.BLL.Common.Types.RowInfo("{R0VORVJBVE9SX1RBUkdFVA==}{3v9RObxhsEmqKe86+8JBpw==}{QyMuTkVUINCc0J7QlNCV0JvQrCA=}{R0VOUEFDS0FHRQ==}{jFOhEqjucUqcjlJcF1/B6w==}{0JHQsNC30L7QstCw0Y8g0L/QvtGB0YLQsNCy0LrQsA==}"));
+				Target_.AssignValue(new BELLERIA.BLL.RowInfo("{R0VORVJBVE9SX1RBUkdFVA==}{3v9RObxhsEmqKe86+8JBpw==}{QyMuTkVUINCc0J7QlNCV0JvQrCA=}{R0VOUEFDS0FHRQ==}{jFOhEqjucUqcjlJcF1/B6w==}{0JHQsNC30L7QstCw0Y8g0L/QvtGB0YLQsNCy0LrQsA==}"));
 
 				object[] BllEvent_c = new object[] { 
 					-1 };
@@ -598,20 +596,20 @@ manager_,
 
 			// The column carries the referenced document and row type so the list can resolve the
 			// reference. Keep these values in step with the Target_c values in initRow.
-			col = new FDJournalParameterColumn(DOCEVENTS_Constants.Target, rm.GetString(DOCEVENTS_Constants.Target, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+			col = new FDJournalParameterColumn(DOCEVENTS_Constants.Target, rm.GetString(DOCEVENTS_Constants.Target, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
 				col.CustomAttributeSet("DocumentTypeName", (object)"GENPACKAGE");
 				col.CustomAttributeSet("RowTypeName", (object)"GENERATOR_TARGET");
 			columns.Add(col);
-			col = new FDJournalParameterColumn(DOCEVENTS_Constants.BllEvent, rm.GetString(DOCEVENTS_Constants.BllEvent, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+			col = new FDJournalParameterColumn(DOCEVENTS_Constants.BllEvent, rm.GetString(DOCEVENTS_Constants.BllEvent, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
 				col.CustomAttributeSet("EnumName", (object)"BLLDocumentEvents");
 			columns.Add(col);
-			col = new FDJournalParameterColumn(DOCEVENTS_Constants.EventCode, rm.GetString(DOCEVENTS_Constants.EventCode, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+			col = new FDJournalParameterColumn(DOCEVENTS_Constants.EventCode, rm.GetString(DOCEVENTS_Constants.EventCode, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(col);
-			col = new FDJournalParameterColumn(DOCEVENTS_Constants.AssemblyName, rm.GetString(DOCEVENTS_Constants.AssemblyName, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			col = new FDJournalParameterColumn(DOCEVENTS_Constants.AssemblyName, rm.GetString(DOCEVENTS_Constants.AssemblyName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(col);
-			col = new FDJournalParameterColumn(DOCEVENTS_Constants.ClassName, rm.GetString(DOCEVENTS_Constants.ClassName, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			col = new FDJournalParameterColumn(DOCEVENTS_Constants.ClassName, rm.GetString(DOCEVENTS_Constants.ClassName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(col);
-			col = new FDJournalParameterColumn(DOCEVENTS_Constants.ClassConfig, rm.GetString(DOCEVENTS_Constants.ClassConfig, culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+			col = new FDJournalParameterColumn(DOCEVENTS_Constants.ClassConfig, rm.GetString(DOCEVENTS_Constants.ClassConfig, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(col);
 			return columns;
 		}

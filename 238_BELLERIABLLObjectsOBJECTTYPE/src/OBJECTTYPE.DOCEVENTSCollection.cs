@@ -7,7 +7,6 @@ using System.Data;
 using System.Linq;
 using BELLERIA.BLL;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
@@ -191,7 +190,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			// Designer mode may add rows even to a read-only document. Everywhere else, read-only
 			// blocks the add.
-			if (document.DocumentStateMode != DocumentStateModeResult.Designer
+			if (document.DocumentStateMode != DocumentStateModeResult.loading
 				&& Document.ReadOnly)
 			{
 				return null;
@@ -201,7 +200,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			// In designer mode the before-new-row and new-row events are skipped, so the row is
 			// added without a chance to cancel it.
-			if (document.DocumentStateMode == DocumentStateModeResult.Designer)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				recursive = false;
 			}
@@ -219,7 +218,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// warning, and the caller gets null.
 				if (args.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
 							result.Dispose();
 							result = null;
 					return null;

@@ -11,7 +11,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
     /// Adding a field means touching the constant, the property pair, initRow and loadFieldsBack
     /// together.
     /// </summary>
-    public class OBJECTTYPE : BELLERIA.BLL.Document.Row, Document.IRow, Document.IRowEvents
+    public class OBJECTTYPE : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLERIA.BLL.Document.IRowEvents
     {
         protected new BELLERIA.BLL.Document.IRow rowtemplate; //OBJECTTYPE
 
@@ -27,7 +27,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             get { return FIELD_Package.ViewValue == null ? String.Empty : FIELD_Package.ViewValue.ToString(); }
         }
         private GalbeTec Package_ = null;
-        public Document.IDocument Package
+        public BELLERIA.BLL.Document.IDocument Package
         {
             get
             {
@@ -131,7 +131,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             get { return FIELD_ChooseView.ViewValue == null ? String.Empty : FIELD_ChooseView.ViewValue.ToString(); }
         }
         private FieldRow ChooseView_ = null;
-        public Document.IRow ChooseView
+        public BELLERIA.BLL.Document.IRow ChooseView
         {
             get
             {
@@ -292,7 +292,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// This overload alone marks the row as new and writes the given ID. The write happens
         /// under onload, after initRow has built the fields.
         /// </summary>
-        public OBJECTTYPE(Document.IRowCollection parent, Document.IRow parentRow, Guid IDnew)
+        public OBJECTTYPE(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, Guid IDnew)
             : base(parent, parentRow)
         {
             BeforeConstructor_ManualCode();
@@ -309,7 +309,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             AfterConstructor_ManualCode();
         }
-        public OBJECTTYPE(Document.IRowCollection parent, Document.IRow parentRow)
+        public OBJECTTYPE(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
             : base(parent, parentRow)
         {
             BeforeConstructor_ManualCode();
@@ -320,7 +320,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             AfterConstructor_ManualCode();
         }
-        public OBJECTTYPE(Document.IRowCollection parent, Document.IRow parentRow, Document.IRow parentTreeRow)
+        public OBJECTTYPE(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow)
             : base(parent, parentRow, parentTreeRow)
         {
             BeforeConstructor_ManualCode();
@@ -331,7 +331,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             
             AfterConstructor_ManualCode();
         }
-        public OBJECTTYPE(Document.IDocument document, Document.IRowCollection parent, Document.IRow parentRow, Document.IRow parentTreeRow, bool template)
+        public OBJECTTYPE(BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template)
             : base(document, parent, parentRow, parentTreeRow, template)
         {
             BeforeConstructor_ManualCode();
@@ -342,7 +342,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             AfterConstructor_ManualCode();
         }
-        public OBJECTTYPE(Document.IDocument document, Document.IRowCollection parent, Document.IRow parentRow, bool template)
+        public OBJECTTYPE(BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template)
             : base(document, parent, parentRow, template)
         {
             BeforeConstructor_ManualCode();
@@ -353,7 +353,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             AfterConstructor_ManualCode();
         }
-        public OBJECTTYPE(IDocumentManager manager, Document.IDocument document, Document.IRowCollection parent, Document.IRow parentRow, Document.IRow parentTreeRow, bool template, string typeName)
+        public OBJECTTYPE(IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName)
             : base(manager, document, parent, parentRow, parentTreeRow, template, typeName)
         {
             BeforeConstructor_ManualCode();
@@ -364,7 +364,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             AfterConstructor_ManualCode();
         }
-        public OBJECTTYPE(IDocumentManager manager, Document.IDocument document, Document.IRowCollection parent, Document.IRow parentRow, bool template, string typeName)
+        public OBJECTTYPE(IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName)
             : base(manager, document, parent, parentRow, template, typeName)
         {
             BeforeConstructor_ManualCode();
@@ -375,9 +375,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             AfterConstructor_ManualCode();
         }
-        private void initRow(Document.IRowCollection parent, Document.IRow parentRow)
+        private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            rowDataType_ = RowDataType.Possible;
+            rowDataType_ = RowDataType.Row;
             // The row caption is kept as a Base64 string and decoded at run time. Keep it as an
             // encoded value so the text survives the file encoding.
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQuNC/INC+0LHRitC10LrRgtCw");
@@ -447,7 +447,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             ChooseView_ = new FieldRow(F_N_ChooseView, Guid.Empty, ((IRow)this).Manager, "PARTVIEW", "OBJECTTYPE", this);
             // The view list is filtered to DocumentID equal to this row's DocumentID as it stands
             // during initRow. A later change of DocumentID does not update this filter.
-            ChooseView_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.EQUAL, DocumentID);
+            ChooseView_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
             ChooseView_.CodeName = @"RowReference";
             ChooseView_.AllowDBNull = true;
             ChooseView_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/RgNC10LTRgdGC0LDQstC70LXQvdC40LUg0LTQu9GPINCy0YvQsdC+0YDQsA==");
@@ -515,7 +515,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             // The row registers itself only with documents that implement IObjectSubscriber. Other
             // documents are not notified.
-            if (Document is Document.IObjectSubscriber)
+            if (Document is BELLERIA.BLL.Document.IObjectSubscriber)
             {
                 ((IObjectSubscriber)Document).SubScribe_Row(this);
             }
@@ -560,7 +560,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// This type has no child collections. Every key, including one for a template or a blank
         /// key, yields null.
         /// </summary>
-        public override Document.IRowCollection PieceByKey(string Key)
+        public override BELLERIA.BLL.Document.IRowCollection PieceByKey(string Key)
         {
             if (isTemplate_ == true)
                 return null;
@@ -575,7 +575,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// <summary>
         /// The interface member forwards to the override, so both paths apply the same rules.
         /// </summary>
-        string Document.IRow.Summary
+        string BELLERIA.BLL.Document.IRow.Summary
         {
             get
             {
@@ -638,7 +638,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         
         #region other
 
-        public override Document.IRow Copy()
+        public override BELLERIA.BLL.Document.IRow Copy()
         {
             // The copy is built as a non-template row with the same manager, document, parents and
             // type name. isCopy_ is set before CopyTo, so field copying already sees the row as a
@@ -649,7 +649,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             return retrow;
         }
 
-        public override void CopyTo(Document.IRow row)
+        public override void CopyTo(BELLERIA.BLL.Document.IRow row)
         {
             base.CopyTo(row);
         }
@@ -696,9 +696,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             get { return false; }
         }
 
-        protected override void setCollectionInCopy(Document.Row row_in)
+        protected override void setCollectionInCopy(BELLERIA.BLL.Document.Row row_in)
         {
-            base.setCollectionInCopy((Document.Row)row_in);
+            base.setCollectionInCopy((BELLERIA.BLL.Document.Row)row_in);
         }
 
         #endregion

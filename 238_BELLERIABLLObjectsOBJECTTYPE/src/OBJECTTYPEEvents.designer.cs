@@ -3,11 +3,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
-using ValdeLor.Utils;
-using ValdeLor.Utils.Connection;
-using ValdeLorConst;
-using ValdeLorConst.Postgresql;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {

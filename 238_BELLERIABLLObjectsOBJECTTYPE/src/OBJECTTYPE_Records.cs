@@ -6,12 +6,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Objects.GENPACKAGE;
 using BELLERIA.Common;
 
 	namespace BELLERIA.BLL.Objects.OBJECTTYPE
@@ -119,7 +114,7 @@ if (virtual_) return null;
 if (document == null) return null;
 // Outside suppressed-state mode a read-only document gets no new rows. In mSuppressStatedocument
 // mode the ReadOnly check is skipped, so rows can still be added to a read-only document.
-if (document.DocumentStateMode != DocumentStateModeResult.mSuppressStatedocument)
+if (document.DocumentStateMode != DocumentStateModeResult.loading)
     if (Document.ReadOnly)
     {
         return null;
@@ -129,7 +124,7 @@ if (document.DocumentStateMode != DocumentStateModeResult.mSuppressStatedocument
  // runs, so rowargs.Cancel stays at whatever RowCancelArgs starts with.
  bool rowUIevents = true;
 
-if (document.DocumentStateMode == DocumentStateModeResult.mSuppressStatedocument)
+if (document.DocumentStateMode == DocumentStateModeResult.loading)
 {
     rowUIevents = false;
 }
@@ -155,7 +150,7 @@ if (rowargs.Cancel)
 {  
 if (rowUIevents)
 {
-	Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowargs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.ieterror));
+	Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowargs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
              row.Dispose();
 	row = null;
 	return null;
@@ -168,7 +163,7 @@ if (rowUIevents)
 		row.IsNew = true;
 Add(row);
 
-if (!(document.DocumentStateMode == DocumentStateModeResult.mSuppressStatedocument))
+if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 {
 }
 		if (rowUIevents)
@@ -501,7 +496,7 @@ public ExtenderInterface(BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
 
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.rdtData;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
  			current_caption_ = SystemUtils.StringFromBase64String("0JjQvdGC0LXRgNGE0LXQudGB0Ysg0YDQsNGB0YjQuNGA0LXQvdC40Y8=");
 
 // Template rows and rows without a document get no row template from the document.
@@ -851,12 +846,12 @@ System.Resources.ResourceManager ResourceManager = BELLERIA.BLL.Objects.OBJECTTY
 // resource manager's default culture.
 ViewColumn = new
 BELLERIA.BLL.Common.FDJournalParameterColumn
-("TheName", ResourceManager.GetString("TheName", culture), ColumnSortType.ColumnNotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+("TheName", ResourceManager.GetString("TheName", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 defview.Add(ViewColumn);
 
 ViewColumn = new
 BELLERIA.BLL.Common.FDJournalParameterColumn
-(TargetPlatform, ResourceManager.GetString(TargetPlatform, culture), ColumnSortType.ColumnNotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+(TargetPlatform, ResourceManager.GetString(TargetPlatform, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 // The referenced document and row type are attached so the journal can resolve the reference
 // column.
 ViewColumn.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
@@ -865,12 +860,12 @@ defview.Add(ViewColumn);
 
 ViewColumn = new
 BELLERIA.BLL.Common.FDJournalParameterColumn
-("TheObject", ResourceManager.GetString("TheObject", culture), ColumnSortType.ColumnNotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+("TheObject", ResourceManager.GetString("TheObject", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 defview.Add(ViewColumn);
 
 ViewColumn = new
 BELLERIA.BLL.Common.FDJournalParameterColumn
-("TheConfig", ResourceManager.GetString("TheConfig", culture), ColumnSortType.ColumnNotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+("TheConfig", ResourceManager.GetString("TheConfig", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 defview.Add(ViewColumn);
 
 			return defview;
@@ -988,7 +983,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	// Outside suppressed-state mode a read-only document gets no new rows. In
 	// mSuppressStatedocument mode the ReadOnly check is skipped, so rows can still be added to a
 	// read-only document.
-	if (document.DocumentStateMode != DocumentStateModeResult.mSuppressStatedocument)
+	if (document.DocumentStateMode != DocumentStateModeResult.loading)
 		if (Document.ReadOnly)
 		{
 			return null;
@@ -998,7 +993,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	 // runs, so rowargs.Cancel stays at whatever RowCancelArgs starts with.
 	 bool rowUIevents = true;
 
-	if (document.DocumentStateMode == DocumentStateModeResult.mSuppressStatedocument)
+	if (document.DocumentStateMode == DocumentStateModeResult.loading)
 	{
 	    rowUIevents = false;
 	}
@@ -1024,7 +1019,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	{  
 	if (rowUIevents)
 	{
-		Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowargs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.ieterror));
+		Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowargs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
 		 row.Dispose();
 		row = null;
 		return null;
@@ -1037,7 +1032,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			row.IsNew = true;
 	Add(row);
 
-	if (!(document.DocumentStateMode == DocumentStateModeResult.mSuppressStatedocument))
+	if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 	{
 	}
 			if (rowUIevents)

@@ -468,7 +468,7 @@ public class PART : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLE
 	/// </summary>
 	private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 	{
-		rowDataType_ = BELLERIA.BLL.Document.RowDataType.Object;
+		rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 		current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQsNC30LTQtdC7");
 		// The row template is looked up only for real rows that belong to a document, never for a
 		// template row itself.
@@ -563,7 +563,7 @@ public class PART : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLE
 	// The default filter limits the choices to rows whose DocumentID equals this row's DocumentID,
 	// so a hook can only reference a menu of the same document.
 	OnCreateAction_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 
-							0, "", "DocumentID", FDFilter_operand.Equal , DocumentID);
+							0, "", "DocumentID", FDFilter_operand.equal , DocumentID);
 	
 	OnCreateAction_.CodeName = "RowReference";
 	OnCreateAction_.AllowDBNull = true;
@@ -579,7 +579,7 @@ public class PART : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLE
 					, this};
 	OnSaveAction_ = new BELLERIA.BLL.Fields.FieldRow(F_N_OnSaveAction, _OnSaveAction_construct);
 	OnSaveAction_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 
-							0, "", "DocumentID", FDFilter_operand.Equal , DocumentID);
+							0, "", "DocumentID", FDFilter_operand.equal , DocumentID);
 	
 	OnSaveAction_.CodeName = "RowReference";
 	OnSaveAction_.AllowDBNull = true;
@@ -595,7 +595,7 @@ public class PART : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLE
 					, this};
 	OnRunAction_ = new BELLERIA.BLL.Fields.FieldRow(F_N_OnRunAction, _OnRunAction_construct);
 	OnRunAction_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 
-							0, "", "DocumentID", FDFilter_operand.Equal , DocumentID);
+							0, "", "DocumentID", FDFilter_operand.equal , DocumentID);
 	
 	OnRunAction_.CodeName = "RowReference";
 	OnRunAction_.AllowDBNull = true;
@@ -611,7 +611,7 @@ public class PART : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLE
 					, this};
 	OnDeleteAction_ = new BELLERIA.BLL.Fields.FieldRow(F_N_OnDeleteAction, _OnDeleteAction_construct);
 	OnDeleteAction_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 
-							0, "", "DocumentID", FDFilter_operand.Equal , DocumentID);
+							0, "", "DocumentID", FDFilter_operand.equal , DocumentID);
 	
 	OnDeleteAction_.CodeName = "RowReference";
 	OnDeleteAction_.AllowDBNull = true;
@@ -674,7 +674,7 @@ public class PART : BELLERIA.BLL.Document.Row, BELLERIA.BLL.Document.IRow, BELLE
 					, this};
 	ChooseView_ = new BELLERIA.BLL.Fields.FieldRow(F_N_ChooseView, _ChooseView_construct);
 	ChooseView_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 
-							0, "", "DocumentID", FDFilter_operand.Equal , DocumentID);
+							0, "", "DocumentID", FDFilter_operand.equal , DocumentID);
 	
 	ChooseView_.CodeName = "RowReference";
 	ChooseView_.AllowDBNull = true;
@@ -716,53 +716,53 @@ Journal_.OnChange += new BELLERIA.BLL.Document.Events.FieldEvent(Journal_OnChang
 
 
 
-		FIELDCollection_ = new FIELDCollection(FIELDKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		FIELDCollection_ = new FIELDCollection(FIELDKey, (Document)parent.Document, this);
 		PieceCollectionAdd(FIELDKey, FIELDCollection_);
 
 
-		PARTMENUCollection_ = new PARTMENUCollection(PARTMENUKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		PARTMENUCollection_ = new PARTMENUCollection(PARTMENUKey, (Document)parent.Document, this);
 		PieceCollectionAdd(PARTMENUKey, PARTMENUCollection_);
 
 
-		UNIQUECONSTRAINTCollection_ = new UNIQUECONSTRAINTCollection(UNIQUECONSTRAINTKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		UNIQUECONSTRAINTCollection_ = new UNIQUECONSTRAINTCollection(UNIQUECONSTRAINTKey, (Document)parent.Document, this);
 		PieceCollectionAdd(UNIQUECONSTRAINTKey, UNIQUECONSTRAINTCollection_);
 
 
-		PARTVIEWCollection_ = new PARTVIEWCollection(PARTVIEWKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		PARTVIEWCollection_ = new PARTVIEWCollection(PARTVIEWKey, (Document)parent.Document, this);
 		PieceCollectionAdd(PARTVIEWKey, PARTVIEWCollection_);
 
 
-		ExtenderInterfaceCollection_ = new ExtenderInterfaceCollection(ExtenderInterfaceKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		ExtenderInterfaceCollection_ = new ExtenderInterfaceCollection(ExtenderInterfaceKey, (Document)parent.Document, this);
 		PieceCollectionAdd(ExtenderInterfaceKey, ExtenderInterfaceCollection_);
 
 
-		ROWUIEVENTSCollection_ = new ROWUIEVENTSCollection(ROWUIEVENTSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		ROWUIEVENTSCollection_ = new ROWUIEVENTSCollection(ROWUIEVENTSKey, (Document)parent.Document, this);
 		PieceCollectionAdd(ROWUIEVENTSKey, ROWUIEVENTSCollection_);
 
 
-		ROWCOLLUIEVENTSCollection_ = new ROWCOLLUIEVENTSCollection(ROWCOLLUIEVENTSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		ROWCOLLUIEVENTSCollection_ = new ROWCOLLUIEVENTSCollection(ROWCOLLUIEVENTSKey, (Document)parent.Document, this);
 		PieceCollectionAdd(ROWCOLLUIEVENTSKey, ROWCOLLUIEVENTSCollection_);
 
 
-		ROWEVENTSCollection_ = new ROWEVENTSCollection(ROWEVENTSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		ROWEVENTSCollection_ = new ROWEVENTSCollection(ROWEVENTSKey, (Document)parent.Document, this);
 		PieceCollectionAdd(ROWEVENTSKey, ROWEVENTSCollection_);
 
 
-		ROWCOLLEVENTSCollection_ = new ROWCOLLEVENTSCollection(ROWCOLLEVENTSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		ROWCOLLEVENTSCollection_ = new ROWCOLLEVENTSCollection(ROWCOLLEVENTSKey, (Document)parent.Document, this);
 		PieceCollectionAdd(ROWCOLLEVENTSKey, ROWCOLLEVENTSCollection_);
 
 
-		PARTCOLLMENUCollection_ = new PARTCOLLMENUCollection(PARTCOLLMENUKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		PARTCOLLMENUCollection_ = new PARTCOLLMENUCollection(PARTCOLLMENUKey, (Document)parent.Document, this);
 		PieceCollectionAdd(PARTCOLLMENUKey, PARTCOLLMENUCollection_);
 
 
-		PART_EXTENDERCollection_ = new PART_EXTENDERCollection(PART_EXTENDERKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+		PART_EXTENDERCollection_ = new PART_EXTENDERCollection(PART_EXTENDERKey, (Document)parent.Document, this);
 		PieceCollectionAdd(PART_EXTENDERKey, PART_EXTENDERCollection_);
 
 
 		// The nested PART collection is given ParentRow as well as this row, which places
 		// sub-sections under the same owner row as this one.
-		PARTCollection_ = new PARTCollection("PART", (BELLERIA.BLL.Document.Document)parent.Document, ParentRow, this);
+		PARTCollection_ = new PARTCollection("PART", (Document)parent.Document, ParentRow, this);
 		PieceCollectionAdd("PART", PARTCollection_);
 		}
 		// ParentTreeRowID exists only in some field layouts; when it is there, a missing tree

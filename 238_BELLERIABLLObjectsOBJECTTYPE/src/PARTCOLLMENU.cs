@@ -425,7 +425,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		
 		void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Register;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtNGLINGA0LDQt9C00LXQu9Cw");
 
 			// The template is fetched only for a real row that has a document. Template rows skip
@@ -449,7 +449,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// Default target is assigned as a packed RowInfo string rather than a Guid. It goes
 			// through AssignValue while onload is still true, so the default counts as loaded
 			// data, not as a user edit.
-			Target_.AssignValue(new BELLERIA.BLL.Common.Types.RowInfo("{R0VORVJBVE9SX1RBUkdFVA==}{HoN9RFkvVUewq1yxLM9LCg==}{QyMgVUkgQ29udHJvbCDQn9GA0LjQu9C+0LbQtdC90LjQtSA=}{R0VOUEFDS0FHRQ==}{jFOhEqjucUqcjlJcF1/B6w==}{0JHQsNC30L7QstCw0Y8g0L/QvtGB0YLQsNCy0LrQsA==}"));
+			Target_.AssignValue(new BELLERIA.BLL.RowInfo("{R0VORVJBVE9SX1RBUkdFVA==}{HoN9RFkvVUewq1yxLM9LCg==}{QyMgVUkgQ29udHJvbCDQn9GA0LjQu9C+0LbQtdC90LjQtSA=}{R0VOUEFDS0FHRQ==}{jFOhEqjucUqcjlJcF1/B6w==}{0JHQsNC30L7QstCw0Y8g0L/QvtGB0YLQsNCy0LrQsA==}"));
 			Name_ = new BELLERIA.BLL.Fields.FieldString(F_N_Name, string.Empty);
 			Name_.MaxLength = 64;
 			Name_.CodeName = "SystemCode";

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
@@ -207,7 +205,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Main;
+			rowDataType_ = RowDataType.Collection;
 
 			current_caption_ = SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQvNC10YLQvtC00L7QsiDRgNCw0LfQtNC10LvQsA==");
 			// Template rows and rows without a document get no row template.
@@ -226,7 +224,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// The menu reference is first filtered by DocumentID, so it can only point to menu
 			// rows of the same document.
 			TheCOLLMenu_ = new FieldRow(F_N_TheCOLLMenu, Guid.Empty, this.Manager, "PARTCOLLMENU", "OBJECTTYPE", this);
-			TheCOLLMenu_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.eq, this.DocumentID);
+			TheCOLLMenu_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
 			TheCOLLMenu_.CodeName = "RowReference";
 			TheCOLLMenu_.AllowDBNull = false;
 			TheCOLLMenu_.Caption = SystemUtils.StringFromBase64String("0JzQtdGC0L7QtCDRgNCw0LfQtNC10LvQsA==");
@@ -268,13 +266,13 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void TheCOLLMenu_OnFieldFilter(object sender, FieldFilterArgs e)
 		{
-			IFDFilterGroup root = e.GetGroup("78287a9338ec4bd19d38046e542c3335", FDFilterGroup_operand.and, true);
+			IFDFilterGroup root = e.GetGroup("78287a9338ec4bd19d38046e542c3335", FDFilterGroup_operand.AND, true);
 			IFDFilterGroup fgroup = null;
 			System.Object val; Guid tid; IFDFilterGroup fg; 
 				{
-					fg = root.AddFilterGroup(FDFilterGroup_operand.and, 1, "", "e6bd5d920281441d9a9a1d63718f4ad9");
+					fg = root.AddFilterGroup(FDFilterGroup_operand.AND, 1, "", "e6bd5d920281441d9a9a1d63718f4ad9");
 					val = ((STRUCTRESTRICTION)this.ParentRow).FIELD_Struct.RowID;
-					fg.AddFilter("Row_ParentRowID", FDFilter_operand.eq, val);
+					fg.AddFilter("Row_ParentRowID", FDFilter_operand.equal, val);
 				}
 		}
 

@@ -7,11 +7,8 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Data.Common;
 
-using FDBase;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -56,15 +53,15 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             ResourceManager resManager = new ResourceManager(typeof(Resources.PARTCOLLMENURESTRICT_DefView));
 
-			c = new FDJournalParameterColumn(Sequence, resManager.GetString(Sequence, culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+			c = new FDJournalParameterColumn(Sequence, resManager.GetString(Sequence, culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 			cls.Add(c);
 			// The menu reference column points to PARTCOLLMENU rows of an OBJECTTYPE document, the
 			// same target as the row's own filter.
-			c = new FDJournalParameterColumn(TheCOLLMenu, resManager.GetString(TheCOLLMenu, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
+			c = new FDJournalParameterColumn(TheCOLLMenu, resManager.GetString(TheCOLLMenu, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
 			c.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			c.CustomAttributeSet("RowTypeName", "PARTCOLLMENU");
 			cls.Add(c);
-			c = new FDJournalParameterColumn(AllowIt, resManager.GetString(AllowIt, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+			c = new FDJournalParameterColumn(AllowIt, resManager.GetString(AllowIt, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 			c.CustomAttributeSet("EnumName", "Boolean");
 			cls.Add(c);
 			return cls;

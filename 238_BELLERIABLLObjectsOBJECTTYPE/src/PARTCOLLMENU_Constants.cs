@@ -10,11 +10,8 @@ using System.Data;
 using System.Data.SqlTypes;
 using System.Data.Common;
 
-using FDBase;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -79,35 +76,35 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			// Target is a row reference into GENERATOR_TARGET rows of a GENPACKAGE document. The
 			// two custom attributes tell the column where to look the reference up.
-			c = new FDJournalParameterColumn(Target, resManager.GetString(Target, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
+			c = new FDJournalParameterColumn(Target, resManager.GetString(Target, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
 			c.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
 			c.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
 			cls.Add(c);
-			c = new FDJournalParameterColumn(Name, resManager.GetString(Name, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			c = new FDJournalParameterColumn(Name, resManager.GetString(Name, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			cls.Add(c);
-			c = new FDJournalParameterColumn(Caption, resManager.GetString(Caption, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			c = new FDJournalParameterColumn(Caption, resManager.GetString(Caption, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			cls.Add(c);
-			c = new FDJournalParameterColumn(ToolTip, resManager.GetString(ToolTip, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			c = new FDJournalParameterColumn(ToolTip, resManager.GetString(ToolTip, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			cls.Add(c);
 			// Both flag columns are FieldEnum bound to the "Boolean" enumerator, not a bool. They
 			// are stored and filtered through their "_ID" keys.
-			c = new FDJournalParameterColumn(IsMenuItem, resManager.GetString(IsMenuItem, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+			c = new FDJournalParameterColumn(IsMenuItem, resManager.GetString(IsMenuItem, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 			c.CustomAttributeSet("EnumName", "Boolean");
 			cls.Add(c);
-			c = new FDJournalParameterColumn(IsToolBarButton, resManager.GetString(IsToolBarButton, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
+			c = new FDJournalParameterColumn(IsToolBarButton, resManager.GetString(IsToolBarButton, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldEnum));
 			c.CustomAttributeSet("EnumName", "Boolean");
 			cls.Add(c);
-			c = new FDJournalParameterColumn(HotKey, resManager.GetString(HotKey, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			c = new FDJournalParameterColumn(HotKey, resManager.GetString(HotKey, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			cls.Add(c);
-			c = new FDJournalParameterColumn(AssemblyName, resManager.GetString(AssemblyName, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			c = new FDJournalParameterColumn(AssemblyName, resManager.GetString(AssemblyName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			cls.Add(c);
-			c = new FDJournalParameterColumn(ClassName, resManager.GetString(ClassName, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			c = new FDJournalParameterColumn(ClassName, resManager.GetString(ClassName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			cls.Add(c);
 			// ClassConfig and Code use FieldMemo, so they are long text rather than single-line
 			// strings.
-			c = new FDJournalParameterColumn(ClassConfig, resManager.GetString(ClassConfig, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+			c = new FDJournalParameterColumn(ClassConfig, resManager.GetString(ClassConfig, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
 			cls.Add(c);
-			c = new FDJournalParameterColumn(Code, resManager.GetString(Code, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+			c = new FDJournalParameterColumn(Code, resManager.GetString(Code, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
 			cls.Add(c);
 			return cls;
 		}
@@ -249,7 +246,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (isTemplate_) return null;
 			else if (virtual_) return null;
 			else if (this.document == null) return null;
-			else if (document.DocumentStateMode != DocumentStateModeResult.cstStateAdd && this.Document.ReadOnly)
+			else if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
 			{
 				return null;
 			}
@@ -258,7 +255,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				bool do_events = true;
 				// While the document is in the add state, new rows are created silently, with no
 				// before or after events and no chance to cancel.
-				if (document.DocumentStateMode == DocumentStateModeResult.cstStateAdd)
+				if (document.DocumentStateMode == DocumentStateModeResult.loading)
 				{
 					do_events = false;
 				}
@@ -271,7 +268,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 					// disposes the unattached row. The row is never added to the collection.
 					if (ra.Cancel)
 					{
-						Rise_OnInformation((IRowCollection)this, new InfoEventArg(ra.Reason, InfoEventArg.InfoEventType.Warning));
+						Rise_OnInformation((IRowCollection)this, new InfoEventArg(ra.Reason, InfoEventArg.InfoEventType.warning));
 						child.Dispose();
 						child = null;
 						return null;
@@ -282,7 +279,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// row as unsaved.
 				child.IsNew = true;
 				Add(child);
-				if (!(document.DocumentStateMode == DocumentStateModeResult.cstStateAdd))
+				if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 				{
 				}
 				// The after-insert events fire only once the row is in the collection: first on

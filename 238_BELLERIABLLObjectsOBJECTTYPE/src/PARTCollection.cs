@@ -5,7 +5,6 @@ using System.Linq.Expressions;
 using System.Data;
 
 using BELLERIA.Common;
-using BELLERIA.Common.SystemUtils;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -163,14 +162,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             if (this.document == null) return null;
             // Wizard mode lets rows be created even when the document is read-only. In every other
             // mode a read-only document gets null.
-            if ((this.document.DocumentStateMode != DocumentStateModeResult.WizardMode) && Document.ReadOnly) return null;
+            if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly) return null;
             #endregion Проверки
 
             #region Fire events
             bool fire = true;
             // In wizard mode the before-new-row and new-row events are not raised, and no Sequence
             // number is assigned.
-            if (this.document.DocumentStateMode == DocumentStateModeResult.WizardMode)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 fire = false;
             }
@@ -187,7 +186,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // No number has been taken yet, so there is nothing to release.
             if (ca.Cancel)
             {
-                Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ca.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+                Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ca.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                 r.Dispose();
                 r = null;    
                 return null;
@@ -200,7 +199,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             Add(r);
             #region Автоматична номерация
 
-            if (document.DocumentStateMode != DocumentStateModeResult.WizardMode)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 // Numbering runs after Add, so every row that receives a number is already in the
                 // collection and its number can be released on removal. The long from the

@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // Имя без пробелов: PARTMENU
             // UID: c74a0b1c35ef40159b4ec1233abd970c
 		    //
-            return ("0JzQtdGC0L7QtNGLINGB0YLRgNC+0LrQuCDRgNCw0LfQtNC10LvQsA==").StringFromBase64String();
+            return BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtNGLINGB0YLRgNC+0LrQuCDRgNCw0LfQtNC10LvQsA==");
         }
         #endregion
         #region ManualCode
@@ -245,7 +245,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             // In browse mode a read-only document still gets a row without events; in other modes
             // a read-only document gets none.
-            if (document.DocumentStateMode != DocumentStateModeResult.__browse
+            if (document.DocumentStateMode != DocumentStateModeResult.loading
                 &&
                 Document.ReadOnly
                 )
@@ -267,7 +267,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             bool b = true;
             // b is false only in browse mode, so in that mode both before-new and new-row events
             // are skipped.
-            if (document.DocumentStateMode == DocumentStateModeResult.__browse)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 b = false;
             }
@@ -285,7 +285,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 if (eex.Cancel)
                 {
                     Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(eex.Reason,
-                        BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Error));
+                        BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
                     result.Dispose();
                     result = null;
                     return null;
@@ -300,7 +300,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	        //
 	        // Код программиста
 	        //
-            if (document.DocumentStateMode != DocumentStateModeResult.__browse)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
 	        //

@@ -296,8 +296,8 @@ private FieldEnum AllowIt_=null;
         {
             // Fields are created here in a fixed order, Sequence then ThePartMenu then AllowIt;
             // loadFieldsBack reads them back by name.
-            rowDataType_ = RowDataType.Persistent;
-            current_caption_ = ("0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQvNC10YLQvtC00L7QsiDRgdGC0YDQvtC60Lgg0YDQsNC30LTQtdC70LA=").StringFromBase64String();
+            rowDataType_ = RowDataType.Collection;
+            current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQvNC10YLQvtC00L7QsiDRgdGC0YDQvtC60Lgg0YDQsNC30LTQtdC70LA=");
 
             // Real rows take the cached template of their type from the document; template rows
             // and rows with no document do not.
@@ -326,7 +326,7 @@ Sequence_ = new FieldInt(F_N_Sequence, SequenceParams);
 
 // The three fields all disallow null, so each needs a value before it can be saved.
 Sequence_.AllowDBNull=false;
-Sequence_.Caption=("4oSWINC/L9C/").StringFromBase64String();
+Sequence_.Caption=BELLERIA.Common.SystemUtils.StringFromBase64String("4oSWINC/L9C/");
 Sequence_.ParentRow = this;
 
 fieldAdd(F_N_Sequence, Sequence_);
@@ -345,14 +345,14 @@ ThePartMenu_ = new FieldRow(F_N_ThePartMenu, ThePartMenu_Params);
 
             // The default filter limits choices to PARTMENU rows whose DocumentID equals this
             // row's DocumentID, read at construction time.
-            ThePartMenu_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.Equals, this.DocumentID);
+            ThePartMenu_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, this.DocumentID);
             
             // Этот код должен генерироваться после вызова конструктора
             ThePartMenu_.CodeName = "RowReference";
             
 
 ThePartMenu_.AllowDBNull=false;
-ThePartMenu_.Caption=("0JzQtdGC0L7QtCDRgdGC0YDQvtC60Lgg0YDQsNC30LTQtdC70LA=").StringFromBase64String();
+ThePartMenu_.Caption=BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtCDRgdGC0YDQvtC60Lgg0YDQsNC30LTQtdC70LA=");
 ThePartMenu_.ParentRow = this;
 
 fieldAdd(F_N_ThePartMenu, ThePartMenu_);
@@ -376,7 +376,7 @@ AllowIt_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("Boolean", false
             
 
 AllowIt_.AllowDBNull=false;
-AllowIt_.Caption=("0KDQsNC30YDQtdGI0ZHQvQ==").StringFromBase64String();
+AllowIt_.Caption=BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQsNC30YDQtdGI0ZHQvQ==");
 
 AllowIt_.ParentRow = this;
 
@@ -417,7 +417,7 @@ private void ThePartMenu_OnFieldFilter(object sender, FieldFilterArgs e)
 {
 // GetGroup is called with true, so a group with this key is reused each time rather than added
 // again on every filter pass.
-IFDFilterGroup gr =  ((FilterArgs)e).GetGroup("9ed92fad26144d6c871306272c11db2e", FDFilterGroup_operand.and, true);
+IFDFilterGroup gr =  ((FilterArgs)e).GetGroup("9ed92fad26144d6c871306272c11db2e", FDFilterGroup_operand.AND, true);
 			
 	            IFDFilterGroup innerGroup = null;
 
@@ -428,7 +428,7 @@ IFDFilterGroup gr =  ((FilterArgs)e).GetGroup("9ed92fad26144d6c871306272c11db2e"
                 var filterGroup_2b2afef8b54345e98cf18e5f101f7cbe = 
                 gr
                 .AddFilterGroup
-                ( FDFilterGroup_operand.and, 
+                ( FDFilterGroup_operand.AND, 
                   1, 
                   "", 
                   "259341e5cda24aeb92b10fed4d35d7fa"
@@ -449,7 +449,7 @@ IFDFilterGroup gr =  ((FilterArgs)e).GetGroup("9ed92fad26144d6c871306272c11db2e"
                 filterGroup_2b2afef8b54345e98cf18e5f101f7cbe.
 				AddFilter 
 				( "Row_ParentRowID", 
-				  FDFilter_operand.Equals, 
+				  FDFilter_operand.equal, 
 				  val_dfa49dac93444a228878ffa1e6f3ca8e
 				 );
             
@@ -783,13 +783,13 @@ public const string PARTMENURESTRICT_TypeName = "PARTMENURESTRICT";
             col = new BELLERIA.BLL.Common.FDJournalParameterColumn
             (PARTMENURESTRICT_Constants.Sequence,
             resman.GetString(PARTMENURESTRICT_Constants.Sequence, culture), 
-            ColumnSortType.Asc, culture != null ? culture.Name : null, false, true, 
+            ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, 
             DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(col);
             col = new BELLERIA.BLL.Common.FDJournalParameterColumn
             (PARTMENURESTRICT_Constants.ThePartMenu,
             resman.GetString(PARTMENURESTRICT_Constants.ThePartMenu, culture), 
-            ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             // These attributes point the reference column at PARTMENU rows of OBJECTTYPE, matching
             // the target of the ThePartMenu field.
@@ -799,7 +799,7 @@ public const string PARTMENURESTRICT_TypeName = "PARTMENURESTRICT";
             col = new BELLERIA.BLL.Common.FDJournalParameterColumn
             (PARTMENURESTRICT_Constants.AllowIt,
             resman.GetString(PARTMENURESTRICT_Constants.AllowIt, culture), 
-            ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             result.Add(col);

@@ -196,14 +196,14 @@ void registerRowCollection()
 				return null;
 			// While row collections are being filled from data, a read-only document may still
 			// receive rows; otherwise read-only blocks creation.
-			if (document.DocumentStateMode != DocumentStateModeResult.DataChangeRowCollections)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 				if (Document.ReadOnly)
 				{
 					return null;
 				}
 			bool preEvent = true;
 			// In that fill mode no before/after events are raised and no sequence number is drawn.
-			if (document.DocumentStateMode == DocumentStateModeResult.DataChangeRowCollections)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				preEvent = false;
 			}
@@ -217,7 +217,7 @@ void registerRowCollection()
 					Rise_OnBeforeNewRow(this, e1);
 					if (e1.Cancel)
 					{
-						Rise_OnInformation(this, new global::BELLERIA.BLL.Document.Events.InfoEventArg(e1.Reason, global::BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+						Rise_OnInformation(this, new global::BELLERIA.BLL.Document.Events.InfoEventArg(e1.Reason, global::BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 						result.Dispose();
 						result = null;
 						return null;
@@ -227,7 +227,7 @@ void registerRowCollection()
 
 			// The row is added before numbering so the numerator sees it inside this collection.
 			Add(result);
-			if (document.DocumentStateMode != DocumentStateModeResult.DataChangeRowCollections)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 		   // The numerator returns a long that is cast to int, so a value above int.MaxValue would
 		   // overflow.

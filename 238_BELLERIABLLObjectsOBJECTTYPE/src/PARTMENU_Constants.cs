@@ -123,49 +123,49 @@ public const string PARTMENU_TypeName = "PARTMENU";
             System.Resources.ResourceManager resman = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.PARTMENU_DefView.ResourceManager;
             // A null culture leaves the column culture name null rather than throwing. Every
             // column here passes false and true for the same two flags and has no sort order.
-            col = new FDJournalParameterColumn(PARTMENU_Constants.Target, resman.GetString(PARTMENU_Constants.Target, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.Target, resman.GetString(PARTMENU_Constants.Target, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             // These two attributes tell the column which document type and row type the Target
             // reference points to, so lookups resolve into GENERATOR_TARGET rows of GENPACKAGE.
             col.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
             col.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.Name, resman.GetString(PARTMENU_Constants.Name, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.Name, resman.GetString(PARTMENU_Constants.Name, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(col);
             // Caption and ToolTip use the localized string field type, so their journal values
             // depend on the culture passed in.
-            col = new FDJournalParameterColumn(PARTMENU_Constants.Caption, resman.GetString(PARTMENU_Constants.Caption, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.Caption, resman.GetString(PARTMENU_Constants.Caption, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.ToolTip, resman.GetString(PARTMENU_Constants.ToolTip, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.ToolTip, resman.GetString(PARTMENU_Constants.ToolTip, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.IsMenuItem, resman.GetString(PARTMENU_Constants.IsMenuItem, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.IsMenuItem, resman.GetString(PARTMENU_Constants.IsMenuItem, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             // The enum column needs its enumerator name; without it the stored value cannot be
             // turned into a display value.
             col.CustomAttributeSet("EnumName", "Boolean");
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.IsToolBarButton, resman.GetString(PARTMENU_Constants.IsToolBarButton, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.IsToolBarButton, resman.GetString(PARTMENU_Constants.IsToolBarButton, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             col.CustomAttributeSet("EnumName", "Boolean");
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.HotKey, resman.GetString(PARTMENU_Constants.HotKey, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.HotKey, resman.GetString(PARTMENU_Constants.HotKey, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.AssemblyName, resman.GetString(PARTMENU_Constants.AssemblyName, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.AssemblyName, resman.GetString(PARTMENU_Constants.AssemblyName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.ClassName, resman.GetString(PARTMENU_Constants.ClassName, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.ClassName, resman.GetString(PARTMENU_Constants.ClassName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(col);
             // ClassConfig and Code are memo fields holding long text, though they are still
             // declared as DbType.String.
-            col = new FDJournalParameterColumn(PARTMENU_Constants.ClassConfig, resman.GetString(PARTMENU_Constants.ClassConfig, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.ClassConfig, resman.GetString(PARTMENU_Constants.ClassConfig, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             result.Add(col);
-            col = new FDJournalParameterColumn(PARTMENU_Constants.Code, resman.GetString(PARTMENU_Constants.Code, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, 
+            col = new FDJournalParameterColumn(PARTMENU_Constants.Code, resman.GetString(PARTMENU_Constants.Code, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, 
             DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             result.Add(col);
 

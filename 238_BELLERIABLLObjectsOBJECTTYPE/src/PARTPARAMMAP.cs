@@ -4,7 +4,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using Document=BELLERIA.BLL.Objects.OBJECTTYPE.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using System.Data;
 
@@ -286,7 +285,7 @@ public class PARTPARAMMAP : Row, global::BELLERIA.BLL.Document.IRow, IRowEvents
 
 	private void initRow(IRowCollection parent, IRow parentRow)
 	{
-		rowDataType_ = RowDataType.TabularSection;
+		rowDataType_ = RowDataType.Collection;
 		current_caption_ = SystemUtils.StringFromBase64String("0J7RgtC+0LHRgNCw0LbQtdC90LjQtSDQv9Cw0YDQsNC80LXRgtGA0L7Qsg=="); ;
 		// Template rows and rows without a document do not look up the row template.
 		if (document_ != null && !isTemplate_)	rowtemplate =  Document.GetRowTemplate("PARTPARAMMAP");

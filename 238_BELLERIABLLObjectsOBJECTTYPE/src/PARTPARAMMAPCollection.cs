@@ -181,14 +181,14 @@ void registerRowCollection()
 				return null;
 			// While row collections are being filled from data, a read-only document may still
 			// receive rows; otherwise read-only blocks creation.
-			if (document.DocumentStateMode != DocumentStateModeResult.DataChangeRowCollections)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 				if (Document.ReadOnly)
 				{
 					return null;
 				}
 			bool preEvent = true;
 			// In that fill mode no before/after events are raised.
-			if (document.DocumentStateMode == DocumentStateModeResult.DataChangeRowCollections)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				preEvent = false;
 			}
@@ -202,7 +202,7 @@ void registerRowCollection()
 					Rise_OnBeforeNewRow(this, e1);
 					if (e1.Cancel)
 					{
-						Rise_OnInformation(this, new global::BELLERIA.BLL.Document.Events.InfoEventArg(e1.Reason, global::BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+						Rise_OnInformation(this, new global::BELLERIA.BLL.Document.Events.InfoEventArg(e1.Reason, global::BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 						result.Dispose();
 						result = null;
 						return null;
@@ -213,7 +213,7 @@ void registerRowCollection()
 			// The row joins the collection before the new-row events fire, so handlers can find it
 			// there.
 			Add(result);
-			if (document.DocumentStateMode != DocumentStateModeResult.DataChangeRowCollections)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 

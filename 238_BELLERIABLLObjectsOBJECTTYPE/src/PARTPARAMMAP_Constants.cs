@@ -4,7 +4,6 @@ using System.Text;
 using System.Globalization;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using Document = BELLERIA.BLL.Objects.OBJECTTYPE.Document;
 using System.Data;
 using BELLERIA.BLL.Fields;
@@ -79,14 +78,14 @@ public const string NoEdit_Filter = "NoEdit_ID";
 		var rec = Resources.PARTPARAMMAP_DefView.ResourceManager;
 		// Captions come from the PARTPARAMMAP_DefView resources, and a missing key yields a null
 		// caption.
-		column = new FDJournalParameterColumn("FieldName", rec.GetString("FieldName", culture), ColumnSortType.Asending, culture?.Name, false,true,DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+		column = new FDJournalParameterColumn("FieldName", rec.GetString("FieldName", culture), ColumnSortType.AsString, culture?.Name, false,true,DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 		columns.Add(column);
-		column = new FDJournalParameterColumn("ParamName", rec.GetString("ParamName", culture), ColumnSortType.Asending, culture?.Name, false,true,DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+		column = new FDJournalParameterColumn("ParamName", rec.GetString("ParamName", culture), ColumnSortType.AsString, culture?.Name, false,true,DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 		columns.Add(column);
-		column = new FDJournalParameterColumn(PARTPARAMMAP_Constants.NoEdit, rec.GetString(PARTPARAMMAP_Constants.NoEdit, culture), ColumnSortType.Asending, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+		column = new FDJournalParameterColumn(PARTPARAMMAP_Constants.NoEdit, rec.GetString(PARTPARAMMAP_Constants.NoEdit, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 		// The column is tied to the Boolean enum so its values show as enum captions rather than
 		// raw numbers.
-		column.CustomAttributeSet(FDJournalParameterColumn.CA_EnumName, FDEnumData.Boolean_Name);
+		column.CustomAttributeSet("EnumName", "Boolean");
 		columns.Add(column);
 				return columns;
 	

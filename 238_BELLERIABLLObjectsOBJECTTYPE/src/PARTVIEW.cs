@@ -267,7 +267,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Piece;
+            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/RgNC10LTRgdGC0LDQstC70LXQvdC40LU=");
             // The row template is fetched only when a document exists and this row is not itself a
             // template; without this check a template would look up its own template.

@@ -153,7 +153,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// A read-only document still allows new rows while it is in
 			// DocumentActiveWithPermissionChange; in every other read-only state the result is
 			// null.
-			if ((document.DocumentStateMode!=DocumentStateModeResult.DocumentActiveWithPermissionChange) && (this.Document.ReadOnly))
+			if ((document.DocumentStateMode!=DocumentStateModeResult.loading) && (this.Document.ReadOnly))
 			{
 				return null;
 			}
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			
 			// In DocumentActiveWithPermissionChange the row is added silently: neither the
 			// cancellable before-event nor the after-events are raised.
-			if (document.DocumentStateMode == DocumentStateModeResult.DocumentActiveWithPermissionChange)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			    {
 				RaiseEvent = false;
 			    }
@@ -176,7 +176,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// unused row is disposed before returning null.
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;

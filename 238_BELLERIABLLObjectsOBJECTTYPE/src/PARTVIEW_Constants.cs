@@ -35,37 +35,37 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// Builds the default journal columns: the system row columns first, then one column per
         /// PARTVIEW field in declaration order, so the field columns always follow the system ones.
         /// </summary>
-        public static System.Collections.Generic.List<BELLERIA.BLL.Common.Types.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
+        public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
-            BELLERIA.BLL.Common.Types.IFDJournalParameterColumn column = null;
+            BELLERIA.BLL.IFDJournalParameterColumn column = null;
             // The two flags are passed through to the shared helper unchanged; every PARTVIEW view
             // starts from this same system column set.
-            System.Collections.Generic.List<BELLERIA.BLL.Common.Types.IFDJournalParameterColumn> list = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
+            System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> list = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
             System.Resources.ResourceManager ResourceManager = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.PARTVIEW_DefView.ResourceManager;
             // Each column carries the culture name, or null when no culture is given, so localized
             // values resolve for the same culture as the captions.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Name", ResourceManager.GetString("Name", culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Name", ResourceManager.GetString("Name", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
             list.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("the_Alias", ResourceManager.GetString("the_Alias", culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("the_Alias", ResourceManager.GetString("the_Alias", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
             list.Add(column);
             // ForChoose is shown through its enum field type, and the EnumName attribute tells the
             // column which enumerator supplies the display values.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(ForChoose, ResourceManager.GetString(ForChoose, culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(ForChoose, ResourceManager.GetString(ForChoose, culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName","Boolean");
 
             list.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField0", ResourceManager.GetString("FilterField0", culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField0", ResourceManager.GetString("FilterField0", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
             list.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField1", ResourceManager.GetString("FilterField1", culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField1", ResourceManager.GetString("FilterField1", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
             list.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField2", ResourceManager.GetString("FilterField2", culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField2", ResourceManager.GetString("FilterField2", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
             list.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField3", ResourceManager.GetString("FilterField3", culture), BELLERIA.BLL.Common.Types.ColumnSortType.NOT, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("FilterField3", ResourceManager.GetString("FilterField3", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
             list.Add(column);
             return list;

@@ -347,7 +347,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-		    rowDataType_ = BELLERIA.BLL.Document.RowDataType.DataBaseRow;
+		    rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQstGP0LfQsNC90L3Ri9C1INC/0YDQtdC00YHRgtCw0LLQu9C10L3QuNGP");
 			
 			// The shared row template is fetched only for a real row that has a document;
@@ -756,7 +756,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			column = new FDJournalParameterColumn(
 			    TheView,  			                            
 			                            rm.GetString(TheView, culture), 			                            
-			                            FDListMapSortOrder.FD_NO_SORT, 
+			                            ColumnSortType.AsString, 
 			                            culture?.Name, 
 			                            false, 
 			                            true,DbType.String, typeof(FieldRow)			                            
@@ -767,7 +767,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			column = new FDJournalParameterColumn(
 			    TheJoinSource,  			                            
 			                            rm.GetString(TheJoinSource, culture), 			                            
-			                            FDListMapSortOrder.FD_NO_SORT, 
+			                            ColumnSortType.AsString, 
 			                            culture?.Name, 
 			                            false, 
 			                            true,DbType.String, typeof(FieldRow)			                            
@@ -778,7 +778,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			column = new FDJournalParameterColumn(
 			    RefType,  			                            
 			                            rm.GetString(RefType, culture), 			                            
-			                            FDListMapSortOrder.FD_NO_SORT, 
+			                            ColumnSortType.AsString, 
 			                            culture?.Name, 
 			                            false, 
 			                            true,DbType.String, typeof(FieldEnum)			                            
@@ -788,7 +788,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			column = new FDJournalParameterColumn(
 			    TheJoinDestination,  			                            
 			                            rm.GetString(TheJoinDestination, culture), 			                            
-			                            FDListMapSortOrder.FD_NO_SORT, 
+			                            ColumnSortType.AsString, 
 			                            culture?.Name, 
 			                            false, 
 			                            true,DbType.String, typeof(FieldRow)			                            
@@ -799,7 +799,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			column = new FDJournalParameterColumn(
 			    HandJoin,  			                            
 			                            rm.GetString(HandJoin, culture), 			                            
-			                            FDListMapSortOrder.FD_NO_SORT, 
+			                            ColumnSortType.AsString, 
 			                            culture?.Name, 
 			                            false, 
 			                            true,DbType.String, typeof(FieldString)			                            
@@ -809,7 +809,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			column = new FDJournalParameterColumn(
 			    SEQ,  			                            
 			                            rm.GetString(SEQ, culture), 			                            
-			                            FDListMapSortOrder.FD_ASC_SORT, 
+			                            ColumnSortType.AsString, 
 			                            culture?.Name, 
 			                            false, 
 			                            true,DbType.Int64, typeof(FieldInt)			                            

@@ -2,9 +2,7 @@ using System;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Interfaces;
 using Common = BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common.Utils;
@@ -120,7 +118,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (document == null) return null;
 			// While the document is in Copy mode, rows may be added even if it is read-only, so a
 			// copy can fill its collections.
-			if (document.DocumentStateMode != DocumentStateModeResult.Copy && this.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
 			{
 				return null;
 			}
@@ -128,7 +126,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			bool raiseEvent = true;
 			// Rows added during a copy raise no BeforeNewRow or NewRow events, so handlers do not
 			// run again for copied data.
-			if (document.DocumentStateMode == DocumentStateModeResult.Copy) {
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) {
 				raiseEvent = false;
 			}
 			
@@ -147,7 +145,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// half-built row is disposed and the caller gets null, not an exception.
 				if (CA_QueryNewRow.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(CA_QueryNewRow.Reason, InfoEventArg.InfoEventType.ieiInfo));
+					Rise_OnInformation(this, new InfoEventArg(CA_QueryNewRow.Reason, InfoEventArg.InfoEventType.info));
 					row.Dispose();
 					row = null;
 					return null;
@@ -159,7 +157,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// NewRow events fire only after Add, so handlers can find the row in the collection.
 			row.IsNew = true;
 			Add(row);
-			if (document.DocumentStateMode != DocumentStateModeResult.Copy)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				#region AfterNewRow_ManualCode
 			

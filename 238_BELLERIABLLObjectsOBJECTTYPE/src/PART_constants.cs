@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
-using System.Text.Json;
-using System.Text.Json.Serialization;
 using System.Resources;
 using System.Linq.Expressions;
 
 using BELLERIA.Common;
-using BELLERIA.Common.SystemUtils;
 
 using BELLERIA.BLL.Document.Events;
 
@@ -19,7 +16,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 
 using BELLERIA.BLL.Objects;
@@ -199,71 +195,71 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             // from the resources, the header is null rather than an error.
             System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.PART_DefView.ResourceManager;
             //Векторен код
- pc = new FDJournalParameterColumn("Sequence",rm.GetString("Sequence",culture),ColumnSortType.Descending,culture?.Name,false,true,DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt));
+ pc = new FDJournalParameterColumn("Sequence",rm.GetString("Sequence",culture),ColumnSortType.AsNumeric,culture?.Name,false,true,DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt));
 cols.Add(pc);
 // реквизит
-pc = new FDJournalParameterColumn("PartType",rm.GetString("PartType",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+pc = new FDJournalParameterColumn("PartType",rm.GetString("PartType",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
  // The EnumName here is the constant PartType, whose value is "PartType". The enum name is
  // therefore the same text as the field name; changing the constant changes both.
  pc.CustomAttributeSet("EnumName",PartType);// PartType
 cols.Add(pc);
- pc = new FDJournalParameterColumn("Caption",rm.GetString("Caption",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+ pc = new FDJournalParameterColumn("Caption",rm.GetString("Caption",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 cols.Add(pc);
- pc = new FDJournalParameterColumn("Name",rm.GetString("Name",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+ pc = new FDJournalParameterColumn("Name",rm.GetString("Name",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 cols.Add(pc);
- pc = new FDJournalParameterColumn("the_Comment",rm.GetString("the_Comment",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+ pc = new FDJournalParameterColumn("the_Comment",rm.GetString("the_Comment",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
 cols.Add(pc);
-pc = new FDJournalParameterColumn("ManualRegister",rm.GetString("ManualRegister",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+pc = new FDJournalParameterColumn("ManualRegister",rm.GetString("ManualRegister",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
  // "Boolean" is used as the enum name for flag fields shown as enums. ManualRegister,
  // IsJournalChange and IsObjectName all follow the same pattern.
  pc.CustomAttributeSet("EnumName","Boolean");
 cols.Add(pc);
 // В процеса на разширението документа се определя как се изпълява при включване на обект
-pc = new FDJournalParameterColumn(OnCreateAction,rm.GetString(OnCreateAction,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+pc = new FDJournalParameterColumn(OnCreateAction,rm.GetString(OnCreateAction,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
  // The attribute names passed to CustomAttributeSet are plain strings. A misspelt name is not
  // caught here.
  pc.CustomAttributeSet("DocumentTypeName","OBJECTTYPE");
  pc.CustomAttributeSet("RowTypeName","PARTMENU");
 cols.Add(pc);
 // В процеса на разширението документа се определя как се изпълява при включване на обект
-pc = new FDJournalParameterColumn(OnSaveAction,rm.GetString(OnSaveAction,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+pc = new FDJournalParameterColumn(OnSaveAction,rm.GetString(OnSaveAction,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
  pc.CustomAttributeSet("DocumentTypeName","OBJECTTYPE");
  pc.CustomAttributeSet("RowTypeName","PARTMENU");
 cols.Add(pc);
 // В процеса на разширението документа се определя как се изпълява при включване на обект
-pc = new FDJournalParameterColumn(OnRunAction,rm.GetString(OnRunAction,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+pc = new FDJournalParameterColumn(OnRunAction,rm.GetString(OnRunAction,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
  pc.CustomAttributeSet("DocumentTypeName","OBJECTTYPE");
  pc.CustomAttributeSet("RowTypeName","PARTMENU");
 cols.Add(pc);
 // В процеса на разширението документа се определя как се изпълява при включване на обект
-pc = new FDJournalParameterColumn(OnDeleteAction,rm.GetString(OnDeleteAction,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+pc = new FDJournalParameterColumn(OnDeleteAction,rm.GetString(OnDeleteAction,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
  pc.CustomAttributeSet("DocumentTypeName","OBJECTTYPE");
  pc.CustomAttributeSet("RowTypeName","PARTMENU");
 cols.Add(pc);
-pc = new FDJournalParameterColumn("AddBehaivor",rm.GetString("AddBehaivor",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+pc = new FDJournalParameterColumn("AddBehaivor",rm.GetString("AddBehaivor",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
  // The enum name "PartAddBehaivor" is spelt the same way as the field name AddBehaivor. Keep the
  // two in step when renaming.
  pc.CustomAttributeSet("EnumName","PartAddBehaivor");
 cols.Add(pc);
 // обект, който работи с разширението по време на неговото изпълнение. Пример, ако разширението е файл, този ред определя документа, на който принадлежи файла.
-pc = new FDJournalParameterColumn(ExtenderObject,rm.GetString(ExtenderObject,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.GalbeTec));
+pc = new FDJournalParameterColumn(ExtenderObject,rm.GetString(ExtenderObject,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.GalbeTec));
 cols.Add(pc);
- pc = new FDJournalParameterColumn("shablonBrief",rm.GetString("shablonBrief",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+ pc = new FDJournalParameterColumn("shablonBrief",rm.GetString("shablonBrief",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 cols.Add(pc);
-pc = new FDJournalParameterColumn("IsJournalChange",rm.GetString("IsJournalChange",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+pc = new FDJournalParameterColumn("IsJournalChange",rm.GetString("IsJournalChange",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
  pc.CustomAttributeSet("EnumName","Boolean");
 cols.Add(pc);
 // Така ще се визуализира
-pc = new FDJournalParameterColumn(ChooseView,rm.GetString(ChooseView,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+pc = new FDJournalParameterColumn(ChooseView,rm.GetString(ChooseView,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
  pc.CustomAttributeSet("DocumentTypeName","OBJECTTYPE");
  // ChooseView points at PARTVIEW rows, not at PARTMENU like the action columns.
  pc.CustomAttributeSet("RowTypeName","PARTVIEW");
 cols.Add(pc);
-pc = new FDJournalParameterColumn("IsObjectName",rm.GetString("IsObjectName",culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+pc = new FDJournalParameterColumn("IsObjectName",rm.GetString("IsObjectName",culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
  pc.CustomAttributeSet("EnumName","Boolean");
 cols.Add(pc);
 // Бази данни, които поддържат разширения като Oracle например не поддържат нативни типове данни за работа с изображения или друг бинарен тип данни. Затова се налага да се запазват в разини файлове, а в базата данни да се запазват само изводите
-pc = new FDJournalParameterColumn(Journal,rm.GetString(Journal,culture),ColumnSortType.NoSortable,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.GalbeTec));
+pc = new FDJournalParameterColumn(Journal,rm.GetString(Journal,culture),ColumnSortType.AsString,culture?.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.GalbeTec));
  // Journal is a GalbeTec column limited to documents of type FDPartJournal.
  pc.CustomAttributeSet("DocumentTypeName","FDPartJournal");
 cols.Add(pc);

@@ -2,9 +2,7 @@ using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using System.Collections.Generic;
-using BELLERIA.Interfaces;
 using Common = BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.OBJECTTYPE.Resources;
@@ -216,7 +214,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-            rowDataType_ = RowDataType.RowCollection;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8g0LrQvtC70LvQtdC60YbQuNC4");
 			// The shared template is fetched only for real rows that belong to a document.
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("ROWCOLLEVENTS");
@@ -510,27 +508,27 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// order. Column captions come from the ROWCOLLEVENTS_DefView resources. A null culture
 		/// passes a null culture name.
 		/// </summary>
-		public static List<BELLERIA.Interfaces.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
+		public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
 		{
-			BELLERIA.Interfaces.IFDJournalParameterColumn pc = null;
-			List<BELLERIA.Interfaces.IFDJournalParameterColumn> pcs = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
+			BELLERIA.BLL.IFDJournalParameterColumn pc = null;
+			List<BELLERIA.BLL.IFDJournalParameterColumn> pcs = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			System.Resources.ResourceManager rm = ROWCOLLEVENTS_DefView.ResourceManager;
 			// Row-reference columns carry the target document and row type, so the journal can
 			// resolve the reference.
-			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Target, rm.GetString(Target, culture), Common.ColumnSortType.cstUndefined, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(Target, rm.GetString(Target, culture), BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			pc.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
 			pc.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
 			pcs.Add(pc);
-			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(BllEvent, rm.GetString(BllEvent, culture), Common.ColumnSortType.cstUndefined, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(BllEvent, rm.GetString(BllEvent, culture), BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			pc.CustomAttributeSet("EnumName", "BLLRowCollectionEvents");
 			pcs.Add(pc);
-			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(EventCode, rm.GetString(EventCode, culture), Common.ColumnSortType.cstUndefined, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(EventCode, rm.GetString(EventCode, culture), BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			pcs.Add(pc);
-			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(AssemblyName, rm.GetString(AssemblyName, culture), Common.ColumnSortType.cstUndefined, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(AssemblyName, rm.GetString(AssemblyName, culture), BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			pcs.Add(pc);
-			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(ClassName, rm.GetString(ClassName, culture), Common.ColumnSortType.cstUndefined, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(ClassName, rm.GetString(ClassName, culture), BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			pcs.Add(pc);
-			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(ClassConfig, rm.GetString(ClassConfig, culture), Common.ColumnSortType.cstUndefined, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			pc = new BELLERIA.BLL.Common.FDJournalParameterColumn(ClassConfig, rm.GetString(ClassConfig, culture), BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			pcs.Add(pc);
 			return pcs;
 		}

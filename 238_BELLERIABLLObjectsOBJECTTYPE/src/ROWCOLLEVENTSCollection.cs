@@ -104,7 +104,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				return null;
 			// A read-only document blocks new rows unless it is in Child mode, where the parent
 			// controls editing.
-			if(document.DocumentStateMode != DocumentStateModeResult.Child && Document.ReadOnly)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -112,7 +112,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// In Child mode the before/after new-row events are skipped, so no handler can cancel
 			// the row or react to it.
 			bool flag = true;
-			if(document.DocumentStateMode == DocumentStateModeResult.Child)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				flag = false;
 			}
@@ -129,7 +129,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// and never added.
 				if (arg.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(arg.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

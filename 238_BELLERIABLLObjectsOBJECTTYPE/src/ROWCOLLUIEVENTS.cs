@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.Common;
 using System.Collections.Generic;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using System.Text;
@@ -231,7 +230,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-			rowDataType_ = RowDataType.Table;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8gVUkg0LrQvtC70LvQtdC60YbQuNC4");
 			if(document_ != null && !isTemplate_)
 				rowtemplate = Document.GetRowTemplate("ROWCOLLUIEVENTS");
@@ -517,20 +516,20 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
             var rm = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.ROWCOLLUIEVENTS_DefView.ResourceManager;
 			// The document and row type attributes let the journal resolve the
 			// GENPACKAGE/GENERATOR_TARGET reference.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Target", rm.GetString("Target", culture),culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Target", rm.GetString("Target", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
 			column.CustomAttributeSet(@"DocumentTypeName", @"GENPACKAGE");
 			column.CustomAttributeSet(@"RowTypeName", @"GENERATOR_TARGET");
 			columns.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("UIEvent", rm.GetString("UIEvent", culture),culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("UIEvent", rm.GetString("UIEvent", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet(@"EnumName", @"GUIRowCollectionEvents");
 			columns.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("EventCode", rm.GetString("EventCode", culture),culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("EventCode", rm.GetString("EventCode", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AssemblyName", rm.GetString("AssemblyName", culture),culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AssemblyName", rm.GetString("AssemblyName", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ClassName", rm.GetString("ClassName", culture),culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ClassName", rm.GetString("ClassName", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ClassConfig", rm.GetString("ClassConfig", culture),culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ClassConfig", rm.GetString("ClassConfig", culture), BELLERIA.BLL.ColumnSortType.AsString, culture == null ? null : culture.Name, false,true,System.Data.DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
             return columns;
         }

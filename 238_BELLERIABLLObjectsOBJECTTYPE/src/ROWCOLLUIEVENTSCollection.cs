@@ -88,7 +88,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
       
       protected override string getTypeNameCaption() {
          // The caption comes from a Base64 literal decoded at call time, not from resources.
-         return @"0KHQvtCx0YvRgtC40Y8gVUkg0LrQvtC70LvQtdC60YbQuNC4".StringFromBase64String();
+         return @BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8gVUkg0LrQvtC70LvQtdC60YbQuNC4");
       }
       
       /// <summary>
@@ -127,14 +127,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
          if (document == null) return null;
          // A manual copy may add rows even to a read-only document, because rows are being filled
          // from a source rather than entered by a user.
-         if (document.DocumentStateMode != DocumentStateModeResult.ManualCopy && Document.ReadOnly) {
+         if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) {
             return null;
          }
          
          // During a manual copy the before and after new-row events are skipped, so handlers
          // cannot cancel or react to copied rows.
          bool join_flag = true;
-         if (document.DocumentStateMode == DocumentStateModeResult.ManualCopy) {
+         if (document.DocumentStateMode == DocumentStateModeResult.loading) {
             join_flag = false;
          }
          
@@ -146,7 +146,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
             RowCancelArgs ev_args = new RowCancelArgs(row);
             Rise_OnBeforeNewRow(this, ev_args);
             if (ev_args.Cancel) {
-               Rise_OnInformation(this, new InfoEventArg(ev_args.Reason, InfoEventArg.InfoEventType.Information));
+               Rise_OnInformation(this, new InfoEventArg(ev_args.Reason, InfoEventArg.InfoEventType.info));
                row.Dispose();
                row = null;
                return null;
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
          
          Add(row);
          
-         if (!(document.DocumentStateMode == DocumentStateModeResult.ManualCopy)) {
+         if (!(document.DocumentStateMode == DocumentStateModeResult.loading)) {
          }
          // The collection event fires before the row's own event, so collection handlers see the
          // row first.

@@ -7,7 +7,6 @@ using System.Text;
 
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
@@ -188,8 +187,8 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
       /// under the same name.
       /// </summary>
       private void initRow(IRowCollection parent, IRow parentRow) {
-         rowDataType_ = RowDataType.Document;
-         current_caption_ = @"0KHQvtCx0YvRgtC40Y8g0YHRgtGA0L7QutC4".StringFromBase64String();         
+         rowDataType_ = RowDataType.Collection;
+         current_caption_ = @BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8g0YHRgtGA0L7QutC4");         
          // Templates, and rows with no document, get no row template.
          if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("ROWEVENTS");
          onload = true;
@@ -197,7 +196,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
          Target_ = new FieldRow(F_N_Target, Guid.Empty, Manager, "GENERATOR_TARGET", "GENPACKAGE", this);
          Target_.CodeName = "RowReference";
          Target_.AllowDBNull = false;
-         Target_.Caption = @"0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw".StringFromBase64String();
+         Target_.Caption = @BELLERIA.Common.SystemUtils.StringFromBase64String("0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw");
          Target_.ParentRow = this;
          fieldAdd(F_N_Target, Target_);
          
@@ -212,14 +211,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
          if (Manager != null) BllEvent_.DataTable = Manager.EnumeratorToDataTable("BLLRowEvents", false);
          BllEvent_.CodeName = "BLLRowEvents";
          BllEvent_.AllowDBNull = false;
-         BllEvent_.Caption = @"0KHQvtCx0YvRgtC40LU=".StringFromBase64String();
+         BllEvent_.Caption = @BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40LU=");
          BllEvent_.ParentRow = this;
          fieldAdd(F_N_BllEvent, BllEvent_);
          
          EventCode_ = new FieldMemo(F_N_EventCode, string.Empty);
          EventCode_.CodeName = "Memo";
          EventCode_.AllowDBNull = true;
-         EventCode_.Caption = @"0JrQvtC0".StringFromBase64String();
+         EventCode_.Caption = @BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC0");
          EventCode_.ParentRow = this;
          fieldAdd(F_N_EventCode, EventCode_);
          
@@ -227,7 +226,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
          AssemblyName_.MaxLength = 250;
          AssemblyName_.CodeName = "String";
          AssemblyName_.AllowDBNull = true;
-         AssemblyName_.Caption = @"0JHQuNCx0LvQuNC+0YLQtdC60LA=".StringFromBase64String();
+         AssemblyName_.Caption = @BELLERIA.Common.SystemUtils.StringFromBase64String("0JHQuNCx0LvQuNC+0YLQtdC60LA=");
          AssemblyName_.ParentRow = this;
          fieldAdd(F_N_AssemblyName, AssemblyName_);
          
@@ -235,14 +234,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
          ClassName_.MaxLength = 255;
          ClassName_.CodeName = "String";
          ClassName_.AllowDBNull = true;
-         ClassName_.Caption = @"0JjQvNGPINC60LvQsNGB0YHQsA==".StringFromBase64String();
+         ClassName_.Caption = @BELLERIA.Common.SystemUtils.StringFromBase64String("0JjQvNGPINC60LvQsNGB0YHQsA==");
          ClassName_.ParentRow = this;
          fieldAdd(F_N_ClassName, ClassName_);
          
          ClassConfig_ = new FieldMemo(F_N_ClassConfig, string.Empty);
          ClassConfig_.CodeName = "Memo";
          ClassConfig_.AllowDBNull = true;
-         ClassConfig_.Caption = @"0JrQvtC90YTQuNCzINC60LvQsNGB0YHQsA==".StringFromBase64String();
+         ClassConfig_.Caption = @BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC90YTQuNCzINC60LvQsNGB0YHQsA==");
          ClassConfig_.ParentRow = this;
          fieldAdd(F_N_ClassConfig, ClassConfig_);
          if (parent != null && !isTemplate_) {
@@ -433,7 +432,7 @@ AfterSave_ManualCode(false);       return result;
 
          // A null culture passes a null culture name, and resource lookup then falls back to the
          // current UI culture.
-         col = new FDJournalParameterColumn(ROWEVENTS_Constants.Target, resourceManager.GetString(ROWEVENTS_Constants.Target, culture), ColumnSortType.sctNone, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldRow));
+         col = new FDJournalParameterColumn(ROWEVENTS_Constants.Target, resourceManager.GetString(ROWEVENTS_Constants.Target, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldRow));
          // These attributes let the list resolve target references against GENERATOR_TARGET rows
          // of GENPACKAGE.
          col.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
@@ -441,24 +440,24 @@ AfterSave_ManualCode(false);       return result;
          result.Add(col);
          
          
-         col = new FDJournalParameterColumn(ROWEVENTS_Constants.BllEvent, resourceManager.GetString(ROWEVENTS_Constants.BllEvent, culture), ColumnSortType.sctNone, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldEnum));
+         col = new FDJournalParameterColumn(ROWEVENTS_Constants.BllEvent, resourceManager.GetString(ROWEVENTS_Constants.BllEvent, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldEnum));
          col.CustomAttributeSet("EnumName", "BLLRowEvents");
          result.Add(col);
          
          
-         col = new FDJournalParameterColumn(ROWEVENTS_Constants.EventCode, resourceManager.GetString(ROWEVENTS_Constants.EventCode, culture), ColumnSortType.sctNone, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldMemo));
+         col = new FDJournalParameterColumn(ROWEVENTS_Constants.EventCode, resourceManager.GetString(ROWEVENTS_Constants.EventCode, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldMemo));
          result.Add(col);
          
          
-         col = new FDJournalParameterColumn(ROWEVENTS_Constants.AssemblyName, resourceManager.GetString(ROWEVENTS_Constants.AssemblyName, culture), ColumnSortType.sctNone, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldString));
+         col = new FDJournalParameterColumn(ROWEVENTS_Constants.AssemblyName, resourceManager.GetString(ROWEVENTS_Constants.AssemblyName, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldString));
          result.Add(col);
          
          
-         col = new FDJournalParameterColumn(ROWEVENTS_Constants.ClassName, resourceManager.GetString(ROWEVENTS_Constants.ClassName, culture), ColumnSortType.sctNone, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldString));
+         col = new FDJournalParameterColumn(ROWEVENTS_Constants.ClassName, resourceManager.GetString(ROWEVENTS_Constants.ClassName, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldString));
          result.Add(col);
          
          
-         col = new FDJournalParameterColumn(ROWEVENTS_Constants.ClassConfig, resourceManager.GetString(ROWEVENTS_Constants.ClassConfig, culture), ColumnSortType.sctNone, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldMemo));
+         col = new FDJournalParameterColumn(ROWEVENTS_Constants.ClassConfig, resourceManager.GetString(ROWEVENTS_Constants.ClassConfig, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BLL.Fields.FieldMemo));
          result.Add(col);
                   
          return result;

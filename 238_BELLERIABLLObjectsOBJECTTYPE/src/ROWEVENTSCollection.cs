@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using System.ComponentModel;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {
@@ -100,7 +99,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
         protected override string getTypeNameCaption()
         {
-            return "0KHQvtCx0YvRgtC40Y8g0YHRgtGA0L7QutC4".StringFromBase64String();
+            return BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8g0YHRgtGA0L7QutC4");
         }
 
         public override bool Remove(IRow row)
@@ -143,7 +142,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
             // Rows may still be created on a read-only document while it is loading by query, so
             // loading can fill collections that users cannot edit.
-            if (document.DocumentStateMode != DocumentStateModeResult.LoadByQuery && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -153,7 +152,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         
 			 // During LoadByQuery no before/after new-row events fire, so handlers cannot cancel
 			 // loaded rows or create further objects.
-			 if(document.DocumentStateMode == DocumentStateModeResult.LoadByQuery)
+			 if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			 {
 			 		// При подгрузке из БД не должно быть событий, действия не должны приводить к появлению новых объектов
 					allowBeforeNewRow = false;
@@ -173,7 +172,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 // as a warning and the caller gets null.
                 if (rowCancelArgs.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(rowCancelArgs.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(rowCancelArgs.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
 

@@ -5,7 +5,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 
@@ -273,10 +272,10 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		{
 
 			// Тип данных строки документа
-			this.rowDataType_ = RowDataType.Form;
+			this.rowDataType_ = RowDataType.Collection;
 
 			// Текст в заголовке строки документа
-			this.current_caption_ = "0KHQvtCx0YvRgtC40Y8gVUkg0YHRgtGA0L7QutC4".StringFromBase64String();
+			this.current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8gVUkg0YHRgtGA0L7QutC4");
 
 			// Template rows and rows without a document get no row template.
 			if(this.document_ != null && !isTemplate_)
@@ -294,7 +293,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			this.Target_ = new FieldRow(F_N_Target, args_Target);
 			this.Target_.CodeName = "RowReference";
 			this.Target_.AllowDBNull = false;
-			this.Target_.Caption = "0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw".StringFromBase64String();
+			this.Target_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw");
 			this.Target_.ParentRow = this;
 			this.fieldAdd(F_N_Target, this.Target_);
 			// New rows start with a fixed default target reference, so Target is never empty after
@@ -309,7 +308,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				this.UIEvent_.DataTable = this.Manager.EnumeratorToDataTable("GUIRowControlEvents", false);
 			this.UIEvent_.CodeName = "GUIRowControlEvents";
 			this.UIEvent_.AllowDBNull = false;
-			this.UIEvent_.Caption = "0KHQvtCx0YvRgtC40LU=".StringFromBase64String();
+			this.UIEvent_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40LU=");
 			this.UIEvent_.ParentRow = this;
 			this.fieldAdd(F_N_UIEvent, this.UIEvent_);
     
@@ -318,7 +317,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			this.EventCode_ = new FieldMemo(F_N_EventCode, args_EventCode);
 			this.EventCode_.CodeName = "Memo";
 			this.EventCode_.AllowDBNull = true;
-			this.EventCode_.Caption = "0JrQvtC0".StringFromBase64String();
+			this.EventCode_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC0");
 			this.EventCode_.ParentRow = this;
 			this.fieldAdd(F_N_EventCode, this.EventCode_);
     
@@ -328,7 +327,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			this.AssemblyName_.MaxLength = 250;
 			this.AssemblyName_.CodeName = "String";
 			this.AssemblyName_.AllowDBNull = true;
-			this.AssemblyName_.Caption = "0JHQuNCx0LvQuNC+0YLQtdC60LA=".StringFromBase64String();
+			this.AssemblyName_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JHQuNCx0LvQuNC+0YLQtdC60LA=");
 			this.AssemblyName_.ParentRow = this;
 			this.fieldAdd(F_N_AssemblyName, this.AssemblyName_);
     
@@ -338,7 +337,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			this.ClassName_.MaxLength = 255;
 			this.ClassName_.CodeName = "String";
 			this.ClassName_.AllowDBNull = true;
-			this.ClassName_.Caption = "0JjQvNGPINC60LvQsNGB0YHQsA==".StringFromBase64String();
+			this.ClassName_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JjQvNGPINC60LvQsNGB0YHQsA==");
 			this.ClassName_.ParentRow = this;
 			this.fieldAdd(F_N_ClassName, this.ClassName_);
     
@@ -347,7 +346,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			this.ClassConfig_ = new FieldMemo(F_N_ClassConfig, args_ClassConfig);
 			this.ClassConfig_.CodeName = "Memo";
 			this.ClassConfig_.AllowDBNull = true;
-			this.ClassConfig_.Caption = "0JrQvtC90YTQuNCzINC60LvQsNGB0YHQsA==".StringFromBase64String();
+			this.ClassConfig_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC90YTQuNCzINC60LvQsNGB0YHQsA==");
 			this.ClassConfig_.ParentRow = this;
 			this.fieldAdd(F_N_ClassConfig, this.ClassConfig_);
 

@@ -119,14 +119,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			  return null;
 		  // A read-only document still accepts new rows while it is in StateCalculateAndCreate
 		  // mode. In every other mode read-only blocks creation.
-		  if(document.DocumentStateMode != DocumentStateModeResult.StateCalculateAndCreate && base.Document.ReadOnly) {
+		  if(document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly) {
 				return null;
 			}
 
 		  bool fireEvent=true;
 		  // In StateCalculateAndCreate mode no before or after events are raised, so handlers
 		  // cannot cancel or react to rows created during that pass.
-		  if(document.DocumentStateMode == DocumentStateModeResult.StateCalculateAndCreate) {
+		  if(document.DocumentStateMode == DocumentStateModeResult.loading) {
 				fireEvent=false;
 			}
 			// The row is built before the cancel event so handlers can inspect it. On cancel it is
@@ -137,7 +137,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		    Rise_OnBeforeNewRow(this, e);
 			  if(e.Cancel) 	{
 				  // The cancel reason is passed on as a warning, and the caller gets null.
-				  Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason,BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+				  Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason,BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 				  row.Dispose();
 				  row=null;
 				  return null;

@@ -87,27 +87,27 @@ public static class ROWUIEVENTS_Constants
 		 
 			// Every field column is unsorted and typed DbType.String whatever the field kind;
 			// culture may be null, giving a null culture name.
-			column = new FDJournalParameterColumn(Target, rm.GetString(Target,culture), ColumnSortType.None, culture?.Name, false, true,DbType.String,typeof(FieldRow));
+			column = new FDJournalParameterColumn(Target, rm.GetString(Target,culture), ColumnSortType.AsString, culture?.Name, false, true,DbType.String,typeof(FieldRow));
 			// These attributes must match the reference target set in ROWUIEVENTS.initRow.
 			column.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
 			column.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
 			ret.Add(column);
 			
-			column = new FDJournalParameterColumn(UIEvent, rm.GetString(UIEvent, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
+			column = new FDJournalParameterColumn(UIEvent, rm.GetString(UIEvent, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldEnum));
 			// Must match the CodeName and enumerator name used for UIEvent in ROWUIEVENTS.
 			column.CustomAttributeSet("EnumName", "GUIRowControlEvents");
 			ret.Add(column);
 			
-			column = new FDJournalParameterColumn("EventCode", rm.GetString("EventCode", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
+			column = new FDJournalParameterColumn("EventCode", rm.GetString("EventCode", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			ret.Add(column);
 			
-			column = new FDJournalParameterColumn("AssemblyName", rm.GetString("AssemblyName", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			column = new FDJournalParameterColumn("AssemblyName", rm.GetString("AssemblyName", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			ret.Add(column);
 			
-			column = new FDJournalParameterColumn("ClassName", rm.GetString("ClassName", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldString));
+			column = new FDJournalParameterColumn("ClassName", rm.GetString("ClassName", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldString));
 			ret.Add(column);
 			
-			column = new FDJournalParameterColumn("ClassConfig", rm.GetString("ClassConfig", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
+			column = new FDJournalParameterColumn("ClassConfig", rm.GetString("ClassConfig", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemo));
 			ret.Add(column);
 			
 

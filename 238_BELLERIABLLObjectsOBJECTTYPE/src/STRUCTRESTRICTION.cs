@@ -201,7 +201,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
     /// </summary>
     private void initRow(IRowCollection parent,IRow  parentRow)
     {
-      rowDataType_= RowDataType.RowDataTypeData;
+      rowDataType_= RowDataType.Collection;
       current_caption_=SystemUtils.StringFromBase64String("0J7RgNCz0LDQvdC40YfQtdC90LjRjyDRgNCw0LfQtNC10LvQvtCy");
       // The template row is only looked up for a real row that has a document.
       if((document_!=null)&&!isTemplate_) rowtemplate=Document.GetRowTemplate("STRUCTRESTRICTION");
@@ -216,7 +216,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
       // Candidate sections are limited to PART rows of the same document through the DocumentID
       // filter.
       Struct_=new FieldRow(F_N_Struct,System.Guid.Empty,Manager,"PART","OBJECTTYPE",this);
-      Struct_.AddDefaultFilterGroup(FDFilterGroup_operand.OR,0,"","DocumentID",FDFilter_operand.EQ,DocumentID);
+      Struct_.AddDefaultFilterGroup(FDFilterGroup_operand.OR,0,"","DocumentID",FDFilter_operand.equal,DocumentID);
       Struct_.CodeName="RowReference";
       Struct_.AllowDBNull=false;
       Struct_.Caption=SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQuNCy0LDQtdC80LDRjyDRgdGC0YDRg9C60YLRg9GA0LA=");

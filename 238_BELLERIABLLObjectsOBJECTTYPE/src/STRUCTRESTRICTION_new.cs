@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Globalization;
 using System.ComponentModel;
-using BELLERIA.BLL.Common.Types;
 using System.Data;
 using System.Data.Common;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Journal;
 using BELLERIA.Constants;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
@@ -100,26 +98,26 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			IFDJournalParameterColumn column = null;
 			// The system columns come first and the row's own columns are appended after them in
 			// this order. Sequence is the only column with an ascending sort.
-			var columnsList = Common.RowViewHelper.DefaultSystemRowViewColumns(culture, addReceipt: true);
+			var columnsList = Common.RowViewHelper.DefaultSystemRowViewColumns(culture, hasparent: true);
 			var LR = Objects.OBJECTTYPE.Resources.STRUCTRESTRICTION_DefView.ResourceManager;
-			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.Sequence, LR.GetString("Sequence", culture), ColumnSortType.Asc, culture?.Name, false, true, DbType.Int64, typeof(Fields.FieldInt));
+			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.Sequence, LR.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.Int64, typeof(Fields.FieldInt));
 			columnsList.Add(column);
-			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.Struct, LR.GetString("Struct", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(Fields.FieldRow));
+			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.Struct, LR.GetString("Struct", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(Fields.FieldRow));
 			// The Struct column refers to PART rows of the OBJECTTYPE document.
 			column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			column.CustomAttributeSet("RowTypeName", "PART");
 			columnsList.Add(column);
-			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowRead, LR.GetString("AllowRead", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
+			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowRead, LR.GetString("AllowRead", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
 			// All four access flags are shown through the Boolean enum and stored as strings.
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columnsList.Add(column);
-			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowAdd, LR.GetString("AllowAdd", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
+			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowAdd, LR.GetString("AllowAdd", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columnsList.Add(column);
-			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowEdit, LR.GetString("AllowEdit", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
+			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowEdit, LR.GetString("AllowEdit", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columnsList.Add(column);
-			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowDelete, LR.GetString("AllowDelete", culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
+			column = new Common.FDJournalParameterColumn(STRUCTRESTRICTION_Constants.AllowDelete, LR.GetString("AllowDelete", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columnsList.Add(column);
 			return columnsList;
@@ -367,7 +365,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				
 			// In editor mode a read-only document still accepts new rows. Outside it, a read-only
 			// document gets none.
-			if ((document.DocumentStateMode != DocumentStateModeResult.StateEditor) && Document.ReadOnly)
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -376,7 +374,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// Editor mode skips both the before and after events and the counter. Rows made there
 			// therefore have no Sequence value from the counter and cannot be cancelled by
 			// subscribers.
-			if (document.DocumentStateMode == DocumentStateModeResult.StateEditor)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				fireEvent = false;
 			}
@@ -392,7 +390,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 					res.Dispose();
 					res = null;
 					return null;
@@ -404,7 +402,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			res.IsNew = true;
 			Add(res);
 						
-			if (document.DocumentStateMode != DocumentStateModeResult.StateEditor)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				// Инициализация полей по умолчанию по счетчику
 				res.FIELD_Sequence.Value = (int)document.Manager.NumeratorGetNewNumber(res, new Guid("773a0ba2-6669-4657-a5af-2466214217e4"), @"SR%P");;

@@ -79,55 +79,55 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			
 			// Target is a row reference into another document type, so the column carries the
 			// document and row type names it points to.
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.Target,RM.GetString(TYPEMENU_Constants.Target,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.Target,RM.GetString(TYPEMENU_Constants.Target,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "GENPACKAGE");
 			column.CustomAttributeSet("RowTypeName", "GENERATOR_TARGET");
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.Name,RM.GetString(TYPEMENU_Constants.Name,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.Name,RM.GetString(TYPEMENU_Constants.Name,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.Caption,RM.GetString(TYPEMENU_Constants.Caption,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.Caption,RM.GetString(TYPEMENU_Constants.Caption,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.ToolTip,RM.GetString(TYPEMENU_Constants.ToolTip,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.ToolTip,RM.GetString(TYPEMENU_Constants.ToolTip,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 			
 			columns.Add(column);
 			
 			// Boolean flags are stored as enums; the "EnumName" attribute tells the column which
 			// enumerator supplies the display values.
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.IsMenuItem,RM.GetString(TYPEMENU_Constants.IsMenuItem,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.IsMenuItem,RM.GetString(TYPEMENU_Constants.IsMenuItem,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.IsToolBarButton,RM.GetString(TYPEMENU_Constants.IsToolBarButton,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.IsToolBarButton,RM.GetString(TYPEMENU_Constants.IsToolBarButton,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.HotKey,RM.GetString(TYPEMENU_Constants.HotKey,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.HotKey,RM.GetString(TYPEMENU_Constants.HotKey,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.AssemblyName,RM.GetString(TYPEMENU_Constants.AssemblyName,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.AssemblyName,RM.GetString(TYPEMENU_Constants.AssemblyName,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.ClassName,RM.GetString(TYPEMENU_Constants.ClassName,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.ClassName,RM.GetString(TYPEMENU_Constants.ClassName,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
 			
 			columns.Add(column);
 			
 			// ClassConfig and Code hold long text, so they use the memo field type rather than
 			// FieldString.
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.ClassConfig,RM.GetString(TYPEMENU_Constants.ClassConfig,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.ClassConfig,RM.GetString(TYPEMENU_Constants.ClassConfig,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENU_Constants.Code,RM.GetString(TYPEMENU_Constants.Code,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new FDJournalParameterColumn(TYPEMENU_Constants.Code,RM.GetString(TYPEMENU_Constants.Code,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
 			
 			columns.Add(column);
 			
@@ -282,14 +282,14 @@ public class TYPEMENUCollection : RowCollection, IRowCollection
 			if (document == null) return null;
 			// While the document is initialising, rows may be added even to a read-only document;
 			// outside Init mode a read-only document yields null.
-			if (document.DocumentStateMode != DocumentStateModeResult.Document_State_Mode_Init && base.Document.ReadOnly == true)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly == true)
 			{
 				return null;
 			}
 			bool doevent = true;
 			// During Init (loading), before-new and new-row events are suppressed, so loading does
 			// not trigger subscribers or cancellation.
-			if(document.DocumentStateMode==DocumentStateModeResult.Document_State_Mode_Init)
+			if(document.DocumentStateMode==DocumentStateModeResult.loading)
 			{
 				doevent = false;
 			}
@@ -303,7 +303,7 @@ public class TYPEMENUCollection : RowCollection, IRowCollection
 				// half-built row and returns null; the row is never added.
 				if (e1.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e1.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(e1.Reason, InfoEventArg.InfoEventType.error));
 					row.Dispose();
 					row=null;
 					return null;
@@ -317,7 +317,7 @@ public class TYPEMENUCollection : RowCollection, IRowCollection
 			row.IsNew = true;
 			Add(row);
 			
-			if (document.DocumentStateMode != DocumentStateModeResult.Document_State_Mode_Init)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 			if(doevent)

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 
-using enumBoolean = BELLERIA.Const.Enum.Boolean;
 #endregion
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
@@ -388,8 +387,8 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.TableRow;
-			current_caption_ = "0JzQtdGC0L7QtNGLINGC0LjQv9Cw".StringFromBase64String();
+			rowDataType_ = RowDataType.Collection;
+			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtNGLINGC0LjQv9Cw");
 			// The row template is only fetched for rows that belong to a document and are not
 			// templates themselves. Otherwise rowtemplate stays null.
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("TYPEMENU");
@@ -404,7 +403,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			Target_ = new FieldRow(F_N_Target, new object[] { Guid.Empty, this.Manager, "GENERATOR_TARGET", "GENPACKAGE", this });
 			Target_.CodeName = "RowReference";
 			Target_.AllowDBNull = false;
-			Target_.Caption = "0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw".StringFromBase64String();
+			Target_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw");
 			Target_.ParentRow = this;
 			this.fieldAdd(F_N_Target, Target_);
 			// The default target is assigned only after the field is registered and its ParentRow
@@ -415,18 +414,18 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			Name_.MaxLength = 64;
 			Name_.CodeName = "SystemCode";
 			Name_.AllowDBNull = false;
-			Name_.Caption = "0J3QsNC30LLQsNC90LjQtQ==".StringFromBase64String();
+			Name_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QsNC30LLQsNC90LjQtQ==");
 			Name_.ParentRow = this;
 			this.fieldAdd(F_N_Name, Name_);
 			// The validation pattern is attached after fieldAdd. The field has a non-null default,
 			// so an empty name can be stored.
-			Name_.ValidateRegexp = "XlthLXpBLVpdW19hLXpBLVowLTldKiQ=".StringFromBase64String();
+			Name_.ValidateRegexp = BELLERIA.Common.SystemUtils.StringFromBase64String("XlthLXpBLVpdW19hLXpBLVowLTldKiQ=");
 
 			Caption_ = new FieldStringLocalized(F_N_Caption, new object[] { "" });
 			Caption_.MaxLength = 80;
 			Caption_.CodeName = "MultiLanguageString";
 			Caption_.AllowDBNull = true;
-			Caption_.Caption = "0JfQsNCz0L7Qu9C+0LLQvtC6".StringFromBase64String();
+			Caption_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JfQsNCz0L7Qu9C+0LLQvtC6");
 			Caption_.ParentRow = this;
 			this.fieldAdd(F_N_Caption, Caption_);
 
@@ -434,7 +433,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			ToolTip_.MaxLength = 80;
 			ToolTip_.CodeName = "MultiLanguageString";
 			ToolTip_.AllowDBNull = true;
-			ToolTip_.Caption = "0J/QvtC00YHQutCw0LfQutCw".StringFromBase64String();
+			ToolTip_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC00YHQutCw0LfQutCw");
 			ToolTip_.ParentRow = this;
 			this.fieldAdd(F_N_ToolTip, ToolTip_);
 
@@ -445,7 +444,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (Manager != null) IsMenuItem_.DataTable = this.Manager.EnumeratorToDataTable("Boolean", true);
 			IsMenuItem_.CodeName = "Boolean";
 			IsMenuItem_.AllowDBNull = true;
-			IsMenuItem_.Caption = "0JLQutC70Y7Rh9Cw0YLRjCDQsiDQvNC10L3Rjg==".StringFromBase64String();
+			IsMenuItem_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JLQutC70Y7Rh9Cw0YLRjCDQsiDQvNC10L3Rjg==");
 			IsMenuItem_.ParentRow = this;
 			this.fieldAdd(F_N_IsMenuItem, IsMenuItem_);
 
@@ -453,7 +452,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (Manager != null) IsToolBarButton_.DataTable = this.Manager.EnumeratorToDataTable("Boolean", true);
 			IsToolBarButton_.CodeName = "Boolean";
 			IsToolBarButton_.AllowDBNull = true;
-			IsToolBarButton_.Caption = "0JIg0YLRg9C70LHQsNGA".StringFromBase64String();
+			IsToolBarButton_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JIg0YLRg9C70LHQsNGA");
 			IsToolBarButton_.ParentRow = this;
 			this.fieldAdd(F_N_IsToolBarButton, IsToolBarButton_);
 
@@ -461,7 +460,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			HotKey_.MaxLength = 20;
 			HotKey_.CodeName = "String";
 			HotKey_.AllowDBNull = true;
-			HotKey_.Caption = "0JPQvtGA0Y/Rh9Cw0Y8g0LrQu9Cw0LLQuNGI0LA=".StringFromBase64String();
+			HotKey_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JPQvtGA0Y/Rh9Cw0Y8g0LrQu9Cw0LLQuNGI0LA=");
 			HotKey_.ParentRow = this;
 			this.fieldAdd(F_N_HotKey, HotKey_);
 
@@ -469,7 +468,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			AssemblyName_.MaxLength = 250;
 			AssemblyName_.CodeName = "String";
 			AssemblyName_.AllowDBNull = true;
-			AssemblyName_.Caption = "0JHQuNCx0LvQuNC+0YLQtdC60LA=".StringFromBase64String();
+			AssemblyName_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JHQuNCx0LvQuNC+0YLQtdC60LA=");
 			AssemblyName_.ParentRow = this;
 			this.fieldAdd(F_N_AssemblyName, AssemblyName_);
 
@@ -477,21 +476,21 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			ClassName_.MaxLength = 255;
 			ClassName_.CodeName = "String";
 			ClassName_.AllowDBNull = true;
-			ClassName_.Caption = "0JjQvNGPINC60LvQsNGB0YHQsA==".StringFromBase64String();
+			ClassName_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JjQvNGPINC60LvQsNGB0YHQsA==");
 			ClassName_.ParentRow = this;
 			this.fieldAdd(F_N_ClassName, ClassName_);
 
 			ClassConfig_ = new FieldMemo(F_N_ClassConfig, new object[] { "" });
 			ClassConfig_.CodeName = "Memo";
 			ClassConfig_.AllowDBNull = true;
-			ClassConfig_.Caption = "0JrQvtC90YTQuNCzINC60LvQsNGB0YHQsA==".StringFromBase64String();
+			ClassConfig_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC90YTQuNCzINC60LvQsNGB0YHQsA==");
 			ClassConfig_.ParentRow = this;
 			this.fieldAdd(F_N_ClassConfig, ClassConfig_);
 
 			Code_ = new FieldMemo(F_N_Code, new object[] { "" });
 			Code_.CodeName = "Memo";
 			Code_.AllowDBNull = true;
-			Code_.Caption = "0JrQvtC0".StringFromBase64String();
+			Code_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC0");
 			Code_.ParentRow = this;
 			this.fieldAdd(F_N_Code, Code_);
 

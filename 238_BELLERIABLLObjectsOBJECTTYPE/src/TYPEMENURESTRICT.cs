@@ -274,7 +274,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			
-			rowDataType_=RowDataType.Field;
+			rowDataType_=RowDataType.Collection;
 			current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQtdC90LjRjyDQvNC10YLQvtC00L7QsiDQtNC+0LrRg9C80LXQvdGC0LA=");
 			
 			
@@ -319,7 +319,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			TheTypeMenu_ = new BELLERIA.BLL.Fields.FieldRow("TheTypeMenu", parameters);
 			// Limits the choice to TYPEMENU rows with the same DocumentID, so a rule can only
 			// refer to a command of its own object type.
-			TheTypeMenu_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, "", "DocumentID", FDFilter_operand.Equal,base.DocumentID); 
+			TheTypeMenu_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal,base.DocumentID); 
 			TheTypeMenu_.CodeName="RowReference";
 			TheTypeMenu_.AllowDBNull = false;
 			TheTypeMenu_.Caption=BELLERIA.Common.SystemUtils.StringFromBase64String("0JzQtdGC0L7QtCDQotC40L/QsA==");
@@ -645,19 +645,19 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			System.Resources.ResourceManager RM = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.TYPEMENURESTRICT_DefView.ResourceManager;
 			
 			
-			column = new FDJournalParameterColumn(TYPEMENURESTRICT_Constants.Sequence,RM.GetString(TYPEMENURESTRICT_Constants.Sequence,culture),ColumnSortType.Descending,culture==null?null:culture.Name,false,true,DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt));
+			column = new FDJournalParameterColumn(TYPEMENURESTRICT_Constants.Sequence,RM.GetString(TYPEMENURESTRICT_Constants.Sequence,culture),ColumnSortType.AsNumeric,culture==null?null:culture.Name,false,true,DbType.Int64,typeof(BELLERIA.BLL.Fields.FieldInt));
 			
 			columns.Add(column);
 			
 			// The reference column points to TYPEMENU rows in OBJECTTYPE, matching the FieldRow
 			// set up in initRow.
-			column = new FDJournalParameterColumn(TYPEMENURESTRICT_Constants.TheTypeMenu,RM.GetString(TYPEMENURESTRICT_Constants.TheTypeMenu,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new FDJournalParameterColumn(TYPEMENURESTRICT_Constants.TheTypeMenu,RM.GetString(TYPEMENURESTRICT_Constants.TheTypeMenu,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			column.CustomAttributeSet("RowTypeName", "TYPEMENU");
 			
 			columns.Add(column);
 			
-			column = new FDJournalParameterColumn(TYPEMENURESTRICT_Constants.AllowIt,RM.GetString(TYPEMENURESTRICT_Constants.AllowIt,culture),ColumnSortType.None,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new FDJournalParameterColumn(TYPEMENURESTRICT_Constants.AllowIt,RM.GetString(TYPEMENURESTRICT_Constants.AllowIt,culture),ColumnSortType.AsString,culture==null?null:culture.Name,false,true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			
 			columns.Add(column);

@@ -172,7 +172,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
       // Outside edit mode a read-only document refuses new rows; in edit mode rows are allowed
       // even when ReadOnly is set.
-      if (document.DocumentStateMode != DocumentStateModeResult.Edit && Document.ReadOnly)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
       {
         return null;
       }
@@ -180,7 +180,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
       // In edit mode the before and after new-row events are not raised.
       bool onrownew = true;
 
-      if (document.DocumentStateMode == DocumentStateModeResult.Edit) {
+      if (document.DocumentStateMode == DocumentStateModeResult.loading) {
 
         onrownew = false;
       }
@@ -197,7 +197,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
         if (e_cancel.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(e_cancel.Reason, InfoEventArg.InfoEventType.Warning));
+          Rise_OnInformation(this, new InfoEventArg(e_cancel.Reason, InfoEventArg.InfoEventType.warning));
 
           row.Dispose();
           row = null;
@@ -213,7 +213,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
       // Numbers come only outside edit mode, so rows created in edit mode keep whatever sequence
       // value they were given.
-      if (!(document.DocumentStateMode == DocumentStateModeResult.Edit))
+      if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
       {
 
         // The row is added before it is numbered, so the numerator sees a row that already belongs

@@ -223,7 +223,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
     private void initRow(IRowCollection parent,  IRow parentRow)
     {
       // RowDataType
-      rowDataType_ = RowDataType.TABLE_ROW;
+      rowDataType_ = RowDataType.Collection;
       // Caption
       current_caption_ = SystemUtils.StringFromBase64String("0JjQvdGC0LXRgNCy0LDQu9GLINC+0LPRgNCw0L3QuNGH0LXQvdC40Y8=");
 
@@ -343,7 +343,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			  dvalue = PropertiesHelper.GetParentRow(dvalue);
 			  dvalue = PropertiesHelper.GetParentRow(dvalue);
 			  dvalue = PropertiesHelper.GetRowID(dvalue);		    
-			  filtergroup.AddFilter("Row_ParentRowID",FDFilter_operand.Equal,dvalue);
+			  filtergroup.AddFilter("Row_ParentRowID",FDFilter_operand.equal,dvalue);
     }
 
     private void MinimumField_OnFieldFilter(object sender, FieldFilterArgs e)
@@ -357,7 +357,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			  dvalue = PropertiesHelper.GetParentRow(dvalue);
 			  dvalue = PropertiesHelper.GetParentRow(dvalue);
 			  dvalue = PropertiesHelper.GetRowID(dvalue);		    
-			  filtergroup.AddFilter("Row_ParentRowID",FDFilter_operand.Equal,dvalue);
+			  filtergroup.AddFilter("Row_ParentRowID",FDFilter_operand.equal,dvalue);
     }
 
     private void MaximumField_OnFieldFilter(object sender, FieldFilterArgs e)
@@ -371,7 +371,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			  dvalue = PropertiesHelper.GetParentRow(dvalue);
 			  dvalue = PropertiesHelper.GetParentRow(dvalue);
 			  dvalue = PropertiesHelper.GetRowID(dvalue);		    
-			  filtergroup.AddFilter("Row_ParentRowID",FDFilter_operand.Equal,dvalue);
+			  filtergroup.AddFilter("Row_ParentRowID",FDFilter_operand.equal,dvalue);
     }
     #endregion
 
@@ -609,23 +609,23 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
       System.Resources.ResourceManager defViewRes = Resources.UCCHECK_INTERVALS_DefView.ResourceManager;
 
-      column = new FDJournalParameterColumn(CheckField, defViewRes.GetString(CheckField, culture), Common.Enums.ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+      column = new FDJournalParameterColumn(CheckField, defViewRes.GetString(CheckField, culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
       // Row-reference columns carry the document and row type so the journal can resolve the FIELD
       // rows they point to.
       column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
       column.CustomAttributeSet("RowTypeName", "FIELD");
       Columns.Add(column);
 
-      column = new FDJournalParameterColumn(StrongCondition, defViewRes.GetString(StrongCondition, culture), Common.Enums.ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+      column = new FDJournalParameterColumn(StrongCondition, defViewRes.GetString(StrongCondition, culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
       column.CustomAttributeSet("EnumName", "Boolean");
       Columns.Add(column);
 
-      column = new FDJournalParameterColumn(MinimumField, defViewRes.GetString(MinimumField, culture), Common.Enums.ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+      column = new FDJournalParameterColumn(MinimumField, defViewRes.GetString(MinimumField, culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
       column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
       column.CustomAttributeSet("RowTypeName", "FIELD");
       Columns.Add(column);
 
-      column = new FDJournalParameterColumn(MaximumField, defViewRes.GetString(MaximumField, culture), Common.Enums.ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+      column = new FDJournalParameterColumn(MaximumField, defViewRes.GetString(MaximumField, culture), BELLERIA.BLL.ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
       column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
       column.CustomAttributeSet("RowTypeName", "FIELD");
       Columns.Add(column);

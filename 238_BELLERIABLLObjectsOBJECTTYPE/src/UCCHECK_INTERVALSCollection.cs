@@ -6,7 +6,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {
@@ -137,7 +136,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (document == null) return null;
 			// Creation is refused only when the document is read-only and not in EditDocument
 			// mode; in EditDocument mode rows are created even on a read-only document.
-			if (document.DocumentStateMode != DocumentStateModeResult.EditDocument && base.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				return null;
 			}
@@ -145,7 +144,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			bool rise = true;
 			// In EditDocument mode the before/after new-row events are suppressed, so subscribers
 			// cannot cancel or observe rows created there.
-			if (document.DocumentStateMode == DocumentStateModeResult.EditDocument)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				rise = false;
 			}
@@ -160,7 +159,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// warning and returns null; the row is never added to the collection.
 				if (cancelEvent.Cancel)
 				{
-					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelEvent.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelEvent.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 					newrow.Dispose();
 					newrow = null;
 					return null;
@@ -171,7 +170,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			newrow.IsNew = true;
 			this.Add(newrow);
 
-			if (document.DocumentStateMode != DocumentStateModeResult.EditDocument)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
  

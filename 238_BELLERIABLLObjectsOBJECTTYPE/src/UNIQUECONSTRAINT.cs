@@ -3,9 +3,9 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
 using System.Data;
+using System.Linq;
 using System.Resources;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.OBJECTTYPE
 {
@@ -249,7 +249,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// </summary>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.TextDocumentRow;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 		    current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7Qs9GA0LDQvdC40YfQtdC90LjQtSDRg9C90LjQutCw0LvRjNC90L7RgdGC0Lg=");
 			// Template rows and rows without a document get no row template.
 			if (document_ != null && !isTemplate_) rowtemplate = base.Document.GetRowTemplate("UNIQUECONSTRAINT");
@@ -669,13 +669,13 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if(isTemplate_) return null;
 			if (virtual_)	return null;
 			if (document == null) return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.EditDocument && base.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				return null;
 			}
 
 			bool rise = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.EditDocument)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				rise = false;
 			}
@@ -688,7 +688,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				base.Rise_OnBeforeNewRow(this, cancelEvent);
 				if (cancelEvent.Cancel)
 				{
-					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelEvent.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelEvent.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 					newrow.Dispose();
 					newrow = null;
 					return null;
@@ -697,7 +697,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			newrow.IsNew = true;
 			this.Add(newrow);
 
-			if (document.DocumentStateMode != DocumentStateModeResult.EditDocument)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
  

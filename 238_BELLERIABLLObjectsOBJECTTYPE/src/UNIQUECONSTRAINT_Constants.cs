@@ -39,16 +39,16 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			var ret = RowViewHelper.DefaultSystemRowViewColumns(culture);
 			System.Resources.ResourceManager rm = Resources.UNIQUECONSTRAINT_DefView.ResourceManager;
 
-			col = new FDJournalParameterColumn(Name, rm.GetString(Name, culture), ColumnSortType.NoSorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			col = new FDJournalParameterColumn(Name, rm.GetString(Name, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			ret.Add(col);
 
 			// PerParent is shown through the Boolean enumerator, which is named in the EnumName
 			// attribute; its column type is String.
-			col = new FDJournalParameterColumn(PerParent, rm.GetString(PerParent, culture), ColumnSortType.NoSorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			col = new FDJournalParameterColumn(PerParent, rm.GetString(PerParent, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			col.CustomAttributeSet("EnumName", "Boolean");
 			ret.Add(col);
 
-			col = new FDJournalParameterColumn(TheComment, rm.GetString(TheComment, culture), ColumnSortType.NoSorted, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			col = new FDJournalParameterColumn(TheComment, rm.GetString(TheComment, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			ret.Add(col);
 
 			return ret;

@@ -622,7 +622,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		/// <param name="parentRow"> Строка, в коллекции строк которой располагается данная строка.</param>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.DataRow;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			// The caption is stored as Base64 and decoded at run time; getTypeNameCaption in the
 			// collection decodes the same string, so both must change together.
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC70L7QvdC60LA=");

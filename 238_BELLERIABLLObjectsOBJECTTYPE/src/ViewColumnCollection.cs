@@ -246,14 +246,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				return null;
 			// A newly created document accepts rows even while read-only; any other read-only
 			// state returns null.
-			if (document.DocumentStateMode != DocumentStateModeResult.CreatedNew && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 			bool raise_events = true;
 			// Rows added while the document is first being created raise no before/after events
 			// and cannot be cancelled.
-			if (document.DocumentStateMode == DocumentStateModeResult.CreatedNew)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				raise_events = false;
 			}
@@ -269,7 +269,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				{
 					// A cancelled creation is reported as an error information event carrying the
 					// handler's reason, and the method returns null.
-					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
 					row.Dispose();
 					row = null;
 					return null;
@@ -280,7 +280,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// it in the collection.
 			row.IsNew = true;
 			Add(row);
-			if (document.DocumentStateMode != DocumentStateModeResult.CreatedNew)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 			if (raise_events)

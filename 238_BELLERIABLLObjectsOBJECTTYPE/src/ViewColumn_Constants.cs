@@ -118,30 +118,30 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			System.Resources.ResourceManager resources = Resources.ViewColumn_DefView.ResourceManager;
 			// The column is declared Int64 although the field holds an int; culture may be null,
 			// in which case no culture name is passed.
-			FD_ColumnInfo = new FDJournalParameterColumn(sequence, resources.GetString("sequence",culture), ColumnSortType.NumericAsc, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			FD_ColumnInfo = new FDJournalParameterColumn(sequence, resources.GetString("sequence",culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 			systemColumns.Add(FD_ColumnInfo);
-			FD_ColumnInfo = new FDJournalParameterColumn(Name, resources.GetString("Name",culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+			FD_ColumnInfo = new FDJournalParameterColumn(Name, resources.GetString("Name",culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			systemColumns.Add(FD_ColumnInfo);
-			FD_ColumnInfo = new FDJournalParameterColumn(the_Alias, resources.GetString("the_Alias",culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			FD_ColumnInfo = new FDJournalParameterColumn(the_Alias, resources.GetString("the_Alias",culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			systemColumns.Add(FD_ColumnInfo);
 
 			// Reference and enum columns are described as strings and carry custom attributes
 			// naming the target row type or enum, which must match the values used in
 			// ViewColumn.initRow.
-			FD_ColumnInfo = new FDJournalParameterColumn(FromPart, resources.GetString(FromPart,culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+			FD_ColumnInfo = new FDJournalParameterColumn(FromPart, resources.GetString(FromPart,culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			FD_ColumnInfo.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			FD_ColumnInfo.CustomAttributeSet("RowTypeName", "PART");
 			systemColumns.Add(FD_ColumnInfo);
-			FD_ColumnInfo = new FDJournalParameterColumn(Field, resources.GetString(Field,culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+			FD_ColumnInfo = new FDJournalParameterColumn(Field, resources.GetString(Field,culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			FD_ColumnInfo.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			FD_ColumnInfo.CustomAttributeSet("RowTypeName", "FIELD");
 			systemColumns.Add(FD_ColumnInfo);
-			FD_ColumnInfo = new FDJournalParameterColumn(Aggregation, resources.GetString(Aggregation,culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			FD_ColumnInfo = new FDJournalParameterColumn(Aggregation, resources.GetString(Aggregation,culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			FD_ColumnInfo.CustomAttributeSet("EnumName", "AggregationType");
 			systemColumns.Add(FD_ColumnInfo);
-			FD_ColumnInfo = new FDJournalParameterColumn(Expression, resources.GetString("Expression",culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemo));
+			FD_ColumnInfo = new FDJournalParameterColumn(Expression, resources.GetString("Expression",culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemo));
 			systemColumns.Add(FD_ColumnInfo);
-			FD_ColumnInfo = new FDJournalParameterColumn(ForCombo, resources.GetString(ForCombo,culture), ColumnSortType.TextAsc, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			FD_ColumnInfo = new FDJournalParameterColumn(ForCombo, resources.GetString(ForCombo,culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			FD_ColumnInfo.CustomAttributeSet("EnumName", "Boolean");
 			systemColumns.Add(FD_ColumnInfo);
 			return systemColumns;

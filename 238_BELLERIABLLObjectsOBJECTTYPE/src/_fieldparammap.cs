@@ -16,7 +16,6 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 	using BELLERIA.Common;
 	using BELLERIA.Constants;
-	using BELLERIA.Interfaces;
 
 
 	#region Сохранственно класс строки 'FIELDPARAMMAP'
@@ -166,7 +165,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			#region Инициализация переменных, имена полей, создание объекты полей
 
-			rowDataType_ = RowDataType.Metadata;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0J7RgtC+0LHRgNCw0LbQtdC90LjQtSDQv9Cw0YDQsNC80LXRgtGA0L7Qsg==");
 			// A template row is not asked for its own template; fetching one for a template would
 			// make templates depend on themselves.
@@ -549,7 +548,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			if (virtual_) return null;
 			if (document == null) return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.ViewMode && Document.ReadOnly == true)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly == true)
 			{
 				return null;
 			}
@@ -557,7 +556,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			// In view mode, rows are added without raising the before-row or new-row events, so
 			// subscribers cannot cancel them.
 			Boolean sendMessages = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.ViewMode)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				sendMessages = false;
 			}
@@ -570,7 +569,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				// is disposed before it is ever added.
 				if (eventParameter.Cancel == true)
 				{
-					Rise_OnInformation(this, new InfoEventArg(eventParameter.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(eventParameter.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;
@@ -581,7 +580,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			result.IsNew = true;
 			Add(result);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.ViewMode))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 
 			}
@@ -751,13 +750,13 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 			System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.OBJECTTYPE.Resources.FIELDPARAMMAP_DefView.ResourceManager;
 			
-			column = new FDJournalParameterColumn("FieldName", rm.GetString("FieldName", culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn("FieldName", rm.GetString("FieldName", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldString));
 			columns.Add(column);
 
-			column = new FDJournalParameterColumn("ParamName", rm.GetString("ParamName", culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn("ParamName", rm.GetString("ParamName", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldString));
 			columns.Add(column);
 
-			column = new FDJournalParameterColumn(NoEdit, rm.GetString(NoEdit, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			column = new FDJournalParameterColumn(NoEdit, rm.GetString(NoEdit, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			// The enumerator name lets the view show Boolean names for the stored integer values.
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columns.Add(column);

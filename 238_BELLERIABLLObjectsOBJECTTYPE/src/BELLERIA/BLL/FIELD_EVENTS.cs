@@ -13,7 +13,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL
 {
@@ -368,7 +367,7 @@ namespace BELLERIA.BLL
 
 			private void initRow(IRowCollection parent, IRow parentRow)
 			{
-				rowDataType_ = RowDataType.Table;
+				rowDataType_ = RowDataType.Collection;
 				current_caption_ = SystemUtils.StringFromBase64String("0KHQvtCx0YvRgtC40Y8=");
 				// The row template is fetched only for real rows bound to a document; template
 				// rows and rows without a document keep rowtemplate null.
@@ -737,25 +736,25 @@ object[] p5_ClassConfig = new object[] {string.Empty};
 	ResourceManager RM = Resources.FIELDEVENTS_DefView.ResourceManager;
 				// Row-reference columns carry the target document and row type names so a viewer
 				// can resolve the referenced rows.
-				column = new FDJournalParameterColumn("Target",RM.GetString("Target",culture),ColumnSortType.None,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
+				column = new FDJournalParameterColumn("Target",RM.GetString("Target",culture),ColumnSortType.AsString,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldRow));
 				column.CustomAttributeSet("DocumentTypeName","GENPACKAGE");
 				column.CustomAttributeSet("RowTypeName","GENERATOR_TARGET");
  viewColumns.Add(column);
 				
-				column = new FDJournalParameterColumn("BllEvent",RM.GetString("BllEvent",culture),ColumnSortType.None,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
+				column = new FDJournalParameterColumn("BllEvent",RM.GetString("BllEvent",culture),ColumnSortType.AsString,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet("EnumName","BLLFieldEvents");
  viewColumns.Add(column);
 				
-				column = new FDJournalParameterColumn("EventCode",RM.GetString("EventCode",culture),ColumnSortType.None,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+				column = new FDJournalParameterColumn("EventCode",RM.GetString("EventCode",culture),ColumnSortType.AsString,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
  viewColumns.Add(column);
 				
-				column = new FDJournalParameterColumn("AssemblyName",RM.GetString("AssemblyName",culture),ColumnSortType.None,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+				column = new FDJournalParameterColumn("AssemblyName",RM.GetString("AssemblyName",culture),ColumnSortType.AsString,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
  viewColumns.Add(column);
 				
-				column = new FDJournalParameterColumn("ClassName",RM.GetString("ClassName",culture),ColumnSortType.None,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
+				column = new FDJournalParameterColumn("ClassName",RM.GetString("ClassName",culture),ColumnSortType.AsString,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldString));
  viewColumns.Add(column);
 				
-				column = new FDJournalParameterColumn("ClassConfig",RM.GetString("ClassConfig",culture),ColumnSortType.None,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
+				column = new FDJournalParameterColumn("ClassConfig",RM.GetString("ClassConfig",culture),ColumnSortType.AsString,culture.Name,false, true,DbType.String,typeof(BELLERIA.BLL.Fields.FieldMemo));
  viewColumns.Add(column);
 													return viewColumns;
               }
@@ -900,14 +899,14 @@ object[] p5_ClassConfig = new object[] {string.Empty};
 				if (document == null) return null;
 				// While a document is being created as a copy, rows may be added even if it is
 				// read-only; otherwise a read-only document gets no new rows.
-				if (document.DocumentStateMode != DocumentStateModeResult.DocumentStateMode_CreateLikeCopy && Document.ReadOnly)
+				if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 				{
 				return null;
 				}
 				bool eventmode = true;
 				// In copy-creation mode no before/after new-row events are raised, so handlers do
 				// not run on rows copied in.
-				if (document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_CreateLikeCopy)
+				if (document.DocumentStateMode == DocumentStateModeResult.loading)
 				{
 				   eventmode = false;
 				}
@@ -931,7 +930,7 @@ object[] p5_ClassConfig = new object[] {string.Empty};
 				// The row is flagged new before Add so that handlers of the add see it as new.
 				row.IsNew = true;
 				Add(row);
-				if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_CreateLikeCopy))
+				if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 				{
 				}
 				if (eventmode)
