@@ -6,7 +6,6 @@ using BELLERIA.Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using BELLERIA.BLL.Common.Types;
 using System.Linq.Expressions;
 namespace BELLERIA.BLL.Objects.FIELDTYPE
 {
@@ -304,7 +303,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 		row.OnBeforeSave += Document_Row_OnBeforeSave;
 		row.OnSave += Document_Row_OnSave;
 		((IFDDisposable)row).OnBeforeDispose += Document_Row_OnDispose;
-		foreach (var f in row.Fields)
+		foreach (IField f in row.Fields)
 		{
 			event_processor.SubScribe_Field(row, f);
 		}
@@ -398,7 +397,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 		row.OnBeforeSave -= Document_Row_OnBeforeSave;
 		row.OnSave -= Document_Row_OnSave;
 		if (row.Fields != null)
-			foreach (var f in row.Fields)
+			foreach (IField f in row.Fields)
 			{
 				event_processor.UnSubScribe_Field(row, f);
 			}
@@ -435,11 +434,11 @@ public override List<IFDJournalParameterColumn> GetDefaultRowViewColumns(string 
 	switch(part)
 	{
 		case FIELDTYPEKey:
-			return Constants.FIELDTYPE_Constants.GetDefaultViewColumns(culture);
+			return FIELDTYPE_Constants.GetDefaultViewColumns(culture);
 		case ENUMITEMKey:
-			return Constants.ENUMITEM_Constants.GetDefaultViewColumns(culture);
+			return ENUMITEM_Constants.GetDefaultViewColumns(culture);
 		case FIELDTYPEKEYKey:
-			return Constants.FIELDTYPEKEY_Constants.GetDefaultViewColumns(culture);
+			return FIELDTYPEKEY_Constants.GetDefaultViewColumns(culture);
 	}
 	return base.GetDefaultRowViewColumns(part, culture);
 }
@@ -448,9 +447,9 @@ public override List<IFDJournalParameterColumn> GetDefaultRowViewColumns(string 
 		switch(view_name)
 		{
 			case "viewFIELDTYPE":
-			        return Constants.FIELDTYPE_Constants.GetViewColumns_viewFIELDTYPE(culture);
+			        return FIELDTYPE_Constants.GetViewColumns_viewFIELDTYPE(culture);
 			case "viewENUMITEM":
-			        return Constants.ENUMITEM_Constants.GetViewColumns_viewENUMITEM(culture);
+			        return ENUMITEM_Constants.GetViewColumns_viewENUMITEM(culture);
 		}
 		return base.GetViewColumns(view_name, culture);
 	}

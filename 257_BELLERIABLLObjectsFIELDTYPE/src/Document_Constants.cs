@@ -15,9 +15,9 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE {
 		{
 			switch (part)
 			{
-			case Document.FIELDTYPEKey: return Constants.FIELDTYPE_Constants.FIELDTYPE_Caption(culture);
-			case Document.ENUMITEMKey: return Constants.ENUMITEM_Constants.ENUMITEM_Caption(culture);
-			case Document.FIELDTYPEKEYKey: return Constants.FIELDTYPEKEY_Constants.FIELDTYPEKEY_Caption(culture);
+			case Document.FIELDTYPEKey: return FIELDTYPE_Constants.FIELDTYPE_Caption(culture);
+			case Document.ENUMITEMKey: return ENUMITEM_Constants.ENUMITEM_Caption(culture);
+			case Document.FIELDTYPEKEYKey: return FIELDTYPEKEY_Constants.FIELDTYPEKEY_Caption(culture);
 			};
 			return null;
 		}
@@ -40,9 +40,9 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE {
 	{
 		switch (part)
 		{
-		case "FIELDTYPE": return Constants.FIELDTYPE_Constants.GetDefaultViewColumns(culture);
-		case "ENUMITEM": return Constants.ENUMITEM_Constants.GetDefaultViewColumns(culture);
-		case "FIELDTYPEKEY": return Constants.FIELDTYPEKEY_Constants.GetDefaultViewColumns(culture);
+		case "FIELDTYPE": return FIELDTYPE_Constants.GetDefaultViewColumns(culture);
+		case "ENUMITEM": return ENUMITEM_Constants.GetDefaultViewColumns(culture);
+		case "FIELDTYPEKEY": return FIELDTYPEKEY_Constants.GetDefaultViewColumns(culture);
 		}
 		return null;
 	}
@@ -50,8 +50,8 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE {
 	{
 		switch (view_name)
 		{
-		case "viewFIELDTYPE": return Constants.FIELDTYPE_Constants.GetViewColumns_viewFIELDTYPE(culture);
-		case "viewENUMITEM": return Constants.ENUMITEM_Constants.GetViewColumns_viewENUMITEM(culture);
+		case "viewFIELDTYPE": return FIELDTYPE_Constants.GetViewColumns_viewFIELDTYPE(culture);
+		case "viewENUMITEM": return ENUMITEM_Constants.GetViewColumns_viewENUMITEM(culture);
 		}
 		return null;
 	}

@@ -4,7 +4,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using System;
 using System.Collections.Generic;
-using BELLERIA.BLL.Common.Types;
 using System.Linq.Expressions;
 namespace BELLERIA.BLL.Objects.FIELDTYPE
 {
@@ -209,7 +208,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			this.rowDataType_ = RowDataType.Piece;
+			this.rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0JfQvdCw0YfQtdC90LjRjw==");
 			if (document_ != null && !isTemplate_)
 				rowtemplate = this.Document.GetRowTemplate("ENUMITEM");

@@ -68,7 +68,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 
             // A null culture gives an empty culture name for the column, while the caption is
             // still looked up with the null culture.
-            result = new FDJournalParameterColumn("Name", fdr.GetString("Name", culture), ColumnSortType.ASC, (culture != null ? culture.Name : ""),
+            result = new FDJournalParameterColumn("Name", fdr.GetString("Name", culture), ColumnSortType.AsString, (culture != null ? culture.Name : ""),
                                                   false, true, DbType.String,
                                                   typeof(FieldStringLocalized));
             
@@ -76,14 +76,14 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 
             // NameValue is the only column sorted descending, so larger numeric values come first;
             // it is typed Int64 and shown through FieldInt.
-            result = new FDJournalParameterColumn("NameValue", fdr.GetString("NameValue", culture), ColumnSortType.DESC, (culture != null ? culture.Name : ""),
+            result = new FDJournalParameterColumn("NameValue", fdr.GetString("NameValue", culture), ColumnSortType.AsNumeric, (culture != null ? culture.Name : ""),
                                                   false, true, DbType.Int64,
                                                   typeof(FieldInt));
             
 
             parameterColumns.Add(result);
 
-            result = new FDJournalParameterColumn("NameInCode", fdr.GetString("NameInCode", culture), ColumnSortType.ASC, (culture != null ? culture.Name : ""),
+            result = new FDJournalParameterColumn("NameInCode", fdr.GetString("NameInCode", culture), ColumnSortType.AsString, (culture != null ? culture.Name : ""),
                                                   false, true, DbType.String,
                                                   typeof(FieldString));
             
@@ -110,13 +110,13 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
              
             var fdr = Resources.viewENUMITEM.ResourceManager;
 
-            result = new FDJournalParameterColumn("NameInCode", fdr.GetString("NameInCode", culture), ColumnSortType.ASC, (culture != null ? culture.Name : ""),
+            result = new FDJournalParameterColumn("NameInCode", fdr.GetString("NameInCode", culture), ColumnSortType.AsString, (culture != null ? culture.Name : ""),
                                                   false, true, DbType.String,
                                                   typeof(FieldString));
             
             parameterColumns.Add(result);
 
-            result = new FDJournalParameterColumn("NameValue", fdr.GetString("NameValue", culture), ColumnSortType.DESC, (culture != null ? culture.Name : ""),
+            result = new FDJournalParameterColumn("NameValue", fdr.GetString("NameValue", culture), ColumnSortType.AsNumeric, (culture != null ? culture.Name : ""),
                                                   false, true, DbType.Int64,
                                                   typeof(FieldInt));
             
@@ -125,7 +125,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 
             // EnumName is not one of the constants above; this view shows it in place of Name and
             // starts with NameInCode.
-            result = new FDJournalParameterColumn("EnumName", fdr.GetString("EnumName", culture), ColumnSortType.ASC, (culture != null ? culture.Name : ""),
+            result = new FDJournalParameterColumn("EnumName", fdr.GetString("EnumName", culture), ColumnSortType.AsString, (culture != null ? culture.Name : ""),
                                                   false, true, DbType.String,
                                                   typeof(FieldStringLocalized));
             
@@ -315,7 +315,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
             // In External state mode the read-only check is skipped, so rows can be created in a
             // read-only document while it is being filled from outside; in every other mode a
             // read-only document gets no new rows.
-            if (document.DocumentStateMode != DocumentStateModeResult.External)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
                 if (Document.ReadOnly)
                     {
                         return null;
@@ -326,7 +326,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
            
             // External mode also suppresses the before-create and after-create events, so
             // subscribers cannot cancel or react to rows loaded this way.
-            if (document.DocumentStateMode == DocumentStateModeResult.External)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                     raise_event = false;
             }
@@ -347,7 +347,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     result.Dispose();
                     result = null;
                     return null;

@@ -12,8 +12,6 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 	using BELLERIA.BLL.Common;
 
 
-	using BELLERIA.BLL.Objects.FDApplication;
-using LanguageResourcesType;
 
     
 	/// <summary>
@@ -648,7 +646,7 @@ using LanguageResourcesType;
 		{
 			// Order matters: the field objects are created here, and the typed properties read
 			// from them, so any property access before initRow throws NullReferenceException.
-			rowDataType_ = RowDataType.Type;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0KLQuNC/INC/0L7Qu9GP");
 
 			// Template rows skip loading a template of their own.

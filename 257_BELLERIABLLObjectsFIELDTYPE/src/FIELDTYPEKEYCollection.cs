@@ -145,7 +145,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
 
             // Copy mode bypasses the read-only check, so rows can still be rebuilt while a
             // document is copied.
-            if (document.DocumentStateMode != DocumentStateModeResult.ModeCopy && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -153,7 +153,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
             // In copy mode no events are raised, so subscribers cannot cancel a row being copied
             // and do not see it as a user-created one.
             var riseEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.ModeCopy)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 riseEvents = false;
             }
@@ -169,7 +169,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
                 Rise_OnBeforeNewRow(this, cancelargs);
                 if (cancelargs.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(cancelargs.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(cancelargs.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;
