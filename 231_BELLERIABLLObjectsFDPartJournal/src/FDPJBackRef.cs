@@ -243,7 +243,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			
-			rowDataType_ = RowDataType.Reference;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0J7QsdGA0LDRgtC90LDRjyDRgdGB0YvQu9C60LA=");
 			if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("FDPJBackRef");
 			// This row type keeps no ParentRowID field.

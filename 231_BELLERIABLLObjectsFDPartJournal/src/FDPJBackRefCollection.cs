@@ -139,14 +139,14 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			if (virtual_) return null;
 			if (document == null) return null;
 			// Documents being created by script may add rows even when read-only.
-			if (document.DocumentStateMode != DocumentStateModeResult.CreatingByScript && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 			bool doEvent = true;
 			// Script creation also suppresses the before- and after-new-row events, so handlers
 			// cannot cancel or observe those rows.
-			if (document.DocumentStateMode == DocumentStateModeResult.CreatingByScript)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				doEvent = false;
 			}
@@ -161,7 +161,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 				// a prohibited-info event, and the caller gets null.
 				if (args.Cancel) 
 				{
-					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Prohibited));
+					Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;

@@ -41,13 +41,13 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(CultureInfo culture)
         {
             IFDJournalParameterColumn c = null;
-            List<IFDJournalParameterColumn> columns = DocConstants.DefaultSystemRowViewColumns(culture, false, false);
+            List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             ResourceManager rm = BELLERIA.BLL.Objects.FDPartJournal.Resources.FDPJBackRef_DefView.ResourceManager;
             // A null culture passes a null culture name and lets the resource lookup use the
             // current UI culture.
-            c = new FDJournalParameterColumn(FDPJBackRef_Constants.Part, rm.GetString(FDPJBackRef_Constants.Part, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            c = new FDJournalParameterColumn(FDPJBackRef_Constants.Part, rm.GetString(FDPJBackRef_Constants.Part, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(c);
-            c = new FDJournalParameterColumn(FDPJBackRef_Constants.Field, rm.GetString(FDPJBackRef_Constants.Field, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            c = new FDJournalParameterColumn(FDPJBackRef_Constants.Field, rm.GetString(FDPJBackRef_Constants.Field, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(c);
             return columns;
         }

@@ -6,14 +6,12 @@ using System.Linq;
 using BELLERIA;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDPartJournal
 {
@@ -736,7 +734,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
         /// <param name="parentRow">Current row of parent collection</param>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.TableRow;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0KTQuNC70YzRgtGA");
 			// A row template is looked up only when the row has a document and is not itself a
 			// template, so template rows never try to resolve a template for themselves.

@@ -12,7 +12,6 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 	using BELLERIA.BLL.Objects.FDPartJournal;
 	
 	using BELLERIA.BLL.Common;
-	using BELLERIA.BLL.Common.Types;
 	
 	/// <summary>
 	/// Фильтры журнальной колонны<br></br>
@@ -198,7 +197,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			if (document == null) return null;
 
 			// Проверка ReadOnly
-			if (document.DocumentStateMode != DocumentStateModeResult.Инсталляция && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -206,7 +205,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			// During installation, read-only is ignored and the before/after events are not
 			// raised.
 			bool cancelEnabled = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.Инсталляция)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				cancelEnabled = false;
 			}
@@ -227,7 +226,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 				{
 					// The refusal reason from the handler is passed to listeners as an information
 					// event.
-					Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.REFUSAL));
+					Rise_OnInformation(this, new InfoEventArg(cancelArgs.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;
@@ -243,7 +242,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			
 			// Installation rows get no number here, so sequence keeps whatever the row was created
 			// with.
-			if (document.DocumentStateMode != DocumentStateModeResult.Инсталляция)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				// The number is taken after Add and before the OnNewRow events, so handlers
 				// already see it. The result is narrowed to int for the field.

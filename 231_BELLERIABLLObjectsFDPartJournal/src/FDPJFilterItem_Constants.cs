@@ -5,7 +5,6 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 	using System.Globalization;
 
 	using BELLERIA.BLL.Common;
-	using BELLERIA.BLL.Common.Types;
 	using BELLERIA.BLL.Document;
 
 	/// <summary>
@@ -79,68 +78,68 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 
 			// sequence is the only column sorted by default, ascending. The grid therefore lists
 			// filters in the order the numerator issued their numbers.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(sequence, resourceManager.GetString(sequence, culture), ColumnSortType.Ascending, cultureName, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(sequence, resourceManager.GetString(sequence, culture), ColumnSortType.AsNumeric, cultureName, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(JColumnRef, resourceManager.GetString(JColumnRef, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(JColumnRef, resourceManager.GetString(JColumnRef, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			// FieldRow columns name their target with DocumentTypeName and RowTypeName. Here the
 			// target is a journal column row of FDJournal.
 			column.CustomAttributeSet("DocumentTypeName", "FDJournal");
 			column.CustomAttributeSet("RowTypeName", "JournalColumn");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(StdLinkFields, resourceManager.GetString(StdLinkFields, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(StdLinkFields, resourceManager.GetString(StdLinkFields, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			// FieldEnum columns name the enum they take their values from with EnumName.
 			column.CustomAttributeSet("EnumName", "StandardViewFields");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Condition, resourceManager.GetString(Condition, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Condition, resourceManager.GetString(Condition, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "FilterOperator");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(PartRef, resourceManager.GetString(PartRef, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(PartRef, resourceManager.GetString(PartRef, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			// PartRef and FieldRef both point into OBJECTTYPE. They differ only in RowTypeName,
 			// PART versus FIELD.
 			column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			column.CustomAttributeSet("RowTypeName", "PART");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(FieldRef, resourceManager.GetString(FieldRef, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(FieldRef, resourceManager.GetString(FieldRef, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			column.CustomAttributeSet("RowTypeName", "FIELD");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPartFieldRef, resourceManager.GetString(STDPartFieldRef, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPartFieldRef, resourceManager.GetString(STDPartFieldRef, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "StandardRowFields");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDDocumentField, resourceManager.GetString(STDDocumentField, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDDocumentField, resourceManager.GetString(STDDocumentField, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "StandardDocumentFields");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(EnvVariable, resourceManager.GetString(EnvVariable, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(EnvVariable, resourceManager.GetString(EnvVariable, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "EnvironmentVariables");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TheStatus, resourceManager.GetString(TheStatus, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TheStatus, resourceManager.GetString(TheStatus, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "FDSTATUS");
 			column.CustomAttributeSet("RowTypeName", "FDSTATUS");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TXTValue, resourceManager.GetString(TXTValue, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(TXTValue, resourceManager.GetString(TXTValue, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 			columns.Add(column);
 
 			// The yes/no flags are shown as a FieldEnum over "Boolean" with a String DbType, not
 			// as a bool column.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsByDocument, resourceManager.GetString(IsByDocument, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsByDocument, resourceManager.GetString(IsByDocument, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsByParent, resourceManager.GetString(IsByParent, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(IsByParent, resourceManager.GetString(IsByParent, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			columns.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Comment, resourceManager.GetString(Comment, culture), ColumnSortType.None, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(Comment, resourceManager.GetString(Comment, culture), ColumnSortType.AsString, cultureName, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 			columns.Add(column);
 
 			return columns;

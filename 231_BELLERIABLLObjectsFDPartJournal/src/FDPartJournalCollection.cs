@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			
 			// While the document is being read, rows are added even if it is marked read-only.
 			// Otherwise the loaded data could not be populated.
-			if (document.DocumentStateMode != DocumentStateModeResult.IsRead && this.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
 			{
 				return null;
 			}
@@ -169,7 +169,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
             bool canRiseNewRow = true;
             // During a read, the before/after new-row events are suppressed so that subscribers do
             // not act on loaded rows as if they were user-created.
-            if (document.DocumentStateMode == DocumentStateModeResult.IsRead)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 canRiseNewRow = false;
             }
@@ -184,7 +184,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
                 base.Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+					base.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;
@@ -194,7 +194,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
             // later events see it as new.
             row.IsNew = true;
             Add(row);
-            if (document.DocumentStateMode != DocumentStateModeResult.IsRead)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
 

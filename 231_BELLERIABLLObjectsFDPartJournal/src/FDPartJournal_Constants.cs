@@ -85,72 +85,72 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
                 // This reference column points to a whole document, so only DocumentTypeName is
                 // set. The row-reference columns below also need RowTypeName to choose a row kind
                 // within that document type.
-                column = new FDJournalParameterColumn(Journal, resAll.GetString(Journal, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                column = new FDJournalParameterColumn(Journal, resAll.GetString(Journal, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "FDJournal");
                         cols.Add(column);
 
             // A row reference needs both attributes: the owning document type and the row type
             // inside it.
-            column = new FDJournalParameterColumn(PART, resAll.GetString(PART, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            column = new FDJournalParameterColumn(PART, resAll.GetString(PART, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
                 ((FDJournalParameterColumn)column).CustomAttributeSet("RowTypeName", "PART");
                         cols.Add(column);
 
-            column = new FDJournalParameterColumn(LinkField, resAll.GetString(LinkField, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            column = new FDJournalParameterColumn(LinkField, resAll.GetString(LinkField, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
                 ((FDJournalParameterColumn)column).CustomAttributeSet("RowTypeName", "FIELD");
                         cols.Add(column);
 
-            column = new FDJournalParameterColumn(LikedJounalColumn, resAll.GetString(LikedJounalColumn, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            column = new FDJournalParameterColumn(LikedJounalColumn, resAll.GetString(LikedJounalColumn, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "FDJournal");
                 ((FDJournalParameterColumn)column).CustomAttributeSet("RowTypeName", "JournalColumn");
                         cols.Add(column);
 
             // Enum columns name their value set through EnumName. This one uses a dedicated enum,
             // while the Allow* flags and IsAutoAdd use "Boolean".
-            column = new FDJournalParameterColumn(StdLinkFields, resAll.GetString(StdLinkFields, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(StdLinkFields, resAll.GetString(StdLinkFields, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "StandardViewFields");
             	cols.Add(column);
 
             // Every flag column below has the same shape: an enum-backed column stored as
             // DbType.String with the "Boolean" enum.
-            column = new FDJournalParameterColumn(IsAutoAdd, resAll.GetString(IsAutoAdd, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(IsAutoAdd, resAll.GetString(IsAutoAdd, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowAdd, resAll.GetString(AllowAdd, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowAdd, resAll.GetString(AllowAdd, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowDel, resAll.GetString(AllowDel, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowDel, resAll.GetString(AllowDel, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowEdit, resAll.GetString(AllowEdit, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowEdit, resAll.GetString(AllowEdit, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowRun, resAll.GetString(AllowRun, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowRun, resAll.GetString(AllowRun, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowFilter, resAll.GetString(AllowFilter, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowFilter, resAll.GetString(AllowFilter, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowPrint, resAll.GetString(AllowPrint, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowPrint, resAll.GetString(AllowPrint, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowExport, resAll.GetString(AllowExport, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowExport, resAll.GetString(AllowExport, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowSettings, resAll.GetString(AllowSettings, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowSettings, resAll.GetString(AllowSettings, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
-            column = new FDJournalParameterColumn(AllowSearch, resAll.GetString(AllowSearch, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new FDJournalParameterColumn(AllowSearch, resAll.GetString(AllowSearch, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	cols.Add(column);
 
@@ -170,65 +170,65 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			// each column key must also exist in this resource file.
 			System.Resources.ResourceManager resAll = Resources.viewFDPartJournal.ResourceManager;
 				
-                column = new FDJournalParameterColumn(AllowPrint, resAll.GetString(AllowPrint, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowPrint, resAll.GetString(AllowPrint, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowExport, resAll.GetString(AllowExport, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowExport, resAll.GetString(AllowExport, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowDel, resAll.GetString(AllowDel, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowDel, resAll.GetString(AllowDel, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(StdLinkFields, resAll.GetString(StdLinkFields, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(StdLinkFields, resAll.GetString(StdLinkFields, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "StandardViewFields");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(LinkField, resAll.GetString(LinkField, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                column = new FDJournalParameterColumn(LinkField, resAll.GetString(LinkField, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
                  ((FDJournalParameterColumn)column).CustomAttributeSet("RowTypeName", "FIELD");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowSettings, resAll.GetString(AllowSettings, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowSettings, resAll.GetString(AllowSettings, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowFilter, resAll.GetString(AllowFilter, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowFilter, resAll.GetString(AllowFilter, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(IsAutoAdd, resAll.GetString(IsAutoAdd, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(IsAutoAdd, resAll.GetString(IsAutoAdd, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowRun, resAll.GetString(AllowRun, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowRun, resAll.GetString(AllowRun, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowSearch, resAll.GetString(AllowSearch, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowSearch, resAll.GetString(AllowSearch, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(PART, resAll.GetString(PART, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                column = new FDJournalParameterColumn(PART, resAll.GetString(PART, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
                  ((FDJournalParameterColumn)column).CustomAttributeSet("RowTypeName", "PART");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowEdit, resAll.GetString(AllowEdit, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowEdit, resAll.GetString(AllowEdit, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(Journal, resAll.GetString(Journal, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                column = new FDJournalParameterColumn(Journal, resAll.GetString(Journal, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "FDJournal");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(AllowAdd, resAll.GetString(AllowAdd, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                column = new FDJournalParameterColumn(AllowAdd, resAll.GetString(AllowAdd, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("EnumName", "Boolean");
             	 cols.Add(column);
 
-                column = new FDJournalParameterColumn(LikedJounalColumn, resAll.GetString(LikedJounalColumn, culture), ColumnSortType.Without, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+                column = new FDJournalParameterColumn(LikedJounalColumn, resAll.GetString(LikedJounalColumn, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
                  ((FDJournalParameterColumn)column).CustomAttributeSet("DocumentTypeName", "FDJournal");
                  ((FDJournalParameterColumn)column).CustomAttributeSet("RowTypeName", "JournalColumn");
             	 cols.Add(column);
