@@ -79,6 +79,10 @@ namespace BELLERIA.BLL.Fields
 
         public override bool SpecialField { get { return true; } }
 
+        // Its value comes with the row (Read) and goes with the row's save parameters, so it is no partial data
+        // that LoadSpecialFields reads after the row.
+        public override PartialTypeEnum PartialType { get { return PartialTypeEnum.None; } }
+
         public override System.Type ViewType { get { return typeof(string); } }
 
         public override object ViewValue { get { return Value; } }
