@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 {
@@ -148,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 				Refresh();
 				// если закрузка прошла при открытом окне, то нужно присвоить принудительно выбранность
 				if(this.Focused)
-					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.rowCollectionControl, this));
+					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		public delegate void OnEndHandler();

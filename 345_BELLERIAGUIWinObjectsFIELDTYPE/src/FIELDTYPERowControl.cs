@@ -86,7 +86,7 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 	/// <param name="parentRowCollection">Parent rows collection.</param>
 	/// <param name="documentControl">Document control which hosts this control.</param>
 	/// <param name="readOnly">Read only indicator.</param>
-	public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, 
+	public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, 
 			IRow rowToEdit, 
 			IRowCollection parentRowCollection,
 			IDocumentControl documentControl,
@@ -98,14 +98,14 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 		// NullReferenceException before any layout is built.
 		if (rowToEdit == null)
 		{
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.subsysten, "FIELDTYPE", 
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDTYPE", 
 				string.Empty, 
 				parentRowCollection.Document.Language, 
 				parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 		}
 		else
 		{
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.subsysten, "FIELDTYPE", 
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDTYPE", 
 				string.Empty, 
 				rowToEdit.Language, 
 				rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -837,7 +837,7 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 		// In the designer, selection is not reported.
 		if (DesignMode) return;
 		
-		this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.unknown, this));
+		this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 	}
 
     /// <summary>
