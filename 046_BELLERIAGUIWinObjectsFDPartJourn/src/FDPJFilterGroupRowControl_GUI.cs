@@ -4,15 +4,12 @@ using System.Collections;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.FDPartJournal;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Controls;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
@@ -77,9 +74,9 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
             // A new row has no language or manager of its own, so the layout is keyed to the
             // parent collection's document. In that case parentRowCollection must not be null.
             if(rowToEdit==null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.VCL, "FDPJFilterGroup", String.Empty, parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts); 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDPJFilterGroup", String.Empty, parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts); 
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.VCL, "FDPJFilterGroup", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDPJFilterGroup", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
                     
                 
             // The layout helper is set before base.Init, because the properties file name getters
@@ -326,7 +323,7 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
             if (DesignMode) return;
             // Focus entering the panel marks this row as the active nested row for the owning
             // document.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.NestedRow, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
         /// </summary>
         /// <param name="Mode">Mode</param>
         /// <returns>Document control</returns>
-        public DocumentControlBase.IDocumentControl GetDocumentControl(string Mode)
+        public IDocumentControl GetDocumentControl(string Mode)
         {
             // ModeList is always empty here, so every mode, including null, falls through to the
             // tabbed control.
@@ -50,7 +50,7 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
         /// Get document control (default method)
         /// </summary>
         /// <returns>Document control</returns>
-        public DocumentControlBase.IDocumentControl GetDefaultDocumentControl()
+        public IDocumentControl GetDefaultDocumentControl()
         {
             return new FDPartJournalObjectControlTab(this);
         }
