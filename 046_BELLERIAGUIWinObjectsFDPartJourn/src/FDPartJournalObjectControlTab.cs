@@ -67,6 +67,9 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
 				return;
 			}
 
+			// The grid pages hosted here directly read their captions from this control's resources.
+			control_FDPartJournal.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDPartJournalObjectControlTab));
+			control_FDPJBackRef.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDPartJournalObjectControlTab));
 			control_FDPartJournal.Init(guiManager, ((Document)document).FDPartJournalCollection, this, readOnly_, true);
 			control_FDPartJournal.ShowData();
 			control_FDPJFilterGroup.Init(guiManager, ((Document)document).FDPJFilterGroupCollection, this, readOnly_, true);
