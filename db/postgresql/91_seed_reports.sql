@@ -108,11 +108,33 @@ BEGIN
     INSERT INTO privonex (documentid, description, name, note, isactive, objecttypename,
                           stdaccowner, stdaccowner_rtn, stdaccowner_documentid, stdaccowner_dtn,
                           stdaccowner_summary, theintervalstyle, autocreate, isyearsummary,
-                          isallowsubreports, isforcesubreports, iscalculated, controlcode, activefrom)
+                          isallowsubreports, isforcesubreports, iscalculated, controlcode, activefrom,
+                          excelfile, excelfile_data)
     VALUES (doc, 'Медико-экономический отчёт', 'Медико-экономический отчёт',
             'Ежемесячный отчёт медицинской организации об объёмах и стоимости помощи', -1, 'MEO1',
             acc_admin, 'STDAcc_Account', doc_accounts, 'STDAccount', acc_name,
-            3, 0, 0, 0, 0, 0, 'MEO1', DATE '2024-01-01');
+            3, 0, 0, 0, 0, 0, 'MEO1', DATE '2024-01-01',
+            -- The Excel template the export fills (ExcelDirectExport): a workbook of one empty sheet, P1
+            'MEO1.xlsx', decode('UEsDBBQAAAAIAAAAIQC9XP2Q8gAAABwCAAATAAAAW0NvbnRlbnRfVHlwZXNdLnhtbK2RvU7DMBDHX8XyWsVOOyCEknQodASG8gCH
+            c0ms+Es+t4S3x0kLAyqwMJ3s/8fvZFfbyRp2wkjau5qvRckZOuVb7fqavxz2xS3fNtXhPSCxbHVU8yGlcCclqQEtkPABXVY6Hy2k
+            fIy9DKBG6FFuyvJGKu8SulSkuYM31T12cDSJPUz5+oyNaIiz3dk4s2oOIRitIGVdnlz7jVJcCCInFw8NOtAqG7i8SpiVnwGX3FN+
+            h6hbZM8Q0yPY7JKTkW8+jq/ej+L3kitb+q7TCluvjjZHBIWI0NKAmKwRyxQWtFv9zV/MJJex/udFvvo/95DLdzcfUEsDBBQAAAAI
+            AAAAIQAcSfe+pAAAABYBAAALAAAAX3JlbHMvLnJlbHONz8EOwiAMBuBXIb07pgdjzNguxmRXMx8AWcfIBiWAOt9ejs548Nj0/7+m
+            VbPYmT0wRENOwLYogaFT1BunBVy78+YATV1dcJYpJ+JofGS54qKAMSV/5DyqEa2MBXl0eTNQsDLlMWjupZqkRr4ryz0PnwasTdb2
+            AkLbb4F1L4//2DQMRuGJ1N2iSz9OfCWyLIPGJGCZ+ZPCdCOaiowCryu+erB+A1BLAwQUAAAACAAAACEAdQ75oq0AAAAGAQAADwAA
+            AHhsL3dvcmtib29rLnhtbI2PPQ6DMAyFrxJ5L4EOVYWALlUltg7tAVIwEEFiZKc/x28EZe9kP9n+nl9x+rhJvZDFki8hS1JQ6Btq
+            re9LuN8uuyOcquJNPD6IRhW3vZQwhDDnWkszoDOS0Iw+TjpiZ0KU3GuZGU0rA2Jwk96n6UE7Yz2shJz/YVDX2QbP1Dwd+rBCGCcT
+            4q8y2FmgKhYH+VXljcMSrhmoRddtjASKcxsbrtsMdFXo7URvqaovUEsDBBQAAAAIAAAAIQDwpmKBpgAAABcBAAAaAAAAeGwvX3Jl
+            bHMvd29ya2Jvb2sueG1sLnJlbHONz0sKwjAQANCrhNnbaV2ISNNuROhW6gFCOk1Kmw9J/N3e4EIsuHA1zO8NU7cPs7AbhTg5y6Eq
+            SmBkpRsmqzhc+tNmD21Tn2kRKU9EPfnI8oqNHHRK/oAYpSYjYuE82dwZXTAi5TQo9ELOQhFuy3KH4duAtcm6gUPohgpY//T0j+3G
+            cZJ0dPJqyKYfJ/Duwhw1UcqoCIoSh08p4jtURVYBmxpXHzYvUEsDBBQAAAAIAAAAIQDyObnPeAAAAIsAAAAYAAAAeGwvd29ya3No
+            ZWV0cy9zaGVldDEueG1sPYxLDsIwDESvEnlPHVgghJJ0U3ECOIDVmiai+SiOgOMTdcFy5s0bM37jpt5cJeRk4ThoUJzmvIS0Wnjc
+            b4cLjM58cn2JZ26qz5NY8K2VK6LMniPJkAunTp65Rmo91hWlVKZll+KGJ63PGCkkcGbvJmqEzuD/2f0AUEsBAhQDFAAAAAgAAAAh
+            AL1c/ZDyAAAAHAIAABMAAAAAAAAAAAAAAIABAAAAAFtDb250ZW50X1R5cGVzXS54bWxQSwECFAMUAAAACAAAACEAHEn3vqQAAAAW
+            AQAACwAAAAAAAAAAAAAAgAEjAQAAX3JlbHMvLnJlbHNQSwECFAMUAAAACAAAACEAdQ75oq0AAAAGAQAADwAAAAAAAAAAAAAAgAHw
+            AQAAeGwvd29ya2Jvb2sueG1sUEsBAhQDFAAAAAgAAAAhAPCmYoGmAAAAFwEAABoAAAAAAAAAAAAAAIABygIAAHhsL19yZWxzL3dv
+            cmtib29rLnhtbC5yZWxzUEsBAhQDFAAAAAgAAAAhAPI5uc94AAAAiwAAABgAAAAAAAAAAAAAAIABqAMAAHhsL3dvcmtzaGVldHMv
+            c2hlZXQxLnhtbFBLBQYAAAAABQAFAEUBAABWBAAAAAA=', 'base64'));
 
     INSERT INTO raldevik_piece (documentid, description, sequence, name, code, isactive, excelsheet)
     VALUES (doc, 'Раздел 1. Объёмы и стоимость медицинской помощи', 1,
@@ -125,13 +147,14 @@ BEGIN
             'T1', 1, 2, 0, 0)
     RETURNING id INTO tbl;
 
-    -- Columns: DataType is an IXRIFEN_RDATATYPE, HeaderType an IXRIFEN_COLUMN_TYPE
+    -- Columns: DataType is an IXRIFEN_RDATATYPE, HeaderType an IXRIFEN_COLUMN_TYPE; a mask's comma is
+    -- its decimal mark (RaldeVikGrid turns it into the format's point)
     FOR c IN SELECT * FROM (VALUES
         (1, 'Код строки',               'C1', 4, 1, NULL),
         (2, 'Наименование показателя',  'C2', 4, 0, NULL),
-        (3, 'Число случаев',            'C3', 0, 0, '#,##0'),
-        (4, 'Стоимость, руб.',          'C4', 0, 0, '#,##0.00'),
-        (5, 'Доля в стоимости, %',      'C5', 3, 4, '0.0%')
+        (3, 'Число случаев',            'C3', 0, 0, '0'),
+        (4, 'Стоимость, руб.',          'C4', 0, 0, '0,00'),
+        (5, 'Доля в стоимости, %',      'C5', 3, 4, '0,0%')
         ) AS v(seq, name, code, datatype, headertype, mask)
     LOOP
         INSERT INTO lorrania_report_table_header (id, documentid, parentrowid, description, sequence,

@@ -18,19 +18,6 @@ namespace IXRIFEN.Reports.Tests
     {
         static string TempFile(string extension) => Path.Combine(Path.GetTempPath(), "report-" + Guid.NewGuid().ToString("N") + extension);
 
-        /// <summary>An empty workbook file with one sheet, as the template's Excel file.</summary>
-        static string EmptyWorkbook()
-        {
-            string path = TempFile(".xlsx");
-            using (var book = new XSSFWorkbook())
-            using (var file = File.Create(path))
-            {
-                book.CreateSheet("P1");
-                book.Write(file);
-            }
-            return path;
-        }
-
         /// <summary>A report (not saved) made from the seeded template МЭО-1, with R2 C3 = 42 and R2 C4 = 12345.5.</summary>
         static RALDEVIK.Document NewReport(DocumentManager manager, out PRIVONEX.PRIVONEX templateInfo)
         {
@@ -60,15 +47,7 @@ namespace IXRIFEN.Reports.Tests
         public void ExportedWorkbookHoldsTheReportValuesInTheirCells()
         {
             var manager = SiteFile.LogIn();
-            // The export starts from the template's Excel file, which is kept in the database with the template.
-            string templateFile = EmptyWorkbook();
-            var template = SummaryTests.Template(manager, false);
-            var row = template.PRIVONEXCollection[0, true];
-            row.FIELD_ExcelFile.Value = templateFile;
-            Assert.True(row.Save());
-            Assert.True(manager.DocumentSave(template), template.LastError?.Message);
-            manager.DocumentClose(template, true);
-            File.Delete(templateFile);
+            // The export starts from the template's Excel file, which the seed keeps with the form.
             var report = NewReport(manager, out var templateInfo);
             string path = TempFile(".xlsx");
 
