@@ -65,7 +65,10 @@ SELECT r.id AS rowid, 'RALDEVIK_INFO'::text AS row_typename,
        r.issubsummary AS issubsummary_id,
        (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.iscalculated) AS iscalculated,
        r.iscalculated AS iscalculated_id,
-       r.weeknumber::bigint AS weeknumber
+       r.weeknumber::bigint AS weeknumber,
+       -- the form again, under the name the «Отчётность» filter of the all-reports journal filters
+       -- (050 WorkPlace.MainMenu.cs: the forms of MEI_STAT_REPORT_DefView, 70_mei_stat_report.sql)
+       r.privonexref AS meistatreportref_id
   FROM raldevik_info r
   JOIN fd_document d ON d.documentid = r.documentid
   LEFT JOIN users lu ON lu.id = d.lockuserid
@@ -113,7 +116,7 @@ RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "TagComment" text,
                "IsSubSummary" text, "IsSubSummary_ID" integer,
                "IsCalculated" text, "IsCalculated_ID" integer,
-               "WeekNumber" bigint)
+               "WeekNumber" bigint, "MEIStatReportRef_ID" uuid)
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_session_open(param_cursession);
