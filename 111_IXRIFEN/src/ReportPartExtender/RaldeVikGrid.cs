@@ -1708,10 +1708,13 @@ namespace IXRIFEN.ReportPartExtender
                                     return;
                                 }
                                 Decimal newValue = 0;
-                                // Text is parsed as decimal. The change flag is raised only when
-                                // there was no previous value or the value differs.
+                                // Text is parsed as decimal; a percent is scaled down by 100 as in
+                                // the branches above. The change flag is raised only when there was
+                                // no previous value or the value differs.
                                 if (Decimal.TryParse(str_cell_value, out newValue))
                                 {
+                                    if (jcellTag.CellValueType == JCellTag.JCellTag_enum_ValueType.Percent)
+                                        currentCell.Value = newValue = newValue / 100;
                                     if (json_cell_value.Value == null)
                                     {
                                         IsChanged_ = true;
