@@ -18,7 +18,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         /// <summary>
         /// The tab that holds this list (PRIVONEXControlTab) has no row page, so the row is edited
-        /// in a row form; a cancelled add takes the new row back out of the collection.
+        /// in a row form; a cancelled add takes the new row back out of the collection, unless the
+        /// row form has deleted it already.
         /// </summary>
         private void editInRowForm(BELLERIA.BLL.Document.IRow row, bool add)
         {
@@ -27,7 +28,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 FinishEdit(row, result);
             else
             {
-                if (result != System.Windows.Forms.DialogResult.OK) row.Parent.Remove(row);
+                if (result != System.Windows.Forms.DialogResult.OK) row.Parent?.Remove(row);
                 FinishAdd(row, result);
             }
         }
