@@ -155,7 +155,7 @@ namespace BELLERIA.GUI.Win
                 int rowIndex = 0;
                 foreach (IField field in row_.Fields)
                 {
-                    if (field.ServiceField || field.SpecialField) continue;
+                    if (field.ServiceField || (field.SpecialField && field.ShortTypeName != "Memo")) continue;
                     if (addReferenceControl(field, rowIndex)) { rowIndex++; continue; }
                     Label label = new Label();
                     label.AutoSize = true;
@@ -184,12 +184,14 @@ namespace BELLERIA.GUI.Win
         /// <summary>
         /// A reference to a document or a row can't be typed: it gets the field control of its type
         /// (BELLERIA.GUI.Win.Fields.FieldControl&lt;ShortTypeName&gt; of its plug-in, as the generated
-        /// row controls have), which picks the value from the referenced type's journal. The control
-        /// shows its own caption, across both columns.
+        /// row controls have), which picks the value from the referenced type's journal; so do a memo,
+        /// whose text its control loads and keeps, and an enumeration, whose value its control picks by
+        /// name (typed text would reach the field as a string). The control shows its own caption,
+        /// across both columns.
         /// </summary>
         private bool addReferenceControl(IField field, int rowIndex)
         {
-            if (field.ShortTypeName != "Document" && field.ShortTypeName != "Row") return false;
+            if (field.ShortTypeName != "Document" && field.ShortTypeName != "Row" && field.ShortTypeName != "Memo" && field.ShortTypeName != "Enum") return false;
             IFieldControl control = BELLERIA.Common.SystemUtils.GetAssembly("BELLERIA.GUI.Win.FieldControl" + field.ShortTypeName + ".dll",
                 "BELLERIA.GUI.Win.Fields.FieldControl" + field.ShortTypeName) as IFieldControl;
             if (control == null) return false;
