@@ -1,6 +1,12 @@
+using System;
+using System.Globalization;
 using System.Linq;
+using BELLERIA.JSON;
+using IXRIFEN.Report.Helper;
 using System.Windows.Forms;
 using Xunit;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace BELLERIA.GUI.Tests
 {
@@ -44,6 +50,71 @@ namespace BELLERIA.GUI.Tests
             Assert.False(okWithEmptyLogin);
             Assert.Equal(new[] { "Файл", "Отчёты", "Помощь" }, menu);
             Assert.Equal(openBefore, Ui.OpenSessions());
+        }
+
+        /// <summary>
+        /// A percent typed into the report grid of a report of the seeded form МЭО-1 (opened as the journal
+        /// opens it) is kept in the report's data as its fraction: 45,5 % as 0.455.
+        /// </summary>
+        [Fact]
+        public void TypedPercentIsKeptAsItsFraction()
+        {
+            string data = null;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main =>
+                    {
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        if (manager == null || !manager.Connected) return false;
+                        var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                        var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+                        var info = report.RALDEVIK_INFOCollection.NewRow();
+                        info.PrivoNexRef = template;
+                        info.Code = template.PRIVONEXCollection[0, true].ObjectTypeName;
+                        info.Year = 2024;
+                        info.Month = RALDEVIK.enumMonths.March;
+                        Assert.True(info.Save());
+                        new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
+                            .CreateReportJSONs(template, template.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement json);
+                        var dataRow = report.RALDEVIK_DATACollection.NewRow();
+                        dataRow.ReportJSONData = json.GetJSON();
+                        dataRow.JSONStruct = structure.GetJSON();
+                        Assert.True(dataRow.Save());
+                        Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+                        ((ZalveVel.MainMDI)main).ShowDocument(report.DocumentID, "RALDEVIK", null, false, false);
+                        return true;
+                    },
+                    main =>
+                    {
+                        // The grid is built when its tab is shown.
+                        Control grid = Ui.FindType("RaldeVikGrid");
+                        if (grid == null) return false;
+                        for (Control c = grid; c != null; c = c.Parent)
+                            if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control grid = Ui.FindType("RaldeVikGrid");
+                        DataGridViewCell cell = Ui.FindAll<DataGridView>(grid).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                            .SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                            .FirstOrDefault(c => !c.ReadOnly && c.Tag != null && c.Tag.GetType().Name == "JCellTag"
+                                && ((dynamic)c.Tag).CellValueType.ToString() == "Percent");
+                        if (cell == null) return false;
+                        DataGridView view = cell.DataGridView;
+                        view.CurrentCell = cell;
+                        view.BeginEdit(true);
+                        view.EditingControl.Text = "45" + CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator + "5";
+                        view.EndEdit();
+                        data = ((dynamic)grid.GetType().GetField("JSON_Data").GetValue(grid)).GetJSON();
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Contains("0.455", data);
         }
     }
 }

@@ -51,6 +51,33 @@ namespace BELLERIA.GUI.Tests
         public static T Find<T>(Control parent, string name) where T : Control =>
             parent.Controls.Find(name, true).OfType<T>().FirstOrDefault();
 
+        /// <summary>The first control of the named type in the open windows (a plug-in's class, known by name).</summary>
+        public static Control FindType(string typeName) =>
+            Application.OpenForms.Cast<Form>().ToList().Select(f => FindType(f, typeName)).FirstOrDefault(c => c != null);
+
+        public static Control FindType(Control parent, string typeName) =>
+            parent.GetType().Name == typeName ? parent
+                : parent.Controls.Cast<Control>().Select(c => FindType(c, typeName)).FirstOrDefault(c => c != null);
+
+        public static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
+            parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
+
+        /// <summary>Answers «No» to an open message box; false while none is open.</summary>
+        public static bool AnswerNo()
+        {
+            Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
+            if (box == null) return false;
+            box.DialogResult = DialogResult.No;
+            return true;
+        }
+
+        /// <summary>Closes the program's window, answering «No» to what it asks on the way (the steps run until it is gone).</summary>
+        public static Func<Form, bool>[] CloseDiscarding() => new Func<Form, bool>[]
+        {
+            main => { main.BeginInvoke(new Action(main.Close)); return true; },
+            main => { AnswerNo(); return false; }
+        };
+
         /// <summary>Fills the login dialog and presses OK; false while the dialog isn't there yet.</summary>
         public static bool LogIn(string login, string password)
         {
