@@ -40,27 +40,27 @@ namespace BELLERIA.BLL.Objects.FDRoles
             global::System.Resources.ResourceManager cm = global::BELLERIA.BLL.Objects.FDRoles.Resources.FDRolesDocumentState_DefView.ResourceManager;
             // State and mode are row references into FDTypeList, resolved through the TypeStatuses
             // and TypeMode row types respectively.
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(TheState, cm.GetString(TheState, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldRow));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(TheState, cm.GetString(TheState, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName","FDTypeList");
             column.CustomAttributeSet("RowTypeName","TypeStatuses");
             res.Add(column);
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(TheMode, cm.GetString(TheMode, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldRow));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(TheMode, cm.GetString(TheMode, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName","FDTypeList");
             column.CustomAttributeSet("RowTypeName","TypeMode");
             res.Add(column);
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowRead, cm.GetString(AllowRead, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowRead, cm.GetString(AllowRead, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             res.Add(column);
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowWrite, cm.GetString(AllowWrite, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowWrite, cm.GetString(AllowWrite, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             res.Add(column);
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowDelete, cm.GetString(AllowDelete, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowDelete, cm.GetString(AllowDelete, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             res.Add(column);
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowStatusChange, cm.GetString(AllowStatusChange, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowStatusChange, cm.GetString(AllowStatusChange, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             res.Add(column);
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowAccessControlList, cm.GetString(AllowAccessControlList, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(AllowAccessControlList, cm.GetString(AllowAccessControlList, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             res.Add(column);
             
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
             if (document is null ) return null;
             // While the document is in INSERT mode a new row can be added even to a read-only
             // document; outside INSERT a read-only document refuses new rows and null is returned.
-            if (document.DocumentStateMode != DocumentStateModeResult.INSERT && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -206,7 +206,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
             // while a document is being inserted never reach subscribers and cannot be cancelled
             // by them.
             bool raise_event = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.INSERT)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raise_event = false;
             }
@@ -221,7 +221,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
                 // handler is passed on as a warning.
                 if (rca.Cancel)
                 {
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rca.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.WARNING));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rca.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -232,7 +232,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
             // sees it as unsaved.
             row.IsNew = true;
             Add(row);
-            if (document.DocumentStateMode != DocumentStateModeResult.INSERT) { }
+            if (document.DocumentStateMode != DocumentStateModeResult.loading) { }
             if (raise_event)
             {
                 // The collection's event fires before the row's own event, and both fire only
@@ -448,7 +448,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
         /// </summary>
         private void initRow(global::BELLERIA.BLL.Document.IRowCollection parent, global::BELLERIA.BLL.Document.IRow parentRow)
         {
-            rowDataType_ = BELLERIA.BLL.Document.RowDataType.SYSTEM;
+            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQvtGB0YLRg9C/0L3Ri9C1INC/0YDQuNC70L7QttC10L3QuNGP");
             
             if (document_ is not null)
@@ -701,7 +701,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
             global::System.Collections.Generic.List<IFDJournalParameterColumn> res = global::BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false);
             global::System.Resources.ResourceManager cm = global::BELLERIA.BLL.Objects.FDRoles.Resources.FDRolesWorkPlace_DefView.ResourceManager;
             // The workplace column is a document reference resolved against FDWorkPlace documents.
-            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(WorkPlaceRef, cm.GetString(WorkPlaceRef, culture),ColumnSortType.NONE, culture?.Name, true, typeof(global::BELLERIA.BLL.Fields.GalbeTec));
+            column = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(WorkPlaceRef, cm.GetString(WorkPlaceRef, culture),ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.GalbeTec));
             column.CustomAttributeSet("DocumentTypeName","FDWorkPlace");
             res.Add(column);
             

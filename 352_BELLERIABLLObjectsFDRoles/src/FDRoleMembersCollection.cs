@@ -146,13 +146,13 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
       // During loading a read-only document still accepts rows, since loading fills it from
       // storage.
-      if (document.DocumentStateMode != DocumentStateModeResult.Loading && base.Document.ReadOnly)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
         return null;
 
       bool riseEvents = true;
       // Loading suppresses the before-new and new-row events, so rows read from storage cannot be
       // cancelled by handlers.
-      if (document.DocumentStateMode == DocumentStateModeResult.Loading)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
       {
         riseEvents = false;
       }
@@ -166,7 +166,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
         // it was ever added to the collection.
         if (args.Cancel)
         {
-          base.Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+          base.Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
           row.Dispose();
           return null;
         }

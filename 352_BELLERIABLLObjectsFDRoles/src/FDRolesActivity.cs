@@ -395,7 +395,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
     /// </summary>
     private void initRow(IRowCollection parent, IRow parentRow)
     {
-      rowDataType_ = RowDataType.RDTUser;
+      rowDataType_ = RowDataType.Row;
       current_caption_ = SystemUtils.StringFromBase64String("0KDQsNC30YDQtdGI0ZHQvdC90YvQtSDQtNC10LnRgdGC0LLQuNGP");
       if (document_ != null && !isTemplate_)
         rowtemplate = base.Document.GetRowTemplate("FDRolesActivity");

@@ -13,14 +13,14 @@ namespace BELLERIA.BLL.Objects.FDRoles
         /// Guards registerRowCollection so a collection subscribes with its document at most once.
         /// </summary>
         bool registered = false;
-        public FDRolesActivityCollection(string name, Document.Document document, IRow parentRow)
+        public FDRolesActivityCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow)
             : base(name, document, parentRow)
         {
             // Every constructor ends here so the collection is subscribed however it was built.
             initRowCollection();
         }
 
-        public FDRolesActivityCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow)
+        public FDRolesActivityCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow)
             : base(name, document, parentRow, parentTreeRow)
         {
             initRowCollection();
@@ -38,13 +38,13 @@ namespace BELLERIA.BLL.Objects.FDRoles
             initRowCollection();
         }
 
-        public FDRolesActivityCollection(string name, Document.Document document, IRow parentRow, bool template)
+        public FDRolesActivityCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, bool template)
             : base(name, document, parentRow, template)
         {
             initRowCollection();
         }
 
-        public FDRolesActivityCollection(string name, Document.Document document, IRow parentRow, IRow parentTreeRow, bool template)
+        public FDRolesActivityCollection(string name, BELLERIA.BLL.Document.Document document, IRow parentRow, IRow parentTreeRow, bool template)
             : base(name, document, parentRow, parentTreeRow, template)
         {
             initRowCollection();
@@ -132,7 +132,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
                 return null;
             // A read-only document blocks creation only once it is no longer new, so a freshly
             // created document can still be filled even when ReadOnly is set.
-            if (document.DocumentStateMode != DocumentStateModeResult.NewDocument)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 if (Document.ReadOnly)
                 {
@@ -142,7 +142,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
             bool fireEvents = true;
             // While the document is new, rows are added silently: no before-event, no cancel check
             // and no new-row notifications.
-            if (document.DocumentStateMode == DocumentStateModeResult.NewDocument)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 fireEvents = false;
             }
@@ -157,7 +157,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
                 {
                     // A cancel is reported as a warning carrying the handler's reason, and the
                     // method returns null rather than throwing.
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ee.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ee.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

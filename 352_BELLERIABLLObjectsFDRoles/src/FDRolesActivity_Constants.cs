@@ -47,27 +47,27 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
       System.Resources.ResourceManager rm = Resources.FDRolesActivity_DefView.ResourceManager;
 
-      col = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+      col = new FDJournalParameterColumn("Name", rm.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
       cols.Add(col);
 
-      col = new FDJournalParameterColumn("TheComment", rm.GetString("TheComment", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+      col = new FDJournalParameterColumn("TheComment", rm.GetString("TheComment", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
       cols.Add(col);
 
       // Enum columns are typed as strings and carry EnumName so their stored ints can be shown as
       // Boolean-enum captions.
-      col = new FDJournalParameterColumn(@"AccessControlListDenied", rm.GetString(@"AccessControlListDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"AccessControlListDenied", rm.GetString(@"AccessControlListDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"FormSettingsDenied", rm.GetString(@"FormSettingsDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"FormSettingsDenied", rm.GetString(@"FormSettingsDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"JournalSettingsDenied", rm.GetString(@"JournalSettingsDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"JournalSettingsDenied", rm.GetString(@"JournalSettingsDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"FileExchangeDenied", rm.GetString(@"FileExchangeDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"FileExchangeDenied", rm.GetString(@"FileExchangeDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
@@ -87,22 +87,22 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
       System.Resources.ResourceManager rm = Resources.viewFDRolesActivity.ResourceManager;
 
-      col = new FDJournalParameterColumn(@"JournalSettingsDenied", rm.GetString(@"JournalSettingsDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"JournalSettingsDenied", rm.GetString(@"JournalSettingsDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"FormSettingsDenied", rm.GetString(@"FormSettingsDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"FormSettingsDenied", rm.GetString(@"FormSettingsDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"AccessControlListDenied", rm.GetString(@"AccessControlListDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"AccessControlListDenied", rm.GetString(@"AccessControlListDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"Name", rm.GetString(@"Name", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+      col = new FDJournalParameterColumn(@"Name", rm.GetString(@"Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
       cols.Add(col);
 
-      col = new FDJournalParameterColumn(@"FileExchangeDenied", rm.GetString(@"FileExchangeDenied", culture), ColumnSortType.CST_NO, culture == null ? null : culture.Name, showingInJournal: false, exportable: true, dataType: DbType.String, typeFieldBase: typeof(BELLERIA.BLL.Fields.FieldEnum));
+      col = new FDJournalParameterColumn(@"FileExchangeDenied", rm.GetString(@"FileExchangeDenied", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       col.CustomAttributeSet("EnumName", "Boolean");
       cols.Add(col);
 

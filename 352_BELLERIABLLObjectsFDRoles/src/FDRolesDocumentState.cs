@@ -286,7 +286,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
         private void initRow(IRowCollection parent, IRow parentRow)
         {
             
-            rowDataType_ = RowDataType.RowData;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQvtGB0YLRg9C/0L3Ri9C1INGB0L7RgdGC0L7Rj9C90LjRjw==");
             // The row template is fetched only for real rows that have a document; template rows
             // leave rowtemplate null.
@@ -392,27 +392,27 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
         private void TheState_OnFieldFilter(object sender, FieldFilterArgs e)
         {
-            BELLERIA.IFDFilterGroup rootGroup = e.GetGroup( "8fa0011d0246402a978f21aadc507a28" , FDFilterGroup_operand.and,true);
-            BELLERIA.IFDFilterGroup childGroup = rootGroup.AddFilterGroup(FDFilterGroup_operand.and, 1, String.Empty, "534a1a0cd2914992be31e536a08f03a5");
+            BELLERIA.IFDFilterGroup rootGroup = e.GetGroup( "8fa0011d0246402a978f21aadc507a28" , FDFilterGroup_operand.AND,true);
+            BELLERIA.IFDFilterGroup childGroup = rootGroup.AddFilterGroup(FDFilterGroup_operand.AND, 1, String.Empty, "534a1a0cd2914992be31e536a08f03a5");
             // The parent row is cast to FDRoleDocuments; under any other parent type this throws
             // InvalidCastException. Choices are limited to those owned by that document type.
-            childGroup.AddFilter("Row_ParentRowID", FDFilter_operand.equals, ((FDRoleDocuments)this.ParentRow).FIELD_TheDocument.RowID);
+            childGroup.AddFilter("Row_ParentRowID", FDFilter_operand.equal, ((FDRoleDocuments)this.ParentRow).FIELD_TheDocument.RowID);
 
             Guid parentRowID = PropertiesHelper.GetParentRowID(this);
 
             // Further limits states to the RowID values returned by a values-list lookup over
             // TheState in FDRolesDocumentState rows that share this row's parent.
-            childGroup.AddFilter("RowID", FDFilter_operand.@in, null)
-                      .AddFilterValuesList("FDRolesDocumentState", F_N_TheState, "ParentRowID", FDFilter_operand.equals, parentRowID);
+            childGroup.AddFilter("RowID", FDFilter_operand.in_block, null)
+                      .AddFilterValuesList("FDRolesDocumentState", F_N_TheState, "ParentRowID", FDFilter_operand.equal, parentRowID);
         }
 
         private void TheMode_OnFieldFilter(object sender, FieldFilterArgs e)
         {
-            BELLERIA.IFDFilterGroup rootGroup = e.GetGroup("363eca00d37f4b1c811ec54cedc15468", FDFilterGroup_operand.and, true);
+            BELLERIA.IFDFilterGroup rootGroup = e.GetGroup("363eca00d37f4b1c811ec54cedc15468", FDFilterGroup_operand.AND, true);
             // Modes are limited only to those belonging to the parent's document type; unlike
             // TheState, no further restriction is added.
-            rootGroup.AddFilterGroup(FDFilterGroup_operand.and, 1, String.Empty, "524ac594efa44cd88733aff47b5b2d6b")
-                                .AddFilter("Row_ParentRowID", FDFilter_operand.equals, ((FDRoleDocuments)this.ParentRow).FIELD_TheDocument.RowID);
+            rootGroup.AddFilterGroup(FDFilterGroup_operand.AND, 1, String.Empty, "524ac594efa44cd88733aff47b5b2d6b")
+                                .AddFilter("Row_ParentRowID", FDFilter_operand.equal, ((FDRoleDocuments)this.ParentRow).FIELD_TheDocument.RowID);
         }
 
         /// <summary>

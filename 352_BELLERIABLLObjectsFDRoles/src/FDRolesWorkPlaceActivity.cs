@@ -9,13 +9,11 @@ using System.ComponentModel;
 using System.Text;
 
 using BELLERIA.Common;      
-using BELLERIA.Interfaces; 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common.Utils; 
  
 using FDColumn =  BELLERIA.BLL.Common.FDJournalParameterColumn;
@@ -209,7 +207,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
 	      
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{                             
-			rowDataType_=RowDataType.Persistent;
+			rowDataType_=RowDataType.Row;
 
 			current_caption_=SystemUtils.StringFromBase64String("0JTQvtC/0YPRgdGC0LjQvNGL0LUg0LTQtdC50YHRgtCy0LjRjw==");
 
@@ -272,14 +270,14 @@ namespace BELLERIA.BLL.Objects.FDRoles
 			
 			// The group is fetched by a fixed identifier with creation allowed, so repeated filter
 			// requests reuse the same group instead of stacking new ones.
-			IFDFilterGroup GFilter=e.GetGroup("b5c83f491392472480755f8ba4952cdd", FDFilterGroup_operand.AndGroup, true);
+			IFDFilterGroup GFilter=e.GetGroup("b5c83f491392472480755f8ba4952cdd", FDFilterGroup_operand.AND, true);
 
-			var FGFilter=GFilter.AddFilterGroup(FDFilterGroup_operand.AndGroup, 1, string.Empty, "d462cf00f66a41b4a218b418cc698ec2");
+			var FGFilter=GFilter.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "d462cf00f66a41b4a218b418cc698ec2");
 			// ParentRow is cast directly to FDRolesWorkPlace, so this row type must only be placed
 			// under workplace rows of the roles document; any other parent throws
 			// InvalidCastException when the filter runs.
 			var ConValueId=((FDRolesWorkPlace)ParentRow).FIELD_WorkPlaceRef.DocumentID;
-			FGFilter.AddFilter("DocumentID", FDFilter_operand.Equally, ConValueId);
+			FGFilter.AddFilter("DocumentID", FDFilter_operand.equal, ConValueId);
 			
 		} 
       
@@ -509,11 +507,11 @@ namespace BELLERIA.BLL.Objects.FDRoles
 			// Both columns are declared with DbType.String even though they hold an enum and a row
 			// reference; the custom attributes carry the enum name and target row type needed to
 			// resolve them.
-			col = new BELLERIA.BLL.Common.FDJournalParameterColumn(Accessibility, resManager.GetString(Accessibility, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+			col = new BELLERIA.BLL.Common.FDJournalParameterColumn(Accessibility, resManager.GetString(Accessibility, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName", "YesNo");
 			cols.Add(col);
 				
-			col = new BELLERIA.BLL.Common.FDJournalParameterColumn(EntryPointRef, resManager.GetString(EntryPointRef, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+			col = new BELLERIA.BLL.Common.FDJournalParameterColumn(EntryPointRef, resManager.GetString(EntryPointRef, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName", "FDWorkPlace");
 			col.CustomAttributeSet("RowTypeName", "WP2_2EntryPoints");
 			cols.Add(col);
@@ -639,16 +637,16 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
 			if(virtual_) return null;
 			if(document==null) return null;
-			// In stateless service mode the read-only check is skipped and no new-row events are
+			// While loading the read-only check is skipped and no new-row events are
 			// raised, so neither listeners nor cancellation apply there.
-			if(document.DocumentStateMode!= DocumentStateModeResult.StatelessService)
+			if(document.DocumentStateMode!= DocumentStateModeResult.loading)
 				if(Document.ReadOnly) 
 				{
 					return null;
 				}
 
 			bool FEvent=true;
-			if(document.DocumentStateMode == DocumentStateModeResult.StatelessService) 
+			if(document.DocumentStateMode == DocumentStateModeResult.loading) 
 			{
 				FEvent=false;
 			}
@@ -664,7 +662,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
 				{ 
 					// A cancelled creation is reported as a warning with the handler's reason, and
 					// the caller receives null.
-					Rise_OnInformation(this, new InfoEventArg(evqa.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(evqa.Reason, InfoEventArg.InfoEventType.warning));
 					newrow.Dispose();
 					newrow=null;
 					return null; 
@@ -891,14 +889,14 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
 			if(virtual_) return null;
 			if(document==null) return null;
-			if(document.DocumentStateMode!= DocumentStateModeResult.StatelessService)
+			if(document.DocumentStateMode!= DocumentStateModeResult.loading)
 				if(Document.ReadOnly) 
 				{
 					return null;
 				}
 
 			bool FEvent=true;
-			if(document.DocumentStateMode == DocumentStateModeResult.StatelessService) 
+			if(document.DocumentStateMode == DocumentStateModeResult.loading) 
 			{
 				FEvent=false;
 			}
@@ -912,7 +910,7 @@ namespace BELLERIA.BLL.Objects.FDRoles
 				Rise_OnBeforeNewRow(this, evqa);
 				if(evqa.Cancel) 
 				{ 
-					Rise_OnInformation(this, new InfoEventArg(evqa.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(evqa.Reason, InfoEventArg.InfoEventType.warning));
 					newrow.Dispose();
 					newrow=null;
 					return null; 

@@ -2,9 +2,7 @@ using System.Data.Common;
 using System.Linq.Expressions;
 
 using BELLERIA.Common;	 
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces; 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 

@@ -1,0 +1,688 @@
+-- ZalveVel: the documents that define the workplaces and who may use them (issue 23):
+--   FDRoles        (BELLERIA.BLL.Objects.FDRoles, 352; GUI 150): one document per role, over the very
+--                  tables the login's role functions read (00_core.sql fdgetroles, fdgetrolesex,
+--                  fdgetroledocumentspermissions, fdgetrolejournalspermissions,
+--                  fdgetroleworkplacepermissions): a right changed here is what a workplace reads at
+--                  the next login;
+--   FDWorkPlace, FDApplication, FDUserSettings: further below.
+-- Conventions of 40_dictionaries.sql and 42_quavevia.sql: per type <Type>ID_DefView, _GetData,
+-- _CheckRights, _GetRights, _ISLOCKED, _LOCK, _UNLOCK, _DELETE, _Save (the header through
+-- fd_dict_document_save); per part v_<part> and <Part>_DefView (every row with its document's
+-- header), <Part>_GetRows (the rows of one document; a child part also by ParentRowID), <Part>_Save
+-- (one row, inserted for a new RowID, else updated), <Part>_DELETE. Columns are the BLL field names
+-- in lower case; a FieldRow <X> is x, x_rtn, x_documentid, x_dtn, x_summary, a GalbeTec <X> is x
+-- (document id), x_dtn, x_summary. FieldMemo sends no save parameter (12_partial_data.sql).
+-- Description, LOG_NOTE, SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+
+------------------------------------------------------------------------------------------------
+-- FDRoles (BELLERIA.BLL.Objects.FDRoles, 352): the roles the login reads
+------------------------------------------------------------------------------------------------
+
+
+CREATE FUNCTION fdrolesid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'FDRoles', param_filter)
+$$;
+
+CREATE FUNCTION fdrolesid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'FDRoles', param_documentid)
+$$;
+
+CREATE FUNCTION fdrolesid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'FDRoles') x
+$$;
+
+CREATE FUNCTION fdrolesid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION fdrolesid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'FDRoles')
+$$;
+
+CREATE FUNCTION fdrolesid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'FDRoles', param_lockmode)
+$$;
+
+CREATE FUNCTION fdrolesid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'FDRoles')
+$$;
+
+CREATE FUNCTION fdrolesid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'FDRoles')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION fdrolesid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'FDRoles', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRolesActivity
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdrolesactivity (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    name        text,
+    thecomment  text,
+    accesscontrollistdenied integer NOT NULL DEFAULT 0,
+    formsettingsdenied integer NOT NULL DEFAULT 0,
+    journalsettingsdenied integer NOT NULL DEFAULT 0,
+    fileexchangedenied integer NOT NULL DEFAULT 0
+);
+CREATE INDEX ON fdrolesactivity (documentid);
+
+CREATE VIEW v_fdrolesactivity AS
+SELECT x.id AS rowid, 'FDRolesActivity'::text AS row_typename, x.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.name, x.thecomment, x.accesscontrollistdenied, x.formsettingsdenied,
+       x.journalsettingsdenied, x.fileexchangedenied
+  FROM fdrolesactivity x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdrolesactivity_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdrolesactivity
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdrolesactivity', param_filter);
+END $$;
+
+CREATE FUNCTION fdrolesactivity_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, name text,
+               thecomment text, accesscontrollistdenied integer, formsettingsdenied integer,
+               journalsettingsdenied integer, fileexchangedenied integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.name, x.thecomment,
+                 x.accesscontrollistdenied, x.formsettingsdenied, x.journalsettingsdenied,
+                 x.fileexchangedenied
+            FROM fdrolesactivity x
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdrolesactivity_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_name text DEFAULT NULL, param_accesscontrollistdenied integer DEFAULT NULL,
+    param_formsettingsdenied integer DEFAULT NULL,
+    param_journalsettingsdenied integer DEFAULT NULL,
+    param_fileexchangedenied integer DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdrolesactivity
+       SET changed = coalesce(param_changed, localtimestamp), name = param_name,
+           accesscontrollistdenied = coalesce(param_accesscontrollistdenied, 0),
+           formsettingsdenied = coalesce(param_formsettingsdenied, 0),
+           journalsettingsdenied = coalesce(param_journalsettingsdenied, 0),
+           fileexchangedenied = coalesce(param_fileexchangedenied, 0)
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdrolesactivity (id, documentid, created, changed, name, accesscontrollistdenied,
+                    formsettingsdenied, journalsettingsdenied, fileexchangedenied)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_name,
+                coalesce(param_accesscontrollistdenied, 0),
+                coalesce(param_formsettingsdenied, 0),
+                coalesce(param_journalsettingsdenied, 0),
+                coalesce(param_fileexchangedenied, 0));
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdrolesactivity_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdrolesactivity WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRoleMembers
+------------------------------------------------------------------------------------------------
+
+
+CREATE VIEW v_fdrolemembers AS
+SELECT x.id AS rowid, 'FDRoleMembers'::text AS row_typename,
+       x.sequence::text AS row_description, NULL::uuid AS row_parentrowid, d.documentid,
+       d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed, x.sequence, x.theuser,
+       x.thegroup AS thegroup
+  FROM fdrolemembers x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN stdacc_account r1 ON r1.id = x.theuser;
+
+CREATE FUNCTION fdrolemembers_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdrolemembers
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdrolemembers', param_filter);
+END $$;
+
+CREATE FUNCTION fdrolemembers_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp,
+               sequence integer, theuser uuid, theuser_rtn text, theuser_documentid uuid,
+               theuser_dtn text, theuser_summary text, thegroup uuid, thegroup_rtn text,
+               thegroup_dtn text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.sequence, x.theuser,
+                 CASE WHEN x.theuser IS NULL THEN NULL ELSE ''STDAcc_Account'' END AS theuser_rtn,
+                 r1.documentid AS theuser_documentid,
+                 CASE WHEN x.theuser IS NULL THEN NULL ELSE ''STDAccount'' END AS theuser_dtn,
+                 coalesce(nullif(concat_ws('' '', r1.personsurname, r1.personname, r1.personmiddlename), ''''), r1.note) AS theuser_summary,
+                 x.thegroup AS thegroup, ''STDAccountGroup''::text AS thegroup_rtn,
+                 ''STDAccountGroup''::text AS thegroup_dtn
+            FROM fdrolemembers x
+            LEFT JOIN stdacc_account r1 ON r1.id = x.theuser
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdrolemembers_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_sequence integer DEFAULT NULL, param_theuser uuid DEFAULT NULL,
+    param_theuser_rtn text DEFAULT NULL, param_theuser_documentid uuid DEFAULT NULL,
+    param_theuser_dtn text DEFAULT NULL, param_theuser_summary text DEFAULT NULL,
+    param_thegroup uuid DEFAULT NULL, param_thegroup_rtn text DEFAULT NULL,
+    param_thegroup_documentid uuid DEFAULT NULL, param_thegroup_dtn text DEFAULT NULL,
+    param_thegroup_summary text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdrolemembers
+       SET changed = coalesce(param_changed, localtimestamp), sequence = param_sequence,
+           theuser = param_theuser, thegroup = param_thegroup
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdrolemembers (id, documentid, created, changed, sequence, theuser, thegroup)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_sequence, param_theuser,
+                param_thegroup);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdrolemembers_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdrolemembers WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRoleDocuments
+------------------------------------------------------------------------------------------------
+
+
+CREATE VIEW v_fdroledocuments AS
+SELECT x.id AS rowid, 'FDRoleDocuments'::text AS row_typename, r0.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.thedocument, x.allowread, x.allowwrite, x.allowdelete, x.allowstatuschange,
+       x.allowaccesscontrollist
+  FROM fdroledocuments x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN typelist r0 ON r0.id = x.thedocument;
+
+CREATE FUNCTION fdroledocuments_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdroledocuments
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdroledocuments', param_filter);
+END $$;
+
+CREATE FUNCTION fdroledocuments_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp,
+               thedocument uuid, thedocument_rtn text, thedocument_documentid uuid,
+               thedocument_dtn text, thedocument_summary text, allowread integer,
+               allowwrite integer, allowdelete integer, allowstatuschange integer,
+               allowaccesscontrollist integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.thedocument,
+                 CASE WHEN x.thedocument IS NULL THEN NULL ELSE ''TypeList'' END AS thedocument_rtn,
+                 r0.documentid AS thedocument_documentid,
+                 CASE WHEN x.thedocument IS NULL THEN NULL ELSE ''FDTypeList'' END AS thedocument_dtn,
+                 coalesce(r0.caption, r0.name) AS thedocument_summary, x.allowread,
+                 x.allowwrite, x.allowdelete, x.allowstatuschange, x.allowaccesscontrollist
+            FROM fdroledocuments x
+            LEFT JOIN typelist r0 ON r0.id = x.thedocument
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdroledocuments_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_thedocument uuid DEFAULT NULL, param_thedocument_rtn text DEFAULT NULL,
+    param_thedocument_documentid uuid DEFAULT NULL, param_thedocument_dtn text DEFAULT NULL,
+    param_thedocument_summary text DEFAULT NULL, param_allowread integer DEFAULT NULL,
+    param_allowwrite integer DEFAULT NULL, param_allowdelete integer DEFAULT NULL,
+    param_allowstatuschange integer DEFAULT NULL,
+    param_allowaccesscontrollist integer DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdroledocuments
+       SET changed = coalesce(param_changed, localtimestamp), thedocument = param_thedocument,
+           allowread = coalesce(param_allowread, 0),
+           allowwrite = coalesce(param_allowwrite, 0),
+           allowdelete = coalesce(param_allowdelete, 0),
+           allowstatuschange = coalesce(param_allowstatuschange, 0),
+           allowaccesscontrollist = coalesce(param_allowaccesscontrollist, 0)
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdroledocuments (id, documentid, created, changed, thedocument, allowread, allowwrite,
+                    allowdelete, allowstatuschange, allowaccesscontrollist)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_thedocument,
+                coalesce(param_allowread, 0), coalesce(param_allowwrite, 0),
+                coalesce(param_allowdelete, 0), coalesce(param_allowstatuschange, 0),
+                coalesce(param_allowaccesscontrollist, 0));
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdroledocuments_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdroledocuments WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRolesDocumentState
+------------------------------------------------------------------------------------------------
+
+
+CREATE VIEW v_fdrolesdocumentstate AS
+SELECT x.id AS rowid, 'FDRolesDocumentState'::text AS row_typename,
+       x.themode AS row_description, x.parentrowid AS row_parentrowid, d.documentid,
+       d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed, x.thestate AS thestate,
+       NULL::uuid AS themode, x.allowread, x.allowwrite, x.allowdelete, x.allowstatuschange,
+       x.allowaccesscontrollist
+  FROM fdrolesdocumentstate x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdrolesdocumentstate_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdrolesdocumentstate
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdrolesdocumentstate', param_filter);
+END $$;
+
+CREATE FUNCTION fdrolesdocumentstate_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp,
+               changed timestamp, thestate uuid, thestate_rtn text, thestate_dtn text,
+               themode uuid, themode_summary text, allowread integer, allowwrite integer,
+               allowdelete integer, allowstatuschange integer, allowaccesscontrollist integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed,
+                 x.thestate AS thestate, ''TypeStatuses''::text AS thestate_rtn,
+                 ''FDTypeList''::text AS thestate_dtn, NULL::uuid AS themode,
+                 x.themode AS themode_summary, x.allowread, x.allowwrite, x.allowdelete,
+                 x.allowstatuschange, x.allowaccesscontrollist
+            FROM fdrolesdocumentstate x
+           WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+-- TheMode: the row stores the form mode by its name (the text the login reads as State_Mode);
+-- no TypeMode rows exist to refer to, so the mode is shown as its summary and kept as stored.
+CREATE FUNCTION fdrolesdocumentstate_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_thestate uuid DEFAULT NULL, param_thestate_rtn text DEFAULT NULL,
+    param_thestate_documentid uuid DEFAULT NULL, param_thestate_dtn text DEFAULT NULL,
+    param_thestate_summary text DEFAULT NULL, param_themode uuid DEFAULT NULL,
+    param_themode_rtn text DEFAULT NULL, param_themode_documentid uuid DEFAULT NULL,
+    param_themode_dtn text DEFAULT NULL, param_themode_summary text DEFAULT NULL,
+    param_allowread integer DEFAULT NULL, param_allowwrite integer DEFAULT NULL,
+    param_allowdelete integer DEFAULT NULL, param_allowstatuschange integer DEFAULT NULL,
+    param_allowaccesscontrollist integer DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdrolesdocumentstate
+       SET changed = coalesce(param_changed, localtimestamp), thestate = param_thestate,
+           allowread = coalesce(param_allowread, 0),
+           allowwrite = coalesce(param_allowwrite, 0),
+           allowdelete = coalesce(param_allowdelete, 0),
+           allowstatuschange = coalesce(param_allowstatuschange, 0),
+           allowaccesscontrollist = coalesce(param_allowaccesscontrollist, 0)
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdrolesdocumentstate (id, documentid, parentrowid, created, changed, thestate, themode,
+                    allowread, allowwrite, allowdelete, allowstatuschange,
+                    allowaccesscontrollist)
+        VALUES (param_rowid, param_documentid, param_parentrowid,
+                coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_thestate, NULL,
+                coalesce(param_allowread, 0), coalesce(param_allowwrite, 0),
+                coalesce(param_allowdelete, 0), coalesce(param_allowstatuschange, 0),
+                coalesce(param_allowaccesscontrollist, 0));
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdrolesdocumentstate_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdrolesdocumentstate WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRolesWorkPlace
+------------------------------------------------------------------------------------------------
+
+
+CREATE VIEW v_fdrolesworkplace AS
+SELECT x.id AS rowid, 'FDRolesWorkPlace'::text AS row_typename, d0.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.workplaceref
+  FROM fdrolesworkplace x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN fd_document d0 ON d0.documentid = x.workplaceref;
+
+CREATE FUNCTION fdrolesworkplace_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdrolesworkplace
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdrolesworkplace', param_filter);
+END $$;
+
+CREATE FUNCTION fdrolesworkplace_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp,
+               workplaceref uuid, workplaceref_dtn text, workplaceref_summary text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.workplaceref,
+                 d0.typename AS workplaceref_dtn, d0.name AS workplaceref_summary
+            FROM fdrolesworkplace x
+            LEFT JOIN fd_document d0 ON d0.documentid = x.workplaceref
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdrolesworkplace_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_workplaceref uuid DEFAULT NULL, param_workplaceref_dtn text DEFAULT NULL,
+    param_workplaceref_summary text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdrolesworkplace
+       SET changed = coalesce(param_changed, localtimestamp),
+           workplaceref = param_workplaceref
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdrolesworkplace (id, documentid, created, changed, workplaceref)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_workplaceref);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdrolesworkplace_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdrolesworkplace WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRolesWorkPlaceActivity
+------------------------------------------------------------------------------------------------
+
+
+CREATE VIEW v_fdrolesworkplaceactivity AS
+SELECT x.id AS rowid, 'FDRolesWorkPlaceActivity'::text AS row_typename,
+       x.entrypointref::text AS row_description, x.parentrowid AS row_parentrowid,
+       d.documentid, d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed, x.accessibility,
+       x.entrypointref AS entrypointref
+  FROM fdrolesworkplaceactivity x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdrolesworkplaceactivity_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdrolesworkplaceactivity
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdrolesworkplaceactivity', param_filter);
+END $$;
+
+CREATE FUNCTION fdrolesworkplaceactivity_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp,
+               changed timestamp, accessibility integer, entrypointref uuid,
+               entrypointref_rtn text, entrypointref_dtn text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed, x.accessibility,
+                 x.entrypointref AS entrypointref,
+                 ''WP2_2EntryPoints''::text AS entrypointref_rtn,
+                 ''FDWorkPlace''::text AS entrypointref_dtn
+            FROM fdrolesworkplaceactivity x
+           WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdrolesworkplaceactivity_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_accessibility integer DEFAULT NULL, param_entrypointref uuid DEFAULT NULL,
+    param_entrypointref_rtn text DEFAULT NULL,
+    param_entrypointref_documentid uuid DEFAULT NULL,
+    param_entrypointref_dtn text DEFAULT NULL, param_entrypointref_summary text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdrolesworkplaceactivity
+       SET changed = coalesce(param_changed, localtimestamp),
+           accessibility = coalesce(param_accessibility, 0),
+           entrypointref = param_entrypointref
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdrolesworkplaceactivity (id, documentid, parentrowid, created, changed, accessibility,
+                    entrypointref)
+        VALUES (param_rowid, param_documentid, param_parentrowid,
+                coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), coalesce(param_accessibility, 0),
+                param_entrypointref);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdrolesworkplaceactivity_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdrolesworkplaceactivity WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDRoles part FDRoleJournals
+------------------------------------------------------------------------------------------------
+
+
+CREATE VIEW v_fdrolejournals AS
+SELECT x.id AS rowid, 'FDRoleJournals'::text AS row_typename, d0.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.journalref, x.allowjournal, x.allowadd, x.allowopen, x.allowedit, x.allowdelete,
+       x.allowaction, x.allowfilter, x.allowreport, x.allowsearch, x.allowsettings
+  FROM fdrolejournals x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN fd_document d0 ON d0.documentid = x.journalref;
+
+CREATE FUNCTION fdrolejournals_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdrolejournals
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdrolejournals', param_filter);
+END $$;
+
+CREATE FUNCTION fdrolejournals_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, journalref uuid,
+               journalref_dtn text, journalref_summary text, allowjournal integer,
+               allowadd integer, allowopen integer, allowedit integer, allowdelete integer,
+               allowaction integer, allowfilter integer, allowreport integer,
+               allowsearch integer, allowsettings integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.journalref,
+                 d0.typename AS journalref_dtn, d0.name AS journalref_summary, x.allowjournal,
+                 x.allowadd, x.allowopen, x.allowedit, x.allowdelete, x.allowaction,
+                 x.allowfilter, x.allowreport, x.allowsearch, x.allowsettings
+            FROM fdrolejournals x
+            LEFT JOIN fd_document d0 ON d0.documentid = x.journalref
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdrolejournals_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_journalref uuid DEFAULT NULL, param_journalref_dtn text DEFAULT NULL,
+    param_journalref_summary text DEFAULT NULL, param_allowjournal integer DEFAULT NULL,
+    param_allowadd integer DEFAULT NULL, param_allowopen integer DEFAULT NULL,
+    param_allowedit integer DEFAULT NULL, param_allowdelete integer DEFAULT NULL,
+    param_allowaction integer DEFAULT NULL, param_allowfilter integer DEFAULT NULL,
+    param_allowreport integer DEFAULT NULL, param_allowsearch integer DEFAULT NULL,
+    param_allowsettings integer DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    UPDATE fdrolejournals
+       SET changed = coalesce(param_changed, localtimestamp), journalref = param_journalref,
+           allowjournal = coalesce(param_allowjournal, 0),
+           allowadd = coalesce(param_allowadd, 0), allowopen = coalesce(param_allowopen, 0),
+           allowedit = coalesce(param_allowedit, 0),
+           allowdelete = coalesce(param_allowdelete, 0),
+           allowaction = coalesce(param_allowaction, 0),
+           allowfilter = coalesce(param_allowfilter, 0),
+           allowreport = coalesce(param_allowreport, 0),
+           allowsearch = coalesce(param_allowsearch, 0),
+           allowsettings = coalesce(param_allowsettings, 0)
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdrolejournals (id, documentid, created, changed, journalref, allowjournal, allowadd,
+                    allowopen, allowedit, allowdelete, allowaction, allowfilter, allowreport,
+                    allowsearch, allowsettings)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_journalref,
+                coalesce(param_allowjournal, 0), coalesce(param_allowadd, 0),
+                coalesce(param_allowopen, 0), coalesce(param_allowedit, 0),
+                coalesce(param_allowdelete, 0), coalesce(param_allowaction, 0),
+                coalesce(param_allowfilter, 0), coalesce(param_allowreport, 0),
+                coalesce(param_allowsearch, 0), coalesce(param_allowsettings, 0));
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdrolejournals_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
+    DELETE FROM fdrolejournals WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
