@@ -4,7 +4,6 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
   using System.Collections.Generic;
   using BELLERIA.BLL.Document;
   using BELLERIA.BLL.Document.Events;
-  using BELLERIA.BLL.Journal;
   using BELLERIA.BLL.Common;
   using System.Linq.Expressions;
   using System;

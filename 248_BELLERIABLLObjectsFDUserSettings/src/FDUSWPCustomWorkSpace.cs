@@ -140,7 +140,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.FromDB;
+			rowDataType_ = RowDataType.Row;
 			// Rows built with no document get no template row. Template rows never look up a
 			// template of their own.
 			current_caption_ = SystemUtils.StringFromBase64String("0J3QsNGB0YLRgNCw0LjQstCw0LXQvNC+0LUg0YDQsNCx0L7Rh9C10LUg0LzQtdGB0YLQvg==");
@@ -373,7 +373,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			List<IFDJournalParameterColumn> res = RowViewHelper.DefaultSystemRowViewColumns(culture,true,false);
 			System.Resources.ResourceManager res_man = Resources.FDUSWPCustomWorkSpace_DefView.ResourceManager;
 			
-			view_col = new FDJournalParameterColumn(Name, res_man.GetString(Name,culture), ColumnSortType.None,culture.Name,false, true, DbType.String, typeof(Fields.FieldString));
+			view_col = new FDJournalParameterColumn(Name, res_man.GetString(Name,culture), ColumnSortType.AsString,culture.Name,false, true, DbType.String, typeof(Fields.FieldString));
 			res.Add(view_col);
 			
 			return res;
@@ -499,13 +499,13 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			if (virtual_) return null;
 			
 			if (document == null) return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.Design)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 				if (Document.ReadOnly)
 			{
 				return null;
 			}
 			bool events = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.Design)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 
 				events = false;
@@ -521,7 +521,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 				// never added.
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

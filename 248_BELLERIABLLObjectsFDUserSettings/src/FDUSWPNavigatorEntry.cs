@@ -8,7 +8,6 @@ using System.Data;
 using System.Text;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 
@@ -176,7 +175,7 @@ public FDUSWPNavigatorEntry(IRowCollection parent, IRow parentRow, IRow parentTr
 			// change to the row.
 			onload = true;
 
-			Base.FieldByName("ID").FieldValue = IDnew;
+			base.FieldByName("ID").FieldValue = IDnew;
 
 			onload = false;
 
@@ -200,7 +199,7 @@ public FDUSWPNavigatorEntry(IRowCollection parent, IRow parentRow, Guid IDnew) :
 
 			onload = true;
 
-			Base.FieldByName("ID").FieldValue = IDnew;
+			base.FieldByName("ID").FieldValue = IDnew;
 
 			onload = false;
 
@@ -314,7 +313,7 @@ public FDUSWPNavigatorEntry(IDocumentManager manager, IDocument document, IRowCo
 private void initRow(IRowCollection parent, IRow parentRow) 
 		{
 			// Инициализация для systemType
-			rowDataType_ = RowDataType.HEADER_DATA;
+			rowDataType_ = RowDataType.Row;
 
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String(@"0K3Qu9C10LzQtdC90YIg0L3QsNCy0LjQs9Cw0YLQvtGA0LA="); //"Элемент навигатора"
 			
@@ -680,19 +679,19 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			var resourceManager = BELLERIA.BLL.Objects.FDUserSettings.Resources.FDUSWPNavigatorEntry_DefView.ResourceManager;
 
 			column = new FDJournalParameterColumn(@"Name", resourceManager.GetString(@"Name", culture),
-						ColumnSortType.NONE, culture?.Name, false, true, DbType.String, typeof(FieldString));
+						ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			result.Add(column);
 			column = new FDJournalParameterColumn(@"Caption", resourceManager.GetString(@"Caption", culture),
-						ColumnSortType.NONE, culture?.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+						ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			result.Add(column);
 			column = new FDJournalParameterColumn(@"Journal", resourceManager.GetString(@"Journal", culture),
-						ColumnSortType.NONE, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+						ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
 			// Only the Journal column is tied to a document type; the DocumentRef column has no
 			// such attribute because its target type is open.
 			column.CustomAttributeSet("DocumentTypeName", "FDJournal");
 			result.Add(column);
 			column = new FDJournalParameterColumn(@"DocumentRef", resourceManager.GetString(@"DocumentRef", culture),
-						ColumnSortType.NONE, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+						ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
 			result.Add(column);
 
 			return result;
@@ -830,7 +829,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 				return null;
 
 			// A read-only document blocks new rows except while the document is in delete mode.
-			if (document.DocumentStateMode != DocumentStateModeResult.DocumentDeleteMode && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -839,7 +838,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
 			// In delete mode rows are created silently: no before-new-row veto and no new-row
 			// events.
-			if (document.DocumentStateMode == DocumentStateModeResult.DocumentDeleteMode)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				riseEvent = false;
 			}
@@ -857,7 +856,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 				// a warning.
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

@@ -8,7 +8,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDUserSettings;
 using BELLERIA.Constants;
@@ -357,7 +356,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Regular;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QsNGB0YLRgNC+0LnQutCw");
             // The template lookup needs an owning document and is skipped when this row is the
             // template.
@@ -708,7 +707,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			// resolve values through FDUSType.
 			jsc = new FDJournalParameterColumn(TheType, 
 												rmTDoc_DefView.GetString(TheType, culture),
-												ColumnSortType.NoSort,
+												ColumnSortType.AsString,
 												(culture == null ? null:culture.Name) ,
 												false,
 												true,
@@ -721,7 +720,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
 			jsc = new FDJournalParameterColumn(MainKey, 
 												rmTDoc_DefView.GetString(MainKey, culture),
-												ColumnSortType.NoSort,
+												ColumnSortType.AsString,
 												(culture == null ? null:culture.Name) ,
 												false,
 												true,
@@ -732,7 +731,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
 			jsc = new FDJournalParameterColumn(ExtraKey, 
 												rmTDoc_DefView.GetString(ExtraKey, culture),
-												ColumnSortType.NoSort,
+												ColumnSortType.AsString,
 												(culture == null ? null:culture.Name) ,
 												false,
 												true,
@@ -743,7 +742,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
 			jsc = new FDJournalParameterColumn(CallerID, 
 												rmTDoc_DefView.GetString(CallerID, culture),
-												ColumnSortType.NoSort,
+												ColumnSortType.AsString,
 												(culture == null ? null:culture.Name) ,
 												false,
 												true,
@@ -754,7 +753,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
 			jsc = new FDJournalParameterColumn(TheSettingsJSON, 
 												rmTDoc_DefView.GetString(TheSettingsJSON, culture),
-												ColumnSortType.NoSort,
+												ColumnSortType.AsString,
 												(culture == null ? null:culture.Name) ,
 												false,
 												true,

@@ -182,14 +182,14 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
             if (virtual_) return null;
             if (document == null) return null;
             // A read-only document still accepts new rows while it is in Modify mode.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Modify) && Document.ReadOnly) {
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly) {
                 return null; //Если документ только для чтения и не в режиме модификации. 
             }
 
             // In Modify mode the before, new-row and row events are all skipped, so no handler can
             // cancel the new row.
             bool DocEventsActive = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Modify) {
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 DocEventsActive = false; //Если строка добавляется во время редактирования документа
             }
 
@@ -201,7 +201,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
                 if (rowcancel_args.Cancel)
                 {
                     // The cancel reason is passed on as a Renounce message.
-                    Rise_OnInformation(this, new InfoEventArg(rowcancel_args.Reason, InfoEventArg.InfoEventType.Renounce));
+                    Rise_OnInformation(this, new InfoEventArg(rowcancel_args.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -213,7 +213,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
             row.IsNew = true;
             this.Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Modify) {
+            if (document.DocumentStateMode != DocumentStateModeResult.loading) {
             }
 
             if (DocEventsActive) {

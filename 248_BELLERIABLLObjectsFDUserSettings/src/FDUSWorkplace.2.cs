@@ -51,10 +51,10 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			List<IFDJournalParameterColumn> res = RowViewHelper.DefaultSystemRowViewColumns(culture,false,false);
 			System.Resources.ResourceManager res_man = Resources.FDUSWorkplace_DefView.ResourceManager;
 			
-			view_col = new FDJournalParameterColumn(ApplicationRef, res_man.GetString(ApplicationRef,culture), ColumnSortType.None,culture.Name,false, true, DbType.String, typeof(Fields.GalbeTec));
+			view_col = new FDJournalParameterColumn(ApplicationRef, res_man.GetString(ApplicationRef,culture), ColumnSortType.AsString,culture.Name,false, true, DbType.String, typeof(Fields.GalbeTec));
 			res.Add(view_col);
 			
-			view_col = new FDJournalParameterColumn(ApplicationCode, res_man.GetString(ApplicationCode,culture), ColumnSortType.None,culture.Name,false, true, DbType.String, typeof(Fields.FieldString));
+			view_col = new FDJournalParameterColumn(ApplicationCode, res_man.GetString(ApplicationCode,culture), ColumnSortType.AsString,culture.Name,false, true, DbType.String, typeof(Fields.FieldString));
 			res.Add(view_col);
 			
 			return res;
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			if (document == null) return null;
 			// Design mode skips the read-only check, so rows can still be added while a document
 			// is being designed.
-			if (document.DocumentStateMode != DocumentStateModeResult.Design)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 				if (Document.ReadOnly)
 			{
 				return null;
@@ -194,7 +194,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 			bool events = true;
 			// In design mode the new row is added silently, and neither the before-new nor the
 			// new-row handlers run.
-			if (document.DocumentStateMode == DocumentStateModeResult.Design)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 
 				events = false;
@@ -210,7 +210,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 				// unattached row is disposed so nothing of it leaks into the collection.
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

@@ -3,8 +3,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 using System.Collections.Generic;
 
 namespace BELLERIA.BLL.Objects.FDUserSettings
@@ -246,7 +244,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Raw;
+            rowDataType_ = RowDataType.Row;
 
             current_caption_ = SystemUtils.StringFromBase64String("0J/RgNC40LvQvtC20LXQvdC40Y8=");
 

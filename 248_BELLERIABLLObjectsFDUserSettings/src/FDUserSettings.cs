@@ -178,7 +178,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
         private void initRow(IRowCollection parent, IRow parentRow)
         {
             
-            rowDataType_ = RowDataType.Table;
+            rowDataType_ = RowDataType.Row;
             
             
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QsNGB0YLRgNC+0LnQutC4INC/0L7Qu9GM0LfQvtCy0LDRgtC10LvRjw==");

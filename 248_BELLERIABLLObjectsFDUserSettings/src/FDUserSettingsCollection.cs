@@ -175,7 +175,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
             if (document == null)
                 return null;
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Edit && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -183,7 +183,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
             // In Edit mode the row is created silently: no before-new-row event, no cancellation
             // and no new-row notifications are raised.
             bool logical = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Edit)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 logical = false;
             }
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
                 Rise_OnBeforeNewRow(this, rcae);
                 if (rcae.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(rcae.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(rcae.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -210,7 +210,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
             row.IsNew = true;
             this.Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Edit)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
 

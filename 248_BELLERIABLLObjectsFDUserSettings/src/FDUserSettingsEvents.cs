@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDUserSettings
 {

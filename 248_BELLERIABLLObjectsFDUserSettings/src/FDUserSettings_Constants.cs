@@ -47,7 +47,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
             column = new FDJournalParameterColumn(
                        FDLoginRef,
                        defviews.GetString(FDLoginRef, culture),
-                       ColumnSortType.NoSort,
+                       ColumnSortType.AsString,
                        culture != null ? culture.Name : null,
                        false, false ,
                        System.Data.DbType.String,

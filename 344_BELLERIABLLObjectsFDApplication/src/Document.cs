@@ -11,11 +11,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document.Events;
 
-using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldInt;
 
 
 namespace BELLERIA.BLL.Objects.FDApplication

@@ -11,7 +11,6 @@ using BELLERIA.Common;
 
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 
 

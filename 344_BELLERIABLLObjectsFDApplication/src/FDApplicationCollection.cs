@@ -14,7 +14,6 @@ using BELLERIA.Constants;
 using System.ComponentModel;
 
 using Objects_Document = BELLERIA.BLL.Document;
-using FDNavigation = BELLERIA.Common.Interfaces.FDNavigation;
 
 
 namespace BELLERIA.BLL.Objects.FDApplication
@@ -170,7 +169,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             if (document == null)
                 return null;
 
-            if (document.DocumentStateMode != DocumentStateModeResult.View && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -178,7 +177,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
 
             bool raise_event = true;
             // View mode adds rows without raising any events, so handlers cannot cancel them.
-            if (document.DocumentStateMode == DocumentStateModeResult.View)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 raise_event = false;
             }
@@ -194,7 +193,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
                 // disposed before it is ever added.
                 if (aa.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(aa.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(aa.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

@@ -111,7 +111,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
 			// Marked as ObjectTypes data rather than MasterKeyField.
-			rowDataType_ = RowDataType.ObjectTypes;
+			rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JbRg9GA0L3QsNC7INGC0LjQv9C+0LIg0L7QsdGK0LXQutGC0L7Qsg==");
 
             

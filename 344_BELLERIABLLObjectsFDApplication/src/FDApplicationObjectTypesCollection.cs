@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDApplication
 {
@@ -165,7 +164,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
 
             // Both conditions must hold: a read-only document still accepts new rows during
             // NormalWork.
-            if (document.DocumentStateMode != DocumentStateModeResult.NormalWork
+            if (document.DocumentStateMode != DocumentStateModeResult.loading
                 && Document.ReadOnly)
             {
                 return null;
@@ -175,7 +174,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             // added silently.
             bool triggered = true;
 
-            if (document.DocumentStateMode == DocumentStateModeResult.NormalWork)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 triggered = false;
             }
@@ -193,7 +192,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             if (pvArgs.Cancel)
             {
                 Rise_OnInformation(this,
-                    new InfoEventArg(pvArgs.Reason, InfoEventArg.InfoEventType.Warning));
+                    new InfoEventArg(pvArgs.Reason, InfoEventArg.InfoEventType.warning));
 
                 row.Dispose();
                 row = null;
@@ -207,7 +206,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
 
         Add(row);
 
-        if (document.DocumentStateMode != DocumentStateModeResult.NormalWork)
+        if (document.DocumentStateMode != DocumentStateModeResult.loading)
         {
         }
 

@@ -2,9 +2,7 @@ using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDApplication
 {
@@ -470,7 +468,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.ReferenceTableRow;
+            rowDataType_ = RowDataType.Row;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JLQtdGA0YHQuNC4");
 

@@ -5,7 +5,6 @@ using System.Resources;
 using System.Data;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDApplication.Resources;
@@ -71,7 +70,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.VersionMajor,
                                                            CurrentTypeResourceManager.GetString("VersionMajor",
                                                                                                             culture),
-                                                           ColumnSortType.Ascending,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.Int64, typeof(FieldInt));
             result.Add(parameterColumn);
@@ -79,7 +78,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.VersionMinor,
                                                            CurrentTypeResourceManager.GetString("VersionMinor",
                                                                                                             culture),
-                                                           ColumnSortType.Ascending,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.Int64, typeof(FieldInt));
             result.Add(parameterColumn);
@@ -87,7 +86,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.VersionRelease,
                                                            CurrentTypeResourceManager.GetString("VersionRelease",
                                                                                                             culture),
-                                                           ColumnSortType.Ascending,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.Int64, typeof(FieldInt));
             result.Add(parameterColumn);
@@ -96,7 +95,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.VersionCode,
                                                            CurrentTypeResourceManager.GetString("VersionCode",
                                                                                                             culture),
-                                                           ColumnSortType.NotSorted,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.String, typeof(FieldString));
             result.Add(parameterColumn);
@@ -104,7 +103,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.Name,
                                                            CurrentTypeResourceManager.GetString("Name",
                                                                                                             culture),
-                                                           ColumnSortType.NotSorted,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.String, typeof(FieldString));
             result.Add(parameterColumn);
@@ -114,7 +113,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.Caption,
                                                            CurrentTypeResourceManager.GetString("Caption",
                                                                                                             culture),
-                                                           ColumnSortType.NotSorted,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.String, typeof(FieldStringLocalized));
             result.Add(parameterColumn);
@@ -122,7 +121,7 @@ namespace BELLERIA.BLL.Objects.FDApplication
             parameterColumn = new FDJournalParameterColumn(FDApplicationVersion_Constants.Notes,
                                                            CurrentTypeResourceManager.GetString("Notes",
                                                                                                             culture),
-                                                           ColumnSortType.NotSorted,
+                                                           ColumnSortType.AsString,
                                                            culture != null ? culture.Name : null, false, true,
                                                            DbType.String, typeof(FieldMemoLocalized));
             result.Add(parameterColumn);

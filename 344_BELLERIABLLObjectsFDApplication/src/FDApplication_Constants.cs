@@ -58,9 +58,9 @@ namespace BELLERIA.BLL.Objects.FDApplication
 			 global::System.Resources.ResourceManager resCol = BELLERIA.BLL.Objects.FDApplication.Resources.FDApplication_DefView.ResourceManager;
 			 // Columns follow the system columns from RowViewHelper. A null culture passes a null
 			 // culture name, and the resource lookup then uses the current UI culture.
-			 viewColumn = new FDJournalParameterColumn("Name", resCol.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); //Наименование 
+			 viewColumn = new FDJournalParameterColumn("Name", resCol.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); //Наименование 
 			 columnsList.Add(viewColumn);
-			 viewColumn = new FDJournalParameterColumn("ApplicationCaption", resCol.GetString("ApplicationCaption", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized)); //Заголовок 
+			 viewColumn = new FDJournalParameterColumn("ApplicationCaption", resCol.GetString("ApplicationCaption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized)); //Заголовок 
 			 columnsList.Add(viewColumn);
 						
 			 return columnsList;
@@ -82,9 +82,9 @@ namespace BELLERIA.BLL.Objects.FDApplication
 			 // Same columns as the default view, but the captions come from the viewFDApplication
 			 // resources.
 			 global::System.Resources.ResourceManager resCol = BELLERIA.BLL.Objects.FDApplication.Resources.viewFDApplication.ResourceManager;
-			 viewColumn = new FDJournalParameterColumn("Name", resCol.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); //Наименование 
+			 viewColumn = new FDJournalParameterColumn("Name", resCol.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); //Наименование 
 			 columnsList.Add(viewColumn);
-			 viewColumn = new FDJournalParameterColumn("ApplicationCaption", resCol.GetString("ApplicationCaption", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized)); //Заголовок 
+			 viewColumn = new FDJournalParameterColumn("ApplicationCaption", resCol.GetString("ApplicationCaption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized)); //Заголовок 
 			 columnsList.Add(viewColumn);
 						 
 			 return columnsList;

@@ -686,3 +686,894 @@ BEGIN
     DELETE FROM fdrolejournals WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
+------------------------------------------------------------------------------------------------
+-- FDApplication (BELLERIA.BLL.Objects.FDApplication, 344): an application and its versions; the
+-- parts FDApplicationObjectTypes and FDApplicationWorkplaces are journals (no fields of their own)
+------------------------------------------------------------------------------------------------
+
+
+CREATE FUNCTION fdapplicationid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'FDApplication', param_filter)
+$$;
+
+CREATE FUNCTION fdapplicationid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'FDApplication', param_documentid)
+$$;
+
+CREATE FUNCTION fdapplicationid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'FDApplication') x
+$$;
+
+CREATE FUNCTION fdapplicationid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION fdapplicationid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'FDApplication')
+$$;
+
+CREATE FUNCTION fdapplicationid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'FDApplication', param_lockmode)
+$$;
+
+CREATE FUNCTION fdapplicationid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'FDApplication')
+$$;
+
+CREATE FUNCTION fdapplicationid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'FDApplication')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION fdapplicationid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'FDApplication', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDApplication part FDApplication
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdapplication (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    name        text,
+    applicationcaption text
+);
+CREATE INDEX ON fdapplication (documentid);
+
+CREATE VIEW v_fdapplication AS
+SELECT x.id AS rowid, 'FDApplication'::text AS row_typename, x.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.name, x.applicationcaption
+  FROM fdapplication x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdapplication_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdapplication
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdapplication', param_filter);
+END $$;
+
+CREATE FUNCTION fdapplication_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, name text,
+               applicationcaption text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.name, x.applicationcaption
+            FROM fdapplication x
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdapplication_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_name text DEFAULT NULL, param_applicationcaption text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    UPDATE fdapplication
+       SET changed = coalesce(param_changed, localtimestamp), name = param_name,
+           applicationcaption = param_applicationcaption
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdapplication (id, documentid, created, changed, name, applicationcaption)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_name, param_applicationcaption);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdapplication_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    DELETE FROM fdapplication WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDApplication part FDApplicationVersion
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdapplicationversion (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parenttreerowid uuid REFERENCES fdapplicationversion ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    versionmajor integer,
+    versionminor integer,
+    versionrelease integer,
+    versioncode text,
+    name        text,
+    caption     text,
+    notes       text
+);
+CREATE INDEX ON fdapplicationversion (documentid);
+
+CREATE VIEW v_fdapplicationversion AS
+SELECT x.id AS rowid, 'FDApplicationVersion'::text AS row_typename,
+       x.versioncode AS row_description, NULL::uuid AS row_parentrowid, d.documentid,
+       d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed, x.versionmajor,
+       x.versionminor, x.versionrelease, x.versioncode, x.name, x.caption, x.notes
+  FROM fdapplicationversion x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdapplicationversion_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdapplicationversion
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdapplicationversion', param_filter);
+END $$;
+
+CREATE FUNCTION fdapplicationversion_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_parenttreerowid uuid DEFAULT '00000000-0000-0000-0000-000000000000'::uuid,
+    param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, parenttreerowid uuid, created timestamp,
+               changed timestamp, versionmajor integer, versionminor integer,
+               versionrelease integer, versioncode text, name text, caption text, notes text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.parenttreerowid, x.created, x.changed, x.versionmajor,
+                 x.versionminor, x.versionrelease, x.versioncode, x.name, x.caption, x.notes
+            FROM fdapplicationversion x
+           WHERE x.documentid = $1
+                 AND ($3 = ''00000000-0000-0000-0000-000000000000'' OR x.parenttreerowid IS NOT DISTINCT FROM $3)) t', param_filter)
+        USING param_documentid, param_parentrowid, param_parenttreerowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdapplicationversion_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_parenttreerowid uuid DEFAULT NULL, param_versionmajor integer DEFAULT NULL,
+    param_versionminor integer DEFAULT NULL, param_versionrelease integer DEFAULT NULL,
+    param_versioncode text DEFAULT NULL, param_name text DEFAULT NULL,
+    param_caption text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    UPDATE fdapplicationversion
+       SET changed = coalesce(param_changed, localtimestamp),
+           parenttreerowid = nullif(param_parenttreerowid, '00000000-0000-0000-0000-000000000000'),
+           versionmajor = param_versionmajor, versionminor = param_versionminor,
+           versionrelease = param_versionrelease, versioncode = param_versioncode,
+           name = param_name, caption = param_caption
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdapplicationversion (id, documentid, parenttreerowid, created, changed, versionmajor,
+                    versionminor, versionrelease, versioncode, name, caption)
+        VALUES (param_rowid, param_documentid,
+                nullif(param_parenttreerowid, '00000000-0000-0000-0000-000000000000'),
+                coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_versionmajor,
+                param_versionminor, param_versionrelease, param_versioncode, param_name,
+                param_caption);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdapplicationversion_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    DELETE FROM fdapplicationversion WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDApplication part FDApplicationObjectTypes
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdapplicationobjecttypes (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp
+);
+CREATE INDEX ON fdapplicationobjecttypes (documentid);
+
+CREATE VIEW v_fdapplicationobjecttypes AS
+SELECT x.id AS rowid, 'FDApplicationObjectTypes'::text AS row_typename,
+       NULL::text AS row_description, NULL::uuid AS row_parentrowid, d.documentid,
+       d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed
+  FROM fdapplicationobjecttypes x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdapplicationobjecttypes_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdapplicationobjecttypes
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdapplicationobjecttypes', param_filter);
+END $$;
+
+CREATE FUNCTION fdapplicationobjecttypes_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed
+            FROM fdapplicationobjecttypes x
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdapplicationobjecttypes_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    UPDATE fdapplicationobjecttypes
+       SET changed = coalesce(param_changed, localtimestamp)
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdapplicationobjecttypes (id, documentid, created, changed)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp));
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdapplicationobjecttypes_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    DELETE FROM fdapplicationobjecttypes WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDApplication part FDApplicationWorkplaces
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdapplicationworkplaces (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp
+);
+CREATE INDEX ON fdapplicationworkplaces (documentid);
+
+CREATE VIEW v_fdapplicationworkplaces AS
+SELECT x.id AS rowid, 'FDApplicationWorkplaces'::text AS row_typename,
+       NULL::text AS row_description, NULL::uuid AS row_parentrowid, d.documentid,
+       d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed
+  FROM fdapplicationworkplaces x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fdapplicationworkplaces_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdapplicationworkplaces
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdapplicationworkplaces', param_filter);
+END $$;
+
+CREATE FUNCTION fdapplicationworkplaces_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed
+            FROM fdapplicationworkplaces x
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdapplicationworkplaces_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    UPDATE fdapplicationworkplaces
+       SET changed = coalesce(param_changed, localtimestamp)
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdapplicationworkplaces (id, documentid, created, changed)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp));
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdapplicationworkplaces_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDApplication', 'w');
+    DELETE FROM fdapplicationworkplaces WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDUserSettings (BELLERIA.BLL.Objects.FDUserSettings, 248): the settings of one login per workplace
+------------------------------------------------------------------------------------------------
+
+
+CREATE FUNCTION fdusersettingsid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'FDUserSettings', param_filter)
+$$;
+
+CREATE FUNCTION fdusersettingsid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'FDUserSettings', param_documentid)
+$$;
+
+CREATE FUNCTION fdusersettingsid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'FDUserSettings') x
+$$;
+
+CREATE FUNCTION fdusersettingsid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION fdusersettingsid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'FDUserSettings')
+$$;
+
+CREATE FUNCTION fdusersettingsid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'FDUserSettings', param_lockmode)
+$$;
+
+CREATE FUNCTION fdusersettingsid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'FDUserSettings')
+$$;
+
+CREATE FUNCTION fdusersettingsid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'FDUserSettings')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION fdusersettingsid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'FDUserSettings', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDUserSettings part FDUserSettings
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdusersettings (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    fdloginref  uuid
+);
+CREATE INDEX ON fdusersettings (documentid);
+
+CREATE VIEW v_fdusersettings AS
+SELECT x.id AS rowid, 'FDUserSettings'::text AS row_typename, r0.login AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.fdloginref
+  FROM fdusersettings x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN users r0 ON r0.id = x.fdloginref;
+
+CREATE FUNCTION fdusersettings_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdusersettings
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdusersettings', param_filter);
+END $$;
+
+CREATE FUNCTION fdusersettings_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, fdloginref uuid,
+               fdloginref_rtn text, fdloginref_documentid uuid, fdloginref_dtn text,
+               fdloginref_summary text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.fdloginref,
+                 CASE WHEN x.fdloginref IS NULL THEN NULL ELSE ''Users'' END AS fdloginref_rtn,
+                 r0.documentid AS fdloginref_documentid,
+                 CASE WHEN x.fdloginref IS NULL THEN NULL ELSE ''FDUsers'' END AS fdloginref_dtn,
+                 r0.login AS fdloginref_summary
+            FROM fdusersettings x
+            LEFT JOIN users r0 ON r0.id = x.fdloginref
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdusersettings_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_fdloginref uuid DEFAULT NULL, param_fdloginref_rtn text DEFAULT NULL,
+    param_fdloginref_documentid uuid DEFAULT NULL, param_fdloginref_dtn text DEFAULT NULL,
+    param_fdloginref_summary text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    UPDATE fdusersettings
+       SET changed = coalesce(param_changed, localtimestamp), fdloginref = param_fdloginref
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdusersettings (id, documentid, created, changed, fdloginref)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_fdloginref);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdusersettings_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    DELETE FROM fdusersettings WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDUserSettings part FDUSWorkplace
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fdusworkplace (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    applicationref uuid,
+    applicationcode text
+);
+CREATE INDEX ON fdusworkplace (documentid);
+
+CREATE VIEW v_fdusworkplace AS
+SELECT x.id AS rowid, 'FDUSWorkplace'::text AS row_typename,
+       x.applicationcode AS row_description, NULL::uuid AS row_parentrowid, d.documentid,
+       d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed, x.applicationref,
+       x.applicationcode
+  FROM fdusworkplace x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN fd_document d0 ON d0.documentid = x.applicationref;
+
+CREATE FUNCTION fdusworkplace_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fdusworkplace
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fdusworkplace', param_filter);
+END $$;
+
+CREATE FUNCTION fdusworkplace_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp,
+               applicationref uuid, applicationref_dtn text, applicationref_summary text,
+               applicationcode text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.created, x.changed, x.applicationref,
+                 d0.typename AS applicationref_dtn, d0.name AS applicationref_summary,
+                 x.applicationcode
+            FROM fdusworkplace x
+            LEFT JOIN fd_document d0 ON d0.documentid = x.applicationref
+           WHERE x.documentid = $1) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fdusworkplace_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_applicationref uuid DEFAULT NULL, param_applicationref_dtn text DEFAULT NULL,
+    param_applicationref_summary text DEFAULT NULL, param_applicationcode text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    UPDATE fdusworkplace
+       SET changed = coalesce(param_changed, localtimestamp),
+           applicationref = param_applicationref, applicationcode = param_applicationcode
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fdusworkplace (id, documentid, created, changed, applicationref, applicationcode)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_applicationref,
+                param_applicationcode);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fdusworkplace_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    DELETE FROM fdusworkplace WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDUserSettings part FDUSWPSettings
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fduswpsettings (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parentrowid uuid NOT NULL REFERENCES fdusworkplace ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    thetype     integer,
+    mainkey     text,
+    extrakey    text,
+    callerid    text,
+    thesettingsjson text
+);
+CREATE INDEX ON fduswpsettings (documentid);
+
+CREATE VIEW v_fduswpsettings AS
+SELECT x.id AS rowid, 'FDUSWPSettings'::text AS row_typename, x.mainkey AS row_description,
+       x.parentrowid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.thetype, x.mainkey, x.extrakey, x.callerid, x.thesettingsjson
+  FROM fduswpsettings x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fduswpsettings_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fduswpsettings
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fduswpsettings', param_filter);
+END $$;
+
+CREATE FUNCTION fduswpsettings_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp,
+               changed timestamp, thetype integer, mainkey text, extrakey text, callerid text,
+               thesettingsjson text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed, x.thetype, x.mainkey,
+                 x.extrakey, x.callerid, x.thesettingsjson
+            FROM fduswpsettings x
+           WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fduswpsettings_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_thetype integer DEFAULT NULL, param_mainkey text DEFAULT NULL,
+    param_extrakey text DEFAULT NULL, param_callerid text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    UPDATE fduswpsettings
+       SET changed = coalesce(param_changed, localtimestamp), thetype = param_thetype,
+           mainkey = param_mainkey, extrakey = param_extrakey, callerid = param_callerid
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fduswpsettings (id, documentid, parentrowid, created, changed, thetype, mainkey, extrakey,
+                    callerid)
+        VALUES (param_rowid, param_documentid, param_parentrowid,
+                coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_thetype, param_mainkey,
+                param_extrakey, param_callerid);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fduswpsettings_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    DELETE FROM fduswpsettings WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDUserSettings part FDUSWPCustomWorkSpace
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fduswpcustomworkspace (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parentrowid uuid NOT NULL REFERENCES fdusworkplace ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    name        text
+);
+CREATE INDEX ON fduswpcustomworkspace (documentid);
+
+CREATE VIEW v_fduswpcustomworkspace AS
+SELECT x.id AS rowid, 'FDUSWPCustomWorkSpace'::text AS row_typename, x.name AS row_description,
+       x.parentrowid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, x.created, x.changed,
+       x.name
+  FROM fduswpcustomworkspace x JOIN fd_document d ON d.documentid = x.documentid;
+
+CREATE FUNCTION fduswpcustomworkspace_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fduswpcustomworkspace
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fduswpcustomworkspace', param_filter);
+END $$;
+
+CREATE FUNCTION fduswpcustomworkspace_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp,
+               changed timestamp, name text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed, x.name
+            FROM fduswpcustomworkspace x
+           WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)) t', param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fduswpcustomworkspace_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_name text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    UPDATE fduswpcustomworkspace
+       SET changed = coalesce(param_changed, localtimestamp), name = param_name
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fduswpcustomworkspace (id, documentid, parentrowid, created, changed, name)
+        VALUES (param_rowid, param_documentid, param_parentrowid,
+                coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_name);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fduswpcustomworkspace_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    DELETE FROM fduswpcustomworkspace WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- FDUserSettings part FDUSWPNavigatorEntry
+------------------------------------------------------------------------------------------------
+
+
+CREATE TABLE fduswpnavigatorentry (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parentrowid uuid NOT NULL REFERENCES fduswpcustomworkspace ON DELETE CASCADE,
+    parenttreerowid uuid REFERENCES fduswpnavigatorentry ON DELETE CASCADE,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    name        text,
+    caption     text,
+    journal     uuid,
+    documentref uuid
+);
+CREATE INDEX ON fduswpnavigatorentry (documentid);
+
+CREATE VIEW v_fduswpnavigatorentry AS
+SELECT x.id AS rowid, 'FDUSWPNavigatorEntry'::text AS row_typename,
+       coalesce(x.caption, x.name) AS row_description, x.parentrowid AS row_parentrowid,
+       d.documentid, d.typename AS document_typename, d.name AS document_name,
+       d.description AS document_description, x.created, x.changed, x.name, x.caption,
+       x.journal, x.documentref
+  FROM fduswpnavigatorentry x JOIN fd_document d ON d.documentid = x.documentid
+  LEFT JOIN fd_document d2 ON d2.documentid = x.journal
+  LEFT JOIN fd_document d3 ON d3.documentid = x.documentref;
+
+CREATE FUNCTION fduswpnavigatorentry_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fduswpnavigatorentry
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_fduswpnavigatorentry', param_filter);
+END $$;
+
+CREATE FUNCTION fduswpnavigatorentry_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_parenttreerowid uuid DEFAULT '00000000-0000-0000-0000-000000000000'::uuid,
+    param_filter text DEFAULT NULL)
+RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, parenttreerowid uuid,
+               created timestamp, changed timestamp, name text, caption text, journal uuid,
+               journal_dtn text, journal_summary text, documentref uuid, documentref_dtn text,
+               documentref_summary text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT x.id, x.documentid, x.parentrowid, x.parenttreerowid, x.created, x.changed,
+                 x.name, x.caption, x.journal, d2.typename AS journal_dtn,
+                 d2.name AS journal_summary, x.documentref, d3.typename AS documentref_dtn,
+                 d3.name AS documentref_summary
+            FROM fduswpnavigatorentry x
+            LEFT JOIN fd_document d2 ON d2.documentid = x.journal
+            LEFT JOIN fd_document d3 ON d3.documentid = x.documentref
+           WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)
+                 AND ($3 = ''00000000-0000-0000-0000-000000000000'' OR x.parenttreerowid IS NOT DISTINCT FROM $3)) t', param_filter)
+        USING param_documentid, param_parentrowid, param_parenttreerowid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated.
+CREATE FUNCTION fduswpnavigatorentry_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_parenttreerowid uuid DEFAULT NULL, param_name text DEFAULT NULL,
+    param_caption text DEFAULT NULL, param_journal uuid DEFAULT NULL,
+    param_journal_dtn text DEFAULT NULL, param_journal_summary text DEFAULT NULL,
+    param_documentref uuid DEFAULT NULL, param_documentref_dtn text DEFAULT NULL,
+    param_documentref_summary text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    UPDATE fduswpnavigatorentry
+       SET changed = coalesce(param_changed, localtimestamp),
+           parenttreerowid = nullif(param_parenttreerowid, '00000000-0000-0000-0000-000000000000'),
+           name = param_name, caption = param_caption, journal = param_journal,
+           documentref = param_documentref
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO fduswpnavigatorentry (id, documentid, parentrowid, parenttreerowid, created, changed, name,
+                    caption, journal, documentref)
+        VALUES (param_rowid, param_documentid, param_parentrowid,
+                nullif(param_parenttreerowid, '00000000-0000-0000-0000-000000000000'),
+                coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_name, param_caption,
+                param_journal, param_documentref);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION fduswpnavigatorentry_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUserSettings', 'w');
+    DELETE FROM fduswpnavigatorentry WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
