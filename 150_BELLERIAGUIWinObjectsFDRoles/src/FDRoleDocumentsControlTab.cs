@@ -10,7 +10,7 @@ using BELLERIA.BLL.Document;
 namespace BELLERIA.GUI.Win.Objects.FDRoles
 {
     /// <exclude/>
-    public class FDRoleDocumentsControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public class FDRoleDocumentsControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         /// <summary>
         /// Passes nulls, so only the plain layout is built.
@@ -160,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
                 loaded_ = true;
                 this.Refresh();
                 // The selection event is raised only if this control has focus when loading ends.
-                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -329,7 +329,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 
         #region Event handlers
 
-        private void FDRoleDocumentsControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void FDRoleDocumentsControl_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = true;
@@ -347,7 +347,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             FDRoleDocumentsRowControl_onTab.Focus();
         }
 
-        private void FDRoleDocumentsControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void FDRoleDocumentsControl_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -363,7 +363,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             FDRoleDocumentsRowControl_onTab.Focus();
         }
 
-        private void FDRoleDocumentsControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void FDRoleDocumentsControl_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
 
@@ -380,7 +380,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             FDRoleDocumentsRowControl_onTab.Focus();
         }
 
-        private void FDRoleDocumentsRowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+        private void FDRoleDocumentsRowControl_onTab_OnAfterSave(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             // After the first save of a new row, the states tab opens up. Clearing is_new sends
             // later saves to FinishEdit.

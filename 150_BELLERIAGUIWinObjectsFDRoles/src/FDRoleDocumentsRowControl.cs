@@ -56,11 +56,11 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             // its own language and layout path.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row ,"FDRoleDocuments", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl ,"FDRoleDocuments", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDRoleDocuments", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRoleDocuments", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 			// layoutHelper_ is assigned before base.Init because propertiesFileName and
 			// propertiesFullFileName dereference it with no null check.
@@ -277,7 +277,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			// Raises no selection events while hosted in the designer.
 			if (DesignMode) return;
 			// Entering the panel reports this row control as the selected item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlSelect,(IActiveItem)this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,(IActiveItem)this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain {get {return FDRolesRowPanelMain;}}

@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using System;
 using System.Collections;
 using System.Windows.Forms;
@@ -9,15 +10,11 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 
 using BELLERIA.BLL.Objects.FDRoles;
 
@@ -360,7 +357,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
   private void panelMain_Enter(object sender, System.EventArgs e)
   {
    if (DesignMode) return;
-   Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Object, this));
+   Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
   }
 
   protected override System.Windows.Forms.Panel PanelMain

@@ -11,7 +11,6 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Fields;
 	using BELLERIA.BLL.Objects.FDRoles;
-	using BELLERIA.GUI.Common.LocalizeTools;
 	using BELLERIA.Common;
 	using BELLERIA.GUI.GUIEvents;
 
@@ -47,17 +46,17 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
                     this.Localize(new LocalizeParameters(Application.CurrentCulture,false, true, false));
             };
         }
-		public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
 			// With no row, the language and layout path come from the parent collection's
 			// document, so parentRowCollection must not be null in that case.
 			if (rowToEdit == null)
             {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDRoleMembers", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDRoleMembers", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
 			else
             {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDRoleMembers", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDRoleMembers", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 

@@ -12,7 +12,6 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
     using BELLERIA.GUI.Win.Fields;
 	using BELLERIA.GUI.Win.Common;
 	using BELLERIA.GUI.GUIEvents;
-	using BELLERIA.GUI.Common.LocalizeTools;
 	using BELLERIA.Common;
 
     using BELLERIA.BLL.Objects.FDRoles;
@@ -192,7 +191,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			// Skipped in the designer. At run time, entering the panel makes this row control the
 			// active item.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.FormControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		protected override Panel PanelMain
 		{

@@ -5,11 +5,9 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDRoles;
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using Utils = BELLERIA.BLL.Common.BLLCommon.Utils;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDRoles

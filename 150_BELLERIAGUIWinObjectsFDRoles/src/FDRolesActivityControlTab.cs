@@ -13,7 +13,6 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 	using BELLERIA.BLL.Document;
 	using BELLERIA.BLL.Common;
 	using BELLERIA.BLL.Objects.FDRoles;
-	using BELLERIA.GUI.Common.LocalizeTools;
 	using BELLERIA.Common;
 
 
@@ -155,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			this.loaded_ = true;
 			this.Refresh();
 			//Попробуем стать активным, даже если был активен :)
-			if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.PieceControl_TabControl, this));
+			if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 
 		/// <summary>

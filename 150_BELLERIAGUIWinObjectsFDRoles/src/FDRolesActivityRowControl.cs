@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDRoles;
@@ -59,11 +60,11 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 		{
 			if (rowToEdit==null)
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OneColumn, "FDRolesActivity", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesActivity", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OneColumn, "FDRolesActivity", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesActivity", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -285,7 +286,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if(DesignMode)return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

@@ -1,6 +1,4 @@
 using System;
-using BELLERIA.BLL.Interfaces;
-using BELLERIA.GUI.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
@@ -17,7 +15,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
         {
         }
 
-        public FDRolesDocumentStateRowControl(BELLERIA.BLL.Interfaces.IGUIObjectManager manager)
+        public FDRolesDocumentStateRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
             : base(manager)
         {
             InitializeComponent();
@@ -29,12 +27,12 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             }
         }
 
-        public override void Init(BELLERIA.GUI.Interfaces.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.GUIEvents.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDRolesDocumentState", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesDocumentState", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDRolesDocumentState", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesDocumentState", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -171,7 +169,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlTheState.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_TheState.Name, this.fieldControlTheState);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlTheState as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_TheState as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlTheState as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_TheState as BELLERIA.BLL.Document.IField);
             #endregion
             #region Control theMode :  
             //Set control properties
@@ -187,7 +185,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlTheMode.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_TheMode.Name, this.fieldControlTheMode);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlTheMode as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_TheMode as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlTheMode as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_TheMode as BELLERIA.BLL.Document.IField);
             #endregion
             #region Control allowRead :  
             //Set control properties
@@ -203,7 +201,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlAllowRead.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowRead.Name, this.fieldControlAllowRead);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowRead as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowRead as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowRead as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowRead as BELLERIA.BLL.Document.IField);
             #endregion
             #region Control allowWrite :  
             //Set control properties
@@ -219,7 +217,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlAllowWrite.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowWrite.Name, this.fieldControlAllowWrite);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowWrite as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowWrite as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowWrite as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowWrite as BELLERIA.BLL.Document.IField);
             #endregion
             #region Control allowDelete :  
             //Set control properties
@@ -235,7 +233,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlAllowDelete.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowDelete.Name, this.fieldControlAllowDelete);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowDelete as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowDelete as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowDelete as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowDelete as BELLERIA.BLL.Document.IField);
             #endregion
             #region Control allowStatusChange :  
             //Set control properties
@@ -251,7 +249,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlAllowStatusChange.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowStatusChange.Name, this.fieldControlAllowStatusChange);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowStatusChange as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowStatusChange as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowStatusChange as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowStatusChange as BELLERIA.BLL.Document.IField);
             #endregion
             #region Control allowAccessControlList :  
             //Set control properties
@@ -267,7 +265,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.fieldControlAllowAccessControlList.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
             this.FieldControls.Add((Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowAccessControlList.Name, this.fieldControlAllowAccessControlList);
             if (this.documentControl_ != null)
-                (this.documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowAccessControlList as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowAccessControlList as BELLERIA.BLL.Document.IField);
+                (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(this.Row, this.fieldControlAllowAccessControlList as BELLERIA.GUI.Win.Fields.IFieldControl, (Row as BELLERIA.BLL.Objects.FDRoles.FDRolesDocumentState).FIELD_AllowAccessControlList as BELLERIA.BLL.Document.IField);
             #endregion
             base.ControlCollectionInit();
         }
@@ -316,7 +314,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
         {
             if (DesignMode)
                 return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
@@ -6,10 +7,6 @@ using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Objects.FDRoles;
@@ -20,7 +17,7 @@ using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.FDRoles
 {
-	public class FDRolesWorkPlaceControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase 
+	public class FDRolesWorkPlaceControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase 
 	{
 		private RowCollectionControl rowCollectionControlFDRolesWorkPlace;
 		private System.Windows.Forms.Label labelProcessInfo;
@@ -54,7 +51,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			}
 		}
 
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
 		private  void rowControl_OnLanguageChanged(object sender, BELLERIA.GUI.GUIEvents.LanguageChangedArgument e)
 		{
@@ -148,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 
 				// Raised only when the tab has focus, so a background load that finishes while the
 				// user is elsewhere does not change the active item.
-				if (this.Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionItem, this));
+				if (this.Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -168,7 +165,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			// The layout file is chosen by type name, document mode, language code and layout
 			// path. The tab and the inner list share that one file, as the settings lines below
 			// show.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TAB_CONTROL, typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			
 
 			
@@ -266,7 +263,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 		{
 			// The cast assumes the sender is the inner list, which implements
 			// IRowCollectionControl. The same holds for the External* handlers.
-			this.Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender, e);
+			this.Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
@@ -307,32 +304,32 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 
 		private void rowCollectionControlFDRolesWorkPlace_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			this.Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender, e);
+			this.Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			this.Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender,e);
+			this.Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender,e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			this.Rise_OnExternalCancelView((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender, e);
+			this.Rise_OnExternalCancelView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			this.Rise_OnExternalStartAdd((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender, e);
+			this.Rise_OnExternalStartAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			this.Rise_OnExternalStartEdit((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender, e);
+			this.Rise_OnExternalStartEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			this.Rise_OnExternalStartView((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender, e);
+			this.Rise_OnExternalStartView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDRolesWorkPlace_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)

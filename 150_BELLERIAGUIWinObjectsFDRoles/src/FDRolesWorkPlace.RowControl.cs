@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using System;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -5,7 +6,6 @@ using System.Collections;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDRoles;
@@ -49,11 +49,11 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			// collection's document.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT_FORM, "FDRolesWorkPlace", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesWorkPlace", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else 
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT_FORM, "FDRolesWorkPlace", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesWorkPlace", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			}
 
@@ -203,7 +203,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 		{
 			// Suppressed in the designer so design-time focus raises no active-item event.
 			if (this.DesignMode) return;
-			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentItem, this));
+			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 	
 		protected override Panel PanelMain

@@ -6,6 +6,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 		#endregion
 		
 		
+		using BELLERIA.BLL.Common;
 		using BELLERIA.BLL.Document;
 		using BELLERIA.BLL.Objects.FDRoles;
 		using BELLERIA.Common;
@@ -72,11 +73,11 @@ public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection
 {if(rowToEdit ==null)
 {
 //layout_ot_rowcollection
-layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDRolesWorkPlaceActivity", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesWorkPlaceActivity", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 //layout_ot_row
 }
 else
-{  layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDRolesWorkPlaceActivity", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+{  layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDRolesWorkPlaceActivity", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 }
     
 //костыль потому что не знаю как передать рядку дополнительные параметры с выводом его на карточку ексешена
@@ -279,7 +280,7 @@ public void setPropertiesPrefix(string prefix)
 				
 				// Entering the panel reports this card as the active object card. This is skipped
 				// in the designer.
-				Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ObjectCardControl, this));
+				Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 			}
             
 			protected override Panel PanelMain

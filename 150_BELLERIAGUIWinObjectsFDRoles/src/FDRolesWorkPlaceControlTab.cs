@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Windows.Forms;
 using System.Threading;
 
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.GUI;
 using BELLERIA.BLL;
@@ -14,9 +13,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Objects.FDRoles;
 
@@ -194,7 +190,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
                 Refresh();
                 // The selection event is raised only when this control holds focus.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.OnActivate, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         #endregion OnEndHandler
@@ -402,7 +398,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
         private bool is_edit = false;
 
 
-        private void FDRolesWorkPlaceControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void FDRolesWorkPlaceControl_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             // is_new makes the next save finish as an add (FinishAdd) rather than an edit.
@@ -419,7 +415,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             FDRolesWorkPlaceRowControl_onTab.Focus();
         }
 
-        private void FDRolesWorkPlaceControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void FDRolesWorkPlaceControl_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -433,7 +429,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 
         }
 
-        private void FDRolesWorkPlaceControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void FDRolesWorkPlaceControl_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -446,7 +442,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             FDRolesWorkPlaceRowControl_onTab.Focus();
         }
 
-        private void FDRolesWorkPlaceRowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+        private void FDRolesWorkPlaceRowControl_onTab_OnAfterSave(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             // After the first save of a new row, the activity tab is enabled and is_new is
             // cleared. Later saves of the same row then go through FinishEdit.

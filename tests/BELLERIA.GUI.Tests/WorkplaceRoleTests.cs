@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.Common;
+using Xunit;
+using FDRoles = BELLERIA.BLL.Objects.FDRoles;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>The role document as the workplace opens it, and what the workplace reads of it at the next login.</summary>
+    public class WorkplaceRoleTests
+    {
+        static readonly Guid DraftsJournal = new Guid("b1052c3b-4614-443f-8a04-3edbe73f2b2c"); // WorkPlace.MainMenu.cs, RALDEVIK_INFO Черновик
+
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        static FDRoles.FDRoleJournals Drafts(FDRoles.Document role) =>
+            role.FDRoleJournalsCollection.Rows.Cast<FDRoles.FDRoleJournals>().Single(r => r.FIELD_JournalRef.DocumentID == DraftsJournal);
+
+        /// <summary>
+        /// The seeded role opens in its own control through the workplace's ShowDocument; the drafts
+        /// journal taken from it there and saved with the document's Save button is closed to the
+        /// workplace's controller at the next login.
+        /// </summary>
+        [Fact]
+        public void AJournalTakenFromTheRoleInItsDocumentIsClosedAtTheNextLogin()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            var controller = new ZalveVel.WorkPlaceController();
+            controller.Init(new BELLERIA.GUI.Win.GUIManager(manager), manager, roleId);
+            Assert.True(controller.JournalAllows[DraftsJournal].AllowJournal);
+            manager.Logout();
+
+            string controlType = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    var control = ((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, true, false);
+                    controlType = All((Control)control).FirstOrDefault(c => c.GetType().Name == "FDRolesObjectControlTab")?.GetType().Name;
+                    var role = (FDRoles.Document)control.Document;
+                    Drafts(role).AllowJournal = FDRoles.enumBoolean.No;
+                    Assert.True(Drafts(role).Save(), role.LastError?.Message);
+                    Button save = All((Control)control).OfType<Button>().First(b => b.Text == "Сохранить");
+                    save.PerformClick();
+                    return true;
+                },
+                main => { main.Close(); return true; });
+            Assert.Equal("FDRolesObjectControlTab", controlType);
+
+            manager = LogIn();
+            controller = new ZalveVel.WorkPlaceController();
+            controller.Init(new BELLERIA.GUI.Win.GUIManager(manager), manager, roleId);
+            Assert.False(controller.JournalAllows[DraftsJournal].AllowJournal);
+
+            var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            Drafts(back).AllowJournal = FDRoles.enumBoolean.Yes;
+            Assert.True(Drafts(back).Save() && manager.DocumentSave(back), back.LastError?.Message);
+            manager.DocumentClose(back, true);
+            manager.Logout();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
+    }
+}
