@@ -55,10 +55,10 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		        {
 		            JournalParametersContainer.CodeName = "journal_viewFDRolesActivity__GENERATED_" + callerID_;
 		            layoutHelper_ = null;
-		            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalSettings, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
+		            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
 		                string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 		            
-		            layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalSettingsFilterData, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
+		            layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
 		                string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 
 	                this.journalParametersContainer_.SettingsFile = layoutHelper_.FileName; 
@@ -77,10 +77,10 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 			    {
 		          	// The settings file names include callerID_ as it is when the container is
 		          	// first built. Setting CallerID later renames them.
-		          	layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalSettings, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
+		          	layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
 		                string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 		            
-		            layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalSettingsFilterData, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
+		            layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFDRolesActivity__GENERATED_" + callerID_, 
 		                string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 		                
 			        string langSuffix = string.Empty;
@@ -126,7 +126,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		            // The flag column is shown through the Boolean enum, so stored values are
 		            // presented as yes or no rather than raw strings.
 		            journalColumn =
-		                journalParametersContainer_.AddJournalColumn("JournalSettingsDenied", @"Настройка журналов запрещена", ViewColumn.ColumnSortType.None, true, false, string.Empty, 
+		                journalParametersContainer_.AddJournalColumn("JournalSettingsDenied", @"Настройка журналов запрещена", ColumnSortType.AsString, true, false, string.Empty, 
 		                DbType.String, typeof(FieldEnum) );
 		                journalColumn.CustomAttributeSet("EnumName", "Boolean");
 		            
@@ -141,7 +141,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		            }
 		            catch{}
 		            journalColumn =
-		                journalParametersContainer_.AddJournalColumn("Name", @"Название", ViewColumn.ColumnSortType.None, true, false, string.Empty, 
+		                journalParametersContainer_.AddJournalColumn("Name", @"Название", ColumnSortType.AsString, true, false, string.Empty, 
 		                DbType.String, typeof(FieldStringLocalized) );
 		            
 		            /// Настройка прав запрещена
@@ -155,7 +155,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		            }
 		            catch{}
 		            journalColumn =
-		                journalParametersContainer_.AddJournalColumn("AccessControlListDenied", @"Настройка прав запрещена", ViewColumn.ColumnSortType.None, true, false, string.Empty, 
+		                journalParametersContainer_.AddJournalColumn("AccessControlListDenied", @"Настройка прав запрещена", ColumnSortType.AsString, true, false, string.Empty, 
 		                DbType.String, typeof(FieldEnum) );
 		                journalColumn.CustomAttributeSet("EnumName", "Boolean");
 		            
@@ -170,7 +170,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		            }
 		            catch{}
 		            journalColumn =
-		                journalParametersContainer_.AddJournalColumn("TheComment", @"Описание", ViewColumn.ColumnSortType.None, true, false, string.Empty, 
+		                journalParametersContainer_.AddJournalColumn("TheComment", @"Описание", ColumnSortType.AsString, true, false, string.Empty, 
 		                DbType.String, typeof(FieldMemoLocalized) );
 		            
 		            /// Настройки форм запрещены
@@ -184,7 +184,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		            }
 		            catch{}
 		            journalColumn =
-		                journalParametersContainer_.AddJournalColumn("FormSettingsDenied", @"Настройки форм запрещены", ViewColumn.ColumnSortType.None, true, false, string.Empty, 
+		                journalParametersContainer_.AddJournalColumn("FormSettingsDenied", @"Настройки форм запрещены", ColumnSortType.AsString, true, false, string.Empty, 
 		                DbType.String, typeof(FieldEnum) );
 		                journalColumn.CustomAttributeSet("EnumName", "Boolean");
 		            
@@ -199,7 +199,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		            }
 		            catch{}
 		            journalColumn =
-		                journalParametersContainer_.AddJournalColumn("FileExchangeDenied", @"Файловый обмен запрещен", ViewColumn.ColumnSortType.None, true, false, string.Empty, 
+		                journalParametersContainer_.AddJournalColumn("FileExchangeDenied", @"Файловый обмен запрещен", ColumnSortType.AsString, true, false, string.Empty, 
 		                DbType.String, typeof(FieldEnum) );
 		                journalColumn.CustomAttributeSet("EnumName", "Boolean");
 		            // This journal has exactly one source, with no filter of its own. Only the
@@ -238,8 +238,8 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 		
 		public IViewStatusInfo GetJournalStatusInfo()
 		{
-		    // Stays Empty_2 with Count 0 when initialization fails or there are no sources.
-		    var instance = new BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.Empty_2, Count = 0};
+		    // Stays failed with Count 0 when initialization fails or there are no sources.
+		    var instance = new BLL.Common.ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.failed, Count = 0};
 		    if (!initialized_) Init();
 		    if (!initialized_) return instance;
 		    
@@ -272,10 +272,10 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
 				    merged_filter.AddFilterGroup(current_filter_);
 				}
 
-				// The first source with a status other than Ok_0 is returned as is. Counts
+				// The first source with a status other than succed is returned as is. Counts
 				// gathered from earlier sources are discarded.
 				var viewInfo = manager_.GetViewInfo(item.Key, merged_filter);
-                if (viewInfo.StatusInfo != ViewStatusInfo_enum.Ok_0) 
+                if (viewInfo.StatusInfo != ViewStatusInfo_enum.succed) 
                 {
                     return viewInfo;
                 }

@@ -25,14 +25,11 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Journal;
 using WeifenLuo.WinFormsUI.Docking;
 
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 
 #endregion usings
 

@@ -1577,3 +1577,71 @@ BEGIN
     DELETE FROM fduswpnavigatorentry WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
+------------------------------------------------------------------------------------------------
+-- Journal journal_viewFDRolesActivity__GENERATED (BLL 024, GUI 225): its one source
+-- viewFDRolesActivity, one line per FDRolesActivity row of the roles the session may read. As in
+-- 41_quavevia_journal.sql: FDGetView viewfdrolesactivity(param_cursession, param_filter), FDGetViewInfo
+-- viewfdrolesactivity_info; the filter names the lower-case columns; an enumeration column holds
+-- the name of the value (fd_enum Boolean) and the value in <Name>_ID.
+------------------------------------------------------------------------------------------------
+
+CREATE FUNCTION fd_fdrolesactivity_journal_sql(p_filter text) RETURNS text
+LANGUAGE sql IMMUTABLE AS $$
+    SELECT fd_filter_sql(
+        '(SELECT v.* FROM (
+            SELECT a.id AS rowid, ''FDRolesActivity''::text AS row_typename,
+                   coalesce(a.name, d.name) AS row_description, a.created, a.changed,
+                   d.documentid, d.typename AS document_typename, d.name AS document_name,
+                   d.description AS document_description, d.statusid AS document_statusid,
+                   NULL::text AS document_statusname,
+                   d.created AS document_created, d.changed AS document_changed,
+                   d.archived AS document_archived, d.locksessionid AS document_locksessionid,
+                   d.lockuserid AS document_lockuserid, lu.login AS document_lockusername,
+                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.journalsettingsdenied) AS journalsettingsdenied,
+                   a.journalsettingsdenied AS journalsettingsdenied_id,
+                   a.name,
+                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.accesscontrollistdenied) AS accesscontrollistdenied,
+                   a.accesscontrollistdenied AS accesscontrollistdenied_id,
+                   a.thecomment,
+                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.formsettingsdenied) AS formsettingsdenied,
+                   a.formsettingsdenied AS formsettingsdenied_id,
+                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.fileexchangedenied) AS fileexchangedenied,
+                   a.fileexchangedenied AS fileexchangedenied_id
+              FROM fdrolesactivity a
+              JOIN fd_document d ON d.documentid = a.documentid
+              LEFT JOIN users lu ON lu.id = d.lockuserid
+             WHERE d.typename = ''FDRoles'') v,
+           fd_rights($1, v.documentid, ''FDRoles'') x
+          WHERE x.r AND NOT x.dr) t', p_filter)
+$$;
+
+CREATE FUNCTION viewfdrolesactivity(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
+               "Created" timestamp, "Changed" timestamp,
+               "DocumentID" uuid, "Document_TypeName" text, "Document_Name" text,
+               "Document_Description" text, "Document_StatusID" uuid, "Document_StatusName" text,
+               "Document_Created" timestamp, "Document_Changed" timestamp,
+               "Document_Archived" integer, "Document_LockSessionID" uuid,
+               "Document_LockUserID" uuid, "Document_LockUserName" text,
+               "JournalSettingsDenied" text, "JournalSettingsDenied_ID" integer,
+               "Name" text,
+               "AccessControlListDenied" text, "AccessControlListDenied_ID" integer,
+               "TheComment" text,
+               "FormSettingsDenied" text, "FormSettingsDenied_ID" integer,
+               "FileExchangeDenied" text, "FileExchangeDenied_ID" integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_fdrolesactivity_journal_sql(param_filter) || ' ORDER BY t.name'
+        USING param_cursession;
+END $$;
+
+CREATE FUNCTION viewfdrolesactivity_info(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS TABLE ("Count" bigint, "Changed" timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE 'SELECT count(*), max(greatest(q.changed, q.document_changed)) FROM ('
+        || fd_fdrolesactivity_journal_sql(param_filter) || ') q'
+        USING param_cursession;
+END $$;

@@ -34,6 +34,11 @@ BEGIN
       FROM typelist tl WHERE tl.name IN ('FDRoles', 'FDWorkPlace', 'FDApplication', 'FDUserSettings')
        AND NOT EXISTS (SELECT 1 FROM fdroledocuments rd WHERE rd.documentid = doc_role AND rd.thedocument = tl.id);
 
+    -- What the role may do besides its rights (the journal journal_viewFDRolesActivity__GENERATED lists it)
+    INSERT INTO fdrolesactivity (documentid, name, accesscontrollistdenied, formsettingsdenied,
+                                 journalsettingsdenied, fileexchangedenied)
+         VALUES (doc_role, 'ZalveVel', 0, 0, 0, 0);
+
     -- The two workplaces, under the ids the roles name them by (fdrolesworkplace.workplaceref)
     INSERT INTO fd_document (documentid, typename, name, description) VALUES
         (ZALVEVEL_WP, 'FDWorkPlace', 'ZalveVel', 'ZalveVel'),

@@ -25,9 +25,11 @@ namespace BELLERIA.GUI.Tests
             role.FDRoleJournalsCollection.Rows.Cast<FDRoles.FDRoleJournals>().Single(r => r.FIELD_JournalRef.DocumentID == DraftsJournal);
 
         /// <summary>
-        /// The seeded role opens in its own control through the workplace's ShowDocument; the drafts
-        /// journal taken from it there and saved with the document's Save button is closed to the
-        /// workplace's controller at the next login.
+        /// In one run of the workplace (Mono keeps one main window's message loop per process): the
+        /// journal of what the roles may do opens by its alias and lists the seeded role; the seeded
+        /// role opens in its own control through ShowDocument, and the drafts journal taken from it
+        /// there and saved with the document's Save button is closed to the workplace's controller
+        /// at the next login.
         /// </summary>
         [Fact]
         public void AJournalTakenFromTheRoleInItsDocumentIsClosedAtTheNextLogin()
@@ -40,8 +42,25 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
 
             string controlType = null;
+            string[] names = null;
+            string journalError = null;
+            bool journalShown = false;
+            int waits = 0;
             Ui.Run(() => new ZalveVel.MainMDI(),
                 main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    try { journalShown = ((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(), "journal_viewFDRolesActivity__GENERATED", "FDRolesActivity", "FDRoles", false, false) != null; }
+                    catch (Exception ex) { journalError = ex.ToString(); }
+                    return true;
+                },
+                main =>
+                {
+                    names = Application.OpenForms.Cast<Form>().SelectMany(All).OfType<DataGridView>()
+                        .SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Select(r => r.DataBoundItem).OfType<System.Data.DataRowView>()
+                        .Where(r => r.Row.Table.Columns.Contains("Name")).Select(r => r["Name"].ToString()).ToArray();
+                    return names.Length > 0 || journalError != null || ++waits > 20;
+                },
                 main =>
                 {
                     var control = ((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, true, false);
@@ -54,6 +73,9 @@ namespace BELLERIA.GUI.Tests
                     return true;
                 },
                 main => { main.Close(); return true; });
+            Assert.Null(journalError);
+            Assert.True(journalShown);
+            Assert.Contains("ZalveVel", names);
             Assert.Equal("FDRolesObjectControlTab", controlType);
 
             manager = LogIn();
