@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDUserSettings;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 
@@ -200,7 +199,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
                 Refresh();
 
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.PanelItemSelect, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -369,7 +368,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
         /// <summary>
         /// обработчик вызова контрола записи
         /// </summary>
-        private void FDUSWPCustomWorkSpaceControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void FDUSWPCustomWorkSpaceControl_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
 
@@ -387,7 +386,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
             FDUSWPCustomWorkSpaceRowControl_onTab.Focus();
         }
 
-        private void FDUSWPCustomWorkSpaceControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void FDUSWPCustomWorkSpaceControl_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
 
@@ -405,7 +404,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
             FDUSWPCustomWorkSpaceRowControl_onTab.Focus();
         }
 
-        private void FDUSWPCustomWorkSpaceControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void FDUSWPCustomWorkSpaceControl_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
 

@@ -33,7 +33,7 @@ public partial class FDUSWPNavigatorEntryRowControl : PieceRowControlBase
     /// <summary>
     /// Construct object and localize it
     /// </summary>
-    public FDUSWPNavigatorEntryRowControl(BELLERIA.GUI.Win.Interfaces.IGUIObjectManager manager)
+    public FDUSWPNavigatorEntryRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
        : base(manager)
     {
         InitializeComponent();
@@ -43,15 +43,15 @@ public partial class FDUSWPNavigatorEntryRowControl : PieceRowControlBase
         if ((!DesignMode) && (manager != null)) { Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false)); }
     }
 
-    public override void Init(Interfaces.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, Interfaces.IDocumentControl documentControl, bool readOnly)
+    public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
     {
         // Init picks the source of the language and layout path. A new entry has no row yet, so
         // both come from the parent collection's document; an existing entry uses the row's own.
         // With rowToEdit null, parentRowCollection must not be null, or this line throws.
         if (rowToEdit == null)
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.PieceRow, "FDUSWPNavigatorEntry", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDUSWPNavigatorEntry", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
         else
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.PieceRow, "FDUSWPNavigatorEntry", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDUSWPNavigatorEntry", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
         // base.Init runs after layoutHelper_ is assigned because propertiesFileName and
         // propertiesFullFileName read layoutHelper_, and nothing earlier in this class sets it.
@@ -280,7 +280,7 @@ public partial class FDUSWPNavigatorEntryRowControl : PieceRowControlBase
             return;
 
         // Entering the main panel reports this row control as the active item.
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     /// <summary>

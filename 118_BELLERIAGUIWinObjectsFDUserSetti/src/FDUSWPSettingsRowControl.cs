@@ -39,7 +39,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 			{
 				if (manager != null)
 				{
-					Localize(new BELLERIA.BLL.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+					Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 				}
 			}
 		}
@@ -48,11 +48,11 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 		{
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.PieceRowControl, "FDUSWPSettings", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDUSWPSettings", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.PieceRowControl, "FDUSWPSettings", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDUSWPSettings", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
 			// layoutHelper_ is created before base.Init runs, because propertiesFileName and
@@ -345,7 +345,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 			if (DesignMode)
 				return;
 			
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain
@@ -360,7 +360,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 		/// then taken from this control's resource file. Null checks cover calls made before
 		/// InitializeComponent has created the fields.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.BLL.Common.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 

@@ -5,10 +5,8 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
-using BELLERIA.Common.ExecutionResult;
 using BELLERIA.BLL.Common.Utils;
 
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 {
@@ -142,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
             this.Refresh();
             // Selection is announced only if this control already holds focus, so a background
             // load finishing does not steal the active item.
-            if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Focused, this));
+            if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
           }
         }
 
@@ -404,7 +402,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void FDUSWorkplaceControl_OnExternalStartAdd(object sender, RowEventArgument e)
+    private void FDUSWorkplaceControl_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
         last_row = e.Row;
         is_new = true;
@@ -425,7 +423,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void FDUSWorkplaceControl_OnExternalStartEdit(object sender, RowEventArgument e)
+    private void FDUSWorkplaceControl_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
         last_row = e.Row;
         is_new = false;
@@ -444,7 +442,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void FDUSWorkplaceControl_OnExternalStartView(object sender, RowEventArgument e)
+    private void FDUSWorkplaceControl_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
         last_row = e.Row;
         is_new = false;
@@ -464,7 +462,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
     /// </summary>
     /// <param name="sender"></param>
     /// <param name="e"></param>
-    private void FDUSWorkplaceRowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+    private void FDUSWorkplaceRowControl_onTab_OnAfterSave(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
         if (is_new)
         {

@@ -8,7 +8,6 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	using BELLERIA.Interfaces;
 	using BELLERIA.Common;
 	using BELLERIA.GUI.GUIEvents;
 	using BELLERIA.GUI.Win.Common;
@@ -63,11 +62,11 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 				// The language and layout path come from the parent collection's document when
 				// there is no row yet, and from the row itself otherwise; with both rowToEdit and
 				// parentRowCollection null this throws.
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDUSWorkplace", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDUSWorkplace", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDUSWorkplace", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDUSWorkplace", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
 
@@ -231,7 +230,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
 			if (DesignMode) return;
 
 			// Announces this row as the active content item whenever focus enters the main panel.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Content, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#region IRowControl Members

@@ -90,6 +90,20 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>The seeded user's settings open in their own control through the GUI manager, as the workplace opens a document.</summary>
+        [Fact]
+        public void TheSeededUsersSettingsOpenInTheirOwnControl()
+        {
+            var manager = LogIn();
+            Guid id = manager.DocumentsList("FDUserSettings").Single().ID;
+            var document = manager.DocumentById("FDUserSettings", id, false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            Assert.Equal("FDUserSettingsObjectControlTab", control?.GetType().Name);
+            Assert.True(control.Initialized);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
     }
