@@ -13,7 +13,6 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
@@ -180,12 +179,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
         {
             // Only mainGroup receives conditions below. Its items are copied one by one into the
             // new filter, not added as a nested group.
-            FDFilter mainGroup = new FDFilter(FDFilterGroup_operand.and);
-            FDFilter orGroup = new FDFilter(FDFilterGroup_operand.or);
+            FDFilter mainGroup = new FDFilter(FDFilterGroup_operand.AND);
+            FDFilter orGroup = new FDFilter(FDFilterGroup_operand.OR);
 
             if (journalFilterUserControl1.fieldControlSequence.FilterChecked)
             {
-                mainGroup.AddFilter(journalFilterUserControl1.fieldControlSequence.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlSequence.FieldValue.FieldValue);
+                mainGroup.AddFilter(journalFilterUserControl1.fieldControlSequence.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlSequence.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlName.FilterChecked)
@@ -195,11 +194,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
                 // value is empty, not all records.
                 if (journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0)
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.like, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.eq, string.Empty);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
                 
             }
@@ -211,11 +210,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
                 // equal.
                 if (journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue.Name + "_ID", FDFilter_operand.isNull, null);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue.Name + "_ID", FDFilter_operand.eq, ((global::BELLERIA.BLL.Fields.GalbeTec)journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue).DocumentID);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((global::BELLERIA.BLL.Fields.GalbeTec)journalFilterUserControl1.fieldControlFDApplicationRef.FieldValue).DocumentID);
 
                 }
             }
@@ -224,11 +223,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             {
                 if (journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue.ToString().Length > 0)
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.like, journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue.ToString());
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.eq, string.Empty);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
 
@@ -237,11 +236,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
                 // This field is matched by its displayed ViewValue text, not by FieldValue.
                 if (journalFilterUserControl1.fieldControlShowInWP.FieldValue.ViewValue.ToString().Length > 0)
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlShowInWP.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlShowInWP.FieldValue.ViewValue.ToString());
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlShowInWP.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlShowInWP.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlShowInWP.FieldValue.Name, FDFilter_operand.eq, string.Empty);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlShowInWP.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
 
@@ -249,11 +248,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             {
                 if (journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue.Name + "_ID", FDFilter_operand.isNull, null);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue.Name + "_ID", FDFilter_operand.eq, ((global::BELLERIA.BLL.Fields.GalbeTec)journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue).DocumentID);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((global::BELLERIA.BLL.Fields.GalbeTec)journalFilterUserControl1.fieldControlAWPActionsRef.FieldValue).DocumentID);
 
                 }
             }
@@ -262,11 +261,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             {
                 if (journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue.ToString().Length > 0)
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.like, journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue.ToString());
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.eq, string.Empty);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
 
@@ -274,11 +273,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             {
                 if (journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.FieldValue.ToString().Length > 0)
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.Name, FDFilter_operand.like, journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.FieldValue.ToString());
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.Name, FDFilter_operand.eq, string.Empty);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlBaseNameSpace.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
 
@@ -286,11 +285,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             {
                 if (journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.ViewValue.ToString().Length > 0)
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.ViewValue.ToString());
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
-                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.Name, FDFilter_operand.eq, string.Empty);
+                    mainGroup.AddFilter(journalFilterUserControl1.fieldControlIsSystemApplication.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
 
@@ -298,22 +297,22 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             // for an empty entry.
             if (journalFilterUserControl1.fieldControlVersionMajor.FilterChecked)
             {
-                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionMajor.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlVersionMajor.FieldValue.FieldValue);
+                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionMajor.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlVersionMajor.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlVersionMinor.FilterChecked)
             {
-                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionMinor.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlVersionMinor.FieldValue.FieldValue);
+                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionMinor.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlVersionMinor.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlVersionBuild.FilterChecked)
             {
-                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionBuild.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlVersionBuild.FieldValue.FieldValue);
+                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionBuild.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlVersionBuild.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlVersionRevision.FilterChecked)
             {
-                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionRevision.FieldValue.Name, FDFilter_operand.eq, journalFilterUserControl1.fieldControlVersionRevision.FieldValue.FieldValue);
+                mainGroup.AddFilter(journalFilterUserControl1.fieldControlVersionRevision.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlVersionRevision.FieldValue.FieldValue);
             }
 
             IFDFilter newFilter = new FDFilter();
@@ -630,7 +629,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             // hold at least one preset.
             if (filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             // Selecting while the loading flag is set keeps OnItemChanged from activating the
             // preset a second time.
             keyComboBox1.SelectItemByTag(filterDataActive_);

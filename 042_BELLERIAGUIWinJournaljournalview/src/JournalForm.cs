@@ -15,18 +15,13 @@ using BELLERIA;
 using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Journal.journal_viewWP2_FDApplication;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.FormLayout;
 
 

@@ -9,13 +9,10 @@ using BELLERIA;
 using BELLERIA.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Journal.journal_viewWP2_FDApplication;
 using BELLERIA.Resources ;
 using BELLERIA.Constants;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication;
 using BELLERIA.GUI.Win.Common ;
 using BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication.Properties ;
@@ -171,7 +168,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)this.JournalParametersContainer).CodeName = "journal_viewWP2_FDApplication" + "_" + callerID_ ;
 				layoutHelper_ = null;
 				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewWP2_FDApplication"+ "_" + callerID_, String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Filter, "journal_viewWP2_FDApplication"+ "_" + callerID_, String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewWP2_FDApplication"+ "_" + callerID_, String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)this.journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)this.journalParametersContainer_).SettingsFilterFile =layoutHelper_.FileNameExtraProperties;
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)this.journalParametersContainer_).SettingsFilterDataFile =layoutHelper_FilterData_.FileName;
@@ -189,7 +186,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 		{
 			if(journalParametersContainer_ != null) return journalParametersContainer_;
 			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewWP2_FDApplication"+ "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-			layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Filter, "journal_viewWP2_FDApplication" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+			layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewWP2_FDApplication" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
 			System.ComponentModel.ComponentResourceManager resources;//менеджер ресурсов
 			
@@ -238,7 +235,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 			// Columns are added by key, and each key must equal the first argument of the matching
 			// AddViewColumn call below. Sequence and the four version parts sort ascending; the
 			// rest are unsorted.
-			journalParametersContainer_.AddJournalColumn("ShowInWP", "Отображать в меню", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("ShowInWP", "Отображать в меню", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_Sequence.HeaderText");
@@ -248,7 +245,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("Sequence", "№ п/п", ColumnSortType.Ascending, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("Sequence", "№ п/п", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_FDApplicationRef.HeaderText");
@@ -258,7 +255,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("FDApplicationRef", "Приложение", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("FDApplicationRef", "Приложение", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_TheComment.HeaderText");
@@ -268,7 +265,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("TheComment", "Comment", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("TheComment", "Comment", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_VersionMinor.HeaderText");
@@ -278,7 +275,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("VersionMinor", "Версия - минорная", ColumnSortType.Ascending, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("VersionMinor", "Версия - минорная", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_VersionRevision.HeaderText");
@@ -288,7 +285,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("VersionRevision", "Версия - ревизия", ColumnSortType.Ascending, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("VersionRevision", "Версия - ревизия", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_BaseNameSpace.HeaderText");
@@ -298,7 +295,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("BaseNameSpace", "Базовое пространство имён", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("BaseNameSpace", "Базовое пространство имён", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_AWPActionsRef.HeaderText");
@@ -308,7 +305,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("AWPActionsRef", "Описание меню", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("AWPActionsRef", "Описание меню", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_VersionBuild.HeaderText");
@@ -318,7 +315,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("VersionBuild", "Версия - билд", ColumnSortType.Ascending, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("VersionBuild", "Версия - билд", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_Name.HeaderText");
@@ -328,7 +325,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_Caption.HeaderText");
@@ -338,7 +335,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("Caption", "Заголовок", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("Caption", "Заголовок", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_VersionMajor.HeaderText");
@@ -348,7 +345,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("VersionMajor", "Версия - основная", ColumnSortType.Ascending, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("VersionMajor", "Версия - основная", ColumnSortType.AsString, true, false, String.Empty);
 			try
 			{
 				headerText = resources.GetString("journal_viewWP2_FDApplication_IsSystemApplication.HeaderText");
@@ -358,7 +355,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 				}
 			}
 			catch{}
-			journalParametersContainer_.AddJournalColumn("IsSystemApplication", "Системное приложение", ColumnSortType.None, true, false, String.Empty);
+			journalParametersContainer_.AddJournalColumn("IsSystemApplication", "Системное приложение", ColumnSortType.AsString, true, false, String.Empty);
 			
 			// A null filter adds the view with no restriction at source level.
 			IFDFilter filter = null;

@@ -12,8 +12,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.GUIEvents;
@@ -395,7 +393,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             journalControl.OpenDocumentDialogStyle = false;
 
 
-            journalControl.JournalViewType = BELLERIA.GUI.Win.JournalViewType.Alike;
+            journalControl.JournalViewType = BELLERIA.GUI.Win.JournalViewType.grid;
 
             if (mandatoryFilter_ != null)
             {
@@ -480,7 +478,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
                     s2 += System.Environment.NewLine + e.RowSummary.Substring(0, 200);
             }
 
-            dialogResult = MessageBox.Show(
+            dialogResult = System.Windows.Forms.MessageBox.Show(
                 s2,
                 s1,
                 MessageBoxButtons.OKCancel,

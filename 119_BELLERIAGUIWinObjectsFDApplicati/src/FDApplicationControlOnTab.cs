@@ -6,7 +6,6 @@ using System.Drawing;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 
-using Piece = BELLERIA.BLL.Document.IPiece;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
@@ -14,7 +13,6 @@ using BELLERIA.BLL.Document;
 using System.ComponentModel;
 using System.Threading;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.FDApplication
 {
@@ -149,7 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                 loaded_ = true;
                 Refresh();
                 if (Focused)
-                { Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this)); }
+                { Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this)); }
             }
         }
 

@@ -7,7 +7,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win;
 
-using Piece = BELLERIA.BLL.Document.IPiece;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
@@ -16,7 +15,6 @@ using BELLERIA.BLL.Document;
 using System.ComponentModel;
 using System.Threading;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 namespace BELLERIA.GUI.Win.Objects.FDApplication
 {
     /// <summary>
@@ -141,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                 loaded_ = true;
                 Refresh();
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Page, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -229,17 +227,17 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             last_parent_id = rowCollection_.Document.DocumentID;
             if (journalControlFDApplicationObjectTypes.MandatoryFilter == null)
             {
-                journalControlFDApplicationObjectTypes.MandatoryFilter = new FDFilter(FDFilterGroup_operand.and);
+                journalControlFDApplicationObjectTypes.MandatoryFilter = new FDFilter(FDFilterGroup_operand.AND);
             }
             // The group is looked up by this instance's fixed id and created only if it is
             // missing, so repeated calls reuse the same outer group.
-            IFDFilterGroup extendedFilters = journalControlFDApplicationObjectTypes.MandatoryFilter.GetGroup(active_extended_filter_id, FDFilterGroup_operand.and, true);
+            IFDFilterGroup extendedFilters = journalControlFDApplicationObjectTypes.MandatoryFilter.GetGroup(active_extended_filter_id, FDFilterGroup_operand.AND, true);
 
             IFDFilterGroup activeFilter =
-               extendedFilters.AddFilterGroup(FDFilterGroup_operand.and, 1, string.Empty, "bb47fc59c7d6430e9eec4eede3452dea");
+               extendedFilters.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "bb47fc59c7d6430e9eec4eede3452dea");
 
              // A package filter is added on every call, so its value is the current Document's ID.
-             activeFilter.AddFilter("Package_ID", FDFilter_operand.equals, Document.DocumentID);
+             activeFilter.AddFilter("Package_ID", FDFilter_operand.equal, Document.DocumentID);
         }
 
         private void Piece_OnItemSelect(object sender, ActiveItemArgument e)

@@ -170,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                 // Item selection is raised only when the tab already has focus, so a background
                 // load does not take over the current selection.
                 if (Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -11,7 +11,7 @@ using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.FDApplication
 {
-    public partial class FDApplicationWorkplacesControlOnTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+    public partial class FDApplicationWorkplacesControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         public FDApplicationWorkplacesControlOnTab()
             : this(null, null)
@@ -37,7 +37,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
         protected Guid last_parent_id = System.Guid.Empty;
 
-        public FDApplicationWorkplacesControlOnTab(IGUIObjectManager manager, BELLERIA.GUI.Win.Common.IDocumentControl documentControl)
+        public FDApplicationWorkplacesControlOnTab(IGUIObjectManager manager, BELLERIA.GUI.Win.IDocumentControl documentControl)
             : base(manager)
         {
             documentControl_ = documentControl;
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
                 Refresh();
 
-                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Active, this));
+                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         {
             typeName_ = "FDApplicationWorkplaces";
 
-            layoutHelper_ = new LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.TabControl, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.TabControl, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             if (resources_ == null) resources_ = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.FDApplication.FDApplicationWorkplacesControlOnTab));
@@ -240,15 +240,15 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
             if (journalControlFDApplicationWorkplaces.MandatoryFilter == null)
             {
-                journalControlFDApplicationWorkplaces.MandatoryFilter = new BELLERIA.BLL.Common.FDFilter(FDFilterGroup_operand.and);
+                journalControlFDApplicationWorkplaces.MandatoryFilter = new BELLERIA.BLL.Common.FDFilter(FDFilterGroup_operand.AND);
             }
 
-            IFDFilterGroup extended_filter = journalControlFDApplicationWorkplaces.MandatoryFilter.GetGroup(active_extended_filter_id, FDFilterGroup_operand.and, true);
+            IFDFilterGroup extended_filter = journalControlFDApplicationWorkplaces.MandatoryFilter.GetGroup(active_extended_filter_id, FDFilterGroup_operand.AND, true);
 
             IFDFilterGroup systemFilter = null;
 
             //RefBy Document
-            IFDFilterGroup refByDocument_filter = extended_filter.AddFilterGroup(FDFilterGroup_operand.and, 1, string.Empty, "210f6ccb88504ac9932258e92ee77185");
+            IFDFilterGroup refByDocument_filter = extended_filter.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "210f6ccb88504ac9932258e92ee77185");
             refByDocument_filter.AddFilter("FDApplicationRef_ID", FDFilter_operand.equal, Document.DocumentID);
 
         }

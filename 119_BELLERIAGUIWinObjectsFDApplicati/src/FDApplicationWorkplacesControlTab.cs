@@ -8,7 +8,7 @@ using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.FDApplication
 {
-    public partial class FDApplicationWorkplacesControlTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+    public partial class FDApplicationWorkplacesControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         /// <summary>
         /// Parameterless constructor passes null for both arguments, so the main constructor takes
@@ -35,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
         bool loaded_ = false;
 
-        BELLERIA.GUI.Win.Common.GUIRowCollectionAccess currentAllows = null;
+        BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
 
         bool is_new = false;
         bool is_edit = false;
@@ -45,7 +45,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         /// designer code reads GUIObjectManager and DocumentControl when it creates the inner
         /// control.
         /// </summary>
-        public FDApplicationWorkplacesControlTab(IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.Common.IDocumentControl documentControl)
+        public FDApplicationWorkplacesControlTab(IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
         {
             GUIObjectManager_ = guiObjectManager;
 
@@ -164,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
                 Refresh();
 
-                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Active, this));
+                if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

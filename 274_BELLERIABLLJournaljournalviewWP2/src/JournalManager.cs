@@ -119,7 +119,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 						"journal_viewWP2_FDApplication" + "_" + callerID_, 
 						string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 						
-					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, 
+					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, 
 						"journal_viewWP2_FDApplication" + "_" + callerID_,
 						string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 						
@@ -145,7 +145,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				// property before CallerID is set uses an empty suffix.
 				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, 
 					"journal_viewWP2_FDApplication" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, 
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, 
 					"journal_viewWP2_FDApplication" + "_" + callerID_, 
 					string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
@@ -195,7 +195,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"ShowInWP", "Отображать в меню", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				// The "Boolean" enum shows this column as yes or no.
 				column.CustomAttributeSet ("EnumName", "Boolean");
 				
@@ -209,7 +209,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"Sequence", "№ п/п", 
-					ColumnSortType.Numeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -221,7 +221,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"FDApplicationRef", "Приложение", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				// DocumentTypeName tells the reference field which document type the stored value
 				// refers to.
 				column.CustomAttributeSet ("DocumentTypeName", "FDApplication");
@@ -236,7 +236,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"VersionMinor", "Версия - минорная", 
-					ColumnSortType.Numeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"VersionRevision", "Версия - ревизия", 
-					ColumnSortType.Numeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -260,7 +260,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"BaseNameSpace", "Базовое пространство имён", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -272,7 +272,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"AWPActionsRef", "Описание меню", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
 				column.CustomAttributeSet ("DocumentTypeName", "ActionsAWPBuilder");
 				
 				field_name = string.Empty;
@@ -285,7 +285,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"VersionBuild", "Версия - билд", 
-					ColumnSortType.Numeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -297,7 +297,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"Name", "Название", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -309,7 +309,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"Caption", "Заголовок", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -321,7 +321,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"VersionMajor", "Версия - основная", 
-					ColumnSortType.Numeric, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 				
 				field_name = string.Empty;
 				try{field_name = 
@@ -333,7 +333,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}catch{}
 				column = journalParametersContainer_.AddJournalColumn(
 					"IsSystemApplication", "Системное приложение", 
-					ColumnSortType.ByAnyString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+					ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				column.CustomAttributeSet ("EnumName", "Boolean");
 				#endregion
 				
@@ -398,7 +398,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 			// The result starts as isError with a count of 0, which is what is returned when the
 			// parameters container cannot be made.
 			ViewStatusInfo result = new ViewStatusInfo();
-			result.StatusInfo = ViewStatusInfo_enum.isError;
+			result.StatusInfo = ViewStatusInfo_enum.failed;
 			result.Count = 0;
 
 			// Init sets initialized_ only when JournalParametersContainer returns a container, and
@@ -442,7 +442,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				IViewStatusInfo info = manager_.GetViewInfo(source.Key, filter);
 				// The first source whose status is not isOk ends the loop, and its own info is
 				// returned in place of the partial total.
-				if (info.StatusInfo != ViewStatusInfo_enum.isOk) { return info; }
+				if (info.StatusInfo != ViewStatusInfo_enum.succed) { return info; }
 				
 				result.Count += info.Count;
 				
