@@ -4,7 +4,10 @@
 --                  fdgetroledocumentspermissions, fdgetrolejournalspermissions,
 --                  fdgetroleworkplacepermissions): a right changed here is what a workplace reads at
 --                  the next login;
---   FDWorkPlace, FDApplication, FDUserSettings: further below.
+--   FDApplication  (344; GUI 119) and FDUserSettings (248; GUI 118): further below, then the view of
+--                  the journal journal_viewFDRolesActivity__GENERATED (024/225).
+-- FDWorkPlace (045) has no functions here yet: its BLL object does not build; the roles name the
+-- workplaces by their document ids (99_z23_workplaces_roles.sql seeds the two documents).
 -- Conventions of 40_dictionaries.sql and 42_quavevia.sql: per type <Type>ID_DefView, _GetData,
 -- _CheckRights, _GetRights, _ISLOCKED, _LOCK, _UNLOCK, _DELETE, _Save (the header through
 -- fd_dict_document_save); per part v_<part> and <Part>_DefView (every row with its document's
