@@ -50,6 +50,7 @@ namespace BELLERIA.GUI.Tests
                 main => Ui.LogIn("admin", "admin"),
                 main =>
                 {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false; // the workplace is up
                     try { journalShown = ((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(), "journal_viewFDRolesActivity__GENERATED", "FDRolesActivity", "FDRoles", false, false) != null; }
                     catch (Exception ex) { journalError = ex.ToString(); }
                     return true;
