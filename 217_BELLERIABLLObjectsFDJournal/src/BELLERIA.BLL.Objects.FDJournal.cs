@@ -153,18 +153,18 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
 				if (document==null) return null;
 
-				// Read-only documents refuse new rows, except in AuditHistory mode, where rows may
+				// Read-only documents refuse new rows, except while loading, when rows may
 				// be added even though the document is read-only.
-				if ((document.DocumentStateMode!=DocumentStateModeResult.AuditHistory) && (base.Document.ReadOnly)) 
+				if ((document.DocumentStateMode!=DocumentStateModeResult.loading) && (base.Document.ReadOnly)) 
 					{
 				
 					return null;
 					}
 
-				// In AuditHistory mode no before-event is raised, so nothing can cancel the add,
+				// While loading no before-event is raised, so nothing can cancel the add,
 				// and no new-row events follow.
 				bool doNeedrb=true;
-				if (document.DocumentStateMode==DocumentStateModeResult.AuditHistory)doNeedrb=false;
+				if (document.DocumentStateMode==DocumentStateModeResult.loading)doNeedrb=false;
 
 				JournalSrc row=new JournalSrc(this, base.ParentRow, rowID);
 
@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 					// handler's reason as an error and returns null.
 					if (e.Cancel) 
 						{
-						Rise_OnInformation( this, new BELLERIA.BLL.Document.Events.InfoEventArg(((BELLERIA.BLL.Document.Events.FDCancelEvetnArgs)e).Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Error) );
+						Rise_OnInformation( this, new BELLERIA.BLL.Document.Events.InfoEventArg(((BELLERIA.BLL.Document.Events.FDCancelEvetnArgs)e).Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error) );
 						row.Dispose();
 						row=null;
 						return null;
@@ -193,7 +193,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 				Add(row);
 
 				
-				if (!(document.DocumentStateMode==DocumentStateModeResult.AuditHistory)) 
+				if (!(document.DocumentStateMode==DocumentStateModeResult.loading)) 
 				{
 				}
 				

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDJournal
 {

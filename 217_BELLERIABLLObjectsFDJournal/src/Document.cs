@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Globalization;
 using System.Collections.Generic;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 

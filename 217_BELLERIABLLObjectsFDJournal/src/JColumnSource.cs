@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Collections.Generic;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
@@ -97,7 +96,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 		
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.ListRow;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String(@"0KHQvtGB0YLQsNCyINC60L7Qu9C+0L3QutC4");
 
 			// Template rows have no row template of their own; for real rows one is taken from the
@@ -115,7 +114,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 			// Source views offered for this field are filtered to rows of the same document
 			// (DocumentID equals this row's DocumentID), so a column source can only point at a
 			// view of its own journal.
-			SrcPartView_.AddDefaultFilterGroup(BELLERIA.Constants.FDFilterGroup_operand.FromDocument, 0, "", "DocumentID", BELLERIA.Constants.FDFilter_operand.EqualsR, DocumentID);
+			SrcPartView_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, "", "DocumentID", FDFilter_operand.equal, DocumentID);
 			SrcPartView_.CodeName = "RowReference";
 			SrcPartView_.AllowDBNull = false;
 			SrcPartView_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String(@"0J/RgNC10LTRgdGC0LDQstC70LXQvdC40LU=");
@@ -440,12 +439,12 @@ namespace BELLERIA.BLL.Objects.FDJournal
 			var rmcolBetaDocViewColumn = BELLERIA.BLL.Objects.FDJournal.Resources.JColumnSource_DefView.ResourceManager;
 
 			// With a null culture the column gets a null culture name.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(SrcPartView, rmcolBetaDocViewColumn.GetString(SrcPartView, culture), ColumnSortType.None, culture == null ? null : culture.Name);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(SrcPartView, rmcolBetaDocViewColumn.GetString(SrcPartView, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true);
 			column.CustomAttributeSet("DocumentTypeName", "FDJournal");
 			column.CustomAttributeSet("RowTypeName", "JournalSrc");
 			view.Add(column);
 
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(ViewField, rmcolBetaDocViewColumn.GetString(ViewField, culture), ColumnSortType.None, culture == null ? null : culture.Name);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(ViewField, rmcolBetaDocViewColumn.GetString(ViewField, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true);
 			column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			column.CustomAttributeSet("RowTypeName", "ViewColumn");
 			view.Add(column);
@@ -593,15 +592,15 @@ namespace BELLERIA.BLL.Objects.FDJournal
 			if (document == null)
 				return null;
 			
-			if (document.DocumentStateMode != BELLERIA.BLL.Document.DocumentStateModeResult.Template && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 			
 			bool notifyDoc = true;
-			// For template-state documents no before or after events are raised, so handlers
+			// While the document loads no before or after events are raised, so handlers
 			// cannot cancel the row and are not told about it.
-			if (document.DocumentStateMode == BELLERIA.BLL.Document.DocumentStateModeResult.Template)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				notifyDoc = false;
 			}
@@ -619,7 +618,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 				//то добавление новой строки отменяется
 				if (rowCancelArgs.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(rowCancelArgs.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(rowCancelArgs.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;
@@ -631,7 +630,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 		
 			Add(row);
 			
-			if (document.DocumentStateMode != BELLERIA.BLL.Document.DocumentStateModeResult.Template)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 				

@@ -154,16 +154,16 @@ namespace BELLERIA.BLL.Objects.FDJournal
             if (document == null)
                 return null;
 
-            // A document being built as a copy may add rows even when read-only.
-            if (document.DocumentStateMode != DocumentStateModeResult.AS_COPY && Document.ReadOnly)
+            // A document being loaded may add rows even when read-only.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
 
             bool rise_events = true;
-            // When copying, no before or after new-row events are raised, so subscribers cannot
-            // cancel or react to rows made by the copy.
-            if (document.DocumentStateMode == DocumentStateModeResult.AS_COPY)
+            // While loading, no before or after new-row events are raised, so subscribers cannot
+            // cancel or react to rows made by the load.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 rise_events = false;
             }
@@ -181,7 +181,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
                 // reason is sent instead.
                 if (args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(args.Reason,InfoEventArg.InfoEventType.WARNING));
+                    Rise_OnInformation(this, new InfoEventArg(args.Reason,InfoEventArg.InfoEventType.warning));
 
                     // Придётся подчищать удалением созданной строки
                     row.Dispose();

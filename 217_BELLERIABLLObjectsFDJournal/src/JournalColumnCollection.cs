@@ -10,11 +10,9 @@ using System.Linq.Expressions;
 using BELLERIA.Common;
 
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 namespace BELLERIA.BLL.Objects.FDJournal
 {
@@ -79,7 +77,7 @@ public JournalColumnCollection(string name, IRow row, IRow parentRow, IRow paren
 			{
 				long longNumber=0;
 				// The sequence value may be empty or not numeric, for example on a row created in
-				// design mode; TryParse then fails and no number is released.
+				// loading; TryParse then fails and no number is released.
 				if(long.TryParse(((JournalColumn)row).FIELD_sequence.FieldValue.ToString(),out longNumber))
 				{
 					// This numerator id must match the one used in NewRow and FreeRowResources, or
@@ -111,7 +109,7 @@ public JournalColumnCollection(string name, IRow row, IRow parentRow, IRow paren
 
 		/// <summary>
 		/// Returns null instead of a row when the collection is a template, virtual, has no
-		/// document, or is read-only outside design mode. Callers must check for null.
+		/// document, or is read-only unless it is loading. Callers must check for null.
 		/// </summary>
 		public JournalColumn NewRow(Guid rowID)
 		{
@@ -121,21 +119,21 @@ public JournalColumnCollection(string name, IRow row, IRow parentRow, IRow paren
 
 			if(document == null) return null;
 
-			// In design mode a read-only document still accepts new rows.
-			if(document.DocumentStateMode != DocumentStateModeResult.Design  && Document.ReadOnly )
+			// While loading a read-only document still accepts new rows.
+			if(document.DocumentStateMode != DocumentStateModeResult.loading  && Document.ReadOnly )
 			{
 				return null;
 			}
 
 			bool isNotDesigner=true;
-			if(document.DocumentStateMode == DocumentStateModeResult.Design)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				isNotDesigner=false;
 			}
 
 			JournalColumn row = new JournalColumn(this, ParentRow, rowID);
 
-			// Designer-created rows skip the before-new-row veto and the new-row events.
+			// Rows made while loading skip the before-new-row veto and the new-row events.
 			if (isNotDesigner)
 
 			{
@@ -150,7 +148,7 @@ public JournalColumnCollection(string name, IRow row, IRow parentRow, IRow paren
 
 				{
 
-					Rise_OnInformation(this, new InfoEventArg(rtc.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(rtc.Reason, InfoEventArg.InfoEventType.warning));
 
 					row.Dispose();
 
@@ -171,9 +169,9 @@ public JournalColumnCollection(string name, IRow row, IRow parentRow, IRow paren
 			row.IsNew = true;
 			Add (row);			
 
-			// The number is drawn only after the row is in the collection and only outside design
-			// mode. Design-mode rows keep an empty sequence.
-			if (document.DocumentStateMode != DocumentStateModeResult.Design ) {row.FIELD_sequence.Value=(int)document.Manager.NumeratorGetNewNumber(row,new System.Guid("a542f8fb-1b5e-42bc-a5ea-3ffefbdfbf1c"),"%P");}
+			// The number is drawn only after the row is in the collection and not
+			// while loading. Rows made while loading keep an empty sequence.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading ) {row.FIELD_sequence.Value=(int)document.Manager.NumeratorGetNewNumber(row,new System.Guid("a542f8fb-1b5e-42bc-a5ea-3ffefbdfbf1c"),"%P");}
 
 
 			if (isNotDesigner)

@@ -5,11 +5,9 @@ using System.Data;
 using BELLERIA.Common;
 
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 
 
@@ -266,7 +264,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-            this.rowDataType_ = RowDataType.rowTable;
+            this.rowDataType_ = RowDataType.Collection;
             this.current_caption_ = SystemUtils.StringFromBase64String("0JjRgdGC0L7Rh9C90LjQutC4INC20YPRgNC90LDQu9Cw");
 
 			if(document_ != null)

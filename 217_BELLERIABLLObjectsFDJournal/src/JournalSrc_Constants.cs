@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
 
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDJournal
 {
@@ -55,36 +54,36 @@ public const string DocumentState_Filter="DocumentState_ID";
 			// The DocumentTypeName and RowTypeName attributes repeat the arguments passed to the
 			// PartView FieldRow in initRow. They must stay in step with it so the column resolves
 			// to the same referenced rows.
-			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  PartView,  resourceManager.GetString(PartView,culture), global::BELLERIA.Interfaces.ColumnSortType.NOSORT, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldRow));
+			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  PartView,  resourceManager.GetString(PartView,culture), global::BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldRow));
 			newIFDJournalParameterColumn.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			newIFDJournalParameterColumn.CustomAttributeSet("RowTypeName", "PARTVIEW");
 
 			ifdjournalparametercolumns.Add(newIFDJournalParameterColumn);
 
 			// EnumName must match the enumerator name loaded for OnRun in initRow.
-			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  OnRun,  resourceManager.GetString(OnRun,culture), global::BELLERIA.Interfaces.ColumnSortType.NOSORT, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
+			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  OnRun,  resourceManager.GetString(OnRun,culture), global::BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldEnum));
 			newIFDJournalParameterColumn.CustomAttributeSet("EnumName", "OnJournalRowClick");
 
 			ifdjournalparametercolumns.Add(newIFDJournalParameterColumn);
 
-			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  "OpenMode",  resourceManager.GetString("OpenMode",culture), global::BELLERIA.Interfaces.ColumnSortType.NOSORT, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldString));
+			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  "OpenMode",  resourceManager.GetString("OpenMode",culture), global::BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldString));
 			
 
 			ifdjournalparametercolumns.Add(newIFDJournalParameterColumn);
 
-			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  "ViewAlias",  resourceManager.GetString("ViewAlias",culture), global::BELLERIA.Interfaces.ColumnSortType.NOSORT, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldString));
+			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  "ViewAlias",  resourceManager.GetString("ViewAlias",culture), global::BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldString));
 			
 
 			ifdjournalparametercolumns.Add(newIFDJournalParameterColumn);
 
 			// FDFilter matches the document type given to the TheDefaultFilter field.
-			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  TheDefaultFilter,  resourceManager.GetString(TheDefaultFilter,culture), global::BELLERIA.Interfaces.ColumnSortType.NOSORT, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.GalbeTec));
+			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  TheDefaultFilter,  resourceManager.GetString(TheDefaultFilter,culture), global::BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.GalbeTec));
 			newIFDJournalParameterColumn.CustomAttributeSet("DocumentTypeName", "FDFilter");
 
 			ifdjournalparametercolumns.Add(newIFDJournalParameterColumn);
 
 			// FDSTATUS is used for both attributes, as in the DocumentState field constructor.
-			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  DocumentState,  resourceManager.GetString(DocumentState,culture), global::BELLERIA.Interfaces.ColumnSortType.NOSORT, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldRow));
+			newIFDJournalParameterColumn = new global::BELLERIA.BLL.Common.FDJournalParameterColumn(  DocumentState,  resourceManager.GetString(DocumentState,culture), global::BELLERIA.BLL.ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(global::BELLERIA.BLL.Fields.FieldRow));
 			newIFDJournalParameterColumn.CustomAttributeSet("DocumentTypeName", "FDSTATUS");
 			newIFDJournalParameterColumn.CustomAttributeSet("RowTypeName", "FDSTATUS");
 

@@ -2,7 +2,6 @@ using BELLERIA.BLL.Common;
 using System.Data;
 using System.Collections.Generic;
 using BELLERIA.BLL.Objects.FDJournal;
-using ColumnExpression = BELLERIA.BLL.Document.ColumnExpression;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDJournal.Resources;
 using BELLERIA.BLL.Document;
@@ -62,9 +61,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("Name",
                 ResMan.GetString("Name", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldStringLocalized)
                 );
             resultList.Add(drParam);
@@ -72,9 +71,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("the_Alias",
                 ResMan.GetString("the_Alias", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldString)
                 );
             resultList.Add(drParam);
@@ -82,9 +81,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheComment",
                 ResMan.GetString("TheComment", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldMemoLocalized)
                 );
             resultList.Add(drParam);
@@ -92,9 +91,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("DefaultFilter",
                 ResMan.GetString("DefaultFilter", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.GalbeTec)
                 );
             // Tells the column which document type the reference points to; it must match the
@@ -105,9 +104,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheType",
                 ResMan.GetString("TheType", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldEnum)
                 );
             // Enum name for value lookup; it must match the enumerator loaded in Journal.initRow.
@@ -133,9 +132,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheComment",
                 ResMan.GetString("TheComment", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldMemoLocalized)
                 );
             resultList.Add(drParam);
@@ -143,9 +142,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("the_Alias",
                 ResMan.GetString("the_Alias", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldString)
                 );
             resultList.Add(drParam);
@@ -153,9 +152,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheType",
                 ResMan.GetString("TheType", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldEnum)
                 );
             drParam.CustomAttributeSet("EnumName","FDJournalType");
@@ -164,9 +163,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("Name",
                 ResMan.GetString("Name", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.FieldStringLocalized)
                 );
             resultList.Add(drParam);
@@ -174,9 +173,9 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             drParam = new BELLERIA.BLL.Common.FDJournalParameterColumn("DefaultFilter",
                 ResMan.GetString("DefaultFilter", culture),
-                BELLERIA.BLL.Common.ColumnSortType.NONE,
+                BELLERIA.BLL.ColumnSortType.AsString,
                 culture == null ? null : culture.Name,
-                 false,
+                 false, true, System.Data.DbType.String,
                 typeof(BELLERIA.BLL.Fields.GalbeTec)
                 );
             drParam.CustomAttributeSet("DocumentTypeName","FDFilter");
