@@ -6,12 +6,8 @@ using BELLERIA.BLL;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.Objects.FDFilter.Resources;
 using System.Linq.Expressions;
-using BELLERIA.Interfaces;
 using System.Globalization;
 
 
@@ -259,7 +255,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
             (row as BELLERIA.IFDDisposable).OnBeforeDispose += new EventHandler(Document_Row_OnDispose);
             // Fields here go only to the event processor, with no dispose hook, unlike
             // SubScribe_Field.
-            foreach (var field in row.Fields)
+            foreach (IField field in row.Fields)
             {
                 event_processor.SubScribe_Field(row, field);
             }
@@ -375,7 +371,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
             // Fields may already be gone during disposal; a null list is skipped.
             if (row.Fields != null)
             {
-                foreach (var field in row.Fields)
+                foreach (IField field in row.Fields)
                 {
                     event_processor.UnSubScribe_Field(row, field);
                 }

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Resources;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.Constants;

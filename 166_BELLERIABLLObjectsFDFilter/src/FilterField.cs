@@ -12,7 +12,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
     /// localized caption, field type, size, reference target, interval and value-list flags, and
     /// standard view fields.
     /// </summary>
-    public class FilterField : Row
+    public class FilterField : Row, IRow, IRowEvents
     {
 
         protected IRow rowtemplate;
@@ -573,7 +573,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
         //  </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.ROWTYPENORMAL;
+            rowDataType_ = RowDataType.Collection;
             // The caption is kept as a Base64 string and decoded at run time through SystemUtils,
             // so any edit must stay valid Base64 or decoding will fail when the row is built.
             current_caption_ = SystemUtils.StringFromBase64String("0J/QvtC70LUg0YTQuNC70YzRgtGA0LA=");

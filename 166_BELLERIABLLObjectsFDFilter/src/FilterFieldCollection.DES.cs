@@ -140,7 +140,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 			// Read-only is ignored while the document is loading, so stored rows can still be
 			// rebuilt into a read-only document.
 			if (
-			  this.document.DocumentStateMode != DocumentStateModeResult.Loading 
+			  this.document.DocumentStateMode != DocumentStateModeResult.loading 
 			  && base.Document.ReadOnly)
 			{
 				return null;
@@ -148,7 +148,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 			/*MLEND*/
 			bool fire_events = true;
 		    /*MLSTART*/
-			if (this.document.DocumentStateMode == DocumentStateModeResult.Loading)
+			if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				// During loading no before/after new-row events fire, so handlers never see rows
 				// that are only being restored.
@@ -169,7 +169,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 			   this.Rise_OnBeforeNewRow(this, e);
 			   if (e.Cancel)
 			   {
-				   this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+				   this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 				   newrow.Dispose();
 				   newrow = null;
 				   return null;

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDFilter
 {
@@ -168,7 +167,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 
 		private void initRow (IRowCollection parent, IRow parentRow) 
 		{
-			this.rowDataType_ = RowDataType.FileSchemeless;
+			this.rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0JPRgNGD0L/Qv9CwINC/0L7Qu9C10Lkg0YTQuNC70YzRgtGA0LA=");
 			// Template rows do not fetch a template of their own.
 			if (document_ != null && !isTemplate_ ) rowtemplate = base.Document.GetRowTemplate("FilterFieldGroup");

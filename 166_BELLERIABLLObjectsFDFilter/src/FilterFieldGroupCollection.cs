@@ -9,12 +9,9 @@ using System.Collections.Concurrent;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDFilter.Resources;
-using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Objects.FDJournal;
-using static BELLERIA.BLL.Journal.FDJournal_Constants;
 using static BELLERIA.BLL.Objects.FDFilter.Filters_Constants;
 using BELLERIA.Constants;
-using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -168,15 +165,15 @@ namespace BELLERIA.BLL.Objects.FDFilter
 			if (document == null)
 				return null;
             
-			// Outside NearCopy mode a read-only document refuses new rows; in NearCopy mode a row
+			// Unless loading, a read-only document refuses new rows; while loading a row
 			// is added even to a read-only document.
-			if (document.DocumentStateMode != DocumentStateModeResult.NearCopy && base.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 				return null;
             
-			// NearCopy mode skips the cancellable before-event and both new-row events, so
-			// subscribers never see or veto rows built in that mode.
+			// Loading skips the cancellable before-event and both new-row events, so
+			// subscribers never see or veto rows built while loading.
 			bool isnearcopy = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.NearCopy)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 				isnearcopy = false;
 			
 			FilterFieldGroup result = new FilterFieldGroup(this,ParentRow,rowID);
@@ -189,7 +186,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 				// row is disposed and the caller gets null.
 				if (rca.Cancel)
 				{
-					Rise_OnInformation(this,new InfoEventArg(rca.Reason,InfoEventArg.InfoEventType.WARNING));
+					Rise_OnInformation(this,new InfoEventArg(rca.Reason,InfoEventArg.InfoEventType.warning));
                     
 					result.Dispose();
 					result = null;

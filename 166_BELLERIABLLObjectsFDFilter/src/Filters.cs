@@ -1,19 +1,16 @@
 using System;
+using System.Data;
 using System.Collections.Generic;
 #nullable enable
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.FDFilter.Resources;
-using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Objects.FDJournal;
-using static BELLERIA.BLL.Journal.FDJournal_Constants;
 using static BELLERIA.BLL.Objects.FDFilter.Filters_Constants;
-using Object.Constants;
 using System.Globalization;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
-using System.ComponentModel.DataAnnotations;
 
 namespace BELLERIA.BLL.Objects.FDFilter
 {
@@ -234,7 +231,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			//Базовый класс
-			rowDataType_ = RowDataType.UserDefinedType;
+			rowDataType_ = RowDataType.Row;
 			// Captions are stored as Base64 text and decoded at run time.
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KTQuNC70YzRgtGA");
             
@@ -612,13 +609,13 @@ namespace BELLERIA.BLL.Objects.FDFilter
 			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
 			System.Resources.ResourceManager resourceManager = global::BELLERIA.BLL.Objects.FDFilter.Resources.Filters_DefView.ResourceManager;
 			// A null culture is passed to the column as a null culture name.
-			c = new FDJournalParameterColumn("Name",resourceManager.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			c = new FDJournalParameterColumn("Name",resourceManager.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			columns.Add(c);
-			c = new FDJournalParameterColumn("TheCaption",resourceManager.GetString("TheCaption", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+			c = new FDJournalParameterColumn("TheCaption",resourceManager.GetString("TheCaption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			columns.Add(c);
-			c = new FDJournalParameterColumn("TheComment",resourceManager.GetString("TheComment", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+			c = new FDJournalParameterColumn("TheComment",resourceManager.GetString("TheComment", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
 			columns.Add(c);
-			c = new FDJournalParameterColumn(Journal, resourceManager.GetString(Journal, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+			c = new FDJournalParameterColumn(Journal, resourceManager.GetString(Journal, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
             // The DocumentTypeName attribute tells the column which document type the journal
             // reference points to.
             c.CustomAttributeSet("DocumentTypeName","FDJournal");
@@ -636,12 +633,12 @@ namespace BELLERIA.BLL.Objects.FDFilter
 			IFDJournalParameterColumn c = null; 
 			List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture);
 			System.Resources.ResourceManager resourceManager = global::BELLERIA.BLL.Objects.FDFilter.Resources.viewFilters.ResourceManager;
-			c = new FDJournalParameterColumn("Name",resourceManager.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			c = new FDJournalParameterColumn("Name",resourceManager.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			columns.Add(c);
-			c = new FDJournalParameterColumn(Journal, resourceManager.GetString(Journal, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+			c = new FDJournalParameterColumn(Journal, resourceManager.GetString(Journal, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
             c.CustomAttributeSet("DocumentTypeName","FDJournal");
             columns.Add(c);
-			c = new FDJournalParameterColumn("TheCaption",resourceManager.GetString("TheCaption", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+			c = new FDJournalParameterColumn("TheCaption",resourceManager.GetString("TheCaption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			columns.Add(c);
 
 			return columns;

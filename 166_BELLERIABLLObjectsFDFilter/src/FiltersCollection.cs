@@ -9,12 +9,9 @@ using System.Collections.Concurrent;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDFilter.Resources;
-using BELLERIA.BLL.Journal;
 using BELLERIA.BLL.Objects.FDJournal;
-using static BELLERIA.BLL.Journal.FDJournal_Constants;
 using static BELLERIA.BLL.Objects.FDFilter.Filters_Constants;
 using BELLERIA.Constants;
-using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
@@ -162,13 +159,13 @@ namespace BELLERIA.BLL.Objects.FDFilter
 				return null;
             
 			// The same rule applies as for group rows: a read-only document accepts new rows only
-			// in NearCopy mode.
-			if (document.DocumentStateMode != DocumentStateModeResult.NearCopy && base.Document.ReadOnly)
+			// while loading.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 				return null;
             
-			// NearCopy mode creates rows silently, with no veto and no new-row events.
+			// While loading rows are created silently, with no veto and no new-row events.
 			bool isnearcopy = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.NearCopy)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 				isnearcopy = false;
 			
 			Filters result = new Filters(this,ParentRow,rowID);
@@ -181,7 +178,7 @@ namespace BELLERIA.BLL.Objects.FDFilter
 				// null.
 				if (rca.Cancel)
 				{
-					Rise_OnInformation(this,new InfoEventArg(rca.Reason,InfoEventArg.InfoEventType.WARNING));
+					Rise_OnInformation(this,new InfoEventArg(rca.Reason,InfoEventArg.InfoEventType.warning));
                     
 					result.Dispose();
 					result = null;

@@ -347,7 +347,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
         {
 
                    
-              rowDataType_ = RowDataType.Collection;
+              rowDataType_ = RowDataType.Row;
              
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JbRg9GA0L3QsNC7");
             // Templates skip this so building a template never asks the document for another
