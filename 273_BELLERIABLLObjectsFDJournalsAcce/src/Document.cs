@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Runtime.Loader;
 
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 
 using System.Globalization;
 using System.Resources;

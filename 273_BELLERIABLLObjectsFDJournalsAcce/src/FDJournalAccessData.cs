@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;	
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using System.Resources;
@@ -177,7 +175,7 @@ namespace BELLERIA.BLL.Objects.FDJournalsAccess
         {
             // The derived ParentRowID field is removed; these rows hang directly off their
             // collection.
-            rowDataType_ = RowDataType.STANDART;
+            rowDataType_ = RowDataType.Collection;
 
             current_caption_ = SystemUtils.StringFromBase64String("0JbRg9GA0L3QsNC7INC00L7RgdGC0YPQv9Cw");
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.FDJournalsAccess
@@ -52,13 +51,13 @@ namespace BELLERIA.BLL.Objects.FDJournalsAccess
 			// field order.
 			List<IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 						System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.FDJournalsAccess.Resources.FDJournalAccessData_DefView.ResourceManager;
-			column = new FDJournalParameterColumn("AccessDT", rm.GetString("AccessDT", culture), ColumnSortType.auto, (culture != null ? culture.Name : null), false, true, DbType.DateTime, typeof(FieldDateTime));
+			column = new FDJournalParameterColumn("AccessDT", rm.GetString("AccessDT", culture), ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, DbType.DateTime, typeof(FieldDateTime));
 			columns.Add(column);
-			column = new FDJournalParameterColumn("AccessRowID", rm.GetString("AccessRowID", culture), ColumnSortType.auto, (culture != null ? culture.Name : null), false, true, DbType.Guid, typeof(FieldGuid));
+			column = new FDJournalParameterColumn("AccessRowID", rm.GetString("AccessRowID", culture), ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, DbType.Guid, typeof(FieldGuid));
 			columns.Add(column);
 			// The account column is a string for display; the two attributes let the journal
 			// resolve the referenced STDAccount row.
-			column = new FDJournalParameterColumn(AccessAccount, rm.GetString(AccessAccount, culture), ColumnSortType.auto, (culture != null ? culture.Name : null), false, true, DbType.String, typeof(FieldRow));
+			column = new FDJournalParameterColumn(AccessAccount, rm.GetString(AccessAccount, culture), ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "STDAccount");
             column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
 						columns.Add(column);
