@@ -14,8 +14,8 @@ using BELLERIA.Common;
 using System.Resources;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Common;
@@ -279,7 +279,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 						// action's button and toolbar count are skipped.
 						try
 						{
-							action = (IGUIDocumentAction)SystemUtils.GetAssembly( "FD.GUI.Win.Actions.FDJournalUpdate", "JournalUpdate" );
+							action = (IGUIDocumentAction)SystemUtils.GetAssembly( "BELLERIA.GUI.Win.Actions.FDJournalUpdate", "JournalUpdate" );
 						}
 						catch
 						{
@@ -318,7 +318,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 						action = null;
 						try
 						{
-							action = (IGUIDocumentAction)SystemUtils.GetAssembly( "FD.GUI.Win.Actions.FDJournalAddSource", "FDJournalAddSource" );
+							action = (IGUIDocumentAction)SystemUtils.GetAssembly( "BELLERIA.GUI.Win.Actions.FDJournalAddSource", "FDJournalAddSource" );
 						}
 						catch
 						{
@@ -453,17 +453,17 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 		{
 			switch( e.ActionType )
 			{
-				case ActiveItemArgument.ActiveItemType.item_document:
+				case ActiveItemArgument.ActiveItemType.IDocumentControl:
 					SetDocumentControl();
 					break;
 
-				case ActiveItemArgument.ActiveItemType.item_rowcollection:
+				case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					IRowCollectionControl rowControl = (IRowCollectionControl)e.ActionObject;
 					SetRowCollection( rowControl );
 					Application.DoEvents();
 					break;
 
-				case ActiveItemArgument.ActiveItemType.item_row:
+				case ActiveItemArgument.ActiveItemType.IRowControl:
 					IRowControl row_control = (IRowControl)e.ActionObject;
 					SetRow( row_control );
 					Application.DoEvents();

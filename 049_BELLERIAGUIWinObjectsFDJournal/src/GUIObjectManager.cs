@@ -7,7 +7,7 @@ using System.Reflection;
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
-    public class GUIObjectManager : BELLERIA.GUI.Win.Document.IGUIObjectManager
+    public class GUIObjectManager : BELLERIA.GUI.Win.IGUIObjectManager
     {
         public StringCollection ModeList
         {
@@ -18,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			}
         }
 
-		public BELLERIA.GUI.Win.Document.IDocumentControl GetDocumentControl(string Mode)
+		public BELLERIA.GUI.Win.IDocumentControl GetDocumentControl(string Mode)
         {
             // ModeList is always empty, so every mode, including null, goes to the else branch and
             // gets the tab control; the final return null is reached only if that list ever gains
@@ -33,7 +33,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             return null;
         }
 
-        public BELLERIA.GUI.Win.Document.IDocumentControl GetDefaultDocumentControl()
+        public BELLERIA.GUI.Win.IDocumentControl GetDefaultDocumentControl()
         {
             return new FDJournalObjectControlTab(this);
         }

@@ -7,6 +7,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
 	/// <summary>
@@ -161,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 				loaded_ = true;
 				Refresh();
 				if (Focused)
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -189,7 +190,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			JColumnSourceControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(JColumnSourceControl_OnExternalStartAdd);
 			JColumnSourceControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(JColumnSourceControl_OnExternalStartEdit);
 			JColumnSourceControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(JColumnSourceControl_OnExternalStartView);
-			((BELLERIA.GUI.Win.Common.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, false));
+			((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, false, false));
 			JColumnSourceControl.ShowData();
 
 			lock (this)
@@ -217,7 +218,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 				new LanguageChanged(JColumnSourceRowControl_onTab_OnLanguageChanged);
 			JColumnSourceRowControl_onTab.OnClose += new System.EventHandler(JColumnSourceRowControl_onTab_OnClose);
 			JColumnSourceRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(JColumnSourceRowControl_onTab_OnAfterSave);
-			((BELLERIA.GUI.Win.Common.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+			((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
 			tabControlsInited_ = true;
 			// Called on the UI thread here, so loaded_ is set and the row tab becomes visible.
 			OnEnd_Loading();

@@ -6,6 +6,8 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
 	public class JournalColumnControlOnTab: RowCollectionControlBase 
@@ -16,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 		private RowCollectionControl rowCollectionControlJournalColumn;
 		private Label labelProcessInfo;
 
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 		private bool loaded_ = false;
 		private System.ComponentModel.IContainer components = null;
 
@@ -127,7 +129,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 				Refresh();
 				// Selection is raised only if the tab already has focus, so the host learns of the
 				// active object that was focused while the list was still loading.
-				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveObject, this));
+				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -137,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			// The layout file name depends on the type name, document mode, language code and
 			// layout path, so each combination keeps its own stored layout. documentControl_ and
 			// manager_ must be set here, which the parameterless constructor does not do.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OnTab, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
 			this.SettingsFile = layoutHelper_.FileName;
 			rowCollectionControlJournalColumn.ExternalRowEditor = this.ExternalRowEditor;
@@ -342,7 +344,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalColumnControlOnTab));
-			this.rowCollectionControlJournalColumn = new BELLERIA.GUI.Win.Objects.FDJournal.RowCollectionControl(this.GUIObjectManager);
+			this.rowCollectionControlJournalColumn = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
 			this.labelProcessInfo = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

@@ -13,10 +13,10 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Objects.FDJournal;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
     /// <summary>
@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             JournalColumnRowControl_onTab.Visible = true;
             loaded_ = true;
             Refresh();
-            if (Focused)    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ContentOrderChanged, this));
+            if (Focused)    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

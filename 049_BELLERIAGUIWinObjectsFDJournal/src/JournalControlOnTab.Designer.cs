@@ -2,7 +2,7 @@
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
-    public partial class JournalControlOnTab : BELLERIA.GUI.Win.Objects.RowCollectionControlBase
+    public partial class JournalControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -53,7 +53,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             this.PerformLayout();
         }
 
-        private BELLERIA.GUI.Win.Objects.PieceRowControlBase rowControlJournal;
+        private BELLERIA.GUI.Win.Common.PieceRowControlBase rowControlJournal;
         private System.Windows.Forms.Label labelProcessInfo;
     }
 }

@@ -7,13 +7,12 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDJournal;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
+using static BELLERIA.GUI.Win.DocumentControl;
 
-using ctrl = BELLERIA.GUI.Win.Common.Control;
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
-    public partial class JournalControlOnTab : BELLERIA.GUI.Win.Objects.RowCollectionControlBase
+    public partial class JournalControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private System.ComponentModel.BackgroundWorker init_worker = null;
         
@@ -137,7 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             {
                 // Raised only when this control has focus, so loading in the background does not
                 // move the active item.
-                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Section, this));
+                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
 
         }

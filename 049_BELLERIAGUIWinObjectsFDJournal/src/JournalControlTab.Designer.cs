@@ -2,7 +2,7 @@
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
-    public partial class JournalControlTab : BELLERIA.GUI.Win.Objects.RowCollectionControlBase
+    public partial class JournalControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private System.ComponentModel.IContainer components = null;
 

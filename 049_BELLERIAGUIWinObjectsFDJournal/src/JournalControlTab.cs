@@ -7,14 +7,13 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDJournal;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
+using static BELLERIA.GUI.Win.DocumentControl;
 
-using ctrl = BELLERIA.GUI.Win.Common.Control;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
-    public partial class JournalControlTab : BELLERIA.GUI.Win.Objects.RowCollectionControlBase
+    public partial class JournalControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         /// <summary>
         /// Created only on the first asynchronous ShowData call and never reset, so a second
@@ -151,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 
             // The selection event is raised only when this tab holds focus, so a tab that finishes
             // loading in the background does not take the active item.
-            if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Tab, this));
+            if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

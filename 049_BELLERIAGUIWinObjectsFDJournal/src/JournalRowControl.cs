@@ -16,8 +16,10 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.Resources;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
+    using Journal = BELLERIA.BLL.Objects.FDJournal.Journal;
     public class JournalRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
     {
         private System.Windows.Forms.Panel FDJournalRowPanelMain;
@@ -54,14 +56,14 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             if (!DesignMode && manager != null)
                 Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
         }
-        public override void Init(GUI.IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+        public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             // A new row has no Language or Manager of its own yet, so the layout is taken from the
             // parent collection's document; parentRowCollection must then be non-null.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "Journal", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "Journal", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "Journal", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "Journal", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             
 
             // layoutHelper_ has to exist before base.Init, because the properties file names below
@@ -304,7 +306,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
         {
             if(DesignMode) return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain { get { return FDJournalRowPanelMain; } }

@@ -5,21 +5,20 @@ using System.Drawing.Drawing2D;
 using System.Threading;
 
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using static BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.GUIEvents;
 
-using FDResources = BELLERIA.Resources.FDResources.FDResources;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.BLL.Objects.FDJournal;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.Common.ExecutionResult;
+using static BELLERIA.Common.ExecutionResult;
 
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
 	public class JournalSrcControlOnTab : RowCollectionControlBase
@@ -147,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 				// item.
 				if (Focused)
 					Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(
-						GUIEvents.ActiveItemArgument.ActiveItemType.Piece,
+						GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl,
 						this));
 			}
 		}
@@ -162,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			typeName_ = "JournalSrc";
 
 			this.layoutHelper_ = new LayoutHelper(
-				LayoutHelper.LayoutTypeEnum.Control,
+				LayoutHelper.LayoutTypeEnum.Grid,
 				this.typeName_,
 				documentControl_.Mode,
 				manager_.LanguageSystemCode,

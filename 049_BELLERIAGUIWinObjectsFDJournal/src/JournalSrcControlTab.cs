@@ -7,13 +7,12 @@ using System.Diagnostics;
 using System.Threading;
 using BELLERIA.GUI.GUIEvents;
 using System.Resources;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.BLL.Document;
-using BELLERIA.Common.ExecutionResult;
+using static BELLERIA.Common.ExecutionResult;
 
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
     /// <summary>
@@ -196,7 +195,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
                 this.loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Collection, this ));
+                    base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ));
             }
         }
 

@@ -15,6 +15,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDJournal;
 
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDJournal
 {
 /// <summary>
@@ -60,8 +61,8 @@ public class JournalSrcRowControl : PieceRowControlBase
   {
     // With no row to edit, the language and layout path come from the parent collection's
     // document, so parentRowCollection must not be null in that case.
-    if (rowToEdit == null) layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControlLayout, "JournalSrc", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
-    else layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControlLayout, "JournalSrc", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+    if (rowToEdit == null) layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "JournalSrc", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+    else layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "JournalSrc", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
     // layoutHelper_ is assigned before base.Init so that the property getters below, which
     // dereference it, already have a value if base initialisation reads them.
     base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -307,7 +308,7 @@ public class JournalSrcRowControl : PieceRowControlBase
   {
     // The designer raises Enter too, and no selection event should fire there.
     if (DesignMode) return;
-    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
   }
   protected override System.Windows.Forms.Panel PanelMain
   {
@@ -315,7 +316,7 @@ public class JournalSrcRowControl : PieceRowControlBase
   }
   
   #endregion
-  protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+  protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
   {
     base.doLocalize(localizeParameters);
     System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalSrcRowControl));

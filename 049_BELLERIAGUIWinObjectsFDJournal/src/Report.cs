@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDJournal;
+using Document = BELLERIA.BLL.Objects.FDJournal.Document;
 using Microsoft.Reporting.WinForms;
 
 #endregion

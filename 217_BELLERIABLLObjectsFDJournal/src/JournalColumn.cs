@@ -168,8 +168,11 @@ namespace BELLERIA.BLL.Objects.FDJournal
 			ViewField_.ParentRow = this;
 			fieldAdd(F_N_ViewField, ViewField_);
 
+			// The column's sources (JournalColumnControlTab lists them under the column).
 			if (parent != null && !isTemplate_)
 			{
+				JColumnSourceCollection_ = new JColumnSourceCollection(JColumnSourceKey, (Document)parent.Document, this);
+				PieceCollectionAdd(JColumnSourceKey, JColumnSourceCollection_);
 			}
 
 
@@ -227,7 +230,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 		#region IRow Members
 
         /// <summary>
-        /// This row type has no child collections, so every key resolves to null.
+        /// Only the key of the column sources resolves; every other key gives null.
         /// </summary>
         public override IRowCollection PieceByKey(string Key)
 		{
@@ -241,6 +244,8 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
             switch (typeKey)
             {
+				case JColumnSourceKey:
+					return JColumnSourceCollection_;
             }
 			return null;
 		}
@@ -342,6 +347,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 
 		protected override void loadCollectionBack()
 		{
+			JColumnSourceCollection_ = (JColumnSourceCollection)PieceCollection_[JColumnSourceKey];
 			base.loadCollectionBack();
 		}
 
@@ -366,6 +372,13 @@ namespace BELLERIA.BLL.Objects.FDJournal
 		#endregion Поля данных
 	
 		#region Поля
+
+		public const string JColumnSourceKey = "JColumnSource";
+		private JColumnSourceCollection JColumnSourceCollection_ = null;
+		public JColumnSourceCollection JColumnSourceCollection
+		{
+			get { return JColumnSourceCollection_; }
+		}
 
 		public FieldInt FIELD_sequence
 		{
@@ -502,6 +515,7 @@ namespace BELLERIA.BLL.Objects.FDJournal
 		
 		protected override void setCollectionInCopy(BELLERIA.BLL.Document.Row row_in)
 		{
+			(row_in as JournalColumn).JColumnSourceCollection_ = JColumnSourceCollection_;
 			base.setCollectionInCopy(row_in);
 		}
 
