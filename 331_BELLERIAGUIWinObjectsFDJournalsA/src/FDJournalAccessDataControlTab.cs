@@ -5,7 +5,6 @@ using System.Resources;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Common;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common;
@@ -16,8 +15,8 @@ using BELLERIA.BLL.Objects.FDJournalsAccess;
 using BELLERIA.GUI.Win.Objects.FDJournalsAccess;
 
 using BELLERIA.BLL.Objects;
-using BELLERIA.GUI.Win.RowCollection;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 {
   public partial class FDJournalAccessDataControlTab: RowCollectionControlBase
@@ -160,7 +159,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         Refresh();
 
         if(this.Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveItemControl, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
 
     }
@@ -183,7 +182,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
       FDJournalAccessDataControl.Init(guiManager_,
                                                       rowCollection_, 
                                                       documentControl_, 
-                                                      readOnly_);
+                                                      readOnly_, true);
 
       FDJournalAccessDataControl.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
       FDJournalAccessDataControl.OnExternalStartAdd += new RowEventHandler(FDJournalAccessDataControl_OnExternalStartAdd);

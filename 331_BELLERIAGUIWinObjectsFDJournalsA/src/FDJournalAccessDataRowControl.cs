@@ -13,8 +13,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Resources.Localizer;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 {
     /// <summary>
@@ -55,11 +55,11 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
             // parentRowCollection, which must then be non-null.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDJournalAccessData", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDJournalAccessData", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDJournalAccessData", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDJournalAccessData", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 
@@ -240,7 +240,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 return;
             // Focus entering the panel selects this control as a Piece item. Skipped in the
             // designer.
-            Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Piece, this));
+            Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

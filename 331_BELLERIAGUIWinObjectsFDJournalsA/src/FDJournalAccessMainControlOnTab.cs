@@ -162,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 if (Focused)
                 {
                     Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
             }
         }
@@ -192,7 +192,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
             Rise_OnItemSelect(e);
         }
 
-        protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             if (localizeParameters.LocalizeInterface)
             {

@@ -8,7 +8,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
 using System.Threading;
-using BELLERIA.Resources.Localizer;
 
 namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 {
@@ -70,7 +69,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 if (localizeParameters_in != null)
                     laterDoLocalize();
 
-                this.Localize(new BELLERIA.Resources.Localizer.LocalizeParameters(Application.CurrentCulture, false, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false));
 
                 this.FDJournalAccessMainControl.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
                 components_created = true;
@@ -157,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -174,7 +173,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 
             // Order matters: resource set, then Init, subscription, Localize, ShowData, and only
             // then OnEnd_Loading marks the tab loaded.
-            this.FDJournalAccessMainControl.InterfaceResourceSet = new BELLERIA.Resources.Localizer.LocalizeMultyLanguageSource(typeof(FDJournalAccessMainControlTab));
+            this.FDJournalAccessMainControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FDJournalAccessMainControlTab));
             FDJournalAccessMainControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
             FDJournalAccessMainControl.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
             Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
@@ -241,7 +240,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         /// Parameters are always stored, but applied only after the controls exist. Otherwise
         /// FDInitializeComponents replays them.
         /// </summary>
-        protected override void doLocalize(BELLERIA.Resources.Localizer.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             localizeParameters_in = localizeParameters;
             if (components_created)

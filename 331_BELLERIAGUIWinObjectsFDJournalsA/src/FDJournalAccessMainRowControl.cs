@@ -38,7 +38,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 
             InitializeComponent();
             if (!DesignMode && manager != null)
-                Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters(
                     System.Windows.Forms.Application.CurrentCulture, false, true, false));
         }
 
@@ -52,10 +52,10 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
             // The layout settings use the parent collection's document language and layout path
             // when no row is given, otherwise those of the row itself.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, 
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, 
                     "FDJournalAccessMain", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, 
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, 
                     "FDJournalAccessMain", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -187,7 +187,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (this.DesignMode) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain
@@ -198,7 +198,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
     
 		#region ILocalizable Members
 
-        protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 {
