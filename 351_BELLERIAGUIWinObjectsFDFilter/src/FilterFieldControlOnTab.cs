@@ -10,6 +10,8 @@ using BELLERIA.BLL.Document;
 
 
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDFilter
 {
     /// <summary>
@@ -131,18 +133,18 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 // Selection is reported to the host only when this tab has focus, so a background
                 // load on a hidden tab does not take over the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ComplexType, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private void InitFDControls()
         {
             // The type name is part of the layout lookup. Changing it makes LayoutHelper point to
             // a different saved layout file.
             typeName_ = "FilterField";
 
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Filter, typeName_, documentControl_.Mode,
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode,
                                                                   manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // The host and the inner list use the same settings file, so the saved layout is read
             // and written in one place.

@@ -8,6 +8,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDFilter
 {
     /// <summary>
@@ -135,7 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 FilterFieldRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -12,9 +12,8 @@ using BELLERIA.GUI.Win.Objects.FDFilter;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Objects.FDFilter;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Common.LocalizeTools;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDFilter
 {
     public partial class FilterFieldGroupControlTab : RowCollectionControlBase
@@ -161,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 // The item-selected event is raised only if this panel already has focus, so a
                 // background load does not steal the active selection.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -5,12 +5,13 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDFilter
 {
 	/// <summary>
 	/// BELLERIA.GUI.Win.Objects.FDFilter.FilterFieldRowControl.
 	/// </summary>
-	public class FilterFieldRowControl : BELLERIA.GUI.Win.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
+	public class FilterFieldRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 	{
 		private System.Windows.Forms.Panel FDFilterRowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlInt fieldControlSequence;
@@ -56,16 +57,16 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
 			}
 		}
 
-        public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             // The layout helper must exist before base.Init runs, because propertiesFileName and
             // propertiesFullFileName both read layoutHelper_ and throw while it is null. With no
             // row to edit, the language and layouts path come from the parent collection's
             // document, so parentRowCollection must not be null in that case.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltRowEditingForm, "FilterField", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FilterField", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltRowEditingForm, "FilterField", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FilterField", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             
             // The base call comes last so that it already finds layoutHelper_ set for this row or
             // this collection.
@@ -468,7 +469,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
 			if (DesignMode)
 				return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.atRowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion Ed. of Control Events

@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using System.Diagnostics;
 
@@ -129,7 +129,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 this.Refresh();
                 // Selection is reported only if the tab already has focus when loading ends.
                 if (Focused)
-                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Collection, this));
+                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -421,7 +421,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 this.Refresh();
                 if (Focused)
                 {
-                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
             }
         }

@@ -1,4 +1,5 @@
 using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win.Common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -28,15 +29,15 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
       InitializeComponent();
 
       if (!DesignMode && manager != null)
-        Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+        Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
     }
 
     public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
     {
       if (rowToEdit == null)
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "Filters", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "Filters", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "Filters", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "Filters", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
       base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
     }
@@ -199,7 +200,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
     private void panelMain_Enter(object sender, EventArgs e)
     {
       if (DesignMode) return;
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     #region Localizator methods
@@ -208,7 +209,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
       get { return FDFilterRowPanelMain; }
     }
 
-    protected override void  doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+    protected override void  doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
     {
       base.doLocalize(localizeParameters);
 
