@@ -370,10 +370,10 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // clears them.
             switch (e.ActionType)
             {
-                case ActiveItemArgument.ActiveItemType.Document:
+                case ActiveItemArgument.ActiveItemType.IDocumentControl:
                     SetDocumentControl();
                     break;
-                case ActiveItemArgument.ActiveItemType.Collection:
+                case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                     IRowCollectionControl rc = (IRowCollectionControl)e.ActionObject;
                     SetRowCollection(rc);
 
@@ -383,7 +383,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                     // ================ Конец User code ================
 
                     break;
-                case ActiveItemArgument.ActiveItemType.Row:
+                case ActiveItemArgument.ActiveItemType.IRowControl:
                     IRowControl r = (IRowControl)e.ActionObject;
                     SetRow(r);
 

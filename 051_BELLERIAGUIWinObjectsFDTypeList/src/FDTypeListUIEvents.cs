@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Common.ExecutionResult;
+using static BELLERIA.Common.ExecutionResult;
 
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 

@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FieldMethodsControlOnTab));
-            this.rowCollectionControlFieldMethods = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFieldMethods = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -72,7 +72,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         #endregion
 
-        private BELLERIA.GUI.Win.RowCollection.RowCollectionControl rowCollectionControlFieldMethods;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlFieldMethods;
         private System.Windows.Forms.Label labelProcessInfo;
     }
 }

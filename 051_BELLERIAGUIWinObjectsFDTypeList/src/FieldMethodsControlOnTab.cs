@@ -7,8 +7,10 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Common;
-using RowCollectionControl = BELLERIA.GUI.Win.RowCollection.RowCollectionControl;
+using RowCollectionControl = BELLERIA.GUI.Win.RowCollectionControl;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     public partial class FieldMethodsControlOnTab : RowCollectionControlBase
@@ -134,7 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // The hosting document is told this tab is the active item only if it already has
                 // focus when loading ends.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -144,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
             // The layout file is chosen by type name, document mode, language code and the
             // session's layout path, so changing typeName_ points at a different saved layout.
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.TabLayout, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // This tab and the inner list share one settings file.
             SettingsFile = layoutHelper_.FileName;
 

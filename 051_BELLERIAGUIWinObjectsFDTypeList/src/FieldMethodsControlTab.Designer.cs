@@ -7,12 +7,10 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
 using BELLERIA.GUI.GUIEvents;
 
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 public partial class FieldMethodsControlTab : RowCollectionControlBase
@@ -85,7 +83,7 @@ private FieldMethodsRowControl FieldMethodsRowControl_onTab;
       FieldMethodsRowControl_onTab.Visible = true;
       loaded_ = true;
       Refresh();
-      if(Focused)Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.OuterContainerType, this));
+      if(Focused)Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
     }
   }//private void OnEnd_Loading()
 

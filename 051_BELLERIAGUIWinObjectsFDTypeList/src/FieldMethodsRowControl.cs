@@ -8,6 +8,7 @@ using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	/// <summary>
@@ -50,7 +51,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				if (manager != null) 
 				{
 					//Локализуем форму
-					this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false));	
+					this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false));	
 				}
 		}
 
@@ -60,7 +61,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			// collection's document, and parentRowCollection must then be non-null.
 			if(rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltEditForm,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 					"FieldMethods",String.Empty,
 					parentRowCollection.Document.Language,
 					parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
@@ -68,7 +69,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			else
 			{
 
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltEditForm,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 					"FieldMethods",String.Empty,
 					rowToEdit.Language,
 					rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -225,7 +226,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			if (DesignMode) return;
 			// Focus entering the panel reports this row as the active item, except in the
 			// designer.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row,this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		protected override Panel PanelMain

@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.GUI.Win.Objects.FDTypeList

@@ -6,6 +6,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -136,7 +138,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
                 // The host is told about the active item only when this tab has focus, now that
                 // the grid exists to be selected.
-                if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -150,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
             // The layout file depends on the mode, the system language code and the session's
             // layout folder; this tab and its grid share that file.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.INDIVIDUAL, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);          
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);          
             this.SettingsFile = layoutHelper_.FileName;
 
             //Params

@@ -10,6 +10,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	public class ModeStructFieldControlTab: RowCollectionControlBase
@@ -180,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				Refresh();
 				// Selection is raised only if this control already has focus when loading ends.
 				if (Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

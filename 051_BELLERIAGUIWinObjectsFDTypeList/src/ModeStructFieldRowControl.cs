@@ -9,13 +9,14 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	#region ModeStructFieldRowControl
 	/// <summary>
 	/// Control for displaying and editing Row 'ModeStructField'
 	/// </summary>
-	public class ModeStructFieldRowControl : PieceRowControlBase, BELLERIA.GUI.Win.Objects.IRowControl, IActiveItem, IControlLocalizator
+	public class ModeStructFieldRowControl : PieceRowControlBase, BELLERIA.GUI.Win.IRowControl, IActiveItem, IControlLocalizator
 	{
 		private System.Windows.Forms.Panel FDTypeListRowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlInt fieldControlSequence;
@@ -68,11 +69,11 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 		{
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutControlRowCollection, "ModeStructField", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "ModeStructField", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutControlRowCollection, "ModeStructField", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "ModeStructField", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -320,7 +321,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 		{
 			if (DesignMode) return;
 			
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.actIRow, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

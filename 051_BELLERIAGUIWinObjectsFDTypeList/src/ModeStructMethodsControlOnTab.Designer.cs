@@ -7,7 +7,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private BELLERIA.GUI.Win.RowCollection.RowCollectionControl rowCollectionControlModeStructMethods;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlModeStructMethods;
         private System.Windows.Forms.Label labelProcessInfo;
 
         /// <summary> 
@@ -32,7 +32,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ModeStructMethodsControlOnTab));
-            this.rowCollectionControlModeStructMethods = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlModeStructMethods = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

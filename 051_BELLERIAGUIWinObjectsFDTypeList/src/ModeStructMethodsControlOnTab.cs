@@ -1,4 +1,3 @@
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
@@ -8,12 +7,13 @@ using System.ComponentModel;
 using System.Threading;
 using BELLERIA.Common;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
     /// Document control to represent mode struct methods collection on main tab.
     /// </summary>
-    public partial class ModeStructMethodsControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public partial class ModeStructMethodsControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		#region Constructors
 
@@ -27,7 +27,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 		/// <summary>
 		/// Protected laylout helper.
 		/// </summary>
-		protected Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
 		/// <summary>
 		/// Flag to indicate user or design control status.
@@ -111,7 +111,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				Refresh();
 				// The item-select event is raised only if the tab has focus, so the host learns
 				// the active item once its list is visible.
-				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentControl, this));
+				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		#endregion
@@ -194,7 +194,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			// session's layouts path.
 			layoutHelper_ =
 				new LayoutHelper(
-					LayoutHelper.LayoutTypeEnum.ModeStructMethodsOnTab,
+					LayoutHelper.LayoutTypeEnum.Grid,
 					typeName_,
 					documentControl_.Mode,
 					manager_.LanguageSystemCode,
@@ -234,7 +234,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			rowCollectionControlModeStructMethods.OnItemSelect += new GUIEvents.ActiveItemHandler(rowCollectionControlModeStructMethods_OnItemSelect);
 			rowCollectionControlModeStructMethods.OnLanguageChanged += new GUIEvents.LanguageChanged(rowCollectionControlModeStructMethods_OnLanguageChanged);
 
-			((BELLERIA.GUI.Win.Common.IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+			((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 			// Called last, so the list is revealed and loaded_ set only after the layout, the
 			// handlers and the localization are in place.
 			lock (this) { OnEnd_Loading(); }

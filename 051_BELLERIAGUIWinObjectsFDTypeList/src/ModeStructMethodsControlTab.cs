@@ -7,10 +7,9 @@ using System.Threading;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
  using BELLERIA.Resources;
- using BELLERIA.Common.IconManager;
+ using static BELLERIA.Common.IconManager;
  using BELLERIA.BLL.Common;
  
 
@@ -155,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				this.Refresh();
 				// пытаемся обновить состояние для компонента (если в реальности есть фокус)
 				if (Focused)
-					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.GUIControl, this));
+					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		// общая инициализация
@@ -177,7 +176,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
 			// поехали
 			this.ModeStructMethodsControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(ModeStructMethodsControlTab));
-			this.ModeStructMethodsControl.Init((FDTypeList.GUIManager)this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, true);
+			this.ModeStructMethodsControl.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, true);
 
 			// обключаем активность OnItemSelect
 			this.ModeStructMethodsControl.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
@@ -188,7 +187,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			this.ModeStructMethodsControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(ModeStructMethodsControl_OnExternalStartEdit);
 			this.ModeStructMethodsControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(ModeStructMethodsControl_OnExternalStartView);
 
-			this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+			this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
 
 			// выводим список
 			this.ModeStructMethodsControl.ShowData();
@@ -219,7 +218,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			this.ModeStructMethodsRowControl_onTab.OnClose += new EventHandler(ModeStructMethodsRowControl_onTab_OnClose);
 			this.ModeStructMethodsRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(ModeStructMethodsRowControl_onTab_OnAfterSave);
 
-			this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
+			this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
 			tabControlsInited_ = true;
 			OnEnd_Loading();
 		}

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	/// <summary>
@@ -48,7 +49,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
 		private BackgroundWorker init_worker = null;
 		public delegate void OnEndHandler();
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
 		private bool loaded_ = false;
 		public bool Loaded
@@ -126,7 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // The item-select notice is raised only if this tab holds focus when loading ends.
                 // A tab loaded in the background while unfocused stays silent until selected.
                 if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlOnArea, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -136,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			// layout file. Changing "PartList" makes the tab load a different layout.
 			typeName_ = "PartList";
 
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Doc,
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
 			typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			// This control and the grid are given the same settings file, so both read and write
 			// one saved layout.

@@ -8,6 +8,7 @@ using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     public partial class PartListControlTab : RowCollectionControlBase
@@ -147,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // Selection is raised only if this control has focus when loading ends.
                 Refresh();
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

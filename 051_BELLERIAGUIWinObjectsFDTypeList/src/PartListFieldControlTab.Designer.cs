@@ -3,7 +3,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
     /// <summary>
     /// УНИВЕРСАЛЬНЫЙ вид для PartListField. На закладках
     /// </summary>
-    public partial class PartListFieldControlTab : BELLERIA.GUI.Win.RowCollection.RowCollectionControlBase
+    public partial class PartListFieldControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private System.ComponentModel.IContainer components = null;
 

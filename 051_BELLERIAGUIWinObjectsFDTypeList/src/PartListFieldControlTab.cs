@@ -5,16 +5,16 @@ using System.ComponentModel.Design;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.DocumentControl;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
     /// УНИВЕРСАЛЬНЫЙ вид для PartListField. На закладках
     /// </summary>
-    public partial class PartListFieldControlTab : BELLERIA.GUI.Win.RowCollection.RowCollectionControlBase
+    public partial class PartListFieldControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         public delegate void OnEndHandler();
 
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // A control that already had focus while loading announces it here, because the
                 // GotFocus it received earlier came before loading was complete.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.enGotFocus, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

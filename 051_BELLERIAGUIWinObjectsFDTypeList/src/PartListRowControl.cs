@@ -7,6 +7,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -71,13 +72,13 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // When no row is given, the language and layout path come from the parent
                 // collection's document, so parentRowCollection must not be null in that case.
                 // Both branches use the "PartList" layout and an empty extra argument.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "PartList", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PartList", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // An existing row supplies its own language and layout path, so the layout follows
                 // the row even if the parent collection is null.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "PartList", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PartList", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 								
 			// Вызвать метод базового класса
@@ -395,7 +396,7 @@ case "ObjectType": ctrl = fieldControlObjectType; break;
                 return;
 
             // Сообщить о получении фокуса
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #endregion
 

@@ -3,19 +3,20 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
   public partial class PartMethodsControlOnTab : RowCollectionControlBase
@@ -150,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         // Selection is re-announced only if this tab already has focus, so that the host picks up
         // the now loaded object.
         if (this.Focused)
-          base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Object, this));
+          base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -160,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
       // file, so each mode and language keeps its own saved columns.
       typeName_ = "PartMethods";
       layoutHelper_ = 
-        new LayoutHelper(LayoutHelper.LayoutTypeEnum.ObjectRow, 
+        new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, 
                          typeName_,
                          documentControl_.Mode,
                          manager_.LanguageSystemCode, 

@@ -5,12 +5,11 @@ using System.Diagnostics;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.RowCollection;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	public partial class PartMethodsControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
@@ -51,7 +50,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 		/// InitializeComponent path.
 		/// </summary>
 		public PartMethodsControlTab() : this(null, null){ }
-		public PartMethodsControlTab(BELLERIA.GUI.Interfaces.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Interfaces.IDocumentControl documentControl)
+		public PartMethodsControlTab(BELLERIA.GUI.Win.IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
 		{
       GUIObjectManager_ = guiObjectManager;
             documentControl_ = documentControl;
@@ -187,7 +186,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
                 // The item-select event is raised only if this control holds focus.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Piece, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

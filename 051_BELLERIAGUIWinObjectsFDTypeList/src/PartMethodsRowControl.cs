@@ -9,14 +9,14 @@ using BELLERIA.BLL.Common;
 using FDTypeListBLL = BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.BLL.Objects;
 using BELLERIA.Common;
-using BELLERIA.BLL.FieldStringLocalized;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	/// <summary>
 	/// Строка работ.
 	/// </summary>
-	public class PartMethodsRowControl : PieceRowControlBase, IRowControl, BELLERIA.BLL.Document.IActiveItem, IControlLocalizator
+	public class PartMethodsRowControl : PieceRowControlBase, IRowControl, BELLERIA.GUI.Win.IActiveItem, IControlLocalizator
 	{
 		protected string prop_extra_prefix = string.Empty;
 		#region . Объявление полей .
@@ -58,9 +58,9 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			// A null rowToEdit means no row is bound yet, so the language and the layouts path
 			// come from the parent collection's document instead.
 			if (rowToEdit == null)	
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltEdit, "PartMethods", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PartMethods", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltEdit, "PartMethods", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PartMethods", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// propertiesFileName and propertiesFullFileName both read layoutHelper_, so it is
 			// assigned before base.Init runs.

@@ -2,10 +2,8 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
@@ -63,11 +61,11 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // collection's document. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
             {   // Вывод нового документа
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowLayout, "RegisteredProceduresList", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RegisteredProceduresList", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {   // Просмотр/редактирование документа из БД, список по конкретному контексту
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowLayout, "RegisteredProceduresList", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "RegisteredProceduresList", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -269,7 +267,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         {
             if (DesignMode) return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 

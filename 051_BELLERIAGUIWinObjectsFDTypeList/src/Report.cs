@@ -4,8 +4,8 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Objects.FDTypeList;
+using Document = BELLERIA.BLL.Objects.FDTypeList.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 

@@ -3,8 +3,10 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.DocumentControlBase;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     public partial class StructFieldMethodsControlOnTab : RowCollectionControlBase
@@ -119,7 +121,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // The host learns of the active item only once data is in place, and only if this
                 // tab already has focus.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.FrameControl, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -128,7 +130,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // Must be set before the LayoutHelper is built, because the type name is passed into
             // it and the settings file name comes from that helper.
             typeName_ = "StructFieldMethods";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Edit, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             // Replaces the value given in InitializeComponent with the setting held by the base

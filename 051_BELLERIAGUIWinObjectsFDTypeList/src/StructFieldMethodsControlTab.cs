@@ -3,25 +3,20 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.CommonButtons;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.Resources;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary> 
@@ -166,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 loaded_ = true;
                 Refresh();
                 // Whole-object selection is reported only while this control has focus.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.WholeObject, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -183,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // "C:\L\FDTypeList.StructFieldMethodsTabControl_X_.xml".
             this.SettingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? manager_.SessionInfo.PathLayouts + "FDTypeList.StructFieldMethodsTabControl_" + documentControl_.Mode + "_.xml" : manager_.SessionInfo.PathLayouts + "\\FDTypeList.StructFieldMethodsTabControl_" + documentControl_.Mode + "_.xml";
 
-            StructFieldMethodsControl.InterfaceResourceSet = Localization.StructFieldMethodsControlTabResourceManager;
+            StructFieldMethodsControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(StructFieldMethodsControlTab));
 
             StructFieldMethodsControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
 

@@ -9,8 +9,8 @@ using BELLERIA.BLL.Objects.FDTypeList;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Interfaces;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -368,7 +368,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 		{
             if (DesignMode)
                 return;
-			Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		 
         /// <summary>

@@ -1,13 +1,13 @@
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Document;
 using System.ComponentModel;
 using System.Threading;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -155,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // The whole-document selection is passed to the host only if this control has
                 // focus when loading ends.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.AllDocument, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -164,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // typeName_ must be set before LayoutHelper is built, because the layout file is
             // chosen by type name, document mode, language code and layout path.
             typeName_ = "TypeList";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Field, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // запоминаем файл настроек
             SettingsFile = layoutHelper_.FileName;
           

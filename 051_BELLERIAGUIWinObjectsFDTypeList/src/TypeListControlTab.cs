@@ -8,6 +8,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	public partial class TypeListControlTab : RowCollectionControlBase
@@ -156,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				// An item-select is raised only when this control holds focus, so background
 				// loading does not steal the active item.
 				if(Focused)
-					Rise_OnItemSelect(new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Control, this));
+					Rise_OnItemSelect(new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
         }
 

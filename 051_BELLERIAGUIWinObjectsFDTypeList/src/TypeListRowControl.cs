@@ -10,7 +10,6 @@ using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.Resources;
@@ -54,11 +53,11 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             {
                 // The layout kind is Row under the name "TypeList", with an empty sub-name, for
                 // both branches.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "TypeList", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts); 
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "TypeList", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts); 
             }
             else
 			{
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "TypeList", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts); 
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "TypeList", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts); 
 			}
 
 			// propertiesFileName and propertiesFullFileName dereference layoutHelper_, so it is
@@ -321,7 +320,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			
 			// Entering any field on the panel reports the whole row as the selected item. This is
 			// suppressed in the designer.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

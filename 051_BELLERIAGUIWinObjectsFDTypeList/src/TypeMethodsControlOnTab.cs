@@ -7,6 +7,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	/// <summary>
@@ -199,7 +201,7 @@ private Label labelProcessInfo;
 			
 				// Lanzar el evento de primer seleccionado
 				if( this.Focused )
-					Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Control, this ) );
+					Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ) );
 			}
 		}
 
@@ -212,7 +214,7 @@ private Label labelProcessInfo;
 			typeName_ = "TypeMethods";
 
 			// Sistema de Layout
-			layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.TypeListTab, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts );
+			layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts );
 			// LayoutHelper builds the layout file from the type name, document mode, language code
 			// and layouts path. This control and its grid share that file.
 			SettingsFile = layoutHelper_.FileName;

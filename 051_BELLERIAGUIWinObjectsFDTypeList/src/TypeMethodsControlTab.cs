@@ -9,10 +9,9 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using static BELLERIA.GUI.Win.Common.MessageBox;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	/// <summary>
@@ -163,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				this.Refresh();
 				// A finished load reports this control as the selected item only when it already
 				// has focus.
-				if ( this.Focused ) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ChildControl, this) );
+				if ( this.Focused ) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this) );
 			}
 		}
 		

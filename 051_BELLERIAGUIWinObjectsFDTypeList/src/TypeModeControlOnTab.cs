@@ -5,10 +5,11 @@ using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.Resources;
 
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     public class TypeModeControlOnTab : RowCollectionControlBase
@@ -37,7 +38,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         private bool loaded_ = false;
 
@@ -144,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // Raise a selection only when this tab holds focus, so the host sees the freshly
                 // loaded grid as the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Selection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -156,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void InitFDControls()
         {
             typeName_ = "TypeMode";
-            this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Rows,
+            this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
                 this.typeName_,
                 this.documentControl_.Mode,
                 manager_.LanguageSystemCode,

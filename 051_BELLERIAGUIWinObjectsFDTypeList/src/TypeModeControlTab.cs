@@ -8,6 +8,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDTypeList;
 using System.Threading;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	public class TypeModeControlTab : RowCollectionControlBase
@@ -179,7 +180,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				
 				this.Refresh();
 
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.OTHER, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
 			}
 		}

@@ -1,3 +1,4 @@
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -12,7 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         public TypeModeMethodsControlOnTab()
         : this((IGUIObjectManager)null, (IDocumentControl)null) { }
         private System.ComponentModel.BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private bool loaded_ = false;
         private System.ComponentModel.IContainer components = null;
         /// <summary>
@@ -112,7 +113,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 this.Refresh();
                 // The item-select is raised only when this tab already has focus, so a background
                 // load finishing on an unfocused tab does not change the document's active item.
-                if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.TypeList, this));
+                if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -124,7 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // typeName_ must be set before the LayoutHelper is built. The settings file name is
             // derived from the type name, document mode, language code and layouts path.
             this.typeName_ = "TypeModeMethods";
-            this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Edit,
+            this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
             this.typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             this.SettingsFile = this.layoutHelper_.FileName;
             // Editor mode and settings file are copied before Init, so Init sees them.
@@ -370,7 +371,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TypeModeMethodsControlOnTab));
-            this.rowCollectionControlTypeModeMethods = new BELLERIA.GUI.Win.Objects.FDTypeList.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlTypeModeMethods = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	public class TypeModeMethodsControlTab : RowCollectionControlBase
@@ -47,7 +48,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
     private BELLERIA.BLL.Document.IRow last_row = null;
 
     private bool components_created = false;
-    private BELLERIA.GUI.Common.LocalizeParameters localizeParameters_in = null;
+    private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 
     private void FDInitializeComponents()
     {
@@ -145,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         // The item-select event is raised only when this control has focus when loading ends.
         if (this.Focused)
           Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-            BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+            BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
     private void InitFDControls()
@@ -230,7 +231,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
     }
     #endregion TabControls
 
-    BELLERIA.GUI.Win.Common.GUIRowCollectionAccess currentAllows = null;
+    BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
 
     /// <summary>
     /// Rights are cached after the first lookup that finds an entry. They can only make readOnly_
@@ -269,7 +270,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
     /// Always keeps the latest parameters. They are applied now only if the controls already exist;
     /// otherwise FDInitializeComponents applies them after creating the controls.
     /// </summary>
-    protected override void doLocalize(BELLERIA.GUI.Common.LocalizeParameters localizeParameters)
+    protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
     {
       this.localizeParameters_in = localizeParameters;
       if (this.components_created)

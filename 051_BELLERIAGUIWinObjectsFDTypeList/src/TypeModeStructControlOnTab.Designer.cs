@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TypeModeStructControlOnTab));
-            this.rowCollectionControlTypeModeStruct = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlTypeModeStruct = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -71,7 +71,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         }
 
         #endregion
-        private RowCollection.RowCollectionControl rowCollectionControlTypeModeStruct;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlTypeModeStruct;
         private System.Windows.Forms.Label labelProcessInfo;
     }
 }

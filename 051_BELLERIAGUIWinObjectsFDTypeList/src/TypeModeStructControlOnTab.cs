@@ -6,9 +6,9 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 Refresh();
                 // Reports this control as the active item only if it has focus, so a load that
                 // ends in the background does not announce a selection.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -165,7 +165,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // parameterless constructor throws here. The layout file depends on the type name,
             // document mode, language code and layouts path, and this control and the table share
             // that file.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DocumentCard, typeName_,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
                 documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
             #endregion

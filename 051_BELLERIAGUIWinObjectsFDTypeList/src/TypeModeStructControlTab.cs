@@ -9,6 +9,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDTypeList;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     public partial class TypeModeStructControlTab : RowCollectionControlBase
@@ -136,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 loaded_ = true;
                 Refresh();
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Activate, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         public delegate void OnEndHandler();

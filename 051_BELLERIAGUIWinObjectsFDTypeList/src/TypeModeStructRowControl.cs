@@ -10,11 +10,10 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
 	/// <summary>
@@ -65,13 +64,13 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			// edit, the language and layouts path come from the parent collection's document, so
 			// parentRowCollection must not be null then.
 			if (rowToEdit == null)
-			   layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.NONE ,
+			   layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl ,
 												 "TypeModeStruct" ,
 												 String.Empty,
 												  parentRowCollection.Document.Language,
 												  parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-			   layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.NONE ,
+			   layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl ,
 											 "TypeModeStruct" ,
 											  String.Empty,
 												rowToEdit.Language ,
@@ -348,7 +347,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			// In the designer no item-select event is raised.
 			if (this.DesignMode)	return;
 			// Focus entering the panel reports this row as the active item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ITEM , this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl , this));
 		}
 
 		/// <summary>

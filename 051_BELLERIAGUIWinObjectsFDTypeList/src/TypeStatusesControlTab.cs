@@ -5,14 +5,15 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.DocumentControl;
+using static BELLERIA.GUI.Win.DocumentControlBase;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
 using System.Threading;
 using BELLERIA.BLL.Common;
 using BELLERIA.Resources;
 using System.ComponentModel.Design;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDTypeList
 {
     /// <summary>
@@ -171,7 +172,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 // The selection event is raised only if this control already has focus.
                 if (this.Focused)
                 {
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DOCUMENT, this));   
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));   
                 }
             }
         }
