@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Interfaces;
 
 
 namespace BELLERIA.GUI.Win.StatusFilter
