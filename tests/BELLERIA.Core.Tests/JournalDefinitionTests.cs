@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using Xunit;
+using FDFilter = BELLERIA.BLL.Objects.FDFilter;
+using FDJournal = BELLERIA.BLL.Objects.FDJournal;
+using FDJournalsAccess = BELLERIA.BLL.Objects.FDJournalsAccess;
+using FDTypeList = BELLERIA.BLL.Objects.FDTypeList;
+
+namespace BELLERIA.Core.Tests
+{
+    /// <summary>
+    /// The documents that define journals (type list, journal, filter, journal access): each seeded one opens
+    /// in its document control through the program's loader (GUIManager as the program's window joins it), takes
+    /// an edit, saves, and shows the edit in a new session.
+    /// </summary>
+    [Collection("database")]
+    public class JournalDefinitionTests
+    {
+        static readonly Guid RaldevikAllJournal = new Guid("618731c0-0185-4024-8e3c-80c3e0b49ba0");
+
+        static Guid Seeded(string typeName) =>
+            (Guid)Database.Scalar("SELECT documentid FROM fd_document WHERE typename = @t ORDER BY created LIMIT 1", ("t", typeName));
+
+        /// <summary>Opens the document as the program does and checks that its document control shows it.</summary>
+        static IDocument Open(DocumentManager manager, string typeName, Guid id, string controlName)
+        {
+            IDocument document = manager.DocumentById(typeName, id, false);
+            Assert.NotNull(document);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, true);
+            Assert.NotNull(control);
+            Assert.Equal(controlName, control.GetType().Name);
+            Assert.True(control.Initialized);
+            (control as IDisposable)?.Dispose();
+            return document;
+        }
+
+        static string NewText() => "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+        static void EditSaveAndReadBack(string typeName, Guid id, string controlName, Func<IDocument, IRow> row, string field, object value)
+        {
+            var manager = SiteFile.LogIn();
+            IDocument document = Open(manager, typeName, id, controlName);
+            IRow edited = row(document);
+            edited.FieldByName(field).FieldValue = value;
+            Assert.True(edited.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            document = Open(manager, typeName, id, controlName);
+            Assert.Equal(value.ToString(), row(document).FieldByName(field).FieldValue?.ToString());
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
+        [Fact]
+        public void TypeListOpensTakesAnEditAndReadsItBack() =>
+            EditSaveAndReadBack("FDTypeList", Seeded("FDTypeList"), "FDTypeListObjectControlTab",
+                d => ((FDTypeList.Document)d).TypeListCollection.Rows.Cast<IRow>().First(r => Equals(r.FieldByName("Name").FieldValue, "FDJournal")),
+                "DefView", NewText());
+
+        [Fact]
+        public void JournalDefinitionOpensTakesAnEditAndReadsItBack() =>
+            EditSaveAndReadBack("FDJournal", RaldevikAllJournal, "FDJournalObjectControlTab",
+                d => ((FDJournal.Document)d).JournalColumnCollection.Rows.Cast<IRow>().First(r => Equals(r.FieldByName("Name").FieldValue, "Year")),
+                "Caption", NewText());
+
+        [Fact]
+        public void FilterOpensTakesAnEditAndReadsItBack() =>
+            EditSaveAndReadBack("FDFilter", Seeded("FDFilter"), "FDFilterObjectControlTab",
+                d => ((FDFilter.Document)d).FiltersCollection[0], "Name", NewText());
+
+        [Fact]
+        public void JournalAccessOpensTakesAnEditAndReadsItBack() =>
+            EditSaveAndReadBack("FDJournalsAccess", Seeded("FDJournalsAccess"), "FDJournalsAccessObjectControlTab",
+                d => ((FDJournalsAccess.Document)d).FDJournalAccessDataCollection[0], "AccessRowID", Guid.NewGuid());
+    }
+}
