@@ -8,6 +8,7 @@ using System.Windows.Forms;
 
 namespace BELLERIA.GUI.Win.Actions.FDJournalUpdate
 {
+    using Document = BELLERIA.BLL.Objects.FDJournal.Document;
     public class JournalUpdate : IGUIDocumentAction
     {
         private IDocument document_ = null;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDFilter;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Common;
 
 namespace BELLERIA.GUI.Win.Actions.FDFilterUpdate

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDJournal;
 using System.Windows.Forms;
@@ -52,7 +51,7 @@ namespace BELLERIA.GUI.Win.Actions.FDJournalOpenNew
 
         public string Caption
         {
-            get { return Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("ACTION_CAPTION"); }
+            get { return BELLERIA.Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("ACTION_CAPTION"); }
         }
 
         public void Close()
@@ -107,7 +106,7 @@ namespace BELLERIA.GUI.Win.Actions.FDJournalOpenNew
 
         public string Name
         {
-            get { return Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("ACTION_NAME"); }
+            get { return BELLERIA.Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("ACTION_NAME"); }
         }
 
         public event EventHandler OnCancel;
@@ -123,7 +122,7 @@ namespace BELLERIA.GUI.Win.Actions.FDJournalOpenNew
         public void FillJournal(BELLERIA.BLL.Objects.FDJournal.Document journal)
         {
             // Answering anything other than Yes leaves the journal untouched and raises no event.
-            if (MessageBox.Show(Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("DO_JOURNAL_QUESTION"), Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("ACTION_NAME"), MessageBoxButtons.YesNo) != DialogResult.Yes)
+            if (MessageBox.Show(BELLERIA.Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("DO_JOURNAL_QUESTION"), BELLERIA.Common.ResourceManager.Actions_FDJournalOpenNew_ResourceManager.GetString("ACTION_NAME"), MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             // Existing columns and sources are cleared before the object type is chosen, so
             // cancelling that choice or the view choice still leaves the journal empty.
@@ -143,7 +142,7 @@ namespace BELLERIA.GUI.Win.Actions.FDJournalOpenNew
                 if (MessageBox.Show(BELLERIA.Resources.FD.GUI.Win.Actions.FDJournalOpenNew.Resource.QUESTION_IS_CHOOSE_VIEW, "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
                     // Restricts the view list to views whose parent row is the chosen object type.
-                    IFDFilter filter = FilterHelper.CreateSimpleFilter("Row_ParentRowID", BLL.FDFilter_operand.Equals, part.ID);
+                    IFDFilter filter = FilterHelper.CreateSimpleFilter("Row_ParentRowID", BLL.FDFilter_operand.equal, part.ID);
                     IRowInfo ri = GUIManager.ShowRowReferenceDialog("OBJECTTYPE", "PARTVIEW", filter, "View");
                     if (ri != null)
                     {

@@ -11,7 +11,11 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
         False = 0
     }
 
-    public enum enumPartType { }
+    /// <summary>PartType: VIEW is the part that is a view (journal) of the type, row 5 ("Журнал") of the enumerator.</summary>
+    public enum enumPartType
+    {
+        VIEW = 5
+    }
 
     public enum enumPartAddBehaivor { }
 

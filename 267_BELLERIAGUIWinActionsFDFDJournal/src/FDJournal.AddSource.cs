@@ -36,7 +36,7 @@ namespace BELLERIA.GUI.Win.Actions.FDFDJournalAddSource
 
 		public string	Caption 
 		{
-			get { return Common.ResourceManager.Actions_FDJournalAddSource_ResourceManager.GetString("ACTION_CAPTION"); }
+			get { return BELLERIA.Common.ResourceManager.Actions_FDJournalAddSource_ResourceManager.GetString("ACTION_CAPTION"); }
 		}
 		public void Close()
 		{
@@ -56,7 +56,7 @@ namespace BELLERIA.GUI.Win.Actions.FDFDJournalAddSource
 		}
         public System.Drawing.Image GetIcon()
         {
-            return Common.IconExManager.Add_Image;
+            return BELLERIA.Common.IconExManager.Add_Image;
         }
 		public void Init(IGUIManager guiManager, BLL.IDocumentManager manager,IDocument document,IDocumentControl documentControl,bool ReadOnly)
 		{
@@ -84,7 +84,7 @@ namespace BELLERIA.GUI.Win.Actions.FDFDJournalAddSource
 
 		public string	Name 
 		{
-			get { return Common.ResourceManager.Actions_FDJournalAddSource_ResourceManager.GetString("ACTION_NAME"); }
+			get { return BELLERIA.Common.ResourceManager.Actions_FDJournalAddSource_ResourceManager.GetString("ACTION_NAME"); }
 		}
 
 		public event EventHandler OnOK;
@@ -108,7 +108,7 @@ namespace BELLERIA.GUI.Win.Actions.FDFDJournalAddSource
 				IDocumentInfo document = guimanager_.ShowDocumentReferenceDialog("OBJECTTYPE");
 				if (document == null) return;
 				// Parts are filtered to the chosen object by its document ID.
-				IRowInfo row = (IRowInfo)guimanager_.ShowRowReferenceDialog("OBJECTTYPE","PART",BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID",BLL.FDFilter_operand._equal ,document.ID));
+				IRowInfo row = (IRowInfo)guimanager_.ShowRowReferenceDialog("OBJECTTYPE","PART",BLL.Common.FilterHelper.CreateSimpleFilter("DocumentID",BLL.FDFilter_operand.equal ,document.ID));
 				if(row == null) return;
                 BLL.Objects.OBJECTTYPE.PART part = (BLL.Objects.OBJECTTYPE.PART)manager_.GetRow(row.ID, row.TypeName);
                 BLL.Objects.OBJECTTYPE.PARTVIEW partView = null;
@@ -116,7 +116,7 @@ namespace BELLERIA.GUI.Win.Actions.FDFDJournalAddSource
                 // partView null and the append below still runs with it.
                 if (part.PARTVIEWCollection.UnfilteredCount > 1)
                 {
-                    IRowInfo partViewRow = guimanager_.ShowRowReferenceDialog("OBJECTTYPE", "PARTVIEW", BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BLL.FDFilter_operand._equal, part.ID));
+                    IRowInfo partViewRow = guimanager_.ShowRowReferenceDialog("OBJECTTYPE", "PARTVIEW", BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BLL.FDFilter_operand.equal, part.ID));
                     if (partViewRow != null)
                         partView = (BLL.Objects.OBJECTTYPE.PARTVIEW)manager_.GetRow(partViewRow.ID, partViewRow.TypeName);
                 }
