@@ -77,5 +77,51 @@ namespace BELLERIA.Core.Tests
         public void JournalAccessOpensTakesAnEditAndReadsItBack() =>
             EditSaveAndReadBack("FDJournalsAccess", Seeded("FDJournalsAccess"), "FDJournalsAccessObjectControlTab",
                 d => ((FDJournalsAccess.Document)d).FDJournalAccessDataCollection[0], "AccessRowID", Guid.NewGuid());
+    
+
+        /// <summary>
+        /// The journal's update button (the action the FDJournal document control loads by name) gives a journal
+        /// without a default filter one, with a filter field for each of its columns.
+        /// </summary>
+        [Fact]
+        public void UpdateActionGivesTheJournalADefaultFilterWithAFieldPerColumn()
+        {
+            var manager = SiteFile.LogIn();
+            var journal = (FDJournal.Document)manager.DocumentById("FDJournal", RaldevikAllJournal, false);
+            journal.JournalCollection[0].DefaultFilter = null;
+            Assert.True(journal.JournalCollection[0].Save(), journal.LastError?.Message);
+            Assert.True(manager.DocumentSave(journal), journal.LastError?.Message);
+
+            var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
+            var control = guiManager.DocumentTypedControl(journal, false, true);
+            var action = (BELLERIA.GUI.Win.IGUIDocumentAction)BELLERIA.Common.SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.FDJournalUpdate", "JournalUpdate");
+            Assert.NotNull(action);
+            action.Init(guiManager, manager, journal, control, false);
+            action.RunAction();
+            (control as IDisposable)?.Dispose();
+            manager.DocumentClose(journal, true);
+            manager.Logout();
+
+            object filter = Database.Scalar("SELECT defaultfilter FROM journal WHERE documentid = @j", ("j", RaldevikAllJournal));
+            Assert.IsType<Guid>(filter);
+            Assert.Equal(Database.Scalar("SELECT count(*) FROM journalcolumn WHERE documentid = @j", ("j", RaldevikAllJournal)),
+                         Database.Scalar("SELECT count(*) FROM filterfield WHERE documentid = @f", ("f", filter)));
+        }
+
+        /// <summary>A journal source must name the view it reads: an empty one is refused with the field's message.</summary>
+        [Fact]
+        public void JournalSourceWithoutAViewIsRefused()
+        {
+            var manager = SiteFile.LogIn();
+            var journal = (FDJournal.Document)manager.DocumentNew(Guid.NewGuid(), "FDJournal", "refusal test");
+            var source = journal.JournalSrcCollection.NewRow();
+            string message = string.Empty;
+            Assert.False(source.FIELD_PartView.Validate(ref message));
+            string expected = BELLERIA.Common.ResourceManager.FieldBase_ResourceManager.GetString(BELLERIA.Common.ResourceManager.FieldBase_ResourceManager.VALUE_NOTBENULL);
+            Assert.False(string.IsNullOrWhiteSpace(expected));
+            Assert.Equal(expected, message);
+            manager.DocumentClose(journal, true);
+            manager.Logout();
+        }
     }
 }
