@@ -169,7 +169,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
             // backslash is not doubled.
             SettingsFile = manager_.SessionInfo.PathLayouts.EndsWith("\\") ? manager_.SessionInfo.PathLayouts + "FDJournalsAccess.FDJournalAccessMainTabControl_" + documentControl_.Mode + "_.xml" : manager_.SessionInfo.PathLayouts + "\\FDJournalsAccess.FDJournalAccessMainTabControl_" + documentControl_.Mode + "_.xml";
             if (rowCollection_.Count > 0)
-                last_row = (FDJournalAccessData)rowCollection_[0];
+                last_row = rowCollection_[0];
 
             // Order matters: resource set, then Init, subscription, Localize, ShowData, and only
             // then OnEnd_Loading marks the tab loaded.
