@@ -23,7 +23,15 @@ namespace BELLERIA.GUI.Win.PathBuilder {
             DocumentID = 10,
             Document_ID_from_DocRef = 11,
             Document_ID_from_RowRef = 12,
-            Row_ID_from_RowRef = 13
+            Row_ID_from_RowRef = 13,
+            // The step kinds that the field filter builder (part 337) tells apart; this builder
+            // makes the document step under its short name and none of the other four.
+            StepTypeDocument = Document,
+            StepTypeTableDetail = 14,
+            StepTypeTableObject = 15,
+            StepTypeClass = 16,
+            StepTypeKind = 17,
+            StepTypePart = 18
         }
 
         public enum enumStepPartType {

@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.Common.ResourceManager;
-using BELLERIA.GUI.Win.Interfaces;
 
 namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
 {

@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.Common.ResourceManager;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.PathBuilder;
 using System.Xml;
 
@@ -32,7 +31,7 @@ namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
         /// <summary>
         /// The action is offered for every row; the row and control are not checked.
         /// </summary>
-        public bool IsActivate(BELLERIA.BLL.Document.IRow row, Interfaces.IRowControl rowControl)
+        public bool IsActivate(BELLERIA.BLL.Document.IRow row, IRowControl rowControl)
         {
             return true;
         }
