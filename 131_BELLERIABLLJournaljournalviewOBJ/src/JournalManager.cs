@@ -124,8 +124,8 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                 {
                     JournalParametersContainer.CodeName = "journal_viewOBJECTTYPE" + "_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.List, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
                     // The settings files come from the new layout helpers, so each caller id keeps
                     // its own list layout, extra properties and filter data.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -148,29 +148,29 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                 // go through the cached instance, or the setter replaces it whole.
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
                 
-                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.List, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewOBJECTTYPE" + "_" + callerID_, System.String.Empty, System.String.Empty, manager_.SessionInfo.PathLayouts);
                 string manager_name__ = System.String.Empty;
                 manager_name__ = "OBJECTTYPE";
                 journalParametersContainer_ = new BELLERIA.BLL.Common.FDBLLJournalParametersContainer(manager_, manager_name__);
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowAdd = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowOpen = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowEdit = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowDelete = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowAction = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowFilter = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowReport = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowSearch = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowSettings = false;
-				((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowDrop = false;
-				((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowRefresh = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowAdd = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowOpen = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowEdit = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowDelete = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowAction = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowFilter = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowReport = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowSearch = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowSettings = false;
+				((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowDrop = false;
+				((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowRefresh = false;
                 journalParametersContainer_.CodeName = "journal_viewOBJECTTYPE" + "_" + callerID_;
                 journalParametersContainer_.JournalName = "Тип объекта (документа)";
                 journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                 journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
                 journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
                 
-                BELLERIA.IFDJournalParameterColumn column = null;
+                BELLERIA.BLL.IFDJournalParameterColumn column = null;
                 String name = String.Empty; // используется для статического текста
 
                 try
@@ -194,7 +194,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Тип репликации", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -227,7 +227,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Шаблон для краткого отображения", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -257,7 +257,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Приложение", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -292,7 +292,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Отображать при выборе ссылки", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -324,7 +324,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Код", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -354,7 +354,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Название", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -384,7 +384,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Вести журнал изменений", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -416,7 +416,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Представление для выбора", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -449,7 +449,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Допускается только один объект", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -481,7 +481,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                         //Caption
                         ,"Отображать при поиске", 
                         //Sort type (none, asc, desc)
-                        ColumnSortType.NotSet,
+                        ColumnSortType.AsString,
                         // visible
                         true,
                         // is default sort
@@ -529,11 +529,11 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
         /// <returns>
         /// Возвращает характиристики объекта для сравнения с аналогом на сервере
         /// </returns>
-        public BELLERIA.IViewStatusInfo GetJournalStatusInfo()
+        public BELLERIA.BLL.IViewStatusInfo GetJournalStatusInfo()
         {
             // Status starts as empty with a zero count and is returned unchanged when the journal
             // cannot initialize or has no sources.
-            ViewStatusInfo statusInfo_ = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.empty, Count = 0 };
+            ViewStatusInfo statusInfo_ = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0 };
             if (!initialized_) Init();
             if (!initialized_) return statusInfo_;
 
@@ -571,7 +571,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                 // Any source whose status is not nonEmpty ends the loop at once and its status is
                 // returned as the whole journal's, so counts gathered from earlier sources are
                 // dropped.
-                if (viewstatus_info_.StatusInfo != ViewStatusInfo_enum.nonEmpty)
+                if (viewstatus_info_.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return viewstatus_info_;
                 }
