@@ -7,13 +7,13 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.EnvironmentHelper;
+using BELLERIA.BLL.Common;
+using static BELLERIA.BLL.Common.EnvironmentHelper;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 #endregion
-namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
+namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE
 	{
 		public class JournalManager : IGUIJournalManager
 		{
@@ -39,8 +39,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 							// so all of them must change together.
 							this.JournalParametersContainer.CodeName = "journal_viewOBJECTTYPE__GENERATED_" + callerID_;
 							this.layoutHelper_ = null;
-							this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalShortly, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-							this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+							this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+							this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 							// The settings file and the filter file both come from the
 							// short-journal layout helper; only the filter data file comes from
@@ -65,8 +65,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 				
 						// Built from callerID_ as it is at first access. If CallerID has not been
 						// set yet, the names end in a bare "_".
-						this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalShortly, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-						this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+						this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+						this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewOBJECTTYPE__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				
 						//Ресурсы для формы журнала. Текст для поиска папки с текстовыми шаблонами.
 						System.ComponentModel.ComponentResourceManager localizableResources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
@@ -74,7 +74,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						sGeneratorTextTemplateString = "OBJECTTYPE";
 
 						//Менеджер журнала.
-						BLLJournalManager = new BELLERIA.BLL.Journal.journal_viewOBJECTTYPE__GENERATED.JournalManager(manager_);
+						BLLJournalManager = new BELLERIA.BLL.Journal.journal_viewOBJECTTYPE.JournalManager(manager_);
 				
 						// The GUI container wraps the container of the BLL journal manager created
 						// just above. BLLJournalManager is assigned only here, so
@@ -117,7 +117,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						}
 						// The first argument is the column key. It must match the view column key
 						// given in AddViewColumn further down.
-						journalParametersContainer_.AddJournalColumn("ChooseView", "Представление для выбора", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("ChooseView", "Представление для выбора", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Тип репликации"
 						try
@@ -128,7 +128,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("ReplicaType", "Тип репликации", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("ReplicaType", "Тип репликации", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Приложение"
 						try
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("Package", "Приложение", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("Package", "Приложение", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Название"
 						try
@@ -150,7 +150,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("Caption", "Название", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("Caption", "Название", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Вести журнал изменений"
 						try
@@ -161,7 +161,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("IsJournalChange", "Вести журнал изменений", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("IsJournalChange", "Вести журнал изменений", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Отображать при выборе ссылки"
 						try
@@ -172,7 +172,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("AllowRefToObject", "Отображать при выборе ссылки", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("AllowRefToObject", "Отображать при выборе ссылки", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Отображать при поиске"
 						try
@@ -183,7 +183,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("AllowSearch", "Отображать при поиске", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("AllowSearch", "Отображать при поиске", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Код"
 						try
@@ -194,7 +194,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("Name", "Код", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("Name", "Код", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Шаблон для краткого отображения"
 						try
@@ -205,7 +205,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("shablonBrief", "Шаблон для краткого отображения", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("shablonBrief", "Шаблон для краткого отображения", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Допускается только один объект"
 						try
@@ -216,7 +216,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("IsSingleInstance", "Допускается только один объект", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("IsSingleInstance", "Допускается только один объект", ColumnSortType.AsString, true, false, string.Empty);
 
 						// "Описание"
 						try
@@ -227,7 +227,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						catch
 						{
 						}
-						journalParametersContainer_.AddJournalColumn("TheComment", "Описание", ColumnSortType.None, true, false, string.Empty);
+						journalParametersContainer_.AddJournalColumn("TheComment", "Описание", ColumnSortType.AsString, true, false, string.Empty);
 				
 						//Объявление источников колонок
 						IFDFilter journalFilter_ = null;
@@ -377,7 +377,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 				{
 					get
 					{
-						return Resources.ResourceManager;
+						return Properties.Resources.ResourceManager;
 					}
 				}
 			#endregion
@@ -710,7 +710,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE__GENERATED
 						fieldName_ = string.Empty;
 						checked_ = false;
 						xmlValue_ = string.Empty;
-						environmentVariable_ = EnvironmentVariableType.None;
+						environmentVariable_ = EnvironmentVariableType.Empty;
 					}
 			}        
 	}

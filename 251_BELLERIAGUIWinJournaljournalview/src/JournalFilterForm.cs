@@ -194,35 +194,35 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE
 		        // document's id.
 		        if (journalFilterUserControl1.fieldControlPackage.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlPackage.FieldValue.FieldValue.Equals(Guid.Empty))
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlPackage.FieldValue.Name + "_ID", FDFilter_operand.ISNULL, (Guid?)null);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlPackage.FieldValue.Name + "_ID", FDFilter_operand.equal_null, (Guid?)null);
 		        }
 	            else
 	            {
-	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlPackage.FieldValue.Name + "_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlPackage.FieldValue as GalbeTec).DocumentID);
+	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlPackage.FieldValue.Name + "_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlPackage.FieldValue as GalbeTec).DocumentID);
 	            }
             }
 	        if (journalFilterUserControl1.fieldControlCaption.FilterChecked)
 	        {
-		        // A ticked text field with a value becomes LIKE. Ticked but empty becomes EQ with
+		        // A ticked text field with a value becomes contains. Ticked but empty becomes equal with
 		        // an empty string, so it matches only empty values rather than every row.
 		        if (journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlCaption.FieldValue.FieldValue.ToString());
 		        }
 	            else
 	            {
-	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlCaption.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 	            }
 	        }
 	        if (journalFilterUserControl1.fieldControlName.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
 		        }
 	            else
 	            {
-	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 	            }
 	        }
 	        if (journalFilterUserControl1.fieldControlIsSingleInstance.FilterChecked)
@@ -230,90 +230,90 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE
 		        // Flag fields compare by their displayed text, not by the stored value.
 		        if (journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.ViewValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.ViewValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.ViewValue.ToString());
 		        }
 		        else
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsSingleInstance.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 		        }
 	        }
 	        if (journalFilterUserControl1.fieldControlChooseView.FilterChecked)
 	        {
-		        // Same rule as the package: no selection or Guid.Empty gives ISNULL, otherwise EQ
+		        // Same rule as the package: no selection or Guid.Empty gives equal_null, otherwise equal
 		        // on the row id.
 		        if (journalFilterUserControl1.fieldControlChooseView.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlChooseView.FieldValue.FieldValue.Equals(Guid.Empty))
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlChooseView.FieldValue.Name + "_ID", FDFilter_operand.ISNULL, (Guid?)null);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlChooseView.FieldValue.Name + "_ID", FDFilter_operand.equal_null, (Guid?)null);
 		        }
 		        else
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlChooseView.FieldValue.Name + "_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlChooseView.FieldValue as FieldRow).RowID);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlChooseView.FieldValue.Name + "_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlChooseView.FieldValue as FieldRow).RowID);
 		        }
 	        }
 	        if (journalFilterUserControl1.fieldControlAllowRefToObject.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.ViewValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.ViewValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.ViewValue.ToString());
 		        }
 		        else
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowRefToObject.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 		        }
 	        }
 	        if (journalFilterUserControl1.fieldControlAllowSearch.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlAllowSearch.FieldValue.ViewValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowSearch.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlAllowSearch.FieldValue.ViewValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowSearch.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlAllowSearch.FieldValue.ViewValue.ToString());
 		        }
 		        else
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowSearch.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlAllowSearch.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 		        }
 	        }
 	        if (journalFilterUserControl1.fieldControlReplicaType.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlReplicaType.FieldValue.ViewValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlReplicaType.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlReplicaType.FieldValue.ViewValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlReplicaType.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlReplicaType.FieldValue.ViewValue.ToString());
 		        }
 		        else
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlReplicaType.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlReplicaType.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 		        }
 	        }
 	        if (journalFilterUserControl1.fieldControlTheComment.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlTheComment.FieldValue.FieldValue.ToString());
 		        }
 	            else
 	            {
-	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlTheComment.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 	            }
 	        }
 	        if (journalFilterUserControl1.fieldControlshablonBrief.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlshablonBrief.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlshablonBrief.FieldValue.FieldValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlshablonBrief.FieldValue.Name, FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlshablonBrief.FieldValue.FieldValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlshablonBrief.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlshablonBrief.FieldValue.FieldValue.ToString());
 		        }
 	            else
 	            {
-	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlshablonBrief.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+	                commonFilter.AddFilter(journalFilterUserControl1.fieldControlshablonBrief.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 	            }
 	        }
 	        if (journalFilterUserControl1.fieldControlIsJournalChange.FilterChecked)
 	        {
 		        if (journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.ViewValue.ToString().Length > 0)
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.ViewValue.ToString());
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.ViewValue.ToString());
 		        }
 		        else
 		        {
-		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+		            commonFilter.AddFilter(journalFilterUserControl1.fieldControlIsJournalChange.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 		        }
 	            }
 
