@@ -529,7 +529,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
         /// <returns>
         /// Возвращает характиристики объекта для сравнения с аналогом на сервере
         /// </returns>
-        public BELLERIA.BLL.IViewStatusInfo GetJournalStatusInfo()
+        public IViewStatusInfo GetJournalStatusInfo()
         {
             // Status starts as empty with a zero count and is returned unchanged when the journal
             // cannot initialize or has no sources.
