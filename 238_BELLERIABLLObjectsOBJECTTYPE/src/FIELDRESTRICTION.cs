@@ -80,6 +80,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			initRow(parent, parentRow);
 		}
 
+		private FIELDMENURESTRICTCollection FIELDMENURESTRICTCollection_ = null;
+		public FIELDMENURESTRICTCollection FIELDMENURESTRICTCollection { get { return FIELDMENURESTRICTCollection_; } }
+
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			rowDataType_ = RowDataType.Collection;
@@ -120,6 +123,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (Document != null && Document is IObjectSubscriber)
 				((IObjectSubscriber)Document).SubScribe_Row((IRow)this);
 			onload = false;
+			// The child rows of the GUI object's tab; template rows and rows with no parent collection have none.
+			if (parent != null && !isTemplate_)
+			{
+				FIELDMENURESTRICTCollection_ = new FIELDMENURESTRICTCollection("FIELDMENURESTRICT", (Document)parent.Document, this);
+				PieceCollectionAdd("FIELDMENURESTRICT", FIELDMENURESTRICTCollection_);
+			}
 		}
 
 		public override bool Save(bool recursive)
@@ -138,6 +147,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		{
 			if (isTemplate_) return null;
 			if (string.IsNullOrWhiteSpace(Key)) return null;
+			if (Key == "FIELDMENURESTRICT") return FIELDMENURESTRICTCollection_;
 			return null;
 		}
 

@@ -115,6 +115,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			initRow(parent, parentRow);
 		}
 
+		private PARTPARAMMAPCollection PARTPARAMMAPCollection_ = null;
+		public PARTPARAMMAPCollection PARTPARAMMAPCollection { get { return PARTPARAMMAPCollection_; } }
+
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			rowDataType_ = RowDataType.Collection;
@@ -196,6 +199,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (Document != null && Document is IObjectSubscriber)
 				((IObjectSubscriber)Document).SubScribe_Row((IRow)this);
 			onload = false;
+			// The child rows of the GUI object's tab; template rows and rows with no parent collection have none.
+			if (parent != null && !isTemplate_)
+			{
+				PARTPARAMMAPCollection_ = new PARTPARAMMAPCollection("PARTPARAMMAP", (Document)parent.Document, this);
+				PieceCollectionAdd("PARTPARAMMAP", PARTPARAMMAPCollection_);
+			}
 		}
 
 		public override bool Save(bool recursive)
@@ -214,6 +223,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		{
 			if (isTemplate_) return null;
 			if (string.IsNullOrWhiteSpace(Key)) return null;
+			if (Key == "PARTPARAMMAP") return PARTPARAMMAPCollection_;
 			return null;
 		}
 
