@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
@@ -62,7 +61,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// </summary>
         LocalizeParameters localizeParameters_in = null;
 
-        public FIELDMENURESTRICTControlTab(IGUIObjectManager guiObjectManager, BELLERIA.GUI.Common.IDocumentControl documentControl)
+        public FIELDMENURESTRICTControlTab(IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
         {
             GUIObjectManager_ = guiObjectManager;
             documentControl_ = documentControl;
@@ -179,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // The selection event is raised only when this control has focus, so loading in the
             // background does not take the active item from another control.
             if (this.Focused)
-                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
         }
 
@@ -212,7 +211,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.FIELDMENURESTRICTControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(FIELDMENURESTRICTControl_OnExternalStartEdit);
             this.FIELDMENURESTRICTControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(FIELDMENURESTRICTControl_OnExternalStartView);
 
-            ((BELLERIA.GUI.Common.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
             this.FIELDMENURESTRICTControl.ShowData();
 
             lock (this)
@@ -236,7 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.FIELDMENURESTRICTRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(FIELDMENURESTRICTRowControl_onTab_OnLanguageChanged);
             this.FIELDMENURESTRICTRowControl_onTab.OnClose += new EventHandler(FIELDMENURESTRICTRowControl_onTab_OnClose);
             this.FIELDMENURESTRICTRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(FIELDMENURESTRICTRowControl_onTab_OnAfterSave);
-            ((BELLERIA.GUI.Common.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
             tabControlsInited_ = true;
             OnEnd_Loading();        
         }

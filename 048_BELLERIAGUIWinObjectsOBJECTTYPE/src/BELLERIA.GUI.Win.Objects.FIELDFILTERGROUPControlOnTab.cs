@@ -2,11 +2,10 @@ using System.Windows.Forms;
 using System.Data;
 
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.FieldControlRow;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Interfaces;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -134,7 +133,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             typeName_ = "FIELDFILTERGROUP";
             // The layout file depends on the type name, the document mode, the language code and
             // the layout path, so typeName_ must be set before this call.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ShowControl, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
 

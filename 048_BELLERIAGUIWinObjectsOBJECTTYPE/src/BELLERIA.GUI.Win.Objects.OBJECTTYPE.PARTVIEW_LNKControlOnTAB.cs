@@ -2,6 +2,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
@@ -137,7 +138,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // Selection is reported only if the tab already has focus, so a tab that finishes
             // loading in the background does not claim the active item.
             if (this.Focused)
-                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
         }        
 
@@ -146,7 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // The type name must be set before the LayoutHelper is made, because the layout file
             // name is derived from it.
             this.typeName_ = "PARTVIEW_LNK";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             // ExternalRowEditor, SettingsFile and InterfaceResourceSet are copied before Init so
@@ -370,7 +371,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PARTVIEW_LNKControlOnTab));
-            this.rowCollectionControlPARTVIEW_LNK = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlPARTVIEW_LNK = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

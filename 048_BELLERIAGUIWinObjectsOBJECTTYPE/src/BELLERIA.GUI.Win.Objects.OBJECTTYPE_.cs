@@ -7,16 +7,14 @@ using System.IO;
 using System.Windows.Forms;
 
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
+using MessageBox = System.Windows.Forms.MessageBox;
+using ObjectRights = BELLERIA.GUI.Win.Common.ObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -323,7 +321,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// still added, and SetRow then adds no buttons for that type.
 				System.Collections.Generic.List<IGUIRowAction> ra_list_PART = new System.Collections.Generic.List<IGUIRowAction>();
 				IGUIRowAction ra_o_PART = null;
-				ra_o_PART = (IGUIRowAction)SystemUtils.GetAssembly("FD.GUI.Win.ViewBuilder", "GUIRowAction");
+				ra_o_PART = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.ViewBuilder", "GUIRowAction");
 				if (ra_o_PART != null)
 				{
 					ra_list_PART.Add(ra_o_PART);
@@ -331,7 +329,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				action_row.Add("PART", ra_list_PART);
 				System.Collections.Generic.List<IGUIRowAction> ra_list_FIELD = new System.Collections.Generic.List<IGUIRowAction>();
 				IGUIRowAction ra_o_FIELD = null;
-				ra_o_FIELD = (IGUIRowAction)SystemUtils.GetAssembly("FD.GUI.Win.Actions.DefaultValue", "GUIRowAction");
+				ra_o_FIELD = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.DefaultValue", "GUIRowAction");
 				if (ra_o_FIELD != null)
 				{
 					ra_list_FIELD.Add(ra_o_FIELD);
@@ -339,7 +337,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				action_row.Add("FIELD", ra_list_FIELD);
 				System.Collections.Generic.List<IGUIRowAction> ra_list_FIELDFILTERITEM = new System.Collections.Generic.List<IGUIRowAction>();
 				IGUIRowAction ra_o_FIELDFILTERITEM = null;
-				ra_o_FIELDFILTERITEM = (IGUIRowAction)SystemUtils.GetAssembly("FD.GUI.Win.Actions.FieldFilterBuilder", "FilterBuilder");
+				ra_o_FIELDFILTERITEM = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.FieldFilterBuilder", "FilterBuilder");
 				if (ra_o_FIELDFILTERITEM != null)
 				{
 					ra_list_FIELDFILTERITEM.Add(ra_o_FIELDFILTERITEM);
@@ -348,7 +346,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				
 				System.Collections.Generic.List<IGUIRowAction> ra_list_PARTVIEW = new System.Collections.Generic.List<IGUIRowAction>();
 				IGUIRowAction ra_o_PARTVIEW = null;
-				ra_o_PARTVIEW = (IGUIRowAction)SystemUtils.GetAssembly("FD.GUI.Win.Actions.ViewAddJournal", "ViewAddJournalAction");
+				ra_o_PARTVIEW = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.ViewAddJournal", "ViewAddJournalAction");
 				if (ra_o_PARTVIEW != null)
 				{
 					ra_list_PARTVIEW.Add(ra_o_PARTVIEW);
@@ -357,7 +355,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 				System.Collections.Generic.List<IGUIRowAction> ra_list_OBJECTMODE = new System.Collections.Generic.List<IGUIRowAction>();
 				IGUIRowAction ra_o_OBJECTMODE = null;
-				ra_o_OBJECTMODE = (IGUIRowAction)SystemUtils.GetAssembly("FD.GUI.Win.Actions.ModeBuilder", "GUIRowAction");
+				ra_o_OBJECTMODE = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.ModeBuilder", "GUIRowAction");
 				if (ra_o_OBJECTMODE != null)
 				{
 					ra_list_OBJECTMODE.Add(ra_o_OBJECTMODE);
@@ -500,17 +498,17 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             switch (e.ActionType)
             {
 
-                case ActiveItemArgument.ActiveItemType.CollectionControlString:
+                case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                     IRowCollectionControl rc = (IRowCollectionControl)e.ActionObject;
                     SetRowCollection(rc);
                     // Pumps messages so the rebuilt toolbar repaints before the selection handler
                     // returns.
                     System.Windows.Forms.Application.DoEvents();
                     break;
-                case ActiveItemArgument.ActiveItemType.DocumentControlString:
+                case ActiveItemArgument.ActiveItemType.IDocumentControl:
                     SetDocumentControl();
                     break;
-                case ActiveItemArgument.ActiveItemType.RowControlString:
+                case ActiveItemArgument.ActiveItemType.IRowControl:
                     IRowControl rc1 = (IRowControl)e.ActionObject;
                     SetRow(rc1);
                     System.Windows.Forms.Application.DoEvents();
@@ -1505,7 +1503,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 					{
 					}
             }
-            this.documentStatusControlOBJECTTYPE.Localize(localizeParameters);
+            ((IControlLocalizable)this.documentStatusControlOBJECTTYPE).Localize(localizeParameters);
             this.documentControlMain.Localize(localizeParameters);
             this.control_OBJECTTYPE.Localize(localizeParameters);
             this.control_PART.Localize(localizeParameters);

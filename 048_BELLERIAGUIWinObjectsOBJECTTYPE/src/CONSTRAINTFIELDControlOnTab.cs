@@ -6,6 +6,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -138,14 +139,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 //для того чтобы актуализировались глобальные кнопки 
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
         public delegate void OnEndHandler();
 
         //защищенные переменные
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         #region private fields
         private void InitFDControls()
@@ -156,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout file depends on the document mode, the interface language and the session
             // layout path, so each mode and language keeps its own saved layout.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Display, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
 
             // The external-editor setting and the settings file are pushed to the row control

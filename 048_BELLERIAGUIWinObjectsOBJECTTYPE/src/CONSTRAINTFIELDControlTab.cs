@@ -1,8 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.RowCollectionControl;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -136,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             loaded_ = true;
             Refresh();
             if (Focused)
-                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.MAIN_CONTROL, this));
+                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

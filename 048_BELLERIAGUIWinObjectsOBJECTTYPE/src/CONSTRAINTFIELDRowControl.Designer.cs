@@ -14,7 +14,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         public BELLERIA.GUI.Win.Fields.FieldControlEnum fieldControlTheCondition;
 
         public CONSTRAINTFIELDRowControl()
-            : this((BELLERIA.GUI.IGUIObjectManager)null)
+            : this((BELLERIA.GUI.Win.IGUIObjectManager)null)
         {
         }
         

@@ -1,5 +1,6 @@
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 	using System;
     using System.ComponentModel;
     using System.Collections;
@@ -12,9 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Objects;
     using BELLERIA.BLL.Objects.OBJECTTYPE;
-    using BELLERIA.GUI.Win.RowCollection;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.Interfaces;
     /// <summary>
     /// Summary description for RowControl.
     /// </summary>
@@ -244,7 +243,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (DesignMode)
                 return;        
 
-			Rise_OnItemSelect(new ActiveItemArgument( ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 

@@ -5,14 +5,8 @@ using System.Windows.Forms;
 using System.Threading;
 
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.RowCollectionControl;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
@@ -131,7 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
       Refresh();
         // The tab only announces itself as the active item if it already had focus while loading,
         // so a tab that finished loading in the background does not take selection.
-        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -146,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
 
       // The layout file depends on the document mode and the system language, so the same tab can
       // keep a separate saved layout for each mode and language.
-      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TabOnObject, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
       this.SettingsFile = layoutHelper_.FileName;
 
       rowCollectionControlDOCEVENTS.ExternalRowEditor = ExternalRowEditor;

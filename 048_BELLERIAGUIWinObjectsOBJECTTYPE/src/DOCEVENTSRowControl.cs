@@ -9,6 +9,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.BLL.Common.Utils;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -60,9 +61,9 @@ protected string prop_extra_prefix = string.Empty;
 			// collection's document. In that case parentRowCollection must not be null, or this
 			// line throws.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowProperties, "DOCEVENTS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "DOCEVENTS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowProperties, "DOCEVENTS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "DOCEVENTS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			// layoutHelper_ must be assigned before base.Init, because propertiesFileName and
 			// propertiesFullFileName read it and would throw on null.
 			base.Init(guiManager,rowToEdit,parentRowCollection,documentControl,readOnly);
@@ -372,7 +373,7 @@ protected string prop_extra_prefix = string.Empty;
 		{
 			if (this.DesignMode) 
 				return;
-			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveControl, this));
+			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -19,11 +16,11 @@ public class DOCSTATUSControlOnTab : RowCollectionControlBase
         {
         }
         private BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private bool loaded_ = false;
         private System.ComponentModel.IContainer components = null;
 
-        public DOCSTATUSControlOnTab(BELLERIA.GUI.IGUIObjectManager manager, BELLERIA.GUI.Win.Document.IDocumentControl documentControl)
+        public DOCSTATUSControlOnTab(BELLERIA.GUI.Win.IGUIObjectManager manager, BELLERIA.GUI.Win.IDocumentControl documentControl)
             : base(manager)
         {
             documentControl_ = documentControl;
@@ -124,7 +121,7 @@ public class DOCSTATUSControlOnTab : RowCollectionControlBase
                 this.Refresh();
                 // A focused page is reported as the active item again once its data is there.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Page, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         #endregion
@@ -139,7 +136,7 @@ public class DOCSTATUSControlOnTab : RowCollectionControlBase
             typeName_ = "DOCSTATUS";
             // The layout file depends on the type name, the document mode and the interface
             // language, so the row control and this page read their settings from the same file.
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.PieceControlOnTab, typeName_, 
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, 
                 documentControl_.Mode, manager_.LanguageSystemCode,
                 manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
@@ -349,7 +346,7 @@ public class DOCSTATUSControlOnTab : RowCollectionControlBase
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DOCSTATUSControlOnTab));
-            this.rowCollectionControlDOCSTATUS = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlDOCSTATUS = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // rowCollectionControlDOCSTATUS

@@ -178,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// The selection event is raised only when this control holds focus, so a background
 			// load does not take the active item away from another control.
 			if(Focused)
-				Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+				Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 
 		private void InitFDControls()

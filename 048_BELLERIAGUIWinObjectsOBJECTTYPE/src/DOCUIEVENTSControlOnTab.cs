@@ -5,6 +5,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using System.Threading;
@@ -144,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         this.Refresh();
 
         // Послать событие всплытия объекта
-        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ITEM_SELECTED, this));
+        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -158,7 +159,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       typeName_ = "DOCUIEVENTS";
       // Layout file is chosen by card tab type, type name, document mode and interface language,
       // so each combination keeps its own saved grid layout.
-      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.GUI_CARD_TAB_2, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
       this.SettingsFile = layoutHelper_.FileName;
       
       // Grid settings are copied from this tab before Init so that the grid starts with the tab's
@@ -378,7 +379,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DOCUIEVENTSControlOnTab));
-      this.rowCollectionControlDOCUIEVENTS = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(base.GUIObjectManager);
+      this.rowCollectionControlDOCUIEVENTS = new BELLERIA.GUI.Win.RowCollectionControl(base.GUIObjectManager);
       this.labelProcessInfo = new System.Windows.Forms.Label();
       this.SuspendLayout();
       // 

@@ -8,13 +8,14 @@ using BELLERIA.BLL;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
 	/// <summary>
 	///  содержит элтемент DOCUIEVENTSControl
 	/// </summary>
-	public class DOCUIEVENTSControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class DOCUIEVENTSControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		#region delegates
 
@@ -139,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 loaded_ = true;
                 this.Refresh();
                 if(this.Focused)
-                	this.Rise_OnItemSelect(new ActiveItemArgument( ActiveItemArgument.ActiveItemType.GUIEXTERNALROWCOLLECTION, this ));
+                	this.Rise_OnItemSelect(new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ));
             }
         }
         

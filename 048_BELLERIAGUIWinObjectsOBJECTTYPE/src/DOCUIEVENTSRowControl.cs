@@ -38,7 +38,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // passes a null manager; in that case the controls keep their default captions until
             // doLocalize runs later.
             if (!DesignMode && manager != null) {
-                Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
             }
 
           
@@ -50,11 +50,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // parent collection's document instead. parentRowCollection must then be non-null.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "DOCUIEVENTS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "DOCUIEVENTS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "DOCUIEVENTS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "DOCUIEVENTS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             
       
@@ -311,7 +311,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Tells listeners this row is now the active item when focus enters the panel. This is
             // skipped in the designer, where no listeners exist.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 /// <summary>

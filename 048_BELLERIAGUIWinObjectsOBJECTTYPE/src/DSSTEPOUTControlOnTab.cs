@@ -8,10 +8,11 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 
-using IDocumentControl = BELLERIA.GUI.Win.Interfaces.IDocumentControl;
+using IDocumentControl = BELLERIA.GUI.Win.IDocumentControl;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -142,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Selection is only reported when this tab actually has focus. Otherwise an unseen
                 // tab would take over the active item in the editor.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ItemOnFocus, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private IContainer components = null;
@@ -159,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Чтобы было возведение на new, надо грузить до IRowControl
             // Получаем формат
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SpecialLayout,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,
                 this.typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // This control and the inner row control must use the same settings file.
             this.SettingsFile = layoutHelper_.FileName;

@@ -8,8 +8,6 @@ using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.DocumentControl;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -31,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         private System.ComponentModel.IContainer components = null;
 
-        public DSSTEPOUTRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager)
+        public DSSTEPOUTRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
             : base(manager)
         {
             InitializeComponent();
@@ -56,21 +54,21 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         #region Initialization
 
-        public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             // The layout helper must exist before base.Init runs, because propertiesFileName and
             // propertiesFullFileName read it. A new row has no language or session of its own, so
             // both are taken from the parent collection's document, which must then be non-null.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(   
-                                                      BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.document    
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(   
+                                                      BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl    
                                                       , "DSSTEPOUT"
                                                       , string.Empty
                                                       , parentRowCollection.Document.Language
                                                       , parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                                                      BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.document    
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                                                      BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl    
                                                       , "DSSTEPOUT"
                                                       , string.Empty
                                                       , rowToEdit.Language
@@ -274,7 +272,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             // Selection is not raised while the control is hosted in the designer.
             if (DesignMode) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.rowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion

@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ExtenderInterfaceControlOnTab));
-            this.rowCollectionControlExtenderInterface = new RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlExtenderInterface = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -72,7 +72,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         #endregion
 
-        private RowCollection.RowCollectionControl rowCollectionControlExtenderInterface;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlExtenderInterface;
         private System.Windows.Forms.Label labelProcessInfo;
     }
 }

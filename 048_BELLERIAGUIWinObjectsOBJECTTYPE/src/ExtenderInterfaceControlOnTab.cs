@@ -3,11 +3,9 @@ using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -15,7 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     public partial class ExtenderInterfaceControlOnTab : RowCollectionControlBase
     {
         BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         public ExtenderInterfaceControlOnTab()
             : this(null, null)
@@ -116,7 +114,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // finishes loading in the background does not take the active item from another
                 // part of the document.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -128,7 +126,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // Reads documentControl_.Mode, so a null documentControl (as from the parameterless
             // constructor) fails here; call ShowData only on an instance built with a manager and
             // a document control.
-            layoutHelper_ = new Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.DocumentLayout, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
             // The grid takes its external-editor setting from this panel at load time, replacing
             // the designer value; setting ExternalRowEditor after loading does not reach the grid.
@@ -160,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.rowCollectionControlExtenderInterface.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlExtenderInterface_OnAfterRowCollectionSelection);
             this.rowCollectionControlExtenderInterface.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlExtenderInterface_OnItemSelect);
             this.rowCollectionControlExtenderInterface.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(this.rowCollectionControlExtenderInterface_OnLanguageChanged);
-            (this as BELLERIA.GUI.Common.IControlLocalizable).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+            (this as BELLERIA.GUI.Win.IControlLocalizable).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
             // OnEnd_Loading runs under this lock, so the final visibility switch and the loaded_
             // flag are set by one caller at a time.

@@ -8,22 +8,17 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using BELLERIA.Resources;
 
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.RowCollection;
 
-    using BELLERIA.GUI.Common.LocalizeTools;
 
     using BELLERIA.GUI.GUIEvents;
 
 
 
-    using BELLERIA.Common.ExecutionResult;
 
     using BELLERIA.BLL.Common;
 
     using BELLERIA.BLL.Document;
-    using BELLERIA.Common.IconManager;
 
-    using BELLERIA.GUI.Win.Common.MessageBox;
 
     partial class ExtenderInterfaceControlTab
     {

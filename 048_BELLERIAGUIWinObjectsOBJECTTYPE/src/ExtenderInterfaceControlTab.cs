@@ -7,12 +7,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     using BELLERIA.Resources;
 
-    using BELLERIA.Interfaces;
 
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.RowCollection;
-    using BELLERIA.GUI.Win.RowCollectionControlBase;
     using BELLERIA.GUI.GUIEvents;
+    using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
     using BELLERIA.BLL.Document;
@@ -157,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 // The item-select event is raised only when the panel holds focus, so background
                 // loading does not steal the active item.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.mainTreeControl, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()

@@ -2,7 +2,9 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using System.ComponentModel;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -122,7 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // A selection made while loading could not be reported because the list was
                 // hidden; if the tab already has focus, it announces itself as the active row
                 // collection once loading ends.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.rowCollection, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -137,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout file is chosen by view type, type name, document mode, language code and
             // layout path, so the same type can have different layouts per mode and language.
-            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.short_view, this.typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
 
             // Copies the base setting over the designer default of true.
@@ -343,7 +345,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDControlOnTab));
-            this.rowCollectionControlFIELD = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFIELD = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -202,7 +200,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Selection is raised only when this control has focus, so a background load does
                 // not take the active item from another control.
                 if (this.Focused)
-                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.TabChildControl, this));
+                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
 
         }

@@ -4,7 +4,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     {
         public delegate void OnEndHandler();
 
-        private BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl rowCollectionControlFIELDEVENTS;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlFIELDEVENTS;
         private System.Windows.Forms.Label labelProcessInfo;
 
         /// <summary>
@@ -34,7 +34,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDEVENTSControlOnTab));
-            this.rowCollectionControlFIELDEVENTS = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFIELDEVENTS = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -3,15 +3,13 @@ using System.ComponentModel;
 using BELLERIA.GUI.Win.Objects.OBJECTTYPE;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
 
 using System.Windows.Forms;
 using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -135,7 +133,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 Refresh();
                 // The tab is announced as the active item only if it already has focus, so a tab
                 // loading in the background does not take selection.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -146,7 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // language code and the layouts path. A different mode or language therefore keeps its
             // own saved layout.
             layoutHelper_ = new LayoutHelper(
-                                LayoutHelper.LayoutTypeEnum.ObjectTab,
+                                LayoutHelper.LayoutTypeEnum.Grid,
                                 typeName_,
                                 documentControl_.Mode,
                                 manager_.LanguageSystemCode,

@@ -71,8 +71,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             {
                 // With no row to edit, the language and layout path come from the parent
                 // collection's document, so parentRowCollection must not be null in this branch.
-                layoutHelper_ = new Common.LayoutHelper(
-                    Common.LayoutHelper.LayoutTypeEnum.PieceRow, "FIELDEVENTS",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDEVENTS",
                     String.Empty, parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
@@ -80,8 +80,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             {
                 // With a row, its own language and manager path are used, even if a parent
                 // collection is also given.
-                layoutHelper_ = new Common.LayoutHelper(
-                    Common.LayoutHelper.LayoutTypeEnum.PieceRow, "FIELDEVENTS",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDEVENTS",
                     String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
@@ -436,7 +436,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (DesignMode) return;
 
             // Выделяем строку
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion Методы строки ввода, отвечающие за работу интерфейса

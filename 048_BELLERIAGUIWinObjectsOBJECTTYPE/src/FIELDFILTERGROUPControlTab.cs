@@ -5,10 +5,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
@@ -162,7 +159,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Selection is reported only when this control holds focus, so a background load
                 // does not steal the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         /// <summary>

@@ -4,12 +4,9 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
@@ -17,7 +14,7 @@ using BELLERIA.Common;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
-	public class FIELDFILTERGROUPRowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	public class FIELDFILTERGROUPRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
 	{
 		private System.Windows.Forms.Panel OBJECTTYPERowPanelMain;
 
@@ -38,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		public FIELDFILTERGROUPRowControl(BELLERIA.BLL.Document.IGUIObjectManager manager) : base(manager)
+		public FIELDFILTERGROUPRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
 		{
 			// This call is required by the Windows.Forms Designer.
 			InitializeComponent();
@@ -57,11 +54,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             {
                 // With no row to edit, language and layout path come from the parent collection's
                 // document, so parentRowCollection must not be null in that case.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Filter, "FIELDFILTERGROUP", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FIELDFILTERGROUP", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Filter, "FIELDFILTERGROUP", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FIELDFILTERGROUP", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // The layout helper must exist before base.Init, because propertiesFileName and
             // propertiesFullFileName read it and would fail on a null helper.
@@ -243,7 +240,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		{
 			// Selection is not raised inside the designer, where no row or manager is attached.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion

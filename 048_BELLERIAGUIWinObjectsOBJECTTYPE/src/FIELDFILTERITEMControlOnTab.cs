@@ -4,11 +4,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -138,7 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 // Selection is reported to the host only when this tab has focus, so a background
                 // load of a tab that is not shown does not take over the active item.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.rowcollectiontab, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
             
         }
@@ -150,7 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             typeName_ = "FIELDFILTERITEM";
             // Needs a non-null manager and document control. When the parameterless constructor
             // was used, ShowData cannot build the layout.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FORM, typeName_, documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
 
             // The external-editor flag and the settings file are assigned before Init is called
@@ -386,7 +383,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDFILTERITEMControlOnTab));
-            this.rowCollectionControlFIELDFILTERITEM = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFIELDFILTERITEM = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -428,7 +425,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		}
         #endregion
 				
-        private BELLERIA.GUI.Win.RowCollection.RowCollectionControl rowCollectionControlFIELDFILTERITEM;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlFIELDFILTERITEM;
         private System.Windows.Forms.Label labelProcessInfo;
 		#endregion
     }

@@ -9,17 +9,15 @@ using BELLERIA.Common;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Common.IconManager;
 using CommonButtons = BELLERIA.GUI.Win.Common.CommonButtons;
 using ObjectRights = BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {	
@@ -29,7 +27,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 	/// localize). When a field is added or removed, update all of those methods and GetFieldControl
 	/// together.
 	/// </summary>
-	public class FIELDFILTERITEMRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Document.IRowControl
+	public class FIELDFILTERITEMRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 	{
         /// <summary>
         /// The panel is docked to fill the control with AutoScroll on. It holds both field columns
@@ -114,7 +112,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // A new item has no row yet, so its language and layout path come from the parent
                 // collection's document. In this branch parentRowCollection must not be null, or
                 // the call throws before base.Init runs.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Item,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                                                   "FIELDFILTERITEM",
                                                   string.Empty,
                                                   parentRowCollection.Document.Language,
@@ -122,7 +120,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             }
             // Подготовка файлов раскладки элементов единичного объекта
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Item,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                                                   "FIELDFILTERITEM",
                                                   string.Empty,
                                                   rowToEdit.Language,
@@ -480,7 +478,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSequence,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSequence,
                                                                          ((FIELDFILTERITEM)Row).FIELD_Sequence);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlStdLinkFields" + ".FieldCaptionToolTip");
@@ -507,7 +505,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlStdLinkFields,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlStdLinkFields,
                                                                          ((FIELDFILTERITEM)Row).FIELD_StdLinkFields);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlViewColumn" + ".FieldCaptionToolTip");
@@ -534,7 +532,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlViewColumn,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlViewColumn,
                                                                          ((FIELDFILTERITEM)Row).FIELD_ViewColumn);
             // Set after ControlInit so that it overrides whatever read-only state ControlInit
             // derived from ReadOnly. This field stays read-only even in edit mode.
@@ -565,7 +563,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlDestinationField,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlDestinationField,
                                                                          ((FIELDFILTERITEM)Row).FIELD_DestinationField);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlCondition" + ".FieldCaptionToolTip");
@@ -592,7 +590,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlCondition,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlCondition,
                                                                          ((FIELDFILTERITEM)Row).FIELD_Condition);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlPartRef" + ".FieldCaptionToolTip");
@@ -619,7 +617,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlPartRef,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlPartRef,
                                                                          ((FIELDFILTERITEM)Row).FIELD_PartRef);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlFieldRef" + ".FieldCaptionToolTip");
@@ -646,7 +644,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlFieldRef,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlFieldRef,
                                                                          ((FIELDFILTERITEM)Row).FIELD_FieldRef);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlSTDPartFieldRef" + ".FieldCaptionToolTip");
@@ -673,7 +671,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSTDPartFieldRef,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSTDPartFieldRef,
                                                                          ((FIELDFILTERITEM)Row).FIELD_STDPartFieldRef);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlSTDDocumentField" + ".FieldCaptionToolTip");
@@ -700,7 +698,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSTDDocumentField,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSTDDocumentField,
                                                                          ((FIELDFILTERITEM)Row).FIELD_STDDocumentField);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlEnvVariable" + ".FieldCaptionToolTip");
@@ -727,7 +725,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlEnvVariable,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlEnvVariable,
                                                                          ((FIELDFILTERITEM)Row).FIELD_EnvVariable);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlTheStatus" + ".FieldCaptionToolTip");
@@ -754,7 +752,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlTheStatus,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlTheStatus,
                                                                          ((FIELDFILTERITEM)Row).FIELD_TheStatus);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlTXTValue" + ".FieldCaptionToolTip");
@@ -781,7 +779,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlTXTValue,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlTXTValue,
                                                                          ((FIELDFILTERITEM)Row).FIELD_TXTValue);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlIsByDocument" + ".FieldCaptionToolTip");
@@ -808,7 +806,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlIsByDocument,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlIsByDocument,
                                                                          ((FIELDFILTERITEM)Row).FIELD_IsByDocument);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlIsByParent" + ".FieldCaptionToolTip");
@@ -835,7 +833,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlIsByParent,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlIsByParent,
                                                                          ((FIELDFILTERITEM)Row).FIELD_IsByParent);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlIsByParentTree" + ".FieldCaptionToolTip");
@@ -862,7 +860,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlIsByParentTree,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlIsByParentTree,
                                                                          ((FIELDFILTERITEM)Row).FIELD_IsByParentTree);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlOtherXML" + ".FieldCaptionToolTip");
@@ -889,7 +887,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlOtherXML,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlOtherXML,
                                                                          ((FIELDFILTERITEM)Row).FIELD_OtherXML);
             // Инициализация контрола 
             FieldCaptionToolTipDefaultLocalize = resources.GetString("" + "fieldControlComment" + ".FieldCaptionToolTip");
@@ -916,7 +914,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Подписка контрола на изменения поля объекта
             if (documentControl_ != null)
-                (documentControl_ as BELLERIA.GUI.Win.Common.IObjectUISubscriber).SubScribe_Field(Row, fieldControlComment,
+                (documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlComment,
                                                                          ((FIELDFILTERITEM)Row).FIELD_Comment);
 
             // The base runs only after all seventeen controls are registered in FieldControls, so
@@ -939,7 +937,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Entering the panel tells listeners that this item is opened and active. In design
             // mode it returns early, so no event is raised.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Opened, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -30,7 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void InitializeComponent()
 		{
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FIELDMENUControlOnTab));
-            this.rowCollectionControlFIELDMENU = new BELLERIA.GUI.Win.Forms.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFIELDMENU = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -1,6 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Forms;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.BLL.Common;
@@ -131,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 // If the tab already had focus while it loaded, selection is announced now,
                 // because the row list was not ready to announce it earlier.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ItemEnter, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -144,7 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             typeName_ = "FIELDMENU";
 
             // Подгружаем установки по умолчанию для данного контрола BELLERIA
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Tab, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // Both this control and the row list share one layout file, chosen by tab type,
             // document mode and language code.
             SettingsFile = layoutHelper_.FileName;

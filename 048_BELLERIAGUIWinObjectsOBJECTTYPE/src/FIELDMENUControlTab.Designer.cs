@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

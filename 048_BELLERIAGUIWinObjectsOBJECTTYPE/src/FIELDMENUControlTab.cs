@@ -5,20 +5,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
@@ -166,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.FIELDMENURowControl_onTab.Visible = true;
             loaded_ = true;
             Refresh();
-            if (this.Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.rowCollectionControl, this));
+            if (this.Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

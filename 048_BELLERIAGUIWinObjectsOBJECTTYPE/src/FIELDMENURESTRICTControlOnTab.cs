@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -23,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private RowCollectionControl rowCollectionControlFIELDMENURESTRICT;
 		public delegate void OnEndHandler(); 
 		private System.ComponentModel.BackgroundWorker init_worker = null;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 		private bool loaded_ = false;
 		private System.ComponentModel.IContainer components = null;
 		/// <summary>
@@ -126,7 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// has focus, so a background load does not take the selection away from another
 				// control.
 				if (this.Focused)
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.DocumentControl, this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -136,7 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// for this list.
 			typeName_ = "FIELDMENURESTRICT";
 			// подготовка LayoutHelper'а
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.List, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			// The tab and the inner list read and write the same layout file.
 			SettingsFile = layoutHelper_.FileName;
 				

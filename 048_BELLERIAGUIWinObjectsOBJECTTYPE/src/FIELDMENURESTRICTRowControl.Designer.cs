@@ -1,5 +1,5 @@
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
-    public class FIELDMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator {
+    public class FIELDMENURESTRICTRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator {
         /// <summary>
         /// Variable nécessaire au concepteur.
         /// </summary>
@@ -105,7 +105,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
 
         public FIELDMENURESTRICTRowControl() : this(null) {}
 
-        public FIELDMENURESTRICTRowControl(BELLERIA.GUI.IGUIObjectManager manager) : base(manager)
+        public FIELDMENURESTRICTRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
         {
             InitializeComponent();
             if ( ! DesignMode && manager != null ) {
@@ -113,14 +113,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
             }
         }
 
-        public override void Init(BELLERIA.GUI.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly) {
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly) {
             if (rowToEdit == null)
             {
-                this.layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.layoutRow, "FIELDMENURESTRICT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDMENURESTRICT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                this.layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.layoutRow, "FIELDMENURESTRICT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDMENURESTRICT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -292,7 +292,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if (this.DesignMode) return;
-            Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.control, this));
+            Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion

@@ -6,14 +6,9 @@ using System.Collections.Generic;
 using System.Text;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
@@ -21,8 +16,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.Interfaces;
 using BELLERIA.Resources;
 
 
@@ -83,13 +76,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // With no row to edit, the language and layout path come from the parent
                 // collection's document, so parentRowCollection must not be null here. The
                 // "FIELDMENU" key gives every record of this type the same layout file.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FIELDMENU", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FIELDMENU", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // An existing row supplies its own language and session layout path, so the layout
                 // follows the row rather than the parent document.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FIELDMENU", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FIELDMENU", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
 
@@ -403,7 +396,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (this.DesignMode) return;
 			// Entering the panel announces this row control as the active item, so its owner can
 			// track selection.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion ' Event Handlers '

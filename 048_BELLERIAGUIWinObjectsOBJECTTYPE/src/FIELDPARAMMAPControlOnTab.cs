@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Common.Utils;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -129,7 +130,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 				//Каждый контрол должен при загрузке выдавать сигнал о том, что он стал активным
                 if (Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.UserControl, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
 		}
 
@@ -143,7 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			typeName_ = "FIELDPARAMMAP";
 			// Needs documentControl_ and manager_. When the control was built with a null manager,
 			// this throws, so ShowData is only usable on a control that has a manager.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataRow, typeName_, 
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, 
 				documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);				
 
 			SettingsFile = layoutHelper_.FileName;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -151,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				this.FIELDPARAMMAPRowControl_onTab.Visible = true;
 				loaded_ = true;
 				this.Refresh();
-				if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control,this));
+				if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
 			}
 		}
 

@@ -9,6 +9,7 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -229,7 +230,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void panelMain_Enter(object sender, EventArgs e)
 		{
 			if(DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

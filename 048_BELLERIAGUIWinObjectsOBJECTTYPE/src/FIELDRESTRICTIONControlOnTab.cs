@@ -6,10 +6,9 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 
@@ -19,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
    	/// <summary>
  	/// Контрол документов.
 	/// </summary>
-	public class FIELDRESTRICTIONControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class FIELDRESTRICTIONControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
   {
 
 	 
@@ -170,7 +169,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         // The host is told this tab is the active item only if it already holds focus. Otherwise a
         // background load that finishes late would take the selection away from whatever the user
         // moved to.
-        if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentControlBasedControl, this));
+        if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -181,7 +180,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       typeName_ = "FIELDRESTRICTION";
 
       // Создаем хелпер для расстановки контролов и чтения интерфейса
-      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollectionTab, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
 
       // Установить файл с настройками расположения контролов
       this.SettingsFile = layoutHelper_.FileName;
@@ -213,7 +212,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 
 
-      (this.rowCollectionControlFIELDRESTRICTION as BELLERIA.GUI.GUIEvents.IActiveItem).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+      (this.rowCollectionControlFIELDRESTRICTION as BELLERIA.GUI.Win.IActiveItem).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
       this.rowCollectionControlFIELDRESTRICTION.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(rowCollectionControlFIELDRESTRICTION_OnAfterSelection);
       this.rowCollectionControlFIELDRESTRICTION.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(rowCollectionControlFIELDRESTRICTION_OnAfterAdd);
       this.rowCollectionControlFIELDRESTRICTION.OnAfterDelete += new BELLERIA.GUI.GUIEvents.RowCollectionRowInfoEventHandler(rowCollectionControlFIELDRESTRICTION_OnAfterDelete);
@@ -303,7 +302,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // The sender is passed on through an as-cast, so the host receives null if the sender is not
       // an IRowCollectionControl. The same applies to every external start and cancel handler
       // below.
-      Rise_OnAfterRowCollectionSelection(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnAfterRowCollectionSelection(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
@@ -347,32 +346,32 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     private void rowCollectionControlFIELDRESTRICTION_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      Rise_OnExternalCancelAdd(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnExternalCancelAdd(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      Rise_OnExternalCancelEdit(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnExternalCancelEdit(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      Rise_OnExternalCancelView(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnExternalCancelView(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      Rise_OnExternalStartAdd(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnExternalStartAdd(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      Rise_OnExternalStartEdit(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnExternalStartEdit(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      Rise_OnExternalStartView(sender as BELLERIA.GUI.GUIEvents.IRowCollectionControl, e);
+      Rise_OnExternalStartView(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void rowCollectionControlFIELDRESTRICTION_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
@@ -451,7 +450,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     #region Код, автоматически созданный конструктором компонентов
 
-    private BELLERIA.GUI.Win.RowCollection.RowCollectionControl rowCollectionControlFIELDRESTRICTION;
+    private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlFIELDRESTRICTION;
     private System.Windows.Forms.Label labelProcessInfo;
     private System.ComponentModel.IContainer components = null;
 
@@ -462,7 +461,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDRESTRICTIONControlOnTab));
-      this.rowCollectionControlFIELDRESTRICTION = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+      this.rowCollectionControlFIELDRESTRICTION = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
       this.labelProcessInfo = new System.Windows.Forms.Label();
       this.SuspendLayout();
       // 

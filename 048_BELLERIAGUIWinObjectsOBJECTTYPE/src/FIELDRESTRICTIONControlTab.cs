@@ -6,12 +6,11 @@ using System.Diagnostics;
 using System.Threading;
 
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -203,7 +202,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// The item-select event is raised only if this tab already has focus when loading
 			// ends, so a background load does not take over the active item.
 			if (this.Focused)
-                base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 		
 		private void InitFDControls()

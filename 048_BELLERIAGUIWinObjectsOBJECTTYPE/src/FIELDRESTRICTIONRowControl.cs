@@ -52,7 +52,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         // collection's document; parentRowCollection must then be non-null.
         if (rowToEdit == null)
         {
-          layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Form
+          layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
                                            , "FIELDRESTRICTION"
                                            , string.Empty
                                            , parentRowCollection.Document.Language
@@ -60,7 +60,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
         else
         {
-          layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Form
+          layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
                                            , "FIELDRESTRICTION"
                                            , string.Empty
                                            , rowToEdit.Language
@@ -377,7 +377,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         return;
 
       this.Rise_OnItemSelect(new ActiveItemArgument(
-        ActiveItemArgument.ActiveItemType.ItemControl
+        ActiveItemArgument.ActiveItemType.IRowControl
       , this));
     }
 

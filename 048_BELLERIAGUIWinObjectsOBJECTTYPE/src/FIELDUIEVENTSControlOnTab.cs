@@ -5,9 +5,7 @@ using System.Data.SqlTypes;
 using System.Threading;
 using System.Resources;
 
-using localization = BELLERIA.GUI.Common.LocalizeTools;
 using common = BELLERIA.GUI.Win.Common;
-using docCommon = BELLERIA.GUI.Win.Common.Document;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
@@ -46,7 +44,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         
         #endregion BackgroundWorker
         
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         
         // Process of the control's loading
         private bool loaded_ = false;
@@ -170,7 +168,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Selection is announced only if the control already has focus when loading ends;
                 // otherwise the host hears about it through the normal focus path.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlSelect, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -188,7 +186,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout is keyed by control type, document mode, language and the session's
             // layout path, so each combination keeps its own saved grid settings.
-            this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ControlOnTabOnControl
+            this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid
                 , typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
 
             this.SettingsFile = layoutHelper_.FileName;

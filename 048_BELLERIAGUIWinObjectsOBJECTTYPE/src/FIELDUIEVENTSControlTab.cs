@@ -7,26 +7,10 @@ using System.Threading;
 using System.Windows.Forms;  
 
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Objects.OBJECTTYPE;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.DocumentStatusControl;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -180,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			// Selection is raised only when the panel already has focus, so background loading
 			// does not take the active item away from another control.
-			if(this.Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.rowCollection,this));
+			if(this.Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
 		}
 	}
 

@@ -63,10 +63,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // A new row has no row of its own yet, so language and layout path come from the parent
       // collection's document; an existing row supplies them itself.
       if (rowToEdit == null)
-        layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Rowcontrol, "FIELDUIEVENTS", string.Empty,
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDUIEVENTS", string.Empty,
           parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Rowcontrol, "FIELDUIEVENTS", string.Empty,
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FIELDUIEVENTS", string.Empty,
           rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
       // The layout helper is created before base.Init because propertiesFileName and
@@ -317,7 +317,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         return;
 
       // Entering any editor inside the panel marks this row control as the active item.
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     #region PanelMain

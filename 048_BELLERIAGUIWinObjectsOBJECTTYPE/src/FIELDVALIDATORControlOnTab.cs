@@ -4,13 +4,11 @@ using System.Drawing;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollectionWithEditor;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
-  public class FIELDVALIDATORControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+  public class FIELDVALIDATORControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
   {
     public delegate void OnEndHandler();
 
@@ -125,7 +123,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         // The host is told the control is active only if it already had focus while loading, since
         // the selection event could not be raised before the grid existed.
         if (this.Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ACTIVE_CONTROL, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
       }
     }
@@ -139,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
       // The layout file depends on the document mode and the interface language, so each
       // combination keeps its own saved layout.
-      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TAB_CONTROL, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
       SettingsFile = layoutHelper_.FileName;
 
@@ -357,7 +355,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDVALIDATORControlOnTab));
-      this.rowCollectionControlFIELDVALIDATOR = new BELLERIA.GUI.Win.RowCollectionWithEditor.RowCollectionControl(this.GUIObjectManager);
+      this.rowCollectionControlFIELDVALIDATOR = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
       this.labelProcessInfo = new System.Windows.Forms.Label();
       this.SuspendLayout();
       // 
@@ -397,7 +395,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       this.PerformLayout();
     }
 
-    private BELLERIA.GUI.Win.RowCollectionWithEditor.RowCollectionControl rowCollectionControlFIELDVALIDATOR;
+    private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlFIELDVALIDATOR;
     private System.Windows.Forms.Label labelProcessInfo;
   }
 }

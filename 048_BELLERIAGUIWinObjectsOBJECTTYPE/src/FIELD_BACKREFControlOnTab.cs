@@ -8,8 +8,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -37,7 +37,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// </summary>
         BackgroundWorker init_worker = null;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         private RowCollectionControl rowCollectionControlFIELD_BACKREF;
         private Label labelProcessInfo;
@@ -161,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // An item-select event is raised only if this tab already has focus, so a
                 // background load does not steal the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -176,7 +176,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // document mode, language code and layouts path.
             typeName_ = "FIELD_BACKREF";
 
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ControlVertical, typeName_, documentControl_.Mode,
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode,
                                         manager_.LanguageSystemCode,
                                         manager_.SessionInfo.PathLayouts);
 
@@ -418,7 +418,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.OBJECTTYPE.FIELD_BACKREFControlOnTab));
-            this.rowCollectionControlFIELD_BACKREF = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFIELD_BACKREF = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -12,7 +12,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win;
 
 
@@ -102,10 +101,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             // Инициализация цепочки LayoutHelper-ов
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.COMMON, "FIELD_BACKREF",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FIELD_BACKREF",
                     String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.COMMON,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                     "FIELD_BACKREF", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned before base.Init. The propertiesFileName and
@@ -424,7 +423,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (DesignMode) return;
             // Entering the main panel announces this control as the active item, with the VIEW
             // type.
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.VIEW, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #endregion // --- События ---
 

@@ -10,9 +10,8 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControl;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.Resources;
-using BELLERIA.Common.ExecutionResult;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -138,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // loading a tab in the background does not take the active item away from another
                 // control.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 
 
             }
@@ -156,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout file depends on the tab type, document mode, language code and the
             // session's layout path, so each user and language can keep its own grid layout.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Tab, typeName_, documentControl_.Mode,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode,
                 manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
             this.rowCollectionControlFLDDEFAULT.ExternalRowEditor = this.ExternalRowEditor;
@@ -373,7 +372,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FLDDEFAULTControlOnTab));
-            this.rowCollectionControlFLDDEFAULT = new BELLERIA.GUI.Win.RowCollectionControl.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFLDDEFAULT = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

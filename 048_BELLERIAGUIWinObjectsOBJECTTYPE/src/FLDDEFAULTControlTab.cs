@@ -9,6 +9,7 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL;
 using Microsoft.Reporting.WinForms;
@@ -160,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                this.Refresh();
                // The selection event is raised only if this control already has focus, so a
                // background load does not take the active item away from another control.
-               if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DRC, this));
+               if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -23,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		{
 		}
 		private System.ComponentModel.BackgroundWorker init_worker = null;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 		private System.ComponentModel.IContainer components = null;
 		public FldExtendersControlOnTab(IGUIObjectManager manager, IDocumentControl documentControl) : base(manager)
 		{
@@ -112,7 +111,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				Refresh();
 				// Selection is only announced when this tab holds focus, so a background load
 				// finishing on a hidden tab does not steal the host's active item.
-				if (Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+				if (Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		private void InitFDControls()
@@ -121,7 +120,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// built; the same file name is given to both this control and the grid so they read
 			// and save one layout.
 			typeName_ = "FldExtenders";
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollection, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			SettingsFile = layoutHelper_.FileName;
 			rowCollectionControlFldExtenders.ExternalRowEditor = ExternalRowEditor;
 			rowCollectionControlFldExtenders.SettingsFile = layoutHelper_.FileName;

@@ -67,7 +67,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 if (localizeParameters_in != null) laterDoLocalize();
 
-                this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, false, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false));
 
                 FldExtendersControl.OnLanguageChanged +=
                      new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
@@ -136,7 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 Refresh();
 
-                if (Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ItemSingle, this));
+                if (Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -160,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             FldExtendersControl.OnExternalStartEdit += new GUI.GUIEvents.RowEventHandler(FldExtendersControl_OnExternalStartEdit);
             FldExtendersControl.OnExternalStartView += new GUI.GUIEvents.RowEventHandler(FldExtendersControl_OnExternalStartView);
 
-            this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
 
             FldExtendersControl.ShowData();
 
@@ -189,7 +189,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             FldExtendersRowControl_onTab.OnClose += new EventHandler(FldExtendersRowControl_onTab_OnClose);
             FldExtendersRowControl_onTab.OnAfterSave += new GUI.GUIEvents.RowEventHandler(FldExtendersRowControl_onTab_OnAfterSave);
 
-            this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
 
             tabControlsInited_ = true;
 

@@ -7,6 +7,7 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -55,11 +56,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// collection's document; the parent collection must then be non-null.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.CollaborativeObject, "FldExtenders", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FldExtenders", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.CollaborativeObject, "FldExtenders", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FldExtenders", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// The layout helper must exist before base.Init runs, because the settings file name
 			// properties read it.
@@ -275,7 +276,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				return;
 			// Entering the panel reports this piece as the active item; skipped in the designer,
 			// where there is no surrounding document.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Piece, this)); 
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this)); 
 		}
 
 		#endregion
@@ -546,7 +547,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 					// Creates a whole row control through its parameterless constructor just to
 					// read one field editor from it; a manager-less instance skips localization in
 					// its constructor.
-					BELLERIA.GUI.Win.Fields.IRowControl ctl =(BELLERIA.GUI.Win.Fields.IRowControl)asm.CreateInstance(name);
+					BELLERIA.GUI.Win.IRowControl ctl =(BELLERIA.GUI.Win.IRowControl)asm.CreateInstance(name);
 					if (ctl!=null)
 					{
 						// Null when no type matches, when creation fails, or when the field name

@@ -9,15 +9,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using RC = BELLERIA.Resources;
@@ -66,7 +58,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 				// At construction the control is localized with the current application culture,
 				// before any data is loaded.
-				Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+				Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
 
 									
 			}
@@ -184,7 +176,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// Item selection is raised only when this tab holds focus, so loading a tab in the
 				// background does not take the active item from another one.
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Marker, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		
@@ -203,7 +195,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// The layout file depends on the type name, the document control's mode, the system
 			// language code and the session's layout path. Changing any of these picks a different
 			// file.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.QueryResult, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
 			#region макеты
 
@@ -249,7 +241,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			rowCollectionControlINSTANCEVALIDATOR.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(rowCollectionControlINSTANCEVALIDATOR_OnItemSelect);
 			rowCollectionControlINSTANCEVALIDATOR.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlINSTANCEVALIDATOR_OnLanguageChanged);
 			
-			((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+			((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
 			// OnEnd_Loading is entered under a lock on this instance, and that lock is still held
 			// while Invoke waits for the UI thread.
@@ -269,7 +261,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// Локализует интерфейс.
 		/// </summary>
 		/// <param name="localizeParameters">Параметры локализации.</param>
-		protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			ComponentResourceManager resources = new ComponentResourceManager(typeof(INSTANCEVALIDATORControlOnTab));
 			
@@ -424,7 +416,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void InitializeComponent()
 		{
             ComponentResourceManager resources = new ComponentResourceManager(typeof(INSTANCEVALIDATORControlOnTab));
-            this.rowCollectionControlINSTANCEVALIDATOR = new BELLERIA.GUI.Win.RowCollectionControl.RowCollectionControl(base.GUIObjectManager);
+            this.rowCollectionControlINSTANCEVALIDATOR = new BELLERIA.GUI.Win.RowCollectionControl(base.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             base.SuspendLayout();
             resources.ApplyResources(this.rowCollectionControlINSTANCEVALIDATOR, "rowCollectionControlINSTANCEVALIDATOR");
@@ -455,7 +447,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             base.PerformLayout();
         }
 
-        private BELLERIA.GUI.Win.RowCollectionControl.RowCollectionControl rowCollectionControlINSTANCEVALIDATOR;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlINSTANCEVALIDATOR;
         private System.Windows.Forms.Label labelProcessInfo;
 
         #endregion

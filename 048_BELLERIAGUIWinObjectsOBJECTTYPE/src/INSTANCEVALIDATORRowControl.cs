@@ -1,6 +1,6 @@
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
-    public class INSTANCEVALIDATORRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+    public class INSTANCEVALIDATORRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
     {
         private System.Windows.Forms.Panel OBJECTTYPERowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlRow fieldControlTarget;
@@ -35,12 +35,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // A new record has no row yet, so language and layout path come from the parent
                 // collection's document. In that case parentRowCollection must not be null, or
                 // this line throws.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Control, "INSTANCEVALIDATOR", string.Empty
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "INSTANCEVALIDATOR", string.Empty
                     , parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Control, "INSTANCEVALIDATOR", string.Empty
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "INSTANCEVALIDATOR", string.Empty
                     , rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // propertiesFileName and propertiesFullFileName both read layoutHelper_. It is
@@ -293,7 +293,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // Entering the main panel raises item selection for this whole control. Focus moving
             // between fields inside the panel does not raise it again.
             Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-                BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control
+                BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl
                 , this));
         }
 

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using System.ComponentModel;
 using System.Threading;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 #endregion
 
@@ -45,7 +46,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			{
 				rowCollectionControlMETHODRESTRICTION.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
 				Localize(
-					new BELLERIA.GUI.Win.Common.LocalizeParameters
+					new BELLERIA.GUI.Win.LocalizeParameters
 					(
 					Application.CurrentCulture,
 					true,
@@ -154,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// The selection event goes to the host only when this page has focus. A page
 				// loaded in the background does not take over the active item.
 				if (Focused)
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.GRID, this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		
@@ -169,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// typeName_ selects the layout file that LayoutHelper resolves for this row type in
 			// the document's mode and language.
 			typeName_ = "METHODRESTRICTION";
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			// The page and the grid share one settings file, so both read and write the same
 			// layout.
 			this.SettingsFile = layoutHelper_.FileName;
@@ -244,7 +245,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			// Second localization pass, with the interface flag false and the system's
 			// multi-language setting, now that the grid has been initialized.
-			this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+			this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
 			// The end-of-loading step runs under a lock on this instance.
 			lock (this)
@@ -300,7 +301,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		{
 			// The sender is cast to IRowCollectionControl, so this handler expects to be raised
 			// only by the grid, which is the only control that subscribes it.
-			Rise_OnAfterRowCollectionSelection((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
@@ -340,32 +341,32 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 		private void rowCollectionControlMETHODRESTRICTION_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelAdd((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelEdit((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelView((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnExternalCancelView((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartAdd((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnExternalStartAdd((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartEdit((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnExternalStartEdit((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartView((BELLERIA.BLL.Document.IRowCollectionControl) sender, e); 
+			Rise_OnExternalStartView((BELLERIA.GUI.Win.IRowCollectionControl) sender, e); 
 		}
 
 		private void rowCollectionControlMETHODRESTRICTION_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)

@@ -14,8 +14,6 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -52,10 +50,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
 		{
             if (rowToEdit == null)
-                layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FormLayout,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "METHODRESTRICTION", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FormLayout,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "METHODRESTRICTION", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -227,7 +225,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         

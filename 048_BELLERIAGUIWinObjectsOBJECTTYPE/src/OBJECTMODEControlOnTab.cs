@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 #endregion
 
@@ -28,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
 
         private System.ComponentModel.BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private bool loaded_ = false;
 
         public OBJECTMODEControlOnTab(BELLERIA.GUI.Win.IGUIObjectManager manager, IDocumentControl documentControl)
@@ -140,7 +141,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // The tab reports itself as the active item only if it already had focus while
                 // loading. Otherwise the host is not told about the selection, because the grid
                 // was hidden when focus arrived.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -153,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // The layout file depends on the type name, the document mode, the language code and
             // the session's layout path. The same file name is given to both this tab and the grid
             // so they share settings.
-            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Tab, this.typeName_, this.documentControl_.Mode, base.manager_.LanguageSystemCode, base.manager_.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, this.documentControl_.Mode, base.manager_.LanguageSystemCode, base.manager_.SessionInfo.PathLayouts);
             base.SettingsFile = this.layoutHelper_.FileName;
 
             // This replaces the designer's ExternalRowEditor = true with the base class's value.

@@ -13,6 +13,7 @@ using BELLERIA.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 /// Типовой шаблон кода - генерируется автоматически
 /// Коллекция элеменов:
@@ -137,7 +138,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 this.OBJECTMODERowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -4,7 +4,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 
@@ -86,12 +85,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			{
         // The layout helper must exist before base.Init, because propertiesFileName and
         // propertiesFullFileName read layoutHelper_ and would fail on null.
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "OBJECTMODE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "OBJECTMODE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
         base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 			}
 			else
 			{
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "OBJECTMODE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "OBJECTMODE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
         base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
       }
 		}
@@ -384,7 +383,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				return;
 			// Entering the panel reports this row control as the active item. This is suppressed
 			// in the designer, where there is no live owner.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, (object)this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, (object)this));
 		}
 
     protected override System.Windows.Forms.Panel PanelMain

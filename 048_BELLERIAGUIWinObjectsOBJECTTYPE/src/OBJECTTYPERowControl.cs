@@ -4,20 +4,19 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.BLL.Objects.Common;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using System.ComponentModel;
-using BELLERIA.Interfaces;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
 	/// <summary>
 	/// Этот класс реализует контрол строки OBJECTTYPE
 	/// </summary>
-	public class OBJECTTYPERowControl : BELLERIA.GUI.Win.RowCollectionControlBase.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	public class OBJECTTYPERowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
 	{
 		/// <summary>
 		/// Parameterless form used by the designer. It chains to the manager constructor with null.
@@ -58,15 +57,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// collection's document, so parentRowCollection must then be non-null.
 		/// </summary>
 		public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit,
-			BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.BLL.Objects.Common.IDocumentControl documentControl, bool readOnly)
+			BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
 			// A new row has no language or manager of its own yet, so the parent document supplies
 			// them. An existing row supplies its own, which keeps the layout in step with that
 			// row's language.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "OBJECTTYPE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "OBJECTTYPE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "OBJECTTYPE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "OBJECTTYPE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
 
@@ -490,7 +489,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if (this.DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW_ACTIVE, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 

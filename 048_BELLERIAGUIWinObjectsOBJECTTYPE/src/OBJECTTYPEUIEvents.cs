@@ -1,8 +1,6 @@
-using BELLERIA.Interfaces;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {

@@ -6,9 +6,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI;
     using BELLERIA.GUI.GUIEvents;
+    using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
     using BELLERIA.GUI.Win;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.Interfaces;
+    using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
     public class PARTCOLLMENUControlOnTab : RowCollectionControlBase
     {
@@ -151,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Selection is raised only when this control has focus. A tab that loads in the
                 // background while another item is active does not take over the host's active
                 // item.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveItemChanged, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         } // OnEnd_Loading
 
@@ -164,7 +165,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // together choose the layout file. A change to any of them means a different file is
             // used.
             typeName_ = "PARTCOLLMENU";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutOnTab,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,
                 typeName_,
                 documentControl_.Mode,
                 manager_.LanguageSystemCode,

@@ -3,13 +3,9 @@ using System.ComponentModel;
 using System.Threading;
 using Microsoft.Reporting.WinForms;
 using BELLERIA.BLL.Common.Utils;
-using BELLERIA.Common.IconManager;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -20,7 +16,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     {
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         #region Constructors
 
@@ -147,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Selection is raised only if this tab holds focus when loading ends, so a tab
                 // loaded in the background does not take over the active item from whatever the
                 // user is working in.
-                if (Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Document, this));
+                if (Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -157,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout file name depends on the type name, the document mode, the language and
             // the session layout path, so each combination of these has its own settings file.
-            layoutHelper_ = new LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.TableLayout, typeName_, documentControl_.Mode,
+            layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode,
                                                 manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
             SettingsFile = layoutHelper_.FileName;

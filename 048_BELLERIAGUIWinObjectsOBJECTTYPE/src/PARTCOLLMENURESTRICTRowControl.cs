@@ -8,6 +8,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -46,11 +47,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			{
 				// The layout is looked up by the row type name "PARTCOLLMENURESTRICT" with an
 				// empty variant.
-				layoutHelper_= new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "PARTCOLLMENURESTRICT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_= new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PARTCOLLMENURESTRICT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_= new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "PARTCOLLMENURESTRICT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_= new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PARTCOLLMENURESTRICT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -215,7 +216,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			{
 				return;
 			}
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.piece, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

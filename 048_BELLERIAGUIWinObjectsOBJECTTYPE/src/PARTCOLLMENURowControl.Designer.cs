@@ -5,12 +5,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     using System.Windows.Forms;
 
     using BELLERIA.GUI.Win.Fields;
-    using BELLERIA.GUI.Win.Interfaces;
 
     /// <summary>
     /// Summary description for PARTCOLLMENURowControl.
     /// </summary>
-    public class PARTCOLLMENURowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+    public class PARTCOLLMENURowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
     {
         private Panel OBJECTTYPERowPanelMain;
 
@@ -39,7 +38,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        public PARTCOLLMENURowControl(BELLERIA.GUI.Win.Interfaces.IGUIObjectManager manager)
+        public PARTCOLLMENURowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
             : base(manager)
         {
             // This call is required by the Windows.Forms Designer.
@@ -49,22 +48,22 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 this.Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
         }
 
-        public override void Init(BELLERIA.GUI.Win.Interfaces.IGUIManager guiManager,
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager,
       BELLERIA.BLL.Document.IRow rowToEdit,
       BELLERIA.BLL.Document.IRowCollection parentRowCollection,
-      BELLERIA.GUI.Win.Interfaces.IDocumentControl documentControl,
+      BELLERIA.GUI.Win.IDocumentControl documentControl,
       bool readOnly)
         {
             if (rowToEdit is null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.atEdit,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "PARTCOLLMENU",
                     string.Empty,
                     parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.atEdit,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "PARTCOLLMENU",
                     string.Empty,
                     rowToEdit.Language,
@@ -484,7 +483,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (DesignMode)
                 return;
 
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.atControl, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain
@@ -498,7 +497,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// <summary>
         /// Evaluates all localizable properties of PARTCOLLMENURowControl.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.Win.Interfaces.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
 

@@ -5,12 +5,13 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
   public class PARTControlOnTab : RowCollectionControlBase
   {
-    protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+    protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
     private BackgroundWorker init_worker = null;
     private bool loaded_ = false;
     private TreeCollectionControl treeCollectionControlPART;
@@ -96,7 +97,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // the layout. The same layout file then serves as the settings file for this control and for
       // the tree.
       this.typeName_ = "PART";
-      this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Tab, this.typeName_, this.documentControl_.Mode,
+      this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, this.documentControl_.Mode,
         this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
       this.SettingsFile = this.layoutHelper_.FileName;
       // This overrides the designer's ExternalRowEditor value with the base class's value. It must
@@ -187,7 +188,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     private void treeCollectionControlPART_OnAfterRowCollectionSelection(object sender, BELLERIA.GUI.GUIEvents.RowCollectionEventArgument e)
     {
       // When the sender is not an IRowCollectionControl, the as cast passes null on to the base.
-      this.Rise_OnAfterRowCollectionSelection(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnAfterRowCollectionSelection(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void treeCollectionControlPART_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
@@ -224,32 +225,32 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     {
       // Same cast as above; the external events pass null when the sender is not an
       // IRowCollectionControl.
-      this.Rise_OnExternalCancelAdd(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnExternalCancelAdd(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void treeCollectionControlPART_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      this.Rise_OnExternalCancelEdit(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnExternalCancelEdit(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void treeCollectionControlPART_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      this.Rise_OnExternalCancelView(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnExternalCancelView(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void treeCollectionControlPART_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      this.Rise_OnExternalStartAdd(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnExternalStartAdd(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void treeCollectionControlPART_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      this.Rise_OnExternalStartEdit(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnExternalStartEdit(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
 
     private void treeCollectionControlPART_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
     {
-      this.Rise_OnExternalStartView(sender as BELLERIA.GUI.Common.IRowCollectionControl, e);
+      this.Rise_OnExternalStartView(sender as BELLERIA.GUI.Win.IRowCollectionControl, e);
     }
     
     private void treeCollectionControlPART_OnLanguageChanged(object sender, LanguageChangedArgument e)

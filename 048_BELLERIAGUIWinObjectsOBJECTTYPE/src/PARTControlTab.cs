@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -254,7 +252,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         // The item-select event is raised only if this control already has focus, so a background
         // load does not take the selection away from another control.
         if (Focused)
-          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.InternalChild, this));
+          Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

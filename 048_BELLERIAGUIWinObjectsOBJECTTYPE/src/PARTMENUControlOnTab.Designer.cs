@@ -8,6 +8,8 @@ using BELLERIA.BLL.Document;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
 	public class PARTMENUControlOnTab : RowCollectionControlBase
@@ -123,14 +125,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 loaded_ = true;
                 this.Refresh();
                 if(this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentControlObject, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
         private void InitFDControls()
         {
         typeName_ = "PARTMENU";
-        this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowLayout,
+        this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,
                                                typeName_,
                                                documentControl_.Mode,
                                                manager_.LanguageSystemCode,

@@ -160,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				
 				// Notifies listeners of the active item only if focus arrived while loading was
 				// still in progress.
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Focused, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

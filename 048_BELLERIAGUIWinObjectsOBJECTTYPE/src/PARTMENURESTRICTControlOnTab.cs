@@ -9,15 +9,14 @@ using System.Threading;
 using Microsoft.Reporting.WinForms;
 
 
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Objects;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.Resources;
 
 
@@ -145,7 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// when loading finishes. A tab focused earlier gets no other notice from this
 				// method.
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveType, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -157,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             
             // The layout file depends on the document mode, the language and the session's layout
             // path. The same file is used as this tab's SettingsFile and the grid's SettingsFile.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Object, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
             SettingsFile = layoutHelper_.FileName;
 			

@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
-using TreeCollectionLib;
-using static BELLERIA.GUI.Win.Common.LayoutHelper;
+using static BELLERIA.BLL.Common.LayoutHelper;
 using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -13,7 +12,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 	/// <summary>
 	/// CustomPARTMENURESTRICTRowControl.
 	/// </summary>
-	public class PARTMENURESTRICTRowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+	public class PARTMENURESTRICTRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
         #region Designer generated code
         private System.Windows.Forms.Panel OBJECTTYPERowPanelMain;
@@ -50,7 +49,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// and for the parameterless constructor, which passes a null manager.
 			if (!DesignMode && manager != null)
 			{
-				this.Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(Application.CurrentCulture, false, true, false));
+				this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false));
 			}
 		}
                
@@ -58,15 +57,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// The layout helper is built before base.Init runs, so propertiesFileName and
         /// propertiesFullFileName, which both read layoutHelper_, have a value from this point on.
         /// </summary>
-        public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             // A null rowToEdit means a new row. Language and layout path then come from the parent
             // collection's document, so parentRowCollection must not be null in that case.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutTypeEnum.Row, "PARTMENURESTRICT", string.Empty,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutTypeEnum.RowControl, "PARTMENURESTRICT", string.Empty,
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutTypeEnum.Row, "PARTMENURESTRICT", string.Empty,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutTypeEnum.RowControl, "PARTMENURESTRICT", string.Empty,
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
        
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -273,7 +272,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		{
 			if (DesignMode) return;
 			// Entering any part of the panel marks this row control as the active row item.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowItem, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion
@@ -289,7 +288,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// The constructor calls this before Init, when Row is still null. That is why the row's
 		/// SummaryTemplate is only set when a row is present.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PARTMENURESTRICTRowControl));

@@ -6,24 +6,16 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Common.ObjectRights;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -96,12 +88,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // Создаем пустую строку, задавая в качестве параметров в конструкторе parentRowCollection.Document.Language, 
                 // parentRowCollection.Document.Manager.SessionInfo.PathLayouts. Связано с тем, что свойств Row.Language
                 // и Manager нет в несозданной строке.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "PARTMENU", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PARTMENU", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             } else {
                 // An existing row supplies its own language and layout path. A new row does not
                 // have them yet, so the branch above takes them from the parent collection's
                 // document. In that case parentRowCollection must not be null.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "PARTMENU", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PARTMENU", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // 2. Вызвать прародителя, который отработает стандартную инициализацию
@@ -430,7 +422,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (DesignMode)
                 return;
             // Entering the panel reports this row control as the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

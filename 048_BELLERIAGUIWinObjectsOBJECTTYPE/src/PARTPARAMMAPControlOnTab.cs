@@ -3,14 +3,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL.Objects;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -156,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // The host is told this tab is the active item only if it already has focus, since
                 // a focus change made during loading would have fired before the grid existed.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         #endregion
@@ -170,7 +171,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // The layout depends on the document mode, the language code and the layout path, so
             // documentControl_ and manager_ must be non-null before loading; the parameterless
             // constructor passes null for both and cannot be loaded.
-            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TabPageControl, this.typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
 
             //Инициализация RowCollectionControl

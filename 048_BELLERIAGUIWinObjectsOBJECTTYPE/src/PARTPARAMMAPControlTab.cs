@@ -13,7 +13,6 @@ using BELLERIA.GUI.Common;
 
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -158,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 // The item-select event is raised only when this panel already has focus, so a
                 // background load does not steal the active item from another control.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -92,7 +92,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // edited row when there is one. For a new entry (rowToEdit null) they come from the
             // parent collection's document instead. If both rowToEdit and parentRowCollection are
             // null, this line throws before anything is initialised.
-            BELLERIA.GUI.Win.Common.LayoutHelper lh = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Window, "PART", "", (rowToEdit == null ? parentRowCollection.Document.Language : rowToEdit.Language), (rowToEdit == null ? parentRowCollection.Document.Manager.SessionInfo.PathLayouts : rowToEdit.Manager.SessionInfo.PathLayouts));
+            BELLERIA.BLL.Common.LayoutHelper lh = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PART", "", (rowToEdit == null ? parentRowCollection.Document.Language : rowToEdit.Language), (rowToEdit == null ? parentRowCollection.Document.Manager.SessionInfo.PathLayouts : rowToEdit.Manager.SessionInfo.PathLayouts));
             layoutHelper_ = lh;
             // Runs after layoutHelper_ is set. Anything the base reads from the properties file
             // names depends on that order.
@@ -593,7 +593,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 return;
             // Entering the main panel, or any field inside it, reports this row control as the
             // active item to subscribers.
-            ActiveItemArgument aia = new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this);
+            ActiveItemArgument aia = new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this);
             Rise_OnItemSelect(aia);
         }
 

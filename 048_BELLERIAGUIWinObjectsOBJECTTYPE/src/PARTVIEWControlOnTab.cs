@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -137,7 +138,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// when loading ends, since the focus may have arrived while the rows were still
 				// loading.
 				if(Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Document, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -153,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			// The layout file depends on the type name, the document mode, the language code and
 			// the session layout path, so each combination keeps its own saved layout.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			this.SettingsFile = layoutHelper_.FileName;
 
 			rowCollectionControlPARTVIEW.ExternalRowEditor = this.ExternalRowEditor;
@@ -367,7 +368,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void InitializeComponent()
 		{
 			ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PARTVIEWControlOnTab));
-			this.rowCollectionControlPARTVIEW = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(GUIObjectManager);
+			this.rowCollectionControlPARTVIEW = new BELLERIA.GUI.Win.RowCollectionControl(GUIObjectManager);
 			this.labelProcessInfo = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 

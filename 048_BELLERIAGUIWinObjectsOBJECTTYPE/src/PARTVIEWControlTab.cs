@@ -212,7 +212,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         this.loaded_ = true;
         this.Refresh();
         if (this.Focused)
-          Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Panel,this));
+          Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
       }
     }
     /// <summary>

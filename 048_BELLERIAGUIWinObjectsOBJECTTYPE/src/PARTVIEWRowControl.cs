@@ -9,6 +9,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE 
 { 
@@ -59,9 +60,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// parent collection's document, so parentRowCollection must then be non-null.
 			// Otherwise they come from the row itself.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Piece, "PARTVIEW", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PARTVIEW", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Piece, "PARTVIEW", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "PARTVIEW", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// The layout helper is created before base.Init, so anything base.Init reads through
 			// propertiesFileName or propertiesFullFileName already has a helper.
@@ -345,7 +346,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		{
 			if (DesignMode)
 				return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

@@ -3,8 +3,8 @@ using System;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
-	public class PARTVIEW_LNKRowControl : PieceRowControlBase,
-		BELLERIA.GUI.Win.Common.IControlLocalizator
+	public class PARTVIEW_LNKRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase,
+		BELLERIA.GUI.Win.IControlLocalizator
 	{
 		private System.Windows.Forms.Panel OBJECTTYPERowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlRow fieldControlTheView;
@@ -20,7 +20,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		protected string prop_extra_prefix = string.Empty;
 		private System.ComponentModel.IContainer components = null;
 
-		public PARTVIEW_LNKRowControl(BELLERIA.GUI.Common.IGUIObjectManager manager)
+		public PARTVIEW_LNKRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
 			: base(manager)
 		{
 			InitializeComponent();
@@ -28,16 +28,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			if (!DesignMode) // Т.к. это правило магическое (как заклинание)
 			{
 				if (manager != null)
-					Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+					Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 			}
 		}
 
-		public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit,
-			BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit,
+			BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
 					"PARTVIEW_LNK",
 					string.Empty,
 					parentRowCollection.Document.Language,
@@ -45,7 +45,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			}
 			else
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
 					"PARTVIEW_LNK",
 					string.Empty,
 					rowToEdit.Language,
@@ -170,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)(((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_TheView)).Name, fieldControlTheView);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field
 				(Row, fieldControlTheView, ((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_TheView);
 			toolTipCaption = iRes.GetString("fieldControlTheJoinSource.FieldCaptionToolTip");
 			toolTipEdit = iRes.GetString("fieldControlTheJoinSource.FieldEditToolTip");
@@ -188,7 +188,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)(((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_TheJoinSource)).Name, fieldControlTheJoinSource);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field
 				(Row, fieldControlTheJoinSource, ((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_TheJoinSource);
 			toolTipCaption = iRes.GetString("fieldControlRefType.FieldCaptionToolTip");
 			toolTipEdit = iRes.GetString("fieldControlRefType.FieldEditToolTip");
@@ -206,7 +206,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)(((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_RefType)).Name, fieldControlRefType);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field
 				(Row, fieldControlRefType, ((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_RefType);
 			toolTipCaption = iRes.GetString("fieldControlTheJoinDestination.FieldCaptionToolTip");
 			toolTipEdit = iRes.GetString("fieldControlTheJoinDestination.FieldEditToolTip");
@@ -224,7 +224,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)(((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_TheJoinDestination)).Name, fieldControlTheJoinDestination);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field
 				(Row, fieldControlTheJoinDestination, ((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_TheJoinDestination);
 			toolTipCaption = iRes.GetString("fieldControlHandJoin.FieldCaptionToolTip");
 			toolTipEdit = iRes.GetString("fieldControlHandJoin.FieldEditToolTip");
@@ -242,7 +242,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)(((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_HandJoin)).Name, fieldControlHandJoin);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field
 				(Row, fieldControlHandJoin, ((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_HandJoin);
 			toolTipCaption = iRes.GetString("fieldControlSEQ.FieldCaptionToolTip");
 			toolTipEdit = iRes.GetString("fieldControlSEQ.FieldEditToolTip");
@@ -260,7 +260,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)(((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_SEQ)).Name, fieldControlSEQ);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field
 				(Row, fieldControlSEQ, ((BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW_LNK)Row).FIELD_SEQ);
 			base.ControlCollectionInit();
 		}
@@ -315,7 +315,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			if (DesignMode) return;
 
 			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument
-				(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+				(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain
@@ -329,7 +329,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// <summary>
 		/// Создание собственного списка ресурсов и его локализация.
 		/// </summary>
-		protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{
 			base.doLocalize(localizeParameters);
 			System.ComponentModel.ComponentResourceManager iRes =

@@ -4,12 +4,14 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 
 using System.Threading;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -137,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // The host is told this section is the active item only if focus came here while
                 // loading was still going on.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Section, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -148,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout file name depends on the type name, the document mode, the language code
             // and the session layout path. Changing any of them selects a different settings file.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Edit, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             // These settings are assigned before Init, so the list already has its editor mode,

@@ -7,12 +7,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -33,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// </summary>
 		private System.ComponentModel.BackgroundWorker init_worker = null;
          
-    	protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+    	protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private bool loaded_ = false;
 
         private System.ComponentModel.IContainer components = null;
@@ -138,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// The tab may have received focus while the list was still hidden. Raising
 				// selection here tells the host about this control once its contents are visible.
 				if (Focused) 
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		private void InitFDControls()
@@ -147,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             	
 			// The layout file is chosen by type name, document mode and interface language. The
 			// same file path becomes the settings file for both this tab and the inner list.
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.TabContent, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
 			rowCollectionControlROWCOLLEVENTS.ExternalRowEditor = ExternalRowEditor;

@@ -7,6 +7,7 @@ using System.Threading;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -91,7 +92,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.Refresh();
             // Selection is raised only when this control has focus, so a background load does not
             // steal the active item.
-            if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ACT_CHILD, this));
+            if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         public ROWCOLLEVENTSControlTab()
@@ -258,7 +259,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// <summary>
         /// Parameters are kept so they can be reapplied once the child controls exist.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             localizeParameters_in = localizeParameters;
 

@@ -7,19 +7,13 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Controls;
 using BELLERIA.GUI.Win.Fields;
-using DBCommon = BELLERIA.GUI.Win.Resources.DBCommon;
-using DBStrings = BELLERIA.GUI.Win.Resources.DBStrings;
 using IRow = BELLERIA.BLL.Document.IRow;
 using BELLERIA.BLL.Common;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.RowCollection;
 using System.ComponentModel;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -69,9 +63,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// from the parent collection's document, so parentRowCollection must be non-null in
 			// that case.
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Form, "ROWCOLLEVENTS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "ROWCOLLEVENTS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Form, "ROWCOLLEVENTS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "ROWCOLLEVENTS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// The layout helper must exist before base.Init runs, because propertiesFileName and
 			// propertiesFullFileName read it.
@@ -335,7 +329,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 			// Tells the host that this row control became the active item when focus enters the
 			// main panel.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain { get { return this.OBJECTTYPERowPanelMain; } }

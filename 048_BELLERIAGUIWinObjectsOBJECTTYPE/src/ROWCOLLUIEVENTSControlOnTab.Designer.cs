@@ -32,7 +32,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ROWCOLLUIEVENTSControlOnTab));
-			this.rowCollectionControlROWCOLLUIEVENTS = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(this.GUIObjectManager);
+			this.rowCollectionControlROWCOLLUIEVENTS = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
 			this.labelProcessInfo = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			// 
@@ -73,7 +73,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		}
 
 		#endregion
-		private BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl rowCollectionControlROWCOLLUIEVENTS;
+		private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlROWCOLLUIEVENTS;
 		private Label labelProcessInfo;
 	}
 }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -123,7 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				Refresh();
 				// Selection is raised only when this control holds focus, so a tab that finished
 				// loading in the background does not take over the active item.
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.QueriumObjectQMigrationControl, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
 			}
 		}
@@ -139,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void InitFDControls()
 		{
 			typeName_ = "ROWCOLLUIEVENTS";
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Document, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
 			SettingsFile = layoutHelper_.FileName;
 

@@ -120,7 +120,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
                 loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -8,16 +8,9 @@ using System.Data.Common;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
-using TreeNode = BELLERIA.BLL.Document.TreeNode;
 using IRow = BELLERIA.BLL.Document.IRow;
 using IField = BELLERIA.BLL.Document.IField;
-using IIndex = BELLERIA.BLL.Document.IIndex;
-using IParam = BELLERIA.BLL.Document.IParam;
-using IDocs = BELLERIA.BLL.Document.IDocs;
-using SpecialTVRecord = BELLERIA.BLL.Document.SpecialTVRecord;
 using IRowCollection = BELLERIA.BLL.Document.IRowCollection;
-using IIndexCollection = BELLERIA.BLL.Document.IIndexCollection;
-using IParamCollection = BELLERIA.BLL.Document.IParamCollection;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
@@ -25,6 +18,7 @@ using BELLERIA.GUI.Win.Common;
 using  BELLERIA.BLL.Objects.OBJECTTYPE;
 using Common = BELLERIA.Common;
 using SystemUtils = BELLERIA.Common.SystemUtils;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 
@@ -82,9 +76,9 @@ protected string prop_extra_prefix = "";
 		// A new row has no Row object yet, so the language and layout path come from the parent
 		// collection's document. In that case parentRowCollection must not be null.
 		if (rowToEdit == null)
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "ROWCOLLUIEVENTS", string.Empty,
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "ROWCOLLUIEVENTS", string.Empty,
 				parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
-		else layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "ROWCOLLUIEVENTS", string.Empty, rowToEdit.Language,
+		else layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "ROWCOLLUIEVENTS", string.Empty, rowToEdit.Language,
 			rowToEdit.Manager.SessionInfo.PathLayouts);
 
         // layoutHelper_ is assigned before base.Init, because propertiesFileName and
@@ -339,7 +333,7 @@ switch(fieldName)
       // In the designer there is no manager, so no selection event is raised.
       if (DesignMode) return;
       // Entering the panel reports this whole row, not a single field, as the active item.
-      Rise_OnItemSelect(new  BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this)); 
+      Rise_OnItemSelect(new  BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this)); 
     }
 
 

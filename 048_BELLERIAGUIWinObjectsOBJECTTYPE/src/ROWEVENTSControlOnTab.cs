@@ -4,10 +4,9 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.Interfaces;
 
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -159,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // If the tab took focus while still loading, the selection is raised now that the
                 // grid can serve as the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlGot, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()
@@ -173,7 +172,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // Requires documentControl_ and manager_ to be non-null; with the designer's
             // parameterless constructor both are null, so ShowData must not be called on such an
             // instance.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.CardRowCollection, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
 
 

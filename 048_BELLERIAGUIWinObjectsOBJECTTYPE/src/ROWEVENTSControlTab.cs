@@ -134,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
                 ROWEVENTSRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.TAB, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -11,9 +11,9 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using System.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -70,7 +70,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // variant, so every row of this type shares one form layout.
                 layoutHelper_ = new LayoutHelper
                 (
-                    LayoutHelper.LayoutTypeEnum.Form,
+                    LayoutHelper.LayoutTypeEnum.RowControl,
                     "ROWEVENTS",
                     string.Empty,
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts
@@ -80,7 +80,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             {
                 layoutHelper_ = new LayoutHelper
                 (
-                    LayoutHelper.LayoutTypeEnum.Form,
+                    LayoutHelper.LayoutTypeEnum.RowControl,
                     "ROWEVENTS",
                     string.Empty,
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts
@@ -333,7 +333,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// In the designer no row or manager exists, so selection is not raised.
 			if(DesignMode)return;
 			// Entering any part of the panel reports this row control as the active item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

@@ -3,9 +3,11 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.Resources;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -135,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // The selection event is raised only if this panel has focus when loading ends, so
                 // the host learns about the active control without taking focus from elsewhere.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CONTROL,this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
             }
         }
 
@@ -146,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.typeName_ = "ROWUIEVENTS";
 
             // Инициализация     
-            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LIST, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             // The same layout file is given to the base class and to the table so that both read
             // and write one set of settings.
             base.SettingsFile = this.layoutHelper_.FileName;
@@ -187,7 +189,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // both.
             this.rowCollectionControlROWUIEVENTS.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlROWUIEVENTS_OnLanguageChanged);
             
-            ((BELLERIA.GUI.Win.Common.IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
             // OnEnd_Loading is entered under a lock on this panel; on the worker thread it then
             // waits in Invoke for the UI thread while holding that lock.

@@ -8,6 +8,7 @@ using Enum = System.Enum;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 
@@ -167,7 +168,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				this.Refresh();
 				
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
@@ -62,14 +61,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // parent collection's document. That means parentRowCollection must be non-null
             // whenever rowToEdit is null, or this throws.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Collection,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                                                             "ROWUIEVENTS",
                                                             string.Empty,
                                                             parentRowCollection.Document.Language,
                                                             parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Collection,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                                                             "ROWUIEVENTS",
                                                             string.Empty,
                                                             rowToEdit.Language,
@@ -344,7 +343,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (DesignMode) return;
 
             // Entering any field on the panel reports this row control as the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -3,20 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.GUI.Win.RowCollection;
 using System.Threading;
 using System.ComponentModel.Design;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.DocumentControlBase;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -179,7 +171,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // when loading ends; a tab that gains focus later must report itself some other
                 // way.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ACTIVE, 
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, 
                         this));
             }
         }
@@ -195,7 +187,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             typeName_ = "STRUCTRESTRICTION";
             // The layout file is chosen by type name, document mode and language code, so the same
             // settings file is shared by this control and the inner grid below.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.VIEW,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,
                 typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
 
@@ -440,7 +432,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STRUCTRESTRICTIONControlOnTab));
-            this.rowCollectionControlSTRUCTRESTRICTION = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlSTRUCTRESTRICTION = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

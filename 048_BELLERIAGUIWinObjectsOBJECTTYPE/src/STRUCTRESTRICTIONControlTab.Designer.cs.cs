@@ -22,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 	/// Summary description for STRUCTRESTRICTIONControlTab.
 	/// </summary>
 
-	public class STRUCTRESTRICTIONControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class STRUCTRESTRICTIONControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		#region Private fields
 
@@ -216,7 +216,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				this.Refresh();
 
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 			else
 			{ 

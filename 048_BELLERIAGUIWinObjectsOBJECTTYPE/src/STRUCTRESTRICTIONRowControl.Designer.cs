@@ -29,11 +29,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(0, "STRUCTRESTRICTION", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(0, "STRUCTRESTRICTION", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(0, "STRUCTRESTRICTION", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(0, "STRUCTRESTRICTION", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -143,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             fieldControlSequence.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlSequence.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_Sequence.Name, fieldControlSequence);
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_Sequence);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_Sequence);
             captionToolTip = resources.GetString("fieldControlStruct.FieldCaptionToolTip");
             toolTip = resources.GetString("fieldControlStruct.FieldEditToolTip");
      
@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             fieldControlStruct.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlStruct.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_Struct.Name, fieldControlStruct);
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlStruct, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_Struct);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlStruct, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_Struct);
             captionToolTip = resources.GetString("fieldControlAllowRead.FieldCaptionToolTip");
             toolTip = resources.GetString("fieldControlAllowRead.FieldEditToolTip");
      
@@ -163,7 +163,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             fieldControlAllowRead.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlAllowRead.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowRead.Name, fieldControlAllowRead);
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowRead, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowRead);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowRead, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowRead);
             captionToolTip = resources.GetString("fieldControlAllowAdd.FieldCaptionToolTip");
             toolTip = resources.GetString("fieldControlAllowAdd.FieldEditToolTip");
      
@@ -173,7 +173,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             fieldControlAllowAdd.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlAllowAdd.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowAdd.Name, fieldControlAllowAdd);
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowAdd, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowAdd);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowAdd, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowAdd);
             captionToolTip = resources.GetString("fieldControlAllowEdit.FieldCaptionToolTip");
             toolTip = resources.GetString("fieldControlAllowEdit.FieldEditToolTip");
      
@@ -183,7 +183,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             fieldControlAllowEdit.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlAllowEdit.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowEdit.Name, fieldControlAllowEdit);
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowEdit, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowEdit);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowEdit, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowEdit);
             captionToolTip = resources.GetString("fieldControlAllowDelete.FieldCaptionToolTip");
             toolTip = resources.GetString("fieldControlAllowDelete.FieldEditToolTip");
      
@@ -193,7 +193,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             fieldControlAllowDelete.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
             fieldControlAllowDelete.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowDelete.Name, fieldControlAllowDelete);
-            if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowDelete, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowDelete);
+            if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowDelete, ((BLL.Objects.OBJECTTYPE.STRUCTRESTRICTION)Row).FIELD_AllowDelete);
 
              
 		    base.ControlCollectionInit();
@@ -246,7 +246,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             if (DesignMode) return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.fControlSelected,this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
         }
          
         protected override System.Windows.Forms.Panel PanelMain 

@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TYPEMENUControlOnTab));
-            this.rowCollectionControlTYPEMENU = new BELLERIA.GUI.Win.Objects.OBJECTTYPE.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlTYPEMENU = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

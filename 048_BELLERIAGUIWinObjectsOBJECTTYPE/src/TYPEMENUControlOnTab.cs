@@ -5,7 +5,7 @@ using System.Resources;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using ResourcesSystemString = BELLERIA.Resources.System.String;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
@@ -65,7 +65,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         #region готовність
 
         private BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         private bool loaded_ = false;
 
@@ -137,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 // The selection is raised only if this tab holds focus when loading ends. A tab
                 // that finishes loading in the background does not take over the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlOnTab, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -154,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The layout file depends on the document mode and the interface language, so each
             // mode/language pair gets its own settings file.
-            this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.PIECE, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
 
             this.SettingsFile = this.layoutHelper_.FileName;
 

@@ -9,9 +9,9 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -183,7 +183,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// here.
 				if (this.Focused)
 					Rise_OnItemSelect(
-						new ActiveItemArgument(ActiveItemArgument.ActiveItemType.SubpanelForm, this));
+						new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -197,7 +197,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			typeName_ = "TYPEMENURESTRICT";
 
 			// Определим пути к используемым файлам
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TypeSubpanel,
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,
 				typeName_, documentControl_.Mode, manager_.LanguageSystemCode,
 				manager_.SessionInfo.PathLayouts);
 			SettingsFile = layoutHelper_.FileName;

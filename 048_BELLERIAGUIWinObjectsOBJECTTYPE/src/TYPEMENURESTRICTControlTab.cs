@@ -7,6 +7,7 @@ using BELLERIA.BLL.Document;
 
 
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -154,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 this.Refresh();
 
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

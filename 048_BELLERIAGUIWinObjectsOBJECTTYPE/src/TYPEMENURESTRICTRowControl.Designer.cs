@@ -2,7 +2,6 @@
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
@@ -10,6 +9,7 @@ using System;
 using System.Windows.Forms;
 
 using BLL = BELLERIA.BLL.Objects.OBJECTTYPE;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 #endregion
 
@@ -38,7 +38,7 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
 
         if (!DesignMode && null != manager) // Localize after InitializeComponent
         {
-            Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false)); // localization of control's UI
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false)); // localization of control's UI
         }
 
         #endregion Designer or Application mode
@@ -49,12 +49,12 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
         if (rowToEdit == null)
         {
             // create layout from document associated row collection
-            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW, "TYPEMENURESTRICT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "TYPEMENURESTRICT", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
         }
         else
         {
             // create layout from document associated row
-            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW, "TYPEMENURESTRICT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "TYPEMENURESTRICT", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
         }
         base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
     }
@@ -87,15 +87,15 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
 
     protected override void ControlCollectionSetValues(IRow Row)
     {
-        this.fieldControlSequence.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BLL.TYPEMENURESTRICT).FIELD_Sequence;
+        this.fieldControlSequence.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT).FIELD_Sequence;
         this.fieldControlSequence.DocumentTypeMode = this.DocumentTypeMode;
         this.fieldControlSequence.DocumentStructName = this.DocumentStructName;
 
-        this.fieldControlTheTypeMenu.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BLL.TYPEMENURESTRICT).FIELD_TheTypeMenu;
+        this.fieldControlTheTypeMenu.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT).FIELD_TheTypeMenu;
         this.fieldControlTheTypeMenu.DocumentTypeMode = this.DocumentTypeMode;
         this.fieldControlTheTypeMenu.DocumentStructName = this.DocumentStructName;
 
-        this.fieldControlAllowIt.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BLL.TYPEMENURESTRICT).FIELD_AllowIt;
+        this.fieldControlAllowIt.FieldValue = (BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT).FIELD_AllowIt;
         this.fieldControlAllowIt.DocumentTypeMode = this.DocumentTypeMode;
         this.fieldControlAllowIt.DocumentStructName = this.DocumentStructName;
 
@@ -122,9 +122,9 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
 
     protected override void ControlCollectionChangeValues(IRow Row)
     {
-        this.fieldControlSequence.ChangeField((BELLERIA.BLL.Document.IField)(Row as BLL.TYPEMENURESTRICT).FIELD_Sequence, Row);
-        this.fieldControlTheTypeMenu.ChangeField((BELLERIA.BLL.Document.IField)(Row as BLL.TYPEMENURESTRICT).FIELD_TheTypeMenu, Row);
-        this.fieldControlAllowIt.ChangeField((BELLERIA.BLL.Document.IField)(Row as BLL.TYPEMENURESTRICT).FIELD_AllowIt, Row);
+        this.fieldControlSequence.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT).FIELD_Sequence, Row);
+        this.fieldControlTheTypeMenu.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT).FIELD_TheTypeMenu, Row);
+        this.fieldControlAllowIt.ChangeField((BELLERIA.BLL.Document.IField)(Row as BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT).FIELD_AllowIt, Row);
 
         base.ControlCollectionChangeValues(Row);
     }
@@ -143,19 +143,19 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
         this.fieldControlSequence.ParentControl = this;
         this.fieldControlSequence.ControlInit(this.GUIManager,
                                     this.Row,
-                                    (BELLERIA.BLL.Document.IField)((BLL.TYPEMENURESTRICT)Row).FIELD_Sequence,
+                                    (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_Sequence,
                                     this.ReadOnly,
                                     this.Manager,
-                                    ((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_Sequence).AllowDBNull,
-                                    ((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_Sequence).Caption,
+                                    ((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_Sequence).AllowDBNull,
+                                    ((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_Sequence).Caption,
                                     toolTip1,
                                     field_caption_tooltip,
                                     field_edit_tooltip);
         this.fieldControlSequence.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
         this.fieldControlSequence.OnSetError+=new EventHandler(fieldControl_OnSetError);
-        this.FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_Sequence).Name, fieldControlSequence);
+        this.FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_Sequence).Name, fieldControlSequence);
 
-        if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, (BELLERIA.BLL.Document.IField)((BLL.TYPEMENURESTRICT)Row).FIELD_Sequence);
+        if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_Sequence);
 
         field_caption_tooltip = resources.GetString("fieldControlTheTypeMenu.FieldCaptionToolTip");
         field_edit_tooltip = resources.GetString("fieldControlTheTypeMenu.FieldEditToolTip");
@@ -163,19 +163,19 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
         this.fieldControlTheTypeMenu.ParentControl = this;
         this.fieldControlTheTypeMenu.ControlInit(this.GUIManager,
                                     this.Row,
-                                    (BELLERIA.BLL.Document.IField)((BLL.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu,
+                                    (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu,
                                     this.ReadOnly,
                                     this.Manager,
-                                    ((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu).AllowDBNull,
-                                    ((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu).Caption,
+                                    ((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu).AllowDBNull,
+                                    ((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu).Caption,
                                     toolTip1,
                                     field_caption_tooltip,
                                     field_edit_tooltip);
         this.fieldControlTheTypeMenu.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
         this.fieldControlTheTypeMenu.OnSetError+=new EventHandler(fieldControl_OnSetError);
-        this.FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu).Name, fieldControlTheTypeMenu);
+        this.FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu).Name, fieldControlTheTypeMenu);
 
-        if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheTypeMenu, (BELLERIA.BLL.Document.IField)((BLL.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu);
+        if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlTheTypeMenu, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_TheTypeMenu);
 
         field_caption_tooltip = resources.GetString("fieldControlAllowIt.FieldCaptionToolTip");
         field_edit_tooltip = resources.GetString("fieldControlAllowIt.FieldEditToolTip");
@@ -183,19 +183,19 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
         this.fieldControlAllowIt.ParentControl = this;
         this.fieldControlAllowIt.ControlInit(this.GUIManager,
                                     this.Row,
-                                    (BELLERIA.BLL.Document.IField)((BLL.TYPEMENURESTRICT)Row).FIELD_AllowIt,
+                                    (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_AllowIt,
                                     this.ReadOnly,
                                     this.Manager,
-                                    ((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_AllowIt).AllowDBNull,
-                                    ((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_AllowIt).Caption,
+                                    ((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_AllowIt).AllowDBNull,
+                                    ((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_AllowIt).Caption,
                                     toolTip1,
                                     field_caption_tooltip,
                                     field_edit_tooltip);
         this.fieldControlAllowIt.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
         this.fieldControlAllowIt.OnSetError+=new EventHandler(fieldControl_OnSetError);
-        this.FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BLL.TYPEMENURESTRICT)Row).FIELD_AllowIt).Name, fieldControlAllowIt);
+        this.FieldControls.Add(((BELLERIA.BLL.Fields.FieldBase)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_AllowIt).Name, fieldControlAllowIt);
 
-        if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowIt, (BELLERIA.BLL.Document.IField)((BLL.TYPEMENURESTRICT)Row).FIELD_AllowIt);
+        if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlAllowIt, (BELLERIA.BLL.Document.IField)((BELLERIA.BLL.Objects.OBJECTTYPE.TYPEMENURESTRICT)Row).FIELD_AllowIt);
 
         #endregion Designer or Application mode
 
@@ -245,7 +245,7 @@ public class TYPEMENURESTRICTRowControl : PieceRowControlBase, IRowControl, IAct
 
         #endregion Designer or Application mode
 
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW, this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     #region Overriden properties

@@ -9,6 +9,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -117,9 +118,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // the base goes on to read propertiesFileName and propertiesFullFileName, which go through
       // layoutHelper_.
       if (rowToEdit==null){
-        layoutHelper_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT,"TYPEMENU", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"TYPEMENU", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       } else {
-        layoutHelper_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.EDIT,"TYPEMENU", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"TYPEMENU", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       }
       // Called last so that layoutHelper_ is already set when the base class loads the saved
       // layout and builds the field controls.
@@ -443,7 +444,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     private void panelMain_Enter(object sender, System.EventArgs e)
     {
       if (DesignMode) return;
-      Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+      Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
     /// <summary>
     /// Gives the base class the panel that holds the field controls, so its layout and clearing

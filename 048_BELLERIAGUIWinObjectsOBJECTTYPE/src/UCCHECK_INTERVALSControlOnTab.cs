@@ -4,16 +4,12 @@ using System.Threading;
 using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Interfaces;
-using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -150,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 this.Refresh();
                 // The selection is raised only when this tab already has focus, so the host learns
                 // the active view once data is ready without a hidden tab taking over.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentView, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -168,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // The layout file depends on the type name, document mode and language code, so each
             // mode and language keeps its own saved layout; the same file name goes both to this
             // control and to the table.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollection, typeName_, documentControl_.Mode, manager_.LanguageSystemCode,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode,
                                              manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
             this.rowCollectionControlUCCHECK_INTERVALS.ExternalRowEditor = ExternalRowEditor;
@@ -389,7 +385,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(UCCHECK_INTERVALSControlOnTab));
-            this.rowCollectionControlUCCHECK_INTERVALS = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlUCCHECK_INTERVALS = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

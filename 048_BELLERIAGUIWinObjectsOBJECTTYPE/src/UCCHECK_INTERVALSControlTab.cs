@@ -10,12 +10,9 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlEnum;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -138,7 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 UCCHECK_INTERVALSRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -2,8 +2,8 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
 
-using FDBaseClasses;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document;
@@ -13,7 +13,7 @@ using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
-  public class UNIQUECONSTRAINTControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+  public class UNIQUECONSTRAINTControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
   {
     #region Constructors & initialization
 
@@ -59,7 +59,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       Rise_OnLanguageChanged(sender, e);
     }
 
-    protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+    protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
     private bool loaded_ = false;
     public bool Loaded
     {
@@ -143,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         // A tab that got focus while still loading raised no selection, so the host is told now
         // which item is active.
-        if (Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.rowCollectionControl, this));
+        if (Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -158,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // file from this name, the document mode, the language code and the layouts path.
       this.typeName_ = "UNIQUECONSTRAINT";
 
-      this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.objectTypeCollection, this.typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+      this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
 
       this.SettingsFile = this.layoutHelper_.FileName;
 
@@ -291,32 +291,32 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnExternalCancelAdd(object sender, RowEventArgument e)
     {
-      Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.RowCollectionControlBase.IRowCollectionControl)sender, e);
+      Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
     }
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnExternalCancelEdit(object sender, RowEventArgument e)
     {
-      Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.RowCollectionControlBase.IRowCollectionControl)sender, e);
+      Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
     }
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnExternalCancelView(object sender, RowEventArgument e)
     {
-      Rise_OnExternalCancelView((BELLERIA.GUI.Win.RowCollectionControlBase.IRowCollectionControl)sender, e);
+      Rise_OnExternalCancelView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
     }
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnExternalStartAdd(object sender, RowEventArgument e)
     {
-      Rise_OnExternalStartAdd((BELLERIA.GUI.Win.RowCollectionControlBase.IRowCollectionControl)sender, e);
+      Rise_OnExternalStartAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
     }
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnExternalStartEdit(object sender, RowEventArgument e)
     {
-      Rise_OnExternalStartEdit((BELLERIA.GUI.Win.RowCollectionControlBase.IRowCollectionControl)sender, e);
+      Rise_OnExternalStartEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
     }
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnExternalStartView(object sender, RowEventArgument e)
     {
-      Rise_OnExternalStartView((BELLERIA.GUI.Win.RowCollectionControlBase.IRowCollectionControl)sender, e);
+      Rise_OnExternalStartView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
     }
 
     private void rowCollectionControlUNIQUECONSTRAINT_OnItemSelect(object sender, ActiveItemArgument e)

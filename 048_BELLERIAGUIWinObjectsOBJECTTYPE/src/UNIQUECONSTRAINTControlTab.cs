@@ -108,7 +108,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
         this.UNIQUECONSTRAINTRowControl_onTab.Visible = true;
         loaded_ = true;
         this.Refresh();
-        if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Activate, this));
+        if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -167,7 +167,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
       // once that counterpart is no longer new. Otherwise the tab stays disabled until the row
       // itself is saved.
       if (row.IsNew && row.IsSynthetic) {
-        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized();
+        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized(string.Empty);
         tabPageCONSTRAINTFIELD.Enabled = !locRow.IsNew;
       }
       else
@@ -180,7 +180,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
       CONSTRAINTFIELDControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.OBJECTTYPE.UNIQUECONSTRAINT)row).CONSTRAINTFIELDCollection);
 
       if (row.IsNew && row.IsSynthetic) {
-        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized();
+        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized(string.Empty);
         tabPageCONSTRAINTFIELD.Enabled = !locRow.IsNew;
       }
       else
@@ -195,7 +195,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
       UCCHECK_INTERVALSControl_onTab.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 
       if (row.IsNew && row.IsSynthetic) {
-        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized();
+        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized(string.Empty);
         tabPageUCCHECK_INTERVALS.Enabled = !locRow.IsNew;
       }
       else
@@ -208,7 +208,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
       UCCHECK_INTERVALSControl_onTab.ChangeRowCollection(((BELLERIA.BLL.Objects.OBJECTTYPE.UNIQUECONSTRAINT)row).UCCHECK_INTERVALSCollection);
 
       if (row.IsNew && row.IsSynthetic) {
-        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized();
+        BELLERIA.BLL.Document.IRow locRow = row.GetLocalized(string.Empty);
         tabPageUCCHECK_INTERVALS.Enabled = !locRow.IsNew;
       }
       else

@@ -10,13 +10,13 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
 
 using BELLERIA.BLL.Objects.OBJECTTYPE;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
-	public class UNIQUECONSTRAINTRowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+	public class UNIQUECONSTRAINTRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
 		#region Внутренние класс котнейнер с инфрмацией о типе строки
 		#endregion
@@ -85,7 +85,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				// collection's document, so parentRowCollection must not be null in that case.
 				// This helper is created before base.Init so that the file-name properties below
 				// have an object to read.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltRow
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
 					,"UNIQUECONSTRAINT",String.Empty
 					,parentRowCollection.Document.Language
 					,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
@@ -94,7 +94,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			{
 				// An existing row supplies its own language and layout path, and
 				// parentRowCollection is not touched on this branch.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltRow
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl
 					,"UNIQUECONSTRAINT",String.Empty
 					,rowToEdit.Language
 					,rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -350,7 +350,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			if(this.DesignMode) return;
 
 			//поднимаем событие активации контрола
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.aitPieceRowControl,this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		#region UnderControls

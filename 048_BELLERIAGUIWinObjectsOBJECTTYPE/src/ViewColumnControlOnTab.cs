@@ -13,6 +13,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     {
         public delegate void OnEndHandler();
 
+        /// <summary>
+        /// Base name of the grid layout file of the ViewColumn rows; the caller adds the mode and ".xml".
+        /// </summary>
+        public static string GetDefaultFileName()
+        {
+            return "ViewColumn";
+        }
+
         private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlViewColumn;
         private Label labelProcessInfo;
  		
@@ -26,7 +34,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
 
         private System.ComponentModel.BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         private bool loaded_ = false;
 
         /// <summary> 
@@ -134,7 +142,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
                 // The host is told the collection became the active item only if this panel
                 // already has focus when loading ends.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.COLLECTION, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -147,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             typeName_ = "ViewColumn";
 
             // create layout helper
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ViewColumn, this.typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // The panel and the inner list read the same layout file, which depends on the
             // document mode and the interface language.
             SettingsFile = layoutHelper_.FileName;
@@ -189,7 +197,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // The second flag is false here, unlike in the constructor, so the loading label is
             // not localized again; only the inner list is.
-            this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
             // Holds the lock while finishing; on the worker path the Invoke inside waits for the
             // UI thread.

@@ -5,6 +5,7 @@ using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 {
@@ -46,9 +47,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // language and the layouts path come from the document that owns the parent
             // collection. So parentRowCollection must not be null whenever rowToEdit is null.
             if(rowToEdit==null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,"ViewColumn",String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"ViewColumn",String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row,"ViewColumn",String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"ViewColumn",String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             
             // The layout helper has to exist before base.Init runs, because propertiesFileName and
             // propertiesFullFileName read layoutHelper_. A base class that loads layout settings
@@ -336,7 +337,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             if (DesignMode)
                 return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #endregion
     

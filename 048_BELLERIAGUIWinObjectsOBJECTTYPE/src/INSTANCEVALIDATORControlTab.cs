@@ -1,0 +1,27 @@
+namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
+{
+    /// <summary>
+    /// The tab of the INSTANCEVALIDATOR rows: the generic row collection grid, which loads its rows in Init.
+    /// </summary>
+    public class INSTANCEVALIDATORControlTab : RowCollectionControl
+    {
+        public INSTANCEVALIDATORControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
+            : base(guiObjectManager)
+        {
+        }
+
+        public void ShowData()
+        {
+            ShowData(true);
+        }
+
+        /// <summary>
+        /// Rereads the rows when the tab is entered again.
+        /// </summary>
+        public void ShowData(bool synchronized)
+        {
+            if (rowCollection_ != null)
+                RefreshData();
+        }
+    }
+}
