@@ -1,16 +1,14 @@
 using BELLERIA.BLL;
-using BELLERIA.GUI.Common.LocalizeTools;
 using System.Text;
 using BELLERIA.GUI.Common;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.Actions.GUIRowActionBase;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.Common;
 
 namespace BELLERIA.GUI.Win.Actions.ModeBuilder
 {
-    public class GUIRowAction : GUIRowActionBase.GUIRowActionBase
+    public class GUIRowAction : GUIRowActionBase
     {
         const string OBJECTTYPENAME = "OBJECTMODE";
 

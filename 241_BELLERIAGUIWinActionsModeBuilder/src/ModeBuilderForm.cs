@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Actions.ModeBuilder
 {
@@ -54,7 +53,7 @@ namespace BELLERIA.GUI.Win.Actions.ModeBuilder
             treeViewParts.Nodes.Clear();
             if (row is OBJECTMODE)
             {
-                Document document = (Document)row.Document;
+                BELLERIA.BLL.Objects.OBJECTTYPE.Document document = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)row.Document;
                 CreateTemplateStructure(ListR, document.PARTCollection);
                 LoadTree(ListR, treeViewParts.Nodes);
             }
