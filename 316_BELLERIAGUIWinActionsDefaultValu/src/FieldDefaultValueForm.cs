@@ -1,6 +1,5 @@
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager.Properties;
 using BELLERIA.Common.ResourceManager;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win;
@@ -74,7 +73,7 @@ namespace BELLERIA.GUI.Win.Actions.DefaultValue
 			// form is shown.
 			doLocalize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
 
-			this.Icon = Resources.DefaultValueScriptBuilder;
+			this.Icon = BELLERIA.Common.IconManager.Properties.Resources.DefaultValueScriptBuilder;
 		}
 
 
