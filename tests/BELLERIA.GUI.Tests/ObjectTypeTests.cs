@@ -1,0 +1,85 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Objects.OBJECTTYPE;
+using BELLERIA.Common;
+using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Objects.OBJECTTYPE;
+using Xunit;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>The type designer: the seeded object type (OBJECTTYPE) in its GUI object and a row action of its rows.</summary>
+    public class ObjectTypeTests
+    {
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        /// <summary>
+        /// The seeded object type opens in its GUI object through the GUI manager, as MainMDI shows a document. A mode
+        /// row of it, once its row control is the active item, puts the mode builder on the document's toolbar; the
+        /// builder, confirmed, gives the mode one section restriction per part of the type, each part's fields listed
+        /// and all rights granted.
+        /// </summary>
+        [Fact]
+        public void ModeBuilderGivesAModeOfTheSeededTypeARestrictionPerPart()
+        {
+            var manager = LogIn();
+            var gui = new GUIManager(manager);
+            IDocumentInfo seeded = manager.DocumentsList("OBJECTTYPE").First();
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded.ID, false);
+            Assert.True(type.PARTCollection.Count > 0);
+
+            var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
+            Assert.NotNull(control);
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+
+            OBJECTMODE mode = type.OBJECTMODECollection.NewRow();
+            mode.FieldByName("Name").AssignValue("ModeBuilderTest");
+            IRowControl rowControl = control.GetPieceRowControl("OBJECTMODE");
+            rowControl.Init(gui, mode, type.OBJECTMODECollection, control, false);
+            typeof(OBJECTTYPEObjectControlTab).GetMethod("Common_OnItemSelect", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, new object[] { rowControl, new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, rowControl) });
+            ToolStripItem modeBuilder = control.Controls.Find("toolStrip1", true).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>()
+                .Single(i => i.Tag?.GetType().FullName == "BELLERIA.GUI.Win.Actions.ModeBuilder.GUIRowAction");
+
+            // The builder's dialog is modal: a timer on the same thread presses its OK once it is up.
+            var confirm = new Timer { Interval = 200 };
+            confirm.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ModeBuilderForm" && f.Visible);
+                if (dialog == null) return;
+                confirm.Stop();
+                dialog.Controls.Find("buttonOK", true).OfType<Button>().Single().PerformClick();
+            };
+            confirm.Start();
+            modeBuilder.PerformClick();
+            confirm.Dispose();
+
+            int parts = type.PARTCollection.Count;
+            Assert.Equal(parts, mode.STRUCTRESTRICTIONCollection.Count);
+            for (int i = 0; i < parts; i++)
+            {
+                PART part = type.PARTCollection[i];
+                STRUCTRESTRICTION restriction = mode.STRUCTRESTRICTIONCollection.Rows.Cast<STRUCTRESTRICTION>().Single(r => r.Struct.ID.Equals(part.ID));
+                Assert.Equal(enumBoolean.True, restriction.AllowRead);
+                Assert.Equal(enumBoolean.True, restriction.AllowEdit);
+                Assert.Equal(part.FIELDCollection.Count, restriction.FIELDRESTRICTIONCollection.Count);
+            }
+
+            form.Close();
+            manager.Logout();
+        }
+    }
+}
