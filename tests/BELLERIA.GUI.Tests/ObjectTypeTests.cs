@@ -21,65 +21,90 @@ namespace BELLERIA.GUI.Tests
             var manager = new DocumentManager();
             Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
             Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            // The login form gives the manager the interface culture that the row controls switch the thread to.
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
             return manager;
         }
+
+        static OBJECTMODE Mode(BELLERIA.BLL.Objects.OBJECTTYPE.Document type, string name) =>
+            type.OBJECTMODECollection.Rows.Cast<OBJECTMODE>().SingleOrDefault(m => m.Name == name);
 
         /// <summary>
         /// The seeded object type opens in its GUI object through the GUI manager, as MainMDI shows a document. A mode
         /// row of it, once its row control is the active item, puts the mode builder on the document's toolbar; the
-        /// builder, confirmed, gives the mode one section restriction per part of the type, each part's fields listed
-        /// and all rights granted.
+        /// builder, confirmed, gives the mode one section restriction per part of the type, with the part's fields
+        /// and all rights granted, and the document saves them: a new session reads them back.
         /// </summary>
         [Fact]
         public void ModeBuilderGivesAModeOfTheSeededTypeARestrictionPerPart()
         {
+            string name = "Mode" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var manager = LogIn();
             var gui = new GUIManager(manager);
-            IDocumentInfo seeded = manager.DocumentsList("OBJECTTYPE").First();
-            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded.ID, false);
-            Assert.True(type.PARTCollection.Count > 0);
-
-            var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
-            Assert.NotNull(control);
+            Guid seeded = manager.DocumentsList("OBJECTTYPE").First().ID;
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
             var form = new Form();
-            form.Controls.Add(control);
-            form.Show();
-
-            OBJECTMODE mode = type.OBJECTMODECollection.NewRow();
-            mode.FieldByName("Name").AssignValue("ModeBuilderTest");
-            IRowControl rowControl = control.GetPieceRowControl("OBJECTMODE");
-            rowControl.Init(gui, mode, type.OBJECTMODECollection, control, false);
-            typeof(OBJECTTYPEObjectControlTab).GetMethod("Common_OnItemSelect", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, new object[] { rowControl, new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, rowControl) });
-            ToolStripItem modeBuilder = control.Controls.Find("toolStrip1", true).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>()
-                .Single(i => i.Tag?.GetType().FullName == "BELLERIA.GUI.Win.Actions.ModeBuilder.GUIRowAction");
-
-            // The builder's dialog is modal: a timer on the same thread presses its OK once it is up.
-            var confirm = new Timer { Interval = 200 };
-            confirm.Tick += (s, e) =>
+            try
             {
-                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ModeBuilderForm" && f.Visible);
-                if (dialog == null) return;
-                confirm.Stop();
-                dialog.Controls.Find("buttonOK", true).OfType<Button>().Single().PerformClick();
-            };
-            confirm.Start();
-            modeBuilder.PerformClick();
-            confirm.Dispose();
+                var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
+                Assert.NotNull(control);
+                form.Controls.Add(control);
+                form.Show();
+                Assert.True(type.PARTCollection.Count > 0);
 
-            int parts = type.PARTCollection.Count;
-            Assert.Equal(parts, mode.STRUCTRESTRICTIONCollection.Count);
-            for (int i = 0; i < parts; i++)
+                OBJECTMODE mode = type.OBJECTMODECollection.NewRow();
+                mode.Name = name;
+                Assert.True(mode.Save(), type.LastError?.Message);
+                IRowControl rowControl = control.GetPieceRowControl("OBJECTMODE");
+                rowControl.Init(gui, mode, type.OBJECTMODECollection, control, false);
+                typeof(OBJECTTYPEObjectControlTab).GetMethod("Common_OnItemSelect", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(control, new object[] { rowControl, new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, rowControl) });
+                ToolStripItem modeBuilder = control.Controls.Find("toolStrip1", true).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>()
+                    .Single(i => i.Tag?.GetType().FullName == "BELLERIA.GUI.Win.Actions.ModeBuilder.GUIRowAction");
+
+                // The builder's dialog is modal: a timer on the same thread presses its OK once it is up.
+                var confirm = new Timer { Interval = 200 };
+                confirm.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "ModeBuilderForm" && f.Visible);
+                    if (dialog == null) return;
+                    confirm.Stop();
+                    dialog.Controls.Find("buttonOK", true).OfType<Button>().Single().PerformClick();
+                };
+                confirm.Start();
+                modeBuilder.PerformClick();
+                confirm.Dispose();
+
+                foreach (PART part in type.PARTCollection.Rows.Cast<PART>())
+                {
+                    STRUCTRESTRICTION restriction = mode.STRUCTRESTRICTIONCollection.Rows.Cast<STRUCTRESTRICTION>().Single(r => r.Struct.ID.Equals(part.ID));
+                    Assert.Equal(enumBoolean.True, restriction.AllowRead);
+                    Assert.Equal(enumBoolean.True, restriction.AllowEdit);
+                    Assert.Equal(part.FIELDCollection.Count, restriction.FIELDRESTRICTIONCollection.Count);
+                }
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
             {
-                PART part = type.PARTCollection[i];
-                STRUCTRESTRICTION restriction = mode.STRUCTRESTRICTIONCollection.Rows.Cast<STRUCTRESTRICTION>().Single(r => r.Struct.ID.Equals(part.ID));
-                Assert.Equal(enumBoolean.True, restriction.AllowRead);
-                Assert.Equal(enumBoolean.True, restriction.AllowEdit);
-                Assert.Equal(part.FIELDCollection.Count, restriction.FIELDRESTRICTIONCollection.Count);
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
             }
 
-            form.Close();
-            manager.Logout();
+            manager = LogIn();
+            type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            try
+            {
+                OBJECTMODE saved = Mode(type, name);
+                Assert.Equal(type.PARTCollection.Count, saved.STRUCTRESTRICTIONCollection.Count);
+                Assert.True(((Row)saved).Delete(), type.LastError?.Message);
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
         }
     }
 }
