@@ -106,5 +106,43 @@ namespace BELLERIA.GUI.Tests
                 manager.Logout();
             }
         }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+
+        /// <summary>
+        /// The object types' journal, loaded by its alias as MainMDI loads a journal, lists the seeded type.
+        /// </summary>
+        [Fact]
+        public void TheJournalOpenedByItsAliasListsTheSeededType()
+        {
+            var manager = LogIn();
+            var gui = new GUIManager(manager);
+            var journalManager = (IGUIJournalManager)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE", "JournalManager", new object[] { manager, gui });
+            Assert.NotNull(journalManager);
+            journalManager.JournalParametersContainer.DocumentTypeName = "OBJECTTYPE";
+            journalManager.CallerID = Guid.NewGuid().ToString("N");
+            var journal = (UserControl)journalManager.GetType().InvokeMember("JournalUserControl", BindingFlags.GetProperty, null, journalManager, null);
+            var form = new ZalveVel.JournalForm();
+            try
+            {
+                form.AddJournalControl(journal);
+                form.Show();
+                DataGridView grid = null;
+                for (int i = 0; i < 100 && (grid == null || grid.Rows.Count == 0); i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                    grid = All(journal).OfType<DataGridView>().FirstOrDefault(g => g.Rows.Count > 0);
+                }
+                Assert.NotNull(grid);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "SOLMERA".Equals(c.Value)));
+            }
+            finally
+            {
+                form.Close();
+                manager.Logout();
+            }
+        }
     }
 }
