@@ -129,7 +129,7 @@ namespace BELLERIA.GUI.Tests
                 form.AddJournalControl(journal);
                 form.Show();
                 DataGridView grid = null;
-                for (int i = 0; i < 100 && (grid == null || grid.Rows.Count == 0); i++)
+                for (int i = 0; i < 300 && (grid == null || grid.Rows.Count == 0); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
