@@ -111,7 +111,7 @@ namespace BELLERIA.GUI.Tests
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
         /// <summary>
-        /// The object types' journal, loaded by its alias as MainMDI loads a journal, lists the seeded type.
+        /// The object types' journal, loaded by its alias and read as MainMDI shows a journal, lists the seeded type.
         /// </summary>
         [Fact]
         public void TheJournalOpenedByItsAliasListsTheSeededType()
@@ -128,8 +128,9 @@ namespace BELLERIA.GUI.Tests
             {
                 form.AddJournalControl(journal);
                 form.Show();
+                ((IJournalUserControl)journal).IJournal.RefreshJournal();
                 DataGridView grid = null;
-                for (int i = 0; i < 300 && (grid == null || grid.Rows.Count == 0); i++)
+                for (int i = 0; i < 100 && (grid == null || grid.Rows.Count == 0); i++)
                 {
                     Application.DoEvents();
                     System.Threading.Thread.Sleep(100);
