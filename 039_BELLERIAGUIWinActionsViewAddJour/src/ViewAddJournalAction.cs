@@ -4,10 +4,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDJournal;
 using BELLERIA.BLL.Objects.FDSTATUS;
 using BELLERIA.BLL.Objects.OBJECTTYPE;
-using BELLERIA.BLL.RowType;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
 using System;
 using System.Drawing;
 
