@@ -16,7 +16,7 @@ namespace BELLERIA.BLL.Objects.FDLanguages
     /// Document that holds the list of languages as a single piece keyed by FDLanguageKey, and that
     /// relays row, field and collection events of its rows to its own listeners.
     /// </summary>
-    public class Document : BLL.Document.Document, BLL.Document.IObjectSubscriber
+    public class Document : BLL.Document.Document, BLL.Document.IDocument, BLL.Document.IObjectSubscriber
     {
         public const string FDLanguageKey = "FDLanguage";
         /// <summary>

@@ -13,7 +13,7 @@ using BELLERIA.Common;
 
 namespace BELLERIA.BLL.Objects.FDLanguages
 { 
-    public class FDLanguage : BLL.Document.Row
+    public class FDLanguage : BLL.Document.Row, BLL.Document.IRow
     {
 
         protected IRow rowtemplate;
@@ -137,7 +137,7 @@ namespace BELLERIA.BLL.Objects.FDLanguages
         
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            this.rowDataType_ = RowDataType.Normal;
+            this.rowDataType_ = RowDataType.Collection;
             this.current_caption_ = SystemUtils.StringFromBase64String("TGFuZ3VhZ2Vz");
             // Only real rows attached to a document look up the shared row template; template rows
             // never reference another template.
@@ -383,9 +383,9 @@ namespace BELLERIA.BLL.Objects.FDLanguages
 			System.Collections.Generic.List<IFDJournalParameterColumn> result = RowViewHelper.DefaultSystemRowViewColumns(culture, false,false);
 
 			System.Resources.ResourceManager resourceManager = BELLERIA.BLL.Objects.FDLanguages.Resources.FDLanguage_DefView.ResourceManager;
-			CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("ShortName", resourceManager.GetString("ShortName", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));result.Add(CurrectColumn);
-			CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("FullName", resourceManager.GetString("FullName", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));result.Add(CurrectColumn);
-			CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("SystemName", resourceManager.GetString("SystemName", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));result.Add(CurrectColumn);
+			CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("ShortName", resourceManager.GetString("ShortName", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));result.Add(CurrectColumn);
+			CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("FullName", resourceManager.GetString("FullName", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));result.Add(CurrectColumn);
+			CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("SystemName", resourceManager.GetString("SystemName", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));result.Add(CurrectColumn);
 
 			return result;
         }
@@ -402,8 +402,8 @@ namespace BELLERIA.BLL.Objects.FDLanguages
             System.Collections.Generic.List<IFDJournalParameterColumn> result = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 
             System.Resources.ResourceManager resourceManager = BELLERIA.BLL.Objects.FDLanguages.Resources.viewFDLanguage.ResourceManager;
-            CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("FullName", resourceManager.GetString("FullName", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); result.Add(CurrectColumn);
-            CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("ShortName", resourceManager.GetString("ShortName", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); result.Add(CurrectColumn);
+            CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("FullName", resourceManager.GetString("FullName", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); result.Add(CurrectColumn);
+            CurrectColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn("ShortName", resourceManager.GetString("ShortName", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString)); result.Add(CurrectColumn);
 
             return result;
         }

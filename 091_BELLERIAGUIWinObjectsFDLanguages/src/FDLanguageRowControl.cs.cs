@@ -10,8 +10,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDLanguages;
 
-using BELLERIA.GUI.Win.Controls;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common;
 
@@ -34,7 +32,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 	/// name), stacked in one panel. The row handed to it must be an FDLanguage, because every value
 	/// method casts to that type.
 	/// </summary>
-	public class FDLanguageRowControl : PieceRowControlBase, IRowControl, BELLERIA.BLL.Interfaces.IActiveItem, BELLERIA.GUI.Win.Common.IControlLocalizator 
+	public class FDLanguageRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator 
 	{
 		private System.Windows.Forms.Panel FDLanguagesRowPanelMain;
 		public BELLERIA.GUI.Win.Fields.FieldControlString fieldControlShortName;
@@ -67,11 +65,11 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 			// own.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OneRecondPerControl, "FDLanguage", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDLanguage", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.OneRecondPerControl, "FDLanguage", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDLanguage", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
 			// The layout helper is set before base.Init because propertiesFileName and
@@ -181,7 +179,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 			FieldControls.Add (languageRow.FIELD_ShortName.Name, fieldControlShortName);
 			// Binding to the document happens only when a document control is attached, and that
 			// control must implement IObjectUISubscriber or the cast throws.
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Document.IObjectUISubscriber) documentControl_).SubScribe_Field (Row, fieldControlShortName, languageRow.FIELD_ShortName);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber) documentControl_).SubScribe_Field (Row, fieldControlShortName, languageRow.FIELD_ShortName);
 
 			toolTipCaption = resources.GetString ("fieldControlFullName.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString ("fieldControlFullName.FieldEditToolTip");
@@ -194,7 +192,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 			fieldControlFullName.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler (ctl_OnDataChanged);
 			fieldControlFullName.OnSetError += new System.EventHandler (fieldControl_OnSetError);
 			FieldControls.Add (languageRow.FIELD_FullName.Name, fieldControlFullName);
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Document.IObjectUISubscriber) documentControl_).SubScribe_Field (Row, fieldControlFullName, languageRow.FIELD_FullName);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber) documentControl_).SubScribe_Field (Row, fieldControlFullName, languageRow.FIELD_FullName);
 
 			toolTipCaption = resources.GetString ("fieldControlSystemName.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString ("fieldControlSystemName.FieldEditToolTip");
@@ -207,7 +205,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 			fieldControlSystemName.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler (ctl_OnDataChanged);
 			fieldControlSystemName.OnSetError += new System.EventHandler (fieldControl_OnSetError);
 			FieldControls.Add (languageRow.FIELD_SystemName.Name, fieldControlSystemName);
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Document.IObjectUISubscriber) documentControl_).SubScribe_Field (Row, fieldControlSystemName, languageRow.FIELD_SystemName);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber) documentControl_).SubScribe_Field (Row, fieldControlSystemName, languageRow.FIELD_SystemName);
 
 			base.ControlCollectionInit ();
 		}
@@ -255,7 +253,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 		{
 			// Selection events are not raised in the designer.
 			if (DesignMode) return;
-			Rise_OnItemSelect (new BELLERIA.GUI.GUIEvents.ActiveItemArgument (BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect (new BELLERIA.GUI.GUIEvents.ActiveItemArgument (BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

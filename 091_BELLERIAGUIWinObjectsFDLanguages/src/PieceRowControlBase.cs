@@ -1324,7 +1324,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 
 		public BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType ActionType
 		{
-			get	{ return BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row; }
+			get	{ return BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl; }
 		}
 
 		public event BELLERIA.GUI.GUIEvents.ActiveItemHandler OnItemSelect;
