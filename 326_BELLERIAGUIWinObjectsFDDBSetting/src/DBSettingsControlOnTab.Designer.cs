@@ -7,7 +7,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDBSettings
 {
     public partial class DBSettingsControlOnTab : RowCollectionControlBase
     {
-        private PieceRowControlBase rowControlDBSettings;
+        private BELLERIA.GUI.Win.Common.PieceRowControlBase rowControlDBSettings;
         System.Windows.Forms.Label labelProcessInfo;
 
         public delegate void OnEndHandler();

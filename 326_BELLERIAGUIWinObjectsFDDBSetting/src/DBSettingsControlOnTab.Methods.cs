@@ -134,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDBSettings
                 this.Refresh();
                 if (this.Focused)
                 {
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ItemSelected, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
             }
         }

@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDBSettings
                 this.Refresh();
                 // Only a focused tab announces that it has finished loading.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ItemBecameLoaded, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.FDDBSettings;
@@ -52,9 +51,9 @@ namespace BELLERIA.GUI.Win.Objects.FDDBSettings
       // A null rowToEdit means a new row, so language and layout path come from the parent
       // collection's document; parentRowCollection must then be non-null.
       if (rowToEdit == null)
-        layoutHelper_ = new Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "DBSettings", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "DBSettings", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "DBSettings", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "DBSettings", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       // Runs after layoutHelper_ is built, because the propertiesFileName and
       // propertiesFullFileName getters dereference it.
       base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -280,7 +279,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDBSettings
       // Enter also fires on the design surface, where no selection is raised.
       if( DesignMode )
       return;
-      this.Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument( GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this) );
+      this.Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument( GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this) );
     }
 
     protected override Panel PanelMain

@@ -1,0 +1,72 @@
+using System;
+using System.Linq;
+using BELLERIA.BLL;
+using Xunit;
+using FDLanguages = BELLERIA.BLL.Objects.FDLanguages;
+using FDDBSettings = BELLERIA.BLL.Objects.FDDBSettings;
+
+namespace BELLERIA.Core.Tests
+{
+    /// <summary>The administration document types of issue 24, opened by id as the program opens a document.</summary>
+    [Collection("database")]
+    public class AdministrationDocumentTests
+    {
+        static Guid Seeded(string typeName) =>
+            (Guid)Database.Scalar("SELECT documentid FROM fd_document WHERE typename = @t ORDER BY created LIMIT 1", ("t", typeName));
+
+        [Fact]
+        public void LanguageRenamedInItsDocumentIsListedByTheLoginAndAnEmptyShortNameIsRefused()
+        {
+            Guid id = Seeded("FDLanguages");
+            string name = "ru-RU " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var languages = (FDLanguages.Document)manager.DocumentById("FDLanguages", id, false);
+            var ru = languages.FDLanguageCollection.Rows.Cast<FDLanguages.FDLanguage>().Single(r => r.ShortName == "ru");
+            ru.ShortName = "";
+            string message = string.Empty;
+            Assert.False(ru.FIELD_ShortName.Validate(ref message));
+            ru.ShortName = "ru";
+            ru.FullName = name;
+            Assert.True(ru.Save(), languages.LastError?.Message);
+            Assert.True(manager.DocumentSave(languages), languages.LastError?.Message);
+            manager.DocumentClose(languages, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            Assert.Contains(name, manager.Languages());
+            languages = (FDLanguages.Document)manager.DocumentById("FDLanguages", id, false);
+            ru = languages.FDLanguageCollection.Rows.Cast<FDLanguages.FDLanguage>().Single(r => r.ShortName == "ru");
+            Assert.Equal(name, ru.FullName);
+            ru.FullName = "ru-RU";
+            Assert.True(ru.Save(), languages.LastError?.Message);
+            Assert.True(manager.DocumentSave(languages), languages.LastError?.Message);
+            manager.DocumentClose(languages, true);
+            manager.Logout();
+        }
+
+        [Fact]
+        public void DatabaseSettingsTakeAnEditAndReopenWithIt()
+        {
+            Guid id = Seeded("FDDBSettings");
+            var manager = SiteFile.LogIn();
+            var settings = (FDDBSettings.Document)manager.DocumentById("FDDBSettings", id, false);
+            var row = settings.DBSettingsCollection.Rows.Cast<FDDBSettings.DBSettings>().Single();
+            int was = row.SessionsStore;
+            row.SessionsStore = was + 5;
+            Assert.True(row.Save(), settings.LastError?.Message);
+            Assert.True(manager.DocumentSave(settings), settings.LastError?.Message);
+            manager.DocumentClose(settings, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            settings = (FDDBSettings.Document)manager.DocumentById("FDDBSettings", id, false);
+            row = settings.DBSettingsCollection.Rows.Cast<FDDBSettings.DBSettings>().Single();
+            Assert.Equal(was + 5, row.SessionsStore);
+            row.SessionsStore = was;
+            Assert.True(row.Save(), settings.LastError?.Message);
+            Assert.True(manager.DocumentSave(settings), settings.LastError?.Message);
+            manager.DocumentClose(settings, true);
+            manager.Logout();
+        }
+    }
+}
