@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDDataBaseConfig;
 
@@ -161,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
                 // handler starts enforcing CanChangeRow.
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveControl, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -325,7 +322,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
             resources.ApplyResources(tabPageFDDBCHostedTypes, "tabPageFDDBCHostedTypes");
         }
 
-        private void FDDBCWorkPlacesControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void FDDBCWorkPlacesControl_OnExternalStartAdd(object sender, GUIEvents.RowEventArgument e)
         {
             // last_row is the row that the hosted-types tab loads its collection from.
             last_row = e.Row;
@@ -343,7 +340,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
             FDDBCWorkPlacesRowControl_onTab.Focus();
         }
 
-        private void FDDBCWorkPlacesControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void FDDBCWorkPlacesControl_OnExternalStartEdit(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -360,7 +357,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
             FDDBCWorkPlacesRowControl_onTab.Focus();
         }
 
-        private void FDDBCWorkPlacesControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void FDDBCWorkPlacesControl_OnExternalStartView(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -377,7 +374,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
             FDDBCWorkPlacesRowControl_onTab.Focus();
         }
 
-        private void FDDBCWorkPlacesRowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+        private void FDDBCWorkPlacesRowControl_onTab_OnAfterSave(object sender, GUIEvents.RowEventArgument e)
         {
             // On the first save of an added row, the row now exists, so its hosted types can be
             // edited. is_new is cleared so later saves in the same session finish as edits.

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDDataBaseConfig;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Resources;
 
@@ -59,9 +58,9 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
       // from the parent collection's document, so parentRowCollection must not be null in that
       // case.
       if (rowToEdit == null)
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDDBCWorkPlaces", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDDBCWorkPlaces", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDDBCWorkPlaces", String.Empty, rowToEdit.Language ,rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDDBCWorkPlaces", String.Empty, rowToEdit.Language ,rowToEdit.Manager.SessionInfo.PathLayouts);
       base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
     }
     
@@ -374,7 +373,7 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
     private void panelMain_Enter(object sender, EventArgs e)
     {
       if (DesignMode) return;
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
 
     #endregion

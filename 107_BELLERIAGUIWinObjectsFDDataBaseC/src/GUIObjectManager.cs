@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel.Design;
 using BELLERIA.GUI.Win.Fields;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.Interfaces;
 using System.Collections.Specialized;
 
 using BELLERIA.GUI.Win.Common.ObjectRights;

@@ -1,9 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
 using BELLERIA.BLL;
 using Xunit;
 using FDLanguages = BELLERIA.BLL.Objects.FDLanguages;
 using FDDBSettings = BELLERIA.BLL.Objects.FDDBSettings;
+using FDDataBaseConfig = BELLERIA.BLL.Objects.FDDataBaseConfig;
 
 namespace BELLERIA.Core.Tests
 {
@@ -67,6 +69,35 @@ namespace BELLERIA.Core.Tests
             Assert.True(manager.DocumentSave(settings), settings.LastError?.Message);
             manager.DocumentClose(settings, true);
             manager.Logout();
+        }
+
+        [Fact]
+        public void InstallerFileStoredInAWorkplaceComesBackByteForByte()
+        {
+            Guid id = Seeded("FDDataBaseConfig");
+            var bytes = new byte[70000];
+            new Random(24).NextBytes(bytes);
+            bytes[0] = 0; bytes[1] = 0xFF;
+            string path = Path.Combine(Path.GetTempPath(), "installer-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(path, bytes);
+
+            var manager = SiteFile.LogIn();
+            var config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
+            var workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
+            workplace.FIELD_InstallFile.Value = path;
+            Assert.True(workplace.Save(), config.LastError?.Message);
+            Assert.True(manager.DocumentSave(config), config.LastError?.Message);
+            manager.DocumentClose(config, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
+            workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
+            Assert.Equal(Path.GetFileName(path), workplace.FIELD_InstallFile.FileName);
+            Assert.Equal(bytes, workplace.FIELD_InstallFile.GetBytes());
+            manager.DocumentClose(config, true);
+            manager.Logout();
+            File.Delete(path);
         }
     }
 }

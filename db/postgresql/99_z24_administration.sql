@@ -1,0 +1,36 @@
+-- ZalveVel: seed of issue 24 (77_languages_settings.sql, 78_database_config.sql). The languages and
+-- database settings of 90_seed.sql are already one FDLanguages and one FDDBSettings document; the
+-- ZalveVel role (90_seed.sql) reads, writes and deletes FDLanguages as it does FDDBSettings.
+INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                             allowstatuschange, allowaccesscontrollist)
+SELECT r.documentid, t.id, -1, -1, -1, 0, 0
+  FROM fd_document r, typelist t
+ WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'FDLanguages';
+
+-- The database configuration (78_database_config.sql): its parts FDDataBaseConfig and
+-- FDDBCHostedTypes beside FDDBCWorkPlaces (90_seed.sql), the role's rights, and one configuration
+-- with one workplace whose installer is a small file.
+DO $$
+DECLARE
+    doc_types uuid;
+    doc       uuid;
+    wp        uuid;
+BEGIN
+    SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
+    INSERT INTO partlist (documentid, parentrowid, name, parttype, defview)
+    SELECT doc_types, t.id, p.name, p.parttype, NULL
+      FROM (VALUES ('FDDataBaseConfig', 0), ('FDDBCHostedTypes', 1)) AS p(name, parttype)
+      JOIN typelist t ON t.name = 'FDDataBaseConfig';
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+    SELECT r.documentid, t.id, -1, -1, -1, 0, 0
+      FROM fd_document r, typelist t
+     WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'FDDataBaseConfig';
+
+    INSERT INTO fd_document (typename, name) VALUES ('FDDataBaseConfig', 'Конфигурация БД') RETURNING documentid INTO doc;
+    INSERT INTO fddatabaseconfig (documentid, name) VALUES (doc, 'ZalveVel');
+    INSERT INTO fddbcworkplaces (documentid, awpid, code, name, majorversion, minorversion, installfile, installfile_data)
+    VALUES (doc, gen_random_uuid(), 'ZV', 'ZalveVel', 1, 0, 'readme.txt', convert_to('ZalveVel installer', 'UTF8'))
+    RETURNING id INTO wp;
+    INSERT INTO fddbchostedtypes (documentid, parentrowid, name, code) VALUES (doc, wp, 'Отчёт', 'RALDEVIK');
+END $$;
