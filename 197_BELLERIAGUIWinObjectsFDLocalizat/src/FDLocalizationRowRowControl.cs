@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.Controls;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDLocalization;
 using BELLERIA.GUI.Win.Fields;
@@ -92,13 +91,13 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
                 // With no row to edit, the layout takes its language and layout path from the
                 // document that owns the parent collection. In that case parentRowCollection must
                 // not be null.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDLocalizationRow",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDLocalizationRow",
                     string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // With a row, the layout follows that row's own language and session layout path.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDLocalizationRow",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDLocalizationRow",
                     string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
@@ -297,7 +296,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
                     this.FDLocalizationRowPanelMain.Controls.Remove((Control)col);
                     // After disposal these control instances cannot be reused. A new
                     // ControlCollectionInit needs controls that are still alive.
-                    col.Dispose();
+                    ((Control)col).Dispose();
                 }
                 this.FieldControls.Clear();
             }
@@ -342,7 +341,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
                 return;
             // Entering the panel marks this editor row as the active item for subscribers to
             // OnItemSelect.
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.EditorRow, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #region RowControl Members
 

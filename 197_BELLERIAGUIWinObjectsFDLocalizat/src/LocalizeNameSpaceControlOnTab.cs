@@ -70,7 +70,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
 
 
         private System.ComponentModel.BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         /// <summary>
         /// Becomes true only in OnEnd_Loading, on the UI thread. It is never reset, so loading
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
                 // If the tab got focus while the data was loading, selection is announced again
                 // now that the list is ready.
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentControl, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -170,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             // Must be set before the LayoutHelper is built, because its type name is passed in.
             base.typeName_ = "LocalizeNameSpace";
 
-            this.layoutHelper_ = new Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.RowCollection,
+            this.layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
                 this.typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             
             // The tab and the inner list share the same layout settings file.
@@ -425,7 +425,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
 		private void InitializeComponent()
 		{
             ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LocalizeNameSpaceControlOnTab));
-            this.rowCollectionControlLocalizeNameSpace = new BELLERIA.GUI.Win.Objects.FDLocalization.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlLocalizeNameSpace = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

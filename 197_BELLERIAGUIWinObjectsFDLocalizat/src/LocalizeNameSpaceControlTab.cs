@@ -11,7 +11,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDLocalization;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 
 #endregion
 
@@ -133,7 +132,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
                 loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CONTROL, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()
@@ -294,7 +293,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
         }
         bool is_new = false;
         bool is_edit = false;
-        private void LocalizeNameSpaceControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void LocalizeNameSpaceControl_OnExternalStartAdd(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = true;
@@ -307,7 +306,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             tabControlMain.Visible = true;
             LocalizeNameSpaceRowControl_onTab.Focus();
         }
-        private void LocalizeNameSpaceControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void LocalizeNameSpaceControl_OnExternalStartEdit(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -323,7 +322,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
         /// <summary>
         /// Sets the same flags as edit, so after a save in view mode FinishEdit is called.
         /// </summary>
-        private void LocalizeNameSpaceControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void LocalizeNameSpaceControl_OnExternalStartView(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -336,7 +335,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             tabControlMain.Visible = true;
             LocalizeNameSpaceRowControl_onTab.Focus();
         }
-        private void LocalizeNameSpaceRowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+        private void LocalizeNameSpaceRowControl_onTab_OnAfterSave(object sender, GUIEvents.RowEventArgument e)
         {
             // After the first save of a new row the entries tab is enabled and the list ends the
             // add. is_new is cleared so later saves of the same row go through FinishEdit.

@@ -48,13 +48,13 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             // parent collection's document. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
             {
-                this.layoutHelper_ = new Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.RowEditor,
+                this.layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "LocalizeNameSpace", string.Empty, parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                this.layoutHelper_ = new Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.RowEditor,
+                this.layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "LocalizeNameSpace", string.Empty, rowToEdit.Language,
                     rowToEdit.Manager.SessionInfo.PathLayouts);
             }
@@ -235,7 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             // Skipped in the designer, where no listeners exist.
             if (this.DesignMode) return;
 
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 #endregion
 

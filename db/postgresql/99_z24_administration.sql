@@ -34,3 +34,37 @@ BEGIN
     RETURNING id INTO wp;
     INSERT INTO fddbchostedtypes (documentid, parentrowid, name, code) VALUES (doc, wp, 'Отчёт', 'RALDEVIK');
 END $$;
+
+-- The localisation (79_localization.sql): the type and its parts, the role's rights, the
+-- enumeration of its entries' kinds, and one localisation with one name space and one entry.
+INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+    ('ReourceType', 'Текст',                 0, 1),
+    ('ReourceType', 'Значок',                1, 2),
+    ('ReourceType', 'Изображение',           2, 3)
+ON CONFLICT DO NOTHING;
+
+DO $$
+DECLARE
+    doc_types uuid;
+    doc       uuid;
+    ns        uuid;
+BEGIN
+    SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
+    INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
+    VALUES (doc_types, 'FDLocalization', 'Локализация', -1, 0);
+    INSERT INTO partlist (documentid, parentrowid, name, parttype, defview)
+    SELECT doc_types, t.id, p.name, p.parttype, NULL
+      FROM (VALUES ('FDLocalizationInfo', 0), ('LocalizeNameSpace', 1), ('FDLocalizationRow', 1)) AS p(name, parttype)
+      JOIN typelist t ON t.name = 'FDLocalization';
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+    SELECT r.documentid, t.id, -1, -1, -1, 0, 0
+      FROM fd_document r, typelist t
+     WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'FDLocalization';
+
+    INSERT INTO fd_document (typename, name) VALUES ('FDLocalization', 'Локализация ZalveVel') RETURNING documentid INTO doc;
+    INSERT INTO fdlocalizationinfo (documentid, name, code) VALUES (doc, 'ZalveVel', 'ZalveVel');
+    INSERT INTO localizenamespace (documentid, name) VALUES (doc, 'ZalveVel.MainMDI') RETURNING id INTO ns;
+    INSERT INTO fdlocalizationrow (documentid, parentrowid, resourcetype, rowkey, rowvalue)
+    VALUES (doc, ns, 0, 'Caption', 'ZalveVel');
+END $$;

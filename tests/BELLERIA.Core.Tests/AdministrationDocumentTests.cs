@@ -6,6 +6,7 @@ using Xunit;
 using FDLanguages = BELLERIA.BLL.Objects.FDLanguages;
 using FDDBSettings = BELLERIA.BLL.Objects.FDDBSettings;
 using FDDataBaseConfig = BELLERIA.BLL.Objects.FDDataBaseConfig;
+using FDLocalization = BELLERIA.BLL.Objects.FDLocalization;
 
 namespace BELLERIA.Core.Tests
 {
@@ -98,6 +99,29 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(config, true);
             manager.Logout();
             File.Delete(path);
+        }
+
+        [Fact]
+        public void LocalisationEntryTakesAnEditAndReopensWithIt()
+        {
+            Guid id = Seeded("FDLocalization");
+            string key = "Caption" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var localization = (FDLocalization.Document)manager.DocumentById("FDLocalization", id, false);
+            var space = localization.LocalizeNameSpaceCollection.Rows.Cast<FDLocalization.LocalizeNameSpace>().Single();
+            var entry = space.FDLocalizationRowCollection.Rows.Cast<FDLocalization.FDLocalizationRow>().Single();
+            entry.RowKey = key;
+            Assert.True(entry.Save(), localization.LastError?.Message);
+            Assert.True(manager.DocumentSave(localization), localization.LastError?.Message);
+            manager.DocumentClose(localization, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            localization = (FDLocalization.Document)manager.DocumentById("FDLocalization", id, false);
+            space = localization.LocalizeNameSpaceCollection.Rows.Cast<FDLocalization.LocalizeNameSpace>().Single();
+            Assert.Equal(key, space.FDLocalizationRowCollection.Rows.Cast<FDLocalization.FDLocalizationRow>().Single().RowKey);
+            manager.DocumentClose(localization, true);
+            manager.Logout();
         }
     }
 }

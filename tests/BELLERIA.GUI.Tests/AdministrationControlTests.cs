@@ -26,7 +26,7 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void SeededDocumentsOpenInTheirControls()
         {
-            var types = new[] { "FDLanguages", "FDDBSettings", "FDDataBaseConfig" };
+            var types = new[] { "FDLanguages", "FDDBSettings", "FDDataBaseConfig", "FDLocalization" };
             var ids = new Dictionary<string, Guid>();
             foreach (string t in types) ids[t] = Seeded(t);
             var opened = new Dictionary<string, string>();
@@ -48,6 +48,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDLanguages.FDLanguagesObjectControlTab", opened["FDLanguages"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDDBSettings.FDDBSettingsObjectControlTab", opened["FDDBSettings"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDDataBaseConfig.FDDataBaseConfigObjectControlTab", opened["FDDataBaseConfig"]);
+            Assert.Equal("BELLERIA.GUI.Win.Objects.FDLocalization.FDLocalizationObjectControlTab", opened["FDLocalization"]);
         }
     }
 }
