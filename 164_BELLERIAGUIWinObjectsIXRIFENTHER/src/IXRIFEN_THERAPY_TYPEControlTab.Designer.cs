@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Resources;
 
 
@@ -134,7 +133,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         IXRIFEN_THERAPY_TYPERowControl_onTab.Visible = true;
         loaded_ = true;
         Refresh();
-        if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ActiveDocumentControl, this));
+        if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

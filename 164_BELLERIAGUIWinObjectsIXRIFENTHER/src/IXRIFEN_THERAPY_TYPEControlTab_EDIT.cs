@@ -7,12 +7,9 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
     using System.Threading;
     using System.Windows.Forms;
 
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Win.Common;
-    using BELLERIA.GUI.Win.RowCollection;
-    using BELLERIA.GUI.Win.RowCollectionControlBase;
 
     /// <summary>
     /// The tab control for view/edit documents.
@@ -224,7 +221,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
                 // The selection event is raised only if this control already has focus when
                 // loading ends.
                 if (Focused)
-                    Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -259,7 +256,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
             IXRIFEN_THERAPY_TYPEControl.OnExternalStartEdit += new RowEventHandler(IXRIFEN_THERAPY_TYPEControl_OnExternalStartEdit);
             IXRIFEN_THERAPY_TYPEControl.OnExternalStartView += new RowEventHandler(IXRIFEN_THERAPY_TYPEControl_OnExternalStartView);
 
-            ((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+            ((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
 
             IXRIFEN_THERAPY_TYPEControl.ShowData();
 
@@ -291,7 +288,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
             IXRIFEN_THERAPY_TYPERowControl_onTab.OnAfterSave +=
                 new GUIEvents.RowEventHandler(IXRIFEN_THERAPY_TYPERowControl_onTab_OnAfterSave);
 
-            ((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
+            ((IControlLocalizable)this).Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
 
             // The panel is set up only the first time a row is opened. Later opens go through
             // ChangeTabControls, so handlers are not attached a second time.
@@ -360,7 +357,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         /// and applied at once only if the controls are already created; otherwise
         /// FDInitializeComponents applies them later.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             localizeParameters_in = localizeParameters;
             if (components_created)
@@ -378,7 +375,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         /// <summary>
         /// Do some actions.
         /// </summary>
-        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartAdd(object sender, GUIEvents.RowEventArgument e)
         {
             // last_row and the two flags record what the panel is doing. is_new decides whether a
             // save later finishes an add or an edit in the list.
@@ -401,7 +398,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         /// <summary>
         /// Do some actions.
         /// </summary>
-        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartEdit(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -420,7 +417,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         /// <summary>
         /// Do some actions.
         /// </summary>
-        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartView(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -436,7 +433,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
             IXRIFEN_THERAPY_TYPERowControl_onTab.Focus();
         }
 
-        private void IXRIFEN_THERAPY_TYPERowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPERowControl_onTab_OnAfterSave(object sender, GUIEvents.RowEventArgument e)
         {
             // is_new is cleared after the first save, so saving the same panel again finishes as
             // an edit instead of a second add.

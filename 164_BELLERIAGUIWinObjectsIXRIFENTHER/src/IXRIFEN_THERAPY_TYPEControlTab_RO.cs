@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
@@ -172,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
                 loaded_ = true;
                 this.Refresh();
                 // The localize request is raised only if this control currently has focus.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DoLocalize, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 
             }
         }
@@ -294,7 +292,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         }
 
 
-        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartAdd(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartAdd(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = true;
@@ -311,7 +309,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
 
         }
 
-        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartEdit(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartEdit(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -327,7 +325,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
             
         }
 
-        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartView(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPEControl_OnExternalStartView(object sender, GUIEvents.RowEventArgument e)
         {
             last_row = e.Row;
             is_new = false;
@@ -349,7 +347,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         /// <summary>
         /// A save finishes an add only while the row is new. Every later save finishes an edit.
         /// </summary>
-        private void IXRIFEN_THERAPY_TYPERowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+        private void IXRIFEN_THERAPY_TYPERowControl_onTab_OnAfterSave(object sender, GUIEvents.RowEventArgument e)
         {
             if (is_new)
             {

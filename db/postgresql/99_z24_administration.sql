@@ -1,4 +1,4 @@
--- ZalveVel: seed of issue 24 (77_languages_settings.sql, 78_database_config.sql). The languages and
+-- ZalveVel: seed of issue 24 (77_languages_settings.sql, 77_database_config.sql). The languages and
 -- database settings of 90_seed.sql are already one FDLanguages and one FDDBSettings document; the
 -- ZalveVel role (90_seed.sql) reads, writes and deletes FDLanguages as it does FDDBSettings.
 INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
@@ -7,7 +7,7 @@ SELECT r.documentid, t.id, -1, -1, -1, 0, 0
   FROM fd_document r, typelist t
  WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'FDLanguages';
 
--- The database configuration (78_database_config.sql): its parts FDDataBaseConfig and
+-- The database configuration (77_database_config.sql): its parts FDDataBaseConfig and
 -- FDDBCHostedTypes beside FDDBCWorkPlaces (90_seed.sql), the role's rights, and one configuration
 -- with one workplace whose installer is a small file.
 DO $$
@@ -35,7 +35,7 @@ BEGIN
     INSERT INTO fddbchostedtypes (documentid, parentrowid, name, code) VALUES (doc, wp, 'Отчёт', 'RALDEVIK');
 END $$;
 
--- The localisation (79_localization.sql): the type and its parts, the role's rights, the
+-- The localisation (77_localization.sql): the type and its parts, the role's rights, the
 -- enumeration of its entries' kinds, and one localisation with one name space and one entry.
 INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('ReourceType', 'Текст',                 0, 1),
@@ -67,4 +67,30 @@ BEGIN
     INSERT INTO localizenamespace (documentid, name) VALUES (doc, 'ZalveVel.MainMDI') RETURNING id INTO ns;
     INSERT INTO fdlocalizationrow (documentid, parentrowid, resourcetype, rowkey, rowvalue)
     VALUES (doc, ns, 0, 'Caption', 'ZalveVel');
+END $$;
+
+-- The dictionary IXRIFEN_THERAPY_TYPE (77_therapy_type.sql), opened through the universal
+-- document: the type and its one part, the role's rights and one document with its rows.
+DO $$
+DECLARE
+    doc_types uuid;
+    doc       uuid;
+BEGIN
+    SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
+    INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
+    VALUES (doc_types, 'IXRIFEN_THERAPY_TYPE', 'Тип терапевтического участка', -1, -1);
+    INSERT INTO partlist (documentid, parentrowid, name, caption, parttype, defview)
+    SELECT doc_types, t.id, t.name, t.caption, 1, t.name || '_DefView'
+      FROM typelist t WHERE t.name = 'IXRIFEN_THERAPY_TYPE';
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+    SELECT r.documentid, t.id, -1, -1, -1, 0, 0
+      FROM fd_document r, typelist t
+     WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'IXRIFEN_THERAPY_TYPE';
+
+    INSERT INTO fd_document (typename, name, description)
+    VALUES ('IXRIFEN_THERAPY_TYPE', 'Тип терапевтического участка', 'Тип терапевтического участка')
+    RETURNING documentid INTO doc;
+    INSERT INTO ixrifen_therapy_type (documentid, name, code) VALUES
+        (doc, 'Терапевтический', '1'), (doc, 'Педиатрический', '2'), (doc, 'Врача общей практики', '3');
 END $$;

@@ -123,5 +123,28 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(localization, true);
             manager.Logout();
         }
+
+        [Fact]
+        public void TherapyTypeOpensThroughTheUniversalDocumentTakesAnEditAndReopensWithIt()
+        {
+            Guid id = Seeded("IXRIFEN_THERAPY_TYPE");
+            string name = "Педиатрический " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var types = (BELLERIA.BLL.Document.Document)manager.DocumentById("IXRIFEN_THERAPY_TYPE", id, false);
+            Assert.Equal("BELLERIA.BLL.UniObject.Document", types.GetType().FullName);
+            var row = types.PieceByKey("IXRIFEN_THERAPY_TYPE").Rows.Cast<BELLERIA.BLL.Document.IRow>().Single(r => Equals(r.FieldByName("Code").FieldValue, "2"));
+            row.FieldByName("Name").FieldValue = name;
+            Assert.True(row.Save(), types.LastError?.Message);
+            Assert.True(manager.DocumentSave(types), types.LastError?.Message);
+            manager.DocumentClose(types, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            types = (BELLERIA.BLL.Document.Document)manager.DocumentById("IXRIFEN_THERAPY_TYPE", id, false);
+            row = types.PieceByKey("IXRIFEN_THERAPY_TYPE").Rows.Cast<BELLERIA.BLL.Document.IRow>().Single(r => Equals(r.FieldByName("Code").FieldValue, "2"));
+            Assert.Equal(name, row.FieldByName("Name").FieldValue);
+            manager.DocumentClose(types, true);
+            manager.Logout();
+        }
     }
 }

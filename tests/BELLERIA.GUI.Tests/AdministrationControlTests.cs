@@ -26,7 +26,7 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void SeededDocumentsOpenInTheirControls()
         {
-            var types = new[] { "FDLanguages", "FDDBSettings", "FDDataBaseConfig", "FDLocalization" };
+            var types = new[] { "FDLanguages", "FDDBSettings", "FDDataBaseConfig", "FDLocalization", "IXRIFEN_THERAPY_TYPE" };
             var ids = new Dictionary<string, Guid>();
             foreach (string t in types) ids[t] = Seeded(t);
             var opened = new Dictionary<string, string>();
@@ -49,6 +49,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDDBSettings.FDDBSettingsObjectControlTab", opened["FDDBSettings"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDDataBaseConfig.FDDataBaseConfigObjectControlTab", opened["FDDataBaseConfig"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDLocalization.FDLocalizationObjectControlTab", opened["FDLocalization"]);
+            Assert.Equal("BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE.IXRIFEN_THERAPY_TYPEObjectControlTab", opened["IXRIFEN_THERAPY_TYPE"]);
         }
     }
 }
