@@ -2,7 +2,6 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD {
     using BELLERIA.Common;
     using BELLERIA.Constants;
     using BELLERIA.BLL.Common;
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Document;
     using System;
@@ -477,7 +476,7 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD {
         /// subscription run only after every field exists.
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow) {
-            this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.TablePart;
+            this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
             this.current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QsNGA0LDQvNC10YLRgNGL");
             // Templates never look up a row template; that would be a template resolving itself.
             if (((this.document_ != null) 

@@ -10,9 +10,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 {
@@ -154,7 +152,7 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
         if (document == null)
             return null;
         
-        if (document.DocumentStateMode != DocumentStateModeResult.ReferenceEdit && Document.ReadOnly)
+        if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
         {
              return null;
         }
@@ -162,7 +160,7 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
         bool fullLoad = true;
         // In ReferenceEdit mode the row is added without the before-new and new-row events, and it
         // gets no sequence number.
-        if (document.DocumentStateMode == DocumentStateModeResult.ReferenceEdit)
+        if (document.DocumentStateMode == DocumentStateModeResult.loading)
         {
             fullLoad = false;
         }
@@ -177,7 +175,7 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
             // half-built row is disposed before anything is added.
             if (args.Cancel)
             {
-                Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Info));
+                Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.info));
                 row.Dispose();
                 row = null;
                 return null;
@@ -190,7 +188,7 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 
         // The number is drawn only after the row is in the collection. The numerator call receives
         // the row and the "PARAMETER%P" pattern, and its long result is narrowed to int.
-        if (this.document.DocumentStateMode != DocumentStateModeResult.ReferenceEdit)
+        if (this.document.DocumentStateMode != DocumentStateModeResult.loading)
         row.FIELD_sequence.Value = (int)document.Manager.NumeratorGetNewNumber(row, new Guid("07ba56bf-fbe0-46cf-8477-aee9c5ebfdcf"), "PARAMETER%P");
        
 

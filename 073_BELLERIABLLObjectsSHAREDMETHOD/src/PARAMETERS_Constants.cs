@@ -7,7 +7,6 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD {
     using BELLERIA.BLL.Document;
     using System;
     using System.Globalization;
-    using BELLERIA.BLL.Common.Types;
     
     
     /// <summary>
@@ -87,19 +86,19 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD {
             System.Resources.ResourceManager manager = Resources.PARAMETERS_DefView.ResourceManager;
             // The column key doubles as the resource key for its header text, so renaming a column
             // also needs a matching resource entry.
-            column = new FDJournalParameterColumn("sequence", manager.GetString("sequence", culture), ColumnSortType.Ascending, ((culture == null) 
+            column = new FDJournalParameterColumn("sequence", manager.GetString("sequence", culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             columns.Add(column);
-            column = new FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("Caption", manager.GetString("Caption", culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn("Caption", manager.GetString("Caption", culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn(TypeOfParm, manager.GetString(TypeOfParm, culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn(TypeOfParm, manager.GetString(TypeOfParm, culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             // The type names given here must match the ones given to the TypeOfParm field in the
@@ -107,34 +106,34 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD {
             column.CustomAttributeSet("DocumentTypeName", "FIELDTYPE");
             column.CustomAttributeSet("RowTypeName", "FIELDTYPE");
             columns.Add(column);
-            column = new FDJournalParameterColumn("DataSize", manager.GetString("DataSize", culture), ColumnSortType.Ascending, ((culture == null) 
+            column = new FDJournalParameterColumn("DataSize", manager.GetString("DataSize", culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             columns.Add(column);
-            column = new FDJournalParameterColumn(AllowNull, manager.GetString(AllowNull, culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn(AllowNull, manager.GetString(AllowNull, culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             columns.Add(column);
-            column = new FDJournalParameterColumn(OutParam, manager.GetString(OutParam, culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn(OutParam, manager.GetString(OutParam, culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName", "Boolean");
             columns.Add(column);
-            column = new FDJournalParameterColumn(ReferenceType, manager.GetString(ReferenceType, culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn(ReferenceType, manager.GetString(ReferenceType, culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             // The enum name is the constant's value "ReferenceType", the same name the row uses to
             // load its lookup table.
             column.CustomAttributeSet("EnumName", ReferenceType);
             columns.Add(column);
-            column = new FDJournalParameterColumn(RefToType, manager.GetString(RefToType, culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn(RefToType, manager.GetString(RefToType, culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
             column.CustomAttributeSet("RowTypeName", "OBJECTTYPE");
             columns.Add(column);
-            column = new FDJournalParameterColumn(RefToPart, manager.GetString(RefToPart, culture), ColumnSortType.NotSorting, ((culture == null) 
+            column = new FDJournalParameterColumn(RefToPart, manager.GetString(RefToPart, culture), ColumnSortType.AsString, ((culture == null) 
                             ? null
                             : culture.Name), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             // Same pair as the RefToPart field in the row: OBJECTTYPE as document type and PART as

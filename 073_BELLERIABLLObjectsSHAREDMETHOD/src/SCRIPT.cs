@@ -165,7 +165,7 @@ public class SCRIPT : Row, IRow, IRowEvents
     /// </summary>
     private void initRow(IRowCollection parent, IRow parentRow)
     {
-        rowDataType_ = RowDataType.Data;
+        rowDataType_ = RowDataType.Collection;
         current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQtdCw0LvQuNC30LDRhtC40Y8=");
 
         

@@ -2,7 +2,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 using System;
 using System.Collections.Generic;
@@ -137,13 +136,13 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
         if (document == null)
             return null;
         
-        if (document.DocumentStateMode != DocumentStateModeResult.ReferenceEdit && Document.ReadOnly)
+        if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
         {
              return null;
         }
       
         bool fullLoad = true;
-        if (document.DocumentStateMode == DocumentStateModeResult.ReferenceEdit)
+        if (document.DocumentStateMode == DocumentStateModeResult.loading)
         {
             fullLoad = false;
         }
@@ -158,7 +157,7 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
             // added.
             if (args.Cancel)
             {
-                Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Info));
+                Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.info));
                 row.Dispose();
                 row = null;
                 return null;

@@ -10,9 +10,7 @@ using System.Data;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 using System.Globalization;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 {
@@ -47,11 +45,11 @@ namespace BELLERIA.BLL.Objects.SHAREDMETHOD
         
         List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture,false,false);
         var resourcesManager = SHAREDMETHOD.Resources.SCRIPT_DefView.ResourceManager;
-        column = new FDJournalParameterColumn(SCRIPT_Constants.Target, resourcesManager.GetString("Target", culture), ColumnSortType.NotSorted, culture?.Name, false, true, DbType.String, typeof(FieldRow)) { }; ;
+        column = new FDJournalParameterColumn(SCRIPT_Constants.Target, resourcesManager.GetString("Target", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow)) { }; ;
         column.CustomAttributeSet("DocumentTypeName","GENPACKAGE");
         column.CustomAttributeSet("RowTypeName","GENERATOR_TARGET");
         columns.Add(column);
-        column = new FDJournalParameterColumn(SCRIPT_Constants.Code, resourcesManager.GetString("Code", culture), ColumnSortType.NotSorted, culture?.Name, false, true, DbType.String, typeof(FieldMemo)) { }; ;
+        column = new FDJournalParameterColumn(SCRIPT_Constants.Code, resourcesManager.GetString("Code", culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemo)) { }; ;
         columns.Add(column);
         return columns;
     }

@@ -1,9 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
 
 namespace BELLERIA.BLL.Objects.SHAREDMETHOD
 {

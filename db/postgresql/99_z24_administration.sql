@@ -94,3 +94,30 @@ BEGIN
     INSERT INTO ixrifen_therapy_type (documentid, name, code) VALUES
         (doc, 'Терапевтический', '1'), (doc, 'Педиатрический', '2'), (doc, 'Врача общей практики', '3');
 END $$;
+
+-- The shared method (77_shared_method.sql): the type and its parts, the role's rights and one
+-- shared method with one script of one parameter.
+DO $$
+DECLARE
+    doc_types uuid;
+    doc       uuid;
+    s         uuid;
+BEGIN
+    SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
+    INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
+    VALUES (doc_types, 'SHAREDMETHOD', 'Общий метод', -1, 0);
+    INSERT INTO partlist (documentid, parentrowid, name, parttype, defview)
+    SELECT doc_types, t.id, p.name, 1, NULL
+      FROM (VALUES ('SCRIPT'), ('PARAMETERS')) AS p(name)
+      JOIN typelist t ON t.name = 'SHAREDMETHOD';
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+    SELECT r.documentid, t.id, -1, -1, -1, 0, 0
+      FROM fd_document r, typelist t
+     WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'SHAREDMETHOD';
+
+    INSERT INTO fd_document (typename, name) VALUES ('SHAREDMETHOD', 'Код организации') RETURNING documentid INTO doc;
+    INSERT INTO script (documentid, code) VALUES (doc, 'return OrgCode;') RETURNING id INTO s;
+    INSERT INTO parameters (documentid, parentrowid, sequence, name, caption, datasize, allownull, outparam, referencetype)
+    VALUES (doc, s, 1, 'OrgCode', 'Код организации', 20, 0, 0, 0);
+END $$;

@@ -7,6 +7,7 @@ using FDLanguages = BELLERIA.BLL.Objects.FDLanguages;
 using FDDBSettings = BELLERIA.BLL.Objects.FDDBSettings;
 using FDDataBaseConfig = BELLERIA.BLL.Objects.FDDataBaseConfig;
 using FDLocalization = BELLERIA.BLL.Objects.FDLocalization;
+using SHAREDMETHOD = BELLERIA.BLL.Objects.SHAREDMETHOD;
 
 namespace BELLERIA.Core.Tests
 {
@@ -144,6 +145,29 @@ namespace BELLERIA.Core.Tests
             row = types.PieceByKey("IXRIFEN_THERAPY_TYPE").Rows.Cast<BELLERIA.BLL.Document.IRow>().Single(r => Equals(r.FieldByName("Code").FieldValue, "2"));
             Assert.Equal(name, row.FieldByName("Name").FieldValue);
             manager.DocumentClose(types, true);
+            manager.Logout();
+        }
+
+        [Fact]
+        public void SharedMethodParameterTakesAnEditAndReopensWithIt()
+        {
+            Guid id = Seeded("SHAREDMETHOD");
+            string caption = "Код " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var method = (SHAREDMETHOD.Document)manager.DocumentById("SHAREDMETHOD", id, false);
+            var script = method.SCRIPTCollection.Rows.Cast<SHAREDMETHOD.SCRIPT>().Single();
+            var parameter = script.PARAMETERSCollection.Rows.Cast<SHAREDMETHOD.PARAMETERS>().Single();
+            parameter.Caption = caption;
+            Assert.True(parameter.Save(), method.LastError?.Message);
+            Assert.True(manager.DocumentSave(method), method.LastError?.Message);
+            manager.DocumentClose(method, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            method = (SHAREDMETHOD.Document)manager.DocumentById("SHAREDMETHOD", id, false);
+            script = method.SCRIPTCollection.Rows.Cast<SHAREDMETHOD.SCRIPT>().Single();
+            Assert.Equal(caption, script.PARAMETERSCollection.Rows.Cast<SHAREDMETHOD.PARAMETERS>().Single().Caption);
+            manager.DocumentClose(method, true);
             manager.Logout();
         }
     }
