@@ -21,7 +21,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 	/// <summary>
 	/// Код образцы
 	/// </summary>
-	public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IObjectSubscriber, BELLERIA.BLL.Document.IDocument, BELLERIA.BLL.Document.IEventable, BELLERIA.IFDCustomObjects
+	public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IObjectSubscriber, BELLERIA.BLL.Document.IDocument, BELLERIA.BLL.IEventable, BELLERIA.IFDCustomObjects
 	{
 		public const string FDCodeSampleTreeKey = "FDCodeSampleTree";
 		public const string FDCodeSampleTreeKey_Universal = "fdcodesampletree";
@@ -215,11 +215,11 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 
 			// Row events are forwarded to the document's own Rise_ methods, so handlers on the
 			// document see events from every row.
-			row.OnInformation += new Events.InfoEvent(Document_OnInformationRow);
-			row.OnBeforeDelete += new Events.RowCancelEvent(Document_Row_OnBeforeDelete);
-			row.OnDelete += new Events.RowEvent(Document_Row_OnDelete);
-			row.OnBeforeSave += new Events.RowCancelEvent(Document_Row_OnBeforeSave);
-			row.OnSave += new Events.RowEvent(Document_Row_OnSave);
+			row.OnInformation += new BELLERIA.BLL.Document.Events.InfoEvent(Document_OnInformationRow);
+			row.OnBeforeDelete += new BELLERIA.BLL.Document.Events.RowCancelEvent(Document_Row_OnBeforeDelete);
+			row.OnDelete += new BELLERIA.BLL.Document.Events.RowEvent(Document_Row_OnDelete);
+			row.OnBeforeSave += new BELLERIA.BLL.Document.Events.RowCancelEvent(Document_Row_OnBeforeSave);
+			row.OnSave += new BELLERIA.BLL.Document.Events.RowEvent(Document_Row_OnSave);
 			((IFDDisposable)row).OnBeforeDispose += new EventHandler(Document_Row_OnDispose);
 
 			// Field subscriptions made here go to the event processor only; they add no OnDispose
@@ -234,7 +234,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 		{
 			event_processor.SubScribe_RowCollection(rowCollection);
 
-			((IRowCollectionEvents)rowCollection).OnInformation += new Events.InfoEvent(Document_OnInformationRowCollection);
+			((IRowCollectionEvents)rowCollection).OnInformation += new BELLERIA.BLL.Document.Events.InfoEvent(Document_OnInformationRowCollection);
 
 			((IFDDisposable)rowCollection).OnDispose += new EventHandler(Document_RowCollection_OnDispose);
 
@@ -278,32 +278,32 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 			}
 		}
 
-		void Document_Row_OnSave(object sender, Events.RowArgs e)
+		void Document_Row_OnSave(object sender, BELLERIA.BLL.Document.Events.RowArgs e)
 		{
 			Rise_OnSaveRow(e);
 		}
 
-		void Document_Row_OnBeforeSave(object sender, Events.RowCancelArgs e)
+		void Document_Row_OnBeforeSave(object sender, BELLERIA.BLL.Document.Events.RowCancelArgs e)
 		{
 			Rise_OnBeforeSaveRow(e);
 		}
 
-		void Document_Row_OnDelete(object sender, Events.RowArgs e)
+		void Document_Row_OnDelete(object sender, BELLERIA.BLL.Document.Events.RowArgs e)
 		{
 			Rise_OnDeleteRow(e);
 		}
 
-		void Document_Row_OnBeforeDelete(object sender, Events.RowCancelArgs e)
+		void Document_Row_OnBeforeDelete(object sender, BELLERIA.BLL.Document.Events.RowCancelArgs e)
 		{
 			Rise_OnBeforeDeleteRow(e);
 		}
 
-		void Document_OnInformationRow(object sender, Events.InfoEventArg e)
+		void Document_OnInformationRow(object sender, BELLERIA.BLL.Document.Events.InfoEventArg e)
 		{
 			Rise_OnInformation(e);
 		}
 
-		void Document_OnInformationRowCollection(object sender, Events.InfoEventArg e)
+		void Document_OnInformationRowCollection(object sender, BELLERIA.BLL.Document.Events.InfoEventArg e)
 		{
 			Rise_OnInformation(e);
 		}
@@ -334,11 +334,11 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 
 			// Removing a new delegate for the same instance method detaches the earlier one,
 			// because delegate equality compares target and method.
-			row.OnInformation -= new Events.InfoEvent(Document_OnInformationRow);
-			row.OnBeforeDelete -= new Events.RowCancelEvent(Document_Row_OnBeforeDelete);
-			row.OnDelete -= new Events.RowEvent(Document_Row_OnDelete);
-			row.OnBeforeSave -= new Events.RowCancelEvent(Document_Row_OnBeforeSave);
-			row.OnSave -= new Events.RowEvent(Document_Row_OnSave);
+			row.OnInformation -= new BELLERIA.BLL.Document.Events.InfoEvent(Document_OnInformationRow);
+			row.OnBeforeDelete -= new BELLERIA.BLL.Document.Events.RowCancelEvent(Document_Row_OnBeforeDelete);
+			row.OnDelete -= new BELLERIA.BLL.Document.Events.RowEvent(Document_Row_OnDelete);
+			row.OnBeforeSave -= new BELLERIA.BLL.Document.Events.RowCancelEvent(Document_Row_OnBeforeSave);
+			row.OnSave -= new BELLERIA.BLL.Document.Events.RowEvent(Document_Row_OnSave);
 
 			// Fields can already be gone while a row is being torn down, so the loop is skipped
 			// when Fields is null.
@@ -356,7 +356,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 			if (event_processor == null) return;
 			event_processor.UnSubScribe_RowCollection(rowCollection);
 
-			((IRowCollectionEvents)rowCollection).OnInformation -= new Events.InfoEvent(Document_OnInformationRowCollection);
+			((IRowCollectionEvents)rowCollection).OnInformation -= new BELLERIA.BLL.Document.Events.InfoEvent(Document_OnInformationRowCollection);
 		}
 
 		#endregion

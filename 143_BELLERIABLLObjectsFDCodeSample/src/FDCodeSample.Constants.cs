@@ -9,7 +9,6 @@ using System.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDCodeSample
 {       
@@ -51,13 +50,13 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
                 // Sequence is the only column given ascending sort, so rows list in their entry
                 // order. Its DbType is Int64 while its field type is FieldInt. culture?.Name
                 // passes null when no culture is given.
-                match = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture),  ColumnSortType.asc, culture?.Name, false, true, DbType.Int64,typeof(FieldInt));   
+                match = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture),  ColumnSortType.AsString, culture?.Name, false, true, DbType.Int64,typeof(FieldInt));   
                 defColumns.Add(match);
-                match = new FDJournalParameterColumn("Name", rm.GetString("Name", culture),  ColumnSortType.non, culture?.Name, false, true, DbType.String,typeof(FieldStringLocalized));   
+                match = new FDJournalParameterColumn("Name", rm.GetString("Name", culture),  ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldStringLocalized));   
                 defColumns.Add(match);
                 // TheCode is a localized memo field. It appears only in the default view, not in
                 // the named view below.
-                match = new FDJournalParameterColumn("TheCode", rm.GetString("TheCode", culture),  ColumnSortType.non, culture?.Name, false, true, DbType.String,typeof(FieldMemoLocalized));   
+                match = new FDJournalParameterColumn("TheCode", rm.GetString("TheCode", culture),  ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemoLocalized));   
                 defColumns.Add(match);
                 return defColumns;
             }                            
@@ -72,9 +71,9 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
                 List<IFDJournalParameterColumn> defColumns = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
                 ResourceManager rm = Resources.viewFDCodeSampleCode.ResourceManager;
             
-                match = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture),  ColumnSortType.asc, culture?.Name, false, true, DbType.Int64,typeof(FieldInt));   
+                match = new FDJournalParameterColumn("Sequence", rm.GetString("Sequence", culture),  ColumnSortType.AsString, culture?.Name, false, true, DbType.Int64,typeof(FieldInt));   
                 defColumns.Add(match);
-                match = new FDJournalParameterColumn("Name", rm.GetString("Name", culture),  ColumnSortType.non, culture?.Name, false, true, DbType.String,typeof(FieldStringLocalized));   
+                match = new FDJournalParameterColumn("Name", rm.GetString("Name", culture),  ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldStringLocalized));   
                 defColumns.Add(match);
                 return defColumns;
             }                            

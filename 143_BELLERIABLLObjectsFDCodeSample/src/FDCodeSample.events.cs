@@ -6,7 +6,6 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
   using BELLERIA.BLL;
   using BELLERIA.BLL.Document;
   using BELLERIA.Constants;
-  using BELLERIA.Interfaces;
   
   /// <summary>
   /// Routes field, row, collection and document subscriptions for the code-sample rows by type name

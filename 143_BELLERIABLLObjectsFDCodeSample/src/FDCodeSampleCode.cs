@@ -262,7 +262,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 		//Задание значений по умолчанию и подготовка таблицы полей строки
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.AsRowWithParent;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0J/RgNC40LzQtdGA0Ysg0LrQvtC00LA=");
 			// A live row keeps a reference to the registered template of its type; template rows
 			// skip this so they do not look themselves up.

@@ -219,7 +219,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
                 return null;
             
             // документ помечен только на чтение
-            if(document.DocumentStateMode != DocumentStateModeResult.Copy && Document.ReadOnly)
+            if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                return null;
             }
@@ -228,7 +228,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
                     
             // возможна вставка строки в коллекцию без срабатывания событий
             // это полезно при копировании строк или при рекурсивной вставке родительский - дочерний объект 
-            if (document.DocumentStateMode == DocumentStateModeResult.Copy)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 rising = false;
             }
@@ -246,7 +246,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
                 // the unattached row, then returns null.
                 if(eBefore.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(eBefore.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(eBefore.Reason, InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;                    
                     return null;

@@ -9,7 +9,6 @@ using System.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 
 namespace BELLERIA.BLL.Objects.FDCodeSample
@@ -44,7 +43,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
                 List<IFDJournalParameterColumn> defColumns = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
                 ResourceManager rm = Resources.FDCodeSampleCodeComment_DefView.ResourceManager;
             
-                match = new FDJournalParameterColumn("CodeComment", rm.GetString("CodeComment", culture),  ColumnSortType.non, culture?.Name, false, true, DbType.String,typeof(FieldMemoLocalized));   
+                match = new FDJournalParameterColumn("CodeComment", rm.GetString("CodeComment", culture),  ColumnSortType.AsString, culture?.Name, false, true, DbType.String,typeof(FieldMemoLocalized));   
                 defColumns.Add(match);
                 return defColumns;
             }                            

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDCodeSample.Resources;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Common;
 
 
@@ -196,7 +195,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            rowDataType_ = RowDataType.EmptyRow;
+            rowDataType_ = RowDataType.Collection;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JrQvtC80LzQtdC90YLQsNGA0LjQuQ==");
             

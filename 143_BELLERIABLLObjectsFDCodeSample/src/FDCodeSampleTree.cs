@@ -3,7 +3,6 @@ using System.Data;
 using System.Text;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using System.Linq.Expressions;
 using BELLERIA.Common;
@@ -121,7 +120,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
 			// Every row starts with the Template data type here, whatever constructor created it.
-			rowDataType_ = RowDataType.Template;
+			rowDataType_ = RowDataType.Tree;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JjQtdGA0LDRgNGF0LjRjyDQv9GA0LjQvNC10YDQvtCy");
 			if(document_!=null && !isTemplate_)
 				rowtemplate = Document.GetRowTemplate("FDCodeSampleTree");
@@ -496,16 +495,16 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 			var rm = BELLERIA.BLL.Objects.FDCodeSample.Resources.FDCodeSampleTree_DefView.ResourceManager;
 			// Only Sequence sorts, in ascending order. It is declared as Int64 even though the
 			// field is a FieldInt.
-			column = new FDJournalParameterColumn(Sequence, rm.GetString(Sequence, culture),ColumnSortType.csAscending, (culture != null ? culture.Name : null), false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			column = new FDJournalParameterColumn(Sequence, rm.GetString(Sequence, culture),ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
 			result.Add(column);
-			column = new FDJournalParameterColumn(Name, rm.GetString(Name, culture),ColumnSortType.csNone, (culture != null ? culture.Name : null), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+			column = new FDJournalParameterColumn(Name, rm.GetString(Name, culture),ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 			result.Add(column);
-			column = new FDJournalParameterColumn(Platform, rm.GetString(Platform, culture),ColumnSortType.csNone, (culture != null ? culture.Name : null), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+			column = new FDJournalParameterColumn(Platform, rm.GetString(Platform, culture),ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 			// EnumName lets the list resolve Platform values through the DevelopmentBase
 			// enumerator.
 			column.CustomAttributeSet("EnumName","DevelopmentBase");
 			result.Add(column);
-			column = new FDJournalParameterColumn(TheDescription, rm.GetString(TheDescription, culture),ColumnSortType.csNone, (culture != null ? culture.Name : null), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+			column = new FDJournalParameterColumn(TheDescription, rm.GetString(TheDescription, culture),ColumnSortType.AsString, (culture != null ? culture.Name : null), false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
 			result.Add(column);
 			return result;
 		}

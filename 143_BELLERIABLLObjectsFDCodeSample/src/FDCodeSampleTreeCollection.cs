@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using System.Linq.Expressions;
 using BELLERIA.Common;
@@ -123,14 +122,14 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 				return null;
 			// A read-only document still accepts new rows while it is loading, so stored rows can
 			// be rebuilt.
-			if (document.DocumentStateMode != DocumentStateModeResult.Load && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			};
 			bool generateEvents = true;
 			// During loading no events fire, so handlers cannot cancel or react to rows being
 			// restored.
-			if (document.DocumentStateMode == DocumentStateModeResult.Load)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				generateEvents = false;
 			}
@@ -143,7 +142,7 @@ namespace BELLERIA.BLL.Objects.FDCodeSample
 				base.Rise_OnBeforeNewRow(this, cancelArgs);
 				if (cancelArgs.Cancel)
 				{
-					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelArgs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.cancelEvent));
+					base.Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelArgs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;

@@ -121,3 +121,30 @@ BEGIN
     INSERT INTO parameters (documentid, parentrowid, sequence, name, caption, datasize, allownull, outparam, referencetype)
     VALUES (doc, s, 1, 'OrgCode', 'Код организации', 20, 0, 0, 0);
 END $$;
+
+-- The code samples (77_code_sample.sql): the type and its parts, the role's rights and one
+-- document with one topic holding one sample.
+DO $$
+DECLARE
+    doc_types uuid;
+    doc       uuid;
+    topic     uuid;
+BEGIN
+    SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
+    INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
+    VALUES (doc_types, 'FDCodeSample', 'Образцы кода', -1, 0);
+    INSERT INTO partlist (documentid, parentrowid, name, parttype, defview)
+    SELECT doc_types, t.id, p.name, p.parttype, NULL
+      FROM (VALUES ('FDCodeSampleTree', 2), ('FDCodeSampleCode', 1), ('FDCodeSampleCodeComment', 1)) AS p(name, parttype)
+      JOIN typelist t ON t.name = 'FDCodeSample';
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+    SELECT r.documentid, t.id, -1, -1, -1, 0, 0
+      FROM fd_document r, typelist t
+     WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'FDCodeSample';
+
+    INSERT INTO fd_document (typename, name) VALUES ('FDCodeSample', 'Образцы кода') RETURNING documentid INTO doc;
+    INSERT INTO fdcodesampletree (documentid, sequence, name, platform) VALUES (doc, 1, 'Документы', 0) RETURNING id INTO topic;
+    INSERT INTO fdcodesamplecode (documentid, parentrowid, sequence, name, thecode)
+    VALUES (doc, topic, 1, 'Открыть документ', 'manager.DocumentById(typeName, id);');
+END $$;

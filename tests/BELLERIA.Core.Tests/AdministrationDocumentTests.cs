@@ -8,6 +8,7 @@ using FDDBSettings = BELLERIA.BLL.Objects.FDDBSettings;
 using FDDataBaseConfig = BELLERIA.BLL.Objects.FDDataBaseConfig;
 using FDLocalization = BELLERIA.BLL.Objects.FDLocalization;
 using SHAREDMETHOD = BELLERIA.BLL.Objects.SHAREDMETHOD;
+using FDCodeSample = BELLERIA.BLL.Objects.FDCodeSample;
 
 namespace BELLERIA.Core.Tests
 {
@@ -168,6 +169,29 @@ namespace BELLERIA.Core.Tests
             script = method.SCRIPTCollection.Rows.Cast<SHAREDMETHOD.SCRIPT>().Single();
             Assert.Equal(caption, script.PARAMETERSCollection.Rows.Cast<SHAREDMETHOD.PARAMETERS>().Single().Caption);
             manager.DocumentClose(method, true);
+            manager.Logout();
+        }
+
+        [Fact]
+        public void CodeSampleTakesAnEditAndReopensWithIt()
+        {
+            Guid id = Seeded("FDCodeSample");
+            var manager = SiteFile.LogIn();
+            var samples = (FDCodeSample.Document)manager.DocumentById("FDCodeSample", id, false);
+            var topic = samples.FDCodeSampleTreeCollection.Rows.Cast<FDCodeSample.FDCodeSampleTree>().Single();
+            var sample = topic.FDCodeSampleCodeCollection.Rows.Cast<FDCodeSample.FDCodeSampleCode>().Single();
+            int sequence = sample.Sequence + 1;
+            sample.Sequence = sequence;
+            Assert.True(sample.Save(), samples.LastError?.Message);
+            Assert.True(manager.DocumentSave(samples), samples.LastError?.Message);
+            manager.DocumentClose(samples, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            samples = (FDCodeSample.Document)manager.DocumentById("FDCodeSample", id, false);
+            topic = samples.FDCodeSampleTreeCollection.Rows.Cast<FDCodeSample.FDCodeSampleTree>().Single();
+            Assert.Equal(sequence, topic.FDCodeSampleCodeCollection.Rows.Cast<FDCodeSample.FDCodeSampleCode>().Single().Sequence);
+            manager.DocumentClose(samples, true);
             manager.Logout();
         }
     }
