@@ -11,7 +11,8 @@ namespace BELLERIA.GUI.Tests
     {
         static Guid Seeded(string typeName)
         {
-            string db = Environment.GetEnvironmentVariable("ZALVEVEL_TEST_DB") ?? "zalvevel";
+            // The database the program logs in to: the one its site file names.
+            string db = System.Xml.Linq.XDocument.Load("MITEBEXSites.xml").Root.Element("SITE").Attribute("DB").Value;
             using (var connection = new NpgsqlConnection($"Server=localhost;Port=5432;Database={db};User Id=zalvevel;Password=zalvevel"))
             {
                 connection.Open();
