@@ -144,7 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
                 loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Body, this ) );
+                    Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ) );
             }
         }
 
@@ -168,7 +168,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
             this.STD_SMTPServerMainControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager( typeof( STD_SMTPServerMainControlTab ) );
             this.STD_SMTPServerMainControl.Init( guiManager_, rowCollection_, documentControl_, readOnly_, true );
             this.STD_SMTPServerMainControl.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler( this.Piece_OnItemSelect );
-            ((BELLERIA.GUI.Common.IControlLocalizable)this).Localize( new LocalizeParameters( System.Windows.Forms.Application.CurrentCulture, true, true, false, false ) );
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize( new LocalizeParameters( System.Windows.Forms.Application.CurrentCulture, true, true, false, false ) );
             this.STD_SMTPServerMainControl.ShowData();
             lock (this)
             {
@@ -428,7 +428,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
                 {
                     // Reports a Row item, where the tab reports Body, so listeners can tell the
                     // two levels apart.
-                    this.Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Row, this ) );
+                    this.Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this ) );
                 }
             }
         }
@@ -441,7 +441,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
             rowControlSTD_SMTPServerMain.Init( guiManager_, rowCollection_[0], rowCollection_, documentControl_, readOnly_ );
             rowControlSTD_SMTPServerMain.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler( this.Piece_OnItemSelect );
 
-            ((BELLERIA.GUI.Common.IControlLocalizable)this).Localize( new LocalizeParameters( System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System ) );
+            ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize( new LocalizeParameters( System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System ) );
             lock (this)
             {
                 OnEnd_Loading();

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.FieldString;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.STDSMTPServer

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Common.ExecutionResult;
 
 namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
 {
@@ -18,7 +17,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
                 return mList;
             }
         }
-        public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDocumentControl(string Mode)
+        public IDocumentControl GetDocumentControl(string Mode)
         {
             // ModeList is always a new empty collection, so every mode takes the else branch.
             if (ModeList.Contains(Mode))
@@ -29,10 +28,10 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
                 return new STDSMTPServerObjectControlTab(this);
             }
 
-            return (BELLERIA.GUI.Win.Interfaces.IDocumentControl)null;
+            return (IDocumentControl)null;
         }
 
-        public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDefaultDocumentControl()
+        public IDocumentControl GetDefaultDocumentControl()
         {
             return new STDSMTPServerObjectControlTab(this);
         }

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.Document;
 
 using System.Resources;
@@ -223,7 +220,7 @@ public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IO
 		(row as BELLERIA.IFDDisposable).OnBeforeDispose += Document_Row_OnDispose;
 		// Fields added to the row later are not covered by this loop and need their own
 		// SubScribe_Field call.
-		foreach (var field in row.Fields)
+		foreach (IField field in row.Fields)
 		{
 			event_processor.SubScribe_Field(row, field);
 		}
@@ -335,7 +332,7 @@ public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IO
 		// down partly.
 		if (row.Fields != null)
 		{
-			foreach (var field in row.Fields)
+			foreach (IField field in row.Fields)
 			{
 				event_processor.UnSubScribe_Field(row, field);
 			}

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
 
 
 using System.Resources;
@@ -35,7 +32,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
 				for (int i=0; i<fa.Value.Count; i++)
 				{
 					var action=fa.Value[i];
-					if (action is IDisposable) ((action as IDisposable).Dispose());
+					if (action is IDisposable) (action as IDisposable).Dispose();
 					action = null;
 				}
 				fa.Value.Clear();
@@ -50,7 +47,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
 				for (int i=0; i<fa.Value.Count; i++)
 				{
 					var action=fa.Value[i];
-					if (action is IDisposable) ((action as IDisposable).Dispose());
+					if (action is IDisposable) (action as IDisposable).Dispose();
 					action = null;
 				}
 				fa.Value.Clear();
@@ -65,7 +62,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
 				for (int i=0; i<fa.Value.Count; i++)
 				{
 					var action=fa.Value[i];
-					if (action is IDisposable) ((action as IDisposable).Dispose());
+					if (action is IDisposable) (action as IDisposable).Dispose();
 					action = null;
 				}
 				fa.Value.Clear();
@@ -80,7 +77,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
 				for (int i=0; i<fa.Value.Count; i++)
 				{
 					var action=fa.Value[i];
-					if (action is IDisposable) ((action as IDisposable).Dispose());
+					if (action is IDisposable) (action as IDisposable).Dispose();
 					action = null;
 				}
 				fa.Value.Clear();

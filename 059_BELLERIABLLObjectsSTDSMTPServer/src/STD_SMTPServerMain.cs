@@ -297,7 +297,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       AfterConstructor_ManualCode();
     }
 
-    public STD_SMTPServerMain(ObjectsTypes.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName):
+    public STD_SMTPServerMain(IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName):
       base(manager,  document, parent, parentRow, parentTreeRow, template, typeName)
     {
       BeforeConstructor_ManualCode();
@@ -307,7 +307,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       AfterConstructor_ManualCode();
     }
 
-    public STD_SMTPServerMain(ObjectsTypes.IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName):
+    public STD_SMTPServerMain(IDocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName):
       base(manager,  document,  parent, parentRow, template, typeName)
     {
       BeforeConstructor_ManualCode();
@@ -324,7 +324,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
     /// </summary>
     private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
     {
-      rowDataType_ = BELLERIA.BLL.Document.RowDataType.Main;
+      rowDataType_ = BELLERIA.BLL.Document.RowDataType.Row;
       // The caption and field captions are stored encoded and decoded when the row is built.
       current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("U01UUCA=");
       if (document_ != null && ! isTemplate_)
@@ -587,7 +587,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
             return false;
           }
         }
-        protected override void setCollectionInCopy(Document.Row row_in)
+        protected override void setCollectionInCopy(BELLERIA.BLL.Document.Row row_in)
         {
           base.setCollectionInCopy(row_in);
         }
@@ -702,7 +702,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   IsActive, 
                   resManager.GetString(IsActive, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -716,7 +716,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServer, 
                   resManager.GetString(SMTPServer, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -727,7 +727,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServerLogin, 
                   resManager.GetString(SMTPServerLogin, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -738,7 +738,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServerPassword, 
                   resManager.GetString(SMTPServerPassword, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -749,7 +749,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServerMailFrom, 
                   resManager.GetString(SMTPServerMailFrom, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -762,7 +762,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPPort, 
                   resManager.GetString(SMTPPort, culture),
-                  ColumnSortType.Desc,
+                  ColumnSortType.AsNumeric,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -773,7 +773,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   IsSSL, 
                   resManager.GetString(IsSSL, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -785,7 +785,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   EMail, 
                   resManager.GetString(EMail, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -812,7 +812,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   IsActive, 
                   resManager.GetString(IsActive, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -824,7 +824,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServer, 
                   resManager.GetString(SMTPServer, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -835,7 +835,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   IsSSL, 
                   resManager.GetString(IsSSL, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -847,7 +847,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServerMailFrom, 
                   resManager.GetString(SMTPServerMailFrom, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -858,7 +858,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   EMail, 
                   resManager.GetString(EMail, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -869,7 +869,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPPort, 
                   resManager.GetString(SMTPPort, culture),
-                  ColumnSortType.Desc,
+                  ColumnSortType.AsNumeric,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -880,7 +880,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServerPassword, 
                   resManager.GetString(SMTPServerPassword, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,
@@ -891,7 +891,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer
       col = new Common.FDJournalParameterColumn(
                   SMTPServerLogin, 
                   resManager.GetString(SMTPServerLogin, culture),
-                  ColumnSortType.Asc,
+                  ColumnSortType.AsString,
                   culture != null ? culture.Name : null,
                   false,
                   true,

@@ -124,13 +124,13 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer {
       if(document == null) {
         return null;
       }
-      // Seeker mode may add rows even to a read-only document.
-      if (document.DocumentStateMode != BELLERIA.BLL.Document.DocumentStateModeResult.Seeker && Document.ReadOnly) {
+      // Loading may add rows even to a read-only document.
+      if (document.DocumentStateMode != BELLERIA.BLL.DocumentStateModeResult.loading && Document.ReadOnly) {
         return null;
       }
       var rise_events = true;
-      // In Seeker mode rows are added silently, with no before-new or new-row events.
-      if(document.DocumentStateMode == BELLERIA.BLL.Document.DocumentStateModeResult.Seeker) {
+      // While loading, rows are added silently, with no before-new or new-row events.
+      if(document.DocumentStateMode == BELLERIA.BLL.DocumentStateModeResult.loading) {
         rise_events = false;
       }
       var row = new STD_SMTPServerMain(this, ParentRow, rowID);
@@ -140,7 +140,7 @@ namespace BELLERIA.BLL.Objects.STDSMTPServer {
         // unattached row is disposed.
         Rise_OnBeforeNewRow(this, ev_args);
         if(ev_args.Cancel) {
-          Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ev_args.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Information));
+          Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ev_args.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info));
           row.Dispose();
           row = null;
           return null;

@@ -59,7 +59,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                     this.layoutHelper_ = null;
                     // Layout and filter-data files are keyed by code name, so each caller gets its
                     // own saved settings.
-                    this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalView, "journal_viewSTD_SMTPServerMain__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+                    this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTD_SMTPServerMain__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
                     this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTD_SMTPServerMain__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
                     // These three file names must follow the new layout helpers, or the settings
                     // would be saved under the old caller's files.
@@ -84,7 +84,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTD_SMTPServerMain__GENERATED
 
                 // Uses callerID_ as it is at this moment; an empty ID gives a name that ends in
                 // "__GENERATED_".
-                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalView, "journal_viewSTD_SMTPServerMain__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTD_SMTPServerMain__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
                 this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTD_SMTPServerMain__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
                 string d5Jou_dataObjName = string.Empty;
 				d5Jou_dataObjName = "STDSMTPServer";
@@ -111,7 +111,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 this.journalParametersContainer_.SettingsFilterFile = this.layoutHelper_.FileNameExtraProperties;
                 this.journalParametersContainer_.SettingsFilterDataFile = this.layoutHelper_FilterData_.FileName;
 
-                BELLERIA.IFDJournalParameterColumn junColumn = null;
+                BELLERIA.BLL.IFDJournalParameterColumn junColumn = null;
                 string junHeaderText = string.Empty;
 
                 // The localized header is looked up only as a fallback chain, and failures are
@@ -129,7 +129,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                     }
 // AddJournalColumn receives the literal Russian header, not junHeaderText, so the resource lookup
 // above does not change the visible header.
-junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerMailFrom", "Отправитель по умолчанию", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerMailFrom", "Отправитель по умолчанию", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                     {
                     junHeaderText = JournalResourceManager.GetString("journal_viewSTD_SMTPServerMain__GENERATED_SMTPServerPassword.HeaderText");
@@ -141,7 +141,7 @@ junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerMailFro
                 catch
                     {
                     }
-junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerPassword", "Пароль пользователя", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerPassword", "Пароль пользователя", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                     {
                     junHeaderText = JournalResourceManager.GetString("journal_viewSTD_SMTPServerMain__GENERATED_SMTPPort.HeaderText");
@@ -154,7 +154,7 @@ junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerPasswor
                     {
                     }
 // The port is numeric (Int64) and sorted numerically, unlike the text columns.
-junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPPort", "SMTP Порт", BELLERIA.ColumnSortType.Numeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPPort", "SMTP Порт", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
                 try
                     {
                     junHeaderText = JournalResourceManager.GetString("journal_viewSTD_SMTPServerMain__GENERATED_EMail.HeaderText");
@@ -166,7 +166,7 @@ junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPPort", "SMTP 
                 catch
                     {
                     }
-junColumn = this.journalParametersContainer_.AddJournalColumn("EMail", "E-Mail", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+junColumn = this.journalParametersContainer_.AddJournalColumn("EMail", "E-Mail", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                     {
                     junHeaderText = JournalResourceManager.GetString("journal_viewSTD_SMTPServerMain__GENERATED_SMTPServer.HeaderText");
@@ -178,7 +178,7 @@ junColumn = this.journalParametersContainer_.AddJournalColumn("EMail", "E-Mail",
                 catch
                     {
                     }
-junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServer", "Сервер", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServer", "Сервер", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                     {
                     junHeaderText = JournalResourceManager.GetString("journal_viewSTD_SMTPServerMain__GENERATED_SMTPServerLogin.HeaderText");
@@ -190,7 +190,7 @@ junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServer", "С�
                 catch
                     {
                     }
-junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerLogin", "Имя пользователя сервера", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerLogin", "Имя пользователя сервера", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                     {
                     junHeaderText = JournalResourceManager.GetString("journal_viewSTD_SMTPServerMain__GENERATED_IsActive.HeaderText");
@@ -204,7 +204,7 @@ junColumn = this.journalParametersContainer_.AddJournalColumn("SMTPServerLogin",
                     }
 // Stored as a string and shown through the "Boolean" enum, which the custom attribute on the next
 // line selects.
-junColumn = this.journalParametersContainer_.AddJournalColumn("IsActive", "Активен", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+junColumn = this.journalParametersContainer_.AddJournalColumn("IsActive", "Активен", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 junColumn.CustomAttributeSet("EnumName", "Boolean");
                 try
                     {
@@ -217,7 +217,7 @@ junColumn.CustomAttributeSet("EnumName", "Boolean");
                 catch
                     {
                     }
-junColumn = this.journalParametersContainer_.AddJournalColumn("IsSSL", "Использовать SSL", BELLERIA.ColumnSortType.Native, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+junColumn = this.journalParametersContainer_.AddJournalColumn("IsSSL", "Использовать SSL", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 junColumn.CustomAttributeSet("EnumName", "Boolean");
 // The source is registered with no filter of its own; filtering comes from the mandatory and
 // current filters at refresh time.
@@ -267,11 +267,11 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
         /// Starts as NotAvailable with Count 0; that stays the result when the journal cannot
         /// initialize or has no sources.
         /// </summary>
-        public BELLERIA.IViewStatusInfo GetJournalStatusInfo()
+        public BELLERIA.BLL.IViewStatusInfo GetJournalStatusInfo()
             {
             BELLERIA.BLL.Common.ViewStatusInfo resultStatus = new BELLERIA.BLL.Common.ViewStatusInfo()
                 {
-                StatusInfo = BELLERIA.ViewStatusInfo_enum.NotAvailable,
+                StatusInfo = BELLERIA.BLL.ViewStatusInfo_enum.unsupported,
                 Count = 0
                 };
 
@@ -280,7 +280,7 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
             if (!this.initialized_) this.Init();
             if (!this.initialized_) return resultStatus;
 
-            foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.IFDJournalParameterSource> pair in this.JournalParametersContainer.Sources)
+            foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.BLL.IFDJournalParameterSource> pair in this.JournalParametersContainer.Sources)
                 {
                 BELLERIA.IFDFilter filter = null;
                 // Combines the source's own mandatory filter with the journal's mandatory filter,
@@ -313,10 +313,10 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
                     }
 
 
-                BELLERIA.IViewStatusInfo viewStatus = this.manager_.GetViewInfo(pair.Key, filter);
+                BELLERIA.BLL.IViewStatusInfo viewStatus = this.manager_.GetViewInfo(pair.Key, filter);
                 // The first source that is not Available decides the whole result, and later
                 // sources are not queried.
-                if (viewStatus.StatusInfo != BELLERIA.ViewStatusInfo_enum.Available)
+                if (viewStatus.StatusInfo != BELLERIA.BLL.ViewStatusInfo_enum.succed)
                     {
                     return viewStatus;
                     }
@@ -377,7 +377,7 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
                 // as newer and triggers the next refresh.
                 this.lastDataRead_ = System.DateTime.Now;
 
-                foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.IFDJournalParameterSource> pair in this.journalParametersContainer_.Sources)
+                foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.BLL.IFDJournalParameterSource> pair in this.journalParametersContainer_.Sources)
                     {
                     BELLERIA.IFDFilter tmp_filter = null;
                     bool is_view_changed = pair.Value.DataSource is null;
@@ -435,7 +435,7 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
                     {
                     // With several sources, every table is merged into the first one, and columns
                     // missing from it are added.
-                    foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.IFDJournalParameterSource> pair in this.journalParametersContainer_.Sources)
+                    foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.BLL.IFDJournalParameterSource> pair in this.journalParametersContainer_.Sources)
                         {
                         if (newData is null)
                             {
@@ -462,11 +462,11 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
         /// Renames the loaded columns from view names to journal names, using this source's entry
         /// in each journal column's ViewColumns map.
         /// </summary>
-        protected void renameSourceColumns(BELLERIA.IFDJournalParameterSource journal_source)
+        protected void renameSourceColumns(BELLERIA.BLL.IFDJournalParameterSource journal_source)
             {
             if (journal_source is not null && journal_source.DataSource is not null)
                 {
-                foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.IFDJournalParameterColumn> pair in this.journalParametersContainer_.Columns)
+                foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.BLL.IFDJournalParameterColumn> pair in this.journalParametersContainer_.Columns)
                     {
                     if (pair.Value.ViewColumns.ContainsKey(journal_source.Name))
                         {
@@ -528,7 +528,7 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
             {
             get
                 {
-                BELLERIA.IViewStatusInfo vinfo = this.GetJournalStatusInfo();
+                BELLERIA.BLL.IViewStatusInfo vinfo = this.GetJournalStatusInfo();
 
                 // With lastDataRead_ still at MinValue, any change time counts as newer, so the
                 // answer is true until the first load.

@@ -1,0 +1,78 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using BELLERIA.Common;
+using Xunit;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>
+    /// The messaging and scheduling document types (mail, SMTP servers, schedules, tasks): each opens
+    /// through the loaders MainMDI joins (DocumentManager, then GUIManager.DocumentTypedControl), takes
+    /// an edit, saves, and reopens with it in a new session.
+    /// </summary>
+    public class MessagingTests
+    {
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        /// <summary>Opens the first document of the type in its GUI control, hosted on a form as MainMDI hosts it.</summary>
+        static IDocument Open(DocumentManager manager, string typeName, string controlName, out Form form)
+        {
+            IDocumentInfo info = manager.DocumentsList(typeName).First();
+            IDocument document = manager.DocumentById(typeName, info.ID, false);
+            Assert.Equal("BELLERIA.BLL.Objects." + typeName + ".Document", document.GetType().FullName);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            Assert.Equal(controlName, control.GetType().Name);
+            form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            return document;
+        }
+
+        static IRow First(IDocument document, string part) =>
+            ((BELLERIA.BLL.Document.Document)document).PieceByKey(part).Rows.Cast<IRow>().First();
+
+        static object Reopen(string typeName, Guid id, string part, string field)
+        {
+            var manager = LogIn();
+            var document = manager.DocumentById(typeName, id, false);
+            object value = First(document, part).FieldByName(field).FieldValue;
+            manager.DocumentClose(document, true);
+            manager.Logout();
+            return value;
+        }
+
+        /// <summary>
+        /// The SMTP server of the approval mail opens in its control, takes a new sender address,
+        /// and refuses an empty server name (its field allows no null).
+        /// </summary>
+        [Fact]
+        public void SmtpServerOpensTakesAnEditAndRefusesAnEmptyServer()
+        {
+            var manager = LogIn();
+            var document = Open(manager, "STDSMTPServer", "STDSMTPServerObjectControlTab", out Form form);
+            IRow server = First(document, "STD_SMTPServerMain");
+            string from = "zalvevel" + DateTime.Now.Ticks % 10000 + "@localhost";
+            server.FieldByName("SMTPServerMailFrom").FieldValue = from;
+            Assert.True(server.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+
+            string message = string.Empty;
+            server.FieldByName("SMTPServer").FieldValue = "";
+            Assert.False(server.FieldByName("SMTPServer").Validate(ref message));
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.Equal(from, Reopen("STDSMTPServer", document.DocumentID, "STD_SMTPServerMain", "SMTPServerMailFrom"));
+        }
+    }
+}
