@@ -104,7 +104,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType
         #region Init
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-        	rowDataType_ = RowDataType.Static;
+        	rowDataType_ = RowDataType.Row;
 		    current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQsNGB0L/QuNGB0LDQvdC40LUgLSDRgtC40L8=");
 		    // Live rows keep a reference to the document's template row. Templates themselves do
 		    // not, because they are created while the document is still initialising.

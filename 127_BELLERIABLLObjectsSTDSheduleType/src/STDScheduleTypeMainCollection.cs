@@ -6,38 +6,38 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
             /// initRowCollection, so the collection is offered to the document's subscriber exactly
             /// once, whichever base overload builds it.
             /// </summary>
-            public class STDScheduleTypeMainCollection : Document.RowCollection, Document.IRowCollection {
+            public class STDScheduleTypeMainCollection : BELLERIA.BLL.Document.RowCollection, BELLERIA.BLL.Document.IRowCollection {
                         private bool registered = false;
                         #region Constructors
-                        public STDScheduleTypeMainCollection(string name, Document document, Document.IRow parentRow) : base(name, document, parentRow) {
+                        public STDScheduleTypeMainCollection(string name, Document document, BELLERIA.BLL.Document.IRow parentRow) : base(name, document, parentRow) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document document, Document.IRow parentRow, Document.IRow parentTreeRow) : base(name, document, parentRow, parentTreeRow) {
+                        public STDScheduleTypeMainCollection(string name, Document document, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow) : base(name, document, parentRow, parentTreeRow) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document.IRow row, Document.IRow parentRow) : base(name, row, parentRow) {
+                        public STDScheduleTypeMainCollection(string name, BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IRow parentRow) : base(name, row, parentRow) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document.IRow row, Document.IRow parentRow, Document.IRow parentTreeRow) : base(name, row, parentRow, parentTreeRow) {
+                        public STDScheduleTypeMainCollection(string name, BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow) : base(name, row, parentRow, parentTreeRow) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document document, Document.IRow parentRow, bool template) : base(name, document, parentRow, template) {
+                        public STDScheduleTypeMainCollection(string name, Document document, BELLERIA.BLL.Document.IRow parentRow, bool template) : base(name, document, parentRow, template) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document document, Document.IRow parentRow, Document.IRow parentTreeRow, bool template) : base(name, document, parentRow, parentTreeRow, template) {
+                        public STDScheduleTypeMainCollection(string name, Document document, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template) : base(name, document, parentRow, parentTreeRow, template) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document.IRow row, Document.IRow parentRow, bool template) : base(name, row, parentRow, template) {
+                        public STDScheduleTypeMainCollection(string name, BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IRow parentRow, bool template) : base(name, row, parentRow, template) {
                                     initRowCollection();
                         }
 
-                        public STDScheduleTypeMainCollection(string name, Document.IRow row, Document.IRow parentRow, Document.IRow parentTreeRow, bool template) : base(name, row, parentRow, parentTreeRow, template) {
+                        public STDScheduleTypeMainCollection(string name, BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template) : base(name, row, parentRow, parentTreeRow, template) {
                                     initRowCollection();
                         }
                         #endregion
@@ -58,8 +58,8 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// </summary>
                         private void registerRowCollection() {
                                     if (registered) return;
-                                    if (document is Document.IObjectSubscriber) {
-                                                ((Document.IObjectSubscriber)document).SubScribe_RowCollection(this);
+                                    if (document is BELLERIA.BLL.Document.IObjectSubscriber) {
+                                                ((BELLERIA.BLL.Document.IObjectSubscriber)document).SubScribe_RowCollection(this);
                                     }
                                     registered = true;
                         }
@@ -87,13 +87,13 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         }
                         #endregion
 
-                        #region public override bool Remove(Document.IRow row) {
+                        #region public override bool Remove(BELLERIA.BLL.Document.IRow row) {
                         /// <summary>
                         /// Removal is refused, returning false, for a virtual collection, for a
                         /// missing document or for a read-only document. Otherwise the base class
                         /// decides. The IsNew check has an empty body and changes nothing.
                         /// </summary>
-                        public override bool Remove(Document.IRow row) {
+                        public override bool Remove(BELLERIA.BLL.Document.IRow row) {
                                     if (virtual_)
                                                 return false;
                                     if ((document == null) || (document.ReadOnly))
@@ -109,13 +109,13 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// overloads, so callers using IRowCollection get the same template,
                         /// virtual and read-only checks.
                         /// </summary>
-                        Document.IRow Document.IRowCollection.NewRow() {
+                        BELLERIA.BLL.Document.IRow BELLERIA.BLL.Document.IRowCollection.NewRow() {
                                     return NewRow();
                         }
                         #endregion
 
                         #region IRowCollection.NewRow(Guid rowID)
-                        Document.IRow Document.IRowCollection.NewRow(Guid rowID) {
+                        BELLERIA.BLL.Document.IRow BELLERIA.BLL.Document.IRowCollection.NewRow(Guid rowID) {
                                     return NewRow(rowID);
                         }
                         #endregion
@@ -136,7 +136,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// <summary>
                         /// Creates, adds and announces one row. Callers must handle null, which
                         /// comes back for a template or virtual collection, a missing document, a
-                        /// read-only document outside Subentry mode, or a cancelled OnBeforeNewRow.
+                        /// read-only document outside loading, or a cancelled OnBeforeNewRow.
                         /// </summary>
                         public STDScheduleTypeMain NewRow(Guid rowID) {
                                     if (isTemplate_)
@@ -145,28 +145,28 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                                                 return null;
                                     if (document == null)
                                                 return null;
-                                    // In Subentry mode, ReadOnly is ignored, so rows can still be
+                                    // While loading, ReadOnly is ignored, so rows can still be
                                     // added to a read-only document.
-                                    if ((document.DocumentStateMode != DocumentStateModeResult.Subentry) && (base.Document.ReadOnly)) {
+                                    if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (base.Document.ReadOnly)) {
                                                 return null;
                                     }
-                                    // In Subentry mode, no events are raised at all: no
+                                    // While loading, no events are raised at all: no
                                     // before-new-row check, so the add cannot be cancelled, and no
                                     // new-row notifications.
                                     bool SendEvents = true;
-                                    if (document.DocumentStateMode == DocumentStateModeResult.Subentry) {
+                                    if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                                                 SendEvents = false;
                                     }
                                     var result = new STDScheduleTypeMain(this, ParentRow, rowID);
                                     if (SendEvents) {
-                                                Document.Events.RowCancelArgs rowCancelEventArgs = new Document.Events.RowCancelArgs(result);
+                                                BELLERIA.BLL.Document.Events.RowCancelArgs rowCancelEventArgs = new BELLERIA.BLL.Document.Events.RowCancelArgs(result);
                                                 Rise_OnBeforeNewRow(this, rowCancelEventArgs);
                                                 // On cancel, the handler's Reason becomes a warning
                                                 // and the unadded row is disposed before returning
                                                 // null, so a cancelled row never reaches the
                                                 // collection.
                                                 if (rowCancelEventArgs.Cancel) {
-                                                            Rise_OnInformation(this, new Document.Events.InfoEventArg(rowCancelEventArgs.Reason, Document.Events.InfoEventArg.InfoEventType.Warning));
+                                                            Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowCancelEventArgs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                                                             result.Dispose();
                                                             result = null;
                                                             return null;
@@ -176,7 +176,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                                     // sees the row as new.
                                     result.IsNew = true;
                                     Add(result);
-                                    if (document.DocumentStateMode != DocumentStateModeResult.Subentry) {
+                                    if (document.DocumentStateMode != DocumentStateModeResult.loading) {
                                                 try {
                                                 } finally {
                                                 }
@@ -184,8 +184,8 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                                     // Notification order is collection first, then the row's own
                                     // handler, both only after the row is in the collection.
                                     if (SendEvents) {
-                                                Rise_OnNewRow(this, new Document.Events.RowArgs(result));
-                                                result.Rise_OnNewRow(result, new Document.Events.RowArgs(result));
+                                                Rise_OnNewRow(this, new BELLERIA.BLL.Document.Events.RowArgs(result));
+                                                result.Rise_OnNewRow(result, new BELLERIA.BLL.Document.Events.RowArgs(result));
                                     }
                                     return result;
                         }
@@ -196,7 +196,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// Every read builds a new, unadded row from ParentRow and ParentTreeRow.
                         /// Callers should not expect the same instance twice.
                         /// </summary>
-                        public override Document.IRow getTemplateRow {
+                        public override BELLERIA.BLL.Document.IRow getTemplateRow {
                                     get {
                                                 var tmp = new STDScheduleTypeMain(this, ParentRow, ParentTreeRow);
                                                 return tmp;
@@ -265,16 +265,16 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         }
                         #endregion Properties
 
-                        #region protected override bool FreeRowResources(Document.IRow row)
+                        #region protected override bool FreeRowResources(BELLERIA.BLL.Document.IRow row)
                         /// <summary>
                         /// Always reports success; the IsNew check has an empty body, so no per-row
                         /// cleanup happens here.
                         /// </summary>
-                        protected override bool FreeRowResources(Document.IRow row) {
+                        protected override bool FreeRowResources(BELLERIA.BLL.Document.IRow row) {
                                     if (row.IsNew) { };
                                     return true;
                         }
-                        #endregion protected override bool FreeRowResources(Document.IRow row)
+                        #endregion protected override bool FreeRowResources(BELLERIA.BLL.Document.IRow row)
 
 
                         #region RowsQueryable

@@ -33,10 +33,10 @@ namespace BELLERIA.BLL.Objects.STDSheduleType
         public const string ScheduleTypeCode_Filter = "ScheduleTypeCode";
         public const string ScheduleTypeNote = "ScheduleTypeNote";
         public const string ScheduleTypeNote_Filter = "ScheduleTypeNote";
-	public static List<BELLERIA.BLL.Common.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
+	public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
 	{
-		BELLERIA.BLL.Common.IFDJournalParameterColumn column = null;
-		List<BELLERIA.BLL.Common.IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+		BELLERIA.BLL.IFDJournalParameterColumn column = null;
+		List<BELLERIA.BLL.IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
 
     	
     	
@@ -53,17 +53,17 @@ namespace BELLERIA.BLL.Objects.STDSheduleType
 
 
 
-            // The CLR type is looked up from the field's code name ("String" or "Memo"). These
+            // The CLR type is the field class of the field's code name ("String" or "Memo"). These
             // must stay in step with the CodeName values set in initRow.
-            type = BELLERIA.BLL.Fields.FieldBase.GetFieldTypeByCodeName("String");
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeName", rm.GetString("ScheduleTypeName", culture), ColumnSortType.NotSet, culture.Name, false, true, DbType.String, type);
+            type = typeof(BELLERIA.BLL.Fields.FieldString);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeName", rm.GetString("ScheduleTypeName", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, type);
 			columns.Add(column);
-            type = BELLERIA.BLL.Fields.FieldBase.GetFieldTypeByCodeName("String");
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeCode", rm.GetString("ScheduleTypeCode", culture), ColumnSortType.NotSet, culture.Name, false, true, DbType.String, type);
+            type = typeof(BELLERIA.BLL.Fields.FieldString);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeCode", rm.GetString("ScheduleTypeCode", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, type);
 			columns.Add(column);
             // The note is a memo field but is still exposed to the grid as DbType.String.
-            type = BELLERIA.BLL.Fields.FieldBase.GetFieldTypeByCodeName("Memo");
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeNote", rm.GetString("ScheduleTypeNote", culture), ColumnSortType.NotSet, culture.Name, false, true, DbType.String, type);
+            type = typeof(BELLERIA.BLL.Fields.FieldMemo);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeNote", rm.GetString("ScheduleTypeNote", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, type);
 			columns.Add(column);
 
 
@@ -72,23 +72,23 @@ namespace BELLERIA.BLL.Objects.STDSheduleType
     	
     	
     	
-        public static List<BELLERIA.BLL.Common.IFDJournalParameterColumn> GetViewColumns_viewSTDScheduleTypeMain(System.Globalization.CultureInfo culture)
+        public static List<BELLERIA.BLL.IFDJournalParameterColumn> GetViewColumns_viewSTDScheduleTypeMain(System.Globalization.CultureInfo culture)
 	{
-		BELLERIA.BLL.Common.IFDJournalParameterColumn column = null;
-		List<BELLERIA.BLL.Common.IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
+		BELLERIA.BLL.IFDJournalParameterColumn column = null;
+		List<BELLERIA.BLL.IFDJournalParameterColumn> columns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
 		ResourceManager rm = BELLERIA.BLL.Objects.STDSheduleType.Resources.viewSTDScheduleTypeMain.ResourceManager;
     	
     	
 		Type type;
 		
-            type = BELLERIA.BLL.Fields.FieldBase.GetFieldTypeByCodeName("String");
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeName", rm.GetString("ScheduleTypeName", culture), ColumnSortType.NotSet, culture.Name, false, true, DbType.String, type);
+            type = typeof(BELLERIA.BLL.Fields.FieldString);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeName", rm.GetString("ScheduleTypeName", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, type);
 			columns.Add(column);
-            type = BELLERIA.BLL.Fields.FieldBase.GetFieldTypeByCodeName("String");
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeCode", rm.GetString("ScheduleTypeCode", culture), ColumnSortType.NotSet, culture.Name, false, true, DbType.String, type);
+            type = typeof(BELLERIA.BLL.Fields.FieldString);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeCode", rm.GetString("ScheduleTypeCode", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, type);
 			columns.Add(column);
-            type = BELLERIA.BLL.Fields.FieldBase.GetFieldTypeByCodeName("Memo");
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeNote", rm.GetString("ScheduleTypeNote", culture), ColumnSortType.NotSet, culture.Name, false, true, DbType.String, type);
+            type = typeof(BELLERIA.BLL.Fields.FieldMemo);
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ScheduleTypeNote", rm.GetString("ScheduleTypeNote", culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, type);
 			columns.Add(column);
 
         return columns;

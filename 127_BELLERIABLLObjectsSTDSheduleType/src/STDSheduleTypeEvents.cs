@@ -6,7 +6,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
             /// keyed by part and field names. Init must run before any subscribe calls, because it
             /// sets Document and Manager and fills the action tables.
             /// </summary>
-            public class STDSheduleTypeEvents : Document.IObjectSubscriber, IDisposable {
+            public class STDSheduleTypeEvents : BELLERIA.BLL.Document.IObjectSubscriber, IDisposable {
 
                         #region IDisposable
                         /// <summary>
@@ -70,7 +70,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// Order matters only in that Manager and Document are set before the
                         /// Register methods run, so those methods can use them.
                         /// </summary>
-                        public void Init(IDocumentManager manager, Document.IDocument document) {
+                        public void Init(IDocumentManager manager, BELLERIA.BLL.Document.IDocument document) {
                                     Manager = manager;
                                     this.Document = document;
                                     RegisterFieldBLLActions();
@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// Dispatch is by row TypeName. Only "STDScheduleTypeMain" is routed, and
                         /// other row types are ignored without error.
                         /// </summary>
-                        public void SubScribe_Field(Document.IRow row, Document.IField field) {
+                        public void SubScribe_Field(BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IField field) {
                                     switch (row.TypeName) {
                                                 case "STDScheduleTypeMain":
                                                             SubScribe_STDScheduleTypeMain_Field(row, field);
@@ -189,7 +189,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         #endregion
 
                         #region UnSubScribe_Field
-                        public void UnSubScribe_Field(Document.IRow row, Document.IField field) {
+                        public void UnSubScribe_Field(BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IField field) {
                                     switch (row.TypeName) {
                                                 case "STDScheduleTypeMain":
                                                             UnSubScribe_STDScheduleTypeMain_Field(row, field);
@@ -204,28 +204,28 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// including the collection's SubScribe_RowCollection during construction,
                         /// currently have no effect.
                         /// </summary>
-                        public void SubScribe_Row(Document.IRow row) {
+                        public void SubScribe_Row(BELLERIA.BLL.Document.IRow row) {
                                     switch (row.TypeName) {
                                     }
                         }
                         #endregion
 
                         #region UnSubScribe_Row
-                        public void UnSubScribe_Row(Document.IRow row) {
+                        public void UnSubScribe_Row(BELLERIA.BLL.Document.IRow row) {
                                     switch (row.TypeName) {
                                     }
                         }
                         #endregion
 
                         #region SubScribe_RowCollection
-                        public void SubScribe_RowCollection(Document.IRowCollection rowCollection) {
+                        public void SubScribe_RowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection) {
                                     switch (rowCollection.TypeName) {
                                     }
                         }
                         #endregion
 
                         #region UnSubScribe_RowCollection
-                        public void UnSubScribe_RowCollection(Document.IRowCollection rowCollection) {
+                        public void UnSubScribe_RowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection) {
                                     switch (rowCollection.TypeName) {
                                     }
                         }
@@ -239,14 +239,14 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// Switches on field.Name with no cases yet, so no field currently gets an
                         /// action attached.
                         /// </summary>
-                        private void SubScribe_STDScheduleTypeMain_Field(Document.IRow row, Document.IField field) {
+                        private void SubScribe_STDScheduleTypeMain_Field(BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IField field) {
                                     switch (field.Name) {
                                     }
                         }
                         #endregion STDScheduleTypeMain Field Actions
 
                         #region STDScheduleTypeMain Field UnSubScribe_Fields
-                        private void UnSubScribe_STDScheduleTypeMain_Field(Document.IRow row, Document.IField field) {
+                        private void UnSubScribe_STDScheduleTypeMain_Field(BELLERIA.BLL.Document.IRow row, BELLERIA.BLL.Document.IField field) {
                                     switch (field.Name) {
                                     }
                         }
@@ -257,12 +257,12 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
 
 
                         #region SubScribe_Document
-                        public void SubScribe_Document(Document.IDocument document) {
+                        public void SubScribe_Document(BELLERIA.BLL.Document.IDocument document) {
                         }
                         #endregion
 
                         #region UnSubScribe_Document
-                        public void UnSubScribe_Document(Document.IDocument document) {
+                        public void UnSubScribe_Document(BELLERIA.BLL.Document.IDocument document) {
                         }
                         #endregion
 
@@ -271,7 +271,7 @@ namespace BELLERIA.BLL.Objects.STDSheduleType {
                         /// Public fields set by Init and nulled by Dispose; they are null before
                         /// Init and after Dispose.
                         /// </summary>
-                        public Document.IDocument Document = null;
+                        public BELLERIA.BLL.Document.IDocument Document = null;
                         public IDocumentManager Manager = null;
                         protected Dictionary<string, List<IBLLFieldAction>> actions_field = new Dictionary<string, List<IBLLFieldAction>>();
                         protected Dictionary<string, List<IBLLRowAction>> actions_row = new Dictionary<string, List<IBLLRowAction>>();

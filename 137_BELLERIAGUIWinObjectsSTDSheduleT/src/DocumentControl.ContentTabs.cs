@@ -140,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
         loaded_ = true;
         this.Refresh();
         if (this.Focused)
-          this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+          this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

@@ -4,8 +4,6 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
 
 using System.Drawing;
 
@@ -17,7 +15,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
   /// </summary>
   public class STDScheduleTypeMainControlOnTab : RowCollectionControlBase
   {
-    private GUI.Win.RowCollection.RowCollectionControl rowCollectionControlSTDScheduleTypeMain;
+    private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlSTDScheduleTypeMain;
     private System.ComponentModel.BackgroundWorker init_worker = null;
 
     protected LayoutHelper layoutHelper_ = null;
@@ -139,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
         // A tab that received focus while still loading reports that focus to the host once
         // loading ends.
         if (this.Focused)
-          Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.OnFocus, this));
+          Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -154,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
       // The layout file depends on the type name, the document mode, the language code and the
       // session's layouts path. This control and the grid are given the same file, so both read
       // the same settings.
-      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollection, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
       this.SettingsFile = layoutHelper_.FileName;
 
       // Replaces the designer's value of true with this control's own setting.
@@ -363,7 +361,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
     private void InitializeComponent()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDScheduleTypeMainControlOnTab));
-      this.rowCollectionControlSTDScheduleTypeMain = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+      this.rowCollectionControlSTDScheduleTypeMain = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
       this.labelProcessInfo = new System.Windows.Forms.Label();
       this.SuspendLayout();
       // 

@@ -6,7 +6,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Common.LocalizeTools;
 namespace BELLERIA.GUI.Win.Objects.STDSheduleType
 {
 	public class STDScheduleTypeMainRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
@@ -40,15 +39,15 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
 			}
 		}
 
-		public override void Init(BELLERIA.BLL.Document.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.BLL.Document.IDocumentControl documentControl, bool readOnly)
+		public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
 		{
 			// The layout helper is built before base.Init, and both properties file name overrides
 			// read it. With no row, language and layout path come from the parent collection's
 			// document, so parentRowCollection must then be non-null.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FormLayout, @"STDScheduleTypeMain", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, @"STDScheduleTypeMain", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FormLayout, @"STDScheduleTypeMain", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, @"STDScheduleTypeMain", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
 
@@ -218,7 +217,7 @@ base.ControlCollectionInit();
 
 			// Focus entering the panel marks this row as the active item. In the designer, no
 			// event is raised.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 
 		}
 		#endregion STDScheduleTypeMainRowControl custom code

@@ -40,11 +40,13 @@ namespace BELLERIA.GUI.Tests
         static IRow First(IDocument document, string part) =>
             ((BELLERIA.BLL.Document.Document)document).PieceByKey(part).Rows.Cast<IRow>().First();
 
-        static object Reopen(string typeName, Guid id, string part, string field)
+        /// <summary>A field of a row as a new session reads it.</summary>
+        static object Reopen(string typeName, Guid documentId, string part, Guid rowId, string field)
         {
             var manager = LogIn();
-            var document = manager.DocumentById(typeName, id, false);
-            object value = First(document, part).FieldByName(field).FieldValue;
+            var document = manager.DocumentById(typeName, documentId, false);
+            object value = ((BELLERIA.BLL.Document.Document)document).PieceByKey(part).Rows.Cast<IRow>()
+                .First(r => r.ID == rowId).FieldByName(field).FieldValue;
             manager.DocumentClose(document, true);
             manager.Logout();
             return value;
@@ -60,6 +62,7 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             var document = Open(manager, "STDSMTPServer", "STDSMTPServerObjectControlTab", out Form form);
             IRow server = First(document, "STD_SMTPServerMain");
+            Guid documentId = document.DocumentID, rowId = server.ID;
             string from = "zalvevel" + DateTime.Now.Ticks % 10000 + "@localhost";
             server.FieldByName("SMTPServerMailFrom").FieldValue = from;
             Assert.True(server.Save(), document.LastError?.Message);
@@ -72,7 +75,27 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(document, true);
             manager.Logout();
 
-            Assert.Equal(from, Reopen("STDSMTPServer", document.DocumentID, "STD_SMTPServerMain", "SMTPServerMailFrom"));
+            Assert.Equal(from, Reopen("STDSMTPServer", documentId, "STD_SMTPServerMain", rowId, "SMTPServerMailFrom"));
+        }
+            /// <summary>
+        /// The schedule types open in their control and take a renamed type.
+        /// </summary>
+        [Fact]
+        public void ScheduleTypeOpensAndTakesAnEdit()
+        {
+            var manager = LogIn();
+            var document = Open(manager, "STDSheduleType", "STDSheduleTypeObjectControlTab", out Form form);
+            IRow type = First(document, "STDScheduleTypeMain");
+            Guid documentId = document.DocumentID, rowId = type.ID;
+            string name = "Ежедневно " + DateTime.Now.Ticks % 10000;
+            type.FieldByName("ScheduleTypeName").FieldValue = name;
+            Assert.True(type.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.Equal(name, Reopen("STDSheduleType", documentId, "STDScheduleTypeMain", rowId, "ScheduleTypeName"));
         }
     }
 }
