@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.STDSchedule

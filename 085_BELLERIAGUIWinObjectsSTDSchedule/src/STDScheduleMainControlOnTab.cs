@@ -5,8 +5,7 @@ using System.Resources;
 using System.Windows.Forms;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.Interfaces;
+using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDSchedule;
 
@@ -179,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
                 // Selection is raised only when this control has focus.
                 if (Focused)
                 {
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
             }
         }

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Interfaces;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDSchedule;
 
@@ -160,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
                 loaded_ = true;
                 Refresh();
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Tab, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

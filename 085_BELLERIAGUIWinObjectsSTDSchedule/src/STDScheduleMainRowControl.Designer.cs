@@ -8,7 +8,7 @@ using BELLERIA.BLL.Objects.STDSchedule;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.ObjectRights;
+using BELLERIA.GUI.Win.Common;
 using System.ComponentModel;
 
 namespace BELLERIA.GUI.Win.Objects.STDSchedule
@@ -39,7 +39,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
 
         private System.ComponentModel.IContainer components = null; 
 
-        public STDScheduleMainRowControl(BELLERIA.BLL.IGUIObjectManager manager)
+        public STDScheduleMainRowControl(IGUIObjectManager manager)
             : base(manager)
         { 
 
@@ -55,18 +55,18 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
 
 
         public override void Init(
-             BELLERIA.BLL.IGUIManager guiManager,
+             IGUIManager guiManager,
              BELLERIA.BLL.Document.IRow rowToEdit,
              BELLERIA.BLL.Document.IRowCollection parentRowCollection,
-             BELLERIA.BLL.Document.IDocumentControl documentControl,
+             IDocumentControl documentControl,
              bool readOnly
              )
         {
             if (rowToEdit == null)
                 
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "STDScheduleMain", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDScheduleMain", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
                 else
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "STDScheduleMain", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);                    
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDScheduleMain", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);                    
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl,readOnly);
             
         }
@@ -345,7 +345,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (DesignMode) return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
 

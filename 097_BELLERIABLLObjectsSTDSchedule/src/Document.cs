@@ -3,7 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
@@ -208,7 +207,7 @@ namespace BELLERIA.BLL.Objects.STDSchedule
     public void SubScribe_RowCollection(IRowCollection rowCollection)
     {
       event_processor.SubScribe_RowCollection(rowCollection);
-      rowCollection.OnInformation += new InfoEvent(Document_OnInformationRowCollection);
+      ((IRowCollectionEvents)rowCollection).OnInformation += new InfoEvent(Document_OnInformationRowCollection);
       (rowCollection as IFDDisposable).OnDispose += new EventHandler(Document_RowCollection_OnDispose);
     }
 
@@ -313,7 +312,7 @@ namespace BELLERIA.BLL.Objects.STDSchedule
       if (this.event_processor == null)
         return;
       event_processor.UnSubScribe_RowCollection(rowCollection);
-      rowCollection.OnInformation -= new InfoEvent(Document_OnInformationRowCollection);
+      ((IRowCollectionEvents)rowCollection).OnInformation -= new InfoEvent(Document_OnInformationRowCollection);
     }
 
     /// <summary>

@@ -126,7 +126,7 @@ namespace BELLERIA.BLL.Objects.STDSchedule
 		{
 
          
-            rowDataType_ = RowDataType.Main;
+            rowDataType_ = RowDataType.Row;
             // The row caption, like every field caption below, is decoded from Base64 at run time,
             // so editing a caption means replacing the whole encoded literal.
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQsNGB0L/QuNGB0LDQvdC40LU=");

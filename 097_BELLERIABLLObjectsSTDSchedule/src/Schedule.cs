@@ -17,10 +17,7 @@ namespace BELLERIA.BLL.Objects.STDSchedule
     using BELLERIA.BLL.Common;
     using BELLERIA.Constants;
     using BELLERIA.Common;
-    using BELLERIA.BLL.Common.Types;
 
-    using IQ.Platform.Framework.Common;
-    using BELLERIA.BLL.Interfaces;    
 
     /// <summary>
     /// Field-name constants for the STDScheduleMain row. Each field has a plain name and a filter
@@ -223,24 +220,24 @@ namespace BELLERIA.BLL.Objects.STDSchedule
             #region Field ScheduleName
             // The first argument must equal the field constant. The same string serves as the
             // column key and as the caption resource key.
-            element = new FDJournalParameterColumn(ScheduleName, rm.GetString(ScheduleName, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldString));
+            element = new FDJournalParameterColumn(ScheduleName, rm.GetString(ScheduleName, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldString));
             ret_val.Add(element);
             #endregion
             #region Field ScheduleDateTime
-            // Date columns are given ColumnSortType.Low while text and reference columns use None.
+            // Date columns are given ColumnSortType.AsString while text and reference columns use None.
             // Changing the sort type here changes only this built-in view.
-            element = new FDJournalParameterColumn(ScheduleDateTime, rm.GetString(ScheduleDateTime, culture), ColumnSortType.Low, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            element = new FDJournalParameterColumn(ScheduleDateTime, rm.GetString(ScheduleDateTime, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             ret_val.Add(element);
             #endregion
             #region Field ScheduleNote
-            element = new FDJournalParameterColumn(ScheduleNote, rm.GetString(ScheduleNote, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldMemo));
+            element = new FDJournalParameterColumn(ScheduleNote, rm.GetString(ScheduleNote, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldMemo));
             ret_val.Add(element);
             #endregion
             #region Field ScheduleType
             // Reference (FieldRow) columns are declared as DbType.String. The referenced document
             // and row type are set next as custom attributes, and the column cannot resolve its
             // target without them.
-            element = new FDJournalParameterColumn(ScheduleType, rm.GetString(ScheduleType, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleType, rm.GetString(ScheduleType, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             // These attribute strings are matched by name against the referenced document and row
             // types. They must stay exactly as the target types are registered, spelling included.
             element.CustomAttributeSet("DocumentTypeName", @"STDSheduleType");
@@ -248,34 +245,34 @@ namespace BELLERIA.BLL.Objects.STDSchedule
             ret_val.Add(element);
             #endregion
             #region Field ScheduleStart
-            element = new FDJournalParameterColumn(ScheduleStart, rm.GetString(ScheduleStart, culture), ColumnSortType.Low, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            element = new FDJournalParameterColumn(ScheduleStart, rm.GetString(ScheduleStart, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             ret_val.Add(element);
             #endregion
             #region Field ShceduleRepeat
             // Enum columns carry the enum name in the "EnumName" attribute. Here it is YesNo,
             // matching the Enum(YesNo) type noted on the ShceduleRepeat constant.
-            element = new FDJournalParameterColumn(ShceduleRepeat, rm.GetString(ShceduleRepeat, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldEnum));
+            element = new FDJournalParameterColumn(ShceduleRepeat, rm.GetString(ShceduleRepeat, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldEnum));
             element.CustomAttributeSet("EnumName", @"YesNo");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleRepeatType
-            element = new FDJournalParameterColumn(ScheduleRepeatType, rm.GetString(ScheduleRepeatType, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleRepeatType, rm.GetString(ScheduleRepeatType, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDScheduleRepeat");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleRepeatMain");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleRepeatPeriod
-            element = new FDJournalParameterColumn(ScheduleRepeatPeriod, rm.GetString(ScheduleRepeatPeriod, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleRepeatPeriod, rm.GetString(ScheduleRepeatPeriod, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDScheduleRepeatPeriod");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleRepeatPeriodMain");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleStopDateTime
-            element = new FDJournalParameterColumn(ScheduleStopDateTime, rm.GetString(ScheduleStopDateTime, culture), ColumnSortType.Low, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            element = new FDJournalParameterColumn(ScheduleStopDateTime, rm.GetString(ScheduleStopDateTime, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             ret_val.Add(element);
             #endregion
             #region Field ScheduleStopAfter
-            element = new FDJournalParameterColumn(ScheduleStopAfter, rm.GetString(ScheduleStopAfter, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleStopAfter, rm.GetString(ScheduleStopAfter, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDScheduleStop");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleStopMain");
             ret_val.Add(element);
@@ -301,48 +298,48 @@ namespace BELLERIA.BLL.Objects.STDSchedule
             System.Resources.ResourceManager rm = Resources.viewSTDScheduleMain.ResourceManager;
 
             #region Field ScheduleRepeatType
-            element = new FDJournalParameterColumn(ScheduleRepeatType, rm.GetString(ScheduleRepeatType, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleRepeatType, rm.GetString(ScheduleRepeatType, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDScheduleRepeat");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleRepeatMain");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleStopAfter
-            element = new FDJournalParameterColumn(ScheduleStopAfter, rm.GetString(ScheduleStopAfter, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleStopAfter, rm.GetString(ScheduleStopAfter, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDScheduleStop");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleStopMain");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleStart
-            element = new FDJournalParameterColumn(ScheduleStart, rm.GetString(ScheduleStart, culture), ColumnSortType.Low, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            element = new FDJournalParameterColumn(ScheduleStart, rm.GetString(ScheduleStart, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             ret_val.Add(element);
             #endregion
             #region Field ScheduleName
-            element = new FDJournalParameterColumn(ScheduleName, rm.GetString(ScheduleName, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldString));
+            element = new FDJournalParameterColumn(ScheduleName, rm.GetString(ScheduleName, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldString));
             ret_val.Add(element);
             #endregion
             #region Field ScheduleType
-            element = new FDJournalParameterColumn(ScheduleType, rm.GetString(ScheduleType, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleType, rm.GetString(ScheduleType, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDSheduleType");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleTypeMain");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleRepeatPeriod
-            element = new FDJournalParameterColumn(ScheduleRepeatPeriod, rm.GetString(ScheduleRepeatPeriod, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldRow));
+            element = new FDJournalParameterColumn(ScheduleRepeatPeriod, rm.GetString(ScheduleRepeatPeriod, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldRow));
             element.CustomAttributeSet("DocumentTypeName", @"STDScheduleRepeatPeriod");
             element.CustomAttributeSet("RowTypeName", @"STDScheduleRepeatPeriodMain");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleDateTime
-            element = new FDJournalParameterColumn(ScheduleDateTime, rm.GetString(ScheduleDateTime, culture), ColumnSortType.Low, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            element = new FDJournalParameterColumn(ScheduleDateTime, rm.GetString(ScheduleDateTime, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             ret_val.Add(element);
             #endregion
             #region Field ShceduleRepeat
-            element = new FDJournalParameterColumn(ShceduleRepeat, rm.GetString(ShceduleRepeat, culture), ColumnSortType.None, culture.Name, false, true, DbType.String, typeof(FieldEnum));
+            element = new FDJournalParameterColumn(ShceduleRepeat, rm.GetString(ShceduleRepeat, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.String, typeof(FieldEnum));
             element.CustomAttributeSet("EnumName", @"YesNo");
             ret_val.Add(element);
             #endregion
             #region Field ScheduleStopDateTime
-            element = new FDJournalParameterColumn(ScheduleStopDateTime, rm.GetString(ScheduleStopDateTime, culture), ColumnSortType.Low, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            element = new FDJournalParameterColumn(ScheduleStopDateTime, rm.GetString(ScheduleStopDateTime, culture), ColumnSortType.AsString, culture.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             ret_val.Add(element);
             #endregion
 
@@ -490,14 +487,14 @@ namespace BELLERIA.BLL.Objects.STDSchedule
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-            // In MultiEdit mode a read-only document still accepts new rows. In any other mode a
+            // While loading, a read-only document still accepts new rows. In any other mode a
             // read-only document refuses them.
-            if (document.DocumentStateMode!=DocumentStateModeResult.MultiEdit && this.Document.ReadOnly) { return null; }
-            // Events are raised by default and are suppressed only in MultiEdit mode.
+            if (document.DocumentStateMode!=DocumentStateModeResult.loading && this.Document.ReadOnly) { return null; }
+            // Events are raised by default and are suppressed only while loading.
             bool isevents = true;
-            // In MultiEdit mode neither the before-event nor the after-events are raised. Handlers
+            // While loading, neither the before-event nor the after-events are raised. Handlers
             // therefore cannot cancel or react to rows added in bulk.
-            if (document.DocumentStateMode == DocumentStateModeResult.MultiEdit)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 isevents = false;
             }
@@ -512,14 +509,14 @@ namespace BELLERIA.BLL.Objects.STDSchedule
                 // disposed without ever being added, and null is returned. Example: a handler sets
                 // Cancel with reason "X", an Error information event with "X" is raised, and the
                 // collection count is unchanged.
-                if (cargs.Cancel) { Rise_OnInformation(this, new InfoEventArg(cargs.Reason, InfoEventArg.InfoEventType.Error)); row.Dispose(); row=null;  return null; }
+                if (cargs.Cancel) { Rise_OnInformation(this, new InfoEventArg(cargs.Reason, InfoEventArg.InfoEventType.error)); row.Dispose(); row=null;  return null; }
             }
             // IsNew is set before Add. Code that runs during Add already sees the row as new.
             row.IsNew = true;
             // The row joins the collection only after the before-event allowed it. A cancelled row
             // never appears here.
             Add(row);
-			if (document.DocumentStateMode != DocumentStateModeResult.MultiEdit)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
             if (isevents)

@@ -156,7 +156,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
         
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.NormalRow;
+            rowDataType_ = RowDataType.Row;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQsNGB0L/QuNGB0LDQvdC40LUgLSDQvtGB0YLQsNC90L7QstC40YLRjCDRh9C10YDQtdC3");
 

@@ -52,12 +52,12 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 
             var manager = STDScheduleStopMain_DefView.ResourceManager;
 
-			column = new FDJournalParameterColumn(StopName, manager.GetString("StopName", culture), ColumnSortType.SORTED_ASC, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			column = new FDJournalParameterColumn(StopName, manager.GetString("StopName", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			result.Add(column);
 			
 			// Seconds are declared as DbType.Int64 even though the field is FieldInt, and they
 			// sort descending while the name sorts ascending.
-			column = new FDJournalParameterColumn(StopSeconds, manager.GetString("StopSeconds", culture), ColumnSortType.SORTED_DESC, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+			column = new FDJournalParameterColumn(StopSeconds, manager.GetString("StopSeconds", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 			result.Add(column);
 			
 			return result;
@@ -74,10 +74,10 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 
             var manager = viewSTDScheduleStopMain.ResourceManager;
 			
-			column = new FDJournalParameterColumn(StopSeconds, manager.GetString("StopSeconds", culture), ColumnSortType.SORTED_DESC, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+			column = new FDJournalParameterColumn(StopSeconds, manager.GetString("StopSeconds", culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 			result.Add(column);
 			
-			column = new FDJournalParameterColumn(StopName, manager.GetString("StopName", culture), ColumnSortType.SORTED_ASC, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			column = new FDJournalParameterColumn(StopName, manager.GetString("StopName", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			result.Add(column);
 			
             return result;

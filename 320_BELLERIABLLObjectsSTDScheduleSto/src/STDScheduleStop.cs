@@ -6,12 +6,7 @@ using System.ComponentModel;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldInt;
 
-using BELLERIA.Interfaces;
 using System.Runtime.CompilerServices;
 
 
@@ -114,7 +109,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 			// Removal is refused on a virtual collection, returning false rather than throwing.
 			if (virtual_) return false;
 			// Unlike NewRow, removal is refused for any read-only document, including one in
-			// AllowEditDetails mode.
+			// one that is loading.
 			if (document == null || document.ReadOnly) return false;
 			if (row.IsNew) 
 			{
@@ -151,19 +146,19 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			// A new row is refused only when the document is read-only and not in AllowEditDetails
-			// mode, so AllowEditDetails lets rows be added even to a read-only document.
-			if ((document.DocumentStateMode != DocumentStateModeResult.AllowEditDetails) && (Document.ReadOnly == true)) 
+			// A new row is refused only when the document is read-only and not loading
+			// so while loading rows are added even to a read-only document.
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly == true)) 
 			{
 				return null;
 			}
 	
 
-			// In AllowEditDetails mode init stays false. The row then skips the before-new-row
+			// While loading, init stays false. The row then skips the before-new-row
 			// event, cannot be cancelled by a handler, and raises no new-row events after it is
 			// added.
 			bool init = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.AllowEditDetails)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				init = false;
 			}
@@ -180,7 +175,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 				{
 					// On cancel, the handler's reason is raised as an error message, the unadded
 					// row is disposed, and the caller gets null instead of an exception.
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));	
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));	
 					row.Dispose();
 					row = null;
 					return null;
@@ -192,7 +187,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 			row.IsNew = true; 
 			Add(row);
 
-			if (document.DocumentStateMode != DocumentStateModeResult.AllowEditDetails)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 			}
 			if (init)
@@ -319,6 +314,9 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 		#endregion
 	}
 	
+	// The row class is built from BELLERIA.BLL.Objects.STDScheduleStop.STDScheduleStopMain.cs (its fields
+	// StopName and StopSeconds); this shorter twin, whose fields the row defines nowhere, stays out of the build.
+#if STDSCHEDULESTOP_ROW_TWIN
 	public class STDScheduleStopMain : BELLERIA.BLL.Document.Row
 	{	
 		#region Конструкторы/деструктор
@@ -377,6 +375,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleStop
 		
 		#endregion
 	}
+#endif
 	#endregion
 
 	#region События документа и коллекций

@@ -253,3 +253,663 @@ BEGIN
     RETURN true;
 END $$;
 
+------------------------------------------------------------------------------------------------
+-- STDScheduleStop
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdschedulestopmain (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    stopname   text,
+    stopseconds integer
+);
+CREATE INDEX ON stdschedulestopmain (documentid);
+
+CREATE FUNCTION stdschedulestopid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDScheduleStop', param_filter)
+$$;
+
+CREATE FUNCTION stdschedulestopid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDScheduleStop', param_documentid)
+$$;
+
+CREATE FUNCTION stdschedulestopid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDScheduleStop') x
+$$;
+
+CREATE FUNCTION stdschedulestopid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdschedulestopid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDScheduleStop')
+$$;
+
+CREATE FUNCTION stdschedulestopid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDScheduleStop', param_lockmode)
+$$;
+
+CREATE FUNCTION stdschedulestopid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDScheduleStop')
+$$;
+
+CREATE FUNCTION stdschedulestopid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDScheduleStop')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdschedulestopid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDScheduleStop', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDScheduleStopMain: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdschedulestopmain AS
+SELECT r.id AS rowid, 'STDScheduleStopMain'::text AS row_typename, r.stopname AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.stopname, r.stopseconds
+  FROM stdschedulestopmain r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdschedulestopmain_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdschedulestopmain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdschedulestopmain', param_filter);
+END $$;
+
+CREATE FUNCTION stdschedulestopmain_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "StopName" text, "StopSeconds" integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleStop', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.stopname, r.stopseconds FROM stdschedulestopmain r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdschedulestopmain_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_stopname text DEFAULT NULL,
+    param_stopseconds integer DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleStop', 'w');
+    UPDATE stdschedulestopmain
+       SET changed = coalesce(param_changed, localtimestamp),
+           stopname = param_stopname,
+           stopseconds = param_stopseconds
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdschedulestopmain (id, documentid, created, changed, stopname, stopseconds)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_stopname, param_stopseconds);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdschedulestopmain_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleStop', 'w');
+    DELETE FROM stdschedulestopmain WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- STDScheduleRepeatPeriod
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdschedulerepeatperiodmain (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    periodname text,
+    periodseconds integer
+);
+CREATE INDEX ON stdschedulerepeatperiodmain (documentid);
+
+CREATE FUNCTION stdschedulerepeatperiodid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDScheduleRepeatPeriod', param_filter)
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDScheduleRepeatPeriod', param_documentid)
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDScheduleRepeatPeriod') x
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDScheduleRepeatPeriod')
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDScheduleRepeatPeriod', param_lockmode)
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDScheduleRepeatPeriod')
+$$;
+
+CREATE FUNCTION stdschedulerepeatperiodid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDScheduleRepeatPeriod')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdschedulerepeatperiodid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDScheduleRepeatPeriod', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDScheduleRepeatPeriodMain: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdschedulerepeatperiodmain AS
+SELECT r.id AS rowid, 'STDScheduleRepeatPeriodMain'::text AS row_typename, r.periodname AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.periodname, r.periodseconds
+  FROM stdschedulerepeatperiodmain r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdschedulerepeatperiodmain_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdschedulerepeatperiodmain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdschedulerepeatperiodmain', param_filter);
+END $$;
+
+CREATE FUNCTION stdschedulerepeatperiodmain_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "PeriodName" text, "PeriodSeconds" integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleRepeatPeriod', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.periodname, r.periodseconds FROM stdschedulerepeatperiodmain r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdschedulerepeatperiodmain_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_periodname text DEFAULT NULL,
+    param_periodseconds integer DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleRepeatPeriod', 'w');
+    UPDATE stdschedulerepeatperiodmain
+       SET changed = coalesce(param_changed, localtimestamp),
+           periodname = param_periodname,
+           periodseconds = param_periodseconds
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdschedulerepeatperiodmain (id, documentid, created, changed, periodname, periodseconds)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_periodname, param_periodseconds);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdschedulerepeatperiodmain_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleRepeatPeriod', 'w');
+    DELETE FROM stdschedulerepeatperiodmain WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- STDScheduleRepeat
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdschedulerepeatmain (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    repeatname text,
+    repeatseconds integer
+);
+CREATE INDEX ON stdschedulerepeatmain (documentid);
+
+CREATE FUNCTION stdschedulerepeatid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDScheduleRepeat', param_filter)
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDScheduleRepeat', param_documentid)
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDScheduleRepeat') x
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDScheduleRepeat')
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDScheduleRepeat', param_lockmode)
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDScheduleRepeat')
+$$;
+
+CREATE FUNCTION stdschedulerepeatid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDScheduleRepeat')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdschedulerepeatid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDScheduleRepeat', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDScheduleRepeatMain: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdschedulerepeatmain AS
+SELECT r.id AS rowid, 'STDScheduleRepeatMain'::text AS row_typename, r.repeatname AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.repeatname, r.repeatseconds
+  FROM stdschedulerepeatmain r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdschedulerepeatmain_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdschedulerepeatmain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdschedulerepeatmain', param_filter);
+END $$;
+
+CREATE FUNCTION stdschedulerepeatmain_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "RepeatName" text, "RepeatSeconds" integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleRepeat', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.repeatname, r.repeatseconds FROM stdschedulerepeatmain r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdschedulerepeatmain_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_repeatname text DEFAULT NULL,
+    param_repeatseconds integer DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleRepeat', 'w');
+    UPDATE stdschedulerepeatmain
+       SET changed = coalesce(param_changed, localtimestamp),
+           repeatname = param_repeatname,
+           repeatseconds = param_repeatseconds
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdschedulerepeatmain (id, documentid, created, changed, repeatname, repeatseconds)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_repeatname, param_repeatseconds);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdschedulerepeatmain_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDScheduleRepeat', 'w');
+    DELETE FROM stdschedulerepeatmain WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- STDSchedule
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdschedulemain (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    schedulename text,
+    scheduledatetime timestamp,
+    schedulenote text,
+    scheduletype uuid,
+    scheduletype_rtn text,
+    scheduletype_documentid uuid,
+    scheduletype_dtn text,
+    scheduletype_summary text,
+    schedulestart timestamp,
+    shcedulerepeat integer,
+    schedulerepeattype uuid,
+    schedulerepeattype_rtn text,
+    schedulerepeattype_documentid uuid,
+    schedulerepeattype_dtn text,
+    schedulerepeattype_summary text,
+    schedulerepeatperiod uuid,
+    schedulerepeatperiod_rtn text,
+    schedulerepeatperiod_documentid uuid,
+    schedulerepeatperiod_dtn text,
+    schedulerepeatperiod_summary text,
+    schedulestopdatetime timestamp,
+    schedulestopafter uuid,
+    schedulestopafter_rtn text,
+    schedulestopafter_documentid uuid,
+    schedulestopafter_dtn text,
+    schedulestopafter_summary text
+);
+CREATE INDEX ON stdschedulemain (documentid);
+
+CREATE FUNCTION stdscheduleid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDSchedule', param_filter)
+$$;
+
+CREATE FUNCTION stdscheduleid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDSchedule', param_documentid)
+$$;
+
+CREATE FUNCTION stdscheduleid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDSchedule') x
+$$;
+
+CREATE FUNCTION stdscheduleid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdscheduleid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDSchedule')
+$$;
+
+CREATE FUNCTION stdscheduleid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDSchedule', param_lockmode)
+$$;
+
+CREATE FUNCTION stdscheduleid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDSchedule')
+$$;
+
+CREATE FUNCTION stdscheduleid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDSchedule')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdscheduleid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDSchedule', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDScheduleMain: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdschedulemain AS
+SELECT r.id AS rowid, 'STDScheduleMain'::text AS row_typename, r.schedulename AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.schedulename, r.scheduledatetime, r.schedulenote, r.scheduletype, r.scheduletype_rtn, r.scheduletype_documentid, r.scheduletype_dtn, r.scheduletype_summary, r.schedulestart, r.shcedulerepeat, r.schedulerepeattype, r.schedulerepeattype_rtn, r.schedulerepeattype_documentid, r.schedulerepeattype_dtn, r.schedulerepeattype_summary, r.schedulerepeatperiod, r.schedulerepeatperiod_rtn, r.schedulerepeatperiod_documentid, r.schedulerepeatperiod_dtn, r.schedulerepeatperiod_summary, r.schedulestopdatetime, r.schedulestopafter, r.schedulestopafter_rtn, r.schedulestopafter_documentid, r.schedulestopafter_dtn, r.schedulestopafter_summary
+  FROM stdschedulemain r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdschedulemain_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdschedulemain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdschedulemain', param_filter);
+END $$;
+
+CREATE FUNCTION stdschedulemain_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "ScheduleName" text, "ScheduleDateTime" timestamp, "ScheduleNote" text, "ScheduleType" uuid, "ScheduleType_RTN" text, "ScheduleType_DocumentID" uuid, "ScheduleType_DTN" text, "ScheduleType_Summary" text, "ScheduleStart" timestamp, "ShceduleRepeat" integer, "ScheduleRepeatType" uuid, "ScheduleRepeatType_RTN" text, "ScheduleRepeatType_DocumentID" uuid, "ScheduleRepeatType_DTN" text, "ScheduleRepeatType_Summary" text, "ScheduleRepeatPeriod" uuid, "ScheduleRepeatPeriod_RTN" text, "ScheduleRepeatPeriod_DocumentID" uuid, "ScheduleRepeatPeriod_DTN" text, "ScheduleRepeatPeriod_Summary" text, "ScheduleStopDateTime" timestamp, "ScheduleStopAfter" uuid, "ScheduleStopAfter_RTN" text, "ScheduleStopAfter_DocumentID" uuid, "ScheduleStopAfter_DTN" text, "ScheduleStopAfter_Summary" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDSchedule', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.schedulename, r.scheduledatetime, r.schedulenote, r.scheduletype, r.scheduletype_rtn, r.scheduletype_documentid, r.scheduletype_dtn, r.scheduletype_summary, r.schedulestart, r.shcedulerepeat, r.schedulerepeattype, r.schedulerepeattype_rtn, r.schedulerepeattype_documentid, r.schedulerepeattype_dtn, r.schedulerepeattype_summary, r.schedulerepeatperiod, r.schedulerepeatperiod_rtn, r.schedulerepeatperiod_documentid, r.schedulerepeatperiod_dtn, r.schedulerepeatperiod_summary, r.schedulestopdatetime, r.schedulestopafter, r.schedulestopafter_rtn, r.schedulestopafter_documentid, r.schedulestopafter_dtn, r.schedulestopafter_summary FROM stdschedulemain r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdschedulemain_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_schedulename text DEFAULT NULL,
+    param_scheduledatetime timestamp DEFAULT NULL,
+    param_schedulenote text DEFAULT NULL,
+    param_scheduletype uuid DEFAULT NULL,
+    param_scheduletype_rtn text DEFAULT NULL,
+    param_scheduletype_documentid uuid DEFAULT NULL,
+    param_scheduletype_dtn text DEFAULT NULL,
+    param_scheduletype_summary text DEFAULT NULL,
+    param_schedulestart timestamp DEFAULT NULL,
+    param_shcedulerepeat integer DEFAULT NULL,
+    param_schedulerepeattype uuid DEFAULT NULL,
+    param_schedulerepeattype_rtn text DEFAULT NULL,
+    param_schedulerepeattype_documentid uuid DEFAULT NULL,
+    param_schedulerepeattype_dtn text DEFAULT NULL,
+    param_schedulerepeattype_summary text DEFAULT NULL,
+    param_schedulerepeatperiod uuid DEFAULT NULL,
+    param_schedulerepeatperiod_rtn text DEFAULT NULL,
+    param_schedulerepeatperiod_documentid uuid DEFAULT NULL,
+    param_schedulerepeatperiod_dtn text DEFAULT NULL,
+    param_schedulerepeatperiod_summary text DEFAULT NULL,
+    param_schedulestopdatetime timestamp DEFAULT NULL,
+    param_schedulestopafter uuid DEFAULT NULL,
+    param_schedulestopafter_rtn text DEFAULT NULL,
+    param_schedulestopafter_documentid uuid DEFAULT NULL,
+    param_schedulestopafter_dtn text DEFAULT NULL,
+    param_schedulestopafter_summary text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDSchedule', 'w');
+    UPDATE stdschedulemain
+       SET changed = coalesce(param_changed, localtimestamp),
+           schedulename = param_schedulename,
+           scheduledatetime = param_scheduledatetime,
+           schedulenote = param_schedulenote,
+           scheduletype = param_scheduletype,
+           scheduletype_rtn = param_scheduletype_rtn,
+           scheduletype_documentid = param_scheduletype_documentid,
+           scheduletype_dtn = param_scheduletype_dtn,
+           scheduletype_summary = param_scheduletype_summary,
+           schedulestart = param_schedulestart,
+           shcedulerepeat = param_shcedulerepeat,
+           schedulerepeattype = param_schedulerepeattype,
+           schedulerepeattype_rtn = param_schedulerepeattype_rtn,
+           schedulerepeattype_documentid = param_schedulerepeattype_documentid,
+           schedulerepeattype_dtn = param_schedulerepeattype_dtn,
+           schedulerepeattype_summary = param_schedulerepeattype_summary,
+           schedulerepeatperiod = param_schedulerepeatperiod,
+           schedulerepeatperiod_rtn = param_schedulerepeatperiod_rtn,
+           schedulerepeatperiod_documentid = param_schedulerepeatperiod_documentid,
+           schedulerepeatperiod_dtn = param_schedulerepeatperiod_dtn,
+           schedulerepeatperiod_summary = param_schedulerepeatperiod_summary,
+           schedulestopdatetime = param_schedulestopdatetime,
+           schedulestopafter = param_schedulestopafter,
+           schedulestopafter_rtn = param_schedulestopafter_rtn,
+           schedulestopafter_documentid = param_schedulestopafter_documentid,
+           schedulestopafter_dtn = param_schedulestopafter_dtn,
+           schedulestopafter_summary = param_schedulestopafter_summary
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdschedulemain (id, documentid, created, changed, schedulename, scheduledatetime, schedulenote, scheduletype, scheduletype_rtn, scheduletype_documentid, scheduletype_dtn, scheduletype_summary, schedulestart, shcedulerepeat, schedulerepeattype, schedulerepeattype_rtn, schedulerepeattype_documentid, schedulerepeattype_dtn, schedulerepeattype_summary, schedulerepeatperiod, schedulerepeatperiod_rtn, schedulerepeatperiod_documentid, schedulerepeatperiod_dtn, schedulerepeatperiod_summary, schedulestopdatetime, schedulestopafter, schedulestopafter_rtn, schedulestopafter_documentid, schedulestopafter_dtn, schedulestopafter_summary)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_schedulename, param_scheduledatetime, param_schedulenote, param_scheduletype, param_scheduletype_rtn, param_scheduletype_documentid, param_scheduletype_dtn, param_scheduletype_summary, param_schedulestart, param_shcedulerepeat, param_schedulerepeattype, param_schedulerepeattype_rtn, param_schedulerepeattype_documentid, param_schedulerepeattype_dtn, param_schedulerepeattype_summary, param_schedulerepeatperiod, param_schedulerepeatperiod_rtn, param_schedulerepeatperiod_documentid, param_schedulerepeatperiod_dtn, param_schedulerepeatperiod_summary, param_schedulestopdatetime, param_schedulestopafter, param_schedulestopafter_rtn, param_schedulestopafter_documentid, param_schedulestopafter_dtn, param_schedulestopafter_summary);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdschedulemain_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDSchedule', 'w');
+    DELETE FROM stdschedulemain WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+

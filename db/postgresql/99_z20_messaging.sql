@@ -2,6 +2,13 @@
 -- * STDSMTPServer: the type, its part and its row (the server of the approval mail) are seeded in
 --   94_seed_approval.sql; the ZalveVel role (the administrator's) also deletes it here.
 
+-- * The YesNo enumeration of the schedules' repeat flag (0 no, 1 yes).
+
+INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+    ('YesNo', 'Нет', 0, 1),
+    ('YesNo', 'Да',  1, 2)
+ON CONFLICT DO NOTHING;
+
 UPDATE fdroledocuments rd
    SET allowdelete = -1
   FROM typelist t, fd_document r
@@ -21,7 +28,11 @@ BEGIN
     -- The types (name, caption, a dictionary or not) and their parts (part, caption, type of the
     -- part, as in 93_seed_dictionaries.sql)
     FOR d IN SELECT * FROM (VALUES
-        ('STDSheduleType', 'Типы расписаний', -1, 'STDScheduleTypeMain', 1)
+        ('STDSheduleType',          'Типы расписаний',         -1, 'STDScheduleTypeMain',         1),
+        ('STDScheduleStop',         'Остановка расписания',    -1, 'STDScheduleStopMain',         1),
+        ('STDScheduleRepeatPeriod', 'Периоды повторения',      -1, 'STDScheduleRepeatPeriodMain', 1),
+        ('STDScheduleRepeat',       'Повторения',              -1, 'STDScheduleRepeatMain',       1),
+        ('STDSchedule',             'Расписания',              0,  'STDScheduleMain',             1)
         ) AS v(typename, caption, isdictionary, part, parttype)
     LOOP
         INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
@@ -44,4 +55,30 @@ BEGIN
     INSERT INTO fd_document (typename, name) VALUES ('STDSheduleType', 'Типы расписаний') RETURNING documentid INTO doc;
     INSERT INTO stdscheduletypemain (documentid, scheduletypename, scheduletypecode, scheduletypenote)
     VALUES (doc, 'Ежедневно', 'DAY', NULL), (doc, 'Еженедельно', 'WEEK', NULL), (doc, 'Ежемесячно', 'MONTH', NULL);
+
+    -- Stops, repeat periods and repeats (name, seconds)
+    INSERT INTO fd_document (typename, name) VALUES ('STDScheduleStop', 'Остановка расписания') RETURNING documentid INTO doc;
+    INSERT INTO stdschedulestopmain (documentid, stopname, stopseconds)
+    VALUES (doc, 'Через час', 3600), (doc, 'Через сутки', 86400);
+    INSERT INTO fd_document (typename, name) VALUES ('STDScheduleRepeatPeriod', 'Периоды повторения') RETURNING documentid INTO doc;
+    INSERT INTO stdschedulerepeatperiodmain (documentid, periodname, periodseconds)
+    VALUES (doc, 'Каждые 5 минут', 300), (doc, 'Каждый час', 3600);
+    INSERT INTO fd_document (typename, name) VALUES ('STDScheduleRepeat', 'Повторения') RETURNING documentid INTO doc;
+    INSERT INTO stdschedulerepeatmain (documentid, repeatname, repeatseconds)
+    VALUES (doc, 'Ежедневно', 86400), (doc, 'Еженедельно', 604800);
+
+    -- A schedule: daily from today, repeated every 5 minutes, stopped after an hour
+    INSERT INTO fd_document (typename, name) VALUES ('STDSchedule', 'Рассылка писем') RETURNING documentid INTO doc;
+    INSERT INTO stdschedulemain (documentid, schedulename, scheduledatetime, schedulestart, shcedulerepeat,
+        scheduletype, scheduletype_rtn, scheduletype_documentid, scheduletype_dtn, scheduletype_summary,
+        schedulerepeattype, schedulerepeattype_rtn, schedulerepeattype_documentid, schedulerepeattype_dtn, schedulerepeattype_summary,
+        schedulerepeatperiod, schedulerepeatperiod_rtn, schedulerepeatperiod_documentid, schedulerepeatperiod_dtn, schedulerepeatperiod_summary,
+        schedulestopafter, schedulestopafter_rtn, schedulestopafter_documentid, schedulestopafter_dtn, schedulestopafter_summary)
+    SELECT doc, 'Рассылка писем', date_trunc('day', localtimestamp), date_trunc('day', localtimestamp), 1,
+           t.id, 'STDScheduleTypeMain', t.documentid, 'STDSheduleType', t.scheduletypename,
+           r.id, 'STDScheduleRepeatMain', r.documentid, 'STDScheduleRepeat', r.repeatname,
+           p.id, 'STDScheduleRepeatPeriodMain', p.documentid, 'STDScheduleRepeatPeriod', p.periodname,
+           s.id, 'STDScheduleStopMain', s.documentid, 'STDScheduleStop', s.stopname
+      FROM stdscheduletypemain t, stdschedulerepeatmain r, stdschedulerepeatperiodmain p, stdschedulestopmain s
+     WHERE t.scheduletypecode = 'DAY' AND r.repeatseconds = 86400 AND p.periodseconds = 300 AND s.stopseconds = 3600;
 END $$;

@@ -97,5 +97,32 @@ namespace BELLERIA.GUI.Tests
 
             Assert.Equal(name, Reopen("STDSheduleType", documentId, "STDScheduleTypeMain", rowId, "ScheduleTypeName"));
         }
+            /// <summary>
+        /// The seeded schedule, with its type, repeat period and stop, opens in its control, takes a
+        /// new name, and refuses a schedule without a name (its field allows no null).
+        /// </summary>
+        [Fact]
+        public void ScheduleOpensWithItsPeriodAndStopAndTakesAnEdit()
+        {
+            var manager = LogIn();
+            var document = Open(manager, "STDSchedule", "STDScheduleObjectControlTab", out Form form);
+            IRow schedule = First(document, "STDScheduleMain");
+            Guid documentId = document.DocumentID, rowId = schedule.ID;
+            Assert.Equal("Каждые 5 минут", schedule.FieldByName("ScheduleRepeatPeriod").ViewValue);
+            Assert.Equal("Через час", schedule.FieldByName("ScheduleStopAfter").ViewValue);
+            string name = "Рассылка " + DateTime.Now.Ticks % 10000;
+            schedule.FieldByName("ScheduleName").FieldValue = name;
+            Assert.True(schedule.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+
+            string message = string.Empty;
+            schedule.FieldByName("ScheduleName").FieldValue = "";
+            Assert.False(schedule.FieldByName("ScheduleName").Validate(ref message));
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.Equal(name, Reopen("STDSchedule", documentId, "STDScheduleMain", rowId, "ScheduleName"));
+        }
     }
 }
