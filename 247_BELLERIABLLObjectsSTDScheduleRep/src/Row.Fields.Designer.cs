@@ -36,9 +36,9 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
 			List<IFDJournalParameterColumn> resColumns = BELLERIA.BLL.Common.RowViewHelper.DefaultSystemRowViewColumns(culture);
             System.Resources.ResourceManager resources;
 			resources = Resources.viewSTDScheduleRepeatPeriodMain.ResourceManager;
-			c = new BELLERIA.BLL.Common.FDJournalParameterColumn(PeriodSeconds, resources.GetString(PeriodSeconds, culture), ColumnSortType.Desc, culture!=null?culture.Name:null, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+			c = new BELLERIA.BLL.Common.FDJournalParameterColumn(PeriodSeconds, resources.GetString(PeriodSeconds, culture), ColumnSortType.AsNumeric, culture!=null?culture.Name:null, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             resColumns.Add(c);
-			c = new BELLERIA.BLL.Common.FDJournalParameterColumn(PeriodName, resources.GetString(PeriodName, culture), ColumnSortType.Asc, culture!=null?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+			c = new BELLERIA.BLL.Common.FDJournalParameterColumn(PeriodName, resources.GetString(PeriodName, culture), ColumnSortType.AsString, culture!=null?culture.Name:null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             resColumns.Add(c);
 
             return resColumns;

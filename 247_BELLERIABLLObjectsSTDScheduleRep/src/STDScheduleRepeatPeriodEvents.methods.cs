@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
 
 namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
 {

@@ -91,7 +91,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
         }
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Detail; current_caption_ = SystemUtils.StringFromBase64String("0J/QtdGA0LjQvtC0INC/0L7QstGC0L7RgNCw");
+            rowDataType_ = RowDataType.Row; current_caption_ = SystemUtils.StringFromBase64String("0J/QtdGA0LjQvtC0INC/0L7QstGC0L7RgNCw");
             if(document_!=null && !isTemplate_) rowtemplate=Document.GetRowTemplate("STDScheduleRepeatPeriodMain");
             fieldRemove("ParentRowID");
             onload = true;

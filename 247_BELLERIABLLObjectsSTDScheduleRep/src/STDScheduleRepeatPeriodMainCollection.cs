@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
 {
@@ -162,18 +161,18 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
             if (document == null)
                 return null;
 
-            // In Edit mode the read-only flag is not checked, so rows can still be added while
-            // editing.
-            if (document.DocumentStateMode != BELLERIA.Constants.DocumentStateModeResult.Edit)
+            // While loading, the read-only flag is not checked, so rows can still be added while
+            // loading.
+            if (document.DocumentStateMode != BELLERIA.BLL.DocumentStateModeResult.loading)
                 if (Document.ReadOnly)
                 {
                     return null;
                 }
 
-            // Edit mode suppresses the before-new and new-row events, so handlers never see rows
-            // created while editing.
+            // Loading suppresses the before-new and new-row events, so handlers never see rows
+            // created while loading.
             bool raiseevents = true;
-            if (document.DocumentStateMode == BELLERIA.Constants.DocumentStateModeResult.Edit)
+            if (document.DocumentStateMode == BELLERIA.BLL.DocumentStateModeResult.loading)
             {
                 raiseevents = false;
             }
@@ -190,7 +189,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeatPeriod
                 // information event.
                 if (ce.Cancel)
                 {
-                    Rise_OnInformation(this, new Events.InfoEventArg(ce.Reason, Events.InfoEventArg.InfoEventType.Information));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(ce.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info));
                     row.Dispose();
                     row = null;
                     return null;
