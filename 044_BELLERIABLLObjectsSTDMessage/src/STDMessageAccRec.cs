@@ -10,7 +10,6 @@ namespace BELLERIA.BLL.Objects.STDMessage
 	using System.Linq;
     using System.Runtime.InteropServices;
     using BELLERIA.BLL.Common;
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
@@ -127,7 +126,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Document;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC70YPRh9Cw0YLQtdC70LggLSDRgdC+0YLRgNGD0LTQvdC40LrQuA==");
 			if (this.document_ != null && !this.isTemplate_)
 				rowtemplate = Document.GetRowTemplate("STDMessageAccRec"); 
@@ -350,7 +349,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 				
 			global::System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.STDMessage.Resources.STDMessageAccRec_DefView.ResourceManager;
 			
-			column = new FDJournalParameterColumn("AccountRecieverRef", rm.GetString("AccountRecieverRef", culture), ColumnSortType.None, culture != null? culture.Name: null, false, true, DbType.String, typeof(FieldRow));
+			column = new FDJournalParameterColumn("AccountRecieverRef", rm.GetString("AccountRecieverRef", culture), ColumnSortType.AsString, culture != null? culture.Name: null, false, true, DbType.String, typeof(FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "STDAccount");
 			column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
             result.Add(column);
@@ -473,7 +472,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
             if (isTemplate_) return null;
             if (this.virtual_) return null;
 			if (this.document == null) return null; 
-            if (this.document.DocumentStateMode != DocumentStateModeResult.Execute && this.Document.ReadOnly)
+            if (this.document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
             {
                 return null;
             }
@@ -482,7 +481,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
             // During execution no events are raised and cancellation is not checked; only the row
             // is added.
-            if (this.document.DocumentStateMode == DocumentStateModeResult.Execute)
+            if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 /* –≠—Ç–æ –ø—Ä–∏ –≤—ã–ø–æ–ª–Ω–µ–Ω–∏–∏ –¥–æ–∫—É–º–µ–Ω—Ç–æ–≤. –ù–µ –Ω—É–∂–Ω—ã —Å–æ–±—ã—Ç–∏—è –∏ —Ç.–¥., —Ç–æ–ª—å–∫–æ –Ω–æ–≤–∞—è —Å—Ç—Ä–æ–∫–∞. */
                 rse = false;
@@ -500,7 +499,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
                 // warning.
                 if (rca.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(rca.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(rca.Reason, InfoEventArg.InfoEventType.warning));
 
                     row.Dispose();
                     row = null;

@@ -7,7 +7,6 @@ namespace BELLERIA.BLL.Objects.STDMessage
     using System.Globalization;
     using System.Runtime.InteropServices;
     using BELLERIA.BLL.Common;
-    using BELLERIA.BLL.Common.Types;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.BLL.Fields;
@@ -117,7 +116,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Document;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/QvtC70YPRh9Cw0YLQtdC70LggLSDQv9C+0LTRgNCw0LfQtNC10LvQtdC90LjRjw==");
 			if (this.document_ != null && !this.isTemplate_)
 				rowtemplate = Document.GetRowTemplate("STDMessageDivisionRec"); 
@@ -329,7 +328,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 				
 			global::System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.STDMessage.Resources.STDMessageDivisionRec_DefView.ResourceManager;
 			
-			column = new FDJournalParameterColumn("DivReceiver", rm.GetString("DivReceiver", culture), ColumnSortType.None, culture != null? culture.Name: null, false, true, DbType.String, typeof(FieldRow));
+			column = new FDJournalParameterColumn("DivReceiver", rm.GetString("DivReceiver", culture), ColumnSortType.AsString, culture != null? culture.Name: null, false, true, DbType.String, typeof(FieldRow));
 			column.CustomAttributeSet("DocumentTypeName", "STDDivisions");
 			column.CustomAttributeSet("RowTypeName", "STDDivision");
             result.Add(column);

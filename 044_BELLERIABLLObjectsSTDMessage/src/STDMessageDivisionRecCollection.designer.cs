@@ -139,14 +139,14 @@ namespace BELLERIA.BLL.Objects.STDMessage {
 
             if (document == null) return null;
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Show && base.Document.ReadOnly == true)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly == true)
             {
                 return null;
             }
 
             bool signalize = true;
 
-            if (document.DocumentStateMode == DocumentStateModeResult.Show)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 signalize = false;
             }
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Objects.STDMessage {
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;

@@ -163,18 +163,18 @@ namespace BELLERIA.BLL.Objects.STDMessage {
 
             if (document == null) return null;
 
-            // Read-only blocks new rows only outside Show mode; in Show mode rows are still
+            // Read-only blocks new rows only while not loading; while loading rows are still
             // created, without events or numbering.
-            if (document.DocumentStateMode != DocumentStateModeResult.Show && base.Document.ReadOnly == true)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly == true)
             {
                 return null;
             }
 
-            // Events are raised only outside Show mode, so handlers never see rows rebuilt for
+            // Events are raised only while not loading, so handlers never see rows rebuilt for
             // display.
             bool signalize = true;
 
-            if (document.DocumentStateMode == DocumentStateModeResult.Show)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 signalize = false;
             }
@@ -189,7 +189,7 @@ namespace BELLERIA.BLL.Objects.STDMessage {
                 // disposed before it is added, and null is returned.
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row = null;
                     return null;
@@ -202,9 +202,9 @@ namespace BELLERIA.BLL.Objects.STDMessage {
 
             this.Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.Show)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
-                // Numbers are drawn only outside Show mode, after the row is added, so a row built
+                // Numbers are drawn only while not loading, after the row is added, so a row built
                 // while displaying a stored document keeps the Sequence loaded for it and no
                 // number is consumed.
                 row.FIELD_Sequence.Value = (int)document.Manager.NumeratorGetNewNumber(row, new System.Guid("df0c908f-166a-4d5c-8da7-63a98b7aae02"), @"%P");

@@ -248,7 +248,7 @@ namespace BELLERIA.BLL.Objects.STDMessage  {
         /// метод, в котором создаются поля, содержащиеся в классе
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow) {
-            rowDataType_ = RowDataType.Default;
+            rowDataType_ = RowDataType.Row;
 
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQvtC60YPQvNC10L3RgtGLICjQtNC+0L/QvtC70L3QuNGC0LXQu9GM0L3Qvik=");
 
@@ -504,19 +504,19 @@ namespace BELLERIA.BLL.Objects.STDMessage  {
             return Resources.GetString("Caption", Culture);
         }
 
-        public static System.Collections.Generic.List<Common.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture) {
-            Common.IFDJournalParameterColumn column = null;
-            System.Collections.Generic.List<Common.IFDJournalParameterColumn> list = Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
+        public static System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture) {
+            BELLERIA.BLL.IFDJournalParameterColumn column = null;
+            System.Collections.Generic.List<BELLERIA.BLL.IFDJournalParameterColumn> list = Common.RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 
             System.Resources.ResourceManager Resources = STDMessageDocs_DefView.ResourceManager;
 
             // Подготовка коллекции столбцов журнала 
 
-            column = new Common.FDJournalParameterColumn(STDMessageDocs_Constants.Sequence, Resources.GetString(STDMessageDocs_Constants.Sequence, culture), ColumnSortType.DESC, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+            column = new Common.FDJournalParameterColumn(STDMessageDocs_Constants.Sequence, Resources.GetString(STDMessageDocs_Constants.Sequence, culture), ColumnSortType.AsNumeric, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             list.Add(column);
-            column = new Common.FDJournalParameterColumn(STDMessageDocs_Constants.DocumentRef, Resources.GetString(STDMessageDocs_Constants.DocumentRef, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            column = new Common.FDJournalParameterColumn(STDMessageDocs_Constants.DocumentRef, Resources.GetString(STDMessageDocs_Constants.DocumentRef, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             list.Add(column);
-            column = new Common.FDJournalParameterColumn(STDMessageDocs_Constants.Name, Resources.GetString(STDMessageDocs_Constants.Name, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+            column = new Common.FDJournalParameterColumn(STDMessageDocs_Constants.Name, Resources.GetString(STDMessageDocs_Constants.Name, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             list.Add(column);
             return list;
         }

@@ -14,7 +14,6 @@ using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 #pragma warning disable 1591
 
@@ -364,7 +363,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Основная;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KTQsNC50LvRiw==");
 
 			// Template rows never look up a template of their own, which avoids recursion through
@@ -673,12 +672,12 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
 			ResourceManager resourceManager = BELLERIA.BLL.Objects.STDMessage.Resources.STDMessageFiles_DefView.ResourceManager;
 
-			parameter = new FDJournalParameterColumn(STDMessageFiles_Constants.Sequence, resourceManager.GetString("Sequence", culture), ColumnSortType.Ascending, (culture != null) ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+			parameter = new FDJournalParameterColumn(STDMessageFiles_Constants.Sequence, resourceManager.GetString("Sequence", culture), ColumnSortType.AsString, (culture != null) ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 			parameters.Add(parameter);
-			parameter = new FDJournalParameterColumn(STDMessageFiles_Constants.Name, resourceManager.GetString("Name", culture), ColumnSortType.NotSorted, (culture != null) ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			parameter = new FDJournalParameterColumn(STDMessageFiles_Constants.Name, resourceManager.GetString("Name", culture), ColumnSortType.AsString, (culture != null) ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			parameters.Add(parameter);
 			// The file column is declared as DbType.Byte together with the file field type.
-			parameter = new FDJournalParameterColumn(STDMessageFiles_Constants.TheFile, resourceManager.GetString("TheFile", culture), ColumnSortType.NotSorted, (culture != null) ? culture.Name : null, false, true, DbType.Byte, typeof(FieldFile));
+			parameter = new FDJournalParameterColumn(STDMessageFiles_Constants.TheFile, resourceManager.GetString("TheFile", culture), ColumnSortType.AsString, (culture != null) ? culture.Name : null, false, true, DbType.Byte, typeof(FieldFile));
 			parameters.Add(parameter);
 			return parameters;
 		}

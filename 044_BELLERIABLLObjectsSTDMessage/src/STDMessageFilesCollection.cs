@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDMessage
 {
@@ -174,7 +173,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
 		/// <summary>
 		/// This returns null for template, virtual and documentless collections, and for a
-		/// read-only document unless it is in Add mode. In Add mode no events are raised and no
+		/// read-only document unless it is loading. While loading no events are raised and no
 		/// number is drawn, so the sequence stays 0.
 		/// </summary>
 		public STDMessageFiles NewRow(Guid rowID)
@@ -182,14 +181,14 @@ namespace BELLERIA.BLL.Objects.STDMessage
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.Add && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 			bool raiseEvents = true;
 
 			// Не делаем дополнительных действий при включенном режиме временного объекта документа
-			if (document.DocumentStateMode == DocumentStateModeResult.Add) {
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) {
 				raiseEvents = false;
 			}
 
@@ -215,7 +214,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 			// The row is added before numbering, so the numerator sees it as part of the
 			// collection.
 			Add(inserted);
-			if (!(document.DocumentStateMode == DocumentStateModeResult.Add))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 				// The numerator returns a long, and the cast to int assumes the number fits in
 				// that range.

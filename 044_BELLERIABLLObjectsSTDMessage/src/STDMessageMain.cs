@@ -220,7 +220,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Main;
+            rowDataType_ = RowDataType.Row;
             // The row caption is decoded from a Base64 string at run time. The field captions
             // below are read the same way.
             current_caption_ = SystemUtils.StringFromBase64String("0KHQvtC+0LHRidC10L3QuNC1");
@@ -533,31 +533,31 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
             // Column order follows the order of Add calls. Messages sort newest first by date; the
             // other columns stay unsorted.
-            column = new FDJournalParameterColumn(MessageDateTime, resources.GetString(MessageDateTime, culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            column = new FDJournalParameterColumn(MessageDateTime, resources.GetString(MessageDateTime, culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageAuthor, resources.GetString(MessageAuthor, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(MessageAuthor, resources.GetString(MessageAuthor, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
             // The author column is resolved against the same document and row types that the
             // MessageAuthor field points to in initRow; the two must be kept in step.
             column.CustomAttributeSet("DocumentTypeName", "STDAccount");
             column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageText, resources.GetString(MessageText, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+            column = new FDJournalParameterColumn(MessageText, resources.GetString(MessageText, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageMainDoc, resources.GetString(MessageMainDoc, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(MessageMainDoc, resources.GetString(MessageMainDoc, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
             columns.Add(column);
 
             // The picture column is declared as DbType.Byte although the field holds a byte array.
-            column = new FDJournalParameterColumn(MessagePicture, resources.GetString(MessagePicture, culture), ColumnSortType.None, culture?.Name, false, true, DbType.Byte, typeof(FieldImage));
+            column = new FDJournalParameterColumn(MessagePicture, resources.GetString(MessagePicture, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Byte, typeof(FieldImage));
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageAchtung, resources.GetString(MessageAchtung, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(MessageAchtung, resources.GetString(MessageAchtung, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", "YesNo");
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageID, resources.GetString(MessageID, culture), ColumnSortType.None, culture?.Name, false, true, DbType.Guid, typeof(FieldGuid));
+            column = new FDJournalParameterColumn(MessageID, resources.GetString(MessageID, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Guid, typeof(FieldGuid));
             columns.Add(column);
 
             return columns;
@@ -573,20 +573,20 @@ namespace BELLERIA.BLL.Objects.STDMessage
             List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
             ResourceManager resources = Resources.viewSTDMessageMain.ResourceManager;
 
-            column = new FDJournalParameterColumn(MessageDateTime, resources.GetString(MessageDateTime, culture), ColumnSortType.Descending, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
+            column = new FDJournalParameterColumn(MessageDateTime, resources.GetString(MessageDateTime, culture), ColumnSortType.AsNumeric, culture?.Name, false, true, DbType.DateTime, typeof(FieldDateTime));
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageID, resources.GetString(MessageID, culture), ColumnSortType.None, culture?.Name, false, true, DbType.Guid, typeof(FieldGuid));
+            column = new FDJournalParameterColumn(MessageID, resources.GetString(MessageID, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Guid, typeof(FieldGuid));
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageMainDoc, resources.GetString(MessageMainDoc, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(MessageMainDoc, resources.GetString(MessageMainDoc, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageAchtung, resources.GetString(MessageAchtung, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(MessageAchtung, resources.GetString(MessageAchtung, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
             column.CustomAttributeSet("EnumName", "YesNo");
             columns.Add(column);
 
-            column = new FDJournalParameterColumn(MessageAuthor, resources.GetString(MessageAuthor, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldRow));
+            column = new FDJournalParameterColumn(MessageAuthor, resources.GetString(MessageAuthor, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldRow));
             column.CustomAttributeSet("DocumentTypeName", "STDAccount");
             column.CustomAttributeSet("RowTypeName", "STDAcc_Account");
             columns.Add(column);

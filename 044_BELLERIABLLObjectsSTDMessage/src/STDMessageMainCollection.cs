@@ -154,7 +154,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
             // Read-only is ignored while the object is loading, so stored rows can be filled into
             // a read-only document.
-            if (document.DocumentStateMode != DocumentStateModeResult.DSM_LoadingObject && base.Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
             {
                 return null;
             }
@@ -163,7 +163,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
 
             // During loading no before/after events fire, so handlers never see rows being
             // restored from storage as user-created.
-            if (document.DocumentStateMode == DocumentStateModeResult.DSM_LoadingObject)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 need_event = false;
             }
@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
                 base.Rise_OnBeforeNewRow(this, ca);
                 if (ca.Cancel)
                 {
-                    base.Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.Error));
+                    base.Rise_OnInformation(this, new InfoEventArg(ca.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;
@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
             row.IsNew = true;
             Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.DSM_LoadingObject)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
             // The collection event fires before the row's own event, and both only after the row

@@ -63,8 +63,8 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                 if (!JournalParametersContainer.CodeName.EndsWith("_" + callerID_)) {
                     JournalParametersContainer.CodeName = "journal_viewSTDMail_Info__GENERATED_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalSettings, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The settings file names must follow the new helpers, otherwise settings
                     // would be saved under the previous caller's code name.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -89,8 +89,8 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
 
                 // The helpers must exist before the container, because the container takes its
                 // settings file names from them further down.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalSettings, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDMail_Info__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 
                 string strFormDocumentType = string.Empty;
@@ -128,7 +128,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                 // The first argument is the key that AddViewColumn, renameSourceColumns and
                 // checkFilter4View use to find this column. It must match the AddViewColumn calls
                 // below.
-                journal_column = journalParametersContainer_.AddJournalColumn("TheFromName", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                journal_column = journalParametersContainer_.AddJournalColumn("TheFromName", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
                     tmp = JournalResourceManager.GetString("journal_viewSTDMail_Info__GENERATED_SentDT.HeaderText");
@@ -137,7 +137,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
                 // SentDT and CreatedDT are the only columns marked with a descending sort.
-                journal_column = journalParametersContainer_.AddJournalColumn("SentDT", tmp, ColumnSortType.Desc, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+                journal_column = journalParametersContainer_.AddJournalColumn("SentDT", tmp, ColumnSortType.AsNumeric, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
                 try
                 {
                     tmp = JournalResourceManager.GetString("journal_viewSTDMail_Info__GENERATED_TheBody.HeaderText");
@@ -145,7 +145,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"Сообщение";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("TheBody", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+                journal_column = journalParametersContainer_.AddJournalColumn("TheBody", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
                 try
                 {
                     tmp = JournalResourceManager.GetString("journal_viewSTDMail_Info__GENERATED_Subject.HeaderText");
@@ -153,7 +153,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"Тема";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("Subject", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                journal_column = journalParametersContainer_.AddJournalColumn("Subject", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
                 try
                 {
                     tmp = JournalResourceManager.GetString("journal_viewSTDMail_Info__GENERATED_Sended.HeaderText");
@@ -161,7 +161,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"Отослано";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("Sended", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                journal_column = journalParametersContainer_.AddJournalColumn("Sended", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 // The flag columns are read as strings but displayed through the enum named
                 // "Boolean".
                 journal_column.CustomAttributeSet("EnumName", "Boolean");
@@ -172,7 +172,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"Удалить после отправки";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("IsDelete", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                journal_column = journalParametersContainer_.AddJournalColumn("IsDelete", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 journal_column.CustomAttributeSet("EnumName", "Boolean");
                 try
                 {
@@ -181,7 +181,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"Создано";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("CreatedDT", tmp, ColumnSortType.Desc, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+                journal_column = journalParametersContainer_.AddJournalColumn("CreatedDT", tmp, ColumnSortType.AsNumeric, true, false, string.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
                 try
                 {
                     tmp = JournalResourceManager.GetString("journal_viewSTDMail_Info__GENERATED_SMTPServer.HeaderText");
@@ -189,7 +189,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"SMTP Server";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("SMTPServer", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                journal_column = journalParametersContainer_.AddJournalColumn("SMTPServer", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 // A document field needs the type name of the document it points to.
                 journal_column.CustomAttributeSet("DocumentTypeName", "STDSMTPServer");
                 try
@@ -199,7 +199,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                         tmp = @"Является HTML";
                 }
                 catch { }
-                journal_column = journalParametersContainer_.AddJournalColumn("IsHTML", tmp, ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+                journal_column = journalParametersContainer_.AddJournalColumn("IsHTML", tmp, ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
                 journal_column.CustomAttributeSet("EnumName", "Boolean");
                 BELLERIA.IFDFilter filter_source = null;
 
@@ -245,7 +245,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
         public IViewStatusInfo GetJournalStatusInfo()
         {
             // ViewNotExists with a zero count is returned whenever initialization fails.
-            ViewStatusInfo ret = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.ViewNotExists, Count = 0 };
+            ViewStatusInfo ret = new ViewStatusInfo() { StatusInfo = ViewStatusInfo_enum.unsupported, Count = 0 };
             if (!initialized_)
                 Init();
             if (!initialized_)
@@ -283,7 +283,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                 IViewStatusInfo info = manager_.GetViewInfo(pair.Key, summa_filter);
                 // The first source that does not report data ends the loop, and its status is
                 // returned as it is, without the counts summed so far.
-                if (info.StatusInfo != ViewStatusInfo_enum.ViewExistsData)
+                if (info.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return info;
                 }

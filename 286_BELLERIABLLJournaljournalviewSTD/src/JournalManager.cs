@@ -114,9 +114,9 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 					// The code name, the layout helpers and the three settings file paths must
 					// stay in step. Otherwise the journal would read layouts saved under a
 					// different caller.
-					layoutHelper_		= new LayoutHelper(LayoutHelper.LayoutTypeEnum.Windows, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_		= new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
-					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.WindowsFilterData, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
 					journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
@@ -135,8 +135,8 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				if(journalParametersContainer_ != null)
 					return journalParametersContainer_;
 
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Windows, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.WindowsFilterData, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
 				string Image	= String.Empty;
 				Image =  "STDSchedule";
@@ -180,7 +180,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				// The header text read from resources is not passed on; every column gets its
 				// literal Russian header. The try and catch only keep a failed resource lookup
 				// from stopping the build.
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ShceduleRepeat", "Повторять", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ShceduleRepeat", "Повторять", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
 				jpcolumn.CustomAttributeSet("EnumName", "YesNo");
 
 
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				}
 				// Descending sort marks this as one of the date columns ordered newest first,
 				// along with ScheduleStart and ScheduleStopDateTime.
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleDateTime", "Дата создания", BELLERIA.ColumnSortType.Descending, true, false, String.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleDateTime", "Дата создания", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 				// Название 
 				try
@@ -212,7 +212,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleName", "Название", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleName", "Название", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
 				// Остановить через 
 				try
@@ -228,7 +228,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				}
 				// FieldRow columns name the document and row types they point to through custom
 				// attributes, so both attributes must be set after every such column.
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleStopAfter", "Остановить через", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleStopAfter", "Остановить через", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				jpcolumn.CustomAttributeSet("DocumentTypeName", "STDScheduleStop");
 				jpcolumn.CustomAttributeSet("RowTypeName", "STDScheduleStopMain");
 
@@ -244,7 +244,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleStart", "Начать", BELLERIA.ColumnSortType.Descending, true, false, String.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleStart", "Начать", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 				// Повторять в течении 
 				try
@@ -258,7 +258,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleRepeatPeriod", "Повторять в течении", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleRepeatPeriod", "Повторять в течении", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				jpcolumn.CustomAttributeSet("DocumentTypeName", "STDScheduleRepeatPeriod");
 				jpcolumn.CustomAttributeSet("RowTypeName", "STDScheduleRepeatPeriodMain");
 
@@ -274,7 +274,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleNote", "Описание", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleNote", "Описание", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
 
 				// Остановить 
 				try
@@ -288,7 +288,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleStopDateTime", "Остановить", BELLERIA.ColumnSortType.Descending, true, false, String.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleStopDateTime", "Остановить", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, String.Empty, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDateTime));
 
 				// Период повторения 
 				try
@@ -302,7 +302,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleRepeatType", "Период повторения", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleRepeatType", "Период повторения", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				jpcolumn.CustomAttributeSet("DocumentTypeName", "STDScheduleRepeat");
 				jpcolumn.CustomAttributeSet("RowTypeName", "STDScheduleRepeatMain");
 
@@ -318,7 +318,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				catch
 				{
 				}
-				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleType", "Тип запуска", BELLERIA.ColumnSortType.None, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+				jpcolumn	= journalParametersContainer_.AddJournalColumn("ScheduleType", "Тип запуска", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty, DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
 				jpcolumn.CustomAttributeSet("DocumentTypeName", "STDSheduleType");
 				jpcolumn.CustomAttributeSet("RowTypeName", "STDScheduleTypeMain");
 
@@ -357,7 +357,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 		public IViewStatusInfo GetJournalStatusInfo()
 		{
 			ViewStatusInfo statusInfo = new ViewStatusInfo();
-			statusInfo.StatusInfo	= ViewStatusInfo_enum.Error;
+			statusInfo.StatusInfo	= ViewStatusInfo_enum.failed;
 			statusInfo.Count		= 0;
 
 			if(!initialized_)
@@ -404,7 +404,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 
 				// The first source that does not answer OK ends the loop, and its status is
 				// returned as is.
-				if(svi.StatusInfo != ViewStatusInfo_enum.OK)
+				if(svi.StatusInfo != ViewStatusInfo_enum.succed)
 				{
 					return svi;
 				}

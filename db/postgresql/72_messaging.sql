@@ -913,3 +913,507 @@ BEGIN
     RETURN true;
 END $$;
 
+------------------------------------------------------------------------------------------------
+-- STDMessage
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdmessagemain (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    messagedatetime timestamp,
+    messageauthor uuid,
+    messageauthor_rtn text,
+    messageauthor_documentid uuid,
+    messageauthor_dtn text,
+    messageauthor_summary text,
+    messagetext text,
+    messagemaindoc uuid,
+    messagemaindoc_dtn text,
+    messagemaindoc_summary text,
+    messagepicture bytea,
+    messageachtung integer,
+    messageid  uuid
+);
+CREATE INDEX ON stdmessagemain (documentid);
+
+CREATE TABLE stdmessagedocs (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    sequence   integer,
+    name       text,
+    documentref uuid,
+    documentref_dtn text,
+    documentref_summary text
+);
+CREATE INDEX ON stdmessagedocs (documentid);
+
+CREATE TABLE stdmessagefiles (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    sequence   integer,
+    name       text,
+    thefile    text
+);
+CREATE INDEX ON stdmessagefiles (documentid);
+
+CREATE TABLE stdmessageaccrec (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    accountrecieverref uuid,
+    accountrecieverref_rtn text,
+    accountrecieverref_documentid uuid,
+    accountrecieverref_dtn text,
+    accountrecieverref_summary text
+);
+CREATE INDEX ON stdmessageaccrec (documentid);
+
+CREATE TABLE stdmessagedivisionrec (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    divreceiver uuid,
+    divreceiver_rtn text,
+    divreceiver_documentid uuid,
+    divreceiver_dtn text,
+    divreceiver_summary text
+);
+CREATE INDEX ON stdmessagedivisionrec (documentid);
+
+CREATE FUNCTION stdmessageid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDMessage', param_filter)
+$$;
+
+CREATE FUNCTION stdmessageid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDMessage', param_documentid)
+$$;
+
+CREATE FUNCTION stdmessageid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDMessage') x
+$$;
+
+CREATE FUNCTION stdmessageid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdmessageid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDMessage')
+$$;
+
+CREATE FUNCTION stdmessageid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDMessage', param_lockmode)
+$$;
+
+CREATE FUNCTION stdmessageid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDMessage')
+$$;
+
+CREATE FUNCTION stdmessageid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDMessage')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdmessageid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDMessage', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMessageMain: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmessagemain AS
+SELECT r.id AS rowid, 'STDMessageMain'::text AS row_typename, r.messagetext AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.messagedatetime, r.messageauthor, r.messageauthor_rtn, r.messageauthor_documentid, r.messageauthor_dtn, r.messageauthor_summary, r.messagetext, r.messagemaindoc, r.messagemaindoc_dtn, r.messagemaindoc_summary, r.messagepicture, r.messageachtung, r.messageid
+  FROM stdmessagemain r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmessagemain_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmessagemain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmessagemain', param_filter);
+END $$;
+
+CREATE FUNCTION stdmessagemain_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "MessageDateTime" timestamp, "MessageAuthor" uuid, "MessageAuthor_RTN" text, "MessageAuthor_DocumentID" uuid, "MessageAuthor_DTN" text, "MessageAuthor_Summary" text, "MessageText" text, "MessageMainDoc" uuid, "MessageMainDoc_DTN" text, "MessageMainDoc_Summary" text, "MessagePicture" bytea, "MessageAchtung" integer, "MessageID" uuid)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.messagedatetime, r.messageauthor, r.messageauthor_rtn, r.messageauthor_documentid, r.messageauthor_dtn, r.messageauthor_summary, r.messagetext, r.messagemaindoc, r.messagemaindoc_dtn, r.messagemaindoc_summary, r.messagepicture, r.messageachtung, r.messageid FROM stdmessagemain r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmessagemain_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_messagedatetime timestamp DEFAULT NULL,
+    param_messageauthor uuid DEFAULT NULL,
+    param_messageauthor_rtn text DEFAULT NULL,
+    param_messageauthor_documentid uuid DEFAULT NULL,
+    param_messageauthor_dtn text DEFAULT NULL,
+    param_messageauthor_summary text DEFAULT NULL,
+    param_messagetext text DEFAULT NULL,
+    param_messagemaindoc uuid DEFAULT NULL,
+    param_messagemaindoc_dtn text DEFAULT NULL,
+    param_messagemaindoc_summary text DEFAULT NULL,
+    param_messageachtung integer DEFAULT NULL,
+    param_messageid uuid DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    UPDATE stdmessagemain
+       SET changed = coalesce(param_changed, localtimestamp),
+           messagedatetime = param_messagedatetime,
+           messageauthor = param_messageauthor,
+           messageauthor_rtn = param_messageauthor_rtn,
+           messageauthor_documentid = param_messageauthor_documentid,
+           messageauthor_dtn = param_messageauthor_dtn,
+           messageauthor_summary = param_messageauthor_summary,
+           messagetext = param_messagetext,
+           messagemaindoc = param_messagemaindoc,
+           messagemaindoc_dtn = param_messagemaindoc_dtn,
+           messagemaindoc_summary = param_messagemaindoc_summary,
+           messageachtung = param_messageachtung,
+           messageid = param_messageid
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmessagemain (id, documentid, created, changed, messagedatetime, messageauthor, messageauthor_rtn, messageauthor_documentid, messageauthor_dtn, messageauthor_summary, messagetext, messagemaindoc, messagemaindoc_dtn, messagemaindoc_summary, messageachtung, messageid)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_messagedatetime, param_messageauthor, param_messageauthor_rtn, param_messageauthor_documentid, param_messageauthor_dtn, param_messageauthor_summary, param_messagetext, param_messagemaindoc, param_messagemaindoc_dtn, param_messagemaindoc_summary, param_messageachtung, param_messageid);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmessagemain_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    DELETE FROM stdmessagemain WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMessageDocs: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmessagedocs AS
+SELECT r.id AS rowid, 'STDMessageDocs'::text AS row_typename, r.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.sequence, r.name, r.documentref, r.documentref_dtn, r.documentref_summary
+  FROM stdmessagedocs r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmessagedocs_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmessagedocs
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmessagedocs', param_filter);
+END $$;
+
+CREATE FUNCTION stdmessagedocs_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Sequence" integer, "Name" text, "DocumentRef" uuid, "DocumentRef_DTN" text, "DocumentRef_Summary" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.sequence, r.name, r.documentref, r.documentref_dtn, r.documentref_summary FROM stdmessagedocs r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmessagedocs_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_sequence integer DEFAULT NULL,
+    param_name text DEFAULT NULL,
+    param_documentref uuid DEFAULT NULL,
+    param_documentref_dtn text DEFAULT NULL,
+    param_documentref_summary text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    UPDATE stdmessagedocs
+       SET changed = coalesce(param_changed, localtimestamp),
+           sequence = param_sequence,
+           name = param_name,
+           documentref = param_documentref,
+           documentref_dtn = param_documentref_dtn,
+           documentref_summary = param_documentref_summary
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmessagedocs (id, documentid, created, changed, sequence, name, documentref, documentref_dtn, documentref_summary)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_sequence, param_name, param_documentref, param_documentref_dtn, param_documentref_summary);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmessagedocs_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    DELETE FROM stdmessagedocs WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMessageFiles: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmessagefiles AS
+SELECT r.id AS rowid, 'STDMessageFiles'::text AS row_typename, r.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.sequence, r.name, r.thefile
+  FROM stdmessagefiles r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmessagefiles_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmessagefiles
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmessagefiles', param_filter);
+END $$;
+
+CREATE FUNCTION stdmessagefiles_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Sequence" integer, "Name" text, "TheFile" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.sequence, r.name, r.thefile FROM stdmessagefiles r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmessagefiles_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_sequence integer DEFAULT NULL,
+    param_name text DEFAULT NULL,
+    param_thefile_fn text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    UPDATE stdmessagefiles
+       SET changed = coalesce(param_changed, localtimestamp),
+           sequence = param_sequence,
+           name = param_name,
+           thefile = param_thefile_fn
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmessagefiles (id, documentid, created, changed, sequence, name, thefile)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_sequence, param_name, param_thefile_fn);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmessagefiles_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    DELETE FROM stdmessagefiles WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMessageAccRec: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmessageaccrec AS
+SELECT r.id AS rowid, 'STDMessageAccRec'::text AS row_typename, r.accountrecieverref_summary AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.accountrecieverref, r.accountrecieverref_rtn, r.accountrecieverref_documentid, r.accountrecieverref_dtn, r.accountrecieverref_summary
+  FROM stdmessageaccrec r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmessageaccrec_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmessageaccrec
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmessageaccrec', param_filter);
+END $$;
+
+CREATE FUNCTION stdmessageaccrec_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "AccountRecieverRef" uuid, "AccountRecieverRef_RTN" text, "AccountRecieverRef_DocumentID" uuid, "AccountRecieverRef_DTN" text, "AccountRecieverRef_Summary" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.accountrecieverref, r.accountrecieverref_rtn, r.accountrecieverref_documentid, r.accountrecieverref_dtn, r.accountrecieverref_summary FROM stdmessageaccrec r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmessageaccrec_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_accountrecieverref uuid DEFAULT NULL,
+    param_accountrecieverref_rtn text DEFAULT NULL,
+    param_accountrecieverref_documentid uuid DEFAULT NULL,
+    param_accountrecieverref_dtn text DEFAULT NULL,
+    param_accountrecieverref_summary text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    UPDATE stdmessageaccrec
+       SET changed = coalesce(param_changed, localtimestamp),
+           accountrecieverref = param_accountrecieverref,
+           accountrecieverref_rtn = param_accountrecieverref_rtn,
+           accountrecieverref_documentid = param_accountrecieverref_documentid,
+           accountrecieverref_dtn = param_accountrecieverref_dtn,
+           accountrecieverref_summary = param_accountrecieverref_summary
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmessageaccrec (id, documentid, created, changed, accountrecieverref, accountrecieverref_rtn, accountrecieverref_documentid, accountrecieverref_dtn, accountrecieverref_summary)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_accountrecieverref, param_accountrecieverref_rtn, param_accountrecieverref_documentid, param_accountrecieverref_dtn, param_accountrecieverref_summary);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmessageaccrec_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    DELETE FROM stdmessageaccrec WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMessageDivisionRec: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmessagedivisionrec AS
+SELECT r.id AS rowid, 'STDMessageDivisionRec'::text AS row_typename, r.divreceiver_summary AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.divreceiver, r.divreceiver_rtn, r.divreceiver_documentid, r.divreceiver_dtn, r.divreceiver_summary
+  FROM stdmessagedivisionrec r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmessagedivisionrec_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmessagedivisionrec
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmessagedivisionrec', param_filter);
+END $$;
+
+CREATE FUNCTION stdmessagedivisionrec_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "DivReceiver" uuid, "DivReceiver_RTN" text, "DivReceiver_DocumentID" uuid, "DivReceiver_DTN" text, "DivReceiver_Summary" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.divreceiver, r.divreceiver_rtn, r.divreceiver_documentid, r.divreceiver_dtn, r.divreceiver_summary FROM stdmessagedivisionrec r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmessagedivisionrec_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_divreceiver uuid DEFAULT NULL,
+    param_divreceiver_rtn text DEFAULT NULL,
+    param_divreceiver_documentid uuid DEFAULT NULL,
+    param_divreceiver_dtn text DEFAULT NULL,
+    param_divreceiver_summary text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    UPDATE stdmessagedivisionrec
+       SET changed = coalesce(param_changed, localtimestamp),
+           divreceiver = param_divreceiver,
+           divreceiver_rtn = param_divreceiver_rtn,
+           divreceiver_documentid = param_divreceiver_documentid,
+           divreceiver_dtn = param_divreceiver_dtn,
+           divreceiver_summary = param_divreceiver_summary
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmessagedivisionrec (id, documentid, created, changed, divreceiver, divreceiver_rtn, divreceiver_documentid, divreceiver_dtn, divreceiver_summary)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_divreceiver, param_divreceiver_rtn, param_divreceiver_documentid, param_divreceiver_dtn, param_divreceiver_summary);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmessagedivisionrec_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
+    DELETE FROM stdmessagedivisionrec WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+

@@ -32,7 +32,12 @@ BEGIN
         ('STDScheduleStop',         'Остановка расписания',    -1, 'STDScheduleStopMain',         1),
         ('STDScheduleRepeatPeriod', 'Периоды повторения',      -1, 'STDScheduleRepeatPeriodMain', 1),
         ('STDScheduleRepeat',       'Повторения',              -1, 'STDScheduleRepeatMain',       1),
-        ('STDSchedule',             'Расписания',              0,  'STDScheduleMain',             1)
+        ('STDSchedule',             'Расписания',              0,  'STDScheduleMain',             1),
+        ('STDMessage',              'Сообщения',               0,  'STDMessageMain',              1),
+        ('STDMessage',              'Сообщения',               0,  'STDMessageDocs',              1),
+        ('STDMessage',              'Сообщения',               0,  'STDMessageFiles',             1),
+        ('STDMessage',              'Сообщения',               0,  'STDMessageAccRec',            1),
+        ('STDMessage',              'Сообщения',               0,  'STDMessageDivisionRec',       1)
         ) AS v(typename, caption, isdictionary, part, parttype)
     LOOP
         INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
@@ -81,4 +86,18 @@ BEGIN
            s.id, 'STDScheduleStopMain', s.documentid, 'STDScheduleStop', s.stopname
       FROM stdscheduletypemain t, stdschedulerepeatmain r, stdschedulerepeatperiodmain p, stdschedulestopmain s
      WHERE t.scheduletypecode = 'DAY' AND r.repeatseconds = 86400 AND p.periodseconds = 300 AND s.stopseconds = 3600;
+
+    -- A message from the administrator to the administrator
+    INSERT INTO fd_document (typename, name) VALUES ('STDMessage', 'Сообщение') RETURNING documentid INTO doc;
+    INSERT INTO stdmessagemain (documentid, messagedatetime, messagetext, messageachtung, messageid,
+        messageauthor, messageauthor_rtn, messageauthor_documentid, messageauthor_dtn, messageauthor_summary)
+    SELECT doc, localtimestamp, 'Отчёт ждёт согласования', 0, gen_random_uuid(),
+           v.rowid, 'STDAcc_Account', v.documentid, 'STDAccount', v.row_description
+      FROM v_stdacc_account v JOIN stdacc_account a ON a.id = v.rowid JOIN users u ON u.id = a.login
+     WHERE u.login = 'admin';
+    INSERT INTO stdmessageaccrec (documentid, accountrecieverref, accountrecieverref_rtn,
+        accountrecieverref_documentid, accountrecieverref_dtn, accountrecieverref_summary)
+    SELECT doc, v.rowid, 'STDAcc_Account', v.documentid, 'STDAccount', v.row_description
+      FROM v_stdacc_account v JOIN stdacc_account a ON a.id = v.rowid JOIN users u ON u.id = a.login
+     WHERE u.login = 'admin';
 END $$;

@@ -124,5 +124,28 @@ namespace BELLERIA.GUI.Tests
 
             Assert.Equal(name, Reopen("STDSchedule", documentId, "STDScheduleMain", rowId, "ScheduleName"));
         }
+            /// <summary>
+        /// The seeded message opens through the document loader (its GUI part, 053, is not built yet),
+        /// takes a new text, and reopens with it; its receivers are listed.
+        /// </summary>
+        [Fact]
+        public void MessageOpensWithItsReceiverAndTakesAnEdit()
+        {
+            var manager = LogIn();
+            IDocumentInfo info = manager.DocumentsList("STDMessage").First();
+            IDocument document = manager.DocumentById("STDMessage", info.ID, false);
+            Assert.Equal("BELLERIA.BLL.Objects.STDMessage.Document", document.GetType().FullName);
+            Assert.Single(((BELLERIA.BLL.Document.Document)document).PieceByKey("STDMessageAccRec").Rows);
+            IRow message = First(document, "STDMessageMain");
+            Guid documentId = document.DocumentID, rowId = message.ID;
+            string text = "Отчёт согласован " + DateTime.Now.Ticks % 10000;
+            message.FieldByName("MessageText").FieldValue = text;
+            Assert.True(message.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.Equal(text, Reopen("STDMessage", documentId, "STDMessageMain", rowId, "MessageText")?.ToString());
+        }
     }
 }
