@@ -9,14 +9,12 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 
-using BELLERIA.BLL.Interfaces;
 
 using BELLERIA.Common;
 using BELLERIA.Constants;
 
 using BELLERIA.BLL.Objects.STDMail;
 using BELLERIA.BLL.Objects.STDMail.Resources;
-using BELLERIA.Interfaces;
 
 
 namespace BELLERIA.BLL.Objects.STDMail
@@ -24,7 +22,7 @@ namespace BELLERIA.BLL.Objects.STDMail
 	/// <summary>
 	///  Класс реализации объекта документов
 	/// </summary>
-	public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IObjectSubscriber
+	public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IObjectSubscriber, BELLERIA.BLL.Document.IDocument
 	{
 		#region Поля документа
 

@@ -6,7 +6,6 @@ using System.Globalization;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 
 using BELLERIA.Constants;
 

@@ -7,16 +7,14 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Objects.STDMail.Resources;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.STDMail
 {	
 	/// <summary>
 	/// Строка объекта
 	/// </summary>	
-	public class STDMail_Attach: Row
+	public class STDMail_Attach: Row, IRow
 	{
 		/// <summary>
 		/// Связанный шаблон
@@ -278,7 +276,7 @@ namespace BELLERIA.BLL.Objects.STDMail
 			// Order matters here: fields are created while onload is true, and the document
 			// subscribes to the row only after every field has been added, so each field is wired
 			// to the events.
-			rowDataType_ = RowDataType.MainData;
+			rowDataType_ = RowDataType.Row;
 
 			//Заголовок строки
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JLQu9C+0LbQtdC90LjRjw==");

@@ -7,7 +7,6 @@ using System.Globalization;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.Common;
@@ -80,7 +79,7 @@ namespace BELLERIA.BLL.Objects.STDMail
 			FDJournalParameterColumn = new FDJournalParameterColumn(
 				"TheName",
 				RM.GetString("TheName", culture), 
-				ColumnSortType.NONE, 
+				ColumnSortType.AsString, 
 				(culture == null ? null : culture.Name), 
 				false, 
 				true,
@@ -91,7 +90,7 @@ namespace BELLERIA.BLL.Objects.STDMail
 			FDJournalParameterColumn = new FDJournalParameterColumn(
 				"TheFile",
 				RM.GetString("TheFile", culture), 
-				ColumnSortType.NONE, 
+				ColumnSortType.AsString, 
 				(culture == null ? null : culture.Name), 
 				false, 
 				true,

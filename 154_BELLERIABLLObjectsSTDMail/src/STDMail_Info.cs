@@ -452,7 +452,7 @@ namespace BELLERIA.BLL.Objects.STDMail
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.View;
+			rowDataType_ = RowDataType.Row;
 			// The caption is stored Base64-encoded and decoded at run time; keep it encoded when
 			// editing.
 			current_caption_ = SystemUtils.StringFromBase64String("0KHQvtC+0LHRidC10L3QuNC1");
@@ -885,29 +885,29 @@ namespace BELLERIA.BLL.Objects.STDMail
 			// Columns are appended after the system columns from DefaultSystemRowViewColumns. A
 			// null culture passes null as the culture name, and resource lookup then falls back to
 			// the current UI culture.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Subject", cacheResource.GetString("Subject", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Subject", cacheResource.GetString("Subject", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheBody", cacheResource.GetString("TheBody", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldMemo));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheBody", cacheResource.GetString("TheBody", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldMemo));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheFromName", cacheResource.GetString("TheFromName", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheFromName", cacheResource.GetString("TheFromName", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Sended", cacheResource.GetString("Sended", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Sended", cacheResource.GetString("Sended", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			// EnumName ties the column to the "Boolean" enumerator, the same one the field loads
 			// its lookup table from in initRow.
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsDelete", cacheResource.GetString("IsDelete", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsDelete", cacheResource.GetString("IsDelete", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
 			// Date columns sort newest first; all other columns sort as case-insensitive strings.
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", cacheResource.GetString("CreatedDT", culture), ColumnSortType.SortDateTimeDesc, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", cacheResource.GetString("CreatedDT", culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SentDT", cacheResource.GetString("SentDT", culture), ColumnSortType.SortDateTimeDesc, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SentDT", cacheResource.GetString("SentDT", culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsHTML", cacheResource.GetString("IsHTML", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsHTML", cacheResource.GetString("IsHTML", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SMTPServer", cacheResource.GetString("SMTPServer", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.GalbeTec));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SMTPServer", cacheResource.GetString("SMTPServer", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.GalbeTec));
 			// DocumentTypeName must match the type passed to the SMTPServer field constructor,
 			// "STDSMTPServer".
 			column.CustomAttributeSet("DocumentTypeName", "STDSMTPServer");
@@ -925,24 +925,24 @@ namespace BELLERIA.BLL.Objects.STDMail
 			// different order than the default view, starting with the creation time. TheBody is
 			// not included.
 			var cacheResource = BELLERIA.BLL.Objects.STDMail.Resources.viewSTDMail_Info.ResourceManager;
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", cacheResource.GetString("CreatedDT", culture), ColumnSortType.SortDateTimeDesc, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("CreatedDT", cacheResource.GetString("CreatedDT", culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheFromName", cacheResource.GetString("TheFromName", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheFromName", cacheResource.GetString("TheFromName", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Subject", cacheResource.GetString("Subject", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Subject", cacheResource.GetString("Subject", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldString));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Sended", cacheResource.GetString("Sended", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Sended", cacheResource.GetString("Sended", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsDelete", cacheResource.GetString("IsDelete", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsDelete", cacheResource.GetString("IsDelete", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SentDT", cacheResource.GetString("SentDT", culture), ColumnSortType.SortDateTimeDesc, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SentDT", cacheResource.GetString("SentDT", culture), ColumnSortType.AsDate, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof (BELLERIA.BLL.Fields.FieldDateTime));
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsHTML", cacheResource.GetString("IsHTML", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("IsHTML", cacheResource.GetString("IsHTML", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 			list.Add(column);
-			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SMTPServer", cacheResource.GetString("SMTPServer", culture), ColumnSortType.SortStringInsensetive, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.GalbeTec));
+			column = new BELLERIA.BLL.Common.FDJournalParameterColumn("SMTPServer", cacheResource.GetString("SMTPServer", culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof (BELLERIA.BLL.Fields.GalbeTec));
 			column.CustomAttributeSet("DocumentTypeName", "STDSMTPServer");
 			list.Add(column);
 			return list;

@@ -104,6 +104,328 @@ BEGIN
 END $$;
 
 ------------------------------------------------------------------------------------------------
+-- STDMail
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdmail_info (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    subject    text,
+    thebody    text,
+    thefromname text,
+    sended     integer,
+    isdelete   integer,
+    createddt  timestamp,
+    sentdt     timestamp,
+    ishtml     integer,
+    smtpserver uuid,
+    smtpserver_dtn text,
+    smtpserver_summary text
+);
+CREATE INDEX ON stdmail_info (documentid);
+
+CREATE TABLE stdmail_attach (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    thename    text,
+    thefile    text
+);
+CREATE INDEX ON stdmail_attach (documentid);
+
+CREATE TABLE stdmail_to (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    theto      text,
+    thetype    integer
+);
+CREATE INDEX ON stdmail_to (documentid);
+
+CREATE FUNCTION stdmailid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDMail', param_filter)
+$$;
+
+CREATE FUNCTION stdmailid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDMail', param_documentid)
+$$;
+
+CREATE FUNCTION stdmailid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDMail') x
+$$;
+
+CREATE FUNCTION stdmailid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdmailid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDMail')
+$$;
+
+CREATE FUNCTION stdmailid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDMail', param_lockmode)
+$$;
+
+CREATE FUNCTION stdmailid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDMail')
+$$;
+
+CREATE FUNCTION stdmailid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDMail')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdmailid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDMail', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMail_Info: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmail_info AS
+SELECT r.id AS rowid, 'STDMail_Info'::text AS row_typename, r.subject AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.subject, r.thebody, r.thefromname, r.sended, r.isdelete, r.createddt, r.sentdt, r.ishtml, r.smtpserver, r.smtpserver_dtn, r.smtpserver_summary
+  FROM stdmail_info r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmail_info_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmail_info
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmail_info', param_filter);
+END $$;
+
+CREATE FUNCTION stdmail_info_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Subject" text, "TheBody" text, "TheFromName" text, "Sended" integer, "IsDelete" integer, "CreatedDT" timestamp, "SentDT" timestamp, "IsHTML" integer, "SMTPServer" uuid, "SMTPServer_DTN" text, "SMTPServer_Summary" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.subject, r.thebody, r.thefromname, r.sended, r.isdelete, r.createddt, r.sentdt, r.ishtml, r.smtpserver, r.smtpserver_dtn, r.smtpserver_summary FROM stdmail_info r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmail_info_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_subject text DEFAULT NULL,
+    param_thebody text DEFAULT NULL,
+    param_thefromname text DEFAULT NULL,
+    param_sended integer DEFAULT NULL,
+    param_isdelete integer DEFAULT NULL,
+    param_createddt timestamp DEFAULT NULL,
+    param_sentdt timestamp DEFAULT NULL,
+    param_ishtml integer DEFAULT NULL,
+    param_smtpserver uuid DEFAULT NULL,
+    param_smtpserver_dtn text DEFAULT NULL,
+    param_smtpserver_summary text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'w');
+    UPDATE stdmail_info
+       SET changed = coalesce(param_changed, localtimestamp),
+           subject = param_subject,
+           thebody = param_thebody,
+           thefromname = param_thefromname,
+           sended = param_sended,
+           isdelete = param_isdelete,
+           createddt = param_createddt,
+           sentdt = param_sentdt,
+           ishtml = param_ishtml,
+           smtpserver = param_smtpserver,
+           smtpserver_dtn = param_smtpserver_dtn,
+           smtpserver_summary = param_smtpserver_summary
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmail_info (id, documentid, created, changed, subject, thebody, thefromname, sended, isdelete, createddt, sentdt, ishtml, smtpserver, smtpserver_dtn, smtpserver_summary)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_subject, param_thebody, param_thefromname, param_sended, param_isdelete, param_createddt, param_sentdt, param_ishtml, param_smtpserver, param_smtpserver_dtn, param_smtpserver_summary);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmail_info_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'w');
+    DELETE FROM stdmail_info WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMail_Attach: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmail_attach AS
+SELECT r.id AS rowid, 'STDMail_Attach'::text AS row_typename, r.thename AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.thename, r.thefile
+  FROM stdmail_attach r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmail_attach_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmail_attach
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmail_attach', param_filter);
+END $$;
+
+CREATE FUNCTION stdmail_attach_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "TheName" text, "TheFile" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.thename, r.thefile FROM stdmail_attach r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmail_attach_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_thename text DEFAULT NULL,
+    param_thefile_fn text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'w');
+    UPDATE stdmail_attach
+       SET changed = coalesce(param_changed, localtimestamp),
+           thename = param_thename,
+           thefile = param_thefile_fn
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmail_attach (id, documentid, created, changed, thename, thefile)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_thename, param_thefile_fn);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmail_attach_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'w');
+    DELETE FROM stdmail_attach WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDMail_To: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdmail_to AS
+SELECT r.id AS rowid, 'STDMail_To'::text AS row_typename, r.theto AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.theto, r.thetype
+  FROM stdmail_to r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdmail_to_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdmail_to
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdmail_to', param_filter);
+END $$;
+
+CREATE FUNCTION stdmail_to_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "TheTo" text, "TheType" integer)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.theto, r.thetype FROM stdmail_to r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdmail_to_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_theto text DEFAULT NULL,
+    param_thetype integer DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'w');
+    UPDATE stdmail_to
+       SET changed = coalesce(param_changed, localtimestamp),
+           theto = param_theto,
+           thetype = param_thetype
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdmail_to (id, documentid, created, changed, theto, thetype)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_theto, param_thetype);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdmail_to_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMail', 'w');
+    DELETE FROM stdmail_to WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
 -- STDSheduleType
 ------------------------------------------------------------------------------------------------
 

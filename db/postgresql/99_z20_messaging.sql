@@ -2,11 +2,15 @@
 -- * STDSMTPServer: the type, its part and its row (the server of the approval mail) are seeded in
 --   94_seed_approval.sql; the ZalveVel role (the administrator's) also deletes it here.
 
--- * The YesNo enumeration of the schedules' repeat flag (0 no, 1 yes).
+-- * The YesNo enumeration of the schedules' repeat flag and the messages' warning flag (0 no, 1 yes);
+--   MailToType, the kind of a mail's address row (STDMail_To.TheType): 0 to, 1 copy, 2 blind copy.
 
 INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('YesNo', 'Нет', 0, 1),
-    ('YesNo', 'Да',  1, 2)
+    ('YesNo', 'Да',  1, 2),
+    ('MailToType', 'Кому',          0, 1),
+    ('MailToType', 'Копия',         1, 2),
+    ('MailToType', 'Скрытая копия', 2, 3)
 ON CONFLICT DO NOTHING;
 
 UPDATE fdroledocuments rd
@@ -33,6 +37,9 @@ BEGIN
         ('STDScheduleRepeatPeriod', 'Периоды повторения',      -1, 'STDScheduleRepeatPeriodMain', 1),
         ('STDScheduleRepeat',       'Повторения',              -1, 'STDScheduleRepeatMain',       1),
         ('STDSchedule',             'Расписания',              0,  'STDScheduleMain',             1),
+        ('STDMail',                 'Почта',                   0,  'STDMail_Info',                1),
+        ('STDMail',                 'Почта',                   0,  'STDMail_Attach',              1),
+        ('STDMail',                 'Почта',                   0,  'STDMail_To',                  1),
         ('STDMessage',              'Сообщения',               0,  'STDMessageMain',              1),
         ('STDMessage',              'Сообщения',               0,  'STDMessageDocs',              1),
         ('STDMessage',              'Сообщения',               0,  'STDMessageFiles',             1),
@@ -86,6 +93,15 @@ BEGIN
            s.id, 'STDScheduleStopMain', s.documentid, 'STDScheduleStop', s.stopname
       FROM stdscheduletypemain t, stdschedulerepeatmain r, stdschedulerepeatperiodmain p, stdschedulestopmain s
      WHERE t.scheduletypecode = 'DAY' AND r.repeatseconds = 86400 AND p.periodseconds = 300 AND s.stopseconds = 3600;
+
+    -- A mail through the server of the approval mail, to the administrator's address
+    INSERT INTO fd_document (typename, name) VALUES ('STDMail', 'Письмо') RETURNING documentid INTO doc;
+    INSERT INTO stdmail_info (documentid, subject, thebody, thefromname, sended, isdelete, createddt, ishtml,
+                              smtpserver, smtpserver_dtn, smtpserver_summary)
+    SELECT doc, 'Отчёт на согласовании', 'Отчёт ждёт вашего согласования.', 'ZalveVel', 0, 0, localtimestamp, 0,
+           srv.documentid, 'STDSMTPServer', srv.name
+      FROM fd_document srv WHERE srv.typename = 'STDSMTPServer' ORDER BY srv.created LIMIT 1;
+    INSERT INTO stdmail_to (documentid, theto, thetype) VALUES (doc, 'admin@localhost', 0);
 
     -- A message from the administrator to the administrator
     INSERT INTO fd_document (typename, name) VALUES ('STDMessage', 'Сообщение') RETURNING documentid INTO doc;

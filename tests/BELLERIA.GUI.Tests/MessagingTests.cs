@@ -147,5 +147,54 @@ namespace BELLERIA.GUI.Tests
 
             Assert.Equal(text, Reopen("STDMessage", documentId, "STDMessageMain", rowId, "MessageText")?.ToString());
         }
+            /// <summary>
+        /// The seeded mail opens through the document loader (its GUI part, 195, is not built yet) with
+        /// its address, takes a new subject, and reopens with it.
+        /// </summary>
+        [Fact]
+        public void MailOpensWithItsAddressAndTakesAnEdit()
+        {
+            var manager = LogIn();
+            IDocumentInfo info = manager.DocumentsList("STDMail").First(d => !d.Brief.StartsWith("mail "));
+            IDocument document = manager.DocumentById("STDMail", info.ID, false);
+            Assert.Equal("BELLERIA.BLL.Objects.STDMail.Document", document.GetType().FullName);
+            Assert.Equal("admin@localhost", First(document, "STDMail_To").FieldByName("TheTo").FieldValue);
+            IRow mail = First(document, "STDMail_Info");
+            Guid documentId = document.DocumentID, rowId = mail.ID;
+            string subject = "Отчёт согласован " + DateTime.Now.Ticks % 10000;
+            mail.FieldByName("Subject").FieldValue = subject;
+            Assert.True(mail.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.Equal(subject, Reopen("STDMail", documentId, "STDMail_Info", rowId, "Subject"));
+        }
+
+        /// <summary>
+        /// The mail of the approval path (MailHelper.CreateMessage, which the report helper's
+        /// SendMessage calls) is an STDMail document sent through the STDSMTPServer row: it reaches the
+        /// local SMTP sink and the mail is kept, marked sent.
+        /// </summary>
+        [Fact]
+        public void ApprovalMailIsAMailDocumentSentThroughTheSmtpServer()
+        {
+            string sink = Environment.GetEnvironmentVariable("ZALVEVEL_SMTP_DIR") ?? "/tmp/zalvevel-mail";
+            System.IO.Directory.CreateDirectory(sink);
+            var before = System.IO.Directory.GetFiles(sink, "*.eml");
+            string subject = "mail " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            Assert.True(BELLERIA.BLL.Common.Mail.MailHelper.CreateMessage(manager, "drarolio@localhost", subject, "body"));
+
+            Assert.Contains(System.IO.Directory.GetFiles(sink, "*.eml").Except(before),
+                f => System.IO.File.ReadAllText(f).Contains(subject));
+            IDocumentInfo info = manager.DocumentsList("STDMail").First(d => d.Brief.Trim() == subject);
+            IDocument document = manager.DocumentById("STDMail", info.ID, false);
+            IRow mail = First(document, "STDMail_Info");
+            Assert.Equal(-1, Convert.ToInt32(mail.FieldByName("Sended").FieldValue));
+            Assert.Equal("drarolio@localhost", First(document, "STDMail_To").FieldByName("TheTo").FieldValue);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
     }
 }
