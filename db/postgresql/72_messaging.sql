@@ -1,11 +1,15 @@
--- ZalveVel: the messaging and scheduling document types (mail, messages, SMTP servers, schedules,
--- application-server tasks, crypto providers), in the shape of 40_dictionaries.sql and with its
--- shared helpers (fd_dict_document_save, fd_dict_acl_entry; fd_rpt_* of 20_privonex.sql):
+-- ZalveVel: the messaging and scheduling document types, in the shape of 40_dictionaries.sql and
+-- with its shared helpers (fd_dict_document_save, fd_dict_acl_entry; fd_rpt_* of 20_privonex.sql):
 --   <Type>ID_DefView, _GetData, _CheckRights, _GetRights, _Save, _DELETE, _LOCK, _ISLOCKED, _UNLOCK;
--- per part: <Part>_GetRows, <Part>_Save, <Part>_DELETE, <Part>_DefView.
--- STDSMTPServer: its table, its read functions and its row view are in 23_approval.sql (the approval
--- mail reads them); here come the rest, which its BLL object and GUI call to edit and delete it.
--- Enumerations (Boolean) are -1 yes, 0 no.
+-- per part: a table, <Part>_GetRows (the columns named as the BLL fields), <Part>_Save, <Part>_DELETE,
+-- <Part>_DefView (lower-case columns, as the client's FILTER names them).
+-- Types: STDSMTPServer (its table, read functions and row view are in 23_approval.sql, which the
+-- approval mail reads; here come the rest), STDMail (STDMail_Info, STDMail_Attach, STDMail_To),
+-- STDSheduleType, STDScheduleStop, STDScheduleRepeatPeriod, STDScheduleRepeat, STDSchedule,
+-- STDMessage (STDMessageMain, STDMessageDocs, STDMessageFiles, STDMessageAccRec, STDMessageDivisionRec).
+-- A row reference is stored as <name>, _rtn, _documentid, _dtn, _summary, a document reference as
+-- <name>, _dtn, _summary, a file as its name (sent as <name>_FN), as the BLL fields send and read them.
+-- Enumerations: Boolean -1 yes, 0 no; YesNo 1 yes, 0 no.
 
 ------------------------------------------------------------------------------------------------
 -- STDSMTPServer

@@ -1,7 +1,9 @@
--- ZalveVel: seed of the messaging and scheduling document types (72_messaging.sql).
+-- ZalveVel: seed of the messaging and scheduling document types (72_messaging.sql): their types and
+-- parts in the type list, the rights of the ZalveVel role (the administrator's) on them, and seeded
+-- documents: schedule types, stops, repeat periods and repeats; a schedule with its type, repeat
+-- period and stop; a mail through the server of the approval mail; a message to the administrator.
 -- * STDSMTPServer: the type, its part and its row (the server of the approval mail) are seeded in
---   94_seed_approval.sql; the ZalveVel role (the administrator's) also deletes it here.
-
+--   94_seed_approval.sql; the ZalveVel role also deletes it here.
 -- * The YesNo enumeration of the schedules' repeat flag and the messages' warning flag (0 no, 1 yes);
 --   MailToType, the kind of a mail's address row (STDMail_To.TheType): 0 to, 1 copy, 2 blind copy.
 
