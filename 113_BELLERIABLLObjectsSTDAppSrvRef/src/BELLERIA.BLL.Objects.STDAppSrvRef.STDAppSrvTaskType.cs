@@ -3,15 +3,15 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
    using System;
 
    using System.Collections.Generic;
-   using Document;
-   using Fields;
+   using BELLERIA.BLL.Document;
+   using BELLERIA.BLL.Fields;
    using System.Text;  // StringBuilder
    using System.Data;
 
    using BELLERIA.Constants;
    using BELLERIA.Common;
-   using Document.Events;
-   using Common;
+   using BELLERIA.BLL.Document.Events;
+   using BELLERIA.BLL.Common;
 
    #region <== STDAppSrvTaskType_Constants ==>
    /// <summary>
@@ -79,11 +79,11 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 
           // Column keys reuse the field-name constants, so renaming a field needs a matching
           // resource key; a null culture gives a null culture name.
-          viewColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDAppSrvTaskType.F_N_Name, res_man.GetString(STDAppSrvTaskType.F_N_Name, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+          viewColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDAppSrvTaskType.F_N_Name, res_man.GetString(STDAppSrvTaskType.F_N_Name, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
           columns.Add(viewColumn);
-          viewColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDAppSrvTaskType.F_N_TheCode, res_man.GetString(STDAppSrvTaskType.F_N_TheCode, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+          viewColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDAppSrvTaskType.F_N_TheCode, res_man.GetString(STDAppSrvTaskType.F_N_TheCode, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
           columns.Add(viewColumn);
-          viewColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDAppSrvTaskType.F_N_TheNote, res_man.GetString(STDAppSrvTaskType.F_N_TheNote, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+          viewColumn = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDAppSrvTaskType.F_N_TheNote, res_man.GetString(STDAppSrvTaskType.F_N_TheNote, culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
           columns.Add(viewColumn);
           return columns;
       }
@@ -95,15 +95,15 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 {
    using System;
 
-   using Document;
-   using Fields;
+   using BELLERIA.BLL.Document;
+   using BELLERIA.BLL.Fields;
    using System.Text;  // StringBuilder
    using System.Data;
 
    using BELLERIA.Constants;
    using BELLERIA.Common;
-   using Document.Events;
-   using Common;
+   using BELLERIA.BLL.Document.Events;
+   using BELLERIA.BLL.Common;
 
    /// <summary>
    /// A row holding a localized Name, a code of at most 250 characters and a nullable localized
@@ -509,7 +509,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
       {
          // Shared setup used by every constructor: type flags, template, fields, tree parent and
          // event subscription.
-         rowDataType_ = RowDataType.Data;
+         rowDataType_ = RowDataType.Row;
 
          // The row caption is stored as Base64 text and decoded here.
          current_caption_ = SystemUtils.StringFromBase64String("0KLQuNC/INC30LDQtNCw0YfQuA==");

@@ -250,9 +250,9 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
             return null;
          if (document == null)
             return null;
-         // In Service mode a read-only document still accepts new rows; in every other mode
+         // While loading, a read-only document still accepts new rows; in every other mode
          // ReadOnly blocks creation.
-         if (document.DocumentStateMode != DocumentStateModeResult.Service && Document.ReadOnly)
+         if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
          {
             return null;
          }
@@ -260,9 +260,9 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 
          // определяем признак того, нужно ли выбрасывать события строки
          result = true;
-         // Service mode suppresses both the cancellable before-event and the after-events, so
+         // Loading suppresses both the cancellable before-event and the after-events, so
          // subscribers never see rows created in that mode.
-         if (document.DocumentStateMode == DocumentStateModeResult.Service)
+         if (document.DocumentStateMode == DocumentStateModeResult.loading)
          {
             result = false;
          }
@@ -278,7 +278,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
             // unadded row, so nothing reaches the collection.
             if (e.Cancel)
             {
-               Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Information));
+               Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.info));
                row.Dispose();
                row = null;
                return null;
@@ -292,7 +292,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
          // the collection.
          Add(row);
 
-         if (!(document.DocumentStateMode == DocumentStateModeResult.Service))
+         if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
          {
          }
 

@@ -1,7 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -3,7 +3,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 
 using BELLERIA.BLL.Objects.STDAppSrvRef;
 
@@ -237,7 +236,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Base;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQuNC/INC90LDQt9C90LDRh9C10L3QuNGPINCx0LjQsdC70LjQvtGC0LXQutC4");
 			// Templates do not look up a template. Other rows need the document's template
 			// registered under "STDAppSrvLIBType".

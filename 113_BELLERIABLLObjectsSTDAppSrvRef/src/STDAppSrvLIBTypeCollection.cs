@@ -141,7 +141,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 				return null;
 
 			// A read-only document still accepts new rows while it is writing during save.
-			if (document.DocumentStateMode != DocumentStateModeResult.WritingInSave && base.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.saving_bd && base.Document.ReadOnly)
 			{
 				return null;
 			}
@@ -149,7 +149,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 			bool doevents = true;
 			// During save, no before/after new-row events are raised, so handlers cannot cancel or
 			// react to rows created by saving.
-			if (document.DocumentStateMode == DocumentStateModeResult.WritingInSave)
+			if (document.DocumentStateMode == DocumentStateModeResult.saving_bd)
 			{
 				doevents = false;
 			}
@@ -163,7 +163,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 				Rise_OnBeforeNewRow(this, ra);
 				if (ra.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(ra.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(ra.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

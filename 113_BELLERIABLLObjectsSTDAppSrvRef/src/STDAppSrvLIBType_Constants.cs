@@ -57,14 +57,14 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 			// The column key doubles as the resource key for its caption, so renaming the constant
 			// also requires renaming the resource entry.
 			column = new FDJournalParameterColumn(Code, rmanager.GetString(Code, culture),
-				ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldString));
 			result.Add(column);
 
 
 			// Name is shown as a localised string field, unlike Code, while both use
 			// DbType.String.
 			column = new FDJournalParameterColumn(Name, rmanager.GetString(Name, culture),
-				ColumnSortType.None, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
+				ColumnSortType.AsString, culture?.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
 			result.Add(column);
 			
 			return result;

@@ -167,7 +167,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 		}
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.ActiveRow;
+			rowDataType_ = RowDataType.Row;
 		    current_caption_ = SystemUtils.StringFromBase64String("0KLQuNC/INGB0L7QsdGL0YLQuNGPINGB0LXRgNCy0LXRgNC90L7QuSDQt9Cw0LTQsNGH0Lg=");
 		
 		    // Template rows and rows without a document skip fetching the row template.

@@ -50,10 +50,10 @@ namespace BELLERIA.BLL.Objects.STDAppSrvRef
 
 			// The resource key equals the column key, as in the library type.
 			column = new FDJournalParameterColumn(LOGCode, rmanager.GetString(LOGCode, culture),
-				ColumnSortType.None, culture?.Name, false,true, DbType.String, typeof(FieldString));
+				ColumnSortType.AsString, culture?.Name, false,true, DbType.String, typeof(FieldString));
 			result.Add(column);
 			column = new FDJournalParameterColumn(TheNote, rmanager.GetString(TheNote, culture),
-				ColumnSortType.None, culture?.Name, false,true, DbType.String, typeof(FieldMemoLocalized));
+				ColumnSortType.AsString, culture?.Name, false,true, DbType.String, typeof(FieldMemoLocalized));
 			result.Add(column);
 			return result;
 		}

@@ -6,7 +6,8 @@
 -- Types: STDSMTPServer (its table, read functions and row view are in 23_approval.sql, which the
 -- approval mail reads; here come the rest), STDMail (STDMail_Info, STDMail_Attach, STDMail_To),
 -- STDSheduleType, STDScheduleStop, STDScheduleRepeatPeriod, STDScheduleRepeat, STDSchedule,
--- STDMessage (STDMessageMain, STDMessageDocs, STDMessageFiles, STDMessageAccRec, STDMessageDivisionRec).
+-- STDMessage (STDMessageMain, STDMessageDocs, STDMessageFiles, STDMessageAccRec, STDMessageDivisionRec),
+-- STDAppSrvRef (STDAppSrvTaskType, STDAppSrvTaskLOGType, STDAppSrvLIBType).
 -- A row reference is stored as <name>, _rtn, _documentid, _dtn, _summary, a document reference as
 -- <name>, _dtn, _summary, a file as its name (sent as <name>_FN), as the BLL fields send and read them.
 -- Enumerations: Boolean -1 yes, 0 no; YesNo 1 yes, 0 no.
@@ -1740,6 +1741,304 @@ LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDMessage', 'w');
     DELETE FROM stdmessagedivisionrec WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+------------------------------------------------------------------------------------------------
+-- STDAppSrvRef
+------------------------------------------------------------------------------------------------
+
+CREATE TABLE stdappsrvtasktype (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    name       text,
+    thecode    text,
+    thenote    text
+);
+CREATE INDEX ON stdappsrvtasktype (documentid);
+
+CREATE TABLE stdappsrvtasklogtype (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    logcode    text,
+    thenote    text
+);
+CREATE INDEX ON stdappsrvtasklogtype (documentid);
+
+CREATE TABLE stdappsrvlibtype (
+    id         uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    created    timestamp NOT NULL DEFAULT localtimestamp,
+    changed    timestamp NOT NULL DEFAULT localtimestamp,
+    code       text,
+    name       text
+);
+CREATE INDEX ON stdappsrvlibtype (documentid);
+
+CREATE FUNCTION stdappsrvrefid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDAppSrvRef', param_filter)
+$$;
+
+CREATE FUNCTION stdappsrvrefid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDAppSrvRef', param_documentid)
+$$;
+
+CREATE FUNCTION stdappsrvrefid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDAppSrvRef') x
+$$;
+
+CREATE FUNCTION stdappsrvrefid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stdappsrvrefid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDAppSrvRef')
+$$;
+
+CREATE FUNCTION stdappsrvrefid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDAppSrvRef', param_lockmode)
+$$;
+
+CREATE FUNCTION stdappsrvrefid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDAppSrvRef')
+$$;
+
+CREATE FUNCTION stdappsrvrefid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDAppSrvRef')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdappsrvrefid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDAppSrvRef', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- Rows of the part STDAppSrvTaskType: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdappsrvtasktype AS
+SELECT r.id AS rowid, 'STDAppSrvTaskType'::text AS row_typename, r.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.name, r.thecode, r.thenote
+  FROM stdappsrvtasktype r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdappsrvtasktype_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdappsrvtasktype
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdappsrvtasktype', param_filter);
+END $$;
+
+CREATE FUNCTION stdappsrvtasktype_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Name" text, "TheCode" text, "TheNote" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.name, r.thecode, r.thenote FROM stdappsrvtasktype r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdappsrvtasktype_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_name text DEFAULT NULL,
+    param_thecode text DEFAULT NULL,
+    param_thenote text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'w');
+    UPDATE stdappsrvtasktype
+       SET changed = coalesce(param_changed, localtimestamp),
+           name = param_name,
+           thecode = param_thecode,
+           thenote = param_thenote
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdappsrvtasktype (id, documentid, created, changed, name, thecode, thenote)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_name, param_thecode, param_thenote);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdappsrvtasktype_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'w');
+    DELETE FROM stdappsrvtasktype WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDAppSrvTaskLOGType: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdappsrvtasklogtype AS
+SELECT r.id AS rowid, 'STDAppSrvTaskLOGType'::text AS row_typename, r.logcode AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.logcode, r.thenote
+  FROM stdappsrvtasklogtype r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdappsrvtasklogtype_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdappsrvtasklogtype
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdappsrvtasklogtype', param_filter);
+END $$;
+
+CREATE FUNCTION stdappsrvtasklogtype_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "LOGCode" text, "TheNote" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.logcode, r.thenote FROM stdappsrvtasklogtype r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdappsrvtasklogtype_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_logcode text DEFAULT NULL,
+    param_thenote text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'w');
+    UPDATE stdappsrvtasklogtype
+       SET changed = coalesce(param_changed, localtimestamp),
+           logcode = param_logcode,
+           thenote = param_thenote
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdappsrvtasklogtype (id, documentid, created, changed, logcode, thenote)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_logcode, param_thenote);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdappsrvtasklogtype_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'w');
+    DELETE FROM stdappsrvtasklogtype WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- Rows of the part STDAppSrvLIBType: the view of all rows (<Part>_DefView, reference pickers), the rows of
+-- one document, the save and the delete of one row.
+CREATE VIEW v_stdappsrvlibtype AS
+SELECT r.id AS rowid, 'STDAppSrvLIBType'::text AS row_typename, r.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.code, r.name
+  FROM stdappsrvlibtype r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdappsrvlibtype_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdappsrvlibtype
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdappsrvlibtype', param_filter);
+END $$;
+
+CREATE FUNCTION stdappsrvlibtype_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS TABLE ("ID" uuid, "DocumentID" uuid, "Created" timestamp, "Changed" timestamp, "Code" text, "Name" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.id, r.documentid, r.created, r.changed, r.code, r.name FROM stdappsrvlibtype r WHERE r.documentid = $1) t',
+        param_filter)
+        USING param_documentid;
+END $$;
+
+-- One row, inserted for a new RowID, else updated. The row Description, ParentRowID, LOG_NOTE,
+-- SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
+CREATE FUNCTION stdappsrvlibtype_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL,
+    param_code text DEFAULT NULL,
+    param_name text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'w');
+    UPDATE stdappsrvlibtype
+       SET changed = coalesce(param_changed, localtimestamp),
+           code = param_code,
+           name = param_name
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdappsrvlibtype (id, documentid, created, changed, code, name)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_code, param_name);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdappsrvlibtype_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAppSrvRef', 'w');
+    DELETE FROM stdappsrvlibtype WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
 

@@ -1,7 +1,8 @@
 -- ZalveVel: seed of the messaging and scheduling document types (72_messaging.sql): their types and
 -- parts in the type list, the rights of the ZalveVel role (the administrator's) on them, and seeded
 -- documents: schedule types, stops, repeat periods and repeats; a schedule with its type, repeat
--- period and stop; a mail through the server of the approval mail; a message to the administrator.
+-- period and stop; a mail through the server of the approval mail; a message to the administrator;
+-- the application server's task types, log entry types and libraries.
 -- * STDSMTPServer: the type, its part and its row (the server of the approval mail) are seeded in
 --   94_seed_approval.sql; the ZalveVel role also deletes it here.
 -- * The YesNo enumeration of the schedules' repeat flag and the messages' warning flag (0 no, 1 yes);
@@ -42,6 +43,9 @@ BEGIN
         ('STDMail',                 'Почта',                   0,  'STDMail_Info',                1),
         ('STDMail',                 'Почта',                   0,  'STDMail_Attach',              1),
         ('STDMail',                 'Почта',                   0,  'STDMail_To',                  1),
+        ('STDAppSrvRef',            'Справочники сервера приложений', -1, 'STDAppSrvTaskType',    1),
+        ('STDAppSrvRef',            'Справочники сервера приложений', -1, 'STDAppSrvTaskLOGType', 1),
+        ('STDAppSrvRef',            'Справочники сервера приложений', -1, 'STDAppSrvLIBType',     1),
         ('STDMessage',              'Сообщения',               0,  'STDMessageMain',              1),
         ('STDMessage',              'Сообщения',               0,  'STDMessageDocs',              1),
         ('STDMessage',              'Сообщения',               0,  'STDMessageFiles',             1),
@@ -104,6 +108,12 @@ BEGIN
            srv.documentid, 'STDSMTPServer', srv.name
       FROM fd_document srv WHERE srv.typename = 'STDSMTPServer' ORDER BY srv.created LIMIT 1;
     INSERT INTO stdmail_to (documentid, theto, thetype) VALUES (doc, 'admin@localhost', 0);
+
+    -- The application server's task types, log entry types and libraries
+    INSERT INTO fd_document (typename, name) VALUES ('STDAppSrvRef', 'Справочники сервера приложений') RETURNING documentid INTO doc;
+    INSERT INTO stdappsrvtasktype (documentid, name, thecode, thenote) VALUES (doc, 'Рассылка почты', 'MAIL', NULL);
+    INSERT INTO stdappsrvtasklogtype (documentid, logcode, thenote) VALUES (doc, 'START', NULL), (doc, 'END', NULL);
+    INSERT INTO stdappsrvlibtype (documentid, code, name) VALUES (doc, 'MAIL', 'BELLERIA.BLL.Common');
 
     -- A message from the administrator to the administrator
     INSERT INTO fd_document (typename, name) VALUES ('STDMessage', 'Сообщение') RETURNING documentid INTO doc;

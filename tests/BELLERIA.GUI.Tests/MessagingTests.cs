@@ -196,5 +196,26 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(document, true);
             manager.Logout();
         }
+            /// <summary>
+        /// The application server's dictionaries open through the document loader (their GUI part, 205,
+        /// is not built yet) and take a renamed task type.
+        /// </summary>
+        [Fact]
+        public void AppServerTaskTypeOpensAndTakesAnEdit()
+        {
+            var manager = LogIn();
+            IDocument document = manager.DictionaryByTypeName("STDAppSrvRef", false);
+            Assert.Equal("BELLERIA.BLL.Objects.STDAppSrvRef.Document", document.GetType().FullName);
+            IRow type = First(document, "STDAppSrvTaskType");
+            Guid documentId = document.DocumentID, rowId = type.ID;
+            string code = "MAIL" + DateTime.Now.Ticks % 10000;
+            type.FieldByName("TheCode").FieldValue = code;
+            Assert.True(type.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.Equal(code, Reopen("STDAppSrvRef", documentId, "STDAppSrvTaskType", rowId, "TheCode"));
+        }
     }
 }
