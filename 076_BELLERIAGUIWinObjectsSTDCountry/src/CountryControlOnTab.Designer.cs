@@ -24,7 +24,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry {
 
         private void InitializeComponent() {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CountryControlOnTab));
-            this.rowCollectionControlCountry = new BELLERIA.GUI.Win.Objects.STDCountry.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlCountry = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

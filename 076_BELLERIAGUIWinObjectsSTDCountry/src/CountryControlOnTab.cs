@@ -22,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
         {
         }
         
-        public CountryControlOnTab(BELLERIA.GUI.Win.Common.IGUIObjectManager manager, IDocumentControl documentControl)
+        public CountryControlOnTab(BELLERIA.GUI.Win.IGUIObjectManager manager, IDocumentControl documentControl)
             : base(manager)
         {
             documentControl_ = documentControl;
@@ -137,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
                     // идет принудительно, т. к. в метода SetActive логика
                     // еще старая и Rise_OnItemSelect не сработает.
                     Rise_OnItemSelect(new ActiveItemArgument(
-                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -146,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
             // typeName_ has to be set before the LayoutHelper is created, because it is one of the
             // values the layout file name is built from.
             typeName_ = "Country";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.One,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid,
              typeName_, documentControl_.Mode,
              manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // The page and the inner list are given the same layout file, so both read and write

@@ -23,7 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 
     bool components_created = false;
 
-    private BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters_in = null;
+    private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 
 		public CountryControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
 		{
@@ -45,7 +45,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 
 				InitializeComponent();
 				if (localizeParameters_in != null)	laterDoLocalize();
-        this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false));
+        this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false));
 
         CountryControl.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
         CountryRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
@@ -110,7 +110,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
           CountryRowControl_onTab.Visible = true;
 					loaded_ = true;
 					this.Refresh();
-					if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ControlSetFocus,this));
+					if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
 				}
 
 				private void InitFDControls()
@@ -128,7 +128,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
           CountryControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(CountryControl_OnExternalStartEdit);
           CountryControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(CountryControl_OnExternalStartView);
         
-					(this as IControlLocalizable).Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,true,true,false,false));
+					(this as IControlLocalizable).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,true,true,false,false));
 
           CountryControl.ShowData();
           
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 					this.CountryRowControl_onTab.OnClose += new System.EventHandler(CountryRowControl_onTab_OnClose);
           this.CountryRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(CountryRowControl_onTab_OnAfterSave);
           
-          (this as IControlLocalizable).Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false,true));
+          (this as IControlLocalizable).Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false,true));
 					tabControlsInited_ = true;
 					OnEnd_Loading();
 				}
@@ -191,7 +191,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 			Rise_OnItemSelect(e);
 		}
 
-		protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+		protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 		{	
 			localizeParameters_in = localizeParameters;
 			if (components_created)	laterDoLocalize();

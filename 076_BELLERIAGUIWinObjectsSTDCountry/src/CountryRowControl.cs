@@ -10,6 +10,7 @@ using BELLERIA.BLL.Objects.STDCountry;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDCountry
 {
@@ -68,11 +69,11 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
             // both properties file names are read from it.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltRowControl, "Country", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "Country", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			} 
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ltRowControl, "Country", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "Country", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -291,7 +292,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
                 return;
 
             // Entering the panel reports this row control as the selected item.
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 		#endregion

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
 

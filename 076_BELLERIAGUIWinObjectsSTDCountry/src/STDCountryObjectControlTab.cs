@@ -8,15 +8,14 @@ using System.Diagnostics;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.STDCountry;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.STDCountry
 {
@@ -305,21 +304,21 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 		{
 			switch (e.ActionType)
 			{
-					case ActiveItemArgument.ActiveItemType.Row:
+					case ActiveItemArgument.ActiveItemType.IRowControl:
 					{
 						IRowControl rowControl = (IRowControl)e.ActionObject;
 						SetRow(rowControl);
 						Application.DoEvents();
 						break;
 					}
-					case ActiveItemArgument.ActiveItemType.RowCollection:
+					case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					{
 						IRowCollectionControl rowCollectionControl = (IRowCollectionControl)e.ActionObject;
 						SetRowCollection(rowCollectionControl);
 						Application.DoEvents();
 						break;
 					}
-					case ActiveItemArgument.ActiveItemType.Document:
+					case ActiveItemArgument.ActiveItemType.IDocumentControl:
 					{
 						SetDocumentControl();
 						break;

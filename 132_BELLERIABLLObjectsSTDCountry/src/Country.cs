@@ -284,7 +284,7 @@ private FieldInt CountryCode_ = null;
 	private void initRow(IRowCollection parent, IRow parentRow)
 	{                                                         
             // The caption comes from a Base64 string and is decoded when the row is initialised.
-            rowDataType_ = RowDataType.Table;
+            rowDataType_ = RowDataType.Collection;
     	// Упрощённый вывод в строку отладки
             current_caption_ = SystemUtils.StringFromBase64String("0KHRgtGA0LDQvdCw");
             
@@ -692,7 +692,7 @@ string IRow.Summary {get{return Summary;}}
 			column = new FDJournalParameterColumn(
                              "Name",
                              rm.GetString("Name", culture), 
-                             ColumnSortType.None, 
+                             ColumnSortType.AsString, 
                              culture?.Name,
 					         false, 
                              true,
@@ -703,7 +703,7 @@ string IRow.Summary {get{return Summary;}}
 			column = new FDJournalParameterColumn(
                              "Flag",
                              rm.GetString("Flag", culture), 
-                             ColumnSortType.None, 
+                             ColumnSortType.AsString, 
                              culture?.Name,
 					         false, 
                              true,
@@ -714,7 +714,7 @@ string IRow.Summary {get{return Summary;}}
 			column = new FDJournalParameterColumn(
                              "CountryCode",
                              rm.GetString("CountryCode", culture), 
-                             ColumnSortType.Default, 
+                             ColumnSortType.AsString, 
                              culture?.Name,
 					         false, 
                              true,

@@ -152,7 +152,7 @@ public override int Version {
 
 		   if (virtual_) return null;
            if (document == null) return null;
-           if (document.DocumentStateMode != DocumentStateModeResult.Uninit && Document.ReadOnly)
+           if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
            {
 			   return null;
 		   }
@@ -160,7 +160,7 @@ public override int Version {
           bool isRun = true;
           // While the document is still Uninit, such as during loading, the row is added without
           // raising the before-new and new-row events, and the read-only check is skipped.
-          if (document.DocumentStateMode == DocumentStateModeResult.Uninit)
+          if (document.DocumentStateMode == DocumentStateModeResult.loading)
           {
           	isRun = false;
           }
@@ -179,7 +179,7 @@ public override int Version {
                // Если зацепка нужна
                if (args.Cancel)
                {
-                   Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Warning));
+                   Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
                    r.Dispose();
                    r = null;
                    return null;

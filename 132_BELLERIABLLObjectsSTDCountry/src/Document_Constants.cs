@@ -3,10 +3,8 @@ using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
 using System.Data.Common;
-using FBConstants = BELLERIA.Constants.Constants;
 
 using BELLERIA.BLL.Objects.STDCountry;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 
 

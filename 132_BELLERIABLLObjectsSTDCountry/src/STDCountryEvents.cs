@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using FBConstants = BELLERIA.Constants.Constants;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
-using Action = BELLERIA.BLL.Document.Action;
 using BELLERIA.BLL.Objects.STDCountry;
 
 namespace BELLERIA.BLL.Objects.STDCountry
