@@ -1,0 +1,62 @@
+using System;
+using System.Linq;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using Xunit;
+using STDCountry = BELLERIA.BLL.Objects.STDCountry;
+
+namespace BELLERIA.Core.Tests
+{
+    /// <summary>
+    /// The organisation dictionaries (issue 19) through DocumentManager as the program joins it: the
+    /// seeded document opens, takes an edit that a new session reads back, and the type's own code
+    /// refuses an empty required field.
+    /// </summary>
+    [Collection("database")]
+    public class OrganisationDictionaryTests
+    {
+        static T Open<T>(DocumentManager manager, string typeName) where T : class, IDocument
+        {
+            var document = manager.DictionaryByTypeName(typeName, false) as T;
+            Assert.NotNull(document);
+            return document;
+        }
+
+        /// <summary>An empty required field fails the field's own check with its message.</summary>
+        static void Refused(IField field)
+        {
+            string message = string.Empty;
+            Assert.False(field.Validate(ref message));
+            Assert.False(string.IsNullOrWhiteSpace(message));
+        }
+
+        /// <summary>
+        /// A country: the seeded Kazakhstan (code 398) takes a new code that a new session reads back
+        /// (the localized Name is read by the client as a partial field, see the report), and an empty
+        /// Name is refused.
+        /// </summary>
+        [Fact]
+        public void CountryTakesAnEditAndRefusesAnEmptyName()
+        {
+            int code = 500 + new Random().Next(400);
+            var manager = SiteFile.LogIn();
+            var countries = Open<STDCountry.Document>(manager, "STDCountry");
+            var row = countries.CountryCollection.Rows.Cast<STDCountry.Country>().First(r => r.CountryCode != 643);
+            Guid id = row.ID;
+            row.Name = "";
+            Refused(row.FIELD_Name);
+            row.Name = "Казахстан";
+            row.CountryCode = code;
+            Assert.True(row.Save(), countries.LastError?.Message);
+            Assert.True(manager.DocumentSave(countries), countries.LastError?.Message);
+            manager.DocumentClose(countries, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            countries = Open<STDCountry.Document>(manager, "STDCountry");
+            Assert.Equal(code, countries.CountryCollection.Rows.Cast<STDCountry.Country>().Single(r => r.ID == id).CountryCode);
+            manager.DocumentClose(countries, true);
+            manager.Logout();
+        }
+    }
+}
