@@ -249,7 +249,7 @@ namespace BELLERIA.BLL.Objects.STDPosition
 
             ((BELLERIA.IFDDisposable)row).OnBeforeDispose += Document_Row_OnDispose;
 
-            foreach (var field in row.Fields)
+            foreach (BELLERIA.BLL.Document.IField field in row.Fields)
             {
                 event_processor.SubScribe_Field(row, field);
             }
@@ -357,7 +357,7 @@ namespace BELLERIA.BLL.Objects.STDPosition
             // A row with no field collection has only its row events detached.
             if (row.Fields == null)
                 return;
-            foreach (var field in row.Fields)
+            foreach (BELLERIA.BLL.Document.IField field in row.Fields)
             {
                 event_processor.UnSubScribe_Field(row, field);
             }

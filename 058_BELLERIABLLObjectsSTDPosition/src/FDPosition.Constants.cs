@@ -42,13 +42,13 @@ namespace BELLERIA.BLL.Objects.STDPosition
             {
                 // A null culture gives the column a null culture name.
                 column = new
-                FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.NotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
+                FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
                 res.Add(column);
                 column = new
-                FDJournalParameterColumn("Note", manager.GetString("Note", culture), ColumnSortType.NotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldMemoLocalized));
+                FDJournalParameterColumn("Note", manager.GetString("Note", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldMemoLocalized));
                 res.Add(column);
                 column = new
-                FDJournalParameterColumn("PositionCode", manager.GetString("PositionCode", culture), ColumnSortType.NotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldString));
+                FDJournalParameterColumn("PositionCode", manager.GetString("PositionCode", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldString));
                 res.Add(column);
             }
             return res;
@@ -64,7 +64,7 @@ namespace BELLERIA.BLL.Objects.STDPosition
             var manager = Resources.viewFDPosition.ResourceManager;
             {
                 column = new
-                FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.NotSorted, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
+                FDJournalParameterColumn("Name", manager.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, System.Data.DbType.String, typeof(FieldStringLocalized));
                 res.Add(column);
             }
             return res;

@@ -212,7 +212,7 @@ protected IRow rowtemplate;
         {
             // Builds the fields and subscribes the row. Every constructor calls this after setting
             // the type names.
-            rowDataType_ = RowDataType.Multilinguality;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0JTQvtC70LbQvdC+0YHRgtGM"); // "Должность"
             if (document_ != null && !isTemplate_)
                 rowtemplate = Document.GetRowTemplate("FDPosition");

@@ -7,7 +7,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition {
     /// <summary>
     /// Контрол, осуществляющий редактирование или просмотр элементов справочника. Код сгенерирован генератором GUI BELLERIA. 
     /// </summary>
-    public class FDPositionRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl, IActiveItem, IControlLocalizator {
+    public class FDPositionRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl, IActiveItem, IControlLocalizator {
         private System.Windows.Forms.Panel STDPositionRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlString fieldControlName;
         public BELLERIA.GUI.Win.Fields.FieldControlMemo fieldControlNote;
@@ -41,9 +41,9 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition {
 
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly) {
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.lt_Document, "FDPosition", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDPosition", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.lt_Document, "FDPosition", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDPosition", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -188,7 +188,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition {
 
         private void panelMain_Enter(object sender, System.EventArgs e) {
             if (this.DesignMode) return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Microsoft.Reporting.WinForms;
 
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Objects.STDPosition;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.BLL.Document;

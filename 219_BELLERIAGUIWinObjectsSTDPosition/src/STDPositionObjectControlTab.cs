@@ -15,9 +15,8 @@ using BELLERIA.GUI.Win.Objects.STDPosition;
 using BELLERIA.BLL.Objects.STDPosition;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Common;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 
@@ -25,6 +24,7 @@ using System.IO;
 using System.Diagnostics;
 using Microsoft.Reporting.WinForms;
 using Document = BELLERIA.BLL.Objects.STDPosition.Document;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.STDPosition
 {
@@ -55,7 +55,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
 
         private System.ComponentModel.IContainer components = null;
         private Panel panelTop;
-        private BELLERIA.GUI.Win.Common.DocumentStatusControl documentStatusControlSTDPosition;
+        private BELLERIA.GUI.Win.DocumentStatusControl documentStatusControlSTDPosition;
         private Panel panelSTDPosition;
         private Panel panelBottom;
         private TabControl tabControlSTDPosition;
@@ -391,17 +391,17 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
         {
             switch (e.ActionType)
             {
-                case ActiveItemArgument.ActiveItemType.DOCUMENT:
+                case ActiveItemArgument.ActiveItemType.IDocumentControl:
                     SetDocumentControl();
                     break;
 
-                case ActiveItemArgument.ActiveItemType.ROW_COLLECTION:
+                case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                     IRowCollectionControl row_collection_control = (IRowCollectionControl)e.ActionObject;
                     SetRowCollection(row_collection_control);
                     Application.DoEvents();
                     break;
 
-                case ActiveItemArgument.ActiveItemType.ROW:
+                case ActiveItemArgument.ActiveItemType.IRowControl:
                     IRowControl row_control = (IRowControl)e.ActionObject;
                     SetRow(row_control);
                     Application.DoEvents();
@@ -1179,11 +1179,11 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
             toolStripSeparator2 = new ToolStripSeparator();
             toolStripButtonReport = new ToolStripButton();
             toolStripButtonSecure = new ToolStripButton();
-            documentStatusControlSTDPosition = new BELLERIA.GUI.Win.Common.DocumentStatusControl();
+            documentStatusControlSTDPosition = new BELLERIA.GUI.Win.DocumentStatusControl();
             panelSTDPosition = new Panel();
             tabControlSTDPosition = new TabControl();
             tabPageDocument = new TabPage();
-            documentControlMain = new BELLERIA.GUI.Win.Common.DocumentControl();
+            documentControlMain = new BELLERIA.GUI.Win.DocumentControl();
             tabPageFDPosition = new TabPage();
             control_FDPosition = new BELLERIA.GUI.Win.Objects.STDPosition.FDPositionControlTab(GUIObjectManager, this);
             panelBottom = new Panel();

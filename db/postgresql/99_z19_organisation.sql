@@ -13,7 +13,8 @@ BEGIN
     SELECT documentid INTO doc_role FROM fd_document WHERE typename = 'FDRoles' AND name = 'ZalveVel';
 
     FOR d IN SELECT * FROM (VALUES
-        ('STDCountry', 'Страны', ARRAY['Country'])
+        ('STDCountry', 'Страны', ARRAY['Country']),
+        ('STDPosition', 'Должности', ARRAY['FDPosition'])
         ) AS v(typename, caption, parts)
     LOOP
         INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
@@ -33,4 +34,9 @@ BEGIN
     INSERT INTO fd_document (typename, name, description) VALUES ('STDCountry', 'Страны', 'Страны')
         RETURNING documentid INTO doc;
     INSERT INTO country (documentid, name, countrycode) VALUES (doc, 'Россия', 643), (doc, 'Казахстан', 398);
+
+    -- Positions
+    INSERT INTO fd_document (typename, name, description) VALUES ('STDPosition', 'Должности', 'Должности')
+        RETURNING documentid INTO doc;
+    INSERT INTO fdposition (documentid, name, positioncode) VALUES (doc, 'Главный врач', '01'), (doc, 'Экономист', '02');
 END $$;

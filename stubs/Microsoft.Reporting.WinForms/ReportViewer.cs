@@ -66,6 +66,23 @@ namespace Microsoft.Reporting.WinForms
             }
             return Encoding.UTF8.GetBytes(text.ToString());
         }
+
+        /// <summary>Render(format) with the out values of the full overload: plain text, no streams, no warnings.</summary>
+        public byte[] Render(string format, string deviceInfo, out string mimeType, out string encoding,
+            out string fileNameExtension, out string[] streams, out Warning[] warnings)
+        {
+            mimeType = "text/plain";
+            encoding = "utf-8";
+            fileNameExtension = "txt";
+            streams = new string[0];
+            warnings = new Warning[0];
+            return Render(format);
+        }
+    }
+
+    /// <summary>A warning of a render; the stand-in gives none.</summary>
+    public class Warning
+    {
     }
 
     public class ReportDataSource

@@ -4,6 +4,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using Xunit;
 using STDCountry = BELLERIA.BLL.Objects.STDCountry;
+using STDPosition = BELLERIA.BLL.Objects.STDPosition;
 
 namespace BELLERIA.Core.Tests
 {
@@ -56,6 +57,31 @@ namespace BELLERIA.Core.Tests
             countries = Open<STDCountry.Document>(manager, "STDCountry");
             Assert.Equal(code, countries.CountryCollection.Rows.Cast<STDCountry.Country>().Single(r => r.ID == id).CountryCode);
             manager.DocumentClose(countries, true);
+            manager.Logout();
+        }
+
+        /// <summary>A position: the seeded economist (code 02) takes a new code and an empty Name is refused.</summary>
+        [Fact]
+        public void PositionTakesAnEditAndRefusesAnEmptyName()
+        {
+            string code = "P" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var positions = Open<STDPosition.Document>(manager, "STDPosition");
+            var row = positions.FDPositionCollection.Rows.Cast<STDPosition.FDPosition>().First(r => r.PositionCode != "01");
+            Guid id = row.ID;
+            row.Name = "";
+            Refused(row.FIELD_Name);
+            row.Name = "Экономист";
+            row.PositionCode = code;
+            Assert.True(row.Save(), positions.LastError?.Message);
+            Assert.True(manager.DocumentSave(positions), positions.LastError?.Message);
+            manager.DocumentClose(positions, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            positions = Open<STDPosition.Document>(manager, "STDPosition");
+            Assert.Equal(code, positions.FDPositionCollection.Rows.Cast<STDPosition.FDPosition>().Single(r => r.ID == id).PositionCode);
+            manager.DocumentClose(positions, true);
             manager.Logout();
         }
     }

@@ -7,30 +7,38 @@ using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>The organisation dictionaries (issue 19) in their GUI objects, loaded as MainMDI.ShowDocument loads them.</summary>
+    /// <summary>
+    /// The organisation dictionaries (issue 19) in their GUI objects, loaded as MainMDI.ShowDocument
+    /// loads them: the seeded document through GUIManager.DocumentTypedControl
+    /// (BELLERIA.GUI.Win.Objects.&lt;Type&gt;.dll), shown on a form.
+    /// </summary>
     public class OrganisationDocumentTests
     {
-        /// <summary>
-        /// The seeded countries open through GUIManager.DocumentTypedControl (the GUI object
-        /// BELLERIA.GUI.Win.Objects.STDCountry.dll) and show the country rows of the document.
-        /// </summary>
-        [Fact]
-        public void CountriesOpenInTheirGuiObject()
+        static void OpensInItsGuiObject<T>(string typeName, string controlName, System.Func<T, IRowCollection> rows) where T : class, IDocument
         {
             var manager = new DocumentManager();
             Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
             Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
-            var countries = (BELLERIA.BLL.Objects.STDCountry.Document)manager.DictionaryByTypeName("STDCountry", true);
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            var document = (T)manager.DictionaryByTypeName(typeName, true);
 
-            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(countries, true, false);
-            Assert.Equal("STDCountryObjectControlTab", control?.GetType().Name);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, true, false);
+            Assert.Equal(controlName, control?.GetType().Name);
             var form = new Form();
             form.Controls.Add((Control)control);
             form.Show();
-            Assert.True(countries.CountryCollection.Rows.Cast<object>().Count() >= 2);
+            Assert.True(rows(document).Rows.Cast<object>().Count() >= 2);
             form.Close();
-            manager.DocumentClose(countries, true);
+            manager.DocumentClose(document, true);
             manager.Logout();
         }
+
+        [Fact]
+        public void CountriesOpenInTheirGuiObject() =>
+            OpensInItsGuiObject<BELLERIA.BLL.Objects.STDCountry.Document>("STDCountry", "STDCountryObjectControlTab", d => d.CountryCollection);
+
+        [Fact]
+        public void PositionsOpenInTheirGuiObject() =>
+            OpensInItsGuiObject<BELLERIA.BLL.Objects.STDPosition.Document>("STDPosition", "STDPositionObjectControlTab", d => d.FDPositionCollection);
     }
 }
