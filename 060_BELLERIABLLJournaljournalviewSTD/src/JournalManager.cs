@@ -84,7 +84,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
           JournalParametersContainer.CodeName = "journal_viewSTDivisionMain__GENERATED_" + callerID_;
           layoutHelper_ = null;
           layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDivisionMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDivisionMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDivisionMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
           journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
           journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
           journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -106,7 +106,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
         // callerID_ current at that moment, and the CallerID setter later re-points them if the
         // suffix differs.
         layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDivisionMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDivisionMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDivisionMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
         string document_type_name = string.Empty;
         document_type_name = "STDDivisions";
@@ -144,7 +144,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
         {
         }
         // The display alias "DivisionName" is mapped to the view column of the same name below.
-        column = journalParametersContainer_.AddJournalColumn("DivisionName", "Название", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(FieldStringLocalized));
+        column = journalParametersContainer_.AddJournalColumn("DivisionName", "Название", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(FieldStringLocalized));
 
         try
         {
@@ -155,7 +155,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
         catch
         {
         }
-        column = journalParametersContainer_.AddJournalColumn("DivisionNote", "Примечания", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(FieldMemoLocalized));
+        column = journalParametersContainer_.AddJournalColumn("DivisionNote", "Примечания", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(FieldMemoLocalized));
 
         try
         {
@@ -166,7 +166,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
         catch
         {
         }
-        column = journalParametersContainer_.AddJournalColumn("DivisionsEntityRef", "Юридическое лицо", ColumnSortType.None, true, false, string.Empty, DbType.String, typeof(GalbeTec));
+        column = journalParametersContainer_.AddJournalColumn("DivisionsEntityRef", "Юридическое лицо", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(GalbeTec));
         // Marks the column as a reference to documents of type "STDLegalEntity".
         column.CustomAttributeSet("DocumentTypeName", "STDLegalEntity");
 
@@ -227,7 +227,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
     public IViewStatusInfo GetJournalStatusInfo()
     {
       ViewStatusInfo result = new ViewStatusInfo();
-      result.StatusInfo = ViewStatusInfo_enum.Unknown;
+      result.StatusInfo = ViewStatusInfo_enum.failed;
       result.Count = 0;
 
       // Init only succeeds when the container exists. Reading the property inside Init builds the
@@ -274,7 +274,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
 
         // The first source whose status is not AllFine is returned as is, and the totals gathered
         // so far are dropped.
-        if (vsi.StatusInfo != ViewStatusInfo_enum.AllFine)
+        if (vsi.StatusInfo != ViewStatusInfo_enum.succed)
         {
           return vsi;
         }

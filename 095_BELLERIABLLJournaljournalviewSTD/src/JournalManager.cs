@@ -70,8 +70,8 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                     JournalParametersContainer.CodeName = "journal_viewSTDPersonMain__GENERATED_" + callerID_;
 
                     layoutHelper_ = null;
-                    layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalPage, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                     journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
@@ -91,8 +91,8 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 // that moment, which is an empty string if CallerID has not been set yet. A later
                 // CallerID change updates the names through the setter above instead of rebuilding
                 // the container.
-                layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalPage, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDPersonMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 String __filterXml = string.Empty;
 
@@ -101,17 +101,17 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 // "STDPerson" is passed to the container as its filter XML argument.
                 journalParametersContainer_ = new Common.FDBLLJournalParametersContainer(manager_, __filterXml);
 
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowAdd = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowOpen = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowEdit = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowDelete = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowAction = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowFilter = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowReport = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowSearch = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowSettings = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowDrop = false;
-                ((BELLERIA.IFDJournalPermissions)journalParametersContainer_).AllowRefresh = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowAdd = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowOpen = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowEdit = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowDelete = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowAction = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowFilter = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowReport = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowSearch = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowSettings = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowDrop = false;
+                ((BELLERIA.BLL.IFDJournalPermissions)journalParametersContainer_).AllowRefresh = false;
 
                 // The code name must be set before the columns and sources are added, and it must
                 // match the layout helper key built above.
@@ -136,7 +136,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 }
                 // Each column is registered under the same key that AddViewColumn uses below. That
                 // key is also what checkFilter4View looks up when it maps filter field names.
-                jcolSurname = journalParametersContainer_.AddJournalColumn("Surname", "Фамилия", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
+                jcolSurname = journalParametersContainer_.AddJournalColumn("Surname", "Фамилия", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
                 IFDJournalParameterColumn jcolNote = null;
                 try
                 {
@@ -149,7 +149,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 catch
                 {
                 }
-                jcolNote = journalParametersContainer_.AddJournalColumn("Note", "Примечание", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldMemoLocalized));
+                jcolNote = journalParametersContainer_.AddJournalColumn("Note", "Примечание", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldMemoLocalized));
                 IFDJournalParameterColumn jcolPhoneNumber = null;
                 try
                 {
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 catch
                 {
                 }
-                jcolPhoneNumber = journalParametersContainer_.AddJournalColumn("PhoneNumber", "Телефон", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
+                jcolPhoneNumber = journalParametersContainer_.AddJournalColumn("PhoneNumber", "Телефон", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
                 IFDJournalParameterColumn jcolGender = null;
                 try
                 {
@@ -175,7 +175,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 catch
                 {
                 }
-                jcolGender = journalParametersContainer_.AddJournalColumn("Gender", "Пол", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
+                jcolGender = journalParametersContainer_.AddJournalColumn("Gender", "Пол", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
                 IFDJournalParameterColumn jcolEMail = null;
                 try
                 {
@@ -188,7 +188,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 catch
                 {
                 }
-                jcolEMail = journalParametersContainer_.AddJournalColumn("EMail", "E-mail", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
+                jcolEMail = journalParametersContainer_.AddJournalColumn("EMail", "E-mail", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
                 IFDJournalParameterColumn jcolName = null;
                 try
                 {
@@ -201,7 +201,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 catch
                 {
                 }
-                jcolName = journalParametersContainer_.AddJournalColumn("Name", "Имя", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
+                jcolName = journalParametersContainer_.AddJournalColumn("Name", "Имя", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
                 IFDJournalParameterColumn jcolMiddleName = null;
                 try
                 {
@@ -214,7 +214,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 catch
                 {
                 }
-                jcolMiddleName = journalParametersContainer_.AddJournalColumn("MiddleName", "Отчество", ColumnSortType.Up, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
+                jcolMiddleName = journalParametersContainer_.AddJournalColumn("MiddleName", "Отчество", ColumnSortType.AsString, true, false, string.Empty, DbType.String, typeof(BLL.Fields.FieldChildField));
                 IFDJournalParameterColumn jcolBirthDay = null;
                 try
                 {
@@ -229,7 +229,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 }
                 // BirthDay is the only column typed DbType.DateTime. All other columns are
                 // strings.
-                jcolBirthDay = journalParametersContainer_.AddJournalColumn("BirthDay", "Дата рождения", ColumnSortType.Up, true, false, string.Empty, DbType.DateTime, typeof(BLL.Fields.FieldChildField));
+                jcolBirthDay = journalParametersContainer_.AddJournalColumn("BirthDay", "Дата рождения", ColumnSortType.AsString, true, false, string.Empty, DbType.DateTime, typeof(BLL.Fields.FieldChildField));
 
                 BELLERIA.IFDFilter flt = null;
                 // This journal has exactly one source, and its own filter is null. RefreshData
@@ -310,7 +310,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
         public IViewStatusInfo GetJournalStatusInfo()
         {
             BELLERIA.BLL.Common.ViewStatusInfo info = new BELLERIA.BLL.Common.ViewStatusInfo();
-            info.StatusInfo = BELLERIA.ViewStatusInfo_enum.Updated;
+            info.StatusInfo = BELLERIA.BLL.ViewStatusInfo_enum.succed;
             info.Count = 0;
 
             // Init counts as successful only once the container getter returns a non-null value.
@@ -351,10 +351,10 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
                 }
 
                 // Получить информацию по источнику данных
-                BELLERIA.IViewStatusInfo curr_info = manager_.GetViewInfo(pair.Key, flt);
+                BELLERIA.BLL.IViewStatusInfo curr_info = manager_.GetViewInfo(pair.Key, flt);
 
                 // Если в процессе
-                if (curr_info.StatusInfo != BELLERIA.ViewStatusInfo_enum.Ready) return curr_info;
+                if (curr_info.StatusInfo != BELLERIA.BLL.ViewStatusInfo_enum.succed) return curr_info;
 
                 info.Count += curr_info.Count;
                 // Changed holds the latest change time among all sources. IsNeedRefresh compares
@@ -578,7 +578,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
         {
             get
             {
-                BELLERIA.IViewStatusInfo info = GetJournalStatusInfo();
+                BELLERIA.BLL.IViewStatusInfo info = GetJournalStatusInfo();
 
                 // A reload is needed only when the latest change is strictly later than the last
                 // read. Because lastDataRead_ starts at DateTime.MinValue, any real change time

@@ -70,7 +70,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 {
                     JournalParametersContainer.CodeName = "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalDefaultSettings, "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                     journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
@@ -108,7 +108,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
             {
                 if (this.journalParametersContainer_ != null) return this.journalParametersContainer_;
 
-                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalDefaultSettings, "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDLegalEntityMain__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 string docTypeName = string.Empty;
                 docTypeName = @"STDLegalEntity";
@@ -147,7 +147,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityFullName", @"Полное название", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityFullName", @"Полное название", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
                 try
                 {
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityKPP", @"КПП", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityKPP", @"КПП", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -171,7 +171,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityINN", @"ИНН", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityINN", @"ИНН", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -183,7 +183,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityAddress", @"Адрес", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityAddress", @"Адрес", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
 
                 try
                 {
@@ -195,7 +195,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityChief", @"Генеральный директор", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityChief", @"Генеральный директор", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
 
                 try
                 {
@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOKATO", @"ОКАТО", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOKATO", @"ОКАТО", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -219,7 +219,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityAccount", @"Главный бухгалтер", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityAccount", @"Главный бухгалтер", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
 
                 try
                 {
@@ -231,7 +231,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityDivision", @"Структурные подразделения (штатное расписание)", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityDivision", @"Структурные подразделения (штатное расписание)", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
                 // This column holds documents of another type; the attribute names that type for
                 // the field.
                 addedColumn.CustomAttributeSet("DocumentTypeName", "STDDivisions");
@@ -245,7 +245,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOKPO", @"ОКПО", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOKPO", @"ОКПО", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -257,7 +257,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityShortName", @"Сокращённое наименование", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityShortName", @"Сокращённое наименование", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
 
                 try
                 {
@@ -269,7 +269,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOKOGU", @"ОКОГУ", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOKOGU", @"ОКОГУ", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
 
                 try
                 {
@@ -281,7 +281,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 }
                 catch { }
 
-                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOfficialAddress", @"Юридический адрес", ColumnSortType.NothingSort, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
+                addedColumn = this.journalParametersContainer_.AddJournalColumn("EntityOfficialAddress", @"Юридический адрес", ColumnSortType.AsString, true, false, string.Empty, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldChildField));
 
                 // The view is registered with no filter of its own, so only the mandatory and user
                 // filters narrow its rows.
@@ -321,7 +321,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
         {
             ViewStatusInfo result = new ViewStatusInfo()
             {
-                StatusInfo = ViewStatusInfo_enum.viewStatusInfoNotExist,
+                StatusInfo = ViewStatusInfo_enum.failed,
                 Count = 0
             };
             // Init succeeds once the parameter container is built, which needs manager_ and its
@@ -361,7 +361,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
 
                 IViewStatusInfo manager_result = this.manager_.GetViewInfo(kvp.Key, filter);
 
-                if (manager_result.StatusInfo != ViewStatusInfo_enum.viewStatusInfoOk)
+                if (manager_result.StatusInfo != ViewStatusInfo_enum.succed)
                 {
                     return manager_result;
                 }
