@@ -7,22 +7,22 @@ using System.Resources;
 using BELLERIA.Resources;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using static BELLERIA.BLL.Document.IRow;
 
 using BELLERIA.GUI.Common;
 
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 
 
 using Microsoft.Reporting.WinForms;
 
 using System.Threading;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 {
@@ -152,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 
                 // A tab that took focus while it was still loading reports itself as the active
                 // item once its data is shown.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.documentControls, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -166,7 +166,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             // layout file that both this tab and the grid use as settings.
             typeName_ = "STDAccountGroup";
 
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TABCONTROL, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
             base.SettingsFile = layoutHelper_.FileName;
 
@@ -397,7 +397,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDAccountGroupControlOnTab));
-            this.rowCollectionControlSTDAccountGroup = new BELLERIA.GUI.Win.Objects.STDAccountGroup.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlSTDAccountGroup = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -17,11 +17,11 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 {
@@ -178,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             loaded_ = true;
             Refresh();
             // The row-control selection is announced only when this control has focus.
-            if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW_CONTROL_ITEM, this));
+            if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         /// <summary>

@@ -1,10 +1,11 @@
 using System;
 using System.Windows.Forms;
-using BELLERIA.Common.ExecutionResult;
+using ExecutionResult = BELLERIA.Common.ExecutionResult;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 {
@@ -147,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
                 // The tab reports itself as the active item only if it still has focus when
                 // loading ends.
                 if (this.Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.TabPage , this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl , this));
 
             }
         }
@@ -161,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 // layouts path. Changing typeName_ or the mode points the grid at a different settings file.
 // documentControl_ and manager_ are dereferenced here, so ShowData needs the full constructor with
 // both set.
-layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Tab, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 SettingsFile = layoutHelper_.FileName;
 
 // Editor mode, settings file and resource set are assigned to the grid before Init receives the

@@ -8,7 +8,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
     using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 
-    public partial class STDAccountGroupItemsControlTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+    public partial class STDAccountGroupItemsControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private System.ComponentModel.IContainer components = null;
 

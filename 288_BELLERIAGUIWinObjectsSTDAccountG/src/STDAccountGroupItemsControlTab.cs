@@ -10,7 +10,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
     using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 
-    public partial class STDAccountGroupItemsControlTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+    public partial class STDAccountGroupItemsControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private STDAccountGroupItemsControlOnTab STDAccountGroupItemsControl;
 
@@ -159,7 +159,7 @@ public STDAccountGroupItemsControlTab(IGUIObjectManager guiObjectManager, IDocum
                 this.Refresh();
 
                 // The active-item notice is raised only when this control has focus.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Active, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -4,9 +4,8 @@ using BELLERIA.BLL.Objects.STDAccountGroup;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using MessageBox = BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Objects.STDAccountGroup;
 using System;
 using System.ComponentModel;
@@ -61,9 +60,9 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 			// With no row to edit, the language and layout path come from the parent collection's
 			// document, so parentRowCollection must then be non-null.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "STDAccountGroupItems", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDAccountGroupItems", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "STDAccountGroupItems", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDAccountGroupItems", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			// The layout helper is assigned before base.Init because propertiesFileName and
 			// propertiesFullFileName read it without a null check.
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -282,7 +281,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             if (DesignMode) return;
 
             // Tells listeners that this row control became the active item.
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain

@@ -16,7 +16,7 @@ using BllSTDAccountGroup = BELLERIA.BLL.Objects.STDAccountGroup.Document;
 
   
   
-public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Common.FormLayout.DocumentControlBase, IObjectUISubscriber, IControlLocalizable, IViewsInfo
+public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.DocumentControlBase, IObjectUISubscriber, IControlLocalizable, IViewsInfo
 {
   public bool TabbedStyle { get; set; }
   public override BELLERIA.BLL.Document.IDocument Document
@@ -291,16 +291,16 @@ public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Common.F
   {
     switch (e.ActionType)
     {
-      case ActiveItemArgument.ActiveItemType.RowCollectionControl:
+      case ActiveItemArgument.ActiveItemType.IDocumentControl:
         SetDocumentControl();
         break;
-      case ActiveItemArgument.ActiveItemType.RowCollection:
+      case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
         IRowCollectionControl row_collection_control = (IRowCollectionControl)e.ActionObject;
         SetRowCollection(row_collection_control);
         // Pumps pending window messages before the handler returns.
         Application.DoEvents();
         break;
-      case ActiveItemArgument.ActiveItemType.Row:
+      case ActiveItemArgument.ActiveItemType.IRowControl:
         IRowControl row_control = (IRowControl)e.ActionObject;
         SetRow(row_control);
         Application.DoEvents();
@@ -719,9 +719,9 @@ public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Common.F
     }
   }
 
-  public override BELLERIA.GUI.Win.Fields.IRowControl GetPieceRowControl(string name)
+  public override BELLERIA.GUI.Win.IRowControl GetPieceRowControl(string name)
   {
-    BELLERIA.GUI.Win.Fields.IRowControl result = null;
+    BELLERIA.GUI.Win.IRowControl result = null;
     switch (name)
     {
       
@@ -761,12 +761,12 @@ public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Common.F
     event_processor.Init(manager_, guiManager_, this);
   }
 
-  public override void SubScribe_Document(BELLERIA.GUI.Win.Common.IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
+  public override void SubScribe_Document(BELLERIA.GUI.Win.IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
   {
     event_processor.SubScribe_Document(documentControl, document);
   }
 
-  public override void UnSubScribe_Document(BELLERIA.GUI.Win.Common.IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
+  public override void UnSubScribe_Document(BELLERIA.GUI.Win.IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
   {
     event_processor.UnSubScribe_Document(documentControl, document);
   }
@@ -776,12 +776,12 @@ public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Common.F
     event_processor.SubScribe_Field(row, fieldControl, field);
   }
 
-  public override void SubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.Fields.IRowCollectionControl rowControl)
+  public override void SubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.IRowCollectionControl rowControl)
   {
     event_processor.SubScribe_RowCollectionControl(rowCollection, rowControl);
   }
 
-  public override void SubScribe_RowControl(BELLERIA.BLL.Document.IRow row, BELLERIA.GUI.Win.Fields.IRowControl rowControl)
+  public override void SubScribe_RowControl(BELLERIA.BLL.Document.IRow row, BELLERIA.GUI.Win.IRowControl rowControl)
   {
     event_processor.SubScribe_RowControl(row, rowControl);
   }
@@ -791,12 +791,12 @@ public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Common.F
     event_processor.UnSubScribe_Field(row, fieldControl, field);
   }
 
-  public override void UnSubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.Fields.IRowCollectionControl rowControl)
+  public override void UnSubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.IRowCollectionControl rowControl)
   {
     event_processor.UnSubScribe_RowCollectionControl(rowCollection, rowControl);
   }
 
-  public override void UnSubScribe_RowControl(BELLERIA.BLL.Document.IRow row, BELLERIA.GUI.Win.Fields.IRowControl rowControl)
+  public override void UnSubScribe_RowControl(BELLERIA.BLL.Document.IRow row, BELLERIA.GUI.Win.IRowControl rowControl)
   {
     event_processor.UnSubScribe_RowControl(row, rowControl);
   }

@@ -7,6 +7,8 @@ DECLARE
     doc_types uuid;
     doc_role  uuid;
     doc       uuid;
+    grp       uuid;
+    acc       record;
     d         record;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
@@ -14,7 +16,8 @@ BEGIN
 
     FOR d IN SELECT * FROM (VALUES
         ('STDCountry', 'Страны', ARRAY['Country']),
-        ('STDPosition', 'Должности', ARRAY['FDPosition'])
+        ('STDPosition', 'Должности', ARRAY['FDPosition']),
+        ('STDAccountGroup', 'Группы учётных записей', ARRAY['STDAccountGroup', 'STDAccountGroupItems'])
         ) AS v(typename, caption, parts)
     LOOP
         INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
@@ -39,4 +42,16 @@ BEGIN
     INSERT INTO fd_document (typename, name, description) VALUES ('STDPosition', 'Должности', 'Должности')
         RETURNING documentid INTO doc;
     INSERT INTO fdposition (documentid, name, positioncode) VALUES (doc, 'Главный врач', '01'), (doc, 'Экономист', '02');
+
+    -- A group of accounts with the administrator's account as its head and its one member
+    SELECT a.id, a.documentid, a.personsurname INTO acc FROM stdacc_account a ORDER BY a.created LIMIT 1;
+    INSERT INTO fd_document (typename, name, description) VALUES ('STDAccountGroup', 'Администраторы', 'Администраторы')
+        RETURNING documentid INTO doc;
+    INSERT INTO stdaccountgroup (documentid, name, groupcode, stdaccountref, stdaccountref_rtn,
+                                 stdaccountref_documentid, stdaccountref_dtn, stdaccountref_summary)
+    VALUES (doc, 'Администраторы', 'ADM', acc.id, 'STDAcc_Account', acc.documentid, 'STDAccount', acc.personsurname)
+        RETURNING id INTO grp;
+    INSERT INTO stdaccountgroupitems (documentid, parentrowid, stdaccountref, stdaccountref_rtn,
+                                      stdaccountref_documentid, stdaccountref_dtn, stdaccountref_summary, isactive)
+    VALUES (doc, grp, acc.id, 'STDAcc_Account', acc.documentid, 'STDAccount', acc.personsurname, -1);
 END $$;

@@ -5,6 +5,7 @@ using BELLERIA.BLL.Document;
 using Xunit;
 using STDCountry = BELLERIA.BLL.Objects.STDCountry;
 using STDPosition = BELLERIA.BLL.Objects.STDPosition;
+using STDAccountGroup = BELLERIA.BLL.Objects.STDAccountGroup;
 
 namespace BELLERIA.Core.Tests
 {
@@ -82,6 +83,35 @@ namespace BELLERIA.Core.Tests
             positions = Open<STDPosition.Document>(manager, "STDPosition");
             Assert.Equal(code, positions.FDPositionCollection.Rows.Cast<STDPosition.FDPosition>().Single(r => r.ID == id).PositionCode);
             manager.DocumentClose(positions, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// A group of accounts: the seeded group (its head and member the administrator's account)
+        /// takes a new code and an empty Name is refused.
+        /// </summary>
+        [Fact]
+        public void AccountGroupTakesAnEditAndRefusesAnEmptyName()
+        {
+            string code = "G" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var groups = Open<STDAccountGroup.Document>(manager, "STDAccountGroup");
+            var row = groups.STDAccountGroupCollection.Rows.Cast<STDAccountGroup.STDAccountGroup>().First();
+            Assert.Single(row.STDAccountGroupItemsCollection.Rows.Cast<object>());
+            Guid id = row.ID;
+            row.Name = "";
+            Refused(row.FIELD_Name);
+            row.Name = "Администраторы";
+            row.GroupCode = code;
+            Assert.True(row.Save(), groups.LastError?.Message);
+            Assert.True(manager.DocumentSave(groups), groups.LastError?.Message);
+            manager.DocumentClose(groups, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            groups = Open<STDAccountGroup.Document>(manager, "STDAccountGroup");
+            Assert.Equal(code, groups.STDAccountGroupCollection.Rows.Cast<STDAccountGroup.STDAccountGroup>().Single(r => r.ID == id).GroupCode);
+            manager.DocumentClose(groups, true);
             manager.Logout();
         }
     }

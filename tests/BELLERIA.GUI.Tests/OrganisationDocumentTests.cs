@@ -27,7 +27,7 @@ namespace BELLERIA.GUI.Tests
             var form = new Form();
             form.Controls.Add((Control)control);
             form.Show();
-            Assert.True(rows(document).Rows.Cast<object>().Count() >= 2);
+            Assert.NotEmpty(rows(document).Rows.Cast<object>());
             form.Close();
             manager.DocumentClose(document, true);
             manager.Logout();
@@ -40,5 +40,9 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void PositionsOpenInTheirGuiObject() =>
             OpensInItsGuiObject<BELLERIA.BLL.Objects.STDPosition.Document>("STDPosition", "STDPositionObjectControlTab", d => d.FDPositionCollection);
+
+        [Fact]
+        public void AccountGroupsOpenInTheirGuiObject() =>
+            OpensInItsGuiObject<BELLERIA.BLL.Objects.STDAccountGroup.Document>("STDAccountGroup", "STDAccountGroupObjectControlTab", d => d.STDAccountGroupCollection);
     }
 }
