@@ -79,6 +79,9 @@ namespace BELLERIA.BLL.Fields
 
         public override bool SpecialField { get { return true; } }
 
+        // A string is read with its row (Read above), not in chunks after it as a memo or an image is.
+        public override PartialTypeEnum PartialType { get { return PartialTypeEnum.None; } }
+
         public override System.Type ViewType { get { return typeof(string); } }
 
         public override object ViewValue { get { return Value; } }

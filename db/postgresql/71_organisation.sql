@@ -80,8 +80,7 @@ BEGIN
 END $$;
 
 
--- Part Country: its rows (a localized field is read as <Field>_<system language>, the seeded
--- language's ru_ru, and saved under its own name), the view of all rows (<Part>_DefView, reference pickers), the rows of one
+-- Part Country: its rows, the view of all rows (<Part>_DefView, reference pickers), the rows of one
 -- document, the save (inserted for a new RowID, else updated; Description, LOG_NOTE, SAVEACTION and
 -- SAVE_PARTCAPTION taken and not stored) and the delete of one row.
 CREATE TABLE country (
@@ -99,7 +98,7 @@ CREATE INDEX ON country (documentid);
 CREATE VIEW v_country AS
 SELECT r.id AS rowid, 'Country'::text AS row_typename, r.name AS row_description,
        r.parentrowid AS row_parentrowid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.*, r.name AS name_ru_ru
+       d.name AS document_name, d.description AS document_description, r.*
   FROM country r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION country_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -228,8 +227,7 @@ BEGIN
 END $$;
 
 
--- Part FDPosition: its rows (a localized field is read as <Field>_<system language>, the seeded
--- language's ru_ru, and saved under its own name), the view of all rows (<Part>_DefView, reference pickers), the rows of one
+-- Part FDPosition: its rows, the view of all rows (<Part>_DefView, reference pickers), the rows of one
 -- document, the save (inserted for a new RowID, else updated; Description, LOG_NOTE, SAVEACTION and
 -- SAVE_PARTCAPTION taken and not stored) and the delete of one row.
 CREATE TABLE fdposition (
@@ -247,7 +245,7 @@ CREATE INDEX ON fdposition (documentid);
 CREATE VIEW v_fdposition AS
 SELECT r.id AS rowid, 'FDPosition'::text AS row_typename, r.name AS row_description,
        r.parentrowid AS row_parentrowid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.*, r.name AS name_ru_ru, r.note AS note_ru_ru
+       d.name AS document_name, d.description AS document_description, r.*
   FROM fdposition r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION fdposition_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -376,8 +374,7 @@ BEGIN
 END $$;
 
 
--- Part STDAccountGroup: its rows (a localized field is read as <Field>_<system language>, the seeded
--- language's ru_ru, and saved under its own name), the view of all rows (<Part>_DefView, reference pickers), the rows of one
+-- Part STDAccountGroup: its rows, the view of all rows (<Part>_DefView, reference pickers), the rows of one
 -- document, the save (inserted for a new RowID, else updated; Description, LOG_NOTE, SAVEACTION and
 -- SAVE_PARTCAPTION taken and not stored) and the delete of one row.
 CREATE TABLE stdaccountgroup (
@@ -400,7 +397,7 @@ CREATE INDEX ON stdaccountgroup (documentid);
 CREATE VIEW v_stdaccountgroup AS
 SELECT r.id AS rowid, 'STDAccountGroup'::text AS row_typename, r.name AS row_description,
        r.parentrowid AS row_parentrowid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.*, r.name AS name_ru_ru, r.note AS note_ru_ru
+       d.name AS document_name, d.description AS document_description, r.*
   FROM stdaccountgroup r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION stdaccountgroup_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -461,8 +458,7 @@ BEGIN
 END $$;
 
 
--- Part STDAccountGroupItems: its rows (a localized field is read as <Field>_<system language>, the seeded
--- language's ru_ru, and saved under its own name), the view of all rows (<Part>_DefView, reference pickers), the rows of one
+-- Part STDAccountGroupItems: its rows, the view of all rows (<Part>_DefView, reference pickers), the rows of one
 -- document, the save (inserted for a new RowID, else updated; Description, LOG_NOTE, SAVEACTION and
 -- SAVE_PARTCAPTION taken and not stored) and the delete of one row.
 CREATE TABLE stdaccountgroupitems (
@@ -484,7 +480,7 @@ CREATE INDEX ON stdaccountgroupitems (documentid);
 CREATE VIEW v_stdaccountgroupitems AS
 SELECT r.id AS rowid, 'STDAccountGroupItems'::text AS row_typename, r.stdaccountref_summary AS row_description,
        r.parentrowid AS row_parentrowid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.*, r.note AS note_ru_ru
+       d.name AS document_name, d.description AS document_description, r.*
   FROM stdaccountgroupitems r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION stdaccountgroupitems_defview(param_cursession uuid, param_filter text DEFAULT NULL)

@@ -33,9 +33,8 @@ namespace BELLERIA.Core.Tests
         }
 
         /// <summary>
-        /// A country: the seeded Kazakhstan (code 398) takes a new code that a new session reads back
-        /// (the localized Name is read by the client as a partial field, see the report), and an empty
-        /// Name is refused.
+        /// A country: the seeded Kazakhstan (code 398) takes a new name and code that a new session
+        /// reads back, and an empty Name is refused.
         /// </summary>
         [Fact]
         public void CountryTakesAnEditAndRefusesAnEmptyName()
@@ -47,7 +46,7 @@ namespace BELLERIA.Core.Tests
             Guid id = row.ID;
             row.Name = "";
             Refused(row.FIELD_Name);
-            row.Name = "Казахстан";
+            row.Name = "Казахстан " + code;
             row.CountryCode = code;
             Assert.True(row.Save(), countries.LastError?.Message);
             Assert.True(manager.DocumentSave(countries), countries.LastError?.Message);
@@ -56,7 +55,9 @@ namespace BELLERIA.Core.Tests
 
             manager = SiteFile.LogIn();
             countries = Open<STDCountry.Document>(manager, "STDCountry");
-            Assert.Equal(code, countries.CountryCollection.Rows.Cast<STDCountry.Country>().Single(r => r.ID == id).CountryCode);
+            var country = countries.CountryCollection.Rows.Cast<STDCountry.Country>().Single(r => r.ID == id);
+            Assert.Equal(code, country.CountryCode);
+            Assert.Equal("Казахстан " + code, country.Name);
             manager.DocumentClose(countries, true);
             manager.Logout();
         }
