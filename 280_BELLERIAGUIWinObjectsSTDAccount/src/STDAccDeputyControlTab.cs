@@ -13,6 +13,8 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Resources;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccount
 {
@@ -165,7 +167,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 				
 				if (this.Focused)
 					Rise_OnItemSelect(new ActiveItemArgument(
-						ActiveItemArgument.ActiveItemType.RowCollection, this));
+						ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

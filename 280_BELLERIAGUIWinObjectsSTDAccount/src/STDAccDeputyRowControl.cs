@@ -7,13 +7,10 @@ using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDAccount;
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using MessageBox = BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
-using IConstObjectRights = BELLERIA.Interfaces.IUserInterface.IConstObjectRights;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccount
 {
@@ -54,9 +51,9 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
             // collection's document, so parentRowCollection must not be null in that case. An
             // existing row supplies its own language and path.
             if (rowToEdit == null)
-                layoutHelper_ = new Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.ltRow, "STDAccDeputy", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDAccDeputy", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.ltRow, "STDAccDeputy", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDAccDeputy", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // base.Init runs only after layoutHelper_ is set, because propertiesFileName and
             // propertiesFullFileName read it. Until Init has run, both properties throw
             // NullReferenceException.
@@ -267,7 +264,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
             // The Enter event also fires while hosted in the designer. No selection is raised
             // there.
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.aiRow, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         
         protected override Panel PanelMain

@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDAcc_AccountControlOnTab));
-            this.rowCollectionControlSTDAcc_Account = new BELLERIA.GUI.Win.Objects.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlSTDAcc_Account = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -71,7 +71,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
         }
 
         #endregion
-        private BELLERIA.GUI.Win.Objects.RowCollectionControl rowCollectionControlSTDAcc_Account;
+        private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlSTDAcc_Account;
         private System.Windows.Forms.Label labelProcessInfo;
     }
 }

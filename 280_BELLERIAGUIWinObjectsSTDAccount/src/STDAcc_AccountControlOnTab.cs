@@ -4,15 +4,13 @@ using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Interfaces;
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.FieldControlRow;
+
 using System.ComponentModel;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.Interfaces;
+using static BELLERIA.Common.IconManager;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccount
 {
@@ -133,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 				
                 // If the tab already held focus while the grid was hidden, the host is told again
                 // so it sees this control as the active item.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 
             }
 
@@ -150,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
             // The layout file depends on the type name, document mode, language and layout path.
             // documentControl_ must be non-null here, so the null-argument constructor cannot
             // load.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TabView, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			SettingsFile = layoutHelper_.FileName;			
 			
 			((RowCollectionControlBase)rowCollectionControlSTDAcc_Account).ExternalRowEditor = ExternalRowEditor;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Collections;
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
@@ -13,11 +12,10 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using MessageBox = BELLERIA.GUI.Win.Common.MessageBox;
 
 using BllSTDAccount = BELLERIA.BLL.Objects.STDAccount;
-using FR = BELLERIA.Resources.FormRes;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDAccount
 {
@@ -133,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 			// When a row is given, that row's own language and manager are used instead.
 			if ( rowToEdit == null )
 			{
-				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowPanel, 
+				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl, 
 					"STDAcc_Account", 
 					string.Empty, 
 					parentRowCollection.Document.Language,
@@ -141,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowPanel, 
+				layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl, 
 					"STDAcc_Account", 
 					string.Empty, 
 					rowToEdit.Language,
@@ -296,37 +294,37 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 			IFieldControl fieldControl = null;
 			switch(fieldName)
 			{
-				case BllSTDAccount.STDAcc_AccountRow.IsActive:
+				case BllSTDAccount.STDAcc_Account_Constants.IsActive:
 					fieldControl = fieldControlIsActive;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonRef:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonRef:
 					fieldControl = fieldControlPersonRef;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonSurname:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonSurname:
 					fieldControl = fieldControlPersonSurname;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonName:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonName:
 					fieldControl = fieldControlPersonName;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonMiddleName:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonMiddleName:
 					fieldControl = fieldControlPersonMiddleName;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonEMail:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonEMail:
 					fieldControl = fieldControlPersonEMail;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.BirthDate:
+				case BllSTDAccount.STDAcc_Account_Constants.BirthDate:
 					fieldControl = fieldControlBirthDate;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonGender:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonGender:
 					fieldControl = fieldControlPersonGender;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.PersonPhoneNumber:
+				case BllSTDAccount.STDAcc_Account_Constants.PersonPhoneNumber:
 					fieldControl = fieldControlPersonPhoneNumber;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.Login:
+				case BllSTDAccount.STDAcc_Account_Constants.Login:
 					fieldControl = fieldControlLogin;
 					break;
-				case BllSTDAccount.STDAcc_AccountRow.Note:
+				case BllSTDAccount.STDAcc_Account_Constants.Note:
 					fieldControl = fieldControlNote;
 					break;
 			}
@@ -679,7 +677,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 		{
 			if ( DesignMode )
 				return;
-			Rise_OnItemSelect( new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this) );
+			Rise_OnItemSelect( new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this) );
 		}
 
 

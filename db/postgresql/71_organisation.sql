@@ -539,3 +539,132 @@ BEGIN
     RETURN true;
 END $$;
 
+
+------------------------------------------------------------------------------------------------
+-- STDAccount: the accounts (00_core.sql keeps their table and 43_stdaccount_read.sql their read
+-- calls); what its GUI object saves and deletes. The fields the BLL row has beyond the core
+-- columns get their columns here.
+------------------------------------------------------------------------------------------------
+
+ALTER TABLE stdacc_account
+    ADD COLUMN personref          uuid,
+    ADD COLUMN personref_dtn      text,
+    ADD COLUMN personref_summary  text,
+    ADD COLUMN personemail        text,
+    ADD COLUMN birthdate          timestamp,
+    ADD COLUMN persongender       integer,
+    ADD COLUMN personphonenumber  text;
+
+CREATE FUNCTION stdaccountid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDAccount', param_filter)
+$$;
+
+CREATE FUNCTION stdaccountid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDAccount')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stdaccountid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDAccount', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- One account, inserted for a new RowID, else updated; Login is the Users row of the login (its
+-- part, document and type names and summary are taken and not stored).
+CREATE FUNCTION stdacc_account_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_isactive integer DEFAULT NULL, param_personref uuid DEFAULT NULL,
+    param_personref_dtn text DEFAULT NULL, param_personref_summary text DEFAULT NULL,
+    param_personsurname text DEFAULT NULL, param_personname text DEFAULT NULL,
+    param_personmiddlename text DEFAULT NULL, param_personemail text DEFAULT NULL,
+    param_birthdate timestamp DEFAULT NULL, param_persongender integer DEFAULT NULL,
+    param_personphonenumber text DEFAULT NULL, param_login uuid DEFAULT NULL,
+    param_login_rtn text DEFAULT NULL, param_login_documentid uuid DEFAULT NULL,
+    param_login_dtn text DEFAULT NULL, param_login_summary text DEFAULT NULL,
+    param_note text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'w');
+    UPDATE stdacc_account
+       SET changed = coalesce(param_changed, localtimestamp), isactive = coalesce(param_isactive, -1),
+           personref = param_personref, personref_dtn = param_personref_dtn,
+           personref_summary = param_personref_summary, personsurname = param_personsurname,
+           personname = param_personname, personmiddlename = param_personmiddlename,
+           personemail = param_personemail, birthdate = param_birthdate,
+           persongender = param_persongender, personphonenumber = param_personphonenumber,
+           login = param_login, note = param_note
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdacc_account (id, documentid, created, changed, isactive, personref, personref_dtn,
+                                    personref_summary, personsurname, personname, personmiddlename,
+                                    personemail, birthdate, persongender, personphonenumber, login, note)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), coalesce(param_isactive, -1), param_personref,
+                param_personref_dtn, param_personref_summary, param_personsurname, param_personname,
+                param_personmiddlename, param_personemail, param_birthdate, param_persongender,
+                param_personphonenumber, param_login, param_note);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdacc_account_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'w');
+    DELETE FROM stdacc_account WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+-- One deputy of an account (parent row), AccRef another account row.
+CREATE FUNCTION stdaccdeputy_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_accref uuid DEFAULT NULL, param_accref_rtn text DEFAULT NULL,
+    param_accref_documentid uuid DEFAULT NULL, param_accref_dtn text DEFAULT NULL,
+    param_accref_summary text DEFAULT NULL, param_startat timestamp DEFAULT NULL,
+    param_endsat timestamp DEFAULT NULL, param_note text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'w');
+    UPDATE stdaccdeputy
+       SET changed = coalesce(param_changed, localtimestamp), parentrowid = param_parentrowid,
+           accref = param_accref, startat = param_startat, endsat = param_endsat, note = param_note
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdaccdeputy (id, documentid, parentrowid, created, changed, accref, startat, endsat, note)
+        VALUES (param_rowid, param_documentid, param_parentrowid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_accref, param_startat, param_endsat, param_note);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdaccdeputy_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'w');
+    DELETE FROM stdaccdeputy WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;

@@ -43,6 +43,12 @@ BEGIN
         RETURNING documentid INTO doc;
     INSERT INTO fdposition (documentid, name, positioncode) VALUES (doc, 'Главный врач', '01'), (doc, 'Экономист', '02');
 
+    -- The accounts: the role reads, writes and deletes them
+    INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                                 allowstatuschange, allowaccesscontrollist)
+    SELECT doc_role, t.id, -1, -1, -1, 0, 0 FROM typelist t WHERE t.name = 'STDAccount'
+       AND NOT EXISTS (SELECT 1 FROM fdroledocuments x WHERE x.documentid = doc_role AND x.thedocument = t.id);
+
     -- A group of accounts with the administrator's account as its head and its one member
     SELECT a.id, a.documentid, a.personsurname INTO acc FROM stdacc_account a ORDER BY a.created LIMIT 1;
     INSERT INTO fd_document (typename, name, description) VALUES ('STDAccountGroup', 'Администраторы', 'Администраторы')

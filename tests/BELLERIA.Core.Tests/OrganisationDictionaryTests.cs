@@ -6,6 +6,7 @@ using Xunit;
 using STDCountry = BELLERIA.BLL.Objects.STDCountry;
 using STDPosition = BELLERIA.BLL.Objects.STDPosition;
 using STDAccountGroup = BELLERIA.BLL.Objects.STDAccountGroup;
+using STDAccount = BELLERIA.BLL.Objects.STDAccount;
 
 namespace BELLERIA.Core.Tests
 {
@@ -113,6 +114,35 @@ namespace BELLERIA.Core.Tests
             groups = Open<STDAccountGroup.Document>(manager, "STDAccountGroup");
             Assert.Equal(code, groups.STDAccountGroupCollection.Rows.Cast<STDAccountGroup.STDAccountGroup>().Single(r => r.ID == id).GroupCode);
             manager.DocumentClose(groups, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// An account: the seeded administrator's account takes a new first name and refuses an empty
+        /// active flag.
+        /// </summary>
+        [Fact]
+        public void AccountTakesAnEditAndRefusesAnEmptyActiveFlag()
+        {
+            string name = "Имя " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var accounts = Open<STDAccount.Document>(manager, "STDAccount");
+            var row = accounts.STDAcc_AccountCollection.Rows.Cast<STDAccount.STDAcc_Account>().First();
+            Guid id = row.ID;
+            object active = row.FIELD_IsActive.FieldValue;
+            row.FIELD_IsActive.FieldValue = null;
+            Refused(row.FIELD_IsActive);
+            row.FIELD_IsActive.FieldValue = active;
+            row.PersonName = name;
+            Assert.True(row.Save(), accounts.LastError?.Message);
+            Assert.True(manager.DocumentSave(accounts), accounts.LastError?.Message);
+            manager.DocumentClose(accounts, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            accounts = Open<STDAccount.Document>(manager, "STDAccount");
+            Assert.Equal(name, accounts.STDAcc_AccountCollection.Rows.Cast<STDAccount.STDAcc_Account>().Single(r => r.ID == id).PersonName);
+            manager.DocumentClose(accounts, true);
             manager.Logout();
         }
     }

@@ -44,5 +44,9 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void AccountGroupsOpenInTheirGuiObject() =>
             OpensInItsGuiObject<BELLERIA.BLL.Objects.STDAccountGroup.Document>("STDAccountGroup", "STDAccountGroupObjectControlTab", d => d.STDAccountGroupCollection);
+
+        [Fact]
+        public void AccountsOpenInTheirGuiObject() =>
+            OpensInItsGuiObject<BELLERIA.BLL.Objects.STDAccount.Document>("STDAccount", "STDAccountObjectControlTab", d => d.STDAcc_AccountCollection);
     }
 }
