@@ -24,6 +24,7 @@ namespace BELLERIA.GUI.Win
 
         private IDocumentManager manager_ = null;
         private string typeName_ = string.Empty;
+        private IFDFilter filter_ = null;
         private bool allowSelect_ = true;
         private bool allowSelectObjectType_ = true;
         private bool allowButtonSelect_ = true;
@@ -132,6 +133,14 @@ namespace BELLERIA.GUI.Win
             Document_typename = typeName_;
         }
 
+        /// <summary>The documents of one type that pass the filter (DocumentsSelectForm of part 216).</summary>
+        public void Init(IGUIManager guiManager, IDocumentManager manager, string typeName, IFDFilter filter)
+        {
+            typeName_ = typeName ?? string.Empty;
+            filter_ = filter;
+            Init(guiManager, manager);
+        }
+
         /// <summary>
         /// Opens and returns the documents of the selected rows.
         /// </summary>
@@ -165,7 +174,7 @@ namespace BELLERIA.GUI.Win
         {
             grid.DataSource = null;
             if (manager_ == null || string.IsNullOrWhiteSpace(typeName_)) return;
-            DataView view = manager_.DocumentsDataView(typeName_);
+            DataView view = manager_.DocumentsDataView(typeName_, filter_);
             // Rows are turned into documents by their DocumentID, so a view without it is not shown.
             if (view == null || !view.Table.Columns.Contains("DocumentID")) return;
             grid.DataSource = view;
