@@ -72,7 +72,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
          fieldName_ = string.Empty;
          checked_ = false;
          xmlValue_ = string.Empty;
-         environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.NONE;
+         environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
       }
    }
 

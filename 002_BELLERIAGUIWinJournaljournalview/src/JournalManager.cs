@@ -9,9 +9,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Common.Types;
-using InterfaceStyle;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 
 
@@ -81,7 +79,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
                // Reads manager_.SessionInfo, so Manager must be set before CallerID;
                // JournalParametersContainer above has the same need.
                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-               layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+               layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                // The settings paths are copied again here because the helpers were replaced;
                // without this the container would keep the old caller's files.
@@ -207,7 +205,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
       {
          get
          {
-            return Resources.ResourceManager;
+            return Properties.Resources.ResourceManager;
          }
       }
       #endregion
@@ -226,7 +224,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             // Named with the current callerID_, so the layout file names depend on whether
             // CallerID was set before this first read.
             layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-            layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilter, "journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+            layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
             var resources = new ComponentResourceManager(typeof(JournalUserControl));
             string journalName = string.Empty;
@@ -274,7 +272,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             { }
             // The first argument is the column key; AddViewColumn below maps the same key to a
             // field of the view, so both names must match.
-            journalParametersContainer_.AddJournalColumn("TheTypeRef", "Тип", ColumnSortType.SortedAlphabetically, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("TheTypeRef", "Тип", ColumnSortType.AsString, true, false, string.Empty);
 
             try
             {
@@ -286,7 +284,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             }
             catch
             { }
-            journalParametersContainer_.AddJournalColumn("DTByedAt", "Дата и время покупки", ColumnSortType.SortedDateTime, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("DTByedAt", "Дата и время покупки", ColumnSortType.AsDate, true, false, string.Empty);
 
             try
             {
@@ -298,7 +296,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             }
             catch
             { }
-            journalParametersContainer_.AddJournalColumn("WarrantyEnd", "Оконачание гарантии", ColumnSortType.SortedDateTime, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("WarrantyEnd", "Оконачание гарантии", ColumnSortType.AsDate, true, false, string.Empty);
 
             try
             {
@@ -310,7 +308,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             }
             catch
             { }
-            journalParametersContainer_.AddJournalColumn("ShopInfoEx", "Магазин - дополнительно", ColumnSortType.SortedAlphabetically, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("ShopInfoEx", "Магазин - дополнительно", ColumnSortType.AsString, true, false, string.Empty);
 
             try
             {
@@ -322,7 +320,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             }
             catch
             { }
-            journalParametersContainer_.AddJournalColumn("Sequence", "№", ColumnSortType.SortedNumeric, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("Sequence", "№", ColumnSortType.AsNumeric, true, false, string.Empty);
 
             try
             {
@@ -334,7 +332,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             }
             catch
             { }
-            journalParametersContainer_.AddJournalColumn("TheShopRef", "Магазин", ColumnSortType.SortedAlphabetically, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("TheShopRef", "Магазин", ColumnSortType.AsString, true, false, string.Empty);
 
             try
             {
@@ -346,7 +344,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             }
             catch
             { }
-            journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.SortedAlphabetically, true, false, string.Empty);
+            journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.AsString, true, false, string.Empty);
 
             #endregion
 
@@ -354,7 +352,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
             IFDFilter filter = null;
             // The source is limited to rows whose Document_StatusID equals this one fixed ID; that
             // filter is the only thing selecting the records this journal shows.
-            journalParametersContainer_.AddSource("viewVALNEMEX_GOODS", filter = FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.Equal, new Guid("{fed89875-1eba-4fa9-b9e0-e49bef27110a}")));
+            journalParametersContainer_.AddSource("viewVALNEMEX_GOODS", filter = FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.equal, new Guid("{fed89875-1eba-4fa9-b9e0-e49bef27110a}")));
             journalParametersContainer_.AddViewColumn("TheTypeRef", "viewVALNEMEX_GOODS", "TheTypeRef");
             journalParametersContainer_.AddViewColumn("DTByedAt", "viewVALNEMEX_GOODS", "DTByedAt");
             journalParametersContainer_.AddViewColumn("WarrantyEnd", "viewVALNEMEX_GOODS", "WarrantyEnd");

@@ -1,4 +1,4 @@
-using BELLERIA.BLL.Common.EnvironmentHelper;
+using static BELLERIA.BLL.Common.EnvironmentHelper;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
 {
@@ -51,7 +51,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
             this.checked_ = false;
             this.xmlValue_ = string.Empty;
             // New fields start as NotWork, and Copy carries this value over to copied fields.
-            this.environmentVariable_ = EnvironmentVariableType.NotWork;
+            this.environmentVariable_ = EnvironmentVariableType.None;
         }	
 	}
 }

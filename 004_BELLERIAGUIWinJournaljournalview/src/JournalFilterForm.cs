@@ -112,13 +112,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
 			{
 				if ((journalFilterUserControl1.fieldControlCompanyName.FieldValue.FieldValue != null) && (journalFilterUserControl1.fieldControlCompanyName.FieldValue.FieldValue).ToString().Length > 0)
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCompanyName.FieldValue.Name, FDFilter_operand.LIKE, (journalFilterUserControl1.fieldControlCompanyName.FieldValue.FieldValue).ToString());
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCompanyName.FieldValue.Name, FDFilter_operand.contains, (journalFilterUserControl1.fieldControlCompanyName.FieldValue.FieldValue).ToString());
 				}
 				else
 				{
 					// A field that is checked but empty is not dropped; it filters for records
 					// whose value equals the empty string.
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCompanyName.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCompanyName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			if (journalFilterUserControl1.fieldControlCustomerRef.FilterChecked)
@@ -128,22 +128,22 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
 				// DocumentID can be compared.
 				if ((journalFilterUserControl1.fieldControlCustomerRef.FieldValue.FieldValue == null) || (journalFilterUserControl1.fieldControlCustomerRef.FieldValue.FieldValue).Equals(System.Guid.Empty))
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCustomerRef.FieldValue.Name + "_ID", FDFilter_operand.IS_NULL, null);
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCustomerRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
 				}
 				else
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCustomerRef.FieldValue.Name + "_ID", FDFilter_operand.EQUAL, ((GalbeTec)journalFilterUserControl1.fieldControlCustomerRef.FieldValue).DocumentID);
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlCustomerRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)journalFilterUserControl1.fieldControlCustomerRef.FieldValue).DocumentID);
 				}
 			}
 			if (journalFilterUserControl1.fieldControlPackageRef.FilterChecked)
 			{
 				if ((journalFilterUserControl1.fieldControlPackageRef.FieldValue.FieldValue != null) && (journalFilterUserControl1.fieldControlPackageRef.FieldValue.FieldValue).ToString().Length > 0)
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlPackageRef.FieldValue.Name, FDFilter_operand.LIKE, (journalFilterUserControl1.fieldControlPackageRef.FieldValue.FieldValue).ToString());
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlPackageRef.FieldValue.Name, FDFilter_operand.contains, (journalFilterUserControl1.fieldControlPackageRef.FieldValue.FieldValue).ToString());
 				}
 				else
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlPackageRef.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlPackageRef.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			if (journalFilterUserControl1.fieldControlIsEnabled.FilterChecked)
@@ -151,22 +151,22 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
 				// Flags are compared by their displayed text (ViewValue), not by the raw value.
 				if ((journalFilterUserControl1.fieldControlIsEnabled.FieldValue.ViewValue).ToString().Length > 0)
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsEnabled.FieldValue.Name, FDFilter_operand.EQUAL, (journalFilterUserControl1.fieldControlIsEnabled.FieldValue.ViewValue).ToString());
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsEnabled.FieldValue.Name, FDFilter_operand.equal, (journalFilterUserControl1.fieldControlIsEnabled.FieldValue.ViewValue).ToString());
 				}
 				else
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsEnabled.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsEnabled.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			if (journalFilterUserControl1.fieldControlIsPaid.FilterChecked)
 			{
 				if ((journalFilterUserControl1.fieldControlIsPaid.FieldValue.ViewValue).ToString().Length > 0)
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsPaid.FieldValue.Name, FDFilter_operand.EQUAL, (journalFilterUserControl1.fieldControlIsPaid.FieldValue.ViewValue).ToString());
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsPaid.FieldValue.Name, FDFilter_operand.equal, (journalFilterUserControl1.fieldControlIsPaid.FieldValue.ViewValue).ToString());
 				}
 				else
 				{
-					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsPaid.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					tmp_filter.AddFilter(journalFilterUserControl1.fieldControlIsPaid.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
             IFDFilter res = new FDFilter();
@@ -431,7 +431,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
             // Expects at least one preset in the list.
             if (filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(l, null);
+            keyComboBox1.Init(l);
             keyComboBox1.SelectItemByTag(filterDataActive_);
 
             BackFilterToForm();

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
 using System.Resources;
-using BELLERIA.BLL.Common.Types;
 
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED

@@ -1,10 +1,10 @@
 using System;
+using BELLERIA.BLL.Common;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.BLL.Common.Types;
 using Docking = WeifenLuo.WinFormsUI.Docking;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED

@@ -12,7 +12,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Journal;
 using System.IO;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
 using BELLERIA.GUI.Common.Types;
 
@@ -132,38 +131,38 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
 		/// </summary>
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-            FDFilter oldfilter = new FDFilter(FDFilterGroup_operand.and);
-            FDFilter filter = new FDFilter(FDFilterGroup_operand.or);
+            FDFilter oldfilter = new FDFilter(FDFilterGroup_operand.AND);
+            FDFilter filter = new FDFilter(FDFilterGroup_operand.OR);
             if (journalFilterUserControl1.fieldControlCustomerFirstName.FilterChecked)
             {
                 // First name matches with like on the view value. Last name and e-mail below use
                 // startsWith on the stored value.
                 if (journalFilterUserControl1.fieldControlCustomerFirstName.FieldValue.ViewValue.ToString().Length > 0)
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlCustomerFirstName.FieldValue.Name,
-                    FDFilter_operand.like, journalFilterUserControl1.fieldControlCustomerFirstName.FieldValue.ViewValue.ToString());
+                    FDFilter_operand.contains, journalFilterUserControl1.fieldControlCustomerFirstName.FieldValue.ViewValue.ToString());
                 else
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlCustomerFirstName.FieldValue.Name,
-                    FDFilter_operand.like, string.Empty);
+                    FDFilter_operand.contains, string.Empty);
             }
             if (journalFilterUserControl1.fieldControlCustomerLastName.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlCustomerLastName.FieldValue.FieldValue != null && 
                     journalFilterUserControl1.fieldControlCustomerLastName.FieldValue.FieldValue.ToString().Length > 0)
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlCustomerLastName.FieldValue.Name,
-                    FDFilter_operand.startsWith, journalFilterUserControl1.fieldControlCustomerLastName.FieldValue.FieldValue.ToString());
+                    FDFilter_operand.contains, journalFilterUserControl1.fieldControlCustomerLastName.FieldValue.FieldValue.ToString());
                 else
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlCustomerLastName.FieldValue.Name,
-                    FDFilter_operand.like, string.Empty);
+                    FDFilter_operand.contains, string.Empty);
             }
             if (journalFilterUserControl1.fieldControlCustomerEmail.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlCustomerEmail.FieldValue.FieldValue != null && 
                     journalFilterUserControl1.fieldControlCustomerEmail.FieldValue.FieldValue.ToString().Length > 0)
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlCustomerEmail.FieldValue.Name,
-                    FDFilter_operand.startsWith, journalFilterUserControl1.fieldControlCustomerEmail.FieldValue.FieldValue.ToString());
+                    FDFilter_operand.contains, journalFilterUserControl1.fieldControlCustomerEmail.FieldValue.FieldValue.ToString());
                 else
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlCustomerEmail.FieldValue.Name,
-                    FDFilter_operand.like, string.Empty);
+                    FDFilter_operand.contains, string.Empty);
             }
             if (journalFilterUserControl1.fieldControlAccountRef.FilterChecked)
             {
@@ -173,12 +172,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                     || journalFilterUserControl1.fieldControlAccountRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID",
-                                        FDFilter_operand.isNull, null);
+                                        FDFilter_operand.equal_null, null);
                 }
                 else
                 {
                     oldfilter.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID",
-                                        FDFilter_operand.like, ((GalbeTec)journalFilterUserControl1.fieldControlAccountRef.FieldValue).DocumentID);
+                                        FDFilter_operand.contains, ((GalbeTec)journalFilterUserControl1.fieldControlAccountRef.FieldValue).DocumentID);
                 }
             }
             
@@ -411,7 +410,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
             // guarantees one entry.
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             keyComboBox1.SelectItemByTag(filterDataActive_);
             BackFilterToForm();
             // Reapplies the restored preset when it was saved as active. save_filter_ is cleared

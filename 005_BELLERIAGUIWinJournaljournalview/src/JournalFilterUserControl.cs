@@ -10,18 +10,13 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Journal;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Forms;
 using BELLERIA.GUI.Win.Journal;
-using BELLERIA.GUI.Win.Document;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
 {
@@ -53,7 +48,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
 
             // Captions are applied right away in the current UI culture; reports are not localized
             // here.
-            Localize(new LocalizeParameters(Application.CurrentCulture, stillInit: false, localizeInterface: true, localizeReports: false));
+            Localize(new LocalizeParameters(Application.CurrentCulture, recursive: false, localizeInterface: true, localizeDataBase: false));
         }
 
         #region Init members

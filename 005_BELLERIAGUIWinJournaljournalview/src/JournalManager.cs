@@ -60,8 +60,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                     // "journal_viewD_Customer__GENERATED_Sales".
                     JournalParametersContainer.CodeName = "journal_viewD_Customer__GENERATED_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The container must point at the new helpers' files, or it would keep saving
                     // to the previous caller's settings.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -82,11 +82,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                 if (journalParametersContainer_ != null)
                     return journalParametersContainer_;
 
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Customer__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 // Header texts are read from the user control's localized resources. A missing or
                 // blank resource falls back to the English literal.
-                System.ComponentModel.ComponentResourceManager guiInfo_ = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED.JournalUserControl));
+                System.ComponentModel.ComponentResourceManager guiInfo_ = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
                 // BLLJournalManager is created only here, so JournalUserControl passes null to
                 // Init unless this property has been read first.
                 BLLJournalManager = new BELLERIA.BLL.Journal.journal_viewD_Customer__GENERATED.JournalManager(manager_);
@@ -125,7 +125,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                 // GetString throws.
                 if (string.IsNullOrWhiteSpace(hText_))
                     hText_ = "Customer First Name";
-                journalParametersContainer_.AddJournalColumn("CustomerFirstName", hText_, BELLERIA.BLL.ColumnSortType.UnSorted, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CustomerFirstName", hText_, BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 try
                 {
                     hText_ = guiInfo_.GetString("journal_viewD_Customer__GENERATED_CustomerLastName.HeaderText");
@@ -138,7 +138,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                 {
                     hText_ = "Customer Last Name";
                 }
-                journalParametersContainer_.AddJournalColumn("CustomerLastName", hText_, BELLERIA.BLL.ColumnSortType.UnSorted, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CustomerLastName", hText_, BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 try
                 {
                     hText_ = guiInfo_.GetString("journal_viewD_Customer__GENERATED_CustomerEmail.HeaderText");
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                 {
                     hText_ = "Customer Email";
                 }
-                journalParametersContainer_.AddJournalColumn("CustomerEmail", hText_, BELLERIA.BLL.ColumnSortType.UnSorted, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CustomerEmail", hText_, BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 try
                 {
                     hText_ = guiInfo_.GetString("journal_viewD_Customer__GENERATED_AccountRef.HeaderText");
@@ -164,7 +164,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
                 {
                     hText_ = "Account";
                 }
-                journalParametersContainer_.AddJournalColumn("AccountRef", hText_, BELLERIA.BLL.ColumnSortType.UnSorted, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("AccountRef", hText_, BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 // The source is added without a filter, so all rows of viewD_Customer are
                 // available.
                 BELLERIA.IFDFilter filter = null;
@@ -189,8 +189,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Customer__GENERATED
         protected BELLERIA.GUI.Win.IGUIManager guiManager_ = null;
         protected string documentType_ = string.Empty;
         protected string callerID_ = string.Empty;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
         public JournalManager(BELLERIA.BLL.IDocumentManager manager, BELLERIA.GUI.Win.IGUIManager guiManager)

@@ -47,7 +47,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.SELECT_NONE;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }
     }
 }

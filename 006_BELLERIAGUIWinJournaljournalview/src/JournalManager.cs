@@ -12,8 +12,7 @@ using BELLERIA.BLL.Common;
 using System.Security.Policy;
 using System.ComponentModel;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common.Types;
 using System.Runtime.InteropServices;
 
@@ -63,8 +62,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
                 {
                     JournalParametersContainer.CodeName = "journal_viewD_Feature_FCancel_GENERATED_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.GRID, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FILTER_DATA, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The container must point at the new caller's files. Otherwise it keeps
                     // reading and writing the layouts of the previous caller.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -85,8 +84,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
                 // File names depend on callerID_ at build time. With an empty caller ID the name
                 // ends in a bare underscore, and the CallerID setter later rebuilds the helpers.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.GRID, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FILTER_DATA, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Feature_FCancel_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 ComponentResourceManager resources = new ComponentResourceManager(typeof(JournalUserControl));
 
@@ -204,7 +203,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
 
                 // Date columns sort descending so the newest records come first. Estimation sorts
                 // ascending.
-                journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.DescendingNumeric, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.Desc, true, false, string.Empty);
 
 
                 try 
@@ -230,7 +229,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
                 } 
                 catch { }
 
-                journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.DescendingNumeric, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.Desc, true, false, string.Empty);
 
 
                 try 
@@ -269,7 +268,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
                 } 
                 catch { }
 
-                journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.AscendingNumeric, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.AsNumeric, true, false, string.Empty);
 
 
                 try 
@@ -411,7 +410,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
                 IFDFilter Filter = null;
                 //Create filter for the view
                 journalParametersContainer_.AddSource("viewD_Feature", Filter = FilterHelper.CreateSimpleFilter(Filter, 
-                                                       "Document_StatusID", FDFilter_operand.IN,
+                                                       "Document_StatusID", FDFilter_operand.in_block,
                                                      new Guid("d11b50e1-151b-4454-a0e4-75e5417dbb27")));
 
                 // Each journal column key maps to the same-named column of viewD_Feature. A key
@@ -499,8 +498,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
 
         protected string documentType_ = string.Empty;
         protected string callerID_ = string.Empty;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected IBLLJournalManager BLLJournalManager = null;
         #endregion

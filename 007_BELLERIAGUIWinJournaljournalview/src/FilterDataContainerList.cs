@@ -239,7 +239,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.Undefined;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }     
 
     }

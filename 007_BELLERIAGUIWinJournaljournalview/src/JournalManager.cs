@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.BLL;
-using BELLERIA.Interfaces;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Common;
 
@@ -51,10 +50,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     JournalParametersContainer.CodeName = "journal_viewD_Feature_FSuccess_GENERATED_" + callerID_;
 
                     layoutHelper_ = null;
-                    layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LayoutTypeJournal,
+                    layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
                             "journal_viewD_Feature_FSuccess_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
-                    layoutHelper_FilterData_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LayoutTypeJournalFilterData,
+                    layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
                             "journal_viewD_Feature_FSuccess_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     // The grid layout and the extra-properties file come from layoutHelper_; the
@@ -80,13 +79,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
             {
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
 
-                layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LayoutTypeJournal,
+                layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
                         "journal_viewD_Feature_FSuccess_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
-                layoutHelper_FilterData_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LayoutTypeJournalFilterData,
+                layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
                         "journal_viewD_Feature_FSuccess_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
-                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED.JournalUserControl));
+                System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
                 string returnString = string.Empty;
 
                 returnString = "Feature";
@@ -134,7 +133,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                 // Each column key must match a view column mapped below by AddViewColumn. Sort
                 // types are string for most columns, DateTime for CreatedDT and EditedDT, and Int
                 // for Estimation.
-                journalParametersContainer_.AddJournalColumn("FeatureName", "Feature name", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("FeatureName", "Feature name", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -145,7 +144,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("ProductID", "Product", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ProductID", "Product", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -156,7 +155,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("IsPublic", "Is Public", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsPublic", "Is Public", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -167,7 +166,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("UserRef", "Feature Owner", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("UserRef", "Feature Owner", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -178,7 +177,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("CreatedBy", "Created By", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedBy", "Created By", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -189,7 +188,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.CST_DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.AsDate, true, false, string.Empty);
 
                 try
                 {
@@ -200,7 +199,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("EditedByRef", "Edited by", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("EditedByRef", "Edited by", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -211,7 +210,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.CST_DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.AsDate, true, false, string.Empty);
 
                 try
                 {
@@ -222,7 +221,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("ColorID", "Color ID", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ColorID", "Color ID", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -233,7 +232,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("PriorityRef", "Priority", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("PriorityRef", "Priority", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -244,7 +243,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.CST_Int, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.AsNumeric, true, false, string.Empty);
 
                 try
                 {
@@ -255,7 +254,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("AssignetToRef", "Assigned To", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("AssignetToRef", "Assigned To", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -266,7 +265,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("SurveySent", "SurveySent", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("SurveySent", "SurveySent", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -277,7 +276,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("UXValidated", "UX Validated", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("UXValidated", "UX Validated", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -288,7 +287,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("UIReady", "UI Ready", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("UIReady", "UI Ready", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -299,7 +298,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("ReleaseNotes", "Release Notes", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ReleaseNotes", "Release Notes", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -310,7 +309,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("BlogPost", "Blog Post", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("BlogPost", "Blog Post", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -321,7 +320,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("DocumentationUpdated", "Documentation Updated", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("DocumentationUpdated", "Documentation Updated", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -332,7 +331,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("SalesTeamTraining", "Sales Team Training", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("SalesTeamTraining", "Sales Team Training", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -343,7 +342,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("WebinarScheduled", "Webinar Scheduled", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("WebinarScheduled", "Webinar Scheduled", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -354,7 +353,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", ColumnSortType.CST_String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", ColumnSortType.AsString, true, false, string.Empty);
 
                 // tmp_filter starts null, so CreateSimpleFilter starts a new filter, and the
                 // result is what gets attached to the source. This source only yields rows whose
@@ -364,7 +363,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
                 journalParametersContainer_.AddSource("viewD_Feature", tmp_filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(
                                                         tmp_filter, 
                                                         "Document_StatusID", 
-                                                        FDFilter_operand.OperandAND, 
+                                                        FDFilter_operand.equal, 
 
                                                          new Guid("3360902f-ad42-4a4f-ad49-9d562631fb74")
                             ));
@@ -411,9 +410,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
 
         protected string callerID_ = string.Empty;
 
-        protected GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BLL.Common.LayoutHelper layoutHelper_ = null;
 
-        protected GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
 		protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 

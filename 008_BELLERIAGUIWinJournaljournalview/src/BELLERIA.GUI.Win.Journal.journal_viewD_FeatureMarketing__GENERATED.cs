@@ -1,4 +1,5 @@
 using System;
+using BELLERIA.BLL.Common;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
@@ -8,18 +9,15 @@ using System.Data;
 using System.Diagnostics;
 using System.ComponentModel;
 using Microsoft.CSharp;
-using System.ServiceModel;
 using System.Resources;
 using System.Xml.Serialization;
 
 using WeifenLuo.WinFormsUI.Docking;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.Common.Types;
+using static BELLERIA.Common.IconManager;
+using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
 {
@@ -104,7 +102,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
                     //В случае смены кода - мы должны менять и пути к лейаутам
                     layoutHelper_ = null;
                     layoutHelper_ =
-                        new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalLayout, 
+                        new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, 
                         "journal_viewD_FeatureMarketing__GENERATED" + "_" + callerID_, string.Empty,
                          string.Empty, this.manager_.SessionInfo.PathLayouts);
 
@@ -139,7 +137,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
                 else
                 {
                     layoutHelper_ =
-                            new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalLayout,
+                            new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal,
                                 "journal_viewD_FeatureMarketing__GENERATED" + "_" + callerID_, string.Empty,
                                  string.Empty, this.manager_.SessionInfo.PathLayouts);
 
@@ -214,7 +212,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
 
                     ((BLL.IFDBLLJournalParametersContainer)(this.journalParametersContainer_)).AddJournalColumn(
                         "CustomerQuote", "Customer quote", 
-                         BLL.ColumnSortType.StringSort, true, false, string.Empty);
+                         BLL.ColumnSortType.AsString, true, false, string.Empty);
                     
                     
                     //!!! Добавление источников данных
@@ -545,7 +543,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
 {
-    using BELLERIA.BLL.Common.EnvironmentHelper;
+    using static BELLERIA.BLL.Common.EnvironmentHelper;
 
     /// <summary>
     /// Класс представляет собой контейнер с одним профилем фильтра
@@ -692,7 +690,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
 {
-    using BELLERIA.BLL.Common.EnvironmentHelper;
+    using static BELLERIA.BLL.Common.EnvironmentHelper;
 
     public class FilterDataFieldContainer
     {
@@ -758,7 +756,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = EnvironmentVariableType.Void;
+            environmentVariable_ = EnvironmentVariableType.None;
         }
     }
 }

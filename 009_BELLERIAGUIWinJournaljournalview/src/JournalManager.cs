@@ -1,6 +1,7 @@
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
 {	
 	using System;
+	using BELLERIA.BLL.Common;
 	using System.Windows.Forms;
 	using System.ComponentModel;
 	using BELLERIA.GUI.Win;
@@ -64,8 +65,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
 					// journal_viewD_NPS__GENERATED_A.
 					JournalParametersContainer.CodeName = "journal_viewD_NPS__GENERATED" + '_' + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.journal, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.filterData, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     // The existing container is repointed to the new caller's files instead of
                     // being rebuilt, so its columns and filter form stay as they are.
@@ -88,8 +89,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
 
                 // LayoutHelpers
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.journal, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);        
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.filterData, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);        
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_NPS__GENERATED" + '_' + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof (JournalUserControl));                
 
@@ -141,7 +142,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 
                 // Only NPSDate is given a date sort type; the other three columns use
                 // ColumnSortType.no.
-                journalParametersContainer_.AddJournalColumn("NPSDate", "NPSDate", BELLERIA.BLL.ColumnSortType.date, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("NPSDate", "NPSDate", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
                 
                 try
                 {
@@ -155,7 +156,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 {
                 }
                 
-                journalParametersContainer_.AddJournalColumn("NPSValue", "NPS Value", BELLERIA.BLL.ColumnSortType.no, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("NPSValue", "NPS Value", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 
                 try
                 {
@@ -169,7 +170,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 {
                 }
                 
-                journalParametersContainer_.AddJournalColumn("FeedbackRef", "Feedback", BELLERIA.BLL.ColumnSortType.no, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("FeedbackRef", "Feedback", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 
                 try
                 {
@@ -183,7 +184,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 {
                 }
                 
-                journalParametersContainer_.AddJournalColumn("ContactRef", "Contact", BELLERIA.BLL.ColumnSortType.no, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("ContactRef", "Contact", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                 
                 // Добавляем источники
                 IFDFilter filterView;
@@ -308,7 +309,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 // Each read creates a new form, and the caller owns and disposes it.
                 if ((manager_ == null) || (guiManager_ == null)) return null;
 
-                JournalForm frm = new JournalForm();
+                Journal.JournalForm frm = new Journal.JournalForm();
                 frm.Init(this);
                 
                 return frm;

@@ -332,7 +332,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.NONE;
+            environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
         }
     }
 }

@@ -78,7 +78,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
                     // Both layout helpers are rebuilt so the settings file names follow the new
                     // caller suffix; otherwise two callers would share one settings file.
                     layoutHelper_ = null;
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalMain, "journal_viewD_Sprint_Fail_GENERATED_" + callerID_, "", "",
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint_Fail_GENERATED_" + callerID_, "", "",
                         this.manager_.SessionInfo.PathLayouts);
                     layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint_Fail_GENERATED_" + callerID_, "", "",
                         this.manager_.SessionInfo.PathLayouts);
@@ -109,7 +109,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
 
                 // The file names take the current callerID_, so if CallerID was never set the
                 // prefix ends in a bare underscore.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalMain, "journal_viewD_Sprint_Fail_GENERATED_" + callerID_, "", "",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint_Fail_GENERATED_" + callerID_, "", "",
                     this.manager_.SessionInfo.PathLayouts);
                 layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint_Fail_GENERATED_" + callerID_, "", "",
                 this.manager_.SessionInfo.PathLayouts);
@@ -282,7 +282,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
                 // rows with that one status appear. CreateSimpleFilter starts from a null filter,
                 // which gives a single condition.
                 journalParametersContainer_.AddSource("viewD_Sprint",
-                    workFilter = FilterHelper.CreateSimpleFilter(workFilter, "Document_StatusID", FDFilter_operand.EQUAL, new Guid("9837a60a-ec25-4f9f-af53-37ffc42b7b84")));
+                    workFilter = FilterHelper.CreateSimpleFilter(workFilter, "Document_StatusID", FDFilter_operand.equal, new Guid("9837a60a-ec25-4f9f-af53-37ffc42b7b84")));
 
                 //Регистрация источников данных для колонок учетной формы
 

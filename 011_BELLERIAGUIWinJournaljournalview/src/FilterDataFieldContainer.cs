@@ -1,5 +1,5 @@
 using System;
-using BELLERIA.BLL.Common.EnvironmentHelper;
+using static BELLERIA.BLL.Common.EnvironmentHelper;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 {
@@ -10,15 +10,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
     public class FilterDataFieldContainer
     {
         /// <summary>
-        /// EnvironmentVariable starts as the Count member of EnvironmentVariableType, which the
-        /// enum's own name marks as the member count, not a real variable.
+        /// EnvironmentVariable starts as None: the field is not bound to an environment variable.
         /// </summary>
         public FilterDataFieldContainer()
         {
             this.fieldName_ = String.Empty;
             this.checked_ = false;
             this.xmlValue_ = String.Empty;
-            this.environmentVariable_ = EnvironmentVariableType.Count;
+            this.environmentVariable_ = EnvironmentVariableType.None;
         }
 
         #region Attributes

@@ -199,8 +199,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
         private void buttonOK_Click(object sender, EventArgs e)
         {
             // Every ticked field adds one condition to this AND group.
-            FDFilter filterh = new FDFilter(BLL.FDFilterGroup_operand.and);
-            FDFilter filterO = new FDFilter(BLL.FDFilterGroup_operand.or);
+            FDFilter filterh = new FDFilter(BLL.FDFilterGroup_operand.AND);
+            FDFilter filterO = new FDFilter(BLL.FDFilterGroup_operand.OR);
 
             #region Формирование фильтра по полю AccountRef (Компания).
 
@@ -213,11 +213,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 if ( journalFilterUserControl1.fieldControlAccountRef.FieldValue.FieldValue == null ||
                     journalFilterUserControl1.fieldControlAccountRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filterh.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    filterh.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
-                    filterh.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID", FDFilter_operand.EqualTo, ((GalbeTec)journalFilterUserControl1.fieldControlAccountRef.FieldValue).DocumentID);
+                    filterh.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)journalFilterUserControl1.fieldControlAccountRef.FieldValue).DocumentID);
                 }
 
             }
@@ -233,11 +233,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				if (journalFilterUserControl1.fieldControlUserEmail.FieldValue.FieldValue != null &&
                     journalFilterUserControl1.fieldControlUserEmail.FieldValue.FieldValue.ToString().Length > 0)
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserEmail.FieldValue.Name, FDFilter_operand.Contains, journalFilterUserControl1.fieldControlUserEmail.FieldValue.FieldValue.ToString());
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserEmail.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlUserEmail.FieldValue.FieldValue.ToString());
 				}
 				else
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserEmail.FieldValue.Name, FDFilter_operand.EqualTo, string.Empty);
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserEmail.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			#endregion
@@ -249,11 +249,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				if (journalFilterUserControl1.fieldControlUserPassword.FieldValue.FieldValue != null &&
                     journalFilterUserControl1.fieldControlUserPassword.FieldValue.FieldValue.ToString().Length > 0)
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserPassword.FieldValue.Name, FDFilter_operand.Contains, journalFilterUserControl1.fieldControlUserPassword.FieldValue.FieldValue.ToString());
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserPassword.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlUserPassword.FieldValue.FieldValue.ToString());
 				}
 				else
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserPassword.FieldValue.Name, FDFilter_operand.EqualTo, string.Empty);
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserPassword.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			#endregion
@@ -265,11 +265,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				if (journalFilterUserControl1.fieldControlUserFirstName.FieldValue.FieldValue != null &&
                     journalFilterUserControl1.fieldControlUserFirstName.FieldValue.FieldValue.ToString().Length > 0)
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserFirstName.FieldValue.Name, FDFilter_operand.Contains, journalFilterUserControl1.fieldControlUserFirstName.FieldValue.FieldValue.ToString());
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserFirstName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlUserFirstName.FieldValue.FieldValue.ToString());
 				}
 				else
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserFirstName.FieldValue.Name, FDFilter_operand.EqualTo, string.Empty);
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserFirstName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			#endregion
@@ -282,11 +282,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				// exact EqualTo match, not Contains.
 				if (journalFilterUserControl1.fieldControlUserLastName.FieldValue.ViewValue.ToString().Length > 0)
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLastName.FieldValue.Name, FDFilter_operand.EqualTo, journalFilterUserControl1.fieldControlUserLastName.FieldValue.ViewValue.ToString());
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLastName.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlUserLastName.FieldValue.ViewValue.ToString());
 				}
 				else
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLastName.FieldValue.Name, FDFilter_operand.EqualTo, string.Empty);
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLastName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			#endregion
@@ -298,11 +298,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				if (journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.FieldValue != null &&
                     journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.FieldValue.ToString().Length > 0)
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.Name, FDFilter_operand.Contains, journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.FieldValue.ToString());
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.FieldValue.ToString());
 				}
 				else
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.Name, FDFilter_operand.EqualTo, string.Empty);
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserGoogleAuthID.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			#endregion
@@ -314,11 +314,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				if (journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.FieldValue != null &&
                     journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.FieldValue.ToString().Length > 0)
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.Name, FDFilter_operand.Contains, journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.FieldValue.ToString());
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.FieldValue.ToString());
 				}
 				else
 				{
-					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.Name, FDFilter_operand.EqualTo, string.Empty);
+					filterh.AddFilter(journalFilterUserControl1.fieldControlUserLinkedinID.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 			#endregion
@@ -333,11 +333,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 				if ( journalFilterUserControl1.fieldControlUserRole.FieldValue.FieldValue == null ||
                     journalFilterUserControl1.fieldControlUserRole.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filterh.AddFilter(journalFilterUserControl1.fieldControlUserRole.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    filterh.AddFilter(journalFilterUserControl1.fieldControlUserRole.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
-                    filterh.AddFilter(journalFilterUserControl1.fieldControlUserRole.FieldValue.Name + "_ID", FDFilter_operand.EqualTo, ((FieldRow)journalFilterUserControl1.fieldControlUserRole.FieldValue).RowID);
+                    filterh.AddFilter(journalFilterUserControl1.fieldControlUserRole.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlUserRole.FieldValue).RowID);
                 }
 
 
@@ -662,7 +662,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(kcbl, null);
+            keyComboBox1.Init(kcbl);
 
             // Selecting here raises no activation, because in_load_settings_combobox is still
             // true.

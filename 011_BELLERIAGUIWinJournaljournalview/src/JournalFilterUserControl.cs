@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
@@ -16,7 +15,6 @@ using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Journal;
 
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
@@ -149,28 +147,28 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
             fieldAccountRef = new BELLERIA.BLL.Fields.GalbeTec("AccountRef", "Account", null, Guid.Empty);
             fieldAccountRef.Caption = resources.GetString("fieldControlAccountRef.FieldCaption");
             fieldAccountRef.ParentRow = null;
-            fieldControlAccountRef.ControlInit(journalParametersContainer_.GUIManager, null, fieldAccountRef, false, journalParametersContainer_.DocumentManager, true, fieldAccountRef.Caption);
+            fieldControlAccountRef.ControlInit(journalParametersContainer_.GUIManager, null, fieldAccountRef, false, journalParametersContainer_.DocumentManager, true, fieldAccountRef.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlAccountRef);
 
             BELLERIA.BLL.Fields.FieldString fieldUserEmail = null;
             fieldUserEmail = new BELLERIA.BLL.Fields.FieldString("UserEmail", string.Empty);
             fieldUserEmail.Caption = resources.GetString("fieldControlUserEmail.FieldCaption");
             fieldUserEmail.ParentRow = null;
-            fieldControlUserEmail.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserEmail, false, journalParametersContainer_.DocumentManager, true, fieldUserEmail.Caption);
+            fieldControlUserEmail.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserEmail, false, journalParametersContainer_.DocumentManager, true, fieldUserEmail.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserEmail);
 
             BELLERIA.BLL.Fields.FieldString fieldUserPassword = null;
             fieldUserPassword = new BELLERIA.BLL.Fields.FieldString("UserPassword", string.Empty);
             fieldUserPassword.Caption = resources.GetString("fieldControlUserPassword.FieldCaption");
             fieldUserPassword.ParentRow = null;
-            fieldControlUserPassword.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserPassword, false, journalParametersContainer_.DocumentManager, true, fieldUserPassword.Caption);
+            fieldControlUserPassword.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserPassword, false, journalParametersContainer_.DocumentManager, true, fieldUserPassword.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserPassword);
 
             BELLERIA.BLL.Fields.FieldString fieldUserFirstName = null;
             fieldUserFirstName = new BELLERIA.BLL.Fields.FieldString("UserFirstName", string.Empty);
             fieldUserFirstName.Caption = resources.GetString("fieldControlUserFirstName.FieldCaption");
             fieldUserFirstName.ParentRow = null;
-            fieldControlUserFirstName.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserFirstName, false, journalParametersContainer_.DocumentManager, true, fieldUserFirstName.Caption);
+            fieldControlUserFirstName.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserFirstName, false, journalParametersContainer_.DocumentManager, true, fieldUserFirstName.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserFirstName);
 
             BELLERIA.BLL.Fields.FieldEnum fieldUserLastName = null;
@@ -180,21 +178,21 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
             fieldUserLastName.DataTable = dm.EnumeratorToDataTable("AggregationType", false);
             fieldUserLastName.Caption = resources.GetString("fieldControlUserLastName.FieldCaption");
             fieldUserLastName.ParentRow = null;
-            fieldControlUserLastName.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserLastName, false, journalParametersContainer_.DocumentManager, true, fieldUserLastName.Caption);
+            fieldControlUserLastName.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserLastName, false, journalParametersContainer_.DocumentManager, true, fieldUserLastName.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserLastName);
 
             BELLERIA.BLL.Fields.FieldString fieldUserGoogleAuthID = null;
             fieldUserGoogleAuthID = new BELLERIA.BLL.Fields.FieldString("UserGoogleAuthID", string.Empty);
             fieldUserGoogleAuthID.Caption = resources.GetString("fieldControlUserGoogleAuthID.FieldCaption");
             fieldUserGoogleAuthID.ParentRow = null;
-            fieldControlUserGoogleAuthID.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserGoogleAuthID, false, journalParametersContainer_.DocumentManager, true, fieldUserGoogleAuthID.Caption);
+            fieldControlUserGoogleAuthID.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserGoogleAuthID, false, journalParametersContainer_.DocumentManager, true, fieldUserGoogleAuthID.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserGoogleAuthID);
 
             BELLERIA.BLL.Fields.FieldString fieldUserLinkedinID = null;
             fieldUserLinkedinID = new BELLERIA.BLL.Fields.FieldString("UserLinkedinID", string.Empty);
             fieldUserLinkedinID.Caption = resources.GetString("fieldControlUserLinkedinID.FieldCaption");
             fieldUserLinkedinID.ParentRow = null;
-            fieldControlUserLinkedinID.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserLinkedinID, false, journalParametersContainer_.DocumentManager, true, fieldUserLinkedinID.Caption);
+            fieldControlUserLinkedinID.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserLinkedinID, false, journalParametersContainer_.DocumentManager, true, fieldUserLinkedinID.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserLinkedinID);
 
             BELLERIA.BLL.Fields.FieldRow fieldUserRole = null;
@@ -202,7 +200,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
             fieldUserRole = new BELLERIA.BLL.Fields.FieldRow("UserRole", Guid.Empty, dm, "UserRolesDict", string.Empty, null);
             fieldUserRole.Caption = resources.GetString("fieldControlUserRole.FieldCaption");
             fieldUserRole.ParentRow = null;
-            fieldControlUserRole.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserRole, false, journalParametersContainer_.DocumentManager, true, fieldUserRole.Caption);
+            fieldControlUserRole.ControlInit(journalParametersContainer_.GUIManager, null, fieldUserRole, false, journalParametersContainer_.DocumentManager, true, fieldUserRole.Caption, null, string.Empty, string.Empty);
             Field_controls.Add(fieldControlUserRole);
 
             // An empty name makes File.Exists false, so the designer layout stays as it is.

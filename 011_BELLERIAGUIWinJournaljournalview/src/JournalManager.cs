@@ -2,14 +2,12 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlRow;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Journal.journal_viewD_User__GENERATED;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 {
@@ -72,8 +70,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 {
                     JournalParametersContainer.CodeName = "journal_viewD_User__GENERATED_" + this.callerID_;
                     this.layoutHelper_ = null;
-                    this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
-                    this.layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
+                    this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
+                    this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
                     // The settings file paths must follow the new helpers, or layouts would still
                     // load from and save to the old caller's files.
                     this.journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -96,8 +94,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 
                 // Both helpers use the caller ID current at first read; a later CallerID change
                 // rebuilds them through the setter.
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
-                this.layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
+                this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_User__GENERATED_" + this.callerID_, "", "", this.manager_.SessionInfo.PathLayouts);
 
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 
@@ -274,8 +272,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
         protected BELLERIA.GUI.Win.IGUIManager guiManager_ = null;
         protected String documentType_ = String.Empty;
         protected String callerID_ = String.Empty;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
         /// <summary>

@@ -3,7 +3,6 @@ using System.Text;
 
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 using BELLERIA.GUI.Common.Types;
 
@@ -91,8 +90,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 
                     // Requires Manager to be set already, because the layout path is read from its
                     // session info. A null manager throws here.
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     // The file names are copied from the new helpers into the existing container,
                     // so both sides point at the same files after the caller ID changes.
@@ -122,8 +121,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 
                 // The layout helpers use the caller ID current at first access. If the caller ID
                 // is empty, the name ends in a bare "_".
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, @"journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED" + @"_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 // Header texts are looked up in the user control's resources, keyed by the journal
                 // prefix plus the column name plus ".HeaderText".
@@ -227,7 +226,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				}
 				
 				// Text and reference columns such as this one are added with ascending sort.
-				journalParametersContainer_.AddJournalColumn("Component", "Компонент", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Component", "Компонент", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -243,7 +242,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", "Версия исправленного  приложения", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", "Версия исправленного  приложения", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -259,7 +258,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("Notes", "Примечания (последовательность действий)", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Notes", "Примечания (последовательность действий)", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -275,7 +274,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", "Версия приложения", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", "Версия приложения", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -291,7 +290,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("BugCorrector", "Исправляющий", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("BugCorrector", "Исправляющий", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -307,7 +306,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("ImportanceRef", "Важность", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ImportanceRef", "Важность", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -325,7 +324,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				
 				// The number column alone sorts descending, so the newest numbers come first by
 				// default.
-				journalParametersContainer_.AddJournalColumn("BugNumber", "Номер", ColumnSortType.DESC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("BugNumber", "Номер", ColumnSortType.Desc, true, false, string.Empty);
 
 				
 				try
@@ -341,7 +340,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("BugReporterUser", "Сообщил", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("BugReporterUser", "Сообщил", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -357,7 +356,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("BugResolution", "Резолюция", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("BugResolution", "Резолюция", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -373,7 +372,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("ApplicationRef", "Приложение", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ApplicationRef", "Приложение", ColumnSortType.Asc, true, false, string.Empty);
 
 				
 				try
@@ -389,7 +388,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
 				{
 				}
 				
-				journalParametersContainer_.AddJournalColumn("Subject", "Название", ColumnSortType.ASC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Subject", "Название", ColumnSortType.Asc, true, false, string.Empty);
 
 
 				
@@ -468,12 +467,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
         /// <summary>
         /// Работа с раскладками журналов
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         /// <summary>
         /// Работа с раскладками журналов
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         #endregion
 

@@ -45,7 +45,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
       fieldName_ = string.Empty;
       checked_ = false;
       xmlValue_ = string.Empty;
-        environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.UNDEFINE;
+        environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
     }
   }
 }

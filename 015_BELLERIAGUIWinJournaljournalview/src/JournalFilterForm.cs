@@ -122,12 +122,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
     /// </summary>
     private void buttonOK_Click(object sender, EventArgs e)
     {
-      FDFilter filter = new FDFilter(FDFilterGroup_operand.And);
-      FDFilter filter2 = new FDFilter(FDFilterGroup_operand.Or);
+      FDFilter filter = new FDFilter(FDFilterGroup_operand.AND);
+      FDFilter filter2 = new FDFilter(FDFilterGroup_operand.OR);
 
       if (journalFilterUserControl1.fieldControlSequence.FilterChecked)
       {
-        filter.AddFilter(journalFilterUserControl1.fieldControlSequence.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlSequence.FieldValue.FieldValue);
+        filter.AddFilter(journalFilterUserControl1.fieldControlSequence.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlSequence.FieldValue.FieldValue);
       }
       if (journalFilterUserControl1.fieldControlTheTypeRef.FilterChecked)
       {
@@ -135,41 +135,41 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
         // with IsNull. Otherwise it compares RowID. Both act on the "<Name>_ID" column, e.g.
         // "TheTypeRef_ID" for a field named TheTypeRef.
         if (journalFilterUserControl1.fieldControlTheTypeRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlTheTypeRef.FieldValue.FieldValue.Equals(System.Guid.Empty))
-          filter.AddFilter(journalFilterUserControl1.fieldControlTheTypeRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull);
+          filter.AddFilter(journalFilterUserControl1.fieldControlTheTypeRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
         else
-          filter.AddFilter(journalFilterUserControl1.fieldControlTheTypeRef.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((FieldRow)journalFilterUserControl1.fieldControlTheTypeRef.FieldValue).RowID);
+          filter.AddFilter(journalFilterUserControl1.fieldControlTheTypeRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlTheTypeRef.FieldValue).RowID);
       }
       if (journalFilterUserControl1.fieldControlName.FilterChecked)
       {
         // Non-empty text filters with Like. Ticked but empty text filters with Equal "", so it
         // matches only empty values, not everything.
         if (journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0)
-          filter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.Like, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+          filter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
         else
-          filter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.Equal, string.Empty);
+          filter.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
       }
       if (journalFilterUserControl1.fieldControlDTByedAt.FilterChecked)
       {
         // Dates are matched with Equal against the exact stored value.
-        filter.AddFilter(journalFilterUserControl1.fieldControlDTByedAt.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlDTByedAt.FieldValue.FieldValue);
+        filter.AddFilter(journalFilterUserControl1.fieldControlDTByedAt.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlDTByedAt.FieldValue.FieldValue);
       }
       if (journalFilterUserControl1.fieldControlTheShopRef.FilterChecked)
       {
         if (journalFilterUserControl1.fieldControlTheShopRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlTheShopRef.FieldValue.FieldValue.Equals(System.Guid.Empty))
-          filter.AddFilter(journalFilterUserControl1.fieldControlTheShopRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull);
+          filter.AddFilter(journalFilterUserControl1.fieldControlTheShopRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
         else
-          filter.AddFilter(journalFilterUserControl1.fieldControlTheShopRef.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((FieldRow)journalFilterUserControl1.fieldControlTheShopRef.FieldValue).RowID);
+          filter.AddFilter(journalFilterUserControl1.fieldControlTheShopRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)journalFilterUserControl1.fieldControlTheShopRef.FieldValue).RowID);
       }
       if (journalFilterUserControl1.fieldControlShopInfoEx.FilterChecked)
       {
         if (journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.FieldValue.ToString().Length > 0)
-          filter.AddFilter(journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.Name, FDFilter_operand.Like, journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.FieldValue.ToString());
+          filter.AddFilter(journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.FieldValue.ToString());
         else
-          filter.AddFilter(journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.Name, FDFilter_operand.Equal, string.Empty);
+          filter.AddFilter(journalFilterUserControl1.fieldControlShopInfoEx.FieldValue.Name, FDFilter_operand.equal, string.Empty);
       }
       if (journalFilterUserControl1.fieldControlWarrantyEnd.FilterChecked)
       {
-        filter.AddFilter(journalFilterUserControl1.fieldControlWarrantyEnd.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlWarrantyEnd.FieldValue.FieldValue);
+        filter.AddFilter(journalFilterUserControl1.fieldControlWarrantyEnd.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlWarrantyEnd.FieldValue.FieldValue);
       }
 
       BELLERIA.IFDFilter fdFilter = new FDFilter();

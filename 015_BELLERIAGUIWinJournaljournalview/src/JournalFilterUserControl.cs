@@ -6,15 +6,13 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.GUI.Win.Common.CommonButtons;
+using static BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 {

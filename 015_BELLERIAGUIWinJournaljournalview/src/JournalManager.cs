@@ -1,4 +1,5 @@
 using System;
+using BELLERIA.BLL.Common;
 using System.Text;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -76,8 +77,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 					layoutHelper_ = null;
 					// Both helpers get the same key as the code name, so layout, extra-properties
 					// and filter-data files follow the new caller.
-					layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JOURNAL, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JOURNALFILTERDATA, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+					layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
 					journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 					journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -97,8 +98,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
                 
 				// The layout helpers are created before the container because its settings file
 				// names are taken from them.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JOURNAL, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JOURNALFILTERDATA, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, generateID_ + "_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 
 				ComponentResourceManager resources = new ComponentResourceManager(typeof(JournalUserControl));
 
@@ -144,7 +145,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				{}
 				// Purchase date sorts NORMALREVERSED, which gives the newest purchase first. The
 				// column key must match the AddViewColumn key below.
-				journalParametersContainer_.AddJournalColumn("DTByedAt", "Дата и время покупки", ColumnSortType.NORMALREVERSED, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("DTByedAt", "Дата и время покупки", ColumnSortType.Desc, true, false, string.Empty);
                 
 				try
 				{
@@ -157,7 +158,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				}
 				catch (Exception)
 				{}
-				journalParametersContainer_.AddJournalColumn("ShopInfoEx", "Магазин - дополнительно", ColumnSortType.NORMAL, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ShopInfoEx", "Магазин - дополнительно", ColumnSortType.Asc, true, false, string.Empty);
                 
 				try
 				{
@@ -171,7 +172,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				catch (Exception)
 				{}
 				// Sequence uses NUMERIC sorting, so 10 comes after 9 and not after 1.
-				journalParametersContainer_.AddJournalColumn("Sequence", "№", ColumnSortType.NUMERIC, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Sequence", "№", ColumnSortType.AsNumeric, true, false, string.Empty);
                 
 				try
 				{
@@ -184,7 +185,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				}
 				catch (Exception)
 				{}
-				journalParametersContainer_.AddJournalColumn("WarrantyEnd", "Оконачание гарантии", ColumnSortType.NORMALREVERSED, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("WarrantyEnd", "Оконачание гарантии", ColumnSortType.Desc, true, false, string.Empty);
                 
 				try
 				{
@@ -197,7 +198,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				}
 				catch (Exception)
 				{}
-				journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.NORMAL, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.Asc, true, false, string.Empty);
                 
 				try
 				{
@@ -210,7 +211,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				}
 				catch (Exception)
 				{}
-				journalParametersContainer_.AddJournalColumn("TheTypeRef", "Тип", ColumnSortType.NORMAL, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("TheTypeRef", "Тип", ColumnSortType.Asc, true, false, string.Empty);
                 
 				try
 				{
@@ -223,13 +224,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
 				}
 				catch (Exception)
 				{}
-				journalParametersContainer_.AddJournalColumn("TheShopRef", "Магазин", ColumnSortType.NORMAL, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("TheShopRef", "Магазин", ColumnSortType.Asc, true, false, string.Empty);
 
 				IFDFilter filterData = null;
 
 				// The only source is restricted to rows whose Document_StatusID equals this fixed
 				// GUID. The assignment keeps the created filter in filterData.
-				journalParametersContainer_.AddSource("viewVALNEMEX_GOODS", filterData = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filterData, "Document_StatusID", FDFilter_operand.EQUAL, new Guid("00494214-47e4-4ad2-8bf4-a821e15ea818")));
+				journalParametersContainer_.AddSource("viewVALNEMEX_GOODS", filterData = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filterData, "Document_StatusID", FDFilter_operand.equal, new Guid("00494214-47e4-4ad2-8bf4-a821e15ea818")));
 				// Each journal column key maps to the view field of the same name in
 				// viewVALNEMEX_GOODS. A key with no mapping here has no data source.
 				journalParametersContainer_.AddViewColumn("DTByedAt", "viewVALNEMEX_GOODS", "DTByedAt");

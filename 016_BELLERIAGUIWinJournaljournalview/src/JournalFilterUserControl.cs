@@ -10,15 +10,11 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.Interfaces;
 
-using Resources = BELLERIA.Resources.Library.Resources;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
 {

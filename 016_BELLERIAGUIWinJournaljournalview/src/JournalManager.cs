@@ -54,8 +54,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                     // another.
                     JournalParametersContainer.CodeName = "journal_viewQ_Document_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ftJournal, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ftJournalFilter, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The file names are copied from the freshly built helpers. Otherwise the
                     // container would keep the previous caller's paths.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -82,11 +82,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                     return journalParametersContainer_;
 
                 // FILTER CONTAINER OPERATIONS ///////////////////////////////////////////////////
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ftJournal, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ftJournalFilter, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewQ_Document_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 // ///////////////////////////////////////////////////////////////////////////// //
 
-                System.ComponentModel.ComponentResourceManager resManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewQ_Document.JournalUserControl));
+                System.ComponentModel.ComponentResourceManager resManager = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
                 string Question = string.Empty;
 
                 Question = "Q_Document";
@@ -148,7 +148,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 }
                 // Only CreatedDT is sorted descending (newest first). Number is sorted ascending
                 // as a secondary order, and the rest are unsorted.
-                journalParametersContainer_.AddJournalColumn("CreatedDT", "Создан", ColumnSortType.cstDESC, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedDT", "Создан", ColumnSortType.Desc, true, false, string.Empty);
                 try
                 {
                     strHeader = resManager.GetString("journal_viewQ_Document_Number.HeaderText");
@@ -157,7 +157,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("Number", "№", ColumnSortType.cstASC, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Number", "№", ColumnSortType.Asc, true, false, string.Empty);
                 try
                 {
                     strHeader = resManager.GetString("journal_viewQ_Document_Name.HeaderText");
@@ -166,7 +166,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("Name", "Наименование", ColumnSortType.cstNULL, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Name", "Наименование", ColumnSortType.None, true, false, string.Empty);
                 try
                 {
                     strHeader = resManager.GetString("journal_viewQ_Document_CreatedBy.HeaderText");
@@ -175,7 +175,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.cstNULL, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreatedBy", "Создал", ColumnSortType.None, true, false, string.Empty);
                 try
                 {
                     strHeader = resManager.GetString("journal_viewQ_Document_URL.HeaderText");
@@ -184,7 +184,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("URL", "URL", ColumnSortType.cstNULL, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("URL", "URL", ColumnSortType.None, true, false, string.Empty);
                 try
                 {
                     strHeader = resManager.GetString("journal_viewQ_Document_MainProject.HeaderText");
@@ -194,7 +194,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 {
 
                 }
-                journalParametersContainer_.AddJournalColumn("MainProject", "Основной проект", ColumnSortType.cstNULL, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("MainProject", "Основной проект", ColumnSortType.None, true, false, string.Empty);
 
                 // A null filter adds the source with no fixed restriction on its rows.
                 BELLERIA.IFDFilter filter_temp = null;
@@ -212,7 +212,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
 
                 // The filter form is set up against the finished container, so it is created only
                 // after all columns and the source are registered.
-                Journal.journal_viewQ_Document.JournalFilter filter3 = new JournalFilter();
+                Journal.JournalFilter filter3 = new JournalFilter();
                 filter3.Init(journalParametersContainer_); 
                 journalParametersContainer_.FilterForm = filter3;
 
@@ -235,8 +235,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
 
         protected string callerID_ = string.Empty;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
@@ -286,7 +286,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 if (manager_ == null || guiManager_ == null)
                     return null;
 
-                BELLERIA.GUI.Win.Journal.journal_viewQ_Document.JournalForm JForm = new JournalForm();
+                BELLERIA.GUI.Win.Journal.JournalForm JForm = new JournalForm();
                 JForm.Init(this);
                 return JForm; 
             }
@@ -299,7 +299,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 if (manager_ == null || guiManager_ == null)
                     return null;
 
-                BELLERIA.GUI.Win.Journal.journal_viewQ_Document.JournalUserControl JCtrl = new JournalUserControl();
+                BELLERIA.GUI.Win.Journal.JournalUserControl JCtrl = new JournalUserControl();
                 // Uses BLLJournalManager, which is null until JournalParametersContainer has been
                 // read at least once.
                 JCtrl.Init(this, BLLJournalManager);
@@ -325,7 +325,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 if (manager_ == null || guiManager_ == null)
                     return null;
 
-                BELLERIA.GUI.Win.Journal.journal_viewQ_Document.JournalFilterForm JFForm = new JournalFilterForm();
+                BELLERIA.GUI.Win.Journal.JournalFilterForm JFForm = new JournalFilterForm();
                 // Reading JournalParametersContainer here also builds it on first use.
                 JFForm.Init(JournalParametersContainer);
                 return JFForm;

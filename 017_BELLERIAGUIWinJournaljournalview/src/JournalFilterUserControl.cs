@@ -16,12 +16,10 @@ using BELLERIA.GUI.Common.Types;
 
 
 using BELLERIA.Resources;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Project_DOCS
 {

@@ -41,7 +41,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
                     // The layout helpers are recreated so that the settings, extra-properties and
                     // filter-data file names follow the new caller id. For example, caller "X"
                     // gives files keyed by "journal_viewSoftTaskMain_Vrabote_GENERATED_X".
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalData, "journal_viewSoftTaskMain_Vrabote_GENERATED_" + callerID_,
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Vrabote_GENERATED_" + callerID_,
                         string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 
@@ -66,7 +66,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
 
                 // Uses manager_.SessionInfo.PathLayouts, so the manager must be set before the
                 // first read.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalData, "journal_viewSoftTaskMain_Vrabote_GENERATED_" + callerID_,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Vrabote_GENERATED_" + callerID_,
                     string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 
@@ -236,7 +236,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
                 // The source filter admits only rows whose Document_StatusID equals this fixed
                 // GUID. It is applied inside AddSource, so it holds for every view of this
                 // journal.
-                journalParametersContainer_.AddSource("viewSoftTaskMain", filterViewSoftTaskMain = FilterHelper.CreateSimpleFilter(filterViewSoftTaskMain, "Document_StatusID", FDFilter_operand.Equal, new Guid("9e1bb010-395b-4a66-a89d-6a59abfe84eb")));
+                journalParametersContainer_.AddSource("viewSoftTaskMain", filterViewSoftTaskMain = FilterHelper.CreateSimpleFilter(filterViewSoftTaskMain, "Document_StatusID", FDFilter_operand.equal, new Guid("9e1bb010-395b-4a66-a89d-6a59abfe84eb")));
                 // Each journal column is mapped to the column of the same name in
                 // viewSoftTaskMain. The first argument must match a name given to AddJournalColumn
                 // above.

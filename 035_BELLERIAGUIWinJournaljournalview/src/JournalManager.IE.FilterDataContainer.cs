@@ -350,7 +350,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
                 fieldName_ = string.Empty;
                 checked_ = false;
                 xmlValue_ = string.Empty;
-                environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.NONE;
+                environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }
     }
 }

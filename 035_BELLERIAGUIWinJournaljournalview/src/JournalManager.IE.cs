@@ -51,11 +51,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 					// Grid and Filter helpers share the same code name, so layout and filter
 					// settings files stay paired per caller.
 					layoutHelper_ = new
-						BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Grid,
+						BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
 														"journal_viewD_Idea__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 					layoutHelper_FilterData_ = new
-						BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Filter,
+						BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
 							"journal_viewD_Idea__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -82,10 +82,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
 
                 //Init layoutHelper_
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Grid, "journal_viewD_Idea__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, "journal_viewD_Idea__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				
 				//Init	layoutHelper_FilterData_ 
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Filter, "journal_viewD_Idea__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Idea__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 				System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 	
@@ -209,8 +209,8 @@ journalParametersContainer_.FilterForm = journalFilterForm;
 		/// <summary>
 		/// helper used to manage layout
 		/// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;	
 		#endregion

@@ -55,7 +55,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
           // The layout helpers are rebuilt so their file names follow the new caller ID; the three
           // settings file paths below are then taken from them again.
           layoutHelper_ = new LayoutHelper(
-            LayoutHelper.LayoutTypeEnum.JournalUC,             
+            LayoutHelper.LayoutTypeEnum.Journal,             
             "journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATED_" + callerID_,
             string.Empty, string.Empty,
             manager_.SessionInfo.PathLayouts);
@@ -89,7 +89,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         // The file names depend on callerID_ at this moment; if it is still empty, the names end
         // with a bare trailing underscore until CallerID is set.
         layoutHelper_ = new LayoutHelper(
-          LayoutHelper.LayoutTypeEnum.JournalUC,             
+          LayoutHelper.LayoutTypeEnum.Journal,             
           "journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATED_" + callerID_,
           string.Empty, string.Empty,
           manager_.SessionInfo.PathLayouts);
@@ -101,7 +101,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
           manager_.SessionInfo.PathLayouts);
 
         ComponentResourceManager resources = 
-          new ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATED.JournalUserControl));
+          new ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
 
         // Entry name the container is created against; it is fixed for this journal.
         string entryName = string.Empty;
@@ -146,7 +146,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugNumber",                   //Field Name
           @"Номер",                   //Column Name
-          ColumnSortType.IntegerAsc,                   //Sort Type
+          ColumnSortType.AsNumeric,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -165,7 +165,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugCorrector",                   //Field Name
           @"Исправляющий",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -184,7 +184,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugDateOpen",                   //Field Name
           @"Дата создания",                   //Column Name
-          ColumnSortType.DateTimeAsc,                   //Sort Type
+          ColumnSortType.AsDate,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -203,7 +203,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"Component",                   //Field Name
           @"Компонент",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -222,7 +222,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"ApplicationCorrectVersion",                   //Field Name
           @"Версия исправленного  приложения",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -241,7 +241,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugResolution",                   //Field Name
           @"Резолюция",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -260,7 +260,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"ImportanceRef",                   //Field Name
           @"Важность",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -279,7 +279,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"ApplicationErrorVersion",                   //Field Name
           @"Версия приложения",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -298,7 +298,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugReporterUser",                   //Field Name
           @"Сообщил",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -317,7 +317,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugFixDate",                   //Field Name
           @"Дата исправления",                   //Column Name
-          ColumnSortType.DateTimeAsc,                   //Sort Type
+          ColumnSortType.AsDate,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -336,7 +336,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"BugDateDetection",                   //Field Name
           @"Дата обнаружения",                   //Column Name
-          ColumnSortType.DateTimeAsc,                   //Sort Type
+          ColumnSortType.AsDate,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -355,7 +355,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"Notes",                   //Field Name
           @"Примечания (последовательность действий)",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -374,7 +374,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"ApplicationRef",                   //Field Name
           @"Приложение",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -393,7 +393,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
         journalParametersContainer_.AddJournalColumn(
           @"Subject",                   //Field Name
           @"Название",                   //Column Name
-          ColumnSortType.StringAsc,                   //Sort Type
+          ColumnSortType.AsString,                   //Sort Type
           true,                                  //Visible
           false,                                  //Read only
                                                 //Stored function
@@ -649,7 +649,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATE
     {
       get
       {
-        return Resources.ResourceManager;
+        return Properties.Resources.ResourceManager;
       }
     }
     #endregion Methods

@@ -18,8 +18,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
         protected string documentType_ = string.Empty;
         protected string callerID_ = string.Empty;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
@@ -71,8 +71,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                 {
                     JournalParametersContainer.CodeName = "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_;
                     layoutHelper_ = null;
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                     journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
                     journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -89,10 +89,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     return journalParametersContainer_;
                 // Layout file names come from the code name with the current callerID_ suffix and
                 // the session's layout path.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
-                ComponentResourceManager resources = new ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED.JournalUserControl));
+                ComponentResourceManager resources = new ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
                 string caption = String.Empty;
                 caption = "SoftTask";
 
@@ -132,7 +132,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                 catch { }
                 // The creation date and the deadline sort newest first. Sequence and Weight use
                 // NoneAsc, and the text and flag columns use NameAsc.
-                journalParametersContainer_.AddJournalColumn("DateOfCreation", @"Дата", BELLERIA.BLL.ColumnSortType.DateDescending, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("DateOfCreation", @"Дата", BELLERIA.BLL.ColumnSortType.Desc, true, false, String.Empty);
 
                 //Журнал Creator
                 try
@@ -144,7 +144,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Creator", @"Инициатор", BELLERIA.BLL.ColumnSortType.NameAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Creator", @"Инициатор", BELLERIA.BLL.ColumnSortType.Asc, true, false, String.Empty);
 
                 //Журнал Name
                 try
@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Name", @"Кратко", BELLERIA.BLL.ColumnSortType.NameAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Name", @"Кратко", BELLERIA.BLL.ColumnSortType.Asc, true, false, String.Empty);
 
                 //Журнал Sequence
                 try
@@ -168,7 +168,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Sequence", @"N", BELLERIA.BLL.ColumnSortType.NoneAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Sequence", @"N", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //Журнал IsImportant
                 try
@@ -180,7 +180,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("IsImportant", @"Важно", BELLERIA.BLL.ColumnSortType.NameAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsImportant", @"Важно", BELLERIA.BLL.ColumnSortType.Asc, true, false, String.Empty);
 
                 //Журнал IsQuick
                 try
@@ -192,7 +192,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("IsQuick", @"Срочно", BELLERIA.BLL.ColumnSortType.NameAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("IsQuick", @"Срочно", BELLERIA.BLL.ColumnSortType.Asc, true, false, String.Empty);
 
                 //Журнал Responsible
                 try
@@ -204,7 +204,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Responsible", @"Ответственный", BELLERIA.BLL.ColumnSortType.NameAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Responsible", @"Ответственный", BELLERIA.BLL.ColumnSortType.Asc, true, false, String.Empty);
 
                 //Журнал Performer
                 try
@@ -216,7 +216,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Performer", @"Исполнитель", BELLERIA.BLL.ColumnSortType.NameAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Performer", @"Исполнитель", BELLERIA.BLL.ColumnSortType.Asc, true, false, String.Empty);
 
                 //Журнал DateOfEnd
                 try
@@ -228,7 +228,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("DateOfEnd", @"Нужно выполнить к сроку", BELLERIA.BLL.ColumnSortType.DateDescending, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("DateOfEnd", @"Нужно выполнить к сроку", BELLERIA.BLL.ColumnSortType.Desc, true, false, String.Empty);
 
                 //Журнал Weight
                 try
@@ -240,7 +240,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Weight", @"Оценка, в баллах", BELLERIA.BLL.ColumnSortType.NoneAsc, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("Weight", @"Оценка, в баллах", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 BELLERIA.IFDFilter filter1 = null;
 

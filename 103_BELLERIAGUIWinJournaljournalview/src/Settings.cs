@@ -305,7 +305,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
             fieldName_ = String.Empty;
             checked_ = false;
             xmlValue_ = String.Empty;
-            environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.NONE;
+            environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
         }
     }
 

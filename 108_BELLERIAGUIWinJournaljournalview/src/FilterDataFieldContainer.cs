@@ -47,7 +47,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
       this.fieldName_              = string.Empty;
       this.checked_                = false;
       this.xmlValue_               = string.Empty;
-      this.environmentVariable_    = EnvironmentHelper.EnvironmentVariableType.User;
+      this.environmentVariable_    = EnvironmentHelper.EnvironmentVariableType.CurrentUser;
     }
     //-------------------------------------------------------------------------------------------
   }//      public class FilterDataFieldContainer

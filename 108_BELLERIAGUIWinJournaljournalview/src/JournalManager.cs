@@ -8,10 +8,7 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.Common.IconManager;
-using BELLERIA.BLL.Common.Types;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Common;
 
 
@@ -81,7 +78,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
           this.JournalParametersContainer.CodeName = "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + this.callerID_;
           layoutHelper_ = null;
           layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
-          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
           // The three settings paths must be repointed to the new helpers. Otherwise the container
           // would keep reading and writing the previous caller's files.
           this.journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -105,7 +102,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         // This dereferences manager_.SessionInfo, so manager_ must be non-null before the first
         // access.
         layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
-        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFD_DEV_BUGLISTBugs__GENERATED_" + callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
         System.ComponentModel.ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
         string sectionId = string.Empty;
 
@@ -149,7 +146,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
          
         // Columns are registered in this order. The first argument is the key that AddViewColumn
         // refers to below.
-        journalParametersContainer_.AddJournalColumn("BugDateDetection", @"Дата обнаружения", ColumnSortType.UseSortingForward, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugDateDetection", @"Дата обнаружения", ColumnSortType.Asc, true, false, string.Empty);
         
         try
         {
@@ -161,7 +158,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", @"Версия исправленного  приложения", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", @"Версия исправленного  приложения", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -173,7 +170,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("BugDateOpen", @"Дата создания", ColumnSortType.UseSortingForward, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugDateOpen", @"Дата создания", ColumnSortType.Asc, true, false, string.Empty);
         
         try
         {
@@ -185,7 +182,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", @"Версия приложения", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", @"Версия приложения", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -197,7 +194,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("BugCorrector", @"Исправляющий", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugCorrector", @"Исправляющий", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -209,7 +206,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("BugReporterUser", @"Сообщил", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugReporterUser", @"Сообщил", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -221,7 +218,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("Component", @"Компонент", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("Component", @"Компонент", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -235,7 +232,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
          
         // Number is the only column set to sort backward; the dates sort forward and the text
         // columns sort both ways.
-        journalParametersContainer_.AddJournalColumn("BugNumber", @"Номер", ColumnSortType.UseSortingBackward, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugNumber", @"Номер", ColumnSortType.Desc, true, false, string.Empty);
         
         try
         {
@@ -247,7 +244,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("BugFixDate", @"Дата исправления", ColumnSortType.UseSortingForward, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugFixDate", @"Дата исправления", ColumnSortType.Asc, true, false, string.Empty);
         
         try
         {
@@ -259,7 +256,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("ImportanceRef", @"Важность", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ImportanceRef", @"Важность", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -271,7 +268,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("BugResolution", @"Резолюция", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("BugResolution", @"Резолюция", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -283,7 +280,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("Notes", @"Примечания (последовательность действий)", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("Notes", @"Примечания (последовательность действий)", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -295,7 +292,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("ApplicationRef", @"Приложение", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("ApplicationRef", @"Приложение", ColumnSortType.AsString, true, false, string.Empty);
         
         try
         {
@@ -307,7 +304,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
         }
         catch { }
          
-        journalParametersContainer_.AddJournalColumn("Subject", @"Название", ColumnSortType.AlphabeticBothWays, true, false, string.Empty);
+        journalParametersContainer_.AddJournalColumn("Subject", @"Название", ColumnSortType.AsString, true, false, string.Empty);
 
         // A null filter registers the view as a source with no fixed restriction.
         BELLERIA.IFDFilter journalFilter = null;

@@ -7,7 +7,7 @@ using System.Xml.Serialization;
 
 using FDGUIInterfaces = BELLERIA.GUI.Win;
 using FDCommonTypes = BELLERIA.GUI.Common.Types;
-using FDCommonLayoutHelper = BELLERIA.GUI.Win.Common.LayoutHelper;
+using FDCommonLayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 

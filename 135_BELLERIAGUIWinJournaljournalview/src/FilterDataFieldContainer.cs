@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 
 using FDGUIInterfaces = BELLERIA.GUI.Win;
 using FDCommonTypes = BELLERIA.GUI.Common.Types;
-using FDCommonLayoutHelper = BELLERIA.GUI.Win.Common.LayoutHelper;
+using FDCommonLayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 
@@ -55,7 +55,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
         fieldName_ = String.Empty;
         checked_ = false;
         xmlValue_ = String.Empty;
-        environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.NONE;
+        environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
     }
 
   }//public class FilterDataFieldContainer	

@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 
 using FDGUIInterfaces = BELLERIA.GUI.Win;
 using FDCommonTypes = BELLERIA.GUI.Common.Types;
-using FDCommonLayoutHelper = BELLERIA.GUI.Win.Common.LayoutHelper;
+using FDCommonLayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 
 
 
@@ -31,8 +31,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
 
       protected string callerID_ = String.Empty;
 
-      protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-      protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+      protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+      protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
       protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
       #endregion
@@ -70,9 +70,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               {
                   JournalParametersContainer.CodeName = "journal_viewD_Sprint__GENERATED" + "_" + callerID_;
                   layoutHelper_ = null;
-                  layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LAYOUT_DOCKJOURNALFORM, "journal_viewD_Sprint__GENERATED" + "_" + callerID_,
+                  layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint__GENERATED" + "_" + callerID_,
                         String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                  layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FILTER_DATA, "journal_viewD_Sprint__GENERATED" + "_" + callerID_,
+                  layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint__GENERATED" + "_" + callerID_,
                         String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                   // All three settings file names are refreshed together, so the grid layout and
                   // the saved filters come from the same caller's files.
@@ -94,10 +94,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               // swap its file names.
               if (journalParametersContainer_ != null) return journalParametersContainer_;
 
-              layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LAYOUT_DOCKJOURNALFORM, "journal_viewD_Sprint__GENERATED" + "_" + callerID_, 
+              layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint__GENERATED" + "_" + callerID_, 
                     String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
-              layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FILTER_DATA, "journal_viewD_Sprint__GENERATED" + "_" + callerID_,
+              layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint__GENERATED" + "_" + callerID_,
                     String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
               System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
@@ -148,7 +148,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               }
               // The first argument of each column is the key that AddViewColumn below maps to a
               // field of viewD_Sprint; keep the two in step when renaming.
-              journalParametersContainer_.AddJournalColumn("SprintName", "Sprint Name", BELLERIA.BLL.ColumnSortType.String, true, false, String.Empty);
+              journalParametersContainer_.AddJournalColumn("SprintName", "Sprint Name", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
                     
 
               try
@@ -162,7 +162,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               catch
               {
               }
-              journalParametersContainer_.AddJournalColumn("DeadlineDT", "Deadline", BELLERIA.BLL.ColumnSortType.Date, true, false, String.Empty);
+              journalParametersContainer_.AddJournalColumn("DeadlineDT", "Deadline", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
                     
 
               try
@@ -176,7 +176,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               catch
               {
               }
-              journalParametersContainer_.AddJournalColumn("ThemeRef", "Theme", BELLERIA.BLL.ColumnSortType.String, true, false, String.Empty);
+              journalParametersContainer_.AddJournalColumn("ThemeRef", "Theme", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
                     
 
               try
@@ -190,7 +190,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               catch
               {
               }
-              journalParametersContainer_.AddJournalColumn("StartDT", "Start Date", BELLERIA.BLL.ColumnSortType.Date, true, false, String.Empty);
+              journalParametersContainer_.AddJournalColumn("StartDT", "Start Date", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
                     
 
               try
@@ -204,7 +204,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               catch
               {
               }
-              journalParametersContainer_.AddJournalColumn("EndDT", "End Date", BELLERIA.BLL.ColumnSortType.Date, true, false, String.Empty);
+              journalParametersContainer_.AddJournalColumn("EndDT", "End Date", BELLERIA.BLL.ColumnSortType.AsDate, true, false, String.Empty);
                     
 
               try
@@ -218,7 +218,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
               catch
               {
               }
-              journalParametersContainer_.AddJournalColumn("OwnerRef", "Owner", BELLERIA.BLL.ColumnSortType.String, true, false, String.Empty);
+              journalParametersContainer_.AddJournalColumn("OwnerRef", "Owner", BELLERIA.BLL.ColumnSortType.AsString, true, false, String.Empty);
                     
                     
               BELLERIA.IFDFilter filterJournalSources = null;

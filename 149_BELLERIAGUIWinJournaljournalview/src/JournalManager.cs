@@ -57,8 +57,8 @@ namespace BELLERIA.GUI.Win.Journal.@journal_viewD_Account__GENERATED {
                     // New helpers are built for the new code name, so the three settings file
                     // paths below point to this caller's layout files rather than the previous
                     // caller's.
-                    layoutHelper_ = new Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.JOURNAL, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.JOURNAL_FILTERDATACONTAINER, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                     // The filter and filter-data files follow the same caller ID, so each caller
                     // keeps its own layout and filter settings.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -78,10 +78,10 @@ namespace BELLERIA.GUI.Win.Journal.@journal_viewD_Account__GENERATED {
                 if (journalParametersContainer_ != null) return journalParametersContainer_;
                 // ---------------------------------------
 
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                 // manager_ must be non-null here, because manager_.SessionInfo supplies the layout
                 // folder for both helpers.
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_FILTERDATACONTAINER, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Account__GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
                 // get resource manager
                 System.ComponentModel.ComponentResourceManager manager = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
@@ -182,8 +182,8 @@ namespace BELLERIA.GUI.Win.Journal.@journal_viewD_Account__GENERATED {
         protected String documentType_ = String.Empty;
         protected String callerID_ = String.Empty;
 
-        protected Common.LayoutHelper layoutHelper_ = null;
-        protected Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected IBLLJournalManager BLLJournalManager = null;
 

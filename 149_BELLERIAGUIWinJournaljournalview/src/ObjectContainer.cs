@@ -306,7 +306,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Account__GENERATED
             fieldName_ = String.Empty;
             checked_ = false;
             xmlValue_ = String.Empty;
-            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.NOTIMPLEMENTED;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }
         #endregion Constructors
     }

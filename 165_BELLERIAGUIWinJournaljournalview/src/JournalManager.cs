@@ -58,11 +58,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
                     layoutHelper_ = null;
                     layoutHelper_ =
                         new LayoutHelper
-                        (BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalLayout,
+                        (BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
                         "journal_viewD_Feature_FDraft_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     layoutHelper_FilterData_ =
                         new LayoutHelper
-                        (BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalLayoutFilterData,
+                        (BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
                         "journal_viewD_Feature_FDraft_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                    	// Keep these three paths in step with the layout helpers just rebuilt. The
                    	// filter file comes from layoutHelper_.FileNameExtraProperties, not from the
@@ -91,11 +91,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 				// later to a different value, its setter replaces them.
 				layoutHelper_ =
 					new LayoutHelper
-					(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalLayout,
+					(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
 					"journal_viewD_Feature_FDraft_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				layoutHelper_FilterData_ =
 					new LayoutHelper
-					(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalLayoutFilterData,
+					(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
 					"journal_viewD_Feature_FDraft_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 
@@ -149,7 +149,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 				// Each column key here is paired with a view column of the same key below. Date
 				// columns use sortDateTime and Estimation uses sortNum, so those sort by value
 				// rather than as text.
-				journalParametersContainer_.AddJournalColumn("FeatureName", "Feature name", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("FeatureName", "Feature name", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_ProductID_text = string.Empty;
 				try
@@ -159,7 +159,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_ProductID_text = "Product";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("ProductID", "Product", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ProductID", "Product", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_IsPublic_text = string.Empty;
 				try
@@ -169,7 +169,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_IsPublic_text = "Is Public";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("IsPublic", "Is Public", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("IsPublic", "Is Public", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_UserRef_text = string.Empty;
 				try
@@ -179,7 +179,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_UserRef_text = "Feature Owner";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("UserRef", "Feature Owner", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("UserRef", "Feature Owner", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_CreatedBy_text = string.Empty;
 				try
@@ -189,7 +189,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_CreatedBy_text = "Created By";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("CreatedBy", "Created By", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("CreatedBy", "Created By", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_CreatedDT_text = string.Empty;
 				try
@@ -199,7 +199,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_CreatedDT_text = "Created";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.sortDateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.AsDate, true, false, string.Empty);
 
 				string column_EditedByRef_text = string.Empty;
 				try
@@ -209,7 +209,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_EditedByRef_text = "Edited by";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("EditedByRef", "Edited by", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("EditedByRef", "Edited by", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_EditedDT_text = string.Empty;
 				try
@@ -219,7 +219,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_EditedDT_text = "Edited time";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.sortDateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.AsDate, true, false, string.Empty);
 
 				string column_ColorID_text = string.Empty;
 				try
@@ -229,7 +229,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_ColorID_text = "Color ID";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("ColorID", "Color ID", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ColorID", "Color ID", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_PriorityRef_text = string.Empty;
 				try
@@ -239,7 +239,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_PriorityRef_text = "Priority";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("PriorityRef", "Priority", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("PriorityRef", "Priority", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_Estimation_text = string.Empty;
 				try
@@ -249,7 +249,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_Estimation_text = "Estimation (Hours)";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.sortNum, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.AsNumeric, true, false, string.Empty);
 
 				string column_AssignetToRef_text = string.Empty;
 				try
@@ -259,7 +259,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_AssignetToRef_text = "Assigned To";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("AssignetToRef", "Assigned To", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("AssignetToRef", "Assigned To", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_SurveySent_text = string.Empty;
 				try
@@ -269,7 +269,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_SurveySent_text = "SurveySent";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("SurveySent", "SurveySent", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("SurveySent", "SurveySent", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_UXValidated_text = string.Empty;
 				try
@@ -279,7 +279,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_UXValidated_text = "UX Validated";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("UXValidated", "UX Validated", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("UXValidated", "UX Validated", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_UIReady_text = string.Empty;
 				try
@@ -289,7 +289,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_UIReady_text = "UI Ready";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("UIReady", "UI Ready", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("UIReady", "UI Ready", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_ReleaseNotes_text = string.Empty;
 				try
@@ -299,7 +299,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_ReleaseNotes_text = "Release Notes";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("ReleaseNotes", "Release Notes", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ReleaseNotes", "Release Notes", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_BlogPost_text = string.Empty;
 				try
@@ -309,7 +309,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_BlogPost_text = "Blog Post";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("BlogPost", "Blog Post", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("BlogPost", "Blog Post", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_DocumentationUpdated_text = string.Empty;
 				try
@@ -319,7 +319,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_DocumentationUpdated_text = "Documentation Updated";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("DocumentationUpdated", "Documentation Updated", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("DocumentationUpdated", "Documentation Updated", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_SalesTeamTraining_text = string.Empty;
 				try
@@ -329,7 +329,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_SalesTeamTraining_text = "Sales Team Training";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("SalesTeamTraining", "Sales Team Training", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("SalesTeamTraining", "Sales Team Training", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_WebinarScheduled_text = string.Empty;
 				try
@@ -339,7 +339,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_WebinarScheduled_text = "Webinar Scheduled";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("WebinarScheduled", "Webinar Scheduled", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("WebinarScheduled", "Webinar Scheduled", ColumnSortType.AsString, true, false, string.Empty);
 
 				string column_SocialMediaUpdateReady_text = string.Empty;
 				try
@@ -349,7 +349,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 						column_SocialMediaUpdateReady_text = "Social Media Update Ready";
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", ColumnSortType.sortText, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", ColumnSortType.AsString, true, false, string.Empty);
 
 
 
@@ -358,7 +358,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
 				// rows whose Document_StatusID equals this fixed Guid, and that is what limits the
 				// list to one status.
 				JournalParametersContainer.AddSource("viewD_Feature",
-					FilterHelper.CreateSimpleFilter(null, "Document_StatusID", FDFilter_operand.foEqual, new Guid("02316587-e7a2-4a92-8fcf-e1a49c857545")));
+					FilterHelper.CreateSimpleFilter(null, "Document_StatusID", FDFilter_operand.equal, new Guid("02316587-e7a2-4a92-8fcf-e1a49c857545")));
 				// The first argument must match a key given to AddJournalColumn, or the journal
 				// column has no data field. The second must match the source name passed to
 				// AddSource, and the third is the field name inside that view.

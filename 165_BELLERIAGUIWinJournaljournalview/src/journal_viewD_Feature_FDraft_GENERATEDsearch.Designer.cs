@@ -7,19 +7,18 @@ using System.Collections.Generic;
 using BELLERIA.Constants;
 
 using BELLERIA.BLL;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlRow;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.BLL.FieldStringLocalized;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using BELLERIA.BLL.Fields;
+using BELLERIA.BLL.Fields;
+using BELLERIA.BLL.Fields;
+using static BELLERIA.GUI.Win.Common.CommonButtons;
 
 using BELLERIA.BLL.Journal.journal_viewD_Feature_FDraft_GENERATED;
 
@@ -231,7 +230,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.evtNone;
+            environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
         }
 
     }

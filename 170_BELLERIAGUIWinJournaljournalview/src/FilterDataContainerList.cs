@@ -232,7 +232,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.Unknown;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }
     }
 }

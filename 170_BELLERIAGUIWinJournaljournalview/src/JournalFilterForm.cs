@@ -167,8 +167,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            var filter = new FDFilter(FDFilterGroup_operand.and);
-            var filter_or = new FDFilter(FDFilterGroup_operand.or);
+            var filter = new FDFilter(FDFilterGroup_operand.AND);
+            var filter_or = new FDFilter(FDFilterGroup_operand.OR);
 
 
             
@@ -178,7 +178,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             if (journalFilterUserControl1.fieldControlSubject.FilterChecked)
             {
                 if(journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue.ToString().Length > 0)
-                    filter.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, FDFilter_operand.like, (journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue).ToString());
+                    filter.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, FDFilter_operand.contains, (journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue).ToString());
                 else
                     filter.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, FDFilter_operand.equal, string.Empty);
             }
@@ -198,7 +198,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlBugReporterUser.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlBugReporterUser.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlBugReporterUser.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlBugReporterUser.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -213,7 +213,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlApplicationErrorVersion.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlApplicationErrorVersion.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlApplicationErrorVersion.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlApplicationErrorVersion.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -224,7 +224,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlImportanceRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlImportanceRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlImportanceRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlImportanceRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             if (journalFilterUserControl1.fieldControlNotes.FilterChecked)
             {
                 if(journalFilterUserControl1.fieldControlNotes.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlNotes.FieldValue.FieldValue.ToString().Length > 0)
-                    filter.AddFilter(journalFilterUserControl1.fieldControlNotes.FieldValue.Name, FDFilter_operand.like, (journalFilterUserControl1.fieldControlNotes.FieldValue.FieldValue).ToString());
+                    filter.AddFilter(journalFilterUserControl1.fieldControlNotes.FieldValue.Name, FDFilter_operand.contains, (journalFilterUserControl1.fieldControlNotes.FieldValue.FieldValue).ToString());
                 else
                     filter.AddFilter(journalFilterUserControl1.fieldControlNotes.FieldValue.Name, FDFilter_operand.equal, string.Empty);
             }
@@ -242,7 +242,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlBugCorrector.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlBugCorrector.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlBugCorrector.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlBugCorrector.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -253,7 +253,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlApplicationCorrectVersion.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlApplicationCorrectVersion.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlApplicationCorrectVersion.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlApplicationCorrectVersion.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -264,7 +264,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlBugResolution.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlBugResolution.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlBugResolution.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlBugResolution.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -275,7 +275,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlComponent.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlComponent.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlComponent.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlComponent.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -292,7 +292,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 if (journalFilterUserControl1.fieldControlApplicationRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlApplicationRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(journalFilterUserControl1.fieldControlApplicationRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.nullValue, null);
+                    filter.AddFilter(journalFilterUserControl1.fieldControlApplicationRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -611,7 +611,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             // The list must hold at least one preset here.
             if (filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             keyComboBox1.SelectItemByTag(filterDataActive_);
 
             BackFilterToForm();

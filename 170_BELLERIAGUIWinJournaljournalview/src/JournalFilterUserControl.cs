@@ -136,7 +136,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlSubject.Caption);
+                                                                 field_fieldControlSubject.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlSubject);
             #endregion // fieldControlSubject
@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugDateOpen.Caption);
+                                                                 field_fieldControlBugDateOpen.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugDateOpen);
             #endregion // fieldControlBugDateOpen
@@ -170,7 +170,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugNumber.Caption);
+                                                                 field_fieldControlBugNumber.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugNumber);
             #endregion // fieldControlBugNumber
@@ -187,7 +187,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugReporterUser.Caption);
+                                                                 field_fieldControlBugReporterUser.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugReporterUser);
             #endregion // fieldControlBugReporterUser
@@ -204,7 +204,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugDateDetection.Caption);
+                                                                 field_fieldControlBugDateDetection.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugDateDetection);
             #endregion // fieldControlBugDateDetection
@@ -221,7 +221,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlApplicationErrorVersion.Caption);
+                                                                 field_fieldControlApplicationErrorVersion.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlApplicationErrorVersion);
             #endregion // fieldControlApplicationErrorVersion
@@ -238,7 +238,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlImportanceRef.Caption);
+                                                                 field_fieldControlImportanceRef.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlImportanceRef);
             #endregion // fieldControlImportanceRef
@@ -255,7 +255,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlNotes.Caption);
+                                                                 field_fieldControlNotes.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlNotes);
             #endregion // fieldControlNotes
@@ -272,7 +272,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugCorrector.Caption);
+                                                                 field_fieldControlBugCorrector.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugCorrector);
             #endregion // fieldControlBugCorrector
@@ -289,7 +289,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlApplicationCorrectVersion.Caption);
+                                                                 field_fieldControlApplicationCorrectVersion.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlApplicationCorrectVersion);
             #endregion // fieldControlApplicationCorrectVersion
@@ -306,7 +306,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugResolution.Caption);
+                                                                 field_fieldControlBugResolution.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugResolution);
             #endregion // fieldControlBugResolution
@@ -323,7 +323,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlComponent.Caption);
+                                                                 field_fieldControlComponent.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlComponent);
             #endregion // fieldControlComponent
@@ -340,7 +340,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlBugFixDate.Caption);
+                                                                 field_fieldControlBugFixDate.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlBugFixDate);
             #endregion // fieldControlBugFixDate
@@ -357,7 +357,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                                                                  false,
                                                                  journalParametersContainer_.DocumentManager,
                                                                  true,
-                                                                 field_fieldControlApplicationRef.Caption);
+                                                                 field_fieldControlApplicationRef.Caption, null, string.Empty, string.Empty);
 
             Field_controls.Add(fieldControlApplicationRef);
             #endregion // fieldControlApplicationRef

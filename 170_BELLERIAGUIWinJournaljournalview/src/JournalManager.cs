@@ -1,10 +1,10 @@
 using System;
+using BELLERIA.BLL.Common;
 using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Journal;
@@ -79,7 +79,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                     // filter settings.
                     layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFD_DEV_BUGLISTBugs_New_GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
     
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewFD_DEV_BUGLISTBugs_New_GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFD_DEV_BUGLISTBugs_New_GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                     // The container keeps only file names, so they are copied again whenever the
                     // helpers are rebuilt; otherwise it would still point at the previous caller's
                     // files.
@@ -104,7 +104,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 
                 // Создание хелпера для сохранения файла настроек
                 layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFD_DEV_BUGLISTBugs_New_GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewFD_DEV_BUGLISTBugs_New_GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFD_DEV_BUGLISTBugs_New_GENERATED" + "_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
     
                 ComponentResourceManager resources = new ComponentResourceManager(typeof(JournalUserControl));
 
@@ -154,7 +154,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		{ }
  // Columns are added with the literal Russian caption, not headerText, so the localized lookup
  // above does not change what this call receives.
- journalParametersContainer_.AddJournalColumn("ImportanceRef", "Важность", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("ImportanceRef", "Важность", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugFixDate.HeaderText");
@@ -166,7 +166,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		catch
 		{ }
  // Date columns use SortedDate, so they sort by date value rather than as text.
- journalParametersContainer_.AddJournalColumn("BugFixDate", "Дата исправления", ColumnSortType.SortedDate, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugFixDate", "Дата исправления", ColumnSortType.AsDate, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugResolution.HeaderText");
@@ -177,7 +177,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("BugResolution", "Резолюция", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugResolution", "Резолюция", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_ApplicationCorrectVersion.HeaderText");
@@ -188,7 +188,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", "Версия исправленного  приложения", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", "Версия исправленного  приложения", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugNumber.HeaderText");
@@ -200,7 +200,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		catch
 		{ }
  // The bug number is sorted as an integer, so 10 comes after 9 instead of after 1.
- journalParametersContainer_.AddJournalColumn("BugNumber", "Номер", ColumnSortType.SortedInt, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugNumber", "Номер", ColumnSortType.AsNumeric, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_Notes.HeaderText");
@@ -211,7 +211,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("Notes", "Примечания (последовательность действий)", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("Notes", "Примечания (последовательность действий)", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugCorrector.HeaderText");
@@ -222,7 +222,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("BugCorrector", "Исправляющий", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugCorrector", "Исправляющий", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugReporterUser.HeaderText");
@@ -233,7 +233,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("BugReporterUser", "Сообщил", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugReporterUser", "Сообщил", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugDateDetection.HeaderText");
@@ -244,7 +244,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("BugDateDetection", "Дата обнаружения", ColumnSortType.SortedDate, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugDateDetection", "Дата обнаружения", ColumnSortType.AsDate, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_ApplicationErrorVersion.HeaderText");
@@ -255,7 +255,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", "Версия приложения", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", "Версия приложения", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_BugDateOpen.HeaderText");
@@ -266,7 +266,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("BugDateOpen", "Дата создания", ColumnSortType.SortedDate, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("BugDateOpen", "Дата создания", ColumnSortType.AsDate, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_Component.HeaderText");
@@ -277,7 +277,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("Component", "Компонент", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("Component", "Компонент", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_ApplicationRef.HeaderText");
@@ -288,7 +288,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("ApplicationRef", "Приложение", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("ApplicationRef", "Приложение", ColumnSortType.None, true, false, String.Empty) 	;	
 		try
 		{
 			headerText = resources.GetString("journal_viewFD_DEV_BUGLISTBugs_New_GENERATED_Subject.HeaderText");
@@ -299,7 +299,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
 		}
 		catch
 		{ }
- journalParametersContainer_.AddJournalColumn("Subject", "Название", ColumnSortType.NotSorted, true, false, String.Empty) 	;	
+ journalParametersContainer_.AddJournalColumn("Subject", "Название", ColumnSortType.None, true, false, String.Empty) 	;	
                 // The source is registered with a null filter.
                 IFDFilter iFDFilter = null;
                 // The source name must match the one used by every AddViewColumn call below.

@@ -97,8 +97,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            BELLERIA.BLL.Common.FDFilter filter = new BELLERIA.BLL.Common.FDFilter(FDFilterGroup_operand.and);
-            BELLERIA.BLL.Common.FDFilter filterExternalFilters = new BELLERIA.BLL.Common.FDFilter(FDFilterGroup_operand.or);
+            BELLERIA.BLL.Common.FDFilter filter = new BELLERIA.BLL.Common.FDFilter(FDFilterGroup_operand.AND);
+            BELLERIA.BLL.Common.FDFilter filterExternalFilters = new BELLERIA.BLL.Common.FDFilter(FDFilterGroup_operand.OR);
 
             if (this.journalFilterUserControl1.fieldControlSequence.FilterChecked)
             {
@@ -117,7 +117,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                 // compared for equality.
                 if (this.journalFilterUserControl1.fieldControlCreator.FieldValue.FieldValue == null || this.journalFilterUserControl1.fieldControlCreator.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(this.journalFilterUserControl1.fieldControlCreator.FieldValue.Name + "_ID", FDFilter_operand.null_value, null);
+                    filter.AddFilter(this.journalFilterUserControl1.fieldControlCreator.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -130,7 +130,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                 // empty string, not NULL.
                 if (this.journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null && this.journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0)
                 {
-                    filter.AddFilter(this.journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.ilike, this.journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+                    filter.AddFilter(this.journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains, this.journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
 
                 }
                 else
@@ -142,7 +142,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
             {
                 if (this.journalFilterUserControl1.fieldControlResponsible.FieldValue.FieldValue == null || this.journalFilterUserControl1.fieldControlResponsible.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(this.journalFilterUserControl1.fieldControlResponsible.FieldValue.Name + "_ID", FDFilter_operand.null_value, null);
+                    filter.AddFilter(this.journalFilterUserControl1.fieldControlResponsible.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
             {
                 if (this.journalFilterUserControl1.fieldControlPerformer.FieldValue.FieldValue == null || this.journalFilterUserControl1.fieldControlPerformer.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
-                    filter.AddFilter(this.journalFilterUserControl1.fieldControlPerformer.FieldValue.Name + "_ID", FDFilter_operand.null_value, null);
+                    filter.AddFilter(this.journalFilterUserControl1.fieldControlPerformer.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 }
                 else
                 {
@@ -451,7 +451,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
             if (this.filterDataActive_ == null)
                 this.filterDataActive_ = this.filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(ckeys, null);
+            keyComboBox1.Init(ckeys);
             keyComboBox1.SelectItemByTag(filterDataActive_);
             BackFilterToForm();
             // When the restored preset was active, the filter is applied at once so the journal

@@ -8,7 +8,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using BELLERIA.BLL.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED;
 using System.ComponentModel;
 using BELLERIA.GUI.Common.Types;
@@ -71,7 +70,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                     JournalParametersContainer.CodeName = "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_;
                     layoutHelper_ = null;
                     layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The three file names are taken again from the new helpers, so the container
                     // points at the files of the new ID and not the previous one.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -98,7 +97,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                 // Uses callerID_ as it is at the time of the first read. Needs manager_ to be
                 // non-null.
                 layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Zakrita_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 System.ComponentModel.ComponentResourceManager resources = new ComponentResourceManager(typeof(JournalUserControl));
                 string s = string.Empty;
@@ -137,7 +136,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                 catch { }
                 // Columns are registered in this order. The key, the header and the sort type come
                 // from these literals.
-                journalParametersContainer_.AddJournalColumn(@"Performer", @"Исполнитель", ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"Performer", @"Исполнитель", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -146,7 +145,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Кратко";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"Name", @"Кратко", ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"Name", @"Кратко", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -157,7 +156,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                 catch { }
                 // Weight and Sequence sort as numbers. The two date columns sort as DateTime, and
                 // the rest sort as strings.
-                journalParametersContainer_.AddJournalColumn(@"Weight", @"Оценка, в баллах", ColumnSortType.Double, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"Weight", @"Оценка, в баллах", ColumnSortType.AsNumeric, true, false, string.Empty);
 
                 try
                 {
@@ -166,7 +165,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"N";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"Sequence", @"N", ColumnSortType.Double, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"Sequence", @"N", ColumnSortType.AsNumeric, true, false, string.Empty);
 
                 try
                 {
@@ -175,7 +174,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Ответственный";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"Responsible", @"Ответственный", ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"Responsible", @"Ответственный", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -184,7 +183,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Важно";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"IsImportant", @"Важно", ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"IsImportant", @"Важно", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -193,7 +192,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Инициатор";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"Creator", @"Инициатор", ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"Creator", @"Инициатор", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -202,7 +201,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Срочно";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"IsQuick", @"Срочно", ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"IsQuick", @"Срочно", ColumnSortType.AsString, true, false, string.Empty);
 
                 try
                 {
@@ -211,7 +210,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Дата";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"DateOfCreation", @"Дата", ColumnSortType.DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"DateOfCreation", @"Дата", ColumnSortType.AsDate, true, false, string.Empty);
 
                 try
                 {
@@ -220,13 +219,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                         temp = @"Нужно выполнить к сроку";
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn(@"DateOfEnd", @"Нужно выполнить к сроку", ColumnSortType.DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn(@"DateOfEnd", @"Нужно выполнить к сроку", ColumnSortType.AsDate, true, false, string.Empty);
 
                 IFDFilter filter = null;
                 // The only source is viewSoftTaskMain. Its rows are limited to those whose
                 // Document_StatusID equals this fixed ID.
                 journalParametersContainer_.AddSource("viewSoftTaskMain",
-                filter = FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.eq,
+                filter = FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", FDFilter_operand.equal,
                     new System.Guid("09f6b1b7-f022-48f4-a4e6-a3130bf9a358")));
 
                 // Each journal column added above is bound here to the field of the same name in
@@ -277,8 +276,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
         /// </summary>    
         protected string callerID_ = string.Empty;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
@@ -411,7 +410,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
             {
                 // Returns the project's Properties resources, not the JournalUserControl resources
                 // used for the column headers.
-                return Resources.ResourceManager;
+                return Properties.Resources.ResourceManager;
             }
         }
         #endregion

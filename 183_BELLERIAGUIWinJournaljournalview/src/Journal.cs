@@ -375,7 +375,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.Unknown;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }
         #endregion
     }

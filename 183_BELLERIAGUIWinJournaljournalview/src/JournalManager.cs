@@ -1,4 +1,5 @@
 using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED
@@ -125,7 +126,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                     // the suffix is empty and the name ends in "_".
                     layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    System.ComponentModel.ComponentResourceManager ResourceClassInstance = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalUserControl));
+                    System.ComponentModel.ComponentResourceManager ResourceClassInstance = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
                     string customGeneratedID = string.Empty;
                     customGeneratedID = "FD_DEV_BUG_LIST";
                     // The container is keyed by "FD_DEV_BUG_LIST", not by the journal code name.
@@ -162,7 +163,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Исправляющий";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("BugCorrector", "Исправляющий", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugCorrector", "Исправляющий", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "ApplicationErrorVersion.HeaderText");
@@ -170,7 +171,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Версия приложения";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", "Версия приложения", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("ApplicationErrorVersion", "Версия приложения", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "BugDateDetection.HeaderText");
@@ -180,7 +181,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                     catch { }
                     // Date columns use ColumnSortType.Date and the bug number uses Number; all
                     // other columns sort as Unknown.
-                    journalParametersContainer_.AddJournalColumn("BugDateDetection", "Дата обнаружения", BELLERIA.BLL.ColumnSortType.Date, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugDateDetection", "Дата обнаружения", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "Notes.HeaderText");
@@ -188,7 +189,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Примечания (последовательность действий)";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("Notes", "Примечания (последовательность действий)", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("Notes", "Примечания (последовательность действий)", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "ImportanceRef.HeaderText");
@@ -196,7 +197,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Важность";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("ImportanceRef", "Важность", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("ImportanceRef", "Важность", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "BugFixDate.HeaderText");
@@ -204,7 +205,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Дата исправления";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("BugFixDate", "Дата исправления", BELLERIA.BLL.ColumnSortType.Date, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugFixDate", "Дата исправления", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "BugResolution.HeaderText");
@@ -212,7 +213,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Резолюция";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("BugResolution", "Резолюция", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugResolution", "Резолюция", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "BugReporterUser.HeaderText");
@@ -220,7 +221,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Сообщил";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("BugReporterUser", "Сообщил", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugReporterUser", "Сообщил", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "BugNumber.HeaderText");
@@ -228,7 +229,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Номер";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("BugNumber", "Номер", BELLERIA.BLL.ColumnSortType.Number, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugNumber", "Номер", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "ApplicationCorrectVersion.HeaderText");
@@ -236,7 +237,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Версия исправленного  приложения";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", "Версия исправленного  приложения", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("ApplicationCorrectVersion", "Версия исправленного  приложения", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "Component.HeaderText");
@@ -244,7 +245,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Компонент";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("Component", "Компонент", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("Component", "Компонент", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "BugDateOpen.HeaderText");
@@ -252,7 +253,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Дата создания";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("BugDateOpen", "Дата создания", BELLERIA.BLL.ColumnSortType.Date, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("BugDateOpen", "Дата создания", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "ApplicationRef.HeaderText");
@@ -260,7 +261,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Приложение";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("ApplicationRef", "Приложение", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("ApplicationRef", "Приложение", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     try
                     {
                         LocalizedColumnName = ResourceClassInstance.GetString("journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED" + "_" + "Subject.HeaderText");
@@ -268,7 +269,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                             LocalizedColumnName = "Название";
                     }
                     catch { }
-                    journalParametersContainer_.AddJournalColumn("Subject", "Название", BELLERIA.BLL.ColumnSortType.Unknown, true, false, string.Empty);
+                    journalParametersContainer_.AddJournalColumn("Subject", "Название", BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     // The source is registered with no filter, so every row of the view is loaded
                     // until the user applies one.
                     BELLERIA.IFDFilter filter;
@@ -354,7 +355,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
             {
                 // A new form is created on every read, so callers own and dispose the instance.
                 if (manager_ == null || guiManager_ == null) return null;
-                BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalForm frm = new BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalForm();
+                BELLERIA.GUI.Win.Journal.JournalForm frm = new BELLERIA.GUI.Win.Journal.JournalForm();
                 frm.Init(this);
                 return frm;
             }
@@ -365,7 +366,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
             get
             {
                 if (manager_ == null || guiManager_ == null) return null;
-                BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalUserControl uc = new BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalUserControl();
+                BELLERIA.GUI.Win.Journal.JournalUserControl uc = new BELLERIA.GUI.Win.Journal.JournalUserControl();
                 uc.Init(this);
                 return uc;
             }
@@ -387,7 +388,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
             get
             {
                 if (manager_ == null || guiManager_ == null) return null;
-                BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalFilterForm frm = new BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalFilterForm();
+                BELLERIA.GUI.Win.Journal.JournalFilterForm frm = new BELLERIA.GUI.Win.Journal.JournalFilterForm();
                 // Reading JournalParametersContainer here may trigger the first build of the
                 // container.
                 frm.Init(JournalParametersContainer);
@@ -400,7 +401,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
             get
             {
                 if (manager_ == null || guiManager_ == null) return null;
-                BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalFilterUserControl uc = new BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED.JournalFilterUserControl();
+                BELLERIA.GUI.Win.Journal.JournalFilterUserControl uc = new BELLERIA.GUI.Win.Journal.JournalFilterUserControl();
                 uc.Init(JournalParametersContainer);
                 return uc;
             }

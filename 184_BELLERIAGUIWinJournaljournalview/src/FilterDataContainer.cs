@@ -222,7 +222,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
 			fieldName_ = string.Empty;
 			checked_ = false;
 			xmlValue_ = string.Empty;
-			environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.UNDEFINED;
+			environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
 		}
 	}
 }

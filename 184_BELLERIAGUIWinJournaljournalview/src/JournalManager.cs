@@ -37,11 +37,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
         /// <summary>
         /// Менеджер по обработке разметки
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         /// <summary>
         /// Менеджер по обработке разметки для свойств фильтра.
         /// </summary>
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
         #endregion Поля класса
 
         #region Публичные свойства
@@ -111,8 +111,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     JournalParametersContainer.CodeName = "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_;
                     layoutHelper_ = null;
                     // Needs manager_ with SessionInfo set; a null manager_ throws here.
-                    layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_FILTERDATA, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     // The container's settings paths come from the fresh helpers, so they point at
                     // the files for the new caller.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -135,8 +135,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     return journalParametersContainer_;
                 // Reads manager_.SessionInfo, so Manager must be set before the first read of this
                 // property, or of CallerID, which reads it.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JOURNAL_FILTERDATA, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Ready_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                 var resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
                 string _headerText = string.Empty;
                 _headerText = "SoftTask";
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                 // Each column name given here is paired with a view field through the first
                 // argument of AddViewColumn below. Renaming a column means renaming it in both
                 // places.
-                journalParametersContainer_.AddJournalColumn("DateOfCreation", "Дата", BELLERIA.BLL.ColumnSortType.STDataTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("DateOfCreation", "Дата", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_Name.HeaderText");
@@ -191,7 +191,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Name", "Кратко", BELLERIA.BLL.ColumnSortType.STText, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Name", "Кратко", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_Creator.HeaderText");
@@ -201,7 +201,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Creator", "Инициатор", BELLERIA.BLL.ColumnSortType.STText, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Creator", "Инициатор", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_Responsible.HeaderText");
@@ -211,7 +211,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Responsible", "Ответственный", BELLERIA.BLL.ColumnSortType.STText, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Responsible", "Ответственный", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_DateOfEnd.HeaderText");
@@ -221,7 +221,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("DateOfEnd", "Нужно выполнить к сроку", BELLERIA.BLL.ColumnSortType.STDataTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("DateOfEnd", "Нужно выполнить к сроку", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_Sequence.HeaderText");
@@ -231,7 +231,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Sequence", "N", BELLERIA.BLL.ColumnSortType.STNumericString, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Sequence", "N", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_Performer.HeaderText");
@@ -241,7 +241,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Performer", "Исполнитель", BELLERIA.BLL.ColumnSortType.STText, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Performer", "Исполнитель", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_IsQuick.HeaderText");
@@ -251,7 +251,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("IsQuick", "Срочно", BELLERIA.BLL.ColumnSortType.STText, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsQuick", "Срочно", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_Weight.HeaderText");
@@ -261,7 +261,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("Weight", "Оценка, в баллах", BELLERIA.BLL.ColumnSortType.STNumericString, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Weight", "Оценка, в баллах", BELLERIA.BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
                 try
                 {
                     localResourceText = resources.GetString("journal_viewSoftTaskMain_Ready_GENERATED_IsImportant.HeaderText");
@@ -271,11 +271,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
                     }
                 }
                 catch { }
-                journalParametersContainer_.AddJournalColumn("IsImportant", "Важно", BELLERIA.BLL.ColumnSortType.STText, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("IsImportant", "Важно", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
                 // The source is restricted to rows whose Document_StatusID equals the fixed Guid.
                 // Changing it changes which documents the journal lists.
                 BELLERIA.IFDFilter statusFilter = null;
-                ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewSoftTaskMain", statusFilter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(statusFilter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.Equals, (object)new Guid("64f8993c-5630-43df-9da1-59f8494417e4")));
+                ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewSoftTaskMain", statusFilter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(statusFilter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, (object)new Guid("64f8993c-5630-43df-9da1-59f8494417e4")));
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("DateOfCreation", "viewSoftTaskMain", "DateOfCreation");
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("Name", "viewSoftTaskMain", "Name");
                 ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("Creator", "viewSoftTaskMain", "Creator");

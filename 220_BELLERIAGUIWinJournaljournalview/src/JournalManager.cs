@@ -69,10 +69,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 					layoutHelper_ = null;
 					// The layout helpers are tied to the caller ID, so they are recreated here and
 					// the settings file names are pointed at the new files.
-					layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.View
+					layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal
 														   , "journal_viewD_Feature_FInWork_GENERATED_" + callerID_, string.Empty, string.Empty,
 														   manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
+					layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
 														   "journal_viewD_Feature_FInWork_GENERATED_" + callerID_, string.Empty, string.Empty,
 														   manager_.SessionInfo.PathLayouts);
 					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
@@ -95,10 +95,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 				{
 					// These helpers use the callerID_ current at this moment; a later CallerID
 					// change rebuilds them in the setter.
-					layoutHelper_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.View
+					layoutHelper_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.Journal
 														   , "journal_viewD_Feature_FInWork_GENERATED_" + callerID_, string.Empty, string.Empty,
 														   manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
+					layoutHelper_FilterData_ = new BLL.Common.LayoutHelper(BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
 														   "journal_viewD_Feature_FInWork_GENERATED_" + callerID_, string.Empty, string.Empty,
 														   manager_.SessionInfo.PathLayouts);
 					// Header texts are looked up in the user control's resources under "<code
@@ -140,7 +140,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Feature name"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FeatureName", "Feature name", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("FeatureName", "Feature name", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля FeatureName */
 
 					/* { Параметры для поля ProductID */
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Product"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ProductID", "Product", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ProductID", "Product", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля ProductID */
 
 					/* { Параметры для поля IsPublic */
@@ -162,7 +162,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Is Public"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsPublic", "Is Public", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("IsPublic", "Is Public", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля IsPublic */
 
 					/* { Параметры для поля UserRef */
@@ -173,7 +173,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Feature Owner"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("UserRef", "Feature Owner", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("UserRef", "Feature Owner", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля UserRef */
 
 					/* { Параметры для поля CreatedBy */
@@ -184,7 +184,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Created By"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", "Created By", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", "Created By", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля CreatedBy */
 
 					/* { Параметры для поля CreatedDT */
@@ -195,7 +195,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Created"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", "Created", BLL.ColumnSortType.DateTime, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", "Created", BLL.ColumnSortType.AsDate, true, false, string.Empty);
 					/* } Параметры для поля CreatedDT */
 
 					/* { Параметры для поля EditedByRef */
@@ -206,7 +206,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Edited by"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EditedByRef", "Edited by", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EditedByRef", "Edited by", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля EditedByRef */
 
 					/* { Параметры для поля EditedDT */
@@ -217,7 +217,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Edited time"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EditedDT", "Edited time", BLL.ColumnSortType.DateTime, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EditedDT", "Edited time", BLL.ColumnSortType.AsDate, true, false, string.Empty);
 					/* } Параметры для поля EditedDT */
 
 					/* { Параметры для поля ColorID */
@@ -228,7 +228,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Color ID"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ColorID", "Color ID", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ColorID", "Color ID", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля ColorID */
 
 					/* { Параметры для поля PriorityRef */
@@ -239,7 +239,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Priority"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PriorityRef", "Priority", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("PriorityRef", "Priority", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля PriorityRef */
 
 					/* { Параметры для поля Estimation */
@@ -250,7 +250,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Estimation (Hours)"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Estimation", "Estimation (Hours)", BLL.ColumnSortType.Real, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Estimation", "Estimation (Hours)", BLL.ColumnSortType.AsNumeric, true, false, string.Empty);
 					/* } Параметры для поля Estimation */
 
 					/* { Параметры для поля AssignetToRef */
@@ -261,7 +261,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Assigned To"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("AssignetToRef", "Assigned To", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("AssignetToRef", "Assigned To", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля AssignetToRef */
 
 					/* { Параметры для поля SurveySent */
@@ -272,7 +272,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "SurveySent"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SurveySent", "SurveySent", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SurveySent", "SurveySent", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля SurveySent */
 
 					/* { Параметры для поля UXValidated */
@@ -283,7 +283,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "UX Validated"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("UXValidated", "UX Validated", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("UXValidated", "UX Validated", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля UXValidated */
 
 					/* { Параметры для поля UIReady */
@@ -294,7 +294,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "UI Ready"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("UIReady", "UI Ready", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("UIReady", "UI Ready", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля UIReady */
 
 					/* { Параметры для поля ReleaseNotes */
@@ -305,7 +305,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Release Notes"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReleaseNotes", "Release Notes", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ReleaseNotes", "Release Notes", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля ReleaseNotes */
 
 					/* { Параметры для поля BlogPost */
@@ -316,7 +316,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Blog Post"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("BlogPost", "Blog Post", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("BlogPost", "Blog Post", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля BlogPost */
 
 					/* { Параметры для поля DocumentationUpdated */
@@ -327,7 +327,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Documentation Updated"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DocumentationUpdated", "Documentation Updated", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DocumentationUpdated", "Documentation Updated", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля DocumentationUpdated */
 
 					/* { Параметры для поля SalesTeamTraining */
@@ -338,7 +338,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Sales Team Training"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SalesTeamTraining", "Sales Team Training", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SalesTeamTraining", "Sales Team Training", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля SalesTeamTraining */
 
 					/* { Параметры для поля WebinarScheduled */
@@ -349,7 +349,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Webinar Scheduled"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WebinarScheduled", "Webinar Scheduled", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("WebinarScheduled", "Webinar Scheduled", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля WebinarScheduled */
 
 					/* { Параметры для поля SocialMediaUpdateReady */
@@ -360,13 +360,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 						if( string.IsNullOrWhiteSpace( resString ) ) { resString = "Social Media Update Ready"; } // На еслучай если ф-ция GetString вернула null или string.Empty то дефолтный заголовок колонки
 					}
 					catch { }
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", BLL.ColumnSortType.String, true, false, string.Empty);
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", BLL.ColumnSortType.AsString, true, false, string.Empty);
 					/* } Параметры для поля SocialMediaUpdateReady */
 
 
 					/* View sources */
 					BELLERIA.IFDFilter sourceFilter = null;
-					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewD_Feature", sourceFilter = BLL.Common.FilterHelper.CreateSimpleFilter( sourceFilter, "Document_StatusID", BLL.FDFilter_operand.EQ, new Guid( "3c150eb8-d838-4528-b075-f2e23fdf20c4" )));
+					((BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewD_Feature", sourceFilter = BLL.Common.FilterHelper.CreateSimpleFilter( sourceFilter, "Document_StatusID", BLL.FDFilter_operand.equal, new Guid( "3c150eb8-d838-4528-b075-f2e23fdf20c4" )));
 					/* View sources */
 
 					/* View columns */
@@ -412,8 +412,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 		protected GUI.Win.IGUIManager guiManager_ = null;
 		protected string documentType_ = string.Empty;
 		protected string callerID_ = string.Empty;
-		protected GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-		protected GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+		protected BLL.Common.LayoutHelper layoutHelper_ = null;
+		protected BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 		///
 		/// храним менеджер отдельно, чтобы не кастить при каждом обращении
 		///
@@ -454,7 +454,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
 			get
 			{
 				if( manager_ == null || guiManager_ == null ) return null;
-				JournalForm frm = new JournalForm();
+				Journal.JournalForm frm = new Journal.JournalForm();
 				frm.Init( this );
 				return frm;
 			}

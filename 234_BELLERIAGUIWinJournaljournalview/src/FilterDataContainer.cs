@@ -157,7 +157,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 			fieldName_ = string.Empty;
 			checked_ = false;
 			xmlValue_ = string.Empty;
-			environmentVariable_ = BLL.Common.EnvironmentHelper.EnvironmentVariableType.evtNONE;
+			environmentVariable_ = BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
 		}
 	}
 }

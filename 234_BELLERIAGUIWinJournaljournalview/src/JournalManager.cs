@@ -32,14 +32,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
               				  {
                                     ((BELLERIA.BLL.IFDBLLJournalParametersContainer)JournalParametersContainer).CodeName = "journal_viewD_Sprint_Decline_GENERATED_" + callerID_;
                                    layoutHelper_ = null;
-          		                  layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                	                                                 BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.lhtLayout,
+          		                  layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                	                                                 BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal,
 															"journal_viewD_Sprint_Decline_GENERATED_" + callerID_, 
 															string.Empty,
 															 string.Empty, manager_.SessionInfo.PathLayouts);
 
-                                    layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                           BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.lhtLayoutFilterData,
+                                    layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(
+                           BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData,
 														"journal_viewD_Sprint_Decline_GENERATED_" + callerID_, 
 														 string.Empty,
 														 string.Empty, manager_.SessionInfo.PathLayouts);
@@ -60,9 +60,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 					return journalParametersContainer_;
 				}
 
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.lhtLayout, "journal_viewD_Sprint_Decline_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint_Decline_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
-									layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.lhtLayoutFilterData, "journal_viewD_Sprint_Decline_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+									layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint_Decline_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				
 				System.ComponentModel.ComponentResourceManager rm = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 				string pname = string.Empty;
@@ -105,7 +105,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 				{
 				}
 				
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SprintName", "Sprint Name", BELLERIA.BLL.ColumnSortType.cstStr, true, false, string.Empty);
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("SprintName", "Sprint Name", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				
 												try
 				{
@@ -119,7 +119,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 				{
 				}
 				
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DeadlineDT", "Deadline", BELLERIA.BLL.ColumnSortType.cstDateTime, true, false, string.Empty);
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("DeadlineDT", "Deadline", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
 				
 												try
 				{
@@ -133,7 +133,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 				{
 				}
 				
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ThemeRef", "Theme", BELLERIA.BLL.ColumnSortType.cstStr, true, false, string.Empty);
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("ThemeRef", "Theme", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				
 												try
 				{
@@ -147,7 +147,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 				{
 				}
 				
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("StartDT", "Start Date", BELLERIA.BLL.ColumnSortType.cstDateTime, true, false, string.Empty);
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("StartDT", "Start Date", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
 				
 												try
 				{
@@ -161,7 +161,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 				{
 				}
 				
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EndDT", "End Date", BELLERIA.BLL.ColumnSortType.cstDateTime, true, false, string.Empty);
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EndDT", "End Date", BELLERIA.BLL.ColumnSortType.AsDate, true, false, string.Empty);
 				
 												try
 				{
@@ -175,10 +175,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 				{
 				}
 				
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("OwnerRef", "Owner", BELLERIA.BLL.ColumnSortType.cstStr, true, false, string.Empty);
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("OwnerRef", "Owner", BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				
 												BELLERIA.IFDFilter filter = null;
-				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewD_Sprint", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.foEqual, new System.Guid("b31311fc-0786-42c5-8c32-6da2f18d6c20")));
+				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddSource("viewD_Sprint", filter = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filter, "Document_StatusID", BELLERIA.BLL.FDFilter_operand.equal, new System.Guid("b31311fc-0786-42c5-8c32-6da2f18d6c20")));
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("SprintName", "viewD_Sprint", "SprintName");
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("DeadlineDT", "viewD_Sprint", "DeadlineDT");
 				((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddViewColumn("ThemeRef", "viewD_Sprint", "ThemeRef");
@@ -200,8 +200,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 		protected BELLERIA.GUI.Win.IGUIManager guiManager_ = null;
 		protected string documentType_ = string.Empty;
 		protected string callerID_ = string.Empty;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
 
 		public JournalManager(BELLERIA.BLL.IDocumentManager manager, BELLERIA.GUI.Win.IGUIManager guiManager)

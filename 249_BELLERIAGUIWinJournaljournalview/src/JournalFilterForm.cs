@@ -171,8 +171,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
         /// </summary>
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            FDFilter andFG = new FDFilter(FDFilterGroup_operand.and);
-            FDFilter orFG = new FDFilter(FDFilterGroup_operand.or);
+            FDFilter andFG = new FDFilter(FDFilterGroup_operand.AND);
+            FDFilter orFG = new FDFilter(FDFilterGroup_operand.OR);
 
             #region FeatureName
 
@@ -181,9 +181,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
                 // Text fields match by substring when text is entered. An empty entry asks for
                 // records whose value equals the empty string.
                 if (journalFilterUserControl1.fieldControlFeatureName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlFeatureName.FieldValue.FieldValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlFeatureName.FieldValue.Name, FDFilter_operand.Contains_PartialValue, journalFilterUserControl1.fieldControlFeatureName.FieldValue.FieldValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlFeatureName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlFeatureName.FieldValue.FieldValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlFeatureName.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlFeatureName.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion FeatureName
@@ -196,9 +196,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
                 // X is matched as X_ID. An empty or Guid.Empty choice becomes an IsNull condition;
                 // otherwise the chosen DocumentID must match.
                 if (journalFilterUserControl1.fieldControlProductID.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlProductID.FieldValue.FieldValue.Equals(System.Guid.Empty))
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlProductID.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlProductID.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlProductID.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((GalbeTec)(journalFilterUserControl1.fieldControlProductID.FieldValue)).DocumentID);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlProductID.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)(journalFilterUserControl1.fieldControlProductID.FieldValue)).DocumentID);
             }
 
             #endregion ProductID
@@ -210,9 +210,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
                 // Fields of this kind compare their displayed text, so the condition depends on
                 // the wording shown. An empty display matches only empty values.
                 if (journalFilterUserControl1.fieldControlIsPublic.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlIsPublic.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlIsPublic.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlIsPublic.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsPublic.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlIsPublic.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlIsPublic.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion IsPublic
@@ -222,9 +222,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlUserRef.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlUserRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlUserRef.FieldValue.FieldValue.Equals(System.Guid.Empty))
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlUserRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlUserRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlUserRef.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((GalbeTec)(journalFilterUserControl1.fieldControlUserRef.FieldValue)).DocumentID);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlUserRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)(journalFilterUserControl1.fieldControlUserRef.FieldValue)).DocumentID);
             }
 
             #endregion UserRef
@@ -234,9 +234,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlCreatedBy.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlCreatedBy.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlCreatedBy.FieldValue.FieldValue.Equals(System.Guid.Empty))
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((GalbeTec)(journalFilterUserControl1.fieldControlCreatedBy.FieldValue)).DocumentID);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)(journalFilterUserControl1.fieldControlCreatedBy.FieldValue)).DocumentID);
             }
 
             #endregion CreatedBy
@@ -247,7 +247,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             {
                 // Dates are compared with Equal on the raw value, without the empty-value branch
                 // the other fields have.
-                andFG.AddFilter(journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
+                andFG.AddFilter(journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
             }
 
             #endregion CreatedDT
@@ -257,9 +257,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlEditedByRef.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlEditedByRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlEditedByRef.FieldValue.FieldValue.Equals(System.Guid.Empty))
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlEditedByRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlEditedByRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlEditedByRef.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((GalbeTec)(journalFilterUserControl1.fieldControlEditedByRef.FieldValue)).DocumentID);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlEditedByRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)(journalFilterUserControl1.fieldControlEditedByRef.FieldValue)).DocumentID);
             }
 
             #endregion EditedByRef
@@ -268,7 +268,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
 
             if (journalFilterUserControl1.fieldControlEditedDT.FilterChecked)
             {
-                andFG.AddFilter(journalFilterUserControl1.fieldControlEditedDT.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlEditedDT.FieldValue.FieldValue);
+                andFG.AddFilter(journalFilterUserControl1.fieldControlEditedDT.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlEditedDT.FieldValue.FieldValue);
             }
 
             #endregion EditedDT
@@ -277,9 +277,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlColorID.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlColorID.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlColorID.FieldValue.FieldValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlColorID.FieldValue.Name, FDFilter_operand.Contains_PartialValue, journalFilterUserControl1.fieldControlColorID.FieldValue.FieldValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlColorID.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlColorID.FieldValue.FieldValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlColorID.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlColorID.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion ColorID
@@ -290,9 +290,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             {
                 // Priority is a row reference, so it matches on RowID rather than DocumentID.
                 if (journalFilterUserControl1.fieldControlPriorityRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlPriorityRef.FieldValue.FieldValue.Equals(System.Guid.Empty))
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((FieldRow)(journalFilterUserControl1.fieldControlPriorityRef.FieldValue)).RowID);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((FieldRow)(journalFilterUserControl1.fieldControlPriorityRef.FieldValue)).RowID);
             }
 
             #endregion
@@ -301,7 +301,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlEstimation.FilterChecked)
             {
                 // Compared with Equal on the raw value, with no empty-value branch.
-                andFG.AddFilter(journalFilterUserControl1.fieldControlEstimation.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlEstimation.FieldValue.FieldValue);
+                andFG.AddFilter(journalFilterUserControl1.fieldControlEstimation.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlEstimation.FieldValue.FieldValue);
             }
             #endregion Estimation
             #region AssignetToRef
@@ -309,9 +309,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlAssignetToRef.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlAssignetToRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlAssignetToRef.FieldValue.FieldValue.Equals(System.Guid.Empty))
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlAssignetToRef.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlAssignetToRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null);
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlAssignetToRef.FieldValue.Name + "_ID", FDFilter_operand.Equal, ((GalbeTec)(journalFilterUserControl1.fieldControlAssignetToRef.FieldValue)).DocumentID);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlAssignetToRef.FieldValue.Name + "_ID", FDFilter_operand.equal, ((GalbeTec)(journalFilterUserControl1.fieldControlAssignetToRef.FieldValue)).DocumentID);
             }
 
             #endregion AssignetToRef
@@ -321,9 +321,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlSurveySent.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlSurveySent.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlSurveySent.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlSurveySent.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlSurveySent.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlSurveySent.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlSurveySent.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlSurveySent.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion SurveySent
@@ -333,9 +333,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlUXValidated.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlUXValidated.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlUXValidated.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlUXValidated.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlUXValidated.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlUXValidated.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlUXValidated.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlUXValidated.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion UXValidated
@@ -345,9 +345,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlUIReady.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlUIReady.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlUIReady.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlUIReady.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlUIReady.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlUIReady.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlUIReady.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlUIReady.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion UIReady
@@ -357,9 +357,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlReleaseNotes.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlReleaseNotes.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion ReleaseNotes
@@ -369,9 +369,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlBlogPost.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlBlogPost.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlBlogPost.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlBlogPost.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlBlogPost.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlBlogPost.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlBlogPost.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlBlogPost.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion BlogPost
@@ -381,9 +381,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlDocumentationUpdated.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlDocumentationUpdated.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion DocumentationUpdated
@@ -393,9 +393,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlSalesTeamTraining.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlSalesTeamTraining.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion SalesTeamTraining
@@ -405,9 +405,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlWebinarScheduled.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlWebinarScheduled.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion WebinarScheduled
@@ -417,9 +417,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.ViewValue.ToString().Length > 0)
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.Name, FDFilter_operand.Equal, journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.ViewValue.ToString());
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.ViewValue.ToString());
                 else
-                    andFG.AddFilter(journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.Name, FDFilter_operand.Equal, String.Empty);
+                    andFG.AddFilter(journalFilterUserControl1.fieldControlSocialMediaUpdateReady.FieldValue.Name, FDFilter_operand.equal, String.Empty);
             }
 
             #endregion SocialMediaUpdateReady
@@ -782,7 +782,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
             
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             keyComboBox1.SelectItemByTag(filterDataActive_);
             BackFilterToForm();
             

@@ -85,8 +85,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
                     // filter-data file names carry the new caller. The three assignments below
                     // copy those names into the container, which would otherwise keep the files of
                     // the previous caller.
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalForm, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterDataJournalXMLData, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
                     journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
                     journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -107,8 +107,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FFail_GENERATED
 
                 // The helpers are built from the current callerID_. If no caller is set yet, the
                 // names end with a bare "_".
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalForm, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterDataJournalXMLData, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Feature_FFail_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 
@@ -156,7 +156,7 @@ state = "Feature";
 
              // The first argument is the column key. It must match the first argument of the
              // matching AddViewColumn call below, or the column has no data.
-             journalParametersContainer_.AddJournalColumn("FeatureName", "Feature name", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("FeatureName", "Feature name", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -165,7 +165,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("ProductID", "Product", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("ProductID", "Product", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -174,7 +174,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("IsPublic", "Is Public", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("IsPublic", "Is Public", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -183,7 +183,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("UserRef", "Feature Owner", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("UserRef", "Feature Owner", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -192,7 +192,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("CreatedBy", "Created By", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("CreatedBy", "Created By", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -201,7 +201,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.DateTime, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("CreatedDT", "Created", ColumnSortType.AsDate, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -210,7 +210,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("EditedByRef", "Edited by", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("EditedByRef", "Edited by", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -219,7 +219,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.DateTime, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("EditedDT", "Edited time", ColumnSortType.AsDate, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -228,7 +228,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("ColorID", "Color ID", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("ColorID", "Color ID", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -237,7 +237,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("PriorityRef", "Priority", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("PriorityRef", "Priority", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -248,7 +248,7 @@ state = "Feature";
 
              // Estimation sorts as Nominal, while CreatedDT and EditedDT sort as DateTime and all
              // the other columns sort alphabetically.
-             journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.Nominal, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", ColumnSortType.None, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -257,7 +257,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("AssignetToRef", "Assigned To", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("AssignetToRef", "Assigned To", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -266,7 +266,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("SurveySent", "SurveySent", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("SurveySent", "SurveySent", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -275,7 +275,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("UXValidated", "UX Validated", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("UXValidated", "UX Validated", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -284,7 +284,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("UIReady", "UI Ready", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("UIReady", "UI Ready", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -293,7 +293,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("ReleaseNotes", "Release Notes", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("ReleaseNotes", "Release Notes", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -302,7 +302,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("BlogPost", "Blog Post", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("BlogPost", "Blog Post", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -311,7 +311,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("DocumentationUpdated", "Documentation Updated", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("DocumentationUpdated", "Documentation Updated", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -320,7 +320,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("SalesTeamTraining", "Sales Team Training", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("SalesTeamTraining", "Sales Team Training", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -329,7 +329,7 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("WebinarScheduled", "Webinar Scheduled", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("WebinarScheduled", "Webinar Scheduled", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 try 
                 {
@@ -338,13 +338,13 @@ state = "Feature";
                          } 
                 catch {}
 
-             journalParametersContainer_.AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", ColumnSortType.Alphabetical, true, false, string.Empty);
+             journalParametersContainer_.AddJournalColumn("SocialMediaUpdateReady", "Social Media Update Ready", ColumnSortType.AsString, true, false, string.Empty);
 																				 
                 IFDFilter stateFilter = null;
 				// The only source is viewD_Feature, restricted by an AND condition on
 				// Document_StatusID equal to this fixed Guid. Only rows in that status reach the
 				// journal.
-				journalParametersContainer_.AddSource("viewD_Feature", stateFilter = FilterHelper.CreateSimpleFilter(stateFilter, "Document_StatusID", FDFilter_operand.fdAnd, new Guid("1ecb1ed0-cf14-42a5-9e84-f65ca4cba0df")));
+				journalParametersContainer_.AddSource("viewD_Feature", stateFilter = FilterHelper.CreateSimpleFilter(stateFilter, "Document_StatusID", FDFilter_operand.equal, new Guid("1ecb1ed0-cf14-42a5-9e84-f65ca4cba0df")));
 
 			// Each entry maps a journal column key to a field of the viewD_Feature source. Here
 			// key and field names are the same.
@@ -938,7 +938,7 @@ state = "Feature";
 			this.fieldName_ = string.Empty;
 			this.checked_ = false;
 			this.xmlValue_ = string.Empty;
-			this.environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.Unknown;
+			this.environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
 		}
 
 	} // FilterDataFieldContainer

@@ -1,4 +1,4 @@
-	using BELLERIA.BLL.Common.EnvironmentHelper;
+	using static BELLERIA.BLL.Common.EnvironmentHelper;
 	using System.Xml.Serialization;
 
 	namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document__GENERATED
@@ -67,7 +67,7 @@
 				fieldName_ = string.Empty;
 				checked_ = false;
 				xmlValue_ = string.Empty;
-				environmentVariable_ = EnvironmentVariableType.Invalid;
+				environmentVariable_ = EnvironmentVariableType.None;
 			}
 		}
 	}

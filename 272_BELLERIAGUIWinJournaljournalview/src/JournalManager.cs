@@ -1,9 +1,9 @@
 	using BELLERIA;
 	using BELLERIA.BLL;
-	using BELLERIA.BLL.Common.Types;
 	using BELLERIA.GUI.Common.Types;
 	using BELLERIA.GUI.Win;
 	using System;
+	using BELLERIA.BLL.Common;
 	using System.ComponentModel;
 	using System.Windows.Forms;
 	using System.Xml.Serialization;
@@ -74,8 +74,8 @@
 						// "Main" gives "journal_viewQ_Document__GENERATED_Main", which keeps each
 						// caller's layout and filter data apart. The helpers are recreated so the
 						// three settings paths below follow the new caller.
-						this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.UserLayout, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
-						this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.UserFilterData, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+						this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+						this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 						((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
 						((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 						((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterDataFile = this.layoutHelper_FilterData_.FileName;
@@ -98,8 +98,8 @@
 					{
 						// No null check on manager_ here; the getter throws if it is read before a
 						// manager is supplied.
-						this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.UserLayout, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
-						this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.UserFilterData, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+						this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
+						this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewQ_Document__GENERATED" + "_" + this.callerID_, string.Empty, string.Empty, this.manager_.SessionInfo.PathLayouts);
 						// Header texts are looked up in the resources of JournalUserControl, not
 						// in the project resources returned by JournalResourceManager.
 						System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
@@ -145,7 +145,7 @@
 						catch
 						{
 						}
-						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Name", columnName, ColumnSortType.String, true, false, string.Empty);
+						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Name", columnName, ColumnSortType.AsString, true, false, string.Empty);
 						try
 						{
 							// Number is registered with integer sorting, so 10 sorts after 9
@@ -159,7 +159,7 @@
 						catch
 						{
 						}
-						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Number", columnName, ColumnSortType.Integer, true, false, string.Empty);
+						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Number", columnName, ColumnSortType.AsNumeric, true, false, string.Empty);
 						try
 						{
 							columnName = resources.GetString("journal_viewQ_Document__GENERATED_CreatedBy.HeaderText");
@@ -171,7 +171,7 @@
 						catch
 						{
 						}
-						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", columnName, ColumnSortType.String, true, false, string.Empty);
+						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedBy", columnName, ColumnSortType.AsString, true, false, string.Empty);
 						try
 						{
 							// CreatedDT sorts as a date, not as its display text.
@@ -184,7 +184,7 @@
 						catch
 						{
 						}
-						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", columnName, ColumnSortType.Date, true, false, string.Empty);
+						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CreatedDT", columnName, ColumnSortType.AsDate, true, false, string.Empty);
 						try
 						{
 							columnName = resources.GetString("journal_viewQ_Document__GENERATED_URL.HeaderText");
@@ -196,7 +196,7 @@
 						catch
 						{
 						}
-						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("URL", columnName, ColumnSortType.String, true, false, string.Empty);
+						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("URL", columnName, ColumnSortType.AsString, true, false, string.Empty);
 						try
 						{
 							columnName = resources.GetString("journal_viewQ_Document__GENERATED_MainProject.HeaderText");
@@ -208,7 +208,7 @@
 						catch
 						{
 						}
-						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("MainProject", columnName, ColumnSortType.String, true, false, string.Empty);
+						((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("MainProject", columnName, ColumnSortType.AsString, true, false, string.Empty);
 						#endregion
 						#region SQL Sources
 						

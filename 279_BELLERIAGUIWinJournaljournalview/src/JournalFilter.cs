@@ -4,28 +4,24 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.BLL;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Journal;
-using BELLERIA.BLL.Common.EnvironmentHelper;
+using static BELLERIA.BLL.Common.EnvironmentHelper;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using static BELLERIA.GUI.Win.Common.CommonButtons;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Data.SqlClient;
 
 using WeifenLuo = System.Windows;    // for namespace WeifenLuo.WinFormsUI.Docking
 using BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED.Properties;
-using BELLERIA.BLL.FieldStringLocalized;
+using BELLERIA.BLL.Fields;
 using System.Xml.Serialization;
 using System.Diagnostics;
 using System.IO;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED;
 #region using Resource
 using BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm;
@@ -111,15 +110,15 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
     private void buttonOK_Click(object sender, EventArgs e)
     {
       #region Формируем условия выборки
-      BELLERIA.BLL.Common.FDFilter filters = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.and);
-      BELLERIA.BLL.Common.FDFilter filters_custom = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.or);
+      BELLERIA.BLL.Common.FDFilter filters = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.AND);
+      BELLERIA.BLL.Common.FDFilter filters_custom = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.OR);
 
       if (journalFilterUserControl1.fieldControlSprintName.FilterChecked)
       {
     // A blank name is matched with equality to the empty string rather than with like.
     if (journalFilterUserControl1.fieldControlSprintName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlSprintName.FieldValue.FieldValue.ToString().Length > 0)
     {
-      filters.AddFilter(journalFilterUserControl1.fieldControlSprintName.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.like, journalFilterUserControl1.fieldControlSprintName.FieldValue.FieldValue.ToString());
+      filters.AddFilter(journalFilterUserControl1.fieldControlSprintName.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.contains, journalFilterUserControl1.fieldControlSprintName.FieldValue.FieldValue.ToString());
     }
     else
     {
@@ -138,7 +137,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
       // "Theme_ID". A null or Guid.Empty choice is sent as equals_or_null with a null value.
       if (journalFilterUserControl1.fieldControlThemeRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlThemeRef.FieldValue.FieldValue.Equals(Guid.Empty))
       {
-        filters.AddFilter(journalFilterUserControl1.fieldControlThemeRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equals_or_null, null);
+        filters.AddFilter(journalFilterUserControl1.fieldControlThemeRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, null);
       }
       else
       {
@@ -162,7 +161,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
       {
       if (journalFilterUserControl1.fieldControlOwnerRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlOwnerRef.FieldValue.FieldValue.Equals(Guid.Empty))
       {
-        filters.AddFilter(journalFilterUserControl1.fieldControlOwnerRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equals_or_null, null);
+        filters.AddFilter(journalFilterUserControl1.fieldControlOwnerRef.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, null);
       }
       else
       {
@@ -402,7 +401,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
         // least one entry here, or the index throws.
         if (filterDataActive_ == null)
             filterDataActive_ = filterDataContainerList_.FilterList[0];
-        keyComboBox1.Init(filters_list,null);
+        keyComboBox1.Init(filters_list);
         keyComboBox1.SelectItemByTag(filterDataActive_);
         BackFilterToForm();
         // When the stored preset was active, it is applied right away through the OK path so the

@@ -4,29 +4,25 @@ using System.Windows.Forms;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.Constants;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Journal;
-using BELLERIA.BLL.Common.EnvironmentHelper;
+using static BELLERIA.BLL.Common.EnvironmentHelper;
 using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.Common.CommonButtons;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using BELLERIA.GUI.Win.Fields;
+using static BELLERIA.GUI.Win.Common.CommonButtons;
 using System.ComponentModel;
 using System.ComponentModel.Design;
 using System.Data.SqlClient;
 
 using WeifenLuo = System.Windows;    // for namespace WeifenLuo.WinFormsUI.Docking
 using BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED.Properties;
-using BELLERIA.BLL.FieldStringLocalized;
+using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 {
@@ -64,7 +60,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 					JournalParametersContainer.CodeName = "journal_viewD_Sprint_Success_GENERATED_" + callerID_;
 
 					layoutHelper_ = null;
-					layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalForm, "journal_viewD_Sprint_Success_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint_Success_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint_Success_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
@@ -86,7 +82,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				if(journalParametersContainer_ != null) return journalParametersContainer_;
 
 				// Reinit layoutHelper_
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalForm, "journal_viewD_Sprint_Success_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Sprint_Success_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Sprint_Success_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 				// Resource manager.
@@ -142,7 +138,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				{
 				}
 				// Adding column.
-				journalParametersContainer_.AddJournalColumn("SprintName", "Sprint Name", ColumnSortType.String, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("SprintName", "Sprint Name", ColumnSortType.AsString, true, false, string.Empty);
 
 				// Localization.
 				try
@@ -157,7 +153,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				{
 				}
 				// Adding column.
-				journalParametersContainer_.AddJournalColumn("DeadlineDT", "Deadline", ColumnSortType.DateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("DeadlineDT", "Deadline", ColumnSortType.AsDate, true, false, string.Empty);
 
 				// Localization.
 				try
@@ -172,7 +168,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				{
 				}
 				// Adding column.
-				journalParametersContainer_.AddJournalColumn("ThemeRef", "Theme", ColumnSortType.String, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ThemeRef", "Theme", ColumnSortType.AsString, true, false, string.Empty);
 
 				// Localization.
 				try
@@ -187,7 +183,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				{
 				}
 				// Adding column.
-				journalParametersContainer_.AddJournalColumn("StartDT", "Start Date", ColumnSortType.DateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("StartDT", "Start Date", ColumnSortType.AsDate, true, false, string.Empty);
 
 				// Localization.
 				try
@@ -202,7 +198,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				{
 				}
 				// Adding column.
-				journalParametersContainer_.AddJournalColumn("EndDT", "End Date", ColumnSortType.DateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("EndDT", "End Date", ColumnSortType.AsDate, true, false, string.Empty);
 
 				// Localization.
 				try
@@ -217,7 +213,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				{
 				}
 				// Adding column.
-				journalParametersContainer_.AddJournalColumn("OwnerRef", "Owner", ColumnSortType.String, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("OwnerRef", "Owner", ColumnSortType.AsString, true, false, string.Empty);
 
 
 				#endregion
@@ -232,7 +228,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				journalParametersContainer_.AddSource("viewD_Sprint"
 					,(filter3 = FilterHelper.CreateSimpleFilter(filter3
 					,"Document_StatusID"
-					,FDFilter_operand.Equal
+					,FDFilter_operand.equal
 					,new Guid("9e211528-b820-48c2-846a-391e0406508d")))
 					); 
 				

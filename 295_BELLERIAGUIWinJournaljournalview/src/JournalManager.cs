@@ -7,7 +7,7 @@ using System.Resources;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.BLL.Common.EnvironmentHelper;
+using static BELLERIA.BLL.Common.EnvironmentHelper;
 using BELLERIA.Constants;
 
 // BLL
@@ -99,8 +99,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 					// The settings file names come from the code name, so each caller gets its own
 					// layout and filter files. The container's three file paths are repointed to
 					// match.
-					layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
-					layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
+					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
+					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
 					(journalParametersContainer_ as IFDBLLJournalParametersContainer).SettingsFile = layoutHelper_.FileName;
 					(journalParametersContainer_ as IFDBLLJournalParametersContainer).SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 					(journalParametersContainer_ as IFDBLLJournalParametersContainer).SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -122,8 +122,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 
 				// Dereferences manager_, so reading this property before manager_ is assigned
 				// throws NullReferenceException.
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
-				layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
+				layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper( LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSoftTaskMain_Sozdana_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts );
 				
 				ComponentResourceManager resources = new ComponentResourceManager(typeof(JournalUserControl));
 				
@@ -177,7 +177,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 					}
 				}
 				catch {}
-				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "Weight", "Оценка, в баллах", ColumnSortType.Number, true, false, string.Empty );		
+				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "Weight", "Оценка, в баллах", ColumnSortType.AsNumeric, true, false, string.Empty );		
 				
                 // Срочно
 				try
@@ -213,7 +213,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 					}
 				}
 				catch {}
-				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "DateOfCreation", "Дата", ColumnSortType.Date, true, false, string.Empty );		
+				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "DateOfCreation", "Дата", ColumnSortType.AsDate, true, false, string.Empty );		
 				
                 // Исполнитель
 				try
@@ -249,7 +249,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 					}
 				}
 				catch {}
-				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "DateOfEnd", "Нужно выполнить к сроку", ColumnSortType.Date, true, false, string.Empty );		
+				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "DateOfEnd", "Нужно выполнить к сроку", ColumnSortType.AsDate, true, false, string.Empty );		
 				
                 // Ответственный
 				try
@@ -273,7 +273,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 					}
 				}
 				catch {}
-				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "Sequence", "N", ColumnSortType.Number, true, false, string.Empty );		
+				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddJournalColumn( "Sequence", "N", ColumnSortType.AsNumeric, true, false, string.Empty );		
 				
                 // Инициатор
 				try
@@ -296,7 +296,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 				// source name "viewSoftTaskMain" must match the second argument of every
 				// AddViewColumn call.
 				IFDFilter dataSource_viewSoftTaskMain_filter = null;
-				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddSource( "viewSoftTaskMain", dataSource_viewSoftTaskMain_filter = FilterHelper.CreateSimpleFilter( dataSource_viewSoftTaskMain_filter, "Document_StatusID", FDFilter_operand.Equals, new System.Guid( "debe95ec-b827-4bb8-81f6-1b0a45415608" ) ) );
+				( journalParametersContainer_ as IFDBLLJournalParametersContainer ).AddSource( "viewSoftTaskMain", dataSource_viewSoftTaskMain_filter = FilterHelper.CreateSimpleFilter( dataSource_viewSoftTaskMain_filter, "Document_StatusID", FDFilter_operand.equal, new System.Guid( "debe95ec-b827-4bb8-81f6-1b0a45415608" ) ) );
 				
                 #endregion
                 
@@ -352,8 +352,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 		// id формы, вызвавшей этот журнал
 		protected string callerID_ = string.Empty;
 		// класс работы с именами файлов настроек
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null; // для настроек журнала
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null; // для набора юзерских фильтров журнала
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null; // для настроек журнала
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null; // для набора юзерских фильтров журнала
 		// ссылка на конкретный менеджер журнала BLL
 		protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 		

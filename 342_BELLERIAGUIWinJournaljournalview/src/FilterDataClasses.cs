@@ -372,7 +372,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 			xmlValue_ = string.Empty;
 			// The defaults are empty strings, false and Undefined, so a field that was never set,
 			// or a value left out of the XML, still has well-defined contents.
-			environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.Undefined;
+			environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
 		}
 		#endregion
 

@@ -1,4 +1,5 @@
 using System;
+using BELLERIA.BLL.Common;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
@@ -19,8 +20,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 		protected BELLERIA.GUI.Win.IGUIManager  guiManager_ = null;
 		protected string                  documentType_ = string.Empty;
 		protected string callerID_ = string.Empty;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_=null;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_= null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_=null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_= null;
 		protected BLL.IBLLJournalManager BLLJournalManager = null;
 
 		public BELLERIA.BLL.IDocumentManager Manager
@@ -54,8 +55,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 					// "Main" gives "journal_viewD_Feature__GENERATED_Main".
 					JournalParametersContainer.CodeName = "journal_viewD_Feature__GENERATED_"+callerID_;
 					layoutHelper_ = null;
-					layoutHelper_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.List,"journal_viewD_Feature__GENERATED_"+callerID_,string.Empty,string.Empty,manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.List2,"journal_viewD_Feature__GENERATED_"+callerID_, string.Empty,string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_=new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal,"journal_viewD_Feature__GENERATED_"+callerID_,string.Empty,string.Empty,manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData,"journal_viewD_Feature__GENERATED_"+callerID_, string.Empty,string.Empty, manager_.SessionInfo.PathLayouts);
 
 					// The container still points at the previous caller's files until these three
 					// paths are reassigned from the new helpers.
@@ -84,8 +85,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 
                 // The list layout and the filter-data layout share the same code name but use
                 // different layout types, which keeps their files apart.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.List, "journal_viewD_Feature__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.List2, "journal_viewD_Feature__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Feature__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Feature__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                 System.ComponentModel.ComponentResourceManager componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
                 string journalName = string.Empty;
@@ -268,7 +269,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
                 {
                 }
                 // SumOnly is used just for Estimation, the hours figure, and no other column.
-                journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", BLL.ColumnSortType.SumOnly, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Estimation", "Estimation (Hours)", BLL.ColumnSortType.None, true, false, string.Empty);
 
                 try
                 {

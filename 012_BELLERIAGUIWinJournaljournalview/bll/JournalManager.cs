@@ -1,0 +1,16 @@
+using BELLERIA.BLL.Common;
+
+namespace BELLERIA.BLL.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED
+{
+    /// <summary>
+    /// The BLL half of the journal journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED: the documents of type FD_DEV_BUGLISTBugs, read from the sources its GUI
+    /// half declares.
+    /// </summary>
+    public class JournalManager : JournalManagerBase
+    {
+        public JournalManager(IDocumentManager manager)
+            : base(manager, "journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED", "FD_DEV_BUGLISTBugs")
+        {
+        }
+    }
+}
