@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields; 
 using BELLERIA.Common;
 
@@ -389,7 +388,7 @@ public class STDEntityLeaderShip : Row, IRow, IRowEvents
     {
         // The row is typed as a tree item. Its tree parent is written to ParentTreeRowID near the
         // end of this method.
-        rowDataType_ = RowDataType.TreeItem;
+        rowDataType_ = RowDataType.Tree;
 		current_caption_ = SystemUtils.StringFromBase64String("0KDRg9C60L7QstC+0LTRgdGC0LLQviA=");
 
         // Template rows never look up a template for themselves. The lookup also needs a document

@@ -8,7 +8,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Objects.Common;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -165,14 +164,14 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
 
             // While the server fills the document, rows may be added even to a read-only document.
             // At any other time read-only blocks new rows.
-            if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentFillingOnServer) && Document.ReadOnly) {
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading) && Document.ReadOnly) {
                 return null;
             }
 
             bool eventsFlag = true;
 
             // Server filling skips the before-new and new-row events.
-            if (document.DocumentStateMode == DocumentStateModeResult.DocumentFillingOnServer)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 eventsFlag = false;
             }
@@ -188,7 +187,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
                 // disposed without ever being added to the collection.
                 if (cancelArg.Cancel)
                 {
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelArg.Reason,BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.None));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelArg.Reason,BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.info));
 
                     newRow.Dispose();
                     newRow = null;
@@ -204,7 +203,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
 
             // Rows loaded during server filling keep their stored Sequence instead of taking a
             // fresh number.
-            if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentFillingOnServer))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
 				
 				// The numerator returns a wider value that is cast to int here. Values beyond the

@@ -1,12 +1,10 @@
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.STDLegalEntity.Resources;
 using BELLERIA.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -65,29 +63,29 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             
             // A null culture leaves the column culture null. ResourceManager then looks captions
             // up with the current UI culture.
-            column = new FDJournalParameterColumn("EntityFullName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityFullName,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+            column = new FDJournalParameterColumn("EntityFullName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityFullName,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityShortName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityShortName,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+            column = new FDJournalParameterColumn("EntityShortName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityShortName,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityOfficialAddress", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOfficialAddress,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+            column = new FDJournalParameterColumn("EntityOfficialAddress", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOfficialAddress,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityAddress", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityAddress,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+            column = new FDJournalParameterColumn("EntityAddress", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityAddress,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityINN", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityINN,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityINN", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityINN,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityKPP", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityKPP,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityKPP", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityKPP,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityOKPO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKPO,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityOKPO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKPO,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityOKOGU", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKOGU,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityOKOGU", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKOGU,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityOKATO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKATO,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityOKATO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKATO,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityChief", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityChief,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+            column = new FDJournalParameterColumn("EntityChief", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityChief,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityAccount", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityAccount,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
+            column = new FDJournalParameterColumn("EntityAccount", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityAccount,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemoLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision, resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision, resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
             // Marks the division column as a reference to STDDivisions documents.
             column.CustomAttributeSet("DocumentTypeName", "STDDivisions");
             columns.Add(column);
@@ -104,22 +102,22 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             List<IFDJournalParameterColumn> columns = RowViewHelper.DefaultSystemRowViewColumns(culture,false,false);
             System.Resources.ResourceManager resource_manager = global::BELLERIA.BLL.Objects.STDLegalEntity.Resources.viewSTDLegalEntityMain.ResourceManager;
             
-            column = new FDJournalParameterColumn("EntityOKPO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKPO,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityOKPO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKPO,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityINN", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityINN,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityINN", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityINN,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision, resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+            column = new FDJournalParameterColumn(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision, resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityDivision,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
             column.CustomAttributeSet("DocumentTypeName", "STDDivisions");
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityKPP", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityKPP,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityKPP", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityKPP,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityFullName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityFullName,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+            column = new FDJournalParameterColumn("EntityFullName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityFullName,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityOKATO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKATO,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityOKATO", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKATO,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityShortName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityShortName,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+            column = new FDJournalParameterColumn("EntityShortName", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityShortName,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             columns.Add(column);
-            column = new FDJournalParameterColumn("EntityOKOGU", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKOGU,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+            column = new FDJournalParameterColumn("EntityOKOGU", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityMain_Constants.EntityOKOGU,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
             columns.Add(column);
             
             return columns;
@@ -268,7 +266,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             
             // A read-only document refuses new rows, except in Settings mode, where rows can still
             // be added.
-            if ( this.Document.DocumentStateMode != DocumentStateModeResult.Settings && this.Document.ReadOnly)
+            if ( this.Document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
             {
                 return null;
             }
@@ -278,7 +276,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             // events.
             bool isDocumentStateModeIsSetting = true;
 
-            if (this.Document.DocumentStateMode == DocumentStateModeResult.Settings)
+            if (this.Document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 isDocumentStateModeIsSetting = false;
             }
@@ -295,7 +293,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
                 // is disposed and never added, so the caller receives null.
                 if (rowEvent.Cancel)
                 {
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowEvent.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(rowEvent.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
                     newRow.Dispose();
                     newRow = null;
                     return null;
@@ -307,7 +305,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             newRow.IsNew = true;
             this.Add(newRow);
             
-            if (this.Document.DocumentStateMode != DocumentStateModeResult.Settings)
+            if (this.Document.DocumentStateMode != DocumentStateModeResult.loading)
             {
             }
             if (isDocumentStateModeIsSetting)
@@ -624,7 +622,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             AfterConstructor_ManualCode();
         }
         
-        public STDLegalEntityOfficialAddress(BELLERIA.BLL.Common.IDocumentManager manager, global::BELLERIA.BLL.Document.IDocument document, global::BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName) :
+        public STDLegalEntityOfficialAddress(BELLERIA.BLL.IDocumentManager manager, global::BELLERIA.BLL.Document.IDocument document, global::BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, BELLERIA.BLL.Document.IRow parentTreeRow, bool template, string typeName) :
             base(manager, document, parent, parentRow, parentTreeRow, template, typeName)
         {
             BeforeConstructor_ManualCode();
@@ -637,7 +635,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             AfterConstructor_ManualCode();
         }
 
-        public STDLegalEntityOfficialAddress(BELLERIA.BLL.Common.IDocumentManager manager, global::BELLERIA.BLL.Document.IDocument document, global::BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName) :
+        public STDLegalEntityOfficialAddress(BELLERIA.BLL.IDocumentManager manager, global::BELLERIA.BLL.Document.IDocument document, global::BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow, bool template, string typeName) :
             base(manager,document, parent, parentRow, template, typeName)
         {
             BeforeConstructor_ManualCode();
@@ -654,7 +652,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
 
         private void initRow(IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-            this.rowDataType_ = RowDataType.Table;
+            this.rowDataType_ = RowDataType.Collection;
             this.current_caption_ = global::BELLERIA.Common.SystemUtils.StringFromBase64String("0K7RgNC40LTQuNGH0LXRgdC60LjQuSDQsNC00YDQtdGB");
             // The row template is looked up only when a document exists and this row is not itself
             // a template.
@@ -947,11 +945,11 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
             // Int64 although the field is FieldInt.
             column = new FDJournalParameterColumn("Sequence", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.Sequence,culture),ColumnSortType.Desc, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
             columns.Add(column);
-            column = new FDJournalParameterColumn(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.IsDefault, resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.IsDefault,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+            column = new FDJournalParameterColumn(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.IsDefault, resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.IsDefault,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
             // EnumName links the column to the same YesNo enumerator the IsDefault field loads.
             column.CustomAttributeSet("EnumName", "YesNo");
             columns.Add(column);
-            column = new FDJournalParameterColumn("OfficialAddress", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.OfficialAddress,culture),ColumnSortType.Unsorted, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+            column = new FDJournalParameterColumn("OfficialAddress", resource_manager.GetString(global::BELLERIA.BLL.Objects.STDLegalEntity.STDLegalEntityOfficialAddress_Constants.OfficialAddress,culture),ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
             columns.Add(column);
             
             return columns;

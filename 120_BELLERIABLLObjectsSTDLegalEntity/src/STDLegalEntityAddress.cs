@@ -5,7 +5,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Objects;
-using BELLERIA.BLL.Objects.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
@@ -232,7 +231,7 @@ protected BELLERIA.BLL.Document.IRow rowtemplate;
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Table;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JDQtNGA0LXRgQ==");
 
 			// The row template is fetched only for real rows that belong to a document.

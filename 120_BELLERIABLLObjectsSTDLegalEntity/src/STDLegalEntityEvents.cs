@@ -7,7 +7,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.STDLegalEntity;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 using System.Linq.Expressions;
 

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document;
 
 
 #endregion
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Constants;
 #region ManualNamespaces
 
@@ -465,7 +464,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
 		{
 			// Fields are created afresh on each call; typed references are rebound after
 			// deserialisation in loadFieldsBack instead.
-			rowDataType_ = RowDataType.Header;  
+			rowDataType_ = RowDataType.Row;  
 			current_caption_ = SystemUtils.StringFromBase64String("0J7RgdC90L7QstC90YvQtSDQtNCw0L3QvdGL0LU=");
 			if (document_ != null && !isTemplate_)
 				rowtemplate = Document.GetRowTemplate("STDLegalEntityMain");

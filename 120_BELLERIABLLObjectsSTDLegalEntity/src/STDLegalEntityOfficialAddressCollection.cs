@@ -190,14 +190,14 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
            if (document == null)
               return null;
 
-           if (document.DocumentStateMode != DocumentStateModeResult.TemplateValue && base.Document.ReadOnly)
+           if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
            {
               return null;
            }
                         
            bool needRise = true;
            // In template mode, new-row events are suppressed and no sequence number is drawn.
-           if (document.DocumentStateMode == DocumentStateModeResult.TemplateValue) {
+           if (document.DocumentStateMode == DocumentStateModeResult.loading) {
              // Если документ в режиме шаблона, то не бросать событий
              needRise = false;
            }
@@ -229,7 +229,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
            row.IsNew = true;
            Add(row);
            
-            if (document.DocumentStateMode != DocumentStateModeResult.TemplateValue)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 // The numerator returns a long, which is cast to Int32 with the "%P" format. A
                 // value above Int32.MaxValue would not fit this field.

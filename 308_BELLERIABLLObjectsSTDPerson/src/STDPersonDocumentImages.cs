@@ -4,7 +4,6 @@ using System.Linq.Expressions;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.Constants;
 using BELLERIA.Common;

@@ -5,7 +5,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using System.ComponentModel;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.Common;
@@ -150,7 +149,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 				return null;
 			// Adding is refused only when the document is read-only and not in Edit mode; Edit
 			// mode allows adding even on a read-only document.
-			if (document.DocumentStateMode != DocumentStateModeResult.Edit
+			if (document.DocumentStateMode != DocumentStateModeResult.loading
 					&& Document.ReadOnly)
 			{
 				return null;
@@ -158,7 +157,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 			// In Edit mode the row is added silently; in any other mode the before, after and
 			// row-level new-row events are raised.
 			bool needEvents = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.Edit)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				needEvents = false;
 			}
@@ -171,7 +170,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 				// unused row is disposed before it is ever added to the collection.
 				if (RowE.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(RowE.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(RowE.Reason, InfoEventArg.InfoEventType.warning));
 					result.Dispose();
 					result = null;
 					return null;

@@ -5,7 +5,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using System.Resources;
 namespace BELLERIA.BLL.Objects.STDPerson
 {

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 
 namespace BELLERIA.BLL.Objects.STDPerson
@@ -166,14 +165,14 @@ namespace BELLERIA.BLL.Objects.STDPerson
       if (document == null)
         return null;
 
-      if ((document as Document).DocumentStateMode != DocumentStateModeResult.Decision && this.Document.ReadOnly)      
+      if ((document as Document).DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)      
       {
         return null;
       }
 
       // In Decision mode no before/after new-row events are raised, and no number is drawn.
       bool doOnNewEvents = true;
-      if ((document as Document).DocumentStateMode == DocumentStateModeResult.Decision)
+      if ((document as Document).DocumentStateMode == DocumentStateModeResult.loading)
       {
         doOnNewEvents = false;
       }
@@ -189,7 +188,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
         // be released.
         if (bnrargs.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(bnrargs.Reason, InfoEventArg.InfoEventType.Info));
+          Rise_OnInformation(this, new InfoEventArg(bnrargs.Reason, InfoEventArg.InfoEventType.info));
           newrow.Dispose();
           newrow = null;
           return null;
@@ -200,7 +199,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
       // The row is added before it takes a number, so the numerator receives a row that already
       // belongs to this collection.
       Add(newrow);
-      if ((document as Document).DocumentStateMode != DocumentStateModeResult.Decision)
+      if ((document as Document).DocumentStateMode != DocumentStateModeResult.loading)
       {
               // The number comes back as a long and is narrowed to int for the field.
               newrow.FIELD_Sequence.Value = (int)document.Manager.NumeratorGetNewNumber(newrow,new Guid("0ef0debe-89ea-4d3e-a910-b272a0f1f7f3"), "");

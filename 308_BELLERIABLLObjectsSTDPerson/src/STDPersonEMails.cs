@@ -5,7 +5,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDPerson {
   /// <summary>
@@ -110,7 +109,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
     /// field collection.
     /// </summary>
     private void initRow(IRowCollection parent, IRow parentRow) {
-      this.rowDataType_ = RowDataType.Multi;
+      this.rowDataType_ = RowDataType.Row;
       current_caption_ = SystemUtils.StringFromBase64String("RS1NYWls");
       // Template rows and rows without a document take no row template.
       if (document_ != null && !isTemplate_)
@@ -374,9 +373,9 @@ namespace BELLERIA.BLL.Objects.STDPerson {
                     /// Maps the stored int to enumYesNo as a plain cast. The initial -1 casts
                     /// through without any range check.
                     /// </summary>
-                    public BELLERIA.BLL.Common.Types.enumYesNo IsActive {
+                    public enumYesNo IsActive {
                       get {
-                        return (BELLERIA.BLL.Common.Types.enumYesNo)IsActive_.Value;
+                        return (enumYesNo)IsActive_.Value;
                       }
                       set {
                         IsActive_.Value = (int)value;

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 
 namespace BELLERIA.BLL.Objects.STDPerson
@@ -156,14 +155,14 @@ namespace BELLERIA.BLL.Objects.STDPerson
       if (document == null)
         return null;
 
-      if ((document as Document).DocumentStateMode != DocumentStateModeResult.Decision && this.Document.ReadOnly)      
+      if ((document as Document).DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)      
       {
         return null;
       }
 
       // In Decision mode no before/after new-row events are raised.
       bool doOnNewEvents = true;
-      if ((document as Document).DocumentStateMode == DocumentStateModeResult.Decision)
+      if ((document as Document).DocumentStateMode == DocumentStateModeResult.loading)
       {
         doOnNewEvents = false;
       }
@@ -179,7 +178,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
         // information event.
         if (bnrargs.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(bnrargs.Reason, InfoEventArg.InfoEventType.Info));
+          Rise_OnInformation(this, new InfoEventArg(bnrargs.Reason, InfoEventArg.InfoEventType.info));
           newrow.Dispose();
           newrow = null;
           return null;
@@ -189,7 +188,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
       // IsNew is set before Add so the collection sees the row as unsaved.
       newrow.IsNew = true;
       Add(newrow);
-      if ((document as Document).DocumentStateMode != DocumentStateModeResult.Decision)
+      if ((document as Document).DocumentStateMode != DocumentStateModeResult.loading)
       {
       }
       if (doOnNewEvents)

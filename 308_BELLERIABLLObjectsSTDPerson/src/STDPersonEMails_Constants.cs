@@ -1,5 +1,4 @@
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.STDPerson.Resources;
@@ -43,13 +42,13 @@ namespace BELLERIA.BLL.Objects.STDPerson
       List<IFDJournalParameterColumn> defaultcolumns = RowViewHelper.DefaultSystemRowViewColumns(culture);
     
       var manager = STDPersonEMails_DefView.ResourceManager;
-      c = new FDJournalParameterColumn("Sequence", manager.GetString("Sequence",culture),  0, ColumnSortType.Asc,culture?.Name,false, true, System.Data.DbType.Int64, typeof(FieldInt));
+      c = new FDJournalParameterColumn("Sequence", manager.GetString("Sequence",culture), ColumnSortType.Asc,culture?.Name,false, true, System.Data.DbType.Int64, typeof(FieldInt));
       defaultcolumns.Add(c);
-      c = new FDJournalParameterColumn("EMail", manager.GetString("EMail",culture),  0, ColumnSortType.None,culture?.Name,false, true, System.Data.DbType.String, typeof(FieldString));
+      c = new FDJournalParameterColumn("EMail", manager.GetString("EMail",culture), ColumnSortType.None,culture?.Name,false, true, System.Data.DbType.String, typeof(FieldString));
       defaultcolumns.Add(c);
       
       // IsActive is bound to the YesNo enumeration, so the list shows the enum's captions.
-      c = new FDJournalParameterColumn(STDPersonEMails_Constants.IsActive, manager.GetString(STDPersonEMails_Constants.IsActive, culture), 0,ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
+      c = new FDJournalParameterColumn(STDPersonEMails_Constants.IsActive, manager.GetString(STDPersonEMails_Constants.IsActive, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldEnum));
 	      c.CustomAttributeSet("EnumName", "YesNo");
       defaultcolumns.Add(c);
       

@@ -1,4 +1,3 @@
-using BELLERIA.Interfaces;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -519,7 +518,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 		/// </summary>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.MainRow;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Row;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J7RgdC90L7QstC90YvQtSDQtNCw0L3QvdGL0LU=");
 			// Only a non-template row inside a document looks up its template, which keeps a
 			// template from loading itself.
@@ -988,28 +987,28 @@ result = string.Empty+ (FIELD_Surname.IsEmpty?string.Empty:Surname_Summary + " "
 
             // Column titles come from resources keyed by the field name. A null culture passes a
             // null culture name and uses the current UI culture for the lookup.
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Surname, columnTitles.GetString(STDPersonMain_Constants.Surname, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Surname, columnTitles.GetString(STDPersonMain_Constants.Surname, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(col);
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Name, columnTitles.GetString(STDPersonMain_Constants.Name, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Name, columnTitles.GetString(STDPersonMain_Constants.Name, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(col);
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.MiddleName, columnTitles.GetString(STDPersonMain_Constants.MiddleName, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.MiddleName, columnTitles.GetString(STDPersonMain_Constants.MiddleName, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(col);
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.EMail, columnTitles.GetString(STDPersonMain_Constants.EMail, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.EMail, columnTitles.GetString(STDPersonMain_Constants.EMail, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(col);
             // Photo is mapped as a binary column.
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Photo, columnTitles.GetString(STDPersonMain_Constants.Photo, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.Binary, typeof(BELLERIA.BLL.Fields.FieldImage));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Photo, columnTitles.GetString(STDPersonMain_Constants.Photo, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.Binary, typeof(BELLERIA.BLL.Fields.FieldImage));
             columns.Add(col);
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.BirthDay, columnTitles.GetString(STDPersonMain_Constants.BirthDay, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.BirthDay, columnTitles.GetString(STDPersonMain_Constants.BirthDay, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.DateTime, typeof(BELLERIA.BLL.Fields.FieldDate));
             columns.Add(col);
             // Gender is mapped as a string column even though the property stores an int.
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Gender, columnTitles.GetString(STDPersonMain_Constants.Gender, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Gender, columnTitles.GetString(STDPersonMain_Constants.Gender, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             columns.Add(col);
             // Note is a localized memo but is listed as a plain string column.
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Note, columnTitles.GetString(STDPersonMain_Constants.Note, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.Note, columnTitles.GetString(STDPersonMain_Constants.Note, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             columns.Add(col);
             // The phone column ends the list; a new field's column goes after it unless the order
             // is meant to change.
-            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.PhoneNumber, columnTitles.GetString(STDPersonMain_Constants.PhoneNumber, culture), ColumnSortType.NONE, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            col = new BELLERIA.BLL.Common.FDJournalParameterColumn(STDPersonMain_Constants.PhoneNumber, columnTitles.GetString(STDPersonMain_Constants.PhoneNumber, culture), ColumnSortType.AsString, culture != null ? culture.Name : null, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(col);
 
             return columns;

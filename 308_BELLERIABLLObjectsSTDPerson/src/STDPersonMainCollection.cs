@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 
                 // The read-only check applies only outside Close state, so rows can still be
                 // created while a read-only document is being closed.
-                if(document.DocumentStateMode != DocumentStateModeResult.Close 
+                if(document.DocumentStateMode != DocumentStateModeResult.loading 
                    && this.Document.ReadOnly)
                 {
                     return null; 
@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 				// above is skipped.
 				bool isInterfaceCalled = true;
 
-				if(document.DocumentStateMode == DocumentStateModeResult.Close )
+				if(document.DocumentStateMode == DocumentStateModeResult.loading )
                 {
                     isInterfaceCalled = false;
                 }
@@ -180,7 +180,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 					// A cancel is reported through an information event carrying the subscriber's
 					// Reason, then null is returned to the caller.
 					Rise_OnInformation(this
-						, new InfoEventArg(cancelArg.Reason, InfoEventArg.InfoEventType.Information));
+						, new InfoEventArg(cancelArg.Reason, InfoEventArg.InfoEventType.info));
 					// конец 20160323 
                     row.Dispose();
                     row = null;
@@ -192,7 +192,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 				row.IsNew = true;
 				
                 this.Add(row);
-                if (!(document.DocumentStateMode == DocumentStateModeResult.Close))
+                if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
                 {
                     
                     

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
-using BELLERIA.BLL.Commands;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
@@ -417,14 +415,14 @@ namespace BELLERIA.BLL.Objects.STDPerson
 			// если документ загружается из базы данных то даже если он в режиме
 			// ReadOnly ему можно добавлять строки в коллекции. После добавления строк
 			// документ переводится обратно в состояние ReadOnly
-			if (document.DocumentStateMode != DocumentStateModeResult.DocumentLoadingFromDatabase && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 				return null;
 			
 			bool evt = true;
 			
 			// Rows created during a database load raise no events and are not numbered, so loaded
 			// rows keep their stored values and no subscriber creates dependent objects.
-			if (document.DocumentStateMode == DocumentStateModeResult.DocumentLoadingFromDatabase)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				evt = false;
 			}
@@ -440,7 +438,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 
 				if (onNewRowEventArg.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(onNewRowEventArg.Reason, InfoEventArg.InfoEventType.Warning)); //-V3066
+					Rise_OnInformation(this, new InfoEventArg(onNewRowEventArg.Reason, InfoEventArg.InfoEventType.warning)); //-V3066
 					Row.Dispose();
 					Row = null;
 					return null;
@@ -453,7 +451,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 			Add(Row);
 			// установка значений полей по умолчанию
 			// получение уникального значения поля по нумератору
-			if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentLoadingFromDatabase))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 				// The number is cast to int; a value from the numerator above int.MaxValue would
 				// be truncated. Remove and FreeRowResources release the number under the same

@@ -9,11 +9,9 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.BLL.Objects.STDPerson;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.Constants;
 using BELLERIA.BLL.Objects.STDPerson.Resources;
-using BELLERIA.BLL.Commands;
 
 namespace BELLERIA.BLL.Objects.STDPerson
 {
@@ -242,7 +240,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			this.rowDataType_ = RowDataType.Object;
+			this.rowDataType_ = RowDataType.Row;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JjQt9C+0LHRgNCw0LbQtdC90LjQtSAo0YHRgtGA0LDQvdC40YbRiyk=");
 			// Templates and rows without a document get no row template.
 			if (!(document_ == null) && !isTemplate_)

@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 			// 2.Cancel check
 			if (document == null) return null;
 			// Import may add rows to a read-only document; other modes may not.
-			if (document.DocumentStateMode != DocumentStateModeResult.Import && base.Document.ReadOnly) {
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly) {
 				return null;
 			}
 
@@ -170,7 +170,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 			bool notImport = true;
 			// During import no before/after events fire and no number is drawn, so imported rows
 			// keep the Sequence they bring.
-			if (document.DocumentStateMode == DocumentStateModeResult.Import) {
+			if (document.DocumentStateMode == DocumentStateModeResult.loading) {
 				notImport = false;
 			}
 
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 				// needs no release.
 				if (eB.Cancel) {
 					this.Rise_OnInformation(this,
-						new InfoEventArg(eB.Reason, InfoEventArg.InfoEventType.Info));
+						new InfoEventArg(eB.Reason, InfoEventArg.InfoEventType.info));
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -199,7 +199,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 			Add(newRow);
 
 			// 7.Remote numeration creation: 4.6
-			if (document.DocumentStateMode != DocumentStateModeResult.Import) {
+			if (document.DocumentStateMode != DocumentStateModeResult.loading) {
 				// The number is narrowed to int to fit FieldInt; a value above int.MaxValue would
 				// not fit.
 				newRow.FIELD_Sequence.Value = (int)document.Manager

@@ -6,7 +6,6 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 	using BELLERIA.BLL.Fields;
 	using BELLERIA.Common;
 	using BELLERIA.BLL.Document.Events;
-	using BELLERIA.BLL.Common.Types;
 	using System.Data;
 	using System.Globalization;
 	using Common;
@@ -102,7 +101,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 		/// by name, so the names must stay in step with it.
 		/// </summary>
 		private void initRow(IRowCollection parent, IRow parentRow) {
-			rowDataType_ = RowDataType.Regular;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = SystemUtils.StringFromBase64String("0KHQtdC80LXQudC90L7QtSDQv9C+0LvQvtC20LXQvdC40LU=");
 			// Template rows and rows without a document get no row template.
 			if (document_ != null && !isTemplate_) rowtemplate = base.Document.GetRowTemplate("STDPersonPassportMeritalStatus");
@@ -472,21 +471,21 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 			// Sequence is the only column sorted ascending, so lists come out in number order by
 			// default.
 			column = new FDJournalParameterColumn(Sequence, rm.GetString(Sequence, culture)
-							, ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+							, ColumnSortType.AsString, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 			column = new FDJournalParameterColumn(MeritalStatusOficial, rm.GetString(MeritalStatusOficial, culture)
-							, ColumnSortType.NoSort, culture?.Name, false, true, DbType.String, typeof(FieldString));
+							, ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldString));
 			list.Add(column);
 			column = new FDJournalParameterColumn(MaritalStatusDate, rm.GetString(MaritalStatusDate, culture)
-							, ColumnSortType.Unspecified, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
+							, ColumnSortType.AsString, culture?.Name, false, true, DbType.DateTime, typeof(FieldDate));
 			list.Add(column);
 			column = new FDJournalParameterColumn(MaritalStatusNote, rm.GetString(MaritalStatusNote, culture)
-							, ColumnSortType.NoSort, culture?.Name, false, true, DbType.String, typeof(FieldMemo));
+							, ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(FieldMemo));
 			list.Add(column);
 			// The reference column is typed as a string and tagged with the target document type
 			// STDPerson.
 			column = new FDJournalParameterColumn(MaritalStatusOtherPerson, rm.GetString(MaritalStatusOtherPerson, culture)
-							, ColumnSortType.NoSort, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
+							, ColumnSortType.AsString, culture?.Name, false, true, DbType.String, typeof(GalbeTec));
 			column.CustomAttributeSet("DocumentTypeName", "STDPerson");
 			list.Add(column);
 

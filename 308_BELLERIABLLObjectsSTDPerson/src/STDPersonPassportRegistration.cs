@@ -211,13 +211,13 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 
             // Read-only documents reject new rows, except during loading, which still has to fill
             // the collection.
-            if (document.DocumentStateMode != DocumentStateModeResult.DOCUMENT_STATE_MODE_LOADING && Document.ReadOnly)  {
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)  {
                 return null;
             }
             // Events fire only outside loading. While loading, rows are rebuilt from stored data,
             // so no cancel check or new-row notifications are raised.
             bool onload_ = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.DOCUMENT_STATE_MODE_LOADING) {
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 onload_ = false;
             }
             STDPersonPassportRegistration row = new STDPersonPassportRegistration(this, ParentRow, rowID);
@@ -228,7 +228,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
                 // A handler may veto creation. The reason is reported as an error, and the
                 // half-built row is disposed so it never reaches the collection.
                 if (e.Cancel) {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.ERROR));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     row = null;
                     return null;
@@ -240,7 +240,7 @@ namespace BELLERIA.BLL.Objects.STDPerson {
             // The row is added before numbering, so the numerator receives a row that already
             // belongs to this collection.
             Add(row);
-			if (document.DocumentStateMode != DocumentStateModeResult.DOCUMENT_STATE_MODE_LOADING) {
+			if (document.DocumentStateMode != DocumentStateModeResult.loading) {
 		// A number is drawn only outside loading, because rows built while a document loads
 		// already carry their stored sequence. The same numerator id is used in Remove and
 		// FreeRowResources to release it, so all three must stay equal. The result is cast to int,

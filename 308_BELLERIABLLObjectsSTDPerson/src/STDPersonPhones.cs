@@ -259,7 +259,7 @@ private BELLERIA.BLL.Fields.FieldMemoLocalized Note_ = null;
 		/// Ru: <summary>Инициализация строки</summary>
 		/// </summary>
 		private void initRow( BELLERIA.BLL.Document.IRowCollection parent,BELLERIA.BLL.Document.IRow parentRow) {
-			rowDataType_ = RowDataType.DATA;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = SystemUtils.StringFromBase64String( "0KLQtdC70LXRhNC+0L3Riw==" );
 
 			// The shared row template is fetched only for working rows that have a document;

@@ -14,7 +14,6 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDPerson
 {
@@ -161,13 +160,13 @@ namespace BELLERIA.BLL.Objects.STDPerson
 
 			// A read-only document refuses new rows except in VIEW mode, where rows can still be
 			// built without raising events.
-			if (document.DocumentStateMode != DocumentStateModeResult.VIEW && Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 			{
 				return null;
 			}
 
 			bool bEvent=true;
-			if (document.DocumentStateMode==DocumentStateModeResult.VIEW)
+			if (document.DocumentStateMode==DocumentStateModeResult.loading)
 			{
 				bEvent=false;
 			}
@@ -180,7 +179,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 				this.Rise_OnBeforeNewRow(this, oCancel);
 				if (oCancel.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(oCancel.Reason, InfoEventArg.InfoEventType.WARNING));
+					Rise_OnInformation(this, new InfoEventArg(oCancel.Reason, InfoEventArg.InfoEventType.warning));
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -195,7 +194,7 @@ namespace BELLERIA.BLL.Objects.STDPerson
 			
 					// In VIEW mode no number is drawn, so viewing does not use up sequence values.
 					// The numerator returns a long, which is narrowed to int here.
-					if (document.DocumentStateMode != DocumentStateModeResult.VIEW)
+					if (document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				newRow.FIELD_Sequence.Value = (int) document.Manager.NumeratorGetNewNumber(newRow, new Guid("7f014bf3-55c2-4698-8462-e79d244e7f56"), "");
 			}
