@@ -6,6 +6,8 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
     /// <summary>
@@ -98,9 +100,9 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // and otherwise from the parent collection's document. With a null rowToEdit,
             // parentRowCollection must not be null or this line throws.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.control, nameof(STDPersonDocuments), string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, nameof(STDPersonDocuments), string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.control, nameof(STDPersonDocuments), string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, nameof(STDPersonDocuments), string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is set before base.Init because propertiesFileName and
             // propertiesFullFileName read it and would throw while it is still null.
@@ -468,7 +470,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // No selection event is raised in the designer.
             if (DesignMode) return;
 
-            this.Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+            this.Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

@@ -3,13 +3,14 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BELLERIA.Common;
-using BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -177,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // Only a focused panel reports itself as the active item. A tab finishing in the
             // background therefore does not take the selection from another control.
             if (Focused)
-                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         /// <summary>
@@ -192,7 +193,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // The layout file depends on the type name, the document mode, the language code and
             // the session's layouts path. documentControl_ and manager_ must both be set before
             // loading.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.List, typeName_,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
                 documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
             // This control and the inner list are given the same settings file, so both read one
@@ -253,7 +254,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         /// Локализуем управляющий элемент
         /// </summary>
         /// <param name="localizeParameters">Параметры локализации</param>
-        protected override void doLocalize(GUI.Win.Common.LocalizeParameters localizeParameters)
+        protected override void doLocalize(GUI.Win.LocalizeParameters localizeParameters)
         {
             System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(STDPersonDocumentImagesControlOnTab));
 

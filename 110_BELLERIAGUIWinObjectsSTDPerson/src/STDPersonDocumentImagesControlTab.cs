@@ -3,13 +3,13 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Diagnostics;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Objects;
-using Objects.GUIControls.STDPerson;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -162,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         loaded_ = true;
         Refresh();
         // Item selection is raised only when this control has focus.
-        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

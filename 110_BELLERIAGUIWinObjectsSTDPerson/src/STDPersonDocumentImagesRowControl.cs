@@ -1,4 +1,5 @@
 using System;
+using BELLERIA.GUI.Win.Common.FormLayout;
 using System.Collections;
 using System.Drawing;
 using System.Data;
@@ -12,10 +13,10 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.Interfaces;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson {
 
@@ -43,7 +44,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson {
                   // The constructor skips localization in the designer and when no manager is
                   // given. The parameterless constructor passes null, so it never localizes here.
                   if (!DesignMode && manager != null) {
-            this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
           }
     }
 
@@ -54,12 +55,12 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson {
       // itself.
       if (rowToEdit == null)
       {
-                    this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.COLLECTION_ROW, 
+                    this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
         "STDPersonDocumentImages", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
       else
       {
-                    this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.COLLECTION_ROW, 
+                    this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, 
         "STDPersonDocumentImages", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
       // layoutHelper_ is set before base.Init. The properties file getters below read it without a
@@ -224,7 +225,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson {
     private void panelMain_Enter(object sender, System.EventArgs e) {
       	// Entering the panel reports this control as the active row, except in the designer.
       	if (this.DesignMode) return;
-      	this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+      	this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
       
     }
 
@@ -232,7 +233,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson {
       get { return this.STDPersonRowPanelMain; }
     }
 
-    protected override void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+    protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
     { 
       // Base localization runs first. Then the row's summary template and each field's captions
       // are taken from this control's resources.

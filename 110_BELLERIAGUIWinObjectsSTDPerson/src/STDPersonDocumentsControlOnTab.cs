@@ -7,16 +7,15 @@ using System.Threading;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
-using BELLERIA.GUI.Win.Interfaces;
 
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -69,7 +68,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
                         // The first localization uses the application culture at construction
                         // time. InitFDControls localizes again after loading.
-                        this.Localize(new BELLERIA.GUI.Common.LocalizeParameters(Application.CurrentCulture, true, true, false));
+                        this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, true, true, false));
 
                                 
                         }
@@ -175,7 +174,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                         // The selection event is raised only when the tab itself has focus, so
                         // loading a tab in the background does not change the active item.
                         if (this.Focused)
-                                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
                 }
 
                 
@@ -188,7 +187,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                         // The layout file name depends on the type name, document mode, language
                         // and layout path. The same file serves as the settings file for this
                         // control and for the inner list.
-                        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RCList, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+                        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
                         this.SettingsFile = layoutHelper_.FileName;
             
                         
@@ -228,7 +227,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                         this.rowCollectionControlSTDPersonDocuments.OnItemSelect += new ActiveItemHandler(rowCollectionControlSTDPersonDocuments_OnItemSelect);
                         this.rowCollectionControlSTDPersonDocuments.OnLanguageChanged += new LanguageChanged(this.rowCollectionControlSTDPersonDocuments_OnLanguageChanged);
                 
-                        this.Localize(new BELLERIA.GUI.Common.LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+                        this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
                          // The lock is held while OnEnd_Loading runs, including the Invoke onto
                          // the UI thread.
@@ -243,7 +242,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                         Rise_OnItemSelect(e);
                 }
 
-                protected override void doLocalize(BELLERIA.GUI.Common.LocalizeParameters localizeParameters)
+                protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
                 {
                 ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDPersonDocumentsControlOnTab));
                 // The loading label is localized only when interface text is requested. The inner
@@ -381,7 +380,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 				private void InitializeComponent()
 				{
                 System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDPersonDocumentsControlOnTab));
-                this.rowCollectionControlSTDPersonDocuments = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+                this.rowCollectionControlSTDPersonDocuments = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
                 this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

@@ -5,11 +5,12 @@ using System.ComponentModel;
 
 using BELLERIA.Common;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -140,7 +141,7 @@ public class STDPersonDocumentsControlTab : RowCollectionControlBase
       loaded_ = true;
       Refresh();
       if (Focused)
-        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Collection, this));
+        Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
     }
 
   }

@@ -7,16 +7,15 @@ using System.Threading;
 
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.Interfaces;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 
 using D = BELLERIA.BLL.Document;
-using L = BELLERIA.BLL.Loader;
 using W = BELLERIA.GUI.Win;
 
 using SD = System.Drawing;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -201,7 +200,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                 // The Enter selection is raised only when the tab already has focus, since it
                 // could not be raised while loading was still under way.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Enter, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -10,17 +10,14 @@ using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.Resources;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 
 
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDPerson;
-using BELLERIA.Interfaces;
 
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 
@@ -29,7 +26,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	/// <summary>
     /// Summary description for STDPersonRowControl.
     /// </summary>
-    public partial class STDPersonEMailsRowControl : BELLERIA.GUI.Win.DocumentControl.PieceRowControlBase
+    public partial class STDPersonEMailsRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
     {
 
 
@@ -59,21 +56,21 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // designer captions.
             if ((!base.DesignMode) && (manager != null))
             {
-                this.Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(Application.CurrentCulture, false, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false));
             }
         }
 
-        public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.DocumentControl.IDocumentControl documentControl, Boolean readOnly)
+        public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, Boolean readOnly)
         {
             // A new row does not exist yet, so language and layout path come from the parent
             // collection's document. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
             {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.WINDOWSFORM, "STDPersonEMails", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonEMails", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.WINDOWSFORM, "STDPersonEMails", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonEMails", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
             // propertiesFileName and propertiesFullFileName read layoutHelper_, so it is assigned
@@ -215,7 +212,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // Without a document control, the field is bound to the row but not subscribed for
             // document-level notifications.
             if (documentControl_ != null)
-                ((BELLERIA.GUI.Win.Fields.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, (Row as STDPersonEMails).FIELD_Sequence); 
+                ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlSequence, (Row as STDPersonEMails).FIELD_Sequence); 
           //fieldControlEMail
             resourceFieldCaptionTip = resources.GetString("fieldControlEMail.FieldCaptionToolTip");
 	        resourceFieldMemo = resources.GetString("fieldControlEMail.FieldEditToolTip");
@@ -243,7 +240,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	
 
             if (documentControl_ != null)
-                ((BELLERIA.GUI.Win.Fields.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlEMail, (Row as STDPersonEMails).FIELD_EMail); 
+                ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlEMail, (Row as STDPersonEMails).FIELD_EMail); 
           //fieldControlIsActive
             resourceFieldCaptionTip = resources.GetString("fieldControlIsActive.FieldCaptionToolTip");
 	        resourceFieldMemo = resources.GetString("fieldControlIsActive.FieldEditToolTip");
@@ -271,7 +268,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	
 
             if (documentControl_ != null)
-                ((BELLERIA.GUI.Win.Fields.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, (Row as STDPersonEMails).FIELD_IsActive); 
+                ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlIsActive, (Row as STDPersonEMails).FIELD_IsActive); 
 
             // Base runs last, once every field control is in FieldControls.
             base.ControlCollectionInit();
@@ -328,7 +325,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // The designer raises Enter too; no selection event is raised there.
             if (this.DesignMode) return;
             // Entering the panel marks this row control as the active item.
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         
         #region Fields
@@ -346,7 +343,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
         #region Methods
 
-        protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             // Base localizes first; the null checks let this run before the field controls exist.
             base.doLocalize (localizeParameters); 

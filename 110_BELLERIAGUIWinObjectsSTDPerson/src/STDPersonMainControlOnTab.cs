@@ -4,7 +4,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	using BELLERIA.BLL.Document;
 	using BELLERIA.GUI.Common;
 	using BELLERIA.GUI.GUIEvents;
-	using BELLERIA.GUI.Win.Common.FormLayout;
+	using BELLERIA.GUI.Win.Common;
 	using System.Collections.Generic;
 	using System.Drawing;
 	using System.Threading;
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 				loaded_ = true;
 				this.Refresh();
 				// Item selection is raised only if this tab has focus.
-				if(this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+				if(this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

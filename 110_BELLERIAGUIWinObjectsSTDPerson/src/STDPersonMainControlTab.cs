@@ -6,11 +6,9 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDPerson;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.GUI.GUIEvents;
 
@@ -19,7 +17,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	/// <summary>
 	/// Summary description for STDPersonMainControlTab.
 	/// </summary>
-    public class STDPersonMainControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public class STDPersonMainControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 
 
@@ -47,7 +45,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         private IRow last_row = null;
         private Boolean components_created = false; 
 
-        private BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters_in = null;
+        private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
         /// <summary>
         /// Признак завершения вставки данных в контролы
         /// </summary>
@@ -55,7 +53,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         /// <summary>
         /// текущий объект с истройками доступа к функциям колекции
         /// </summary>
-        private BELLERIA.GUI.Win.Common.ObjectRights.GUIRowCollectionAccess currentAllows = null;
+        private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
         private System.ComponentModel.IContainer components = null;
 
         public STDPersonMainControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
@@ -88,7 +86,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                 // A doLocalize call made before the components existed only stored its parameters;
                 // they are applied here.
                 if (this.localizeParameters_in != null) laterDoLocalize(); 
-                this.Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(Application.CurrentCulture, false, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false));
 				STDPersonMainControl.OnLanguageChanged +=new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
 
                 this.components_created = true;
@@ -169,7 +167,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                 this.loaded_ = true;
                 this.Refresh();
                 // The selection event is raised only if this control has focus when loading ends.
-                if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         } // private void OnEnd_Loading()
 
@@ -235,7 +233,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName] as BELLERIA.GUI.Win.Common.ObjectRights.GUIRowCollectionAccess;
+                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName] as BELLERIA.GUI.Win.GUIRowCollectionAccess;
                         
                         // Rights can only make the tab read-only; they never clear a readOnly_
                         // that is already true.
@@ -274,7 +272,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             // child exists.
             localizeParameters_in = localizeParameters;
             if (components_created) laterDoLocalize(); 
-        } // protected override void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters)
+        } // protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
 
         private void laterDoLocalize()
         {

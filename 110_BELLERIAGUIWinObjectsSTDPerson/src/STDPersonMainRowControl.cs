@@ -14,25 +14,13 @@ using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.Resources;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.GUIManager;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.Fields.FieldControlString;
-using BELLERIA.GUI.Win.Fields.FieldControlImage;
-using BELLERIA.GUI.Win.Fields.FieldControlDateTime;
-using BELLERIA.GUI.Win.Fields.FieldControlEnum;
-using BELLERIA.GUI.Win.Fields.FieldControlMemo;
-using BELLERIA.GUI.Win.Fields.FieldControlChildExField;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using Microsoft.Win32;
 #endregion
 #region Using Slot.User
 #endregion
-using fd = BELLERIA.GUI.Win.Common.FormLayout.FormDescription;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -101,12 +89,12 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			{	// Новая коллекция
                 // A new row has no Language or Manager of its own, so both come from the parent
                 // collection's document. parentRowCollection must be non-null on this path.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowLayout, "STDPersonMain",
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonMain",
                     string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{	// Существующая строка 
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowLayout, "STDPersonMain",
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonMain",
                     string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned before base.Init. As a result, propertiesFileName and
@@ -281,7 +269,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			// documentControl_, when set, must implement IObjectUISubscriber. Otherwise the
 			// as-cast yields null and the SubScribe_Field call throws. The same rule holds for
 			// every field below.
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSurname, ((STDPersonMain)Row).FIELD_Surname); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlSurname, ((STDPersonMain)Row).FIELD_Surname); 
             // Имя
 			labelCaptionToolTip = resources.GetString("fieldControlName.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlName.FieldEditToolTip");
@@ -292,7 +280,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlName.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlName.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_Name.Name, fieldControlName);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlName, ((STDPersonMain)Row).FIELD_Name); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlName, ((STDPersonMain)Row).FIELD_Name); 
             // Отчество
 			labelCaptionToolTip = resources.GetString("fieldControlMiddleName.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlMiddleName.FieldEditToolTip");
@@ -303,7 +291,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlMiddleName.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlMiddleName.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_MiddleName.Name, fieldControlMiddleName);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlMiddleName, ((STDPersonMain)Row).FIELD_MiddleName); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlMiddleName, ((STDPersonMain)Row).FIELD_MiddleName); 
             // E-mail
 			labelCaptionToolTip = resources.GetString("fieldControlEMail.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlEMail.FieldEditToolTip");
@@ -314,7 +302,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlEMail.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlEMail.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_EMail.Name, fieldControlEMail);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlEMail, ((STDPersonMain)Row).FIELD_EMail); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlEMail, ((STDPersonMain)Row).FIELD_EMail); 
             // Фото
 			labelCaptionToolTip = resources.GetString("fieldControlPhoto.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlPhoto.FieldEditToolTip");
@@ -326,7 +314,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlPhoto.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlPhoto.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_Photo.Name, fieldControlPhoto);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlPhoto, ((STDPersonMain)Row).FIELD_Photo); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlPhoto, ((STDPersonMain)Row).FIELD_Photo); 
             // Дата рождения
 			labelCaptionToolTip = resources.GetString("fieldControlBirthDay.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlBirthDay.FieldEditToolTip");
@@ -337,7 +325,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlBirthDay.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlBirthDay.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_BirthDay.Name, fieldControlBirthDay);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlBirthDay, ((STDPersonMain)Row).FIELD_BirthDay); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlBirthDay, ((STDPersonMain)Row).FIELD_BirthDay); 
             // Пол
 			labelCaptionToolTip = resources.GetString("fieldControlGender.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlGender.FieldEditToolTip");
@@ -348,7 +336,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlGender.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlGender.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_Gender.Name, fieldControlGender);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlGender, ((STDPersonMain)Row).FIELD_Gender); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlGender, ((STDPersonMain)Row).FIELD_Gender); 
             // Примечание
 			labelCaptionToolTip = resources.GetString("fieldControlNote.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlNote.FieldEditToolTip");
@@ -358,7 +346,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlNote.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlNote.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_Note.Name, fieldControlNote);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlNote, ((STDPersonMain)Row).FIELD_Note); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlNote, ((STDPersonMain)Row).FIELD_Note); 
             // Телефон
 			labelCaptionToolTip = resources.GetString("fieldControlPhoneNumber.FieldCaptionToolTip");
 			labelEditToolTip = resources.GetString("fieldControlPhoneNumber.FieldEditToolTip");
@@ -369,7 +357,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			fieldControlPhoneNumber.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(ctl_OnDataChanged);
 			fieldControlPhoneNumber.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             FieldControls.Add(((STDPersonMain)Row).FIELD_PhoneNumber.Name, fieldControlPhoneNumber);
-			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.Common.ControlLocalizableBase.IObjectUISubscriber).SubScribe_Field(Row, fieldControlPhoneNumber, ((STDPersonMain)Row).FIELD_PhoneNumber); 
+			if (documentControl_ != null) (this.documentControl_ as BELLERIA.GUI.Win.IObjectUISubscriber).SubScribe_Field(Row, fieldControlPhoneNumber, ((STDPersonMain)Row).FIELD_PhoneNumber); 
 			// The base call comes last, after every control is initialised, subscribed and present
 			// in FieldControls.
 			base.ControlCollectionInit();
@@ -434,7 +422,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			if (DesignMode) return;
 			// Entering any field on the panel reports this whole row as the selected item. This is
 			// skipped in the designer.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this)); 
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this)); 
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

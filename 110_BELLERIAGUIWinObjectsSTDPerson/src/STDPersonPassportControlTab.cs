@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Resources;
 using System.IO.IsolatedStorage;
 using System.Threading;
-using BELLERIA.Interfaces;
 using BELLERIA.Common;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common;
@@ -16,8 +15,9 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -176,7 +176,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			this.Refresh();
 			// The item-select notification is raised only when this panel has focus, so a
 			// background load does not steal the active item.
-			if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.GUIObject, this));
+			if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IDocumentControl, this));
 		}
 
 

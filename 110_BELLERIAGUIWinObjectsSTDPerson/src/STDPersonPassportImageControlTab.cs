@@ -5,9 +5,11 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
-	public class STDPersonPassportImageControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class STDPersonPassportImageControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		private BELLERIA.GUI.Win.Objects.STDPerson.STDPersonPassportImageControlOnTab STDPersonPassportImageControl;
 
@@ -137,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 				loaded_ = true;
 				this.Refresh();
 				// An item-select event is raised only when this control already has focus.
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		

@@ -5,16 +5,13 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.GUI.Win.Common;
 using System.Resources;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
@@ -24,7 +21,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	/// on one panel. The bound row must be a STDPersonPassportImage, because every FIELD_ access
 	/// below goes through an "as" cast and a null result throws NullReferenceException.
 	/// </summary>
-	public class STDPersonPassportImageRowControl : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+	public class STDPersonPassportImageRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
 		#region Controls and variables
     	#region Controls
@@ -49,7 +46,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 		{
 		}
 
-		public STDPersonPassportImageRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) : base(manager)
+		public STDPersonPassportImageRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
 		{
 			InitializeComponent();
 
@@ -66,14 +63,14 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 		/// The layout helper is rebuilt on every Init. propertiesFileName and
 		/// propertiesFullFileName read layoutHelper_, so it is created before base.Init.
 		/// </summary>
-		public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.DocumentControl.IDocumentControl documentControl, bool readOnly)
+		public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
 			// A new row (rowToEdit null) takes its language and layout path from the parent
 			// collection's document. In that case parentRowCollection must not be null.
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LAYOUT_ROW, "STDPersonPassportImage", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportImage", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LAYOUT_ROW, "STDPersonPassportImage", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportImage", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init( guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
 
@@ -347,7 +344,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 		{
 			if (DesignMode) return;
 
-			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.ROW_CONTROL, this ));
+			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this ));
 		}
 
 		protected override Panel PanelMain

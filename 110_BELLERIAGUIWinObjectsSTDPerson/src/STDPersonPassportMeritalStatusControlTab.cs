@@ -8,12 +8,13 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
     /// <summary>
@@ -180,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
                 // The selection is raised only when this control has focus, so a background load
                 // does not take over the active item.
-                if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ObjectColectionControlItem, this));
+                if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -13,6 +13,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.BLL.Common.Utils;
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
     public class STDPersonPassportMeritalStatusRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
@@ -40,16 +42,16 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             }
         }
 
-        public override void Init(BELLERIA.BLL.Document.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection,BELLERIA.BLL.Document.IDocumentControl documentControl,bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection,BELLERIA.GUI.Win.IDocumentControl documentControl,bool readOnly)
         {
             // Layout files come from the row's own language and layout path, or from the parent
             // collection's document when there is no row yet, so parentRowCollection must not be
             // null when rowToEdit is null.
             if( rowToEdit == null )
-                layoutHelper_ = new LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.UI,"STDPersonPassportMeritalStatus",String.Empty,
+                layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,"STDPersonPassportMeritalStatus",String.Empty,
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.UI, "STDPersonPassportMeritalStatus",String.Empty, 
+                layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportMeritalStatus",String.Empty, 
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);  
       
             // propertiesFileName and propertiesFullFileName dereference layoutHelper_, so it is
@@ -272,7 +274,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if(DesignMode) return;
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.rowControl,this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
         }
         protected override System.Windows.Forms.Panel PanelMain
         {

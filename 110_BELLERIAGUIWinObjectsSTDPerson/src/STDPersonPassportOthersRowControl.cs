@@ -16,7 +16,6 @@ using BELLERIA.BLL.Common;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
@@ -62,9 +61,9 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			// A new row has no rowToEdit, so the language and layout path come from the parent
 			// collection's document, and parentRowCollection must then be non-null.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.BLLRow, "STDPersonPassportOthers", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportOthers", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.BLLRow, "STDPersonPassportOthers", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportOthers", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// layoutHelper_ is assigned first because propertiesFileName and
 			// propertiesFullFileName dereference it and would throw while it is null.
@@ -231,7 +230,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if( DesignMode ) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.AIT_BLLROW, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 

@@ -7,8 +7,9 @@ using System.ComponentModel;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.GUI.Common.LocalizeTools;
 using System.Threading;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -17,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 	/// in the same docked area. Exactly one of the two is shown at a time: the list by default, the
 	/// editor while a row is being added, edited or viewed.
 	/// </summary>
-	public class STDPersonPassportPassportChildrenControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class STDPersonPassportPassportChildrenControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		private STDPersonPassportPassportChildrenControlOnTab STDPersonPassportPassportChildrenControl;
 		private System.Windows.Forms.TabControl tabControlMain;
@@ -163,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
                 this.Refresh();
 
-                if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.MainPanel, this));
+                if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IDocumentControl, this));
             }
         }
 

@@ -57,11 +57,11 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			// document. In that case parentRowCollection must not be null.
 			if (rowToEdit is null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "STDPersonPassportPassportChildren", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportPassportChildren", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "STDPersonPassportPassportChildren", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPassportPassportChildren", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
 			// layoutHelper_ is assigned before base.Init. The propertiesFileName and
@@ -279,7 +279,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 		private void panelMain_Enter(object sender, EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

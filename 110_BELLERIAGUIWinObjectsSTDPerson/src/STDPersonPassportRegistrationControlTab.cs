@@ -3,6 +3,8 @@
 using System;
 using System.ComponentModel;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
 	/// <summary>
@@ -153,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 				Refresh();
 
 				// Если контрол был фокусованным, рассылаю информацию по событию OnItemSelect о том, что контрол несущий грид выбран
-				if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Item, this));
+				if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

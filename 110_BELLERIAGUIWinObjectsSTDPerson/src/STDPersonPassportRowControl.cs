@@ -107,7 +107,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			// come from the row itself.
 			if(rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 					@"STDPersonPassport",
 					string.Empty,
 					parentRowCollection.Document.Language,
@@ -115,7 +115,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 					@"STDPersonPassport",
 					string.Empty,
 					rowToEdit.Language,
@@ -586,7 +586,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			if (DesignMode ) return;
 			// Any focus moving into the panel, including into one of its field controls, selects
 			// this row control as the active item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

@@ -3,12 +3,13 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.STDPerson;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
@@ -50,8 +51,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
       // Created before base.Init because propertiesFileName and propertiesFullFileName read
       // layoutHelper_. A null rowToEdit means no row exists yet, so the language and layout path
       // come from the parent collection's document. parentRowCollection must then be non-null.
-      if (rowToEdit == null)  this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.piece, "STDPersonPhones", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
-      else this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.piece, "STDPersonPhones", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+      if (rowToEdit == null)  this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPhones", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+      else this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDPersonPhones", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -274,7 +275,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 		{
 			// In the designer no row is bound, so selection is not raised there.
 			if (base.DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

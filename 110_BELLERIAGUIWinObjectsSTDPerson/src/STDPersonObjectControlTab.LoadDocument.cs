@@ -1,0 +1,19 @@
+namespace BELLERIA.GUI.Win.Objects.STDPerson
+{
+    public partial class STDPersonObjectControlTab
+    {
+        /// <summary>
+        /// Shows the document the Document setter has just stored. Before Init has set the
+        /// control up there is nothing to show yet: Init shows the document it is given. Once set
+        /// up, the tab and the header are moved to the new document.
+        /// </summary>
+        private void LoadDocument()
+        {
+            if (!initialized_ || !(document_ is BELLERIA.BLL.Objects.STDPerson.Document))
+                return;
+            document_typed = (BELLERIA.BLL.Objects.STDPerson.Document)document_;
+            control_STDPersonMain.ChangeRowCollection(document_typed.STDPersonMainCollection);
+            documentControlMain.Document = document_;
+        }
+    }
+}
