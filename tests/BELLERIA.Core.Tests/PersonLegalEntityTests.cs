@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using Xunit;
+using STDPerson = BELLERIA.BLL.Objects.STDPerson;
+using STDLegalEntity = BELLERIA.BLL.Objects.STDLegalEntity;
+
+namespace BELLERIA.Core.Tests
+{
+    /// <summary>
+    /// Persons and legal entities (issue 19), each a document of its own, through DocumentManager as
+    /// the program joins it: the seeded document opens, takes an edit that a new session reads
+    /// back, and the type's own code refuses an empty required field.
+    /// </summary>
+    [Collection("database")]
+    public class PersonLegalEntityTests
+    {
+        static Guid Seeded(string typeName) =>
+            (Guid)Database.Scalar("SELECT documentid FROM fd_document WHERE typename = @t ORDER BY created LIMIT 1", ("t", typeName));
+
+        static void Refused(IField field)
+        {
+            string message = string.Empty;
+            Assert.False(field.Validate(ref message));
+            Assert.False(string.IsNullOrWhiteSpace(message));
+        }
+
+        /// <summary>A person: the seeded Ivanov takes a new phone number and an empty Surname is refused.</summary>
+        [Fact]
+        public void PersonTakesAnEditAndRefusesAnEmptySurname()
+        {
+            Guid id = Seeded("STDPerson");
+            string phone = "+7 900 " + new Random().Next(1000000, 9999999);
+            var manager = SiteFile.LogIn();
+            var person = (STDPerson.Document)manager.DocumentById("STDPerson", id, false);
+            var main = person.STDPersonMainCollection.Rows.Cast<STDPerson.STDPersonMain>().Single();
+            string surname = main.Surname;
+            main.Surname = "";
+            Refused(main.FIELD_Surname);
+            main.Surname = surname;
+            main.PhoneNumber = phone;
+            Assert.True(main.Save(), person.LastError?.Message);
+            Assert.True(manager.DocumentSave(person), person.LastError?.Message);
+            manager.DocumentClose(person, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            person = (STDPerson.Document)manager.DocumentById("STDPerson", id, false);
+            Assert.Equal(phone, person.STDPersonMainCollection.Rows.Cast<STDPerson.STDPersonMain>().Single().PhoneNumber);
+            manager.DocumentClose(person, true);
+            manager.Logout();
+        }
+
+        /// <summary>A legal entity: the seeded one takes a new INN and an empty full name is refused.</summary>
+        [Fact]
+        public void LegalEntityTakesAnEditAndRefusesAnEmptyFullName()
+        {
+            Guid id = Seeded("STDLegalEntity");
+            string inn = "77" + new Random().Next(10000000, 99999999);
+            var manager = SiteFile.LogIn();
+            var entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", id, false);
+            var main = entity.STDLegalEntityMainCollection.Rows.Cast<STDLegalEntity.STDLegalEntityMain>().Single();
+            string name = main.EntityFullName;
+            main.EntityFullName = "";
+            Refused(main.FIELD_EntityFullName);
+            main.EntityFullName = name;
+            main.EntityINN = inn;
+            Assert.True(main.Save(), entity.LastError?.Message);
+            Assert.True(manager.DocumentSave(entity), entity.LastError?.Message);
+            manager.DocumentClose(entity, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", id, false);
+            Assert.Equal(inn, entity.STDLegalEntityMainCollection.Rows.Cast<STDLegalEntity.STDLegalEntityMain>().Single().EntityINN);
+            manager.DocumentClose(entity, true);
+            manager.Logout();
+        }
+    }
+}
