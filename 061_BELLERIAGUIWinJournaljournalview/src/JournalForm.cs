@@ -145,6 +145,16 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 			}
 		}
 
+		/// <summary>
+		/// Journals are opened by the parent forms host.
+		/// </summary>
+		public BELLERIA.GUI.Win.IJournalUserControl ShowJournal(System.Guid menuGuid, System.Guid journalGuid, string journalAlias, string journalCaption, string DocumentTypeName, bool ExternalForm, bool NewForm)
+		{
+			if (((BELLERIA.GUI.Win.IFormsHost)this).Parent != null)
+				return ((BELLERIA.GUI.Win.IFormsHost)this).Parent.ShowJournal(menuGuid, journalGuid, journalAlias, journalCaption, DocumentTypeName, ExternalForm, NewForm);
+			return null;
+		}
+
 		/// <param name="document">Документ для просмотра.</param>
 		/// <returns>Элемент управления для просмотра документа - потомок UserControl.</returns>
 		public IDocumentControl ShowDocument(BELLERIA.BLL.Document.IDocument document, string documentMode, bool ExternalForm, bool NewForm)

@@ -10,6 +10,8 @@ using BELLERIA.GUI.Common.Types;
 
 
 
+using BELLERIA.BLL.Common;
+
 namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 {
 	/// <summary>
@@ -62,11 +64,11 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 				{
 					JournalParametersContainer.CodeName = "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_;
 					layoutHelper_ = null;
-		        	layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataSet, "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_,
+		        	layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_,
 		        	                                                                  string.Empty, 
 					        		                                              string.Empty,
 					        		                                              manager_.SessionInfo.PathLayouts);
-		        	layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDPersonMain__GENERATED"+ "_" + callerID_,
+		        	layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDPersonMain__GENERATED"+ "_" + callerID_,
 		        	                                                                  string.Empty, 
 					        		                                              string.Empty,
 					        		                                              manager_.SessionInfo.PathLayouts);
@@ -93,11 +95,11 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 
 				// Needs manager_ set, as SessionInfo gives the layouts folder. The file names use
 				// callerID_ as it stands at this first access.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataSet, "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_,
 		        	                                                                  string.Empty, 
 					        		                                              string.Empty,
 					        		                                              manager_.SessionInfo.PathLayouts);
-		        	layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_,
+		        	layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDPersonMain__GENERATED" + "_" + callerID_,
 		        	                                                                  string.Empty, 
 					        		                                              string.Empty,
 					        		                                              manager_.SessionInfo.PathLayouts);
@@ -162,7 +164,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					// AddViewColumn below uses to map a column to a view field.
 					journalParametersContainer_.AddJournalColumn("Surname",
 					                                             "Фамилия",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -183,7 +185,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("Note",
 					                                             "Примечание",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -204,7 +206,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("PhoneNumber",
 					                                             "Телефон",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -225,7 +227,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("Gender",
 					                                             "Пол",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -246,7 +248,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("EMail",
 					                                             "E-mail",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -267,7 +269,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("Name",
 					                                             "Имя",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -288,7 +290,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("MiddleName",
 					                                             "Отчество",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
                         
@@ -309,7 +311,7 @@ namespace  BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 					
 					journalParametersContainer_.AddJournalColumn("BirthDay",
 					                                             "Дата рождения",
-                                                                 BELLERIA.BLL.ColumnSortType.NoneSort, true, false, string.Empty);
+                                                                 BELLERIA.BLL.ColumnSortType.AsString, true, false, string.Empty);
 				}
                         
 						// The source is registered with no filter.

@@ -115,79 +115,79 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 			if (journalFilterUserControl1.fieldControlEntityFullName.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityFullName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityFullName.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityFullName.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityFullName.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityFullName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityFullName.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityFullName.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityFullName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityShortName.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityShortName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityShortName.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityShortName.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityShortName.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityShortName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityShortName.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityShortName.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityShortName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityOfficialAddress.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOfficialAddress.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityAddress.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityAddress.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityAddress.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAddress.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityAddress.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAddress.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityAddress.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAddress.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAddress.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityINN.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityINN.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityINN.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityINN.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityINN.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityINN.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityINN.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityINN.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityINN.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityKPP.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityKPP.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityKPP.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityKPP.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityKPP.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityKPP.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityKPP.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityKPP.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityKPP.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityOKPO.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKPO.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityOKOGU.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKOGU.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityOKATO.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityOKATO.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityChief.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityChief.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityChief.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityChief.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityChief.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityChief.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityChief.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityChief.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityChief.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityAccount.FilterChecked)
 			{
 				if (journalFilterUserControl1.fieldControlEntityAccount.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEntityAccount.FieldValue.FieldValue.ToString().Length > 0)
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAccount.FieldValue.Name, FDFilter_operand.LEFT_PERSENT, journalFilterUserControl1.fieldControlEntityAccount.FieldValue.FieldValue.ToString());
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAccount.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlEntityAccount.FieldValue.FieldValue.ToString());
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAccount.FieldValue.Name, FDFilter_operand.EQUAL, string.Empty);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityAccount.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 			}
 			if (journalFilterUserControl1.fieldControlEntityDivision.FilterChecked)
 			{
@@ -195,9 +195,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 				// a field named X filters on X_ID. A null value or Guid.Empty gives IS_NULL;
 				// otherwise the condition is EQUAL to the DocumentID.
 				if (  (journalFilterUserControl1.fieldControlEntityDivision.FieldValue.FieldValue == null) || (journalFilterUserControl1.fieldControlEntityDivision.FieldValue.FieldValue.Equals(Guid.Empty))  )
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityDivision.FieldValue.Name+"_ID", FDFilter_operand.IS_NULL, null);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityDivision.FieldValue.Name+"_ID", FDFilter_operand.equal_null, null);
 				else
-					filter.AddFilter(journalFilterUserControl1.fieldControlEntityDivision.FieldValue.Name+"_ID", FDFilter_operand.EQUAL, ((GalbeTec)journalFilterUserControl1.fieldControlEntityDivision.FieldValue).DocumentID);
+					filter.AddFilter(journalFilterUserControl1.fieldControlEntityDivision.FieldValue.Name+"_ID", FDFilter_operand.equal, ((GalbeTec)journalFilterUserControl1.fieldControlEntityDivision.FieldValue).DocumentID);
 			}
 
 			// The result is built as a fresh filter. The OR group is added only when it has items,
@@ -550,7 +550,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 			// When no loaded preset is marked activated, the first one becomes active. This
 			// requires FilterList to hold at least one entry.
 			if (filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
-			keyComboBox1.Init(items, null);
+			keyComboBox1.Init(items);
 			keyComboBox1.SelectItemByTag(filterDataActive_);
 			BackFilterToForm();
 

@@ -6,6 +6,8 @@ using System.Windows.Forms;
 using WeifenLuo.WinFormsUI.Docking;
 using System.Text;
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 {
 	/// <summary>
@@ -507,9 +509,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 				{
 					((BELLERIA.BLL.IFDBLLJournalParametersContainer)this.JournalParametersContainer).CodeName = "journal_viewSTDLegalEntityMain__GENERATED" + "_" + callerID_;
 					layoutHelper_ = null;
-					layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
+					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
 					
-					this.layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper (BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
+					this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper (BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
 
 					
 					((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName ;
@@ -532,9 +534,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 				}
 				else
 				{
-										layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
+										layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
 					
-					this.layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper (BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
+					this.layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper (BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDLegalEntityMain__GENERATED" + "_" + this.callerID_, "", "", manager_.SessionInfo.PathLayouts);
                     
 
 					System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
@@ -576,7 +578,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityFullName", "Полное название", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityFullName", "Полное название", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityKPP.HeaderText");
@@ -586,7 +588,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityKPP", "КПП", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityKPP", "КПП", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityINN.HeaderText");
@@ -596,7 +598,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityINN", "ИНН", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityINN", "ИНН", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityAddress.HeaderText");
@@ -606,7 +608,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityAddress", "Адрес", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityAddress", "Адрес", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityChief.HeaderText");
@@ -616,7 +618,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityChief", "Генеральный директор", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityChief", "Генеральный директор", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityOKATO.HeaderText");
@@ -626,7 +628,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOKATO", "ОКАТО", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOKATO", "ОКАТО", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityAccount.HeaderText");
@@ -636,7 +638,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityAccount", "Главный бухгалтер", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityAccount", "Главный бухгалтер", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityDivision.HeaderText");
@@ -646,7 +648,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityDivision", "Структурные подразделения (штатное расписание)", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityDivision", "Структурные подразделения (штатное расписание)", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityOKPO.HeaderText");
@@ -656,7 +658,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOKPO", "ОКПО", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOKPO", "ОКПО", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityShortName.HeaderText");
@@ -666,7 +668,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityShortName", "Сокращённое наименование", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityShortName", "Сокращённое наименование", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityOKOGU.HeaderText");
@@ -676,7 +678,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOKOGU", "ОКОГУ", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOKOGU", "ОКОГУ", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 						try
 						{
 							tempForResult1 = resources.GetString("journal_viewSTDLegalEntityMain__GENERATED_EntityOfficialAddress.HeaderText");
@@ -686,7 +688,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 						{
 							;
 						}
-						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOfficialAddress", "Юридический адрес", BELLERIA.BLL.ColumnSortType.No, true, false, System.String.Empty);
+						((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("EntityOfficialAddress", "Юридический адрес", BELLERIA.BLL.ColumnSortType.AsString, true, false, System.String.Empty);
 
                     // The single source is added with a null filter. Each journal column is bound
                     // to the view column of the same name in viewSTDLegalEntityMain, so the names
@@ -732,9 +734,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 
 		protected String callerID_= String.Empty;
 
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 
