@@ -1,0 +1,80 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using BELLERIA.Common;
+using BELLERIA.GUI.Win;
+using Xunit;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>
+    /// Persons and legal entities (issue 19) as the program opens them: the journals by their
+    /// aliases through MainMDI.ShowJournal, listing the seeded rows, and a seeded document in its
+    /// GUI object through GUIManager.DocumentTypedControl (BELLERIA.GUI.Win.Objects.&lt;Type&gt;.dll).
+    /// </summary>
+    public class PersonLegalEntityControlTests
+    {
+        static DataGridView Grid(Control control) =>
+            control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
+
+        static string[] JournalCells(string alias, string caption, string typeName, string column)
+        {
+            string[] cells = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    IJournalUserControl journal = ((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(),
+                        alias, caption, typeName, false, false);
+                    Assert.NotNull(journal);
+                    DataGridView grid = Grid((Control)journal);
+                    int index = grid.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == column || c.Name == column).Index;
+                    cells = grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[index].Value)).ToArray();
+                    return true;
+                },
+                main => { main.Close(); return true; });
+            return cells;
+        }
+
+        [Fact]
+        public void PersonsJournalListsTheSeededPersons()
+        {
+            var surnames = JournalCells("journal_viewSTDPersonMain__GENERATED", "STDPerson", "STDPerson", "Surname");
+            Assert.Contains("Иванов", surnames);
+            Assert.Contains("Петрова", surnames);
+        }
+
+        [Fact]
+        public void LegalEntitiesJournalListsTheSeededEntity()
+        {
+            var names = JournalCells("journal_viewSTDLegalEntityMain__GENERATED", "STDLegalEntity", "STDLegalEntity", "EntityShortName");
+            Assert.Contains("ООО \"Ромашка\"", names);
+        }
+
+        static void OpensInItsGuiObject(string typeName, string controlName)
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            var ids = manager.DocumentsList(typeName);
+            var document = manager.DocumentById(typeName, ids.First().ID, true);
+            Assert.NotNull(document);
+
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, true, false);
+            Assert.Equal(controlName, control?.GetType().Name);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
+        [Fact]
+        public void APersonOpensInItsGuiObject() => OpensInItsGuiObject("STDPerson", "STDPersonObjectControlTab");
+    }
+}
