@@ -5,7 +5,6 @@ using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 
 namespace BELLERIA.BLL.Objects.STDNumerator
@@ -42,13 +41,13 @@ namespace BELLERIA.BLL.Objects.STDNumerator
             ResourceManager rm = Resources.Num_Values_DefView.ResourceManager;
             // The value column is the only one sorted, and it sorts descending. A null culture
             // passes a null culture name rather than failing.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(the_Value, rm.GetString(the_Value, culture), ColumnSortType.DESC, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(the_Value, rm.GetString(the_Value, culture), ColumnSortType.Desc, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(column);
 
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OwnerPartName, rm.GetString(OwnerPartName, culture), ColumnSortType.NO, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OwnerPartName, rm.GetString(OwnerPartName, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(column);
 
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OwnerRowID, rm.GetString(OwnerRowID, culture), ColumnSortType.NO, culture == null ? null : culture.Name, false, true, DbType.Guid, typeof(BELLERIA.BLL.Fields.FieldGuid));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn(OwnerRowID, rm.GetString(OwnerRowID, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.Guid, typeof(BELLERIA.BLL.Fields.FieldGuid));
             result.Add(column);
             return result;
         }

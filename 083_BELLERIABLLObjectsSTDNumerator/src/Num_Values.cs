@@ -96,7 +96,7 @@ namespace BELLERIA.BLL.Objects.STDNumerator
 		#region initRow
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.NEW;
+			rowDataType_ = RowDataType.Collection;
 			// установим подпись - разработчик сможет ее сменить в дальнейшем самостоятельно
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J3QvtC80LXRgNCw");
 			// A row template is fetched only for real rows that belong to a document.

@@ -94,9 +94,9 @@ namespace BELLERIA.BLL.Objects.STDNumerator
 
 			if (virtual_) return null;
 			if (document == null) return null;
-			// Read-only blocks row creation except in template mode, where rows are still created
+			// Read-only blocks row creation except while loading, when rows are still created
 			// even on a read-only document.
-			if (document.DocumentStateMode != DocumentStateModeResult.TEMPLATEMODE && base.Document.ReadOnly)
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				// документ только для чтения, в нем нельзя добавлять строки.
 				return null;
@@ -104,9 +104,9 @@ namespace BELLERIA.BLL.Objects.STDNumerator
 			
 			// Предупредить об этом создании новой строки
 			bool Continue = true;
-			// In template mode the row is created silently: no before-event, no cancel check and
+			// While loading the row is created silently: no before-event, no cancel check and
 			// no new-row events afterwards.
-			if (document.DocumentStateMode == DocumentStateModeResult.TEMPLATEMODE)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				Continue = false;
 			}
@@ -123,7 +123,7 @@ namespace BELLERIA.BLL.Objects.STDNumerator
 				if (e.Cancel)
 				{
 					// Передадим информацию об причине неудачной попытки добавить новую строку
-					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.ERROR));
+					Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 					row.Dispose();
 					row = null;
 					return null;

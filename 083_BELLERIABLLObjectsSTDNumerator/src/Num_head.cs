@@ -7,7 +7,6 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using System.Data;
 using System.Data.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.STDNumerator
 {
@@ -130,7 +129,7 @@ namespace BELLERIA.BLL.Objects.STDNumerator
         }
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Header;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = SystemUtils.StringFromBase64String("0J7Qv9C40YHQsNC90LjQtQ==");
             // Templates skip the lookup, since they are what the lookup returns; rows created
             // before the document registers the template get null.

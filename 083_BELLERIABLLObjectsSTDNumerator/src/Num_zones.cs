@@ -203,7 +203,7 @@ initRow(parent, parentRow);
 		{
 			// Field setup runs with onload set to true, so the fields added here are registered as
 			// loaded state; onload is cleared at the end of this method.
-			rowDataType_ = RowDataType.RowType;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0JfQvtC90Ys=");
 			// A template row does not fetch another template, so building a template cannot
 			// recurse into itself.

@@ -159,15 +159,15 @@ namespace BELLERIA.BLL.Objects.STDNumerator
             {
                 return null;
             }
-            // In DSM_VIEWALL mode rows are created even when the document is read-only, but no
+            // While loading rows are created even when the document is read-only, but no
             // events are raised.
-            if (document.DocumentStateMode != DocumentStateModeResult.DSM_VIEWALL && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
 		    {
 		        return null;
 		    }
 
 			bool raise = true;
-			if(document.DocumentStateMode == DocumentStateModeResult.DSM_VIEWALL)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 				raise = false;
 			// The row is built before the cancellable event, so handlers can inspect it. A
 			// cancelled row is disposed and never added, and the reason is passed on as an
@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Objects.STDNumerator
                 this.Rise_OnBeforeNewRow(this, e);
 				if (e.Cancel)
 				{
-					this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.itGeneral));
+					this.Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

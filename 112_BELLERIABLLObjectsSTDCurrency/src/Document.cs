@@ -87,14 +87,14 @@ namespace BELLERIA.BLL.Objects.STDCurrency
         /// No statuses are defined for this document type, so both overloads return an empty
         /// dictionary.
         /// </summary>
-        public override Dictionary<Guid, string> GetStatusesList(BELLERIA.BLL.Document.IDocumentManager manager)
+        public override Dictionary<Guid, string> GetStatusesList(BELLERIA.BLL.IDocumentManager manager)
         {
             Dictionary<Guid, string> list = new Dictionary<Guid, string>();
             
             return list;
         }
 
-        public override Dictionary<Guid, string> GetStatusesList(BELLERIA.BLL.Document.IDocumentManager manager, string Culture)
+        public override Dictionary<Guid, string> GetStatusesList(BELLERIA.BLL.IDocumentManager manager, string Culture)
         {
             Dictionary<Guid, string> list = new Dictionary<Guid, string>();
             
@@ -105,11 +105,11 @@ namespace BELLERIA.BLL.Objects.STDCurrency
         /// The explicit interface implementations route interface calls to the public overrides, so
         /// derived overrides also apply through the interface.
         /// </summary>
-        Dictionary<Guid, string> BELLERIA.BLL.Document.IDocument.GetStatusesList(BELLERIA.BLL.Document.IDocumentManager manager, string Culture)
+        Dictionary<Guid, string> BELLERIA.BLL.Document.IDocument.GetStatusesList(BELLERIA.BLL.IDocumentManager manager, string Culture)
         {
             return GetStatusesList(manager, Culture);
         }
-        Dictionary<Guid, string> BELLERIA.BLL.Document.IDocument.GetStatusesList(BELLERIA.BLL.Document.IDocumentManager manager)
+        Dictionary<Guid, string> BELLERIA.BLL.Document.IDocument.GetStatusesList(BELLERIA.BLL.IDocumentManager manager)
         {
             return GetStatusesList(manager);
         }

@@ -1,9 +1,6 @@
 using System;
 using BELLERIA.BLL.Document;
-using static BELLERIA.Constants.Enums;
-using static BELLERIA.BLL.Common.Types.CommonEnums;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Common.Types;
 using System.Collections.Generic;
 
 namespace BELLERIA.BLL.Objects.STDCurrency
