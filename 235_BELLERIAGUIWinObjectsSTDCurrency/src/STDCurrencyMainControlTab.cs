@@ -10,10 +10,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using Microsoft.Reporting.WinForms;
 
 namespace BELLERIA.GUI.Win.Objects.STDCurrency
@@ -153,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCurrency
                 // The selection event is raised only when this control has focus, so loading in
                 // the background does not steal the active item.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ParentCollection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -1,0 +1,19 @@
+namespace BELLERIA.GUI.Win.Objects.STDCurrency
+{
+    public partial class STDCurrencyObjectControlTab
+    {
+        /// <summary>
+        /// Shows the document the Document setter has just stored. Before Init has set the
+        /// control up there is nothing to show yet: Init shows the document it is given. Once set
+        /// up, the tab and the header are moved to the new document.
+        /// </summary>
+        private void LoadDocument()
+        {
+            if (!initialized_ || !(document_ is BELLERIA.BLL.Objects.STDCurrency.Document))
+                return;
+            document_typed = (BELLERIA.BLL.Objects.STDCurrency.Document)document_;
+            control_STDCurrencyMain.ChangeRowCollection(document_typed.STDCurrencyMainCollection);
+            documentControlMain.Document = document_;
+        }
+    }
+}
