@@ -8,7 +8,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.FDUsers
 {
@@ -94,7 +95,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
                 // Only a focused tab announces itself as the active item, so a tab loading in the
                 // background does not take over the host's selection.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveControl, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -146,7 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
             typeName_ = "Users";
 
             // FormLayout - Objects.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.User, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             // This control and the inner list share one settings file, so both read and write the
             // same layout.
             SettingsFile = layoutHelper_.FileName;

@@ -114,7 +114,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
             this.Refresh();
             // The selection event is raised only when this control has focus.
             if(this.Focused)
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         void InitFDControls()

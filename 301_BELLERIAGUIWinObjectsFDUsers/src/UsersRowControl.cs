@@ -11,12 +11,11 @@ using BELLERIA.BLL.Objects.FDUsers;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.FDUsers
 {
@@ -75,9 +74,9 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
 			// language and layouts path from the parent collection's document, so
 			// parentRowCollection must then be non-null.
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.SingleRow, "Users", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "Users", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.SingleRow, "Users", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "Users", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init (guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -274,7 +273,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
 			if (DesignMode)
 				return;
 			// Focus entering the panel reports this row to the host as the active item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 
