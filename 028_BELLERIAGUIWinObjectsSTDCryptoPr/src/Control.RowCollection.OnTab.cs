@@ -145,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 
 	            if (Focused)
 	            {
-	                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Form, this));
+	                Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 	            }
 	        }
 	    }

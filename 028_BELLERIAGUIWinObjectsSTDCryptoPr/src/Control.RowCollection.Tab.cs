@@ -153,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 
                 this.Refresh();
 
-				if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Grid, this));
+				if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -80,7 +80,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
                 {
                     // The direct cast throws if the found type does not implement IRowControl, and
                     // CreateInstance needs a public parameterless constructor.
-                    Fields.IRowControl rowControl = ( Fields.IRowControl ) CurrentAssembly.CreateInstance ( RowControlFullName ) ;
+                    IRowControl rowControl = ( IRowControl ) CurrentAssembly.CreateInstance ( RowControlFullName ) ;
 
                     if ( rowControl != null )
                     {

@@ -20,7 +20,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
     /// Name as a string, LibRef as a row reference and Note as a memo. The base class decides when
     /// the init, set, change and validate steps run.
     /// </summary>
-    public class STDCryptoProviderRowControl : PieceRowControlBase, IRowControl, IActiveItem, BELLERIA.GUI.Win.Fields.IControlLocalizator
+    public class STDCryptoProviderRowControl : PieceRowControlBase, IRowControl, IActiveItem, BELLERIA.GUI.Win.IControlLocalizator
     {
         private System.Windows.Forms.Panel STDCryptoProviderRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlString fieldControlName;
@@ -76,9 +76,9 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
             // A new row arrives as null, so language and layout path come from the parent
             // collection's document instead. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LTE_ROW, "STDCryptoProvider", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDCryptoProvider", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LTE_ROW, "STDCryptoProvider", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDCryptoProvider", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             
             // layoutHelper_ is assigned before the base Init runs. Both properties-file getters
             // below dereference it.
@@ -353,7 +353,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
         {
             // The designer surface raises no selection events.
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.AI_ROW_CONTROL, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 
 	    }
         #endregion Event Handling

@@ -18,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
     {
         #region **** Class private members
         public BELLERIA.BLL.IDocumentManager Manager = null;                                       ///ссылка на временное хранилище с уровнем данных - куда сохраняются данные из полей и загружаются справочники
-        public BELLERIA.GUI.Win.Common.IGUIManager GUIManager = null;                              ///ссылка на временное хранилище с уровнем представления
+        public BELLERIA.GUI.Win.IGUIManager GUIManager = null;                              ///ссылка на временное хранилище с уровнем представления
         public IDocumentControl document_control = null;              ///ссылка на документконтрол - может потребоваться при открытии доп форм
 
         #region ** GUI actions storage
@@ -42,7 +42,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
         /// use them. The dictionaries are never reset, so a second Init would add to the existing
         /// lists.
         /// </summary>
-        public void Init(BELLERIA.BLL.IDocumentManager manager, BELLERIA.GUI.Win.Common.IGUIManager guimanager, IDocumentControl documentControl)
+        public void Init(BELLERIA.BLL.IDocumentManager manager, BELLERIA.GUI.Win.IGUIManager guimanager, IDocumentControl documentControl)
         {
             Manager = manager;
             GUIManager = guimanager;

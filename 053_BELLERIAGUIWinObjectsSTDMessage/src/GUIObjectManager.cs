@@ -1,7 +1,6 @@
 using System;
 using System.Reflection;
 using System.Windows.Forms;
-using BELLERIA.GUI.Win.Interfaces;
 
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
@@ -9,7 +8,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 	/// <summary>
 	/// Summary description for STDMessageObjectManager.
 	/// </summary>		
-	public class GUIObjectManager : BELLERIA.GUI.Win.Interfaces.IGUIObjectManager
+	public class GUIObjectManager : BELLERIA.GUI.Win.IGUIObjectManager
 	{
 		#region Стандартные методы
 
@@ -31,12 +30,12 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 		/// Создает контрол для отображения и редактирования объекта
 		/// </summary>
 		/// <returns></returns>
-		public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDocumentControl(System.String Mode)
+		public BELLERIA.GUI.Win.IDocumentControl GetDocumentControl(System.String Mode)
 		{	
 			// Because ModeList is always empty, every mode, null included, gets the default tab
 			// control here.
 			if (!ModeList.Contains(Mode))
-				return (BELLERIA.GUI.Win.Interfaces.IDocumentControl) new STDMessageObjectControlTab(this as IGUIObjectManager);
+				return (BELLERIA.GUI.Win.IDocumentControl) new STDMessageObjectControlTab(this as IGUIObjectManager);
 
 			switch (Mode)
 			{
@@ -51,9 +50,9 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 		/// Создает контрол для отображения и редактирования объекта
 		/// </summary>
 		/// <returns></returns>
-		public BELLERIA.GUI.Win.Interfaces.IDocumentControl GetDefaultDocumentControl()
+		public BELLERIA.GUI.Win.IDocumentControl GetDefaultDocumentControl()
 		{	
-			return (BELLERIA.GUI.Win.Interfaces.IDocumentControl) new STDMessageObjectControlTab(this as IGUIObjectManager);
+			return (BELLERIA.GUI.Win.IDocumentControl) new STDMessageObjectControlTab(this as IGUIObjectManager);
 		}
 
 
@@ -94,7 +93,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 				{
 					// CreateInstance needs a public parameterless constructor. The cast throws if
 					// the type does not implement IRowControl.
-					BELLERIA.GUI.Win.Interfaces.IRowControl iRowControl=(BELLERIA.GUI.Win.Interfaces.IRowControl) ASS.CreateInstance(strClassname);
+					BELLERIA.GUI.Win.IRowControl iRowControl=(BELLERIA.GUI.Win.IRowControl) ASS.CreateInstance(strClassname);
 
 					if (iRowControl!=null)
 					{

@@ -9,10 +9,9 @@ using BELLERIA.GUI.Win.Common;
 
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
@@ -41,7 +40,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 		private LocalizeParameters localizeParameters_in = null;
 
 		private bool loaded_ = false;
-		private BELLERIA.GUI.Win.Common.ObjectRights.GUIRowCollectionAccess currentAllows=null;
+		private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows=null;
 		
 		// Флаг того, что строка новая или редактируемая
 		private bool is_new=false;
@@ -77,7 +76,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 				// A localization request that arrived before the controls existed was stored in
 				// localizeParameters_in, and it is applied now.
 				if(localizeParameters_in!=null) laterDoLocalize();
-				this.Localize(new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(
+				this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(
 										Application.CurrentCulture,
 										false, true, false));
 				// Настройки обработки вложенных контролов редактора строк
@@ -154,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 				Refresh();
 
 				if (Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Content, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
 			}
 			

@@ -8,6 +8,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using BELLERIA.BLL.Common;
+    using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
     /// <summary>
     /// Tab page hosting the row list for STDMessageAccRec rows. Layout and event wiring are
@@ -143,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
                 // Selection is raised only when this tab holds focus, so a load that finishes in
                 // the background does not steal the active item.
                 if (this.Focused)
-                    base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                    base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
             }
         }
@@ -155,7 +157,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
         private void InitFDControls()
         {
             typeName_ = "STDMessageAccRec";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollectionControl, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             // ExternalRowEditor, SettingsFile and InterfaceResourceSet are set before Init, since

@@ -3,7 +3,6 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Fields;
     using BELLERIA.GUI.Common;
-    using BELLERIA.GUI.Common.LocalizeTools;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.GUI.Win.Fields;
@@ -14,6 +13,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
+    using BELLERIA.BLL.Common;
     /// <summary>
     /// Row editor for one STDMessageAccRec row. It shows a single account reference field inside
     /// STDMessageRowPanelMain.
@@ -180,7 +180,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
         {
             if (DesignMode)
                 return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain

@@ -4,7 +4,6 @@ using BELLERIA.BLL.Objects.STDMessage;
 using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Common.Utils;
 using System.Threading;
 
@@ -36,7 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 
         private System.Windows.Forms.Label labelProcessInfo;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         /// <summary>
         /// Set only in OnEnd_Loading, on the UI thread. Once true, ShowData does nothing.
@@ -163,7 +162,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
                 // If the tab already had focus while loading, listeners get the collection
                 // selection now that the list can show it.
                 if (Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.COLLECTION, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 
             }
         }
@@ -179,8 +178,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             // mode, interface language and layouts path.
             typeName_ = "STDMessageDivisionRec";
 
-            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                 BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.CollectionTab,
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                 BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
                  typeName_,
                  documentControl_.Mode,
                  manager_.LanguageSystemCode,

@@ -4,13 +4,12 @@ using System.Windows.Forms ;
 using System.Threading ;
 using System.Diagnostics ;
 
-using BELLERIA.Interfaces ;
 using BELLERIA.Resources ;
 using BELLERIA.BLL.Document ;
 using BELLERIA.BLL.Common.Utils ;
 using BELLERIA.GUI.GUIEvents ;
 using BELLERIA.GUI.Win.Common ;
-using BELLERIA.GUI.Win.Interfaces ;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
@@ -147,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
         Refresh() ;
 
         if ( this.Focused )
-          Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Control, this ) ) ;
+          Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ) ) ;
       }
     }
 
@@ -164,7 +163,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 
       this.STDMessageDivisionRecControl.InterfaceResourceSet = new ComponentResourceManager(typeof(STDMessageDivisionRecControlTab)) ;
 
-      this.STDMessageDivisionRecControl.Init(guiManager_, (IRowCollection)rowCollection_, documentControl_, base.ReadOnly);
+      this.STDMessageDivisionRecControl.Init(guiManager_, (IRowCollection)rowCollection_, documentControl_, base.ReadOnly, true);
       ((IActiveItem)this.STDMessageDivisionRecControl).OnItemSelect += new ActiveItemHandler(this.Piece_OnItemSelect);
       this.STDMessageDivisionRecControl.OnExternalStartAdd += new GUIEvents.RowEventHandler(STDMessageDivisionRecControl_OnExternalStartAdd);
       this.STDMessageDivisionRecControl.OnExternalStartEdit += new GUIEvents.RowEventHandler(STDMessageDivisionRecControl_OnExternalStartEdit);

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Objects.STDMessage;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Resources;
-using BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Common.Utils;
 using System.Collections;
 
@@ -61,8 +60,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             if (rowToEdit == null)
             {
                 layoutHelper_ =
-                new BELLERIA.GUI.Win.Common.LayoutHelper(
-                   BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+                new BELLERIA.BLL.Common.LayoutHelper(
+                   BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                    "STDMessageDivisionRec",
                    string.Empty,
                    parentRowCollection.Document.Language,
@@ -71,8 +70,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             else
             {
                 layoutHelper_ =
-                  new BELLERIA.GUI.Win.Common.LayoutHelper(
-                     BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+                  new BELLERIA.BLL.Common.LayoutHelper(
+                     BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                      "STDMessageDivisionRec",
                      string.Empty,
                      rowToEdit.Language,
@@ -248,7 +247,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             if (this.DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CONTROL, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override Panel PanelMain => STDMessageRowPanelMain;

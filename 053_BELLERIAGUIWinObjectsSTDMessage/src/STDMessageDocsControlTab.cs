@@ -7,16 +7,14 @@ using System.Threading;
 
 using BELLERIA.Resources;
 
-using BELLERIA.Common.IconManager;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Common.ExecutionResult;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.Controls;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {

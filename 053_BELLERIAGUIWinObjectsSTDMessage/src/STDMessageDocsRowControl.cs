@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
@@ -14,6 +13,7 @@ using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.Resources;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
@@ -51,9 +51,9 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             // With no row to edit (a new row), the layout language and path come from the parent
             // collection's document, so parentRowCollection must not be null in that case.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Rows, "STDMessageDocs", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMessageDocs", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Rows, "STDMessageDocs", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMessageDocs", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// The layout helper must exist before base.Init, since the properties file names below
 			// read it.
@@ -221,7 +221,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 		{
 			if (this.DesignMode) return;
 			// Entering the panel marks this row as the active item for listeners.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override Panel PanelMain { get { return STDMessageRowPanelMain; } }

@@ -7,19 +7,9 @@ using BELLERIA.BLL.Objects.STDMessage;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.Interfaces;
 
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.FieldControlDocument;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlImage;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage {
     public partial class STDMessageFilesControlOnTab : RowCollectionControlBase {
@@ -55,7 +45,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage {
 
   
         BackgroundWorker init_worker = null;
-        protected Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
         bool loaded_ = false;
         public bool Loaded { get { return this.loaded_; } }
         public void ShowData() {            
@@ -114,7 +104,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage {
                 this.Refresh();
        // An item-select event is raised only when this tab already has focus once the data is
        // ready, so the host learns the active item without a click being needed.
-       if(this.Focused) this.Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Tab, this));   
+       if(this.Focused) this.Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));   
             }        
         }
         
@@ -128,7 +118,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage {
         private void InitFDControls() {
             this.typeName_ = "STDMessageFiles";
 
-             this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(Common.LayoutHelper.LayoutTypeEnum.RowCollection, this.typeName_, 
+             this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, this.typeName_, 
                  documentControl_.Mode,manager_.LanguageSystemCode,manager_.SessionInfo.PathLayouts);
    
              this.SettingsFile = this.layoutHelper_.FileName;

@@ -2,7 +2,7 @@
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
-    partial class STDMessageFilesControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    partial class STDMessageFilesControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private System.ComponentModel.IContainer components = null;
 

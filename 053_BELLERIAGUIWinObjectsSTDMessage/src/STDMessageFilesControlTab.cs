@@ -4,16 +4,14 @@ using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Objects.STDMessage;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
     /// <summary>
     /// Управление документом STDMessage из набора STDMessageFiles: тип коллекции STDMessageFiles
     /// </summary>
-    public partial class STDMessageFilesControlTab : GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public partial class STDMessageFilesControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         /// <summary>
         /// Конструктор
@@ -163,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             loaded_ = true;
             Refresh();
             if (Focused)
-                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.PieceData, this));
+                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
 

@@ -4,7 +4,6 @@ using System.ComponentModel ;
 using System.Data ;
 using System.Windows.Forms ;
 using BELLERIA.BLL.Document ;
-using BELLERIA.BLL.Document.Structedit ;
 using BELLERIA.BLL.Fields ;
 using BELLERIA.BLL.Objects.STDMessage;
 using BELLERIA.GUI.Win.Fields ;
@@ -12,6 +11,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
 //Generator usings if needed
 using BELLERIA.GUI.Win.Common.FormLayout;
+using BELLERIA.BLL.Common;
 //EndGenerator
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
@@ -46,11 +46,11 @@ public partial class STDMessageFilesRowControl : PieceRowControlBase
 			// propertiesFullFileName read it.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDMessageFiles", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMessageFiles", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDMessageFiles", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMessageFiles", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -222,7 +222,7 @@ public partial class STDMessageFilesRowControl : PieceRowControlBase
 		{
 			// No row-selection event is raised in the designer.
 			if (DesignMode) return;
-			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		protected override Panel PanelMain
 		{

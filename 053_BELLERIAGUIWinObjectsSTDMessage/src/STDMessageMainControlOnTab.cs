@@ -3,6 +3,7 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
@@ -129,7 +130,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 				// is not focused should not claim the active item once loading ends.
 				if (this.Focused)
 				{
-					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+					this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 				}
 			}
 		}
@@ -144,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 			this.typeName_ = "STDMessageMain";
 			// The layout file depends on the tab type, the document mode and the interface
 			// language, so each mode and language gets its own settings file.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Tab, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			this.SettingsFile = layoutHelper_.FileName;
 
 			// The inner list must get the external editor flag and settings file before Init, so

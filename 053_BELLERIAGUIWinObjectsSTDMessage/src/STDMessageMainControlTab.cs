@@ -123,7 +123,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
         loaded_ = true;
         this.Refresh();
         if (this.Focused)
-          Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+          Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

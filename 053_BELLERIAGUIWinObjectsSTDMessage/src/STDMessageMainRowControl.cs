@@ -5,13 +5,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using BELLERIA.Common;
-using BELLERIA.Common.ExecutionResult;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.STDMessage;
@@ -20,6 +16,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.Resources;
 
 using Microsoft.Reporting.WinForms;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDMessage
 {
@@ -71,10 +68,10 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 			// language and layout path come from the parent collection's document.
 			// parentRowCollection must then be non-null.
 			if (rowToEdit == null)
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Piece, "STDMessageMain", string.Empty,
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMessageMain", string.Empty,
 				parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Piece, "STDMessageMain", string.Empty,
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMessageMain", string.Empty,
 				rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init(guiManager, rowToEdit,  parentRowCollection,  documentControl, readOnly);
@@ -376,7 +373,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 				return;
 			// Entering the panel reports this control as the active piece-collection item. It is
 			// skipped in the designer.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.PieceCollection, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		protected override System.Windows.Forms.Panel PanelMain
 		{

@@ -138,16 +138,16 @@ namespace BELLERIA.BLL.Objects.STDCryptoProvider
                 return null;
             if (document == null)
                 return null;
-            // Loading from a read-only database must still be able to build rows, so the ReadOnly
-            // check is skipped only in that mode.
-            if (document.DocumentStateMode != DocumentStateModeResult.LoadFromReadOnlyDB && Document.ReadOnly)
+            // Loading must still be able to build rows, so the ReadOnly check is skipped only in
+            // that mode.
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
                 return null;
 
             bool DoEvent = true;
 
-            // Rows rebuilt during a read-only database load are not user edits, so before-new and
-            // new-row events are suppressed.
-            if (document.DocumentStateMode == DocumentStateModeResult.LoadFromReadOnlyDB)
+            // Rows built while loading are not user edits, so before-new and new-row events are
+            // suppressed.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
                 DoEvent = false;
 
             // The row is built before the before-new event so handlers can inspect it; if they
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Objects.STDCryptoProvider
                 Rise_OnBeforeNewRow(this, eventArgs);
                 if (eventArgs.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(eventArgs.Reason, InfoEventArg.InfoEventType.cancel));
+                    Rise_OnInformation(this, new InfoEventArg(eventArgs.Reason, InfoEventArg.InfoEventType.info));
                     row.Dispose(); row = null;
                     return null;
                 }
@@ -169,7 +169,7 @@ namespace BELLERIA.BLL.Objects.STDCryptoProvider
             row.IsNew = true;
             Add(row);
 
-            if (document.DocumentStateMode != DocumentStateModeResult.LoadFromReadOnlyDB)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
 
             }

@@ -52,8 +52,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
         /// </summary>
         void buttonOK_Click(object sender, System.EventArgs e) // Нажата кнопка OK -- CLOSE - подтверждение настоек фильтров
         {
-            FDFilter filterAnd = new FDFilter(FDFilterGroup_operand.and);
-            FDFilter filterOr = new FDFilter(FDFilterGroup_operand.or);
+            FDFilter filterAnd = new FDFilter(FDFilterGroup_operand.AND);
+            FDFilter filterOr = new FDFilter(FDFilterGroup_operand.OR);
 
             if (journalFilterUserControl1.fieldControlIsActive.FilterChecked)
             {
@@ -61,11 +61,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 // becomes a match on an empty value, not "no condition".
                 if (journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString().Length > 0)
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.egual, journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
             if (journalFilterUserControl1.fieldControlSMTPServer.FilterChecked)
@@ -78,7 +78,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServer.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServer.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
             if (journalFilterUserControl1.fieldControlSMTPServerLogin.FilterChecked)
@@ -89,7 +89,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServerLogin.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServerLogin.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
             if (journalFilterUserControl1.fieldControlSMTPServerPassword.FilterChecked)
@@ -100,7 +100,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServerPassword.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServerPassword.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
             if (journalFilterUserControl1.fieldControlSMTPServerMailFrom.FilterChecked)
@@ -111,14 +111,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServerMailFrom.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPServerMailFrom.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
             if (journalFilterUserControl1.fieldControlSMTPPort.FilterChecked)
             {
                 // The port value is passed through as is, with no empty-value branch, and is
                 // always an exact match.
-                filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPPort.FieldValue.Name, FDFilter_operand.egual, journalFilterUserControl1.fieldControlSMTPPort.FieldValue.FieldValue);
+                filterAnd.AddFilter(journalFilterUserControl1.fieldControlSMTPPort.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlSMTPPort.FieldValue.FieldValue);
             }
             if (journalFilterUserControl1.fieldControlIsSSL.FilterChecked)
             {
@@ -126,11 +126,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 // stored value.
                 if (journalFilterUserControl1.fieldControlIsSSL.FieldValue.ViewValue.ToString().Length > 0)
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsSSL.FieldValue.Name, FDFilter_operand.egual, journalFilterUserControl1.fieldControlIsSSL.FieldValue.ViewValue.ToString());
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsSSL.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsSSL.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsSSL.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsSSL.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
             if (journalFilterUserControl1.fieldControlEMail.FilterChecked)
@@ -141,7 +141,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                 }
                 else
                 {
-                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlEMail.FieldValue.Name, FDFilter_operand.egual, string.Empty);
+                    filterAnd.AddFilter(journalFilterUserControl1.fieldControlEMail.FieldValue.Name, FDFilter_operand.equal, string.Empty);
                 }
             }
 
@@ -486,7 +486,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             // Selecting happens while in_load_settings_combobox is set, so OnItemChanged does not
             // re-activate the preset and save.
             keyComboBox1.SelectItemByTag(filterDataActive_);

@@ -8,11 +8,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
      using WeifenLuo.WinFormsUI.Docking;
      using BELLERIA.Constants;
      using BELLERIA.BLL;
+     using BELLERIA.BLL.Common;
      using BELLERIA.BLL.Document;
      using BELLERIA.BLL.Document.Events;
      using BELLERIA.GUI.Win;
      using BELLERIA.GUI.Win.Common;
-     using BELLERIA.GUI.Win.Common.CommonButtons;
      using BELLERIA.GUI.Win.Common.FormLayout;
      using BELLERIA.GUI.Win.Journal;
      #endregion
@@ -31,8 +31,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
           protected IGUIManager guiManager_ = null;
           protected string documentType_ = string.Empty;
           protected string callerID_ = string.Empty;
-          protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-          protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+          protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+          protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
           /// <summary>
           /// Assigned only when the JournalParametersContainer getter first builds the container.
           /// Until then it is null, and the JournalUserControl getter passes whatever it holds at
@@ -132,7 +132,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                     if (manager_ == null || guiManager_ == null)
                          return null;
 
-                    JournalUserControl res = new BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED.JournalUserControl();
+                    JournalUserControl res = new BELLERIA.GUI.Win.Journal.JournalUserControl();
                     res.Init(this, BLLJournalManager);
                     return res;
                }
@@ -211,10 +211,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          layoutHelper_ = null;
                          // The layout helpers are keyed by the same name as CodeName, so each
                          // caller id keeps its own column and filter layouts.
-                         layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Column,
+                         layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal,
                               "journal_viewSTD_SMTPServerMain__GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
-                         layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData,
+                         layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData,
                               "journal_viewSTD_SMTPServerMain__GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                          // The container still holds the old helpers' file paths until these three
@@ -239,10 +239,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
 
                     // This getter has no null guard, so manager_ and its SessionInfo must be set
                     // before the first read.
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Column,
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal,
                          "journal_viewSTD_SMTPServerMain__GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData,
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData,
                          "journal_viewSTD_SMTPServerMain__GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
                     // Header texts are looked up in JournalUserControl's resources under "<code
@@ -290,7 +290,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"SMTPServerMailFrom", "Отправитель по умолчанию",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
 
                     try
                     {
@@ -303,7 +303,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"SMTPServerPassword", "Пароль пользователя",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
 
                     try
                     {
@@ -316,7 +316,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     // SMTPPort is the only column declared with descending sort; every other
-                    // column uses ColumnSortType.No.
+                    // column uses ColumnSortType.None.
                     journalParametersContainer_.AddJournalColumn(@"SMTPPort", "SMTP Порт",
                          BELLERIA.BLL.ColumnSortType.Desc, true, false, string.Empty);
 
@@ -331,7 +331,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"EMail", "E-Mail",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
 
                     try
                     {
@@ -344,7 +344,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"SMTPServer", "Сервер",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
 
                     try
                     {
@@ -357,7 +357,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"SMTPServerLogin", "Имя пользователя сервера",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
 
                     try
                     {
@@ -370,7 +370,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"IsActive", "Активен",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
 
                     try
                     {
@@ -383,7 +383,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
                          //Ловим исключение на случай если мы нигде не указали ресуры, чтобы заголовок все рано был перед выводом в форму
                     }
                     journalParametersContainer_.AddJournalColumn(@"IsSSL", "Использовать SSL",
-                         BELLERIA.BLL.ColumnSortType.No, true, false, string.Empty);
+                         BELLERIA.BLL.ColumnSortType.None, true, false, string.Empty);
                     BELLERIA.IFDFilter  FilterDataSource = null;
                     // Registered with a null filter object. The view columns below refer to this
                     // source by the same alias, so both strings must match.

@@ -37,11 +37,11 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
 			this.toolStripButtonReport = new System.Windows.Forms.ToolStripButton();
 			this.toolStripButtonSecure = new System.Windows.Forms.ToolStripButton();
-			this.documentStatusControlSTDMail = new BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl();
+			this.documentStatusControlSTDMail = new BELLERIA.GUI.Win.DocumentStatusControl();
 			this.panelSTDMail = new System.Windows.Forms.Panel();
 			this.tabControlSTDMail = new System.Windows.Forms.TabControl();
 			this.tabPageDocument = new System.Windows.Forms.TabPage();
-			this.documentControlMain = new BELLERIA.GUI.Win.DocumentControl.DocumentControl();
+			this.documentControlMain = new BELLERIA.GUI.Win.DocumentControl();
 			this.tabPageSTDMail_Info = new System.Windows.Forms.TabPage();
 			this.control_STDMail_Info = new STDMail_InfoControlTab(base.GUIObjectManager,  this);
 			this.tabPageSTDMail_Attach = new System.Windows.Forms.TabPage();
@@ -348,7 +348,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 		#endregion
 
 		private System.Windows.Forms.Panel panelTop;
-		private BELLERIA.GUI.Win.DocumentStatusControl.DocumentStatusControl documentStatusControlSTDMail;
+		private BELLERIA.GUI.Win.DocumentStatusControl documentStatusControlSTDMail;
 		private System.Windows.Forms.Panel panelSTDMail;
 		private System.Windows.Forms.Panel panelBottom;
 		private System.Windows.Forms.TabControl tabControlSTDMail;
@@ -356,7 +356,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 		private System.Windows.Forms.TabPage tabPageSTDMail_Attach;
 		private System.Windows.Forms.TabPage tabPageSTDMail_To;
 		private System.Windows.Forms.TabPage tabPageDocument;
-		private BELLERIA.GUI.Win.DocumentControl.DocumentControl documentControlMain;
+		private BELLERIA.GUI.Win.DocumentControl documentControlMain;
 		private System.Windows.Forms.ToolStrip toolStrip1;
 		private System.Windows.Forms.ToolStripButton toolStripButtonClose;
 		private System.Windows.Forms.ToolStripButton toolStripButtonProperty;

@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Collections.Specialized;
 using BELLERIA.Common;
-using BELLERIA.Utils;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
@@ -15,6 +14,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.STDMail;
+using MessageBox = System.Windows.Forms.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail {
 	public partial class STDMailObjectControlTab : DocumentControlBase, IViewsInfo {
@@ -378,17 +378,17 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 		protected void Common_OnItemSelect(object sender, ActiveItemArgument e) {
 			
 			switch(e.ActionType) {
-				case ActiveItemArgument.ActiveItemType.Document:
+				case ActiveItemArgument.ActiveItemType.IDocumentControl:
 					SetDocumentControl();
 					break;
-				case ActiveItemArgument.ActiveItemType.RowCollection:
+				case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					IRowCollectionControl rowCollectionControl = (IRowCollectionControl)e.ActionObject;
 					SetRowCollection(rowCollectionControl);
 					// Processes pending window messages so that the rebuilt toolbar is painted
 					// before the handler returns.
 					System.Windows.Forms.Application.DoEvents();
 					break;
-				case ActiveItemArgument.ActiveItemType.Row:
+				case ActiveItemArgument.ActiveItemType.IRowControl:
 					IRowControl rowControl = (IRowControl)e.ActionObject;
 					SetRow(rowControl);
 					System.Windows.Forms.Application.DoEvents();
@@ -860,7 +860,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 				}
 			}
 			// Child controls are localized on every call, even when the interface itself is not.
-			documentStatusControlSTDMail.Localize(localizeParameters);
+			((IControlLocalizable)documentStatusControlSTDMail).Localize(localizeParameters);
 			documentControlMain.Localize(localizeParameters);
 			control_STDMail_Info.Localize(localizeParameters);
 			control_STDMail_Attach.Localize(localizeParameters);

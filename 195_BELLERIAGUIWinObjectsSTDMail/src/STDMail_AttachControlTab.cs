@@ -1,19 +1,15 @@
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
-using BELLERIA.Interfaces;
 using System;
 using System.Windows.Forms;
 using BELLERIA.Resources;
 using System.ComponentModel;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {
@@ -159,7 +155,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
             loaded_ = true;
             this.Refresh();
 
-            if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

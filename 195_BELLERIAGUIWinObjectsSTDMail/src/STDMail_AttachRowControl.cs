@@ -16,6 +16,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 {
 	using System;
 	using System.Windows.Forms;
+	using BELLERIA.BLL.Common;
 
 
 	public partial class STDMail_AttachRowControl : PieceRowControlBase, IRowControl
@@ -51,10 +52,10 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 		public override void Init( IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly )
 		{
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "STDMail_Attach", string.Empty, 
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMail_Attach", string.Empty, 
 					parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "STDMail_Attach", string.Empty, 
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMail_Attach", string.Empty, 
 				rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init( guiManager, rowToEdit, parentRowCollection, documentControl, readOnly );
@@ -234,7 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 			if (this.DesignMode)
 				return;
 
-			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.RowInEditor, this ) );
+			Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this ) );
 		}
 		/// <summary>
 		/// The summary template is applied only when a row is bound. Field controls are

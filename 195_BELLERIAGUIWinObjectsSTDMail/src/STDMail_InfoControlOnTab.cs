@@ -5,11 +5,8 @@ using System.Drawing;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using System.Resources;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using System.ComponentModel;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
@@ -138,7 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
             // The selection event is raised only if the tab already has focus when loading ends.
             if (this.Focused)
             {
-                this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.BodyItem, this));
+                this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

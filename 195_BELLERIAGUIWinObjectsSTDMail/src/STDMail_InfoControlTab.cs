@@ -15,7 +15,6 @@ using System.Threading;
 using System.Diagnostics;
 
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 
 
@@ -136,7 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 				loaded_ = true;
 				this.Refresh();
 				if ( this.Focused )
-					Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.Collection, this ) );
+					Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ) );
 
 			}
 		}

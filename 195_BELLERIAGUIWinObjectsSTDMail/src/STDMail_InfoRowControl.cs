@@ -9,6 +9,7 @@ using BELLERIA.BLL.Objects.STDMail;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
+using BELLERIA.BLL.Common;
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {
 	/// <summary>
@@ -78,11 +79,11 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 				// A null rowToEdit means there is no row yet, so the language and layout path come
 				// from the parent collection's document. parentRowCollection must then be
 				// non-null, or this throws.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Default, "STDMail_Info", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMail_Info", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Default, "STDMail_Info", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMail_Info", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			};
 		    // layoutHelper_ is assigned before base.Init because propertiesFileName and
 		    // propertiesFullFileName dereference it. Reading either one before Init throws
@@ -394,7 +395,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 			// Skipped in the designer so that no selection event fires while the form is being
 			// designed.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 		#endregion Обработчики событий страницы

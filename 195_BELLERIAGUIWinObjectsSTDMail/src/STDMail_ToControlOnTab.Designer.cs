@@ -1,16 +1,10 @@
-using BELLERIA.GUI.Win.DocumentStatusControl;
 using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {

@@ -1,18 +1,13 @@
-using BELLERIA.GUI.Win.DocumentStatusControl;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.RowCollection;
+using BELLERIA.BLL.Common;
 using System.Threading;
-using BELLERIA.Common.IconManager;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {
@@ -147,7 +142,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 				// Selection is raised only when this tab already has focus, so the hosting
 				// document learns the active item once it becomes usable.
 				if (this.Focused)
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Document, this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		#endregion
@@ -164,7 +159,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 
 			// The layout file name is built from the type name, document mode, language code and
 			// layout path.
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollection, typeName_,  documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,  documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			SettingsFile = layoutHelper_.FileName;
 
 			// Takes this control's ExternalRowEditor value, replacing the designer's value for the

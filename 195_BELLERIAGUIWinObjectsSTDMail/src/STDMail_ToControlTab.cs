@@ -6,10 +6,9 @@ using System.Threading;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.Common.ExecutionResult;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {
@@ -119,7 +118,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 				STDMail_ToRowControl_onTab.Visible = true;
 				loaded_ = true;
 				Refresh();
-				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -8,6 +8,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Resources;
 using System.Windows.Forms;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDMail
 {
@@ -94,12 +95,12 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 			// document, so parentRowCollection must not be null in that case.
 			if (rowToEdit == null)
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDMail_To", string.Empty, parentRowCollection.Document.Language,
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMail_To", string.Empty, parentRowCollection.Document.Language,
 													  parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDMail_To", string.Empty, rowToEdit.Language,
+				this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDMail_To", string.Empty, rowToEdit.Language,
 													  rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			// layoutHelper_ is assigned before base.Init because propertiesFileName and
@@ -307,7 +308,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 		{
 			// No selection event is raised in the designer.
 			if (this.DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#region Повторяемый код

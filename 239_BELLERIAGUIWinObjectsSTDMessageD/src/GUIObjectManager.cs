@@ -3,10 +3,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessageDict
     using System;
     using System.Collections.Specialized;
     using BELLERIA.GUI.Win.Common.ObjectRights;
-    using BELLERIA.GUI.Win.DocumentControl;
     using BELLERIA.GUI.Win.Fields;
-    using BELLERIA.GUI.Win.DocumentStatusControl;
-    using BELLERIA.GUI.Win.Interfaces;
     using System.Reflection;
 
     /// <summary>

@@ -4,9 +4,9 @@ using System;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Objects.STDMessageDict;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
 
@@ -232,7 +232,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessageDict
 			if (DesignMode) return;
 
 			// Focus entering the panel reports this row control as the active item.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion

@@ -6,10 +6,8 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.Common;
 using BELLERIA.BLL;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 
 namespace BELLERIA.GUI.Win.Objects.STDMessageDict

@@ -163,23 +163,23 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 // Subject with text becomes a LIKE on that text. Checked with no text, it becomes
                 // NOT_EMPTY with an empty value.
                 if (journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue.ToString().Length > 0)
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, fd.FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue.ToString());
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, fd.FDFilter_operand.contains, journalFilterUserControl1.fieldControlSubject.FieldValue.FieldValue.ToString());
                 else
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, string.Empty);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSubject.FieldValue.Name, fd.FDFilter_operand.not_null, string.Empty);
             }
 
             // Body and both dates always use NOT_EMPTY and pass the control's FieldValue as it is.
             if (journalFilterUserControl1.fieldControlTheBody.FilterChecked)
             {
-                basicGroup.AddFilter(journalFilterUserControl1.fieldControlTheBody.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, journalFilterUserControl1.fieldControlTheBody.FieldValue.FieldValue);
+                basicGroup.AddFilter(journalFilterUserControl1.fieldControlTheBody.FieldValue.Name, fd.FDFilter_operand.not_null, journalFilterUserControl1.fieldControlTheBody.FieldValue.FieldValue);
             }
 
             if (journalFilterUserControl1.fieldControlTheFromName.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlTheFromName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlTheFromName.FieldValue.FieldValue.ToString().Length > 0)
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlTheFromName.FieldValue.Name, fd.FDFilter_operand.LIKE, journalFilterUserControl1.fieldControlTheFromName.FieldValue.FieldValue.ToString());
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlTheFromName.FieldValue.Name, fd.FDFilter_operand.contains, journalFilterUserControl1.fieldControlTheFromName.FieldValue.FieldValue.ToString());
                 else
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlTheFromName.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, string.Empty);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlTheFromName.FieldValue.Name, fd.FDFilter_operand.not_null, string.Empty);
             }
 
             if (journalFilterUserControl1.fieldControlSended.FilterChecked)
@@ -187,31 +187,31 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 // Flag fields are matched on their displayed text, not on FieldValue. Both
                 // branches use NOT_EMPTY; only the value passed differs.
                 if (journalFilterUserControl1.fieldControlSended.FieldValue.ViewValue.ToString().Length > 0)
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSended.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, journalFilterUserControl1.fieldControlSended.FieldValue.ViewValue.ToString());
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSended.FieldValue.Name, fd.FDFilter_operand.not_null, journalFilterUserControl1.fieldControlSended.FieldValue.ViewValue.ToString());
                 else
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSended.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, string.Empty);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSended.FieldValue.Name, fd.FDFilter_operand.not_null, string.Empty);
             }
 
             if (journalFilterUserControl1.fieldControlIsDelete.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlIsDelete.FieldValue.ViewValue.ToString().Length > 0)
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsDelete.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, journalFilterUserControl1.fieldControlIsDelete.FieldValue.ViewValue.ToString());
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsDelete.FieldValue.Name, fd.FDFilter_operand.not_null, journalFilterUserControl1.fieldControlIsDelete.FieldValue.ViewValue.ToString());
                 else
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsDelete.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, string.Empty);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsDelete.FieldValue.Name, fd.FDFilter_operand.not_null, string.Empty);
             }
 
             if (journalFilterUserControl1.fieldControlCreatedDT.FilterChecked)
-                basicGroup.AddFilter(journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
+                basicGroup.AddFilter(journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, fd.FDFilter_operand.not_null, journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
 
             if (journalFilterUserControl1.fieldControlSentDT.FilterChecked)
-                basicGroup.AddFilter(journalFilterUserControl1.fieldControlSentDT.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, journalFilterUserControl1.fieldControlSentDT.FieldValue.FieldValue);
+                basicGroup.AddFilter(journalFilterUserControl1.fieldControlSentDT.FieldValue.Name, fd.FDFilter_operand.not_null, journalFilterUserControl1.fieldControlSentDT.FieldValue.FieldValue);
 
             if (journalFilterUserControl1.fieldControlIsHTML.FilterChecked)
             {
                 if (journalFilterUserControl1.fieldControlIsHTML.FieldValue.ViewValue.ToString().Length > 0)
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsHTML.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, journalFilterUserControl1.fieldControlIsHTML.FieldValue.ViewValue.ToString());
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsHTML.FieldValue.Name, fd.FDFilter_operand.not_null, journalFilterUserControl1.fieldControlIsHTML.FieldValue.ViewValue.ToString());
                 else
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsHTML.FieldValue.Name, fd.FDFilter_operand.NOT_EMPTY, string.Empty);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlIsHTML.FieldValue.Name, fd.FDFilter_operand.not_null, string.Empty);
             }
 
             if (journalFilterUserControl1.fieldControlSMTPServer.FilterChecked)
@@ -220,9 +220,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 // Otherwise it matches the server's DocumentID. The cast requires FieldValue to be
                 // a GalbeTec at runtime.
                 if (journalFilterUserControl1.fieldControlSMTPServer.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlSMTPServer.FieldValue.FieldValue.Equals(Guid.Empty))
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSMTPServer.FieldValue.Name + "_ID", fd.FDFilter_operand.EMPTY, null);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSMTPServer.FieldValue.Name + "_ID", fd.FDFilter_operand.equal_null, null);
                 else
-                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSMTPServer.FieldValue.Name + "_ID", fd.FDFilter_operand.NOT_EMPTY, ((fd.Fields.GalbeTec)(object)journalFilterUserControl1.fieldControlSMTPServer.FieldValue).DocumentID);
+                    basicGroup.AddFilter(journalFilterUserControl1.fieldControlSMTPServer.FieldValue.Name + "_ID", fd.FDFilter_operand.not_null, ((fd.Fields.GalbeTec)(object)journalFilterUserControl1.fieldControlSMTPServer.FieldValue).DocumentID);
             }
 
             //Итоговый фильтр, состоящий из AND группы
@@ -488,7 +488,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
             if (filterDataActive_ == null)
                 filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(list, null);
+            keyComboBox1.Init(list);
             
             // The combobox must point at the active preset before BackFilterToForm copies its
             // values into the field controls.

@@ -244,7 +244,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                     if (settings != null)
                     {
 
-                        settings.ControlSettingsCollectionWrite((System.Windows.Forms.Control)this.panelFilter, this.FieldHashTable);
+                        settings.ControlSettingsCollectionWrite(settings, (System.Windows.Forms.Control)this.panelFilter, this.FieldHashTable);
                         res = true;
                     }
 

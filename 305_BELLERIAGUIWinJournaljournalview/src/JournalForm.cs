@@ -416,6 +416,16 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
 
         #region IFormsHost 
 
+        /// <summary>
+        /// Journals are opened by the parent host; without one nothing opens.
+        /// </summary>
+        public IJournalUserControl ShowJournal(Guid menuGuid, Guid journalGuid, string journalAlias, string journalCaption, string DocumentTypeName, bool ExternalForm, bool NewForm)
+        {
+            if (this.parentFormsHost != null)
+                return this.parentFormsHost.ShowJournal(menuGuid, journalGuid, journalAlias, journalCaption, DocumentTypeName, ExternalForm, NewForm);
+            return null;
+        }
+
         IFormsHost IFormsHost.Parent 
         {
             get

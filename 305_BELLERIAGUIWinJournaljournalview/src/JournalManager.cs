@@ -4,10 +4,10 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 
 using BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED;
 
@@ -61,10 +61,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                     // "journal_viewSTDMail_Info__GENERATED_Orders".
                     this.JournalParametersContainer.CodeName = "journal_viewSTDMail_Info__GENERATED_" + this.callerID_;
                     layoutHelper_ = null;
-                    this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Filter, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
+                    this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
                         String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
 
-                    this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
+                    this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
                         String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
 
                     // The settings file paths must follow the new helpers, or the layout of the
@@ -95,9 +95,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 else
                 {
                     
-                    this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Filter, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
+                    this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
                         String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
-                    this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
+                    this.layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDMail_Info__GENERATED_" + this.callerID_, 
                         String.Empty, String.Empty, this.manager_.SessionInfo.PathLayouts);
                     
                     System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
@@ -144,7 +144,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("TheFromName", "От имени", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("TheFromName", "От имени", ColumnSortType.AsString, true, false, string.Empty);
 
                 try 
                 {
@@ -157,7 +157,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 catch { }
 
                 // SentDT and CreatedDT sort as dates. The other columns use the inherited sort.
-                this.journalParametersContainer_.AddJournalColumn("SentDT", "Отправлено", ColumnSortType.DateTime, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("SentDT", "Отправлено", ColumnSortType.AsDate, true, false, string.Empty);
 
                 try 
                 {
@@ -169,7 +169,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("TheBody", "Сообщение", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("TheBody", "Сообщение", ColumnSortType.AsString, true, false, string.Empty);
 
                 try 
                 {
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("Subject", "Тема", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("Subject", "Тема", ColumnSortType.AsString, true, false, string.Empty);
 
                 try 
                 {
@@ -193,7 +193,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("Sended", "Отослано", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("Sended", "Отослано", ColumnSortType.AsString, true, false, string.Empty);
 
                 try 
                 {
@@ -205,7 +205,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("IsDelete", "Удалить после отправки", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("IsDelete", "Удалить после отправки", ColumnSortType.AsString, true, false, string.Empty);
 
                 try 
                 {
@@ -217,7 +217,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("CreatedDT", "Создано", ColumnSortType.DateTime, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("CreatedDT", "Создано", ColumnSortType.AsDate, true, false, string.Empty);
 
                 try 
                 {
@@ -229,7 +229,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("SMTPServer", "SMTP Server", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("SMTPServer", "SMTP Server", ColumnSortType.AsString, true, false, string.Empty);
 
                 try 
                 {
@@ -241,7 +241,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
                 }
                 catch { }
 
-                this.journalParametersContainer_.AddJournalColumn("IsHTML", "Является HTML", ColumnSortType.Inherited, true, false, string.Empty);
+                this.journalParametersContainer_.AddJournalColumn("IsHTML", "Является HTML", ColumnSortType.AsString, true, false, string.Empty);
 
 
 
