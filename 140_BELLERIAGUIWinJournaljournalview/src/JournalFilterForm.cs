@@ -169,20 +169,20 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
         // an empty string.
         if (journalFilterUserControl1.fieldControlScheduleName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlScheduleName.FieldValue.FieldValue.ToString().Length > 0)
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleName.FieldValue.Name, FDFilter_operand.Like, journalFilterUserControl1.fieldControlScheduleName.FieldValue.FieldValue.ToString()); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlScheduleName.FieldValue.FieldValue.ToString()); // -> SQL!
         }
         else
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleName.FieldValue.Name, FDFilter_operand.EQ, string.Empty); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleName.FieldValue.Name, FDFilter_operand.equal, string.Empty); // -> SQL!
         }
       }
       if (journalFilterUserControl1.fieldControlScheduleDateTime.FilterChecked)
       {
-        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleDateTime.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlScheduleDateTime.FieldValue.FieldValue); // -> SQL!
+        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleDateTime.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlScheduleDateTime.FieldValue.FieldValue); // -> SQL!
       }
       if (journalFilterUserControl1.fieldControlScheduleNote.FilterChecked)
       {
-        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleNote.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlScheduleNote.FieldValue.FieldValue); // -> SQL!
+        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleNote.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlScheduleNote.FieldValue.FieldValue); // -> SQL!
       }
       if (journalFilterUserControl1.fieldControlScheduleType.FilterChecked)
       {
@@ -191,64 +191,64 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
         // FieldRow's RowID is compared with EQ.
         if (journalFilterUserControl1.fieldControlScheduleType.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlScheduleType.FieldValue.FieldValue.Equals(Guid.Empty))
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleType.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleType.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null); // -> SQL!
         }
         else
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleType.FieldValue.Name + "_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlScheduleType.FieldValue as FieldRow).RowID); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleType.FieldValue.Name + "_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlScheduleType.FieldValue as FieldRow).RowID); // -> SQL!
         }
       }
       if (journalFilterUserControl1.fieldControlScheduleStart.FilterChecked)
       {
-        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStart.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlScheduleStart.FieldValue.FieldValue); // -> SQL!
+        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStart.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlScheduleStart.FieldValue.FieldValue); // -> SQL!
       }
       if (journalFilterUserControl1.fieldControlShceduleRepeat.FilterChecked)
       {
         // The repeat field compares its displayed ViewValue text, not FieldValue.
         if (journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.ViewValue.ToString().Length > 0)
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.ViewValue.ToString()); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.ViewValue.ToString()); // -> SQL!
         }
         else
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.Name, FDFilter_operand.EQ, string.Empty); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlShceduleRepeat.FieldValue.Name, FDFilter_operand.equal, string.Empty); // -> SQL!
         }
       }
       if (journalFilterUserControl1.fieldControlScheduleRepeatType.FilterChecked)
       {
         if (journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue.FieldValue.Equals(Guid.Empty))
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null); // -> SQL!
         }
         else
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue.Name + "_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue as FieldRow).RowID); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue.Name + "_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlScheduleRepeatType.FieldValue as FieldRow).RowID); // -> SQL!
         }
       }
       if (journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FilterChecked)
       {
         if (journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue.FieldValue.Equals(Guid.Empty))
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null); // -> SQL!
         }
         else
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue.Name + "_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue as FieldRow).RowID); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue.Name + "_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlScheduleRepeatPeriod.FieldValue as FieldRow).RowID); // -> SQL!
         }
       }
       if (journalFilterUserControl1.fieldControlScheduleStopDateTime.FilterChecked)
       {
-        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStopDateTime.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlScheduleStopDateTime.FieldValue.FieldValue); // -> SQL!
+        filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStopDateTime.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlScheduleStopDateTime.FieldValue.FieldValue); // -> SQL!
       }
       if (journalFilterUserControl1.fieldControlScheduleStopAfter.FilterChecked)
       {
         if (journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue.FieldValue.Equals(Guid.Empty))
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue.Name + "_ID", FDFilter_operand.IsNull, null); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue.Name + "_ID", FDFilter_operand.equal_null, null); // -> SQL!
         }
         else
         {
-          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue.Name + "_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue as FieldRow).RowID); // -> SQL!
+          filterNoSQL.AddFilter(journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue.Name + "_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlScheduleStopAfter.FieldValue as FieldRow).RowID); // -> SQL!
         }
       }
 
@@ -513,7 +513,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
       if (filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
 
 
-      keyComboBox1.Init(comboboxItems, (Dictionary<string, System.Drawing.Icon>)null);
+      keyComboBox1.Init(comboboxItems);
       keyComboBox1.SelectItemByTag(filterDataActive_);
 
       //И еще - чтобы сразу нормально открывался - переносим данные в форму

@@ -4,6 +4,7 @@ using BELLERIA.BLL;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common.Types;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
 {
@@ -68,8 +69,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                     layoutHelper_ = null;
                     // New layout helpers give each caller its own layout and filter files. This
                     // needs manager_ set, because the path comes from its session info.
-                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ddFDJournalParametersContainerType, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ddFDJournalParametersContainerFilterDataType, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                    layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                     // The settings file names must follow the new helpers, or the old caller's
                     // layout is loaded and saved.
                     journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
@@ -91,10 +92,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                     return journalParametersContainer_;
 
                 //создаем и заполняем контейнер параметров журнала
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ddFDJournalParametersContainerType, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
-                layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ddFDJournalParametersContainerFilterDataType, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+                layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewSTDScheduleMain__GENERATED_" + callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
                 
-                System.ComponentModel.ComponentResourceManager labels = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED.JournalUserControl));
+                System.ComponentModel.ComponentResourceManager labels = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.JournalUserControl));
                 
                 String caption = String.Empty;
 
@@ -155,7 +156,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 }
                 // The column name must match the first argument of its AddViewColumn call exactly,
                 // including spelling.
-                journalParametersContainer_.AddJournalColumn("ShceduleRepeat", "Повторять", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ShceduleRepeat", "Повторять", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //ScheduleDateTime
 
@@ -172,7 +173,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 }
                 // Only the creation, start and stop date columns are sorted, all descending; the
                 // rest are added unsorted.
-                journalParametersContainer_.AddJournalColumn("ScheduleDateTime", "Дата создания", BELLERIA.BLL.ColumnSortType.soDescending, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleDateTime", "Дата создания", BELLERIA.BLL.ColumnSortType.Desc, true, false, String.Empty);
 
                 //ScheduleName
 
@@ -187,7 +188,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleName", "Название", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleName", "Название", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //ScheduleStopAfter
 
@@ -202,7 +203,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleStopAfter", "Остановить через", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleStopAfter", "Остановить через", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //ScheduleStart
 
@@ -217,7 +218,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleStart", "Начать", BELLERIA.BLL.ColumnSortType.soDescending, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleStart", "Начать", BELLERIA.BLL.ColumnSortType.Desc, true, false, String.Empty);
 
                 //ScheduleRepeatPeriod
 
@@ -232,7 +233,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleRepeatPeriod", "Повторять в течении", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleRepeatPeriod", "Повторять в течении", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //ScheduleNote
 
@@ -247,7 +248,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleNote", "Описание", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleNote", "Описание", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //ScheduleStopDateTime
 
@@ -262,7 +263,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleStopDateTime", "Остановить", BELLERIA.BLL.ColumnSortType.soDescending, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleStopDateTime", "Остановить", BELLERIA.BLL.ColumnSortType.Desc, true, false, String.Empty);
 
                 //ScheduleRepeatType
 
@@ -277,7 +278,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleRepeatType", "Период повторения", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleRepeatType", "Период повторения", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 //ScheduleType
 
@@ -292,7 +293,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                 catch
                 {
                 }
-                journalParametersContainer_.AddJournalColumn("ScheduleType", "Тип запуска", BELLERIA.BLL.ColumnSortType.soNoSort, true, false, String.Empty);
+                journalParametersContainer_.AddJournalColumn("ScheduleType", "Тип запуска", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
 
                 // The view is added as a source with no filter object attached.
                 IFDFilter filter = null;
@@ -341,8 +342,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
 
 
         //хелпер для сохранения раскладки
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
         protected BELLERIA.BLL.IBLLJournalManager BLLJournalManager = null;
 

@@ -1,9 +1,8 @@
 using System;
 using System.Collections.Specialized;
 using System.Reflection;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Fields;
-using ILayoutHelperTab = BELLERIA.GUI.Win.Common.LayoutHelper.Base.ILayoutHelperTab;
 
 namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
 {

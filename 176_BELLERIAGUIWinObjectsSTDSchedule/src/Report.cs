@@ -8,6 +8,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
     using BELLERIA.BLL.Objects.STDScheduleStop;
     using BELLERIA.BLL.Common.Utils;
     using BELLERIA.BLL.Document;
+    using Document = BELLERIA.BLL.Objects.STDScheduleStop.Document;
 
     public partial class Report : Form
     {

@@ -6,11 +6,10 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
@@ -141,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
 				// Item selection is raised only when this tab holds focus, so a load that ends
 				// while another tab is active does not report this tab as the active item.
 				if (this.Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -151,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
 			// file. The file also depends on the document mode, the language code and the session
 			// layout path.
 			typeName_ = "STDScheduleStopMain";
-			this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollectionControl, typeName_,
+			this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
 				this.documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 			this.SettingsFile = layoutHelper_.FileName;
 

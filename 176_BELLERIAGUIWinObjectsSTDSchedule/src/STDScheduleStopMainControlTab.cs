@@ -10,6 +10,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI.GUIEvents;
     using BELLERIA.BLL.Common;
+    using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
     #endregion
 
@@ -151,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
 
                 Refresh();
                 // Item selection is raised only when this panel holds focus.
-                if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.COLLECTION, this));
+                if (this.Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -36,7 +36,7 @@ public class STDAppSrvTaskLOGTypeRowControl : PieceRowControlBase, IRowControl /
       // passes null, so it never localizes.
       if (!this.DesignMode && manager != null)
       {
-         Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(
+         Localize(new LocalizeParameters(
             System.Windows.Forms.Application.CurrentCulture, false, true, false));
       }
    }
@@ -47,14 +47,14 @@ public class STDAppSrvTaskLOGTypeRowControl : PieceRowControlBase, IRowControl /
       // document, so parentRowCollection must then be non-null.
       if (rowToEdit == null)
       {
-         layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-            BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LayoutRow, "STDAppSrvTaskLOGType",
+         layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+            BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDAppSrvTaskLOGType",
             string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       }
       else
       {
-         layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-            BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.LayoutRow, "STDAppSrvTaskLOGType",
+         layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+            BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "STDAppSrvTaskLOGType",
             string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       }
 
@@ -215,14 +215,14 @@ public class STDAppSrvTaskLOGTypeRowControl : PieceRowControlBase, IRowControl /
       if (DesignMode)
          return;
       Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-         BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Type_RowControl, this));
+         BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
    }
 
 #endregion // Event Handlers
 
    override protected System.Windows.Forms.Panel PanelMain { get { return STDAppSrvRefRowPanelMain; } }
 
-   override protected void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+   override protected void doLocalize(LocalizeParameters localizeParameters)
    {
 #region Локализация GUI-компонента предварительного просмотра документа.
       // Base localization runs first. The summary template is set only when a row is bound.

@@ -8,6 +8,7 @@ using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.STDAppSrvRef;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDAppSrvRef
 {
@@ -47,13 +48,13 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvRef
 			//Создаем объект задания формы документа
 			if (rowToEdit == null)
 			{
-				base.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.STRING,
+				base.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 					"STDAppSrvTaskType", String.Empty, parentRowCollection.Document.Language,
 					parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				base.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.STRING,
+				base.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
 					"STDAppSrvTaskType", String.Empty, rowToEdit.Language,
 					rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
@@ -250,7 +251,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvRef
 			// this row as the active item.
 			if (DesignMode)
 				return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

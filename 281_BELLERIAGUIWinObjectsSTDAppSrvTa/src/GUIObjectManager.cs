@@ -2,7 +2,6 @@ using System;
 using System.Collections.Specialized;
 using System.Reflection;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.DocumentControl;
 
 namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
 {

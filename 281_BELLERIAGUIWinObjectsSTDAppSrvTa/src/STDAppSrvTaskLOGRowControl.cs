@@ -16,13 +16,11 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
   using BELLERIA.Common;
   using BELLERIA.Resources;
 
-  using BELLERIA.GUI.Common.LocalizeTools;
   using BELLERIA.GUI.GUIEvents;
   using BELLERIA.GUI.Win.Common;
   using BELLERIA.GUI.Win.Fields;
   using System.Resources;
 
-  using BELLERIA.GUI.Win.Common.MessageBox;
 
   /// <summary>
   /// Row editor for one STDAppSrvTaskLOG record, with five field controls in a docked, scrollable
@@ -64,12 +62,12 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
       // collection's document.
       if (rowToEdit == null)
 
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SingleRow, "STDAppSrvTaskLOG", string.Empty
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDAppSrvTaskLOG", string.Empty
                                          , parentRowCollection.Document.Language
                                          ,
                                          parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SingleRow, "STDAppSrvTaskLOG", string.Empty, rowToEdit.Language,
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDAppSrvTaskLOG", string.Empty, rowToEdit.Language,
                                          rowToEdit.Manager.SessionInfo.PathLayouts);
 
 
@@ -409,7 +407,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
     {
       // In the designer no selection event is raised.
       if (DesignMode) return;
-      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Element, this));
+      Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
     }
     
     protected override Panel PanelMain

@@ -10,13 +10,9 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.STDAppSrvTask;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowControlBase;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using System.Collections.Generic;
-using BELLERIA.GUI.Win.DocumentStatusControl;
 
 
 namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
@@ -69,9 +65,9 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
             // collection's document. In that case parentRowCollection must not be null, or this
             // throws NullReferenceException.
             if(rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Common, "STDAppSrvTaskMain", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDAppSrvTaskMain", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Common, "STDAppSrvTaskMain", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDAppSrvTaskMain", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -413,7 +409,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask
             if (DesignMode) return;
             // This reports the whole row control as the active item whenever focus enters the
             // panel.
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         /// <summary>
         /// The base class reaches the field panel through this property, and

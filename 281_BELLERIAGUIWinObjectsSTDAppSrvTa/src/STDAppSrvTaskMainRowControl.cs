@@ -5,11 +5,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.STDAppSrvTask;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowControlBase;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.DocumentStatusControl;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.STDAppSrvTask

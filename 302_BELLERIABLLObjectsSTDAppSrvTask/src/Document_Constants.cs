@@ -6,7 +6,6 @@ using System.Text;
 
 using BELLERIA.BLL.Objects.STDAppSrvTask.Resources;
 
-using BELLERIA.BLL.Journal;
 
 using BELLERIA.BLL.Document;
 

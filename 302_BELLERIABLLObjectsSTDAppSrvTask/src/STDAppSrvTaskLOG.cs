@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using System.Linq.Expressions;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.STDAppSrvTask.Resources;
 
@@ -151,7 +150,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvTask
       /// </summary>
       private void initRow(IRowCollection parent, IRow parentRow)
       {
-          rowDataType_ = RowDataType.RowData;
+          rowDataType_ = RowDataType.Row;
           current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JbRg9GA0L3QsNC7INC30LDQv9GD0YHQutC+0LI=");
           // Rows that belong to a document and are not templates keep a reference to the
           // document's template for this type.

@@ -10,7 +10,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.STDAppSrvTask.Resources;
 
 namespace BELLERIA.BLL.Objects.STDAppSrvTask 
@@ -142,13 +141,13 @@ namespace BELLERIA.BLL.Objects.STDAppSrvTask
          if(isTemplate_)return null;
          if(virtual_)return null;
          if(document == null)return null;
-         // In Edit_Recovery mode rows can be added even when the document is read-only.
-         if(document.DocumentStateMode != DocumentStateModeResult.Edit_Recovery && Document.ReadOnly){return null;}
+         // While loading rows can be added even when the document is read-only.
+         if(document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly){return null;}
 
-        // During recovery no events are raised, so handlers cannot cancel rows or react to rows
+        // While loading no events are raised, so handlers cannot cancel rows or react to rows
         // that are being restored.
         bool fireEvents = true;
-        if(document.DocumentStateMode == DocumentStateModeResult.Edit_Recovery)
+        if(document.DocumentStateMode == DocumentStateModeResult.loading)
         {
           fireEvents = false;
         }
@@ -164,7 +163,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvTask
             Rise_OnBeforeNewRow(this, e_cancel);
             if (e_cancel.Cancel)
             {
-                Rise_OnInformation(this, new InfoEventArg(e_cancel.Reason, InfoEventArg.InfoEventType.Error));
+                Rise_OnInformation(this, new InfoEventArg(e_cancel.Reason, InfoEventArg.InfoEventType.error));
                 row.Dispose();
                 row = null;
                 return null;

@@ -8,7 +8,6 @@ using System.Linq.Expressions;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Constants;
 
@@ -350,17 +349,17 @@ namespace BELLERIA.BLL.Objects.STDAppSrvTask
 				if(virtual_)return null;
 				if(document==null)return null;
 
-				// Read-only blocks new rows only outside Edit mode. A document in Edit mode can
+				// Read-only blocks new rows only outside loading. A document being loaded can
 				// still take rows even when ReadOnly is set.
-				if(document.DocumentStateMode!=DocumentStateModeResult.Edit && base.Document.ReadOnly)
+				if(document.DocumentStateMode!=DocumentStateModeResult.loading && base.Document.ReadOnly)
 				{
 					return null;
 					}
 
-				// In Edit mode no before-new or new-row events are raised at all, so subscribers
+				// While loading no before-new or new-row events are raised at all, so subscribers
 				// see only rows added outside that mode.
 				bool raiseBeforeNew=true;
-				if(document.DocumentStateMode==DocumentStateModeResult.Edit)
+				if(document.DocumentStateMode==DocumentStateModeResult.loading)
 				{
 					raiseBeforeNew=false;
 					}
@@ -378,7 +377,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvTask
 					// null.
 					if(newEventArgs.Cancel)
 					{
-						Rise_OnInformation(this,new InfoEventArg(newEventArgs.Reason,InfoEventArg.InfoEventType.Cancel));
+						Rise_OnInformation(this,new InfoEventArg(newEventArgs.Reason,InfoEventArg.InfoEventType.warning));
 						row.Dispose();row=null;
 						return null;
 						}

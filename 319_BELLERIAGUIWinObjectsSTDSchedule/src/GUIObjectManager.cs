@@ -3,10 +3,7 @@ using System.Reflection;
 using System.Collections.Specialized;
 using System.Collections.Generic;
 
-using BELLERIA.Common.ExecutionResult;
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects;
 

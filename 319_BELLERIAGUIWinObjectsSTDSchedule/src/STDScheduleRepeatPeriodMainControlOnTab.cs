@@ -10,6 +10,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Objects.STDScheduleRepeatPeriod;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.Resources;
 
 namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
@@ -125,7 +126,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 
 				// The host learns that the tab is active only if it already has focus when loading
 				// finishes. Otherwise the grid's own select events report it later.
-				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlActivated, this));
+				if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -138,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 			typeName_ = "STDScheduleRepeatPeriodMain";
 	
 			// Layouts
-			layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.Layout, typeName_, documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts );
+			layoutHelper_ = new LayoutHelper( LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts );
 			this.SettingsFile = layoutHelper_.FileName;
 
 			// STDScheduleRepeatPeriod

@@ -173,7 +173,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 
             this.Refresh();
 
-            if (this.Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.CONTROL_GOTFOCUS, this));
+            if (this.Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()

@@ -19,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 	/// Документ.
     /// "Период повтора"
 	/// </summary>
-	public partial class STDScheduleRepeatPeriodObjectControlTab : BELLERIA.GUI.Win.DocumentControlBase.DocumentControlBase, IObjectUISubscriber, IViewsInfo
+	public partial class STDScheduleRepeatPeriodObjectControlTab : BELLERIA.GUI.Win.DocumentControlBase, IObjectUISubscriber, IViewsInfo
 	{
 		/// <summary>
 		/// Класс объекта.
@@ -81,7 +81,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// Конструктор.
 		/// </summary>
 		/// <param name="manager">Объектный менеджер.</param>
-		public STDScheduleRepeatPeriodObjectControlTab(BELLERIA.GUI.GUIObjectManager manager)
+		public STDScheduleRepeatPeriodObjectControlTab(GUIObjectManager manager)
 		{
 			// GUIObjectManager_ is set before InitializeComponent because the designer code builds
 			// the main list control with this.GUIObjectManager. That control gets whatever value
@@ -182,7 +182,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// </summary>
 		/// <param name="guiManager">UI менеджер.</param>
 		/// <param name="document"></param>
-		public override void Init(BELLERIA.GUI.IGUIManager guiManager, BELLERIA.BLL.Document.IDocument document)
+		public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IDocument document)
 		{
 			// The two-argument Init always opens read-only.
 			this.Init(guiManager, document, true);
@@ -194,7 +194,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// <param name="guiManager"></param>
 		/// <param name="document"></param>
 		/// <param name="readOnly"></param>
-		public override void Init(BELLERIA.GUI.IGUIManager guiManager, BELLERIA.BLL.Document.IDocument document, bool readOnly)
+		public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IDocument document, bool readOnly)
 		{
 			setIcons(guiManager);
 
@@ -274,7 +274,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 
 				    control_STDScheduleRepeatPeriodMain.ShowData();
 
-                    ((IControlLocalizable)this).Localize(new BELLERIA.GUI.LocalizeParameters(Application.CurrentCulture, false, true, false));
+                    ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false));
 
 				    // This runs after all the child Init calls, so it narrows the buttons' final
 				    // enabled state.
@@ -346,17 +346,17 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		{
 			switch (e.ActionType)
 			{
-				case ActiveItemArgument.ActiveItemType.Document:
+				case ActiveItemArgument.ActiveItemType.IDocumentControl:
 					SetDocumentControl();
 					break;
-				case ActiveItemArgument.ActiveItemType.RowCollection:
+				case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
 					IRowCollectionControl row_collection_control =
 						(IRowCollectionControl)e.ActionObject;
 					SetRowCollection(row_collection_control);
 					// Активировать кнопки в строке действий
 					Application.DoEvents();
 					break;
-				case ActiveItemArgument.ActiveItemType.Row:
+				case ActiveItemArgument.ActiveItemType.IRowControl:
 					IRowControl row_control =
 						(IRowControl)e.ActionObject;
 					SetRow(row_control);
@@ -925,7 +925,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// </summary>
 		/// <param name="documentControl"></param>
 		/// <param name="document"></param>
-		public override void SubScribe_Document(BELLERIA.BLL.Document.IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
+		public override void SubScribe_Document(IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
 		{
 			event_processor.SubScribe_Document(documentControl, document);
 		}
@@ -935,7 +935,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// </summary>
 		/// <param name="documentControl"></param>
 		/// <param name="document"></param>
-		public override void UnSubScribe_Document(BELLERIA.BLL.Document.IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
+		public override void UnSubScribe_Document(IDocumentControl documentControl, BELLERIA.BLL.Document.IDocument document)
 		{
 			event_processor.UnSubScribe_Document(documentControl, document);
 		}
@@ -956,7 +956,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// </summary>
 		/// <param name="rowCollection"></param>
 		/// <param name="rowControl"></param>
-		public override void SubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.RowCollection.IRowCollectionControl rowControl)
+		public override void SubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.IRowCollectionControl rowControl)
 		{
 			event_processor.SubScribe_RowCollectionControl(rowCollection, rowControl);
 		}
@@ -987,7 +987,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// </summary>
 		/// <param name="rowCollection"></param>
 		/// <param name="rowControl"></param>
-		public override void UnSubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.RowCollection.IRowCollectionControl rowControl)
+		public override void UnSubScribe_RowCollectionControl(BELLERIA.BLL.Document.IRowCollection rowCollection, BELLERIA.GUI.Win.IRowCollectionControl rowControl)
 		{
 			event_processor.UnSubScribe_RowCollectionControl(rowCollection, rowControl);
 		}
@@ -1006,7 +1006,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 		/// Локализация контрола.
 		/// </summary>
 		/// <param name="localizeParameters"></param>
-		protected override void doLocalize(BELLERIA.GUI.LocalizeParameters localizeParameters)
+		protected override void doLocalize(LocalizeParameters localizeParameters)
 		{
 
 			if (localizeParameters.LocalizeInterface)
@@ -1066,7 +1066,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 			}
 
 			// Child controls are localized even when LocalizeInterface is false.
-			this.documentStatusControlSTDScheduleRepeatPeriod.Localize(localizeParameters);
+			((IControlLocalizable)this.documentStatusControlSTDScheduleRepeatPeriod).Localize(localizeParameters);
 			this.documentControlMain.Localize(localizeParameters);
 			this.control_STDScheduleRepeatPeriodMain.Localize(localizeParameters);
 		}

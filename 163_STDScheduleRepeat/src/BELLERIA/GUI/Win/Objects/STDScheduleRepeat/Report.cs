@@ -6,12 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Resources;
 using BELLERIA.Resources;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Objects.STDScheduleRepeat;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common.Utils;
 

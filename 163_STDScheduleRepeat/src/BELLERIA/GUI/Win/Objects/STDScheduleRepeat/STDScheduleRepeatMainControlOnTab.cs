@@ -1,4 +1,6 @@
 using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using System.ComponentModel;
@@ -30,7 +32,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
         /// Created at most once by ShowData(false).
         /// </summary>
         private BackgroundWorker init_worker = null;
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         private bool loaded_ = false;
 
@@ -46,7 +48,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
             if (!this.DesignMode && manager != null)
             {
                 rowCollectionControlSTDScheduleRepeatMain.OnLanguageChanged += rowControl_OnLanguageChanged;
-                this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+                this.Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
             }
             else if (manager == null)
             {
@@ -138,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
                 if (this.Focused)
                     this.Rise_OnItemSelect(
                         new ActiveItemArgument(
-                            ActiveItemArgument.ActiveItemType.ItemControl, this));
+                            ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -154,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 
             // The layout file is chosen from the type name, document mode, language code and
             // session layout path. The same file name is given to this control and to the grid.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.General, typeName_, this.documentControl_.Mode,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode,
                                               this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
 
             this.SettingsFile = layoutHelper_.FileName;
@@ -354,7 +356,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDScheduleRepeatMainControlOnTab));
-            this.rowCollectionControlSTDScheduleRepeatMain = new BELLERIA.GUI.Win.Objects.STDScheduleRepeat.RowCollectionControl(base.GUIObjectManager);
+            this.rowCollectionControlSTDScheduleRepeatMain = new BELLERIA.GUI.Win.RowCollectionControl(base.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
 

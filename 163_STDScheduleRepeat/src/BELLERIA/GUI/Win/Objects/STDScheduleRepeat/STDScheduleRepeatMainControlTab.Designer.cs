@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 {

@@ -4,13 +4,12 @@ using System.Diagnostics;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 {
@@ -175,7 +174,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 
                 // The selection event is raised only when this control has focus, so a background
                 // load does not take over the active item.
-                if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.Container, this));
+                if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }            
         }
 
@@ -200,7 +199,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
             STDScheduleRepeatMainControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(STDScheduleRepeatMainControl_OnExternalStartView);
 
             ((IControlLocalizable)this).Localize(
-                new BELLERIA.GUI.LocalizeParameters(Application.CurrentCulture, true, true, false, false));
+                new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
 
             STDScheduleRepeatMainControl.ShowData();
 
@@ -225,7 +224,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
             STDScheduleRepeatMainRowControl_onTab.OnAfterSave += new RowEventHandler(STDScheduleRepeatMainRowControl_onTab_OnAfterSave);
 
             ((IControlLocalizable)this).Localize(
-                new BELLERIA.GUI.LocalizeParameters(Application.CurrentCulture, false, true, false, true));
+                new LocalizeParameters(Application.CurrentCulture, false, true, false, true));
 
               // From here on, opening a row only swaps the row in through ChangeTabControls.
               tabControlsInited_ = true;

@@ -11,6 +11,7 @@ using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 {
@@ -59,13 +60,13 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 				// When no row is given (a new row), the language and layouts path come from the
 				// parent collection's document, so parentRowCollection must not be null in that
 				// case.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SingleRow, "STDScheduleRepeatMain", string.Empty, 
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDScheduleRepeatMain", string.Empty, 
 					parentRowCollection.Document.Language ,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
 				// For an existing row, its own language and manager decide which layout is loaded.
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SingleRow, "STDScheduleRepeatMain", string.Empty, 
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDScheduleRepeatMain", string.Empty, 
 					rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 
@@ -255,7 +256,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
 			// Selection is not raised in the designer.
 			if (this.DesignMode) return;
 			//Сообщение о том, что активен Главное
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		//основная панель для добавления остальных элемементов
