@@ -8,7 +8,7 @@ using BELLERIA.BLL.Document.Events;
 namespace BELLERIA.BLL.Objects.STDScheduleRepeat
 {
     /// <summary>
-    /// Row collection for repeat-period rows; every constructor ends in initRowCollection so the
+    /// Row collection for repeat rows; every constructor ends in initRowCollection so the
     /// owning document can subscribe to it once.
     /// </summary>
     public class STDScheduleRepeatMainCollection : RowCollection, IRowCollection
