@@ -1,9 +1,6 @@
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldStringLocalized;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.BLL.Objects.FDWorkPlace.Resources;
 using System;

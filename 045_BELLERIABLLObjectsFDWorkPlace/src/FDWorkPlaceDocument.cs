@@ -146,25 +146,25 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
       // When culture is null the column culture name is null and the resource lookup falls back to
       // the current UI culture.
-      column = new FDJournalParameterColumn("Name", RM.GetString("Name", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+      column = new FDJournalParameterColumn("Name", RM.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("Caption", RM.GetString("Caption", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+      column = new FDJournalParameterColumn("Caption", RM.GetString("Caption", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
       result.Add(column);
 
       // Reference columns need the target document type name as a custom attribute so the journal
       // can resolve and display the linked document.
-      column = new FDJournalParameterColumn(AWPActionsRef, RM.GetString(AWPActionsRef, culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+      column = new FDJournalParameterColumn(AWPActionsRef, RM.GetString(AWPActionsRef, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
       column.CustomAttributeSet("DocumentTypeName", "ActionsAWPBuilder");
       result.Add(column);
 
-      column = new FDJournalParameterColumn("TheComment", RM.GetString("TheComment", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+      column = new FDJournalParameterColumn("TheComment", RM.GetString("TheComment", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("BaseNameSpace", RM.GetString("BaseNameSpace", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+      column = new FDJournalParameterColumn("BaseNameSpace", RM.GetString("BaseNameSpace", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("IsSystemApplication", RM.GetString("IsSystemApplication", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+      column = new FDJournalParameterColumn("IsSystemApplication", RM.GetString("IsSystemApplication", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       // The system flag is shown through the Boolean enum, so the column stores the enum value
       // with a String DbType.
       column.CustomAttributeSet("EnumName", "Boolean");
@@ -172,16 +172,16 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
       // The four version parts are the only columns sorted ascending; in this view they sort in
       // Major, Minor, Build, Revision order.
-      column = new FDJournalParameterColumn("VersionMajor", RM.GetString("VersionMajor", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionMajor", RM.GetString("VersionMajor", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("VersionMinor", RM.GetString("VersionMinor", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionMinor", RM.GetString("VersionMinor", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("VersionBuild", RM.GetString("VersionBuild", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionBuild", RM.GetString("VersionBuild", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("VersionRevision", RM.GetString("VersionRevision", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionRevision", RM.GetString("VersionRevision", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
       return result;
@@ -202,33 +202,33 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
       // This view adds version columns in Major, Build, Minor order, so column order differs from
       // the default view even though every sort is ascending.
-      column = new FDJournalParameterColumn("VersionMajor", RM.GetString("VersionMajor", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionMajor", RM.GetString("VersionMajor", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("VersionBuild", RM.GetString("VersionBuild", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionBuild", RM.GetString("VersionBuild", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("VersionMinor", RM.GetString("VersionMinor", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionMinor", RM.GetString("VersionMinor", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn(AWPActionsRef, RM.GetString(AWPActionsRef, culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+      column = new FDJournalParameterColumn(AWPActionsRef, RM.GetString(AWPActionsRef, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
       column.CustomAttributeSet("DocumentTypeName", "ActionsAWPBuilder");
       result.Add(column);
 
-      column = new FDJournalParameterColumn("Name", RM.GetString("Name", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+      column = new FDJournalParameterColumn("Name", RM.GetString("Name", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("BaseNameSpace", RM.GetString("BaseNameSpace", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+      column = new FDJournalParameterColumn("BaseNameSpace", RM.GetString("BaseNameSpace", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("Caption", RM.GetString("Caption", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+      column = new FDJournalParameterColumn("Caption", RM.GetString("Caption", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
       result.Add(column);
 
-      column = new FDJournalParameterColumn("IsSystemApplication", RM.GetString("IsSystemApplication", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+      column = new FDJournalParameterColumn("IsSystemApplication", RM.GetString("IsSystemApplication", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
       column.CustomAttributeSet("EnumName", "Boolean");
       result.Add(column);
 
-      column = new FDJournalParameterColumn("VersionRevision", RM.GetString("VersionRevision", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("VersionRevision", RM.GetString("VersionRevision", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
       return result;
@@ -359,7 +359,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
       if (document == null) return null;
       // A saved document that is read-only refuses new rows; a document still in the New state
       // accepts them even when ReadOnly is set.
-      if (document.DocumentStateMode != DocumentStateModeResult.New && Document.ReadOnly)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
       {
         return null;
       }
@@ -367,7 +367,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
       bool checkResults = true;
       // While the document is New, the before/after new-row events are skipped, so a handler
       // cannot cancel rows added during initial construction.
-      if (document.DocumentStateMode == DocumentStateModeResult.New)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
       {
         checkResults = false;
       }
@@ -381,7 +381,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         Rise_OnBeforeNewRow(this, beforeEventsArg);
         if (beforeEventsArg.Cancel)
         {
-          Rise_OnInformation(this,new InfoEventArg(beforeEventsArg.Reason, InfoEventArg.InfoEventType.Warning));
+          Rise_OnInformation(this,new InfoEventArg(beforeEventsArg.Reason, InfoEventArg.InfoEventType.warning));
           row.Dispose();
           row = null;
           return null;
@@ -703,7 +703,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
     private void initRow(IRowCollection parent, IRow parentRow)
     {
       #region Init Row
-      rowDataType_ = RowDataType.PieceOfCollection;
+      rowDataType_ = RowDataType.Collection;
       current_caption_ = SystemUtils.StringFromBase64String("0KLQuNC/0Ysg0LTQvtC60YPQvNC10L3RgtC+0LI=");
       // Template for Row
       if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("WP2_2DocTypes");
@@ -743,9 +743,9 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         // The tree parent ID is written as Guid.Empty when there is no tree parent.
         FieldByName("ParentTreeRowID").FieldValue = ParentTreeRow == null ? Guid.Empty : ParentTreeRow.ID;
       }
-      if (document is IObjectSubscriber)
+      if (Document is IObjectSubscriber)
       {
-        ((IObjectSubscriber)document).SubScribe_Row(this);
+        ((IObjectSubscriber)Document).SubScribe_Row(this);
       }
       // onload stays set for the whole field setup so default values are not recorded as changes.
       onload = false;
@@ -973,16 +973,16 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
 
       // Document types are listed by sequence, ascending.
-      column = new FDJournalParameterColumn("WPDTSequence", RM.GetString("WPDTSequence", culture), ColumnSortType.SortUp, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+      column = new FDJournalParameterColumn("WPDTSequence", RM.GetString("WPDTSequence", culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, false, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
       result.Add(column);
 
-      column = new FDJournalParameterColumn(WPDTDocumentTypeRef, RM.GetString(WPDTDocumentTypeRef, culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+      column = new FDJournalParameterColumn(WPDTDocumentTypeRef, RM.GetString(WPDTDocumentTypeRef, culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
       // The reference column targets the OBJECTTYPE document type, the same type the field is
       // created with.
       column.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
       result.Add(column);
 
-      column = new FDJournalParameterColumn("WPDTNotes", RM.GetString("WPDTNotes", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+      column = new FDJournalParameterColumn("WPDTNotes", RM.GetString("WPDTNotes", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, false, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
       result.Add(column);
 
       return result;

@@ -11,7 +11,6 @@ using BELLERIA.BLL.Objects.FDWorkPlace.Resources;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
 using BELLERIA.Constants;
-using BELLERIA.Interfaces;
  
  
 
@@ -247,7 +246,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         {
             //
             // Установка типа объекта
-            rowDataType_ = RowDataType.TreeObject;
+            rowDataType_ = RowDataType.Tree;
             // Установка заголовка объекта (отображатся в закладке справочника)
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQvtC/0L7Qu9C90LjRgtC10LvRjNC90YvQtSDQsdC40LHQu9C40L7RgtC10LrQuA==");
             //
@@ -320,17 +319,17 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             // The filter allows only library rows whose RowID is in the list of LibRef values held
             // by WP2_2Libs rows with this row's DocumentID. The group and child group are
             // addressed by fixed keys, so changing these strings addresses different groups.
-            var gr = e.GetGroup("fb6a1e3c2aae4e6f9158c9d352854c24", FDFilterGroup_operand.and, true);
+            var gr = e.GetGroup("fb6a1e3c2aae4e6f9158c9d352854c24", FDFilterGroup_operand.AND, true);
             IFDFilterGroup gcontrols = null;
             object foreignobject = null;
             Guid ForeignRowId = Guid.Empty;
 
 
             {
-                var gchild = gr.AddFilterGroup(FDFilterGroup_operand.and, 1, string.Empty, "cb6bd5bf504c46579bab85c0678600d9");
+                var gchild = gr.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "cb6bd5bf504c46579bab85c0678600d9");
                 // The list is built from the LibRef column of WP2_2Libs rows, matched on
                 // DocumentID equal to this row's document.
-                gchild.AddFilter("RowID", FDFilter_operand.in_list, null).AddFilterValuesList("WP2_2Libs", F_N_LibRef, "DocumentID", FDFilter_operand.equal, DocumentID);
+                gchild.AddFilter("RowID", FDFilter_operand.in_block, null).AddFilterValuesList("WP2_2Libs", F_N_LibRef, "DocumentID", FDFilter_operand.equal, DocumentID);
             }
         }
 

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document.Events;
 //- PROTECTED REGION END
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {
@@ -289,7 +288,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             // Runs for every constructor: sets the caption, creates the three fields and
             // subscribes the row to the document. Fields are created with onload set, so their
             // defaults do not count as edits.
-            rowDataType_ = BELLERIA.BLL.Document.RowDataType.DocumentTemplate;
+            rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDQtdCw0LvQuNC30LDRhtC40Y8=");
 
             if (document_ != null && !isTemplate_)

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 //- PROTECTED REGION END
 
-using BELLERIA.BLL.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {
@@ -176,14 +175,14 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
              if(document == null) return null;
 
-             if (document.DocumentStateMode != DocumentStateModeResult.View && this.Document.ReadOnly)
+             if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
              {
                  return null;
              }
 
              bool proceed = true;
 
-             if (document.DocumentStateMode == DocumentStateModeResult.View)
+             if (document.DocumentStateMode == DocumentStateModeResult.loading)
              {
                  proceed = false;
              }
@@ -199,7 +198,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
                  if (e.Cancel)
                  {
-                     Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+                     Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 
                      result.Dispose();
                      result = null;
@@ -212,7 +211,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
              result.IsNew = true;
              Add(result);
 
-             if (document.DocumentStateMode != DocumentStateModeResult.View)
+             if (document.DocumentStateMode != DocumentStateModeResult.loading)
              {
                  #region 
                 // The number is drawn only after Add, and only outside view mode; rows created in

@@ -5,7 +5,6 @@ using System.Data;
 using System.Globalization;
 using System.Resources;
 
-using BELLERIA.BLL.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {
@@ -51,11 +50,11 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             var resources_DefView = Resources.WP2_2DTImplementation_DefView.ResourceManager;
 
             // Sequence is exposed as Int64 although the field is a FieldInt.
-            Col = new Common.FDJournalParameterColumn(Sequence, resources_DefView.GetString(Sequence, culture), ColumnSortType.SortIncreasing, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+            Col = new Common.FDJournalParameterColumn(Sequence, resources_DefView.GetString(Sequence, culture), ColumnSortType.Asc, culture?.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             DefaultViewColumns.Add(Col);
-            Col = new Common.FDJournalParameterColumn(ImplementationDoc, resources_DefView.GetString(ImplementationDoc, culture), ColumnSortType.SortBlocked, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            Col = new Common.FDJournalParameterColumn(ImplementationDoc, resources_DefView.GetString(ImplementationDoc, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             DefaultViewColumns.Add(Col);
-            Col = new Common.FDJournalParameterColumn(TheComment, resources_DefView.GetString(TheComment, culture), ColumnSortType.SortBlocked, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            Col = new Common.FDJournalParameterColumn(TheComment, resources_DefView.GetString(TheComment, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             DefaultViewColumns.Add(Col);
 
             return DefaultViewColumns;

@@ -9,7 +9,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
@@ -184,14 +183,14 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
              if(document == null) return null;
 
-             if (document.DocumentStateMode != DocumentStateModeResult.View && this.Document.ReadOnly)
+             if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly)
              {
                  return null;
              }
 
              bool proceed = true;
 
-             if (document.DocumentStateMode == DocumentStateModeResult.View)
+             if (document.DocumentStateMode == DocumentStateModeResult.loading)
              {
                  proceed = false;
              }
@@ -207,7 +206,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
                  if (e.Cancel)
                  {
-                     Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+                     Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 
                      result.Dispose();
                      result = null;
@@ -220,7 +219,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
              result.IsNew = true;
              Add(result);
 
-             if (document.DocumentStateMode != DocumentStateModeResult.View)
+             if (document.DocumentStateMode != DocumentStateModeResult.loading)
              {
                  #region 
                 

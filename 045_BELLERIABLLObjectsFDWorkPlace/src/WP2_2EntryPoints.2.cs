@@ -9,7 +9,6 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Document.Events;
     using BELLERIA.Constants;
-    using BELLERIA.Interfaces;
     using BELLERIA.BLL.Fields;
     using BELLERIA.Common;
     using System.Globalization;
@@ -93,69 +92,69 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             // Only sequence is sorted, ascending, so the journal lists entry points in numbering
             // order. It is typed Int64 to match the numerator's value, while all other columns are
             // strings.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("sequence", _resources_view.GetString("sequence",culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("sequence", _resources_view.GetString("sequence",culture), ColumnSortType.Asc, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Name", _resources_view.GetString("Name",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Name", _resources_view.GetString("Name",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Caption", _resources_view.GetString("Caption",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Caption", _resources_view.GetString("Caption",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldStringLocalized));
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("MenuOriginType", _resources_view.GetString("MenuOriginType",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("MenuOriginType", _resources_view.GetString("MenuOriginType",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             // Enum columns name their enumeration in EnumName, and reference columns name their
             // target in DocumentTypeName or RowTypeName. The editor depends on these, so they must
             // stay in step with the field definitions.
             column.CustomAttributeSet("EnumName","FD_AWP_MENU_TYPE");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Journal", _resources_view.GetString("Journal",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Journal", _resources_view.GetString("Journal",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             column.CustomAttributeSet("DocumentTypeName","FDJournal");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("DocumentRef", _resources_view.GetString("DocumentRef",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("DocumentRef", _resources_view.GetString("DocumentRef",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheComment", _resources_view.GetString("TheComment",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("TheComment", _resources_view.GetString("TheComment",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ObjectType", _resources_view.GetString("ObjectType",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ObjectType", _resources_view.GetString("ObjectType",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             column.CustomAttributeSet("DocumentTypeName","OBJECTTYPE");
             column.CustomAttributeSet("RowTypeName","OBJECTTYPE");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Mode", _resources_view.GetString("Mode",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Mode", _resources_view.GetString("Mode",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             columns.Add(column);
             // Code refers to a row inside another document, so it needs both a document type and a
             // row type.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Code", _resources_view.GetString("Code",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("Code", _resources_view.GetString("Code",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             column.CustomAttributeSet("DocumentTypeName","FDCodeSample");
             column.CustomAttributeSet("RowTypeName","FDCodeSampleCode");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ActionType", _resources_view.GetString("ActionType",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("ActionType", _resources_view.GetString("ActionType",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","MenuActionType");
             columns.Add(column);
             // The Allow* flags are shown as a Boolean enumeration, not as DbType.Boolean.
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowAdd", _resources_view.GetString("AllowAdd",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowAdd", _resources_view.GetString("AllowAdd",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowOpen", _resources_view.GetString("AllowOpen",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowOpen", _resources_view.GetString("AllowOpen",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowEdit", _resources_view.GetString("AllowEdit",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowEdit", _resources_view.GetString("AllowEdit",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowDelete", _resources_view.GetString("AllowDelete",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowDelete", _resources_view.GetString("AllowDelete",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowAction", _resources_view.GetString("AllowAction",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowAction", _resources_view.GetString("AllowAction",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowFilter", _resources_view.GetString("AllowFilter",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowFilter", _resources_view.GetString("AllowFilter",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowReport", _resources_view.GetString("AllowReport",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowReport", _resources_view.GetString("AllowReport",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowSearch", _resources_view.GetString("AllowSearch",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowSearch", _resources_view.GetString("AllowSearch",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowSettings", _resources_view.GetString("AllowSettings",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("AllowSettings", _resources_view.GetString("AllowSettings",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldEnum));
             column.CustomAttributeSet("EnumName","Boolean");
             columns.Add(column);
-            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("WPRef", _resources_view.GetString("WPRef",culture), ColumnSortType.NoSort, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
+            column = new BELLERIA.BLL.Common.FDJournalParameterColumn("WPRef", _resources_view.GetString("WPRef",culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec));
             column.CustomAttributeSet("DocumentTypeName","FDWorkPlace");
             columns.Add(column);
             return columns;
@@ -337,7 +336,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             
             // During insert/update migration a read-only document still accepts rows, so that
             // stored data can be loaded. In every other mode a read-only document yields null.
-            if ((document.DocumentStateMode != DocumentStateModeResult.DocumentStateMode_InsertUpdateMigration) && ((base.Document.ReadOnly)))
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && ((base.Document.ReadOnly)))
             {
                 return null;
             }
@@ -345,7 +344,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             // Migration mode also suppresses the before-new and new-row events, so handlers never
             // see rows that are being restored.
             bool needEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_InsertUpdateMigration)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 needEvents = false;
             }
@@ -363,7 +362,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
                 Rise_OnBeforeNewRow(this, eventNewArgs);
                 if (eventNewArgs.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(eventNewArgs.Reason, InfoEventArg.InfoEventType.InfoEventType_Error));
+                    Rise_OnInformation(this, new InfoEventArg(eventNewArgs.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose(); row = null;
                     return null;
                 }
@@ -376,7 +375,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             Add(row);
             
             //Установить автоинкрементное поле
-            if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_InsertUpdateMigration))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
 //FieldType: FieldInt
             row.FIELD_sequence.Value = (int)document.Manager.NumeratorGetNewNumber(row, new Guid("021f0bb2-d034-434d-9f2d-ca8d9fcac429"),"%P");

@@ -4,10 +4,8 @@ using System.Linq.Expressions;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDWorkPlace
 {	
@@ -542,7 +540,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 		//Инициализация строки
 		private void initRow (IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.TablePart;			
+			rowDataType_ = RowDataType.Tree;			
 			current_caption_ = SystemUtils.StringFromBase64String(@"0JzQtdC90Y4="); 
 			// Non-template rows that belong to a document fetch the row template for this type.
 			// Template rows skip this so a template never looks itself up.

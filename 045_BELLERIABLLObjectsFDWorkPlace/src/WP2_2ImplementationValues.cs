@@ -253,7 +253,7 @@ public string TheComment
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-		this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.Data;
+		this.rowDataType_ = BELLERIA.BLL.Document.RowDataType.Collection;
 		current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQv9C40YHQvtC6INC30L3QsNGH0LXQvdC40Lk=");
 	          // A template row never asks the document for a row template.
 	          if(document_ != null && !isTemplate_)

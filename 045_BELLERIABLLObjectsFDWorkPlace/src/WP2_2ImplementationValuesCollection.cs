@@ -145,7 +145,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             {
                 return null;
             }
-			if(document.DocumentStateMode != DocumentStateModeResult.Review)
+			if(document.DocumentStateMode != DocumentStateModeResult.loading)
 			{
 				if (Document.ReadOnly)
 				{
@@ -154,7 +154,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 			}
 			// In Review mode no events are raised and no sequence number is drawn.
 			bool rise_events = true;
-			if(document.DocumentStateMode == DocumentStateModeResult.Review)
+			if(document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				rise_events = false;
 			}
@@ -167,7 +167,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 				Rise_OnBeforeNewRow(this, RowCancelArgs_);
 				if (RowCancelArgs_.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(RowCancelArgs_.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(RowCancelArgs_.Reason, InfoEventArg.InfoEventType.error));
 					result.Dispose();
 					result = null;
 					return null;
@@ -177,7 +177,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 			// already belongs to the collection.
 			result.IsNew = true;
 			Add(result);
-			if (!(document.DocumentStateMode == DocumentStateModeResult.Review))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 				// The number returned by the numerator is cast to int, so it must fit within the
 				// int range.

@@ -46,16 +46,16 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             colParam = new FDJournalParameterColumn(@"Sequence", rmDefView.GetString(@"Sequence", culture), ColumnSortType.Desc, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(BELLERIA.BLL.Fields.FieldInt));
             result.Add(colParam);
 
-            colParam = new FDJournalParameterColumn(@"TheKey", rmDefView.GetString(@"TheKey", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
+            colParam = new FDJournalParameterColumn(@"TheKey", rmDefView.GetString(@"TheKey", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             result.Add(colParam);
 
-            colParam = new FDJournalParameterColumn(@"TheValue", rmDefView.GetString(@"TheValue", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            colParam = new FDJournalParameterColumn(@"TheValue", rmDefView.GetString(@"TheValue", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             result.Add(colParam);
 
-            colParam = new FDJournalParameterColumn(@"TheImage", rmDefView.GetString(@"TheImage", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, true, DbType.Byte, typeof(BELLERIA.BLL.Fields.FieldImageLocalized));
+            colParam = new FDJournalParameterColumn(@"TheImage", rmDefView.GetString(@"TheImage", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.Byte, typeof(BELLERIA.BLL.Fields.FieldImageLocalized));
             result.Add(colParam);
 
-            colParam = new FDJournalParameterColumn(@"TheComment", rmDefView.GetString(@"TheComment", culture), ColumnSortType.NoSort, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
+            colParam = new FDJournalParameterColumn(@"TheComment", rmDefView.GetString(@"TheComment", culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemoLocalized));
             result.Add(colParam);
 
             return result;

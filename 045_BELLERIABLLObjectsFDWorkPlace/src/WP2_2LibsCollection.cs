@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             if (document == null) return null;
 
             // проверка режима только чтение документа
-            if (document.DocumentStateMode != DocumentStateModeResult.DocumentStateMode_MergeDocument && base.Document.ReadOnly) // документ только для чтения
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly) // документ только для чтения
             {
                 return null;
             }
@@ -194,7 +194,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             bool rise_events = true;
             // Merge mode raises no events and draws no number, so merged rows keep the Sequence
             // they arrive with.
-            if (document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_MergeDocument)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 rise_events = false;
             }
@@ -211,7 +211,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
                 //
                 if (((CancelEventArgs)e).Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.DataNotAdded));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     // A cancelled row is disposed before it is added or numbered, so no number has
                     // to be released.
                     newrow.Dispose();
@@ -226,7 +226,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             // row that already belongs to the collection.
             Add(newrow);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentStateMode_MergeDocument))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
                 #region Numerator
                 // The numerator result is stored as int in the Sequence field.

@@ -160,14 +160,14 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
                 return null;
             // During load rows are always created, even for a read-only document, because they
             // come from stored data.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Load) && (Document.ReadOnly))
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
             {
                 return null;
             }
 
             bool genEvents = true;
             
-            if (document.DocumentStateMode == DocumentStateModeResult.Load)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 genEvents = false; //это событие нужно генерировать только после окончательной загрузки строки
 
@@ -185,7 +185,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
                 if (ce.Cancel)
                 {
 
-                    this.Rise_OnInformation(this, new InfoEventArg(ce.Reason, InfoEventArg.InfoEventType.Warning));
+                    this.Rise_OnInformation(this, new InfoEventArg(ce.Reason, InfoEventArg.InfoEventType.warning));
                     result.Dispose();
                     result = null;
                     return null;
@@ -198,7 +198,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
             // Loaded rows keep their stored Sequence; only rows made by the user take a new
             // number.
-            if (document.DocumentStateMode != DocumentStateModeResult.Load)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 result.FIELD_Sequence.Value = (int)document.Manager.NumeratorGetNewNumber(result, new Guid("4dabfefb-44a5-4912-9c7f-b82951e4d3d7"), string.Empty);
             }

@@ -207,7 +207,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 		
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Object;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JTQvtC60YPQvNC10L3RgtGLINC/0YDQuNC70L7QttC10L3QuNC5");
             // Real rows keep the document's row template for this type; template rows skip this,
             // and so does a row built without a document.
@@ -286,10 +286,10 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         	{
 				// The group is looked up by key, so running the filter again adds to the same
 				// group.
-				IFDFilterGroup frPersonFDApplication = e.GetGroup("3452f124ccc64f16bd1e7629e1bb9d7c", FDFilterGroup_operand.And, true);
+				IFDFilterGroup frPersonFDApplication = e.GetGroup("3452f124ccc64f16bd1e7629e1bb9d7c", FDFilterGroup_operand.AND, true);
 				IFDFilterGroup frPersonFDApplication_FilterGroup0 = null;
-				frPersonFDApplication_FilterGroup0 = frPersonFDApplication.AddFilterGroup(FDFilterGroup_operand.And, 1, "", "f0cd131b82034075806f2b4e30bfc9ff");
-				frPersonFDApplication_FilterGroup0.AddFilter("DocumentID", FDFilter_operand.notEqual, null).AddFilterValuesList("WP2_FDApplication", F_N_FDApplicationRef, "DocumentID", FDFilter_operand.Equal, DocumentID);
+				frPersonFDApplication_FilterGroup0 = frPersonFDApplication.AddFilterGroup(FDFilterGroup_operand.AND, 1, "", "f0cd131b82034075806f2b4e30bfc9ff");
+				frPersonFDApplication_FilterGroup0.AddFilter("DocumentID", FDFilter_operand.not_equal, null).AddFilterValuesList("WP2_FDApplication", F_N_FDApplicationRef, "DocumentID", FDFilter_operand.equal, DocumentID);
         	}
         }
         #endregion

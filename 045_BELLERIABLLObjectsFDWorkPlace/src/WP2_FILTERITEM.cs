@@ -6,7 +6,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.Constants;
@@ -125,7 +124,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 			List<IFDJournalParameterColumn> list = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
 			// Sequence is the only column sorted ascending, so the default view lists the rows in
 			// numbering order.
-			column = new FDJournalParameterColumn("sequence", resManager.GetString("sequence", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+			column = new FDJournalParameterColumn("sequence", resManager.GetString("sequence", culture), ColumnSortType.Asc, culture != null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 			list.Add(column);
 
 			column = new FDJournalParameterColumn(JColumnRef, resManager.GetString(JColumnRef, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
@@ -370,7 +369,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 			if (document == null) return null;
 			// При выгрузке документа кнопки редактировани скрыты. 
 			// Блокировка строки всё равно происходит. Нужно это обойти
-			if ((document.DocumentStateMode != DocumentStateModeResult.Loading) && Document.ReadOnly)
+			if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
 			{
 				return null;
 			}
@@ -379,7 +378,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 			// While the document is loading, rows are rebuilt from stored data. Neither the
 			// before-create nor the after-create events are raised, so handlers do not run for
 			// existing rows.
-			if (document.DocumentStateMode == DocumentStateModeResult.Loading)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				shallEvent = false;
 			}
@@ -402,7 +401,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 						this,
 						new InfoEventArg(
 							e.Reason,
-							InfoEventArg.InfoEventType.Warning));
+							InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;
@@ -415,7 +414,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 			Add(row);
             
             #region Блок многократной инициализации значений полей строки
-            if (document.DocumentStateMode != DocumentStateModeResult.Loading)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading)
             {
                 // The sequence number is reserved from the numerator registered under this Guid,
                 // with the "%P" mask, only after Add, so the row is already in the collection.

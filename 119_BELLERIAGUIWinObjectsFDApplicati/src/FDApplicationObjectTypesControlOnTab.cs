@@ -150,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         private void InitFDControls()
         {
             typeName_ = "FDApplicationObjectTypes";
-            layoutHelper_ = new LayoutHelper((LayoutHelper.LayoutTypeEnum)LayoutHelper.ControlLayoutTypeEnum.Journal, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             if (resources_ == null)

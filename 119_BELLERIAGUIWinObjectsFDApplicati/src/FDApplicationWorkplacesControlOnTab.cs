@@ -52,7 +52,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
                 journalControlFDApplicationWorkplaces.OnLanguageChanged += new LanguageChanged(rowControl_OnLanguageChanged);
 
-                Localize(new BELLERIA.GUI.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
             }
             else if (manager == null)
             {
@@ -151,7 +151,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         {
             typeName_ = "FDApplicationWorkplaces";
 
-            layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.TabControl, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
 
             if (resources_ == null) resources_ = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Objects.FDApplication.FDApplicationWorkplacesControlOnTab));
@@ -196,7 +196,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             journalControlFDApplicationWorkplaces.IJournal.OnAfterNewJournalRow += new JournalRowEventHandler(IJournal_OnAfterNewJournalRow);
             journalControlFDApplicationWorkplaces.IJournal.OnAfterNewBeforeShowJournalRow += new DocumentCancelEventHandler(IJournal_OnAfterNewBeforeShowJournalRow);
 
-            Localize(new BELLERIA.GUI.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
             // The lock is on the control instance; code elsewhere that locks on it waits until
             // loading has ended.

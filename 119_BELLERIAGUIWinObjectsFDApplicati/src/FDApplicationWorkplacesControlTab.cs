@@ -187,7 +187,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
             FDApplicationWorkplacesControl.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 
-            Localize(new BELLERIA.GUI.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 
             FDApplicationWorkplacesControl.ShowData();
 
@@ -205,7 +205,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
             checkAllows();
 
-            Localize(new BELLERIA.GUI.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+            Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
 
             tabControlsInited_ = true;
 

@@ -246,7 +246,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDApplication__GENERATED
       fieldName_ = string.Empty;
       checked_ = false;
       xmlValue_ = string.Empty;
-      environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.NotDefined;
+      environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
     }
 
     private string fieldName_;

@@ -1,4 +1,5 @@
 using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Journal.journal_viewFDApplication__GENERATED;
 using BELLERIA.GUI.Common.Types;
 using BELLERIA.GUI.Win.Common;
@@ -76,7 +77,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDApplication__GENERATED
           // filter-data files stay per caller. For example, caller "7" gives
           // "journal_viewFDApplication__GENERATED_7".
           layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFDApplication__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalExtraPropertiesFD, "journal_viewFDApplication__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFDApplication__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
           //Обновить ссылку на layout в контейнере журнала
           ((BELLERIA.BLL.IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
@@ -101,7 +102,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDApplication__GENERATED
 
 		// manager_ must be non-null here, since manager_.SessionInfo is dereferenced.
 		layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewFDApplication__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-		layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalExtraPropertiesFD, "journal_viewFDApplication__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+		layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewFDApplication__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 		
 		System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 

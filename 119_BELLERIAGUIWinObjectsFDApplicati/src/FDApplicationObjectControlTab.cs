@@ -1,0 +1,111 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Document.Events;
+using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Objects.FDApplication;
+
+namespace BELLERIA.GUI.Win.Objects.FDApplication
+{
+    /// <summary>
+    /// The application document on tabs: its header and the application itself (FDApplication) with
+    /// its object types and workplaces, in the part's own control (after FDUserSettingsObjectControlTab).
+    /// </summary>
+    public class FDApplicationObjectControlTab : DocumentControlBase
+    {
+        private DocumentControl documentControlMain;
+        private TabControl tabControlFDApplication;
+        private TabPage tabPageDocument;
+        private TabPage tabPageFDApplication;
+        private FDApplicationControlTab control_FDApplication;
+
+        private BELLERIA.BLL.Objects.FDApplication.Document document_typed;
+
+        public FDApplicationObjectControlTab() : this(null)
+        {
+        }
+
+        public FDApplicationObjectControlTab(GUIObjectManager manager)
+        {
+            GUIObjectManager_ = manager;
+            InitializeComponent();
+        }
+
+        public override void Init(IGUIManager guiManager, IDocument document)
+        {
+            Init(guiManager, document, true);
+        }
+
+        /// <summary>
+        /// Without read permission of the workplace the control closes; without its write
+        /// permission it opens read-only.
+        /// </summary>
+        public override void Init(IGUIManager guiManager, IDocument document, bool readOnly)
+        {
+            IDocumentAllows allows = guiManager.WorkPlace != null ? guiManager.WorkPlace.GetDocumentAllows(document) : null;
+            if (allows != null && !allows.AllowRead)
+            {
+                Rise_OnClose(new DocumentArgs(document));
+                return;
+            }
+            if (allows != null && !allows.AllowWrite) readOnly = true;
+
+            base.Init(guiManager, document, readOnly);
+            document_typed = document as BELLERIA.BLL.Objects.FDApplication.Document;
+            if (document_typed == null)
+            {
+                initialized_ = false;
+                return;
+            }
+
+            tabPageDocument.Text = Document_Constants.Caption(Application.CurrentCulture);
+            tabPageFDApplication.Text = document_typed.FDApplicationCaption;
+            control_FDApplication.Init(guiManager, document_typed.FDApplicationCollection, this, readOnly, true);
+            documentControlMain.Init(guiManager, document, readOnly);
+            documentControlMain.OnSave += documentControlMain_OnSave;
+
+            Rise_OnOpen(new DocumentArgs(document_));
+        }
+
+        private void documentControlMain_OnSave(object sender, CancelEventArgs e)
+        {
+            DocumentCancelArgs a = new DocumentCancelArgs(document_);
+            Rise_OnBeforeSave(a);
+            if (a.Cancel)
+            {
+                if (!String.IsNullOrWhiteSpace(a.Reason)) System.Windows.Forms.MessageBox.Show(a.Reason);
+                return;
+            }
+            if (document_.SaveDocumentDefinition())
+            {
+                Rise_OnSave(new DocumentArgs(document_));
+            }
+        }
+
+        private static TabPage Page(string name, Control control)
+        {
+            TabPage page = new TabPage { Name = name };
+            control.Dock = DockStyle.Fill;
+            page.Controls.Add(control);
+            return page;
+        }
+
+        private void InitializeComponent()
+        {
+            documentControlMain = new DocumentControl();
+            control_FDApplication = new FDApplicationControlTab(GUIObjectManager, this);
+            tabControlFDApplication = new TabControl { Name = "tabControlFDApplication", Dock = DockStyle.Fill };
+            SuspendLayout();
+            tabPageDocument = Page("tabPageDocument", documentControlMain);
+            tabPageFDApplication = Page("tabPageFDApplication", control_FDApplication);
+            tabControlFDApplication.TabPages.AddRange(new[] { tabPageDocument, tabPageFDApplication });
+            Controls.Add(tabControlFDApplication);
+            Name = "FDApplicationObjectControlTab";
+            Size = new System.Drawing.Size(800, 500);
+            ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,424 @@
+namespace BELLERIA.GUI.Win.Objects.FDApplication
+{
+	#region Using directives
+
+	using System;
+	using System.Collections;
+	using System.ComponentModel;
+	using System.Drawing;
+	using System.Windows.Forms;
+
+	using BELLERIA.Common;
+	using BELLERIA.GUI.GUIEvents;
+	using BELLERIA.GUI.Win.Common;
+	using BELLERIA.GUI.Win.Objects;
+
+	using BELLERIA.BLL.Document;
+	using BELLERIA.BLL.Fields;
+	using BELLERIA.BLL.Objects.FDApplication;
+
+	using BELLERIA.GUI.Win.Fields;
+
+	#endregion
+
+	/// <summary>
+	/// FDApplicationRowControl - the application row (its code and caption), after the work space row control of FDUserSettings.
+	/// </summary>	
+	public class FDApplicationRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+	{
+		private System.Windows.Forms.Panel FDApplicationRowPanelMain;
+		public FieldControlString fieldControlName;
+		public FieldControlString fieldControlApplicationCaption;
+
+		public FDApplicationRowControl()
+			: this((IGUIObjectManager)null)
+		{
+		}
+
+		/// <summary>
+		/// Stored by setPropertiesPrefix but not read anywhere in this class.
+		/// </summary>
+		protected string prop_extra_prefix = string.Empty;
+
+		/// <summary>
+		/// Custom constructor using manager
+		/// </summary>
+		public FDApplicationRowControl(IGUIObjectManager manager)
+			: base(manager)
+		{
+			InitializeComponent();
+			// Localization needs a manager and runtime resources, so it is skipped in the designer
+			// and for the parameterless constructor, which passes a null manager.
+			if ((!DesignMode) && (manager != null))
+			{
+				Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+			}
+		}
+
+		public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+		{
+			if (rowToEdit == null)
+			{
+				// The language and layout path come from the parent collection's document when
+				// there is no row yet, and from the row itself otherwise; with both rowToEdit and
+				// parentRowCollection null this throws.
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDApplication", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+			}
+			else
+			{
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDApplication", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+			}
+
+
+			// The layout helper must exist before base.Init runs, because propertiesFileName and
+			// propertiesFullFileName read layoutHelper_ without a null check.
+			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
+
+		}
+
+
+		public void setPropertiesPrefix(string prefix)
+		{
+			prop_extra_prefix = prefix;
+		}
+		/// <summary>
+		/// Name of layout properties file
+		/// </summary>
+		protected override string propertiesFileName
+		{
+			get
+			{
+				return layoutHelper_.GetSettingsFileName();
+			}
+		}
+
+		protected override string propertiesFullFileName
+		{
+			get
+			{
+				return layoutHelper_.FileName;
+			}
+		}
+
+		protected override void ControlCollectionSetValues(IRow Row)
+		{
+			// The row must be an FDUSWorkplace; any other row type fails this cast.
+
+			fieldControlName.FieldValue = (IField)((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name;
+			fieldControlApplicationCaption.FieldValue = (IField)((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption;
+			fieldControlName.DocumentTypeMode = DocumentTypeMode;
+			fieldControlApplicationCaption.DocumentTypeMode = DocumentTypeMode;
+			fieldControlName.DocumentStructName = DocumentStructName;
+			fieldControlApplicationCaption.DocumentStructName = DocumentStructName;
+
+			// The fields are bound before the base call, so base logic sees the control already
+			// pointing at the new row's field.
+			base.ControlCollectionSetValues(Row);
+		}
+
+		public override IFieldControl GetFieldControl(string fieldName)
+		{
+			IFieldControl fieldControl = null;
+			// Unknown field names return null rather than throwing.
+			switch (fieldName)
+			{
+				case "Name":
+					fieldControl = fieldControlName;
+					break;
+				case "ApplicationCaption":
+					fieldControl = fieldControlApplicationCaption;
+					break;
+			}
+			return fieldControl;
+		}
+
+
+		protected override void ControlCollectionChangeValues(IRow Row)
+		{
+
+			// Rebinds the existing controls to another row's fields instead of recreating them.
+			fieldControlName.ChangeField(((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name, Row);
+			fieldControlApplicationCaption.ChangeField(((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption, Row);
+			base.ControlCollectionChangeValues(Row);
+		}
+
+		protected override void ControlCollectionInit()
+		{
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDApplicationRowControl));
+			string fieldNamePlusSpace = string.Empty;
+			string fieldCaptionToolTip = string.Empty;
+			string fieldEditToolTip = string.Empty;
+
+
+			{
+				// Read-only state, null permission and caption come from the row's field
+				// definition, not from the designer values set in InitializeComponent.
+				// FieldControls is keyed by the field's Name; adding the same field twice without
+				// clearing first would collide on that key.
+
+				// The document control is optional; when present it is notified so it can track
+				// this field control for the row.
+
+			}
+
+			{
+				fieldCaptionToolTip = resources.GetString("fieldControlName.FieldCaptionToolTip");
+				fieldCaptionToolTip = resources.GetString("fieldControlApplicationCaption.FieldCaptionToolTip");
+				fieldEditToolTip = resources.GetString("fieldControlName.FieldEditToolTip");
+				fieldEditToolTip = resources.GetString("fieldControlApplicationCaption.FieldEditToolTip");
+				fieldControlName.XmlValue = "";
+				fieldControlApplicationCaption.XmlValue = "";
+				fieldControlName.ParentControl = this;
+				fieldControlApplicationCaption.ParentControl = this;
+				fieldControlName.ControlInit(this.GUIManager, Row, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name, this.ReadOnly, this.Manager, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name.AllowDBNull, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+				fieldControlApplicationCaption.ControlInit(this.GUIManager, Row, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption, this.ReadOnly, this.Manager, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption.AllowDBNull, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption.Caption, toolTip1, fieldCaptionToolTip, fieldEditToolTip);
+				fieldControlName.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
+				fieldControlApplicationCaption.OnDataChanged += new FieldEventHandler(ctl_OnDataChanged);
+				fieldControlName.OnSetError += new System.EventHandler(fieldControl_OnSetError);
+				fieldControlApplicationCaption.OnSetError += new System.EventHandler(fieldControl_OnSetError);
+				FieldControls.Add(((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name.Name, fieldControlName);
+				FieldControls.Add(((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption.Name, fieldControlApplicationCaption);
+
+				if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlName, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_Name);
+				if (documentControl_ != null) ((IObjectUISubscriber)documentControl_).SubScribe_Field(Row, fieldControlApplicationCaption, ((BELLERIA.BLL.Objects.FDApplication.FDApplication)Row).FIELD_ApplicationCaption);
+
+			}
+			base.ControlCollectionInit();
+		}
+
+		protected override bool doControlCollectionClear()
+		{
+			bool result = true;
+			try
+			{
+				// Only the OnDataChanged handler is detached here; each control is removed from
+				// the main panel and disposed before the dictionary is emptied.
+				foreach (DictionaryEntry entry in FieldControls)
+				{
+					FieldControlBase ctl = (FieldControlBase)entry.Value;
+					ctl.OnDataChanged -= new FieldEventHandler(ctl_OnDataChanged);
+					this.FDApplicationRowPanelMain.Controls.Remove(ctl);
+					ctl.Dispose();
+				}
+
+				FieldControls.Clear();
+			}
+			catch
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		protected override bool ControlCollectionValidate()
+		{
+			bool result = true;
+
+			// The && short-circuits, so once the application reference fails, the application code
+			// is not validated at all and only the first invalid field reports its error.
+			result = result && fieldControlName.ValidateFieldValue();
+			result = result && fieldControlApplicationCaption.ValidateFieldValue();
+			// Runs whether validation passed or failed; the result returned is decided before this
+			// call.
+			AfterControlCollectionValidate();
+			return result;
+		}
+
+		private void panelMain_Enter(object sender, System.EventArgs e)
+		{
+			// Entering the panel in the designer must not raise item selection.
+			if (DesignMode) return;
+
+			// Announces this row as the active content item whenever focus enters the main panel.
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
+		}
+
+		#region IRowControl Members
+
+		protected override Panel PanelMain
+		{
+			get
+			{
+				return FDApplicationRowPanelMain;
+			}
+		}
+
+		protected override void doLocalize(LocalizeParameters localizeParameters)
+		{
+			base.doLocalize(localizeParameters);
+
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDApplicationRowControl));
+
+			// The summary template is set only when a row is bound; without one it is applied on a
+			// later localize call.
+			if (Row != null) Row.SummaryTemplate = resources.GetString("SummaryTemplate");
+
+			// Localize can run from the constructor before a row exists, so each field control is
+			// checked before use.
+			{
+			}
+
+			if (fieldControlName != null)
+			if (fieldControlApplicationCaption != null)
+			{
+				fieldControlName.InterfaceResourceSet = resources;
+				fieldControlApplicationCaption.InterfaceResourceSet = resources;
+				fieldControlName.Localize(localizeParameters);
+				fieldControlApplicationCaption.Localize(localizeParameters);
+			}
+
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			// Only the designer container is disposed here; the field controls are disposed by the
+			// base class or by doControlCollectionClear.
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private System.ComponentModel.IContainer components = null;
+
+		#region Component Designer generated code
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			this.FDApplicationRowPanelMain = new System.Windows.Forms.Panel();
+			this.fieldControlName = new BELLERIA.GUI.Win.Fields.FieldControlString(this.GUIObjectManager);
+			this.fieldControlApplicationCaption = new BELLERIA.GUI.Win.Fields.FieldControlString(this.GUIObjectManager);
+			this.FDApplicationRowPanelMain.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// FDApplicationRowPanelMain
+			// 
+			this.FDApplicationRowPanelMain.AutoScroll = true;
+			this.FDApplicationRowPanelMain.Controls.Add(this.fieldControlName);
+			this.FDApplicationRowPanelMain.Controls.Add(this.fieldControlApplicationCaption);
+			this.FDApplicationRowPanelMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.FDApplicationRowPanelMain.Location = new System.Drawing.Point(0, 0);
+			this.FDApplicationRowPanelMain.Name = "FDApplicationRowPanelMain";
+			this.FDApplicationRowPanelMain.Size = new System.Drawing.Size(734, 320);
+			this.FDApplicationRowPanelMain.TabIndex = 0;
+			this.FDApplicationRowPanelMain.Enter += new System.EventHandler(this.panelMain_Enter);
+			// 
+			// 
+			// 
+			// fieldControlName, fieldControlApplicationCaption
+			// 
+			this.fieldControlName.AllowNull = true;
+			this.fieldControlApplicationCaption.AllowNull = true;
+			this.fieldControlName.FieldCaption = SystemUtils.StringFromBase64String("0JrQvtC0INCf0YDQuNC70L7QttC10L3QuNGP");
+			this.fieldControlName.IsFieldReadOnly = false;
+			this.fieldControlApplicationCaption.IsFieldReadOnly = false;
+			this.fieldControlName.Location = new System.Drawing.Point(20, 70);
+			this.fieldControlApplicationCaption.Location = new System.Drawing.Point(20, 130);
+			this.fieldControlName.Name = "fieldControlName";
+			this.fieldControlApplicationCaption.Name = "fieldControlApplicationCaption";
+			this.fieldControlName.Row = null;
+			this.fieldControlApplicationCaption.Row = null;
+			this.fieldControlName.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlApplicationCaption.Size = new System.Drawing.Size(450, 50);
+			this.fieldControlName.TabIndex = 1;
+			this.fieldControlApplicationCaption.TabIndex = 2;
+			this.fieldControlName.Value = null;
+			this.fieldControlApplicationCaption.Value = null;
+			// 
+			// FDApplicationRowControl
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Controls.Add(this.FDApplicationRowPanelMain);
+			this.Name = "FDApplicationRowControl";
+			this.Size = new System.Drawing.Size(734, 320);
+			this.Controls.SetChildIndex(this.FDApplicationRowPanelMain, 0);
+			this.FDApplicationRowPanelMain.ResumeLayout(false);
+			this.ResumeLayout(false);
+
+		}
+		#endregion
+
+
+		#region Custom Code Methods
+
+		/// <summary>
+		/// Method which gets called inside Init method after the controls are initiated
+		/// </summary>
+		protected override void AfterInit_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method can contain code for additional checks before closing
+		/// </summary>
+		protected override void BeforeClose_CustomCode(CancelEventArgs args)
+		{
+
+		}
+
+		/// <summary>
+		/// Method can contain code which will be triggered after the control's validation
+		/// </summary>
+		protected override void AfterControlCollectionValidate_CustomCode()
+		{
+
+		}
+
+		protected override void AfterFormDesign_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method which gets called inside SetButtons method in the end
+		/// </summary>
+		protected override void AfterSetButtons_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method which gets called after a row is deleted
+		/// </summary>
+		protected override void AfterDelete_CustomCode()
+		{
+
+		}
+		/// <summary>
+		/// Method which gets called during toolbar Edit button press
+		/// </summary>
+		protected override void AfterEdit_CustomCode()
+		{
+
+		}
+
+		/// <summary>
+		/// Method which gets called during row selection (right after the selection changes to this row)
+		/// </summary>
+		protected override void AfterSelection_CustomCode()
+		{
+
+		}
+
+		protected override void BeforeEdit_CustomCode()
+		{
+
+		}
+		#endregion
+
+
+
+
+	}
+}
