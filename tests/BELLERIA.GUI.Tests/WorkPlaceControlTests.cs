@@ -1,0 +1,91 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.Common;
+using Xunit;
+using FDApplication = BELLERIA.BLL.Objects.FDApplication;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>The application document and the journals of applications and of their workplaces, as the workplace opens them.</summary>
+    public class WorkPlaceControlTests
+    {
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        /// <summary>The values of a column in the rows of the grids shown that have the column <paramref name="have"/>.</summary>
+        static string[] Column(string have, string column) =>
+            Application.OpenForms.Cast<Form>().SelectMany(All).OfType<DataGridView>()
+                .SelectMany(g => g.Rows.Cast<DataGridViewRow>()).Select(r => r.DataBoundItem).OfType<System.Data.DataRowView>()
+                .Where(r => r.Row.Table.Columns.Contains(have)).Select(r => r[column].ToString()).Distinct().ToArray();
+
+        /// <summary>
+        /// In one run of the workplace: the journal of the applications and the journal of the
+        /// applications' workplaces open by their aliases and list the seeded rows; the seeded
+        /// application opens in its own control through ShowDocument, takes a new caption saved with
+        /// the document's Save button, and is read back with it in a new session.
+        /// </summary>
+        [Fact]
+        public void TheApplicationJournalsListTheSeededRowsAndTheApplicationTakesANewCaption()
+        {
+            string caption = "IXRIFEN " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = LogIn();
+            Guid appId = manager.DocumentsList("FDApplication").Single().ID;
+            manager.Logout();
+
+            string journalError = null, controlType = null;
+            string[] applications = null, workplaces = null;
+            int waits = 0;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false; // the workplace is up
+                    try
+                    {
+                        Assert.NotNull(((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(), "journal_viewFDApplication__GENERATED", "FDApplication", "FDApplication", false, false));
+                        Assert.NotNull(((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(), "journal_viewWP2_FDApplication", "WP2_FDApplication", "FDWorkPlace", false, false));
+                    }
+                    catch (Exception ex) { journalError = ex.ToString(); }
+                    return true;
+                },
+                main =>
+                {
+                    applications = Column("ApplicationCaption", "Name");
+                    workplaces = Column("FDApplicationRef", "Name");
+                    return (applications.Length > 0 && workplaces.Length > 1) || journalError != null || ++waits > 20;
+                },
+                main =>
+                {
+                    var control = ((ZalveVel.MainMDI)main).ShowDocument(appId, "FDApplication", string.Empty, true, false);
+                    controlType = All((Control)control).FirstOrDefault(c => c.GetType().Name == "FDApplicationObjectControlTab")?.GetType().Name;
+                    var app = (FDApplication.Document)control.Document;
+                    var row = app.FDApplicationCollection.Rows.Cast<FDApplication.FDApplication>().Single();
+                    row.ApplicationCaption = caption;
+                    Assert.True(row.Save(), app.LastError?.Message);
+                    All((Control)control).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick();
+                    return true;
+                },
+                main => { main.Close(); return true; });
+            Assert.Null(journalError);
+            Assert.Contains("IXRIFEN", applications);
+            Assert.Equal(new[] { "SoldeVo", "ZalveVel" }, workplaces.OrderBy(w => w)); // the workplaces of IXRIFEN
+            Assert.Equal("FDApplicationObjectControlTab", controlType);
+
+            manager = LogIn();
+            var back = (FDApplication.Document)manager.DocumentById("FDApplication", appId, false);
+            Assert.Equal(caption, back.FDApplicationCollection.Rows.Cast<FDApplication.FDApplication>().Single().ApplicationCaption);
+            manager.DocumentClose(back, true);
+            manager.Logout();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
+            new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
+    }
+}
