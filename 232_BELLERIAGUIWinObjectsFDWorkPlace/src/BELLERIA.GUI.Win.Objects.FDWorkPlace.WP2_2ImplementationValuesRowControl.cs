@@ -5,19 +5,20 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.FormLayout;
 
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
-	public class WP2_2ImplementationValuesRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl
+	public class WP2_2ImplementationValuesRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 	{
 		/// <summary>
 		/// Панель браузера
@@ -66,7 +67,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 		#region Конструктор, Инициализация, Загрузка, Сохранение и Локализация пользовательского интерфейса
 		
-		public WP2_2ImplementationValuesRowControl( BELLERIA.GUI.Win.Common.IGUIObjectManager manager ) : base( manager )
+		public WP2_2ImplementationValuesRowControl( BELLERIA.GUI.Win.IGUIObjectManager manager ) : base( manager )
 		{
 			// Этот вызов является обязательным для конструктора формы Windows.Forms.
 			InitializeComponent();
@@ -89,15 +90,15 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         /// <param name="parentRowCollection">Коллекция записей, содержащая данную запись</param>
         /// <param name="documentControl">Контрол документа, в котором отображается данная запись</param>
         /// <param name="readOnly">Признак только отображения данных</param>
-		public override void Init( BELLERIA.GUI.Win.Common.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly )
+		public override void Init( BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly )
 		{
 		    // With no row yet, language and layout path come from the parent collection's
 		    // document, so parentRowCollection must be non-null here; with a row they come from
 		    // the row itself.
 		    if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "WP2_2ImplementationValues",String.Empty , parentRowCollection.Document.Language , parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2ImplementationValues",String.Empty , parentRowCollection.Document.Language , parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "WP2_2ImplementationValues",String.Empty , rowToEdit.Language , rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2ImplementationValues",String.Empty , rowToEdit.Language , rowToEdit.Manager.SessionInfo.PathLayouts);
 			// The layout helper must exist before base Init runs, because propertiesFileName and
 			// propertiesFullFileName read it and throw on null.
 			base.Init( guiManager, rowToEdit, parentRowCollection, documentControl, readOnly );
@@ -418,7 +419,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 				return;
 
 			// Entering the panel reports this row as the active item to listeners.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#region Перегрузки методов для создания обработок на события окна

@@ -2,6 +2,10 @@
 using BELLERIA.BLL;
 using System.Collections.Generic;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     /// <summary>

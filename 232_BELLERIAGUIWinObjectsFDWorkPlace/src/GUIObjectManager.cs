@@ -3,6 +3,10 @@ using System.Collections.Specialized;
 using System.Reflection;
 using BELLERIA.GUI.Win.Fields;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     /// <summary>

@@ -9,6 +9,10 @@ using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using BELLERIA.BLL.Common.Utils;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     /// <summary>

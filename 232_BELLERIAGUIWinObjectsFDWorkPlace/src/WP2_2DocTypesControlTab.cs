@@ -9,6 +9,10 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Common;
 using System.Threading;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
   public class WP2_2DocTypesControlTab: RowCollectionControlBase
@@ -133,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         loaded_ = true;
         // Работа из под нити backworker'а их основной части не воспринимается как перерисовка
         this.Refresh();
-        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

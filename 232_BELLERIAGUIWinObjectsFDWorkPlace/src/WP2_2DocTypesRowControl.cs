@@ -2,27 +2,26 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.DocumentStatusControl;
 using System.Windows.Forms;
 using System;
 using System.Resources;
 using System.ComponentModel;
-using BELLERIA.BLL.Objects.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     ///<summary>
     /// Row control for WorkPlace2_2
     ///</summary>
-    public class WP2_2DocTypesRowControl : GUI.Win.PieceRowControlBase, GUIEvents.IRowControl, GUIEvents.IActiveItem, IControlLocalizator
+    public class WP2_2DocTypesRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
     {
         private Panel FDWorkPlaceRowPanelMain;
 
@@ -71,10 +70,10 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             // path are used. The layout helper is created before base.Init because base
             // initialisation reads the settings file names through it.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "WP2_2DocTypes", String.Empty,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2DocTypes", String.Empty,
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-	            layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "WP2_2DocTypes", String.Empty,
+	            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2DocTypes", String.Empty,
 	                rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -270,7 +269,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         {
             // In the designer no selection event is raised.
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument ((ActiveItemArgument.ActiveItemType.ACT_CONTROL_ITEM), this));
+            Rise_OnItemSelect(new ActiveItemArgument ((ActiveItemArgument.ActiveItemType.IRowControl), this));
         }
 
         /// <summary>

@@ -15,14 +15,17 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.BLL.Document;
-using BELLERIA.Interfaces; 
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	/// <summary>
 	/// Summary description for WP2_2EntryPointsControlTab.
 	/// </summary>
-	public class WP2_2EntryPointsControlTab: BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class WP2_2EntryPointsControlTab: BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		private WP2_2EntryPointsControlOnTab WP2_2EntryPointsControl;
 		private System.Windows.Forms.TabControl tabControlMain;
@@ -187,7 +190,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 				this.Refresh();
 				// Item selection is raised only when this control holds focus, so a background
 				// load does not take the active item from another control.
-				if (Focused==true) Rise_OnItemSelect (new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Unknown, this));
+				if (Focused==true) Rise_OnItemSelect (new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -2,11 +2,14 @@ using BELLERIA.GUI.GUIEvents;
 using System;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
-	public partial class WP2_2EntryPointsRowControl : BELLERIA.GUI.Win.Fields.PieceRowControlBase
+	public partial class WP2_2EntryPointsRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
 		#region Конструторы
 
@@ -41,11 +44,11 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             // collection's document. In that case parentRowCollection must not be null, or this
             // throws. With a row, the row's own language and manager are used.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.DocEditElement
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl
                     , "WP2_2EntryPoints", string.Empty, parentRowCollection.Document.Language
                     , parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.DocEditElement
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl
                     , "WP2_2EntryPoints", string.Empty, rowToEdit.Language
                     , rowToEdit.Manager.SessionInfo.PathLayouts);
 
@@ -317,7 +320,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			// Subscription happens only when a document control is present. The explicit cast
 			// throws InvalidCastException if documentControl_ does not implement
 			// IObjectUISubscriber.
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlsequence, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_sequence);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlsequence, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_sequence);
 			toolTipCaption = resources.GetString("fieldControlName.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlName.FieldEditToolTip");
 			fieldControlName.XmlValue = @"";
@@ -327,7 +330,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlName.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Name.Name, fieldControlName);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlName, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Name);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlName, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Name);
 			toolTipCaption = resources.GetString("fieldControlCaption.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlCaption.FieldEditToolTip");
 			fieldControlCaption.XmlValue = @"";
@@ -337,7 +340,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlCaption.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Caption.Name, fieldControlCaption);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlCaption, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Caption);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlCaption, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Caption);
 			toolTipCaption = resources.GetString("fieldControlMenuOriginType.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlMenuOriginType.FieldEditToolTip");
 			fieldControlMenuOriginType.XmlValue = @"";
@@ -347,7 +350,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlMenuOriginType.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_MenuOriginType.Name, fieldControlMenuOriginType);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlMenuOriginType, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_MenuOriginType);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlMenuOriginType, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_MenuOriginType);
 			toolTipCaption = resources.GetString("fieldControlJournal.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlJournal.FieldEditToolTip");
 			fieldControlJournal.XmlValue = @"";
@@ -357,7 +360,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlJournal.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Journal.Name, fieldControlJournal);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlJournal, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Journal);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlJournal, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Journal);
 			toolTipCaption = resources.GetString("fieldControlDocumentRef.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlDocumentRef.FieldEditToolTip");
 			fieldControlDocumentRef.XmlValue = @"";
@@ -367,7 +370,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlDocumentRef.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_DocumentRef.Name, fieldControlDocumentRef);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlDocumentRef, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_DocumentRef);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlDocumentRef, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_DocumentRef);
 			toolTipCaption = resources.GetString("fieldControlTheComment.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlTheComment.FieldEditToolTip");
 			fieldControlTheComment.XmlValue = @"";
@@ -377,7 +380,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlTheComment.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_TheComment.Name, fieldControlTheComment);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlTheComment, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_TheComment);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlTheComment, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_TheComment);
 			toolTipCaption = resources.GetString("fieldControlObjectType.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlObjectType.FieldEditToolTip");
 			fieldControlObjectType.XmlValue = @"";
@@ -387,7 +390,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlObjectType.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_ObjectType.Name, fieldControlObjectType);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlObjectType, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_ObjectType);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlObjectType, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_ObjectType);
 			toolTipCaption = resources.GetString("fieldControlMode.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlMode.FieldEditToolTip");
 			fieldControlMode.XmlValue = @"";
@@ -397,7 +400,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlMode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Mode.Name, fieldControlMode);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlMode, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Mode);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlMode, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Mode);
 			toolTipCaption = resources.GetString("fieldControlCode.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlCode.FieldEditToolTip");
 			fieldControlCode.XmlValue = @"";
@@ -407,7 +410,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Code.Name, fieldControlCode);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlCode, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Code);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlCode, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_Code);
 			toolTipCaption = resources.GetString("fieldControlActionType.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlActionType.FieldEditToolTip");
 			fieldControlActionType.XmlValue = @"";
@@ -417,7 +420,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlActionType.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_ActionType.Name, fieldControlActionType);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlActionType, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_ActionType);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlActionType, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_ActionType);
 			toolTipCaption = resources.GetString("fieldControlAllowAdd.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowAdd.FieldEditToolTip");
 			fieldControlAllowAdd.XmlValue = @"";
@@ -427,7 +430,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowAdd.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowAdd.Name, fieldControlAllowAdd);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowAdd, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowAdd);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowAdd, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowAdd);
 			toolTipCaption = resources.GetString("fieldControlAllowOpen.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowOpen.FieldEditToolTip");
 			fieldControlAllowOpen.XmlValue = @"";
@@ -437,7 +440,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowOpen.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowOpen.Name, fieldControlAllowOpen);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowOpen, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowOpen);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowOpen, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowOpen);
 			toolTipCaption = resources.GetString("fieldControlAllowEdit.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowEdit.FieldEditToolTip");
 			fieldControlAllowEdit.XmlValue = @"";
@@ -447,7 +450,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowEdit.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowEdit.Name, fieldControlAllowEdit);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowEdit, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowEdit);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowEdit, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowEdit);
 			toolTipCaption = resources.GetString("fieldControlAllowDelete.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowDelete.FieldEditToolTip");
 			fieldControlAllowDelete.XmlValue = @"";
@@ -457,7 +460,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowDelete.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowDelete.Name, fieldControlAllowDelete);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowDelete, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowDelete);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowDelete, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowDelete);
 			toolTipCaption = resources.GetString("fieldControlAllowAction.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowAction.FieldEditToolTip");
 			fieldControlAllowAction.XmlValue = @"";
@@ -467,7 +470,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowAction.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowAction.Name, fieldControlAllowAction);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowAction, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowAction);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowAction, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowAction);
 			toolTipCaption = resources.GetString("fieldControlAllowFilter.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowFilter.FieldEditToolTip");
 			fieldControlAllowFilter.XmlValue = @"";
@@ -477,7 +480,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowFilter.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowFilter.Name, fieldControlAllowFilter);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowFilter, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowFilter);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowFilter, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowFilter);
 			toolTipCaption = resources.GetString("fieldControlAllowReport.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowReport.FieldEditToolTip");
 			fieldControlAllowReport.XmlValue = @"";
@@ -487,7 +490,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowReport.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowReport.Name, fieldControlAllowReport);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowReport, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowReport);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowReport, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowReport);
 			toolTipCaption = resources.GetString("fieldControlAllowSearch.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowSearch.FieldEditToolTip");
 			fieldControlAllowSearch.XmlValue = @"";
@@ -497,7 +500,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowSearch.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowSearch.Name, fieldControlAllowSearch);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowSearch, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowSearch);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowSearch, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowSearch);
 			toolTipCaption = resources.GetString("fieldControlAllowSettings.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlAllowSettings.FieldEditToolTip");
 			fieldControlAllowSettings.XmlValue = @"";
@@ -507,7 +510,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlAllowSettings.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowSettings.Name, fieldControlAllowSettings);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowSettings, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowSettings);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlAllowSettings, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_AllowSettings);
 			toolTipCaption = resources.GetString("fieldControlWPRef.FieldCaptionToolTip");
 			toolTipEdit = resources.GetString("fieldControlWPRef.FieldEditToolTip");
 			fieldControlWPRef.XmlValue = @"";
@@ -517,7 +520,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			fieldControlWPRef.OnSetError += new System.EventHandler(fieldControl_OnSetError);
 			FieldControls.Add((this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_WPRef.Name, fieldControlWPRef);
 
-			if (documentControl_ != null) ((BELLERIA.GUI.Win.Common.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlWPRef, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_WPRef);
+			if (documentControl_ != null) ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(this.Row, fieldControlWPRef, (this.Row as BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints).FIELD_WPRef);
 			// The base runs after all twenty-one field controls are initialized and registered.
 			base.ControlCollectionInit();
 		}
@@ -605,7 +608,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			// Skip selection events in the designer, where no owning form listens.
 			if (DesignMode)	return;
 			// Entering the panel reports this row control as the active item.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 

@@ -2,6 +2,10 @@ using System;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	partial class WP2_2EntryPointsRowControl

@@ -2,9 +2,12 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Fields;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	partial class WP2_2EntryPointsRowControl

@@ -8,16 +8,14 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.Resources;
 
-using DocumentControlBase = BELLERIA.GUI.Win.DocumentControlBase.DocumentControlBase;
-using DocumentPopupManager = BELLERIA.GUI.Win.DocumentControl.DocumentPopupManager;
 
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.Interfaces;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using IconCache = BELLERIA.Common.IconManager.IconCache;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
   /// <summary>
@@ -149,7 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         // editor tab is skipped until then.
         loaded_ = true;
         this.Refresh();
-        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlSelect, this));
+        if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
     private void InitFDControls()

@@ -12,8 +12,12 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Fields;
-using BELLERIA.GUI.Win.Controls;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     ///<summary>
@@ -52,9 +56,9 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             // document, so parentRowCollection must not be null in that case; otherwise the row
             // itself supplies them.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "WP2_2Implementation", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2Implementation", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "WP2_2Implementation", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2Implementation", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // The layout helper has to exist before the base Init runs, because the base reads
             // propertiesFileName and propertiesFullFileName, which dereference layoutHelper_.
@@ -336,7 +340,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             if (DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

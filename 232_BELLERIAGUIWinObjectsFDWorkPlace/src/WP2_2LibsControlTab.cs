@@ -10,10 +10,12 @@ using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 
-using BELLERIA.GUI.Common.LocalizeTools;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	/// <summary>
@@ -154,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			
 				// Selection is announced only when this control holds focus, so a background load
 				// does not take the active item from another control.
-				if(Focused)Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+				if(Focused)Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 
@@ -233,7 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			tabControlMain.SelectedTab = tabPageWP2_2LibsControl;
 		}
 
-        private BELLERIA.GUI.Win.Common.GUIRowCollectionAccess currentAllows = null;
+        private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
 
         private bool checkAllows()
         {            

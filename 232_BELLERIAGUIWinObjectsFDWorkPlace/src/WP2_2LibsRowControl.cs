@@ -2,15 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using System.Drawing;
 using System.Collections;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.Interfaces;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     /// <summary>
@@ -53,19 +53,19 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             }
         }
 
-        public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Common.IDocumentControl documentControl, bool readOnly)
+        public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
             {
                 // A null rowToEdit means a new entry, so parentRowCollection must not be null here
                 // or this line throws.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SelectControlLayout, "WP2_2Libs", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2Libs", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
            else
             {
             // The layout is keyed to the row's own language and session paths; a new row has none
             // yet, so the branch above borrows them from the parent collection's document.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.SelectControlLayout, "WP2_2Libs", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "WP2_2Libs", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // The layout helper must exist before base initialization, because the base reads
             // propertiesFileName and propertiesFullFileName, which dereference layoutHelper_.
@@ -249,7 +249,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
                 return;
             // Entering the panel makes this row the active item; in the designer no event is
             // raised.
-            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -3,6 +3,10 @@ using BELLERIA.BLL.Common;
 using System.Windows.Forms;
 
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
   public partial class WP2_ADITIONAL_DOCSControlTab

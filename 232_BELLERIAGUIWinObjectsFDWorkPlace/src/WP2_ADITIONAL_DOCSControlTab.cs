@@ -5,6 +5,10 @@ using BELLERIA.GUI.GUIEvents;
 using System.ComponentModel;
 using System.Threading;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
   public partial class WP2_ADITIONAL_DOCSControlTab : RowCollectionControlBase
@@ -123,7 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
         // Selection is raised only if the control already has focus, so a background load does not
         // steal the active item.
-        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.GUIObject, this));
+        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -138,12 +142,12 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
                           : manager_.SessionInfo.PathLayouts + "\\FDWorkPlace.WP2_ADITIONAL_DOCSTabControl_" + documentControl_.Mode + "_.xml";
       WP2_ADITIONAL_DOCSControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(WP2_ADITIONAL_DOCSControlTab));
       WP2_ADITIONAL_DOCSControl.Init(guiManager_, rowCollection_,documentControl_, readOnly_, true);
-      ((BELLERIA.GUI.IActiveItem)WP2_ADITIONAL_DOCSControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+      ((BELLERIA.GUI.Win.IActiveItem)WP2_ADITIONAL_DOCSControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
       WP2_ADITIONAL_DOCSControl.OnExternalStartAdd  += new BELLERIA.GUI.GUIEvents.RowEventHandler(WP2_ADITIONAL_DOCSControl_OnExternalStartAdd);
       WP2_ADITIONAL_DOCSControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(WP2_ADITIONAL_DOCSControl_OnExternalStartEdit);
       WP2_ADITIONAL_DOCSControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(WP2_ADITIONAL_DOCSControl_OnExternalStartView);
 
-      ((BELLERIA.GUI.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false,false));
+      ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false,false));
       WP2_ADITIONAL_DOCSControl.ShowData();
 
       lock (this)
@@ -162,14 +166,14 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
       WP2_ADITIONAL_DOCSRowControl_onTab.Init(guiManager_ ,row, rowCollection_, documentControl_, readOnly_);
 
-      ((BELLERIA.GUI.IActiveItem)WP2_ADITIONAL_DOCSRowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+      ((BELLERIA.GUI.Win.IActiveItem)WP2_ADITIONAL_DOCSRowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
       
       WP2_ADITIONAL_DOCSRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(WP2_ADITIONAL_DOCSRowControl_onTab_OnLanguageChanged);
       WP2_ADITIONAL_DOCSRowControl_onTab.OnClose += new System.EventHandler(WP2_ADITIONAL_DOCSRowControl_onTab_OnClose);
 
       WP2_ADITIONAL_DOCSRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(WP2_ADITIONAL_DOCSRowControl_onTab_OnAfterSave);
 
-      ((BELLERIA.GUI.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false,true));
+      ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false,true));
 
       tabControlsInited_ = true;
 

@@ -14,12 +14,16 @@ using BELLERIA.BLL.Fields;
 
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using BELLERIA.GUI.Win.Fields;
 
 
 using BELLERIA.BLL.Objects.FDWorkPlace;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	public class WP2_ADITIONAL_DOCSRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
@@ -56,9 +60,9 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			// A new row has no row object yet, so language and layout path come from the parent
 			// collection's document instead.
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "WP2_ADITIONAL_DOCS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "WP2_ADITIONAL_DOCS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "WP2_ADITIONAL_DOCS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "WP2_ADITIONAL_DOCS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			// layoutHelper_ is set first because the base Init may read propertiesFileName and
 			// propertiesFullFileName, which depend on it.
@@ -233,7 +237,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 			// Entering the panel marks this row as the active item, so the surrounding UI can
 			// follow the focused row.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion Сontrol events routines

@@ -5,6 +5,10 @@ using System.Windows.Forms;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     public partial class WP2_EXTENDERSControlTab : RowCollectionControlBase
@@ -122,7 +126,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
                 this.Refresh();
                 // Tell listeners about the active item only when this control already has focus,
                 // so a background load does not move the selection.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()

@@ -8,12 +8,15 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+using LayoutHelper = BELLERIA.BLL.Common.LayoutHelper;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 ///<summary>
@@ -28,7 +31,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 /// </para>
 /// </summary>
 
-public class WP2_FDApplicationRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl
+public class WP2_FDApplicationRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 {
 #region Constructors
 
@@ -52,7 +55,7 @@ private System.ComponentModel.IContainer components = null;
 /// Создает экземпляр класса WP2_FDApplicationRowControl c параметром менеджера представлений GUI.
 /// </summary>
 /// <param name="manager"> Менеджер представлений GUI, который будет использоваться данным представлением строки документа
-/// <para>Тип: <see cref="BELLERIA.GUI.Win.Common.IGUIObjectManager"/></para>
+/// <para>Тип: <see cref="BELLERIA.GUI.Win.IGUIObjectManager"/></para>
 ///</param>
 public WP2_FDApplicationRowControl(IGUIObjectManager manager) : base(manager)
 {
@@ -74,7 +77,7 @@ public WP2_FDApplicationRowControl(IGUIObjectManager manager) : base(manager)
 /// Инициализация панели
 ///</summary>
 ///<param name="guiManager"> Менеджер представления GUI, внутри которого открывается формы представления документа
-///<para>Тип: <see cref="BELLERIA.GUI.Win.Common.IGUIManager"/></para>
+///<para>Тип: <see cref="BELLERIA.GUI.Win.IGUIManager"/></para>
 ///</param>
 ///<param name="rowToEdit"> Строка документа, которую должно представлять данная панель
 ///<para>Тип: <see cref="BELLERIA.BLL.Document.IRow"/></para>
@@ -83,7 +86,7 @@ public WP2_FDApplicationRowControl(IGUIObjectManager manager) : base(manager)
 ///<para>Тип: <see cref="BELLERIA.BLL.Document.IRowCollection"/></para>
 ///</param>
 ///<param name="documentControl"> Представление документа
-///<para>Тип: <see cref="BELLERIA.GUI.Win.Common.IDocumentControl"/></para>
+///<para>Тип: <see cref="BELLERIA.GUI.Win.IDocumentControl"/></para>
 ///</param>
 ///<param name="readOnly"> Признак только для чтения
 ///<para>Тип: bool</para>
@@ -93,9 +96,9 @@ public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection
     // A null rowToEdit means a new row, so the language and layouts path come from the parent
     // collection's document. parentRowCollection must then be non-null, or this line throws.
     if ( rowToEdit == null )
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.PropertyGrid,"WP2_FDApplication",String.Empty,parentRowCollection.Document.Language ,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"WP2_FDApplication",String.Empty,parentRowCollection.Document.Language ,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
     else
-        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.PropertyGrid,"WP2_FDApplication",String.Empty,rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"WP2_FDApplication",String.Empty,rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
 
     // layoutHelper_ is created before base.Init because propertiesFileName and
     // propertiesFullFileName read it with no null check, so it must exist before anything asks for
@@ -280,7 +283,7 @@ private void panelMain_Enter(object sender, EventArgs e)
 
     // Entering the panel reports this row control as the active item to the surrounding document
     // view.
-    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl,this));
+    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl,this));
 }
 #endregion
 
@@ -294,7 +297,7 @@ protected override Panel PanelMain
 /// </para>
 ///</summary>
 ///<param name="localizeParameters"> Параметры локализации
-///<para>Тип: <see cref="BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters"/></para>
+///<para>Тип: <see cref="BELLERIA.GUI.Win.LocalizeParameters"/></para>
 ///</param>
 protected override void doLocalize(LocalizeParameters localizeParameters)
 {

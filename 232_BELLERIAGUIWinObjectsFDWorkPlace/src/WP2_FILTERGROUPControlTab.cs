@@ -12,8 +12,11 @@ using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using IconManager;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	public class WP2_FILTERGROUPControlTab : RowCollectionControlBase
@@ -153,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 				WP2_FILTERGROUPRowControl_onTab.Visible = true;
 				loaded_=true;
 				this.Refresh();
-				if( this.Focused ) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Piece, this));
+				if( this.Focused ) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -1,10 +1,6 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.DocumentControl;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -13,6 +9,10 @@ using BELLERIA.Resources;
 
 
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
   /// <summary>
@@ -238,7 +238,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         this.Refresh();
         // Selection is reported only if this control has focus, which avoids stealing the active
         // item from another part of the screen.
-        if (this.Focused)  Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.CollectionControl, this));
+        if (this.Focused)  Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 

@@ -4,13 +4,15 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 
 using System.Diagnostics;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
 	/// <summary>
@@ -31,7 +33,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 		public delegate void OnEndHandler();
 		private BELLERIA.BLL.Document.IRow last_row = null;
 		private bool components_created = false;
-		private BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters_in = null;
+		private BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 
 		private bool WP2_2EntryPointsTabInited = false;
 
@@ -46,7 +48,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 		{
 		}
 
-		public WorkPlace2_2ControlTab(IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.Interfaces.IDocumentControl documentControl)
+		public WorkPlace2_2ControlTab(IGUIObjectManager guiObjectManager, BELLERIA.GUI.Win.IDocumentControl documentControl)
 		{
 			this.GUIObjectManager_ = guiObjectManager;
 			this.documentControl_ = documentControl;
@@ -159,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			loaded_ = true;
 
 			this.Refresh();
-			if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ControlItem, this));
+			if (this.Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 		}
 
 		private void InitFDControls()

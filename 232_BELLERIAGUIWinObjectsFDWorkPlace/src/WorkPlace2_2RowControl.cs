@@ -14,9 +14,7 @@ using BELLERIA.BLL.Objects.FDWorkPlace;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Actions;
 
-using BELLERIA.Interfaces;
 
-using BELLERIA.GUI.Win.DocumentControl;
 
 using Microsoft.Reporting.WinForms;
 
@@ -29,15 +27,18 @@ using BELLERIA.BLL.Objects;
 
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.Common.LocalizeTools;
 
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     //-----------------------------------------------------------------------------
     /// <summary>
     /// Объект  WorkPlace2_2  GUI "Элемент рабочего места, уровня 2"
     /// </summary>
-    public class WorkPlace2_2RowControl : BELLERIA.GUI.Win.DocumentControlBase.PieceRowControlBase, BELLERIA.GUI.Win.RowControlBase.IRowControl
+    public class WorkPlace2_2RowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
     {
         protected string prop_extra_prefix=String.Empty;
 
@@ -63,23 +64,23 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
         #region Инициализация
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection,
-            BELLERIA.GUI.Win.DocumentControlBase.IDocumentControl documentControl, bool readOnly)
+            BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             // A null rowToEdit means no row exists yet. The layout language and path then come
             // from the parent collection's document, so parentRowCollection must not be null in
             // that case.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.GUI_ROW,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "WorkPlace2_2", string.Empty,
                     parentRowCollection.Document.Language,
                     parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.GUI_ROW,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "WorkPlace2_2", string.Empty,
                         rowToEdit.Language,
                         rowToEdit.Manager.SessionInfo.PathLayouts);
@@ -557,7 +558,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion
@@ -579,7 +580,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         /// The base localization runs first. Then each existing control gets this type's resource
         /// set and is localized with the same parameters.
         /// </summary>
-        protected override void doLocalize(Localization.LocalizeParameters localizeParameters)
+        protected override void doLocalize(LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WorkPlace2_2RowControl));

@@ -5,12 +5,15 @@ using BELLERIA.BLL;
 using BELLERIA.Common;
 using Xunit;
 using FDApplication = BELLERIA.BLL.Objects.FDApplication;
+using FDWorkPlace = BELLERIA.BLL.Objects.FDWorkPlace;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>The application document and the journals of applications and of their workplaces, as the workplace opens them.</summary>
+    /// <summary>The workplace and application documents and the journals of applications and of their workplaces, as the workplace opens them.</summary>
     public class WorkPlaceControlTests
     {
+        static readonly Guid ZalveVelWorkPlace = new Guid("7c53d07e-4337-44ff-83c5-e6bf3a2469df"); // WorkPlace.MainMenu.cs WORKPLACEID
+
         static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
@@ -29,12 +32,15 @@ namespace BELLERIA.GUI.Tests
         /// In one run of the workplace: the journal of the applications and the journal of the
         /// applications' workplaces open by their aliases and list the seeded rows; the seeded
         /// application opens in its own control through ShowDocument, takes a new caption saved with
-        /// the document's Save button, and is read back with it in a new session.
+        /// the document's Save button, and is read back with it in a new session; so does ZalveVel's
+        /// workplace in its control FDWorkPlaceObjectControlTab.
         /// </summary>
         [Fact]
-        public void TheApplicationJournalsListTheSeededRowsAndTheApplicationTakesANewCaption()
+        public void TheApplicationJournalsListTheSeededRowsAndTheDocumentsTakeANewCaption()
         {
             string caption = "IXRIFEN " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string wpCaption = "ZalveVel " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string wpControlType = null;
             var manager = LogIn();
             Guid appId = manager.DocumentsList("FDApplication").Single().ID;
             manager.Logout();
@@ -70,6 +76,14 @@ namespace BELLERIA.GUI.Tests
                     row.ApplicationCaption = caption;
                     Assert.True(row.Save(), app.LastError?.Message);
                     All((Control)control).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick();
+
+                    control = ((ZalveVel.MainMDI)main).ShowDocument(ZalveVelWorkPlace, "FDWorkPlace", string.Empty, true, false);
+                    wpControlType = All((Control)control).FirstOrDefault(c => c.GetType().Name == "FDWorkPlaceObjectControlTab")?.GetType().Name;
+                    var wp = (FDWorkPlace.Document)control.Document;
+                    var header = wp.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single();
+                    header.Caption = wpCaption;
+                    Assert.True(header.Save(), wp.LastError?.Message);
+                    All((Control)control).OfType<Button>().First(b => b.Text == "Сохранить").PerformClick();
                     return true;
                 },
                 main => { main.Close(); return true; });
@@ -77,11 +91,15 @@ namespace BELLERIA.GUI.Tests
             Assert.Contains("IXRIFEN", applications);
             Assert.Equal(new[] { "SoldeVo", "ZalveVel" }, workplaces.OrderBy(w => w)); // the workplaces of IXRIFEN
             Assert.Equal("FDApplicationObjectControlTab", controlType);
+            Assert.Equal("FDWorkPlaceObjectControlTab", wpControlType);
 
             manager = LogIn();
             var back = (FDApplication.Document)manager.DocumentById("FDApplication", appId, false);
             Assert.Equal(caption, back.FDApplicationCollection.Rows.Cast<FDApplication.FDApplication>().Single().ApplicationCaption);
             manager.DocumentClose(back, true);
+            var wpBack = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, false);
+            Assert.Equal(wpCaption, wpBack.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single().Caption);
+            manager.DocumentClose(wpBack, true);
             manager.Logout();
         }
 
