@@ -6,18 +6,12 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Interfaces;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
+using BELLERIA.GUI.Win;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.DocumentControlBase;
-using BELLERIA.Interfaces;
 using System.Threading;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.Common.IconManager;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 using BELLERIA.BLL.Objects.FDLIBs;
 
@@ -160,7 +154,7 @@ public class FDLIBsControlTab : RowCollectionControlBase {
           loaded_ = true;
 
           Refresh();
-          if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+          if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -260,7 +254,7 @@ public class FDLIBsControlTab : RowCollectionControlBase {
       Rise_OnItemSelect(e);
     }
 
-    override protected void doLocalize(BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters) {
+    override protected void doLocalize(LocalizeParameters localizeParameters) {
         // Localization can be requested before the child controls exist. The parameters are kept
         // and applied once FDInitializeComponents has run.
         localizeParameters_in = localizeParameters;

@@ -8,16 +8,15 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
+using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.FDLIBs;
 
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.DocumentControlBase;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 
-using BELLERIA.Interfaces;
 
 using BELLERIA.Common;
 
@@ -91,12 +90,12 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
 			// document, so parentRowCollection must not be null in that case.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW, "FDLIBs", String.Empty, parentRowCollection.Document.Language,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDLIBs", String.Empty, parentRowCollection.Document.Language,
 					parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW, "FDLIBs", String.Empty, rowToEdit.Language,
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDLIBs", String.Empty, rowToEdit.Language,
 					rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			
@@ -357,7 +356,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
 			if (DesignMode)
 			    return;
 			    
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 

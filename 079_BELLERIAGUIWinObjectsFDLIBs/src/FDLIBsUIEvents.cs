@@ -12,7 +12,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
   /// Subscriber for the FDLIBs document and its FDLIBs_Platforms rows; hooks are routed by row type
   /// name and then by field name.
   /// </summary>
-  public class FDLIBsUIEvents: BELLERIA.BLL.Document.IObjectUISubscriber
+  public class FDLIBsUIEvents: BELLERIA.GUI.Win.IObjectUISubscriber
   {
     public BELLERIA.BLL.IDocumentManager Manager = null;   
     public IGUIManager GUIManager = null;

@@ -7,6 +7,7 @@ using BELLERIA.Resources;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.FDLIBs 
 { 
@@ -57,7 +58,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
         this.InitializeComponent();
         // Applies localization that was requested before the controls existed.
         if (localizeParameters_in != null) laterDoLocalize();
-        this.Localize(new BELLERIA.Resources.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+        this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
         FDLIBs_PlatformsControl.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
         FDLIBs_PlatformsRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
         components_created = true;
@@ -144,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
         this.Refresh();
       
         // Re-announces selection only if focus arrived while loading.
-        if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ObjectControl, this));
+        if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -175,7 +176,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
       FDLIBs_PlatformsControl.OnExternalStartEdit += new RowEventHandler(FDLIBs_PlatformsControl_OnExternalStartEdit);
       FDLIBs_PlatformsControl.OnExternalStartView += new RowEventHandler(FDLIBs_PlatformsControl_OnExternalStartView);
       
-      Localize(new BELLERIA.Resources.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
+      Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 
       FDLIBs_PlatformsControl.ShowData();
 
@@ -204,7 +205,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
       FDLIBs_PlatformsRowControl_onTab.OnClose += new EventHandler(FDLIBs_PlatformsRowControl_onTab_OnClose);
       FDLIBs_PlatformsRowControl_onTab.OnAfterSave += new RowEventHandler(FDLIBs_PlatformsRowControl_onTab_OnAfterSave);
       
-      Localize(new BELLERIA.Resources.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+      Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
       // Set after wiring, so the editor's handlers are attached only once.
       tabControlsInited_ = true;
 

@@ -10,7 +10,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
 	/// ClassName, ClassConfig, HashName and HashData) to the row's fields and forwards their
 	/// changes and errors to the host document.
 	/// </summary>
-	public class FDLIBs_PlatformsRowControl : BELLERIA.GUI.Win.Objects.PieceRowControlBase
+	public class FDLIBs_PlatformsRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
 		public FDLIBs_PlatformsRowControl()
 			: this(null)
@@ -42,10 +42,10 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
 		public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
 		{
 			if (rowToEdit == null)
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDLIBs_Platforms", string.Empty, parentRowCollection.Document.Language,
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDLIBs_Platforms", string.Empty, parentRowCollection.Document.Language,
 					parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row, "FDLIBs_Platforms", string.Empty, rowToEdit.Language,
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDLIBs_Platforms", string.Empty, rowToEdit.Language,
 					rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -294,7 +294,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLIBs
 		{
 			// Selection is not raised while the designer hosts the control.
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.UserControl, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain { get { return FDLIBsRowPanelMain; } }

@@ -71,19 +71,19 @@ namespace BELLERIA.BLL.Objects.FDLIBs
 		  #region Columns definition
 			// A null culture is passed on as a null culture name, and the resources then use the
 			// current UI culture.
-			ViewColumn = new FDJournalParameterColumn(Sequence, res_man.GetString(Sequence, culture), ColumnPurpose.Group, culture!=null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
+			ViewColumn = new FDJournalParameterColumn(Sequence, res_man.GetString(Sequence, culture), ColumnSortType.Asc, culture!=null ? culture.Name : null, false, true, DbType.Int64, typeof(FieldInt));
 			result.Add(ViewColumn);
-			ViewColumn = new FDJournalParameterColumn(Name, res_man.GetString(Name, culture), ColumnPurpose.Default, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			ViewColumn = new FDJournalParameterColumn(Name, res_man.GetString(Name, culture), ColumnSortType.None, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			result.Add(ViewColumn);
-			ViewColumn = new FDJournalParameterColumn(Caption, res_man.GetString(Caption, culture), ColumnPurpose.Default, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
+			ViewColumn = new FDJournalParameterColumn(Caption, res_man.GetString(Caption, culture), ColumnSortType.None, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldStringLocalized));
 			result.Add(ViewColumn);
-			ViewColumn = new FDJournalParameterColumn(AssemblyName, res_man.GetString(AssemblyName, culture), ColumnPurpose.Default, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			ViewColumn = new FDJournalParameterColumn(AssemblyName, res_man.GetString(AssemblyName, culture), ColumnSortType.None, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			result.Add(ViewColumn);
-			ViewColumn = new FDJournalParameterColumn(ClassName, res_man.GetString(ClassName, culture), ColumnPurpose.Default, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
+			ViewColumn = new FDJournalParameterColumn(ClassName, res_man.GetString(ClassName, culture), ColumnSortType.None, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldString));
 			result.Add(ViewColumn);
-			ViewColumn = new FDJournalParameterColumn(ClassConfig, res_man.GetString(ClassConfig, culture), ColumnPurpose.Default, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
+			ViewColumn = new FDJournalParameterColumn(ClassConfig, res_man.GetString(ClassConfig, culture), ColumnSortType.None, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldMemo));
 			result.Add(ViewColumn);
-			ViewColumn = new FDJournalParameterColumn(LIBTypeRef, res_man.GetString(LIBTypeRef, culture), ColumnPurpose.Default, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
+			ViewColumn = new FDJournalParameterColumn(LIBTypeRef, res_man.GetString(LIBTypeRef, culture), ColumnSortType.None, culture!=null ? culture.Name : null, false, true, DbType.String, typeof(FieldRow));
       // These names must match the row and document types given to LIBTypeRef_ in the row class.
       ViewColumn.CustomAttributeSet("DocumentTypeName", "STDAppSrvRef");
       ViewColumn.CustomAttributeSet("RowTypeName", "STDAppSrvLIBType");

@@ -5,7 +5,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using System.Data.Common;
 using BELLERIA.BLL.Fields;
 
@@ -495,7 +494,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
         /// <param name="parentRow">Родительская строка</param>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.DOCUMENT;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0J/Qu9Cw0YLRhNC+0YDQvNGL");
             // A template row is its own template, so only a non-template row inside a document
             // fetches the shared template.
@@ -955,7 +954,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             column = new FDJournalParameterColumn(
               Target,
               resources.GetString(Target, culture),
-                ColumnSortType.NONE,
+                ColumnSortType.None,
                 culture?.Name,
               false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldRow));
             // These attributes tell the journal which document and row type the reference points
@@ -969,7 +968,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             column = new FDJournalParameterColumn(
               AssemblyName,
               resources.GetString(AssemblyName, culture),
-                ColumnSortType.NONE,
+                ColumnSortType.None,
                 culture?.Name,
               false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             retVal.Add(column);
@@ -979,7 +978,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             column = new FDJournalParameterColumn(
               ClassName,
               resources.GetString(ClassName, culture),
-                ColumnSortType.NONE,
+                ColumnSortType.None,
                 culture?.Name,
               false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             retVal.Add(column);
@@ -989,7 +988,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             column = new FDJournalParameterColumn(
               ClassConfig,
               resources.GetString(ClassConfig, culture),
-                ColumnSortType.NONE,
+                ColumnSortType.None,
                 culture?.Name,
               false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             retVal.Add(column);
@@ -999,7 +998,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             column = new FDJournalParameterColumn(
               HashName,
               resources.GetString(HashName, culture),
-                ColumnSortType.NONE,
+                ColumnSortType.None,
                 culture?.Name,
               false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldString));
             retVal.Add(column);
@@ -1009,7 +1008,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             column = new FDJournalParameterColumn(
               HashData,
               resources.GetString(HashData, culture),
-                ColumnSortType.NONE,
+                ColumnSortType.None,
                 culture?.Name,
               false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.FieldMemo));
             retVal.Add(column);
@@ -1205,17 +1204,17 @@ namespace BELLERIA.BLL.Objects.FDLIBs
             if (virtual_) return null; 
             if (document == null) return null;
 
-            // New rows are refused only when the document is read-only and not in Edit mode; a
-            // read-only document that is in Edit mode still gets its row.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Edit) && ((base.Document).ReadOnly))
+            // New rows are refused only when the document is read-only and not loading; a
+            // read-only document that is loading still gets its row.
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && ((base.Document).ReadOnly))
             {
                 return null;
             }
 
-            // Before-new-row and new-row events fire only outside Edit mode. In Edit mode the row
+            // Before-new-row and new-row events fire only while not loading. While loading the row
             // is added silently, and no handler can cancel it.
             bool strongEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Edit)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 strongEvents = false;
             }
@@ -1234,7 +1233,7 @@ namespace BELLERIA.BLL.Objects.FDLIBs
                 // error.
                 if (e_1.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e_1.Reason, InfoEventArg.InfoEventType.WARNING));
+                    Rise_OnInformation(this, new InfoEventArg(e_1.Reason, InfoEventArg.InfoEventType.warning));
                     result.Dispose(); result=null;
                                       
                     return null;
