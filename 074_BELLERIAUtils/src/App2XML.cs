@@ -87,7 +87,7 @@ namespace BELLERIA.Utils
         /// <summary>
         /// Always returns true, whatever the outcome of the dialog.
         /// </summary>
-        public bool AppDeleteInteractive(FDApplication.Document FDApplication)
+        public bool AppDeleteInteractive(BELLERIA.BLL.Objects.FDApplication.Document FDApplication)
         {
             App2XMLDialog dial = new App2XMLDialog();
             dial.Manager = manager_;
@@ -109,7 +109,7 @@ namespace BELLERIA.Utils
 
 
 
-        public bool App2XMLSaveInteractive(FDApplication.Document FDApplication, string outPath)
+        public bool App2XMLSaveInteractive(BELLERIA.BLL.Objects.FDApplication.Document FDApplication, string outPath)
         {
             App2XMLDialog dial = new App2XMLDialog();
             dial.Manager = manager_;
@@ -121,13 +121,13 @@ namespace BELLERIA.Utils
             return true;
         }
 
-        public bool App2XMLSave(FDApplication.Document FDApplication, string outPath)
+        public bool App2XMLSave(BELLERIA.BLL.Objects.FDApplication.Document FDApplication, string outPath)
         {
             return App2XMLSave(FDApplication, outPath, false);
 
         }
 
-        public bool App2XMLSave(FDApplication.Document FDApplication, string outPath, bool WithDialog)
+        public bool App2XMLSave(BELLERIA.BLL.Objects.FDApplication.Document FDApplication, string outPath, bool WithDialog)
         {
             bool ret = true;
 
@@ -137,7 +137,7 @@ namespace BELLERIA.Utils
             // to the same folder. The collection lists are never cleared, so calling this again on
             // the same instance adds to what is already gathered.
             outPath_ = outPath;
-            DataView view = manager_.GetView("OBJECTTYPE_DefView", FilterHelper.CreateSimpleFilter("Package_ID", FDFilter_operand.foEqual, FDApplication.DocumentID));
+            DataView view = manager_.GetView("OBJECTTYPE_DefView", FilterHelper.CreateSimpleFilter("Package_ID", FDFilter_operand.equal, FDApplication.DocumentID));
             // A missing or empty list of document types stops the export before anything is
             // collected and returns false.
             if (view == null || view.Count <= 0)
@@ -210,7 +210,7 @@ namespace BELLERIA.Utils
             objects_instances_typenames_.Add(FDApplication.TypeName);
             foreach (IDocumentInfo current_doc in documents_)
             {
-                OBJECTTYPE.Document doc = (OBJECTTYPE.Document)manager_.DocumentById(current_doc.TypeName, current_doc.ID, true);
+                BELLERIA.BLL.Objects.OBJECTTYPE.Document doc = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager_.DocumentById(current_doc.TypeName, current_doc.ID, true);
                 // Only the first OBJECTTYPE row gives the instance type name; a document type with
                 // no rows adds no instances. All instances of that type are added without going
                 // through added_docs_, so they can repeat entries that are already in other lists.
@@ -438,9 +438,9 @@ namespace BELLERIA.Utils
 
             string part_name = "FIELD";
 
-            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.foEqual, Document.ID);
-            filter.AddFilter("IsAutoNumber_ID", FDFilter_operand.foNotEqual, 0);
-            filter.AddFilter("TheNumerator_ID", FDFilter_operand.foIsNULL, null);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, Document.ID);
+            filter.AddFilter("IsAutoNumber_ID", FDFilter_operand.not_equal, 0);
+            filter.AddFilter("TheNumerator_ID", FDFilter_operand.equal_null, null);
 
             DataView view = manager_.GetView(part_name + "_DefView", filter);
 
@@ -456,9 +456,9 @@ namespace BELLERIA.Utils
             }
 
 
-            filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.foEqual, Document.ID);
-            filter.AddFilter("IsAutoNumber_ID", FDFilter_operand.foNotEqual, 0);
-            filter.AddFilter("TheNumerator_ID", FDFilter_operand.foNotEqual, null);
+            filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, Document.ID);
+            filter.AddFilter("IsAutoNumber_ID", FDFilter_operand.not_equal, 0);
+            filter.AddFilter("TheNumerator_ID", FDFilter_operand.not_equal, null);
 
             view = manager_.GetView(part_name + "_DefView", filter);
 
@@ -483,7 +483,7 @@ namespace BELLERIA.Utils
         protected List<IDocumentInfo> documentInfoFromObjectRefered2Document(IDocumentInfo Document, string partName, string fieldName, bool isDocumentRef, string TypeName4DocumentInfo)
         {
             List<IDocumentInfo> ret = new List<IDocumentInfo>();
-            IFDFilter filter = FilterHelper.CreateSimpleFilter(fieldName + "_ID", FDFilter_operand.foEqual, Document.ID);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter(fieldName + "_ID", FDFilter_operand.equal, Document.ID);
             DataView view = manager_.GetView(partName + "_DefView", filter);
 
             if (view == null || view.Count <= 0)
@@ -521,8 +521,8 @@ namespace BELLERIA.Utils
         {
 
             List<IDocumentInfo> ret = new List<IDocumentInfo>();
-            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.foEqual, Document.ID);
-            filter.AddFilter(fieldName + "_ID", FDFilter_operand.foIsNotNULL, null);
+            IFDFilter filter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.equal, Document.ID);
+            filter.AddFilter(fieldName + "_ID", FDFilter_operand.not_null, null);
 
             DataView view = manager_.GetView(partName + "_DefView", filter);
 
@@ -553,10 +553,10 @@ namespace BELLERIA.Utils
             List<IDocumentInfo> ret = new List<IDocumentInfo>();
             string part_name = "JournalSrc";
 
-            FDFilter filter = new FDFilter(FDFilterGroup_operand.foAnd);
+            FDFilter filter = new FDFilter(FDFilterGroup_operand.AND);
             // Chooses the JournalSrc rows whose PartView is one of the PARTVIEW rows that belong
             // to this document.
-            filter.AddFilter("PartView_ID", FDFilter_operand.foIn, null).AddFilterValuesList("PARTVIEW", "ID", "DocumentID", FDFilter_operand.foEqual, Document.ID);
+            filter.AddFilter("PartView_ID", FDFilter_operand.in_block, null).AddFilterValuesList("PARTVIEW", "ID", "DocumentID", FDFilter_operand.equal, Document.ID);
 
             DataView view = manager_.GetView(part_name + "_DefView", filter);
 
@@ -585,7 +585,7 @@ namespace BELLERIA.Utils
 
 
 
-                DataView view = manager_.GetView("Filters_DefView", FilterHelper.CreateSimpleFilter("Journal_ID", FDFilter_operand.foEqual, docInfo.ID));
+                DataView view = manager_.GetView("Filters_DefView", FilterHelper.CreateSimpleFilter("Journal_ID", FDFilter_operand.equal, docInfo.ID));
                 if (view != null && view.Count > 0)
                 {
 
@@ -607,14 +607,14 @@ namespace BELLERIA.Utils
                 }
 
 
-                FDJournal.Document d = (FDJournal.Document)manager_.DocumentById(docInfo.TypeName, docInfo.ID, true);
+                BELLERIA.BLL.Objects.FDJournal.Document d = (BELLERIA.BLL.Objects.FDJournal.Document)manager_.DocumentById(docInfo.TypeName, docInfo.ID, true);
                 if (d == null)
                 {
                     ErrorLog("Failed to load:" + docInfo.ToString());
                     continue;
                 }
                 // Only the first Journal row is read for the default filter.
-                FDJournal.Journal j = (FDJournal.Journal)d.JournalCollection[0];
+                BELLERIA.BLL.Objects.FDJournal.Journal j = (BELLERIA.BLL.Objects.FDJournal.Journal)d.JournalCollection[0];
                 if (j != null)
                 {
                     Guid FID = j.FIELD_DefaultFilter.DocumentID;
@@ -630,7 +630,7 @@ namespace BELLERIA.Utils
                         }
                     }
                 }
-                foreach (FDJournal.JournalSrc jsrc in d.JournalSrcCollection.UnfilteredRows)
+                foreach (BELLERIA.BLL.Objects.FDJournal.JournalSrc jsrc in d.JournalSrcCollection.UnfilteredRows)
                 {
                     Guid fid = jsrc.FIELD_TheDefaultFilter.DocumentID;
                     if (jsrc.FIELD_TheDefaultFilter.DocumentID != Guid.Empty)
