@@ -1,10 +1,8 @@
 using System;
 
-using BELLERIA.Interfaces;
 using BELLERIA.Constants;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 
 namespace BELLERIA.BLL.Objects.FDInstall
@@ -480,7 +478,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 
 		void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Object;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0KHQsdC+0YDQutC4");
 
 			// A row template is looked up only for a non-template row that already has a document.
@@ -573,7 +571,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 				//
 				// Коллекция FD_Inst_Build_Sec
 				//
-				FD_Inst_Build_SecCollection_ = new FD_Inst_Build_SecCollection(FD_Inst_Build_SecKey, parent.Document, this);
+				FD_Inst_Build_SecCollection_ = new FD_Inst_Build_SecCollection(FD_Inst_Build_SecKey, (Document)parent.Document, this);
 				PieceCollectionAdd(FD_Inst_Build_SecKey, FD_Inst_Build_SecCollection_);
 			}
 

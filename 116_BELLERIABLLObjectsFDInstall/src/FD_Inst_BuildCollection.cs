@@ -10,7 +10,6 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.FDInstall;
 using BELLERIA.Common;
 
@@ -225,16 +224,16 @@ namespace BELLERIA.BLL.Objects.FDInstall
       if (isTemplate_) return null;
       if (virtual_) return null;
       if (document == null) return null;
-      // Creation is refused only when the document is both not in Editing mode and read-only; a
-      // read-only document that is in Editing mode still accepts new rows.
-      if ((document.DocumentStateMode != DocumentStateModeResult.Editing) && Document.ReadOnly)
+      // Creation is refused only when the document is both not loading and read-only; a
+      // read-only document that is loading still accepts new rows.
+      if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
       {
         return null;
       }
-      // In Editing mode rows are added silently, while in any other state the before and after
+      // While loading rows are added silently, while in any other state the before and after
       // new-row events are raised.
       bool requireEvents = true;
-      if (document.DocumentStateMode == DocumentStateModeResult.Editing)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
       {
         requireEvents = false;
       }
@@ -247,7 +246,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
         Rise_OnBeforeNewRow(this, eventArgs);
         if (eventArgs.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(eventArgs.Reason, InfoEventArg.InfoEventType.Error));
+          Rise_OnInformation(this, new InfoEventArg(eventArgs.Reason, InfoEventArg.InfoEventType.error));
           newRow.Dispose();
           newRow = null;
           return null;

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Common;
 
 using BELLERIA.Constants;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDInstall
 {

@@ -13,8 +13,6 @@ using BELLERIA.BLL.Fields;
 
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
-using SYSTEM.System.Security.Cryptography;
 
 using BELLERIA.Constants;
 
@@ -49,21 +47,21 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			
 			// The section column shows a row reference, so the journal is told which document type
 			// and row type to resolve it against.
-			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.TheSection, rm.GetString(FD_Inst_Build_Sec_Constants.TheSection, culture), ColumnSortType.Unsorted, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
-			column.CustomAttributes.Add(new FDJournalCustomAttribute("DocumentTypeName", "FDInstall"));
-			column.CustomAttributes.Add(new FDJournalCustomAttribute("RowTypeName", "FD_Inst_Section"));
+			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.TheSection, rm.GetString(FD_Inst_Build_Sec_Constants.TheSection, culture), ColumnSortType.None, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+			column.CustomAttributeSet("DocumentTypeName", "FDInstall");
+			column.CustomAttributeSet("RowTypeName", "FD_Inst_Section");
 			result.Add(column);
 
-			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.TheDescription, rm.GetString(FD_Inst_Build_Sec_Constants.TheDescription, culture), ColumnSortType.Unsorted, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.TheDescription, rm.GetString(FD_Inst_Build_Sec_Constants.TheDescription, culture), ColumnSortType.None, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			result.Add(column);
 
-			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.IsRewriteSectionDesc, rm.GetString(FD_Inst_Build_Sec_Constants.IsRewriteSectionDesc, culture), ColumnSortType.Unsorted, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
-			column.CustomAttributes.Add(new FDJournalCustomAttribute("EnumName", "YesNo"));
+			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.IsRewriteSectionDesc, rm.GetString(FD_Inst_Build_Sec_Constants.IsRewriteSectionDesc, culture), ColumnSortType.None, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			column.CustomAttributeSet("EnumName", "YesNo");
 			result.Add(column);
 
 			// SEQ is the only column sorted by default, giving ascending order in the journal; its
 			// database type is Int64 while the field is a FieldInt.
-			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.SEQ, rm.GetString(FD_Inst_Build_Sec_Constants.SEQ, culture), ColumnSortType.Asceding, culture==null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			column = new FDJournalParameterColumn(FD_Inst_Build_Sec_Constants.SEQ, rm.GetString(FD_Inst_Build_Sec_Constants.SEQ, culture), ColumnSortType.Asc, culture==null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 			result.Add(column);
 
 			return result;
@@ -185,17 +183,17 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			// When the document is not in Unlock mode a read-only document blocks new rows; in
-			// Unlock mode rows are added even if the document is read-only.
-			if (document.DocumentStateMode != DocumentStateModeResult.Unlock && Document.ReadOnly) {
+			// When the document is not loading a read-only document blocks new rows; in
+			// loading rows are added even if the document is read-only.
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly) {
 				return null;
 			}
 
 			bool OpenMode = true;
 
-			// Unlock mode is treated as a silent load: the before-new-row check and the new-row
+			// Loading is a silent load: the before-new-row check and the new-row
 			// events are skipped below.
-			if (document.DocumentStateMode == DocumentStateModeResult.Unlock)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				OpenMode = false;
 			}
@@ -210,7 +208,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 				Rise_OnBeforeNewRow(this, cancelargs);
 				if (cancelargs.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(cancelargs.Reason, InfoEventArg.InfoEventType.Warning));
+					Rise_OnInformation(this, new InfoEventArg(cancelargs.Reason, InfoEventArg.InfoEventType.warning));
 					row.Dispose();
 					row = null;
 					return null;

@@ -9,7 +9,6 @@ using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.FDInstall;
 using BELLERIA.Common;
 
@@ -322,7 +321,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
     private void initRow(IRowCollection parent, IRow parentRow)
     {
       // The caption is stored as a Base64 encoded string and decoded when the row is initialised.
-      rowDataType_ = RowDataType.FDSprav;
+      rowDataType_ = RowDataType.Collection;
       current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQtdC60YbQuNC4");
       // Template rows and rows without a document do not fetch a row template.
       if ((document_ != null) && (isTemplate_ == false))

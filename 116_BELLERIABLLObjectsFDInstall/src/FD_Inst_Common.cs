@@ -12,8 +12,6 @@ using BELLERIA.BLL.Fields;
 
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
-using SYSTEM.System.Security.Cryptography;
 
 using BELLERIA.Constants;
 
@@ -44,17 +42,17 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			List<IFDJournalParameterColumn> result = RowViewHelper.DefaultSystemRowViewColumns(culture, false, false);
 			System.Resources.ResourceManager rm = FDInstall.Resources.FD_Inst_Common_DefView.ResourceManager;
 			
-			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.TheName, rm.GetString(FD_Inst_Common_Constants.TheName, culture), ColumnSortType.Unsorted, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.TheName, rm.GetString(FD_Inst_Common_Constants.TheName, culture), ColumnSortType.None, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			result.Add(column);
 
-			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.TheInstallScript, rm.GetString(FD_Inst_Common_Constants.TheInstallScript, culture), ColumnSortType.Unsorted, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemo));
+			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.TheInstallScript, rm.GetString(FD_Inst_Common_Constants.TheInstallScript, culture), ColumnSortType.None, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldMemo));
 			result.Add(column);
 
-			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.SEQ, rm.GetString(FD_Inst_Common_Constants.SEQ, culture), ColumnSortType.Asceding, culture==null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.SEQ, rm.GetString(FD_Inst_Common_Constants.SEQ, culture), ColumnSortType.Asc, culture==null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 			result.Add(column);
 
-			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.IsDeinstallUSE, rm.GetString(FD_Inst_Common_Constants.IsDeinstallUSE, culture), ColumnSortType.Unsorted, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
-			column.CustomAttributes.Add(new FDJournalCustomAttribute("EnumName", "YesNo"));
+			column = new FDJournalParameterColumn(FD_Inst_Common_Constants.IsDeinstallUSE, rm.GetString(FD_Inst_Common_Constants.IsDeinstallUSE, culture), ColumnSortType.None, culture==null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			column.CustomAttributeSet("EnumName", "YesNo");
 			result.Add(column);
 
 			return result;
@@ -288,7 +286,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 		// Инициализация - только автогенерация
 		private void initRow(IRowCollection parent, IRow parentRow)
 		{
-			rowDataType_ = RowDataType.DocumentPartRow;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_ = SystemUtils.StringFromBase64String("0J/QvtC70YzQt9C+0LLQsNGC0LXQu9GM0YHQutC40LUg0YHQutGA0LjQv9GC0Ys=");
 			// Template rows and rows without a document skip the template lookup, so rowtemplate
 			// stays null for them.

@@ -6,7 +6,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BC = BELLERIA.BLL.Common; 
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.FDInstall;
 using System.ComponentModel;
@@ -154,7 +153,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 
         // SEQ is the only column sorted ascending, so the default view lists files in their
         // sequence order, and it is the only Int64 column.
-        col = new FDJournalParameterColumn(FD_Inst_Sec_Files_Constants.SEQ, resource_manager.GetString(FD_Inst_Sec_Files_Constants.SEQ, culture), ColumnSortType.Ascending, culture == null ? null : culture.Name, false, true, System.Data.DbType.Int64,  typeof(BELLERIA.BLL.Fields.FieldInt));
+        col = new FDJournalParameterColumn(FD_Inst_Sec_Files_Constants.SEQ, resource_manager.GetString(FD_Inst_Sec_Files_Constants.SEQ, culture), ColumnSortType.Asc, culture == null ? null : culture.Name, false, true, System.Data.DbType.Int64,  typeof(BELLERIA.BLL.Fields.FieldInt));
         result.Add(col);
 
             return result;
@@ -351,9 +350,9 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			
 			if (document == null) return null;
 
-            // Convert mode bypasses the read-only check so that rows can be created while a
-            // document is being converted even if it is otherwise read-only.
-            if (document.DocumentStateMode != BELLERIA.BLL.Document.DocumentStateModeResult.Convert && base.Document.ReadOnly)
+            // Loading bypasses the read-only check so that rows can be created while a
+            // document is being loaded even if it is otherwise read-only.
+            if (document.DocumentStateMode != BELLERIA.BLL.DocumentStateModeResult.loading && base.Document.ReadOnly)
 			{
 				return null;
             }
@@ -361,9 +360,9 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			
 			bool sendEvents = true;
 			
-			// In Convert mode no before/after events are raised, so subscribers never see rows
-			// created during conversion and cannot cancel them.
-			if (document.DocumentStateMode == BELLERIA.BLL.Document.DocumentStateModeResult.Convert)
+			// While loading no before/after events are raised, so subscribers never see rows
+			// created during loading and cannot cancel them.
+			if (document.DocumentStateMode == BELLERIA.BLL.DocumentStateModeResult.loading)
 			{
 				sendEvents = false;
 			}
@@ -379,7 +378,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
                     if (args.Cancel) {
                         // The cancel reason is passed on as an error-level information event so
                         // the user sees why the row was refused.
-                        base.Rise_OnInformation((BELLERIA.BLL.Document.IRowCollection)this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Error));
+                        base.Rise_OnInformation((BELLERIA.BLL.Document.IRowCollection)this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.error));
                         row.Dispose();
                         row = null;
                         return null;

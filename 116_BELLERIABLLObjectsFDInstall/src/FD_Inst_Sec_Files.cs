@@ -5,7 +5,6 @@ using System.Data;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 
 
 namespace BELLERIA.BLL.Objects.FDInstall
@@ -664,7 +663,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
         /// </summary>
         private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
         {
-                        rowDataType_ = RowDataType.ROW;
+                        rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0KTQsNC50LvRiyDRgdC10LrRhtC40Lg=");
             // A template is fetched only for a real, non-template row that has a document. Without
             // a document, rowtemplate stays null.

@@ -138,14 +138,14 @@ namespace BELLERIA.BLL.Objects.FDInstall
                 return null;
             if (document == null)
                 return null;
-            if (document.DocumentStateMode != DocumentStateModeResult.FilterMode && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             bool fireEvent = true;
             // Rows created in filter mode skip the before-new and new-row events, so subscribers
             // never see those rows.
-            if (document.DocumentStateMode == DocumentStateModeResult.FilterMode)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 fireEvent = false;
             }
@@ -161,7 +161,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
                 {
                     // A cancellation is reported as a warning carrying the handler's reason, and
                     // the caller then receives null.
-                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelEventArgs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancelEventArgs.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
                     result.Dispose();
                     result = null;
                     return null;

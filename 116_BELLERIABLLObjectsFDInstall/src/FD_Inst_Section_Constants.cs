@@ -5,7 +5,6 @@ using System.Resources;
 using System.Text;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Objects.FDInstall.Resources;
 
