@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using Xunit;
 using FDLIBs = BELLERIA.BLL.Objects.FDLIBs;
+using FDInstall = BELLERIA.BLL.Objects.FDInstall;
 
 namespace BELLERIA.Core.Tests
 {
@@ -54,6 +55,34 @@ namespace BELLERIA.Core.Tests
             manager.Logout();
             File.Delete(path);
             File.Delete(back);
+        }
+
+        [Fact]
+        public void InstallBuildTakesAnEditAndReopensWithItAndAnEmptyProductNameIsRefused()
+        {
+            Guid id = Seeded("FDInstall");
+            string version = "1." + new Random().Next(1, 100000);
+            var manager = SiteFile.LogIn();
+            var install = (FDInstall.Document)manager.DocumentById("FDInstall", id, false);
+            var build = install.FD_Inst_BuildCollection.Rows.Cast<FDInstall.FD_Inst_Build>().Single();
+            Assert.Equal("Main", build.FD_Inst_Build_SecCollection.Rows.Cast<FDInstall.FD_Inst_Build_Sec>().Single().TheSection_Summary);
+            string message = string.Empty;
+            build.PRODUCT_NAME = "";
+            Assert.False(build.FIELD_PRODUCT_NAME.Validate(ref message));
+            build.PRODUCT_NAME = "ZalveVel";
+            build.PRODUCT_VERSION = version;
+            Assert.True(build.Save(), install.LastError?.Message);
+            Assert.True(manager.DocumentSave(install), install.LastError?.Message);
+            manager.DocumentClose(install, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            install = (FDInstall.Document)manager.DocumentById("FDInstall", id, false);
+            Assert.Equal(version, install.FD_Inst_BuildCollection.Rows.Cast<FDInstall.FD_Inst_Build>().Single().PRODUCT_VERSION);
+            var section = install.FD_Inst_SectionCollection.Rows.Cast<FDInstall.FD_Inst_Section>().Single();
+            Assert.Equal("ZalveVel.exe", section.FD_Inst_Sec_FilesCollection.Rows.Cast<FDInstall.FD_Inst_Sec_Files>().Single().TheSource);
+            manager.DocumentClose(install, true);
+            manager.Logout();
         }
     }
 }
