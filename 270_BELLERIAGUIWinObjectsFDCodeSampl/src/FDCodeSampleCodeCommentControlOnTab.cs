@@ -12,14 +12,12 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common;
-using static BELLERIA.Resources.Keys;
-using static BELLERIA.Resources.Values;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 {
     //Контрол для таба
-    public class FDCodeSampleCodeCommentControlOnTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+    public class FDCodeSampleCodeCommentControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
 
         #region Конструкторы
@@ -151,7 +149,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 
             // Selection is raised only when the tab has focus. A tab that finishes loading in the
             // background does not take the active item.
-            if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Activate, this));
+            if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         //Обработчик события "По окончании инициализации"
@@ -165,7 +163,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             // The layout is looked up by this type name, the document mode and the interface
             // language. The inner list and this control share one settings file.
             typeName_ = "FDCodeSampleCodeComment";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Collection, typeName_,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
                 documentControl_.Mode, manager_.LanguageSystemCode,
                 manager_.SessionInfo.PathLayouts);
             base.SettingsFile = layoutHelper_.FileName;
@@ -369,7 +367,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDCodeSampleCodeCommentControlOnTab));
-            this.rowCollectionControlFDCodeSampleCodeComment = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFDCodeSampleCodeComment = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

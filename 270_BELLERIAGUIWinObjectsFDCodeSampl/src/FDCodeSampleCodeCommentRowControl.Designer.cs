@@ -9,7 +9,6 @@ using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Objects.FDCodeSample;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollection;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;

@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using System;
 using System.Text;
 using System.Collections.Generic;
@@ -16,12 +17,10 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Resources;
-using static BELLERIA.BLL.FieldEnum;
-using static BELLERIA.Resources.Values;
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 {
-    public partial class FDCodeSampleCodeCommentRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl
+    public partial class FDCodeSampleCodeCommentRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
     {
         #region Конструкторы
         //Требуется для поддержки конструктора форм Windows
@@ -55,13 +54,13 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             // null.
             if(rowToEdit == null) 
             {
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Editor, "FDCodeSampleCodeComment", 
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDCodeSampleCodeComment", 
                                             String.Empty, parentRowCollection.Document.Language, 
                                             parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else 
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Editor, "FDCodeSampleCodeComment", 
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDCodeSampleCodeComment", 
                                                 String.Empty, rowToEdit.Language, 
                                                 rowToEdit.Manager.SessionInfo.PathLayouts);
             }
@@ -210,7 +209,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             // In the designer, entering the panel raises no selection.
             if (DesignMode) return;
             
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.MouseEnter, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 
         	#endregion
         }

@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 		private void InitializeComponent()
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDCodeSampleCodeControlOnTab));
-            this.rowCollectionControlFDCodeSampleCode = new BELLERIA.GUI.Win.Objects.FDCodeSample.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlFDCodeSampleCode = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 

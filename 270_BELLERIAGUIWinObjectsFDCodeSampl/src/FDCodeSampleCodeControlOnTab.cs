@@ -6,15 +6,11 @@ using System.Threading;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Objects.FDCodeSample;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
 using BELLERIA.BLL.Common;
 
-using BELLERIA.Common.ExecutionResult;
 
 
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
 
 using BELLERIA.GUI;
 using BELLERIA.GUI.Common;
@@ -22,11 +18,8 @@ using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlEnum;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
@@ -171,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 
                 // report this control as the active item
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -181,7 +174,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             // language code and the session's layout path.
             typeName_ = "FDCodeSampleCode";
 
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Document, typeName_,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
                 documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
 
             // The same layout file name is given to this control and to the inner row collection

@@ -10,10 +10,10 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDCodeSample;
-using BELLERIA.GUI.Common.LocalizeTools;
 using System.ComponentModel.Design;
 using System.Resources;
 using BELLERIA.GUI.Win.Objects.FDCodeSample;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 {
@@ -84,7 +84,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
                 // it.
                 if (this.localizeParameters_in != null) this.laterDoLocalize();
                 this.Localize(
-                    new BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters(
+                    new BELLERIA.GUI.Win.LocalizeParameters(
                     System.Windows.Forms.Application.CurrentCulture, false, true, false));
 
                 // Language changes in any child control are passed on to this control's listeners.
@@ -172,7 +172,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
                 loaded_ = true;
                 this.Refresh();
                 if (this.Focused)
-                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                    this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -300,7 +300,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             this.tabControlMain.SelectedTab = this.tabPageFDCodeSampleCodeControl;
         }
 
-        private BELLERIA.BLL.GUIRowCollectionAccess currentAllows = null;
+        private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
 
         /// <summary>
         /// Access rights are resolved once and cached in currentAllows. Edit rights can only
@@ -315,7 +315,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
                 {
                     if (this.documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        this.currentAllows = (BELLERIA.BLL.GUIRowCollectionAccess)
+                        this.currentAllows = (BELLERIA.GUI.Win.GUIRowCollectionAccess)
                             ((IDocumentControl)this.documentControl_).AllowedCollections[this.rowCollection_.TypeName];
                         if (!readOnly_)
                         {

@@ -19,7 +19,7 @@ using BELLERIA.GUI.Win.Fields;
 
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 {
-	public class FDCodeSampleCodeRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl
+	public class FDCodeSampleCodeRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, BELLERIA.GUI.Win.IRowControl
 	{
 		private System.Windows.Forms.Panel FDCodeSampleRowPanelMain;
     public BELLERIA.GUI.Win.Fields.FieldControlInt fieldControlSequence;
@@ -59,11 +59,11 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
       // non-null or this throws.
       if (rowToEdit == null) // либо созд.нов либо редакт.существ.
       {
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltLayout, "FDCodeSampleCode", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDCodeSampleCode", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       }
       else
       {
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltLayout, "FDCodeSampleCode", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDCodeSampleCode", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
       }
       // layoutHelper_ is set before base.Init so that propertiesFileName and
       // propertiesFullFileName can already resolve if the base reads them during initialisation.
@@ -236,7 +236,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 				return;
 			
 			// сообщаем о себе родительскому контролу
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.aiRowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

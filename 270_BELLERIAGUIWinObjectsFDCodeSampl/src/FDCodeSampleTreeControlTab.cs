@@ -10,14 +10,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
-using BELLERIA.GUI.Win.Common.FormLayout;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
-using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.Resources;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 #endregion
 namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 {
@@ -192,7 +186,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
                 FDCodeSampleTreeRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         #endregion

@@ -7,6 +7,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
     using System.Data;
     using System.Windows.Forms;
     using BELLERIA.Common;
+    using BELLERIA.BLL.Common;
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL.Objects.FDCodeSample;
@@ -59,9 +60,9 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 		{
             // выделение layout-а
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDCodeSampleTree", string.Empty,parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDCodeSampleTree", string.Empty,parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDCodeSampleTree", string.Empty,rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDCodeSampleTree", string.Empty,rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // все остальное - стандарт
             base.Init(guiManager, rowToEdit as IRow, parentRowCollection, documentControl, readOnly);
@@ -328,7 +329,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 		{
 			if ( DesignMode )
 				return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion
