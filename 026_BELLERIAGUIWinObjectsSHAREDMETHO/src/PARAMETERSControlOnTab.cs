@@ -1,8 +1,8 @@
+using BELLERIA.BLL.Common;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
-using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 {
@@ -11,10 +11,10 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 	/// </summary>
 	public class PARAMETERSControlOnTab :RowCollectionControlBase
 	{
-		private BELLERIA.GUI.Win.RowCollection.RowCollectionControl rowCollectionControlPARAMETERS;
+		private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlPARAMETERS;
 		private BackgroundWorker init_worker = null;
 		private System.Windows.Forms.Label labelProcessInfo;
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 		public delegate void OnEndHandler();
 		private bool loaded_=false;
 		/// <summary> 
@@ -31,7 +31,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 
 		}
 
-		public PARAMETERSControlOnTab(BELLERIA.GUI.Win.Common.IGUIObjectManager manager,BELLERIA.GUI.Win.DocumentControl.IDocumentControl  documentControl):base(manager)
+		public PARAMETERSControlOnTab(BELLERIA.GUI.Win.IGUIObjectManager manager,BELLERIA.GUI.Win.IDocumentControl  documentControl):base(manager)
 		{
 			documentControl_=documentControl;
 			
@@ -44,7 +44,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 				rowCollectionControlPARAMETERS.OnLanguageChanged+=new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
 				Localize
 				(
-					new BELLERIA.GUI.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,true,true,false)
+					new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,true,true,false)
 				);
 			}
 			else if(manager==null)
@@ -122,7 +122,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 				// when loading finishes. A selection made while the list was hidden is reported
 				// here.
 				if(Focused) 
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control,this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 			// mode, language code and layout path. This control and the inner list share that one
 			// settings file.
 			typeName_="PARAMETERS";
-			layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.OnTab,
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid,
 				typeName_,documentControl_.Mode, manager_.LanguageSystemCode,
 				manager_.SessionInfo.PathLayouts);
 			SettingsFile = layoutHelper_.FileName;
@@ -175,7 +175,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 			// the current culture and the multi-language setting.
 			this.Localize
 				(
-				new BELLERIA.GUI.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false,manager_.MultiLanguage_System)
+				new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,false,true,false,manager_.MultiLanguage_System)
 				);
 
 			// The end of loading is serialised on this instance. The UI update itself still
@@ -194,7 +194,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 
 		protected override void doLocalize
 			(
-			BELLERIA.GUI.Common.LocalizeParameters localizeParameters
+			BELLERIA.GUI.Win.LocalizeParameters localizeParameters
 			)
 		{
 			System.ComponentModel.ComponentResourceManager Resources=new System.ComponentModel.ComponentResourceManager(typeof(PARAMETERSControlOnTab));
@@ -225,7 +225,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 		{
 			// The sender is cast to IRowCollectionControl. A sender of any other type throws
 			// InvalidCastException.
-			Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl)sender,e);
+			Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.IRowCollectionControl)sender,e);
 		}
 		private void rowCollectionControlPARAMETERS_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
@@ -265,28 +265,28 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 		/// </summary>
 		private void rowCollectionControlPARAMETERS_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl) sender,e);
+			Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.IRowCollectionControl) sender,e);
 		}
 		private void rowCollectionControlPARAMETERS_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl) sender,e);
+			Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.IRowCollectionControl) sender,e);
 		}
 		private void rowCollectionControlPARAMETERS_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelView((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl) sender,e);
+			Rise_OnExternalCancelView((BELLERIA.GUI.Win.IRowCollectionControl) sender,e);
 		}
 
 		private void rowCollectionControlPARAMETERS_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartAdd((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl) sender,e);
+			Rise_OnExternalStartAdd((BELLERIA.GUI.Win.IRowCollectionControl) sender,e);
 		}
 		private void rowCollectionControlPARAMETERS_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartEdit((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl) sender,e);
+			Rise_OnExternalStartEdit((BELLERIA.GUI.Win.IRowCollectionControl) sender,e);
 		}
 		private void rowCollectionControlPARAMETERS_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartView((BELLERIA.GUI.Win.RowCollection.IRowCollectionControl) sender,e);
+			Rise_OnExternalStartView((BELLERIA.GUI.Win.IRowCollectionControl) sender,e);
 		}
 		private void rowCollectionControlPARAMETERS_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
 		{
@@ -353,7 +353,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 		private void InitializeComponent()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PARAMETERSControlOnTab));
-			this.rowCollectionControlPARAMETERS = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+			this.rowCollectionControlPARAMETERS = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
 			this.labelProcessInfo = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 

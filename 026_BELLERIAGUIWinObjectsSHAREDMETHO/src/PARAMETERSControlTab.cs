@@ -114,8 +114,8 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         public PARAMETERSControlTab() : this(null, null){}
 
         bool components_created = false;
-        BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters_in = null;
-        public PARAMETERSControlTab(BELLERIA.GUI.Win.Objects.IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
+        BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
+        public PARAMETERSControlTab(BELLERIA.GUI.Win.IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
         {
             GUIObjectManager_ = guiObjectManager;
             documentControl_ = documentControl; 
@@ -143,7 +143,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
                 // doLocalize. It is replayed here, once the controls it touches exist.
                 if (localizeParameters_in != null)
                     laterDoLocalize();
-                this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
                 PARAMETERSControl.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);
                 PARAMETERSRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(Control_OnLanguageChanged);            
                 components_created = true;
@@ -211,7 +211,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
                 this.PARAMETERSRowControl_onTab.Visible = true;
                 loaded_ = true;
                 this.Refresh();
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Document, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private bool is_new = false;
@@ -234,7 +234,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             PARAMETERSControl.OnExternalStartEdit += new RowEventHandler(PARAMETERSControl_OnExternalStartEdit);
             PARAMETERSControl.OnExternalStartView += new RowEventHandler(PARAMETERSControl_OnExternalStartView);
 
-            this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 
             PARAMETERSControl.ShowData();  
          
@@ -262,7 +262,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             this.PARAMETERSRowControl_onTab.OnLanguageChanged += new LanguageChanged(PARAMETERSRowControl_onTab_OnLanguageChanged);
             this.PARAMETERSRowControl_onTab.OnClose += new EventHandler(PARAMETERSRowControl_onTab_OnClose);
             this.PARAMETERSRowControl_onTab.OnAfterSave += new RowEventHandler(PARAMETERSRowControl_onTab_OnAfterSave);
-            this.Localize(new BELLERIA.GUI.Win.Common.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true)); 
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true)); 
 
             tabControlsInited_ = true;
 
@@ -308,7 +308,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         /// Before the controls are created, this only records the parameters. laterDoLocalize
         /// applies them when FDInitializeComponents runs.
         /// </summary>
-        protected override 	void doLocalize(BELLERIA.GUI.Win.Common.LocalizeParameters localizeParameters)
+        protected override 	void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             localizeParameters_in = localizeParameters;
             if (components_created)
@@ -400,6 +400,14 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         {
         }
         #endregion
+
+        /// <summary>
+        /// Shows or hides a column of the parameter list (a field of PARAMETERS).
+        /// </summary>
+        public void ShowInListControl(string name, bool show)
+        {
+            if (!show) PARAMETERSControl.AddHiddenField("PARAMETERS", name);
+        }
 
         /// <summary>
         /// Switching collection always returns to the list view, even if a row was open in the

@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -7,7 +8,7 @@ using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI;
 using BELLERIA.GUI.Win;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 
@@ -115,9 +116,9 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             // parent collection's document. This means parentRowCollection must not be null in
             // that case. When a row is given, the row's own language and manager are used instead.
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.row, "PARAMETERS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PARAMETERS", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.row, "PARAMETERS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "PARAMETERS", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // The layout helper has to exist before the base Init runs, because the settings file
             // names below read it through layoutHelper_.
@@ -713,7 +714,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
                 return;
 
             // взведём сигнал о выборе
-            Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.row, this));
+            Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -29,7 +29,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SCRIPTControlOnTab));
-            this.rowCollectionControlSCRIPT = new BELLERIA.GUI.Win.RowCollection.RowCollectionControl(this.GUIObjectManager);
+            this.rowCollectionControlSCRIPT = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
@@ -70,7 +70,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         }
 
         #endregion
-        private RowCollection.RowCollectionControl rowCollectionControlSCRIPT;
+        private RowCollectionControl rowCollectionControlSCRIPT;
         private System.Windows.Forms.Label labelProcessInfo;
     }
 }

@@ -5,12 +5,12 @@ using System.Threading;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
 
 namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 {
-    public partial class SCRIPTControlOnTab : RowCollectionControlBase.RowCollectionControlBase
+    public partial class SCRIPTControlOnTab : RowCollectionControlBase
     {
         /// <summary>
         /// Created on the first asynchronous ShowData and never cleared, so later asynchronous
@@ -141,7 +141,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
                 // finishes loading in the background does not take the selection from the screen
                 // the user is on.
                 if (Focused)
-                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveObject, this));
+                    Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()
@@ -150,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             // language code and the layouts path, so each mode and language keeps its own grid
             // settings.
             typeName_ = "SCRIPT";
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, typeName_,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
                                          documentControl_.Mode, manager_.LanguageSystemCode,
                                          manager_.SessionInfo.PathLayouts);
             SettingsFile = layoutHelper_.FileName;
@@ -232,7 +232,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         {
             // The sender is cast because the host needs to know which grid control raised the
             // event. The cast fails for any other sender.
-            Rise_OnAfterRowCollectionSelection((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnAfterRowCollectionSelection((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnAfterSelection(object sender, GUIEvents.RowEventArgument e)
@@ -272,32 +272,32 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 
         private void rowCollectionControlSCRIPT_OnExternalCancelAdd(object sender, GUIEvents.RowEventArgument e)
         {
-            Rise_OnExternalCancelAdd((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnExternalCancelAdd((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnExternalCancelEdit(object sender, GUIEvents.RowEventArgument e)
         {
-            Rise_OnExternalCancelEdit((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnExternalCancelEdit((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnExternalCancelView(object sender, GUIEvents.RowEventArgument e)
         {
-            Rise_OnExternalCancelView((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnExternalCancelView((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnExternalStartAdd(object sender, GUIEvents.RowEventArgument e)
         {
-            Rise_OnExternalStartAdd((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnExternalStartAdd((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnExternalStartEdit(object sender, GUIEvents.RowEventArgument e)
         {
-            Rise_OnExternalStartEdit((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnExternalStartEdit((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnExternalStartView(object sender, GUIEvents.RowEventArgument e)
         {
-            Rise_OnExternalStartView((RowCollectionControlBase.IRowCollectionControl)sender, e);
+            Rise_OnExternalStartView((IRowCollectionControl)sender, e);
         }
 
         private void rowCollectionControlSCRIPT_OnItemSelect(object sender, GUIEvents.ActiveItemArgument e)
@@ -334,6 +334,14 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         public override void FinishDelete(IRowInfo rowinfo, DialogResult result)
         {
             rowCollectionControlSCRIPT.FinishDelete(rowinfo, result);
+        }
+
+        /// <summary>
+        /// Shows or hides a column of the script list (a field or part of SCRIPT).
+        /// </summary>
+        public void ShowInListControl(string name, bool show)
+        {
+            if (!show) rowCollectionControlSCRIPT.AddHiddenField("SCRIPT", name);
         }
 
         /// <summary>

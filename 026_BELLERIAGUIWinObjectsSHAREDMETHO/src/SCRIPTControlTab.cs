@@ -6,7 +6,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.MessageBox;
+using Document = BELLERIA.BLL.Objects.SHAREDMETHOD.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.Resources.FD.GUI.Win.Objects;
 using Microsoft.Reporting.WinForms;
 
@@ -360,7 +361,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
                 // Item selection is raised only when this control has focus.
                 if (this.Focused)
                     base.Rise_OnItemSelect(new
-                        ActiveItemArgument(ActiveItemArgument.ActiveItemType.ActiveItem, this));
+                        ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

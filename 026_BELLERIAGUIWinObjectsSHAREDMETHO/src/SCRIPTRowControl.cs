@@ -1,3 +1,4 @@
+using BELLERIA.BLL.Common;
 using System;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.BLL.Document;
@@ -46,10 +47,10 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             // A new record has no row yet, so the layout language and path come from the parent
             // collection's document; an existing row supplies its own.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW_CONTROL, "SCRIPT", String.Empty,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "SCRIPT", String.Empty,
                     parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ROW_CONTROL, "SCRIPT", String.Empty,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "SCRIPT", String.Empty,
                     rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // The layout helper must exist before base.Init, because propertiesFileName and
             // propertiesFullFileName read it.
@@ -212,7 +213,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             // hit null references.
             if (DesignMode) return; //Для обстановки дизайнера все эти значения не инициализируются и, если их сбрасывать, возникает ошибка Null-Pointer
             // Tells listeners this row panel became the active item whenever focus enters it.
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.ROW_CONTROL, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -10,12 +10,10 @@ using System.Diagnostics;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects.SHAREDMETHOD;
-using BELLERIA.Common.ExecutionResult;
 using MessageBox = System.Windows.Forms.MessageBox;
 namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 {
@@ -352,13 +350,13 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
       switch(e.ActionType)
       {
         //DOCUMENT
-      case ActiveItemArgument.ActiveItemType.DocumentControl:
+      case ActiveItemArgument.ActiveItemType.IDocumentControl:
         {
           SetDocumentControl();
           break;
         }
         //ROW COLLECTION
-      case ActiveItemArgument.ActiveItemType.RowCollectionControl:
+      case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
         {
           IRowCollectionControl rowCollection=(IRowCollectionControl) e.ActionObject;
           SetRowCollection(rowCollection);
@@ -366,7 +364,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
           break;
         }
       	//ROW
-      case ActiveItemArgument.ActiveItemType.RowControl:
+      case ActiveItemArgument.ActiveItemType.IRowControl:
         {
           IRowControl row=(IRowControl) e.ActionObject;
           SetRow(row);
@@ -965,7 +963,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
       }
       }
       // The child controls are localized even when LocalizeInterface is false.
-      documentStatusControlSHAREDMETHOD.Localize(localizeParameters);
+      ((IControlLocalizable)documentStatusControlSHAREDMETHOD).Localize(localizeParameters);
       documentControlMain.Localize(localizeParameters);
       control_SCRIPT.Localize(localizeParameters);
     }

@@ -75,6 +75,16 @@ namespace BELLERIA.BLL
             }
         }
 
+        readonly DocumentManagerResources resources_ = new DocumentManagerResources();
+
+        DocumentManagerResources IDocumentManager.Resources
+        {
+            get
+            {
+                return resources_;
+            }
+        }
+
         /// <summary>
         /// Reads all manager settings from the attribute file once. Missing attributes get
         /// defaults, and the file-log level also becomes the logger's own level.

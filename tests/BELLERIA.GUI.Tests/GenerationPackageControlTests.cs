@@ -7,6 +7,7 @@ using BELLERIA.Common;
 using Npgsql;
 using Xunit;
 using FDCodeSample = BELLERIA.BLL.Objects.FDCodeSample;
+using SHAREDMETHOD = BELLERIA.BLL.Objects.SHAREDMETHOD;
 
 namespace BELLERIA.GUI.Tests
 {
@@ -89,6 +90,28 @@ namespace BELLERIA.GUI.Tests
                 {
                     var topic = samples.FDCodeSampleTreeCollection.Rows.Cast<FDCodeSample.FDCodeSampleTree>().Single();
                     Assert.Equal(sequence, topic.FDCodeSampleCodeCollection.Rows.Cast<FDCodeSample.FDCodeSampleCode>().Single().Sequence);
+                });
+        }
+
+        [Fact]
+        public void SharedMethodOpensTakesAnEditAndRefusesALongCaption()
+        {
+            string caption = "Код организации " + Guid.NewGuid().ToString("N").Substring(0, 8);
+            OpensEditsAndReopens<SHAREDMETHOD.Document>("SHAREDMETHOD", "SHAREDMETHODObjectControlTab",
+                method =>
+                {
+                    var script = method.SCRIPTCollection.Rows.Cast<SHAREDMETHOD.SCRIPT>().Single();
+                    var parameter = script.PARAMETERSCollection.Rows.Cast<SHAREDMETHOD.PARAMETERS>().Single();
+                    // A parameter's caption takes 80 characters at most: a longer one is cut.
+                    parameter.Caption = new string('x', 100);
+                    Assert.Equal(80, parameter.Caption.Length);
+                    parameter.Caption = caption;
+                    Assert.True(parameter.Save(), method.LastError?.Message);
+                },
+                method =>
+                {
+                    var script = method.SCRIPTCollection.Rows.Cast<SHAREDMETHOD.SCRIPT>().Single();
+                    Assert.Equal(caption, script.PARAMETERSCollection.Rows.Cast<SHAREDMETHOD.PARAMETERS>().Single().Caption);
                 });
         }
     }

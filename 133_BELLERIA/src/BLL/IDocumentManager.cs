@@ -1246,6 +1246,11 @@ namespace BELLERIA.BLL
         /// Тип блокировки документа
         /// </summary>
         LockType DefaultLockType { get; set; }
+
+        /// <summary>
+        /// The manager's resources: the site's constants that the screens read by group and name.
+        /// </summary>
+        DocumentManagerResources Resources { get; }
         #endregion Settings
 
         /// <summary>
