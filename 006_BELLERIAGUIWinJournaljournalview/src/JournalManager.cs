@@ -405,12 +405,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
 
 
                 
-                // Restricts the view to records whose Document_StatusID is in the set holding this
-                // single status GUID. Adding GUIDs here would widen the list to more statuses.
+                // Restricts the view to records whose Document_StatusID is this single status GUID.
                 IFDFilter Filter = null;
                 //Create filter for the view
                 journalParametersContainer_.AddSource("viewD_Feature", Filter = FilterHelper.CreateSimpleFilter(Filter, 
-                                                       "Document_StatusID", FDFilter_operand.in_block,
+                                                       "Document_StatusID", FDFilter_operand.equal,
                                                      new Guid("d11b50e1-151b-4454-a0e4-75e5417dbb27")));
 
                 // Each journal column key maps to the same-named column of viewD_Feature. A key

@@ -159,7 +159,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
       #region Дата создания
       if (journalFilterUserControl1.fieldControlCreationDate.FilterChecked)
       {
-        filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlCreationDate.FieldValue.Name, FDFilter_operand.EQ, journalFilterUserControl1.fieldControlCreationDate.FieldValue.FieldValue);
+        filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlCreationDate.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlCreationDate.FieldValue.FieldValue);
       }
       #endregion
 
@@ -168,12 +168,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
       {
         if(journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0)
         {
-          filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.Mask, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+          filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
         }
         else
         {
          // When Name is checked but empty, it matches an empty name instead of a mask.
-         filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.EQ, string.Empty);
+         filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
         }
       }
       #endregion
@@ -185,9 +185,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
         // When Creator is checked but nothing is chosen, it only requires the "_ID" column to be
         // not null. For a field named Creator, that column is "Creator_ID".
         if (journalFilterUserControl1.fieldControlCreator.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlCreator.FieldValue.FieldValue.Equals(Guid.Empty))
-          filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlCreator.FieldValue.Name+"_ID", FDFilter_operand.NOTNULL, null); // стоит галочка но не выбрано ни одной позиции справочника
+          filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlCreator.FieldValue.Name+"_ID", FDFilter_operand.not_null, null); // стоит галочка но не выбрано ни одной позиции справочника
         else
-          filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlCreator.FieldValue.Name+"_ID", FDFilter_operand.EQ, (journalFilterUserControl1.fieldControlCreator.FieldValue as FieldRow).RowID);
+          filterFDGeneratorTaskMain.AddFilter(journalFilterUserControl1.fieldControlCreator.FieldValue.Name+"_ID", FDFilter_operand.equal, (journalFilterUserControl1.fieldControlCreator.FieldValue as FieldRow).RowID);
       }
       #endregion
 
@@ -199,7 +199,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
         // If no status is selected, the OR group stays empty and is skipped at the next step.
         foreach (KeyValuePair<Guid, string> pair in values)
         {
-          filterListFilterFDGeneratorTaskMainFilter.AddFilter("Document_StatusID", FDFilter_operand.EQ, pair.Key);
+          filterListFilterFDGeneratorTaskMainFilter.AddFilter("Document_StatusID", FDFilter_operand.equal, pair.Key);
         }
       }
       #endregion
@@ -384,9 +384,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
       // Set while the combobox is filled and its item selected, so the combobox handlers return
       // early instead of activating or saving presets.
       in_load_settings_combobox = true;
-      keyComboBox1.ToolTipCopySet = Resources.CopyToolTip;
-      keyComboBox1.ToolTipDeleteSet = Resources.DeleteToolTip;
-      keyComboBox1.DeleteMessage = Resources.DeleteMessage;
+      keyComboBox1.ToolTipCopySet = BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm.Resource.CopyToolTip;
+      keyComboBox1.ToolTipDeleteSet = BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm.Resource.DeleteToolTip;
+      keyComboBox1.DeleteMessage = BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm.Resource.DeleteMessage;
       keyComboBox1.OnBeforeItemCopy += new EventHandler<BELLERIA.GUI.Win.KeyComboBox.KeyTextEventArgs>(KeyComboBox1_OnBeforeItemCopy);
       keyComboBox1.OnBeforeItemDelete += new EventHandler<BELLERIA.GUI.Win.KeyComboBox.CancelItemEventArgs>(KeyComboBox1_OnBeforeItemDelete);
       keyComboBox1.OnItemChanged += new EventHandler<BELLERIA.GUI.Win.KeyComboBox.ItemEventArgs>(KeyComboBox1_OnItemChanged);
@@ -426,7 +426,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
         filterDataContainerList_ = new FilterDataContainerList();
         filterDataContainerList_.IsFilterActive = false;
         FilterDataContainer fdc1 = new FilterDataContainer();
-        fdc1.Name = Resources.DefaultFilterName;
+        fdc1.Name = BELLERIA.Resources.FD.GUI.Win.Journal.FilterForm.Resource.DefaultFilterName;
         fdc1.Key = Guid.NewGuid().ToString();
         // The default preset is read-only, so its combobox item cannot be deleted.
         fdc1.ReadOnly = true;
@@ -451,7 +451,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
         filterDataActive_ = filterDataContainerList_.FilterList[0];
 
       // заполняем combobox
-      keyComboBox1.Init(items, null);
+      keyComboBox1.Init(items);
       keyComboBox1.SelectItemByTag(filterDataActive_);
       BackFilterToForm();
 

@@ -6,16 +6,13 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 
 using System.Resources;
-using System.Data.Linq;
 
 using BELLERIA;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL;
 using BELLERIA.Resources;
@@ -290,7 +287,7 @@ false));
 
             journalControl.OpenDocumentDialogStyle = false;
 
-            journalControl.JournalViewType = JournalViewType.Short;
+            journalControl.JournalViewType = JournalViewType.grid;
 
             {
                 // A mandatory filter set before Init reaches the data layer. It becomes the whole

@@ -120,15 +120,15 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
 
                 // The column key must match the first argument of the matching AddViewColumn call
                 // below.
-                journalParametersContainer_.AddJournalColumn("CreationDate", strHeaderText, ColumnSortType.DateTime, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("CreationDate", strHeaderText, ColumnSortType.AsDate, true, false, string.Empty);
 
                 try { strHeaderText = resourceManager.GetString("journal_viewFDGeneratorTaskMain__GENERATED_Name.HeaderText"); if (string.IsNullOrWhiteSpace(strHeaderText)) { strHeaderText = "Название"; } } catch (Exception exCol) { strHeaderText = "Название"; }
 
-                journalParametersContainer_.AddJournalColumn("Name", strHeaderText, ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Name", strHeaderText, ColumnSortType.AsString, true, false, string.Empty);
 
                 try { strHeaderText = resourceManager.GetString("journal_viewFDGeneratorTaskMain__GENERATED_Creator.HeaderText"); if (string.IsNullOrWhiteSpace(strHeaderText)) { strHeaderText = "Создал"; } } catch (Exception exCol) { strHeaderText = "Создал"; }
 
-                journalParametersContainer_.AddJournalColumn("Creator", strHeaderText, ColumnSortType.String, true, false, string.Empty);
+                journalParametersContainer_.AddJournalColumn("Creator", strHeaderText, ColumnSortType.AsString, true, false, string.Empty);
 
                 IFDFilter filterExt = null;
 
@@ -565,7 +565,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDGeneratorTaskMain__GENERATED
             fieldName_ = string.Empty;
             checked_ = false;
             xmlValue_ = string.Empty;
-            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.Undefined;
+            environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
         }
     }
 }

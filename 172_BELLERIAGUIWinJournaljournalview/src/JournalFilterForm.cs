@@ -162,7 +162,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED {
 			// index throw.
 			if(filterDataActive_ == null)
 				filterDataActive_ = filterDataContainerList_.FilterList[0];
-			keyComboBox1.Init(items, null);
+			keyComboBox1.Init(items);
 			keyComboBox1.SelectItemByTag(filterDataActive_);
 
 			BackFilterToForm();
@@ -296,15 +296,15 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED {
 		/// and role no_filter "".
 		/// </summary>
 		private void buttonOK_Click(object sender, EventArgs e) {
-			FDFilter filter_to_form = new FDFilter(FDFilterGroup_operand.and);
-			FDFilter filter_exists = new FDFilter(FDFilterGroup_operand.or);
+			FDFilter filter_to_form = new FDFilter(FDFilterGroup_operand.AND);
+			FDFilter filter_exists = new FDFilter(FDFilterGroup_operand.OR);
 
 			//фильтруем поля в панели фильтра
 			if(journalFilterUserControl1.fieldControlProductName.FilterChecked) {
 				if(journalFilterUserControl1.fieldControlProductName.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlProductName.FieldValue.FieldValue.ToString().Length > 0) {
 					filter_to_form.AddFilter(journalFilterUserControl1.fieldControlProductName.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlProductName.FieldValue.FieldValue.ToString());
 				} else {
-					filter_to_form.AddFilter(journalFilterUserControl1.fieldControlProductName.FieldValue.Name, FDFilter_operand.no_filter, string.Empty);
+					filter_to_form.AddFilter(journalFilterUserControl1.fieldControlProductName.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 
@@ -312,7 +312,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED {
 				if(journalFilterUserControl1.fieldControlRole.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlRole.FieldValue.FieldValue.ToString().Length > 0) {
 					filter_to_form.AddFilter(journalFilterUserControl1.fieldControlRole.FieldValue.Name, FDFilter_operand.equal, journalFilterUserControl1.fieldControlRole.FieldValue.FieldValue.ToString());
 				} else {
-					filter_to_form.AddFilter(journalFilterUserControl1.fieldControlRole.FieldValue.Name, FDFilter_operand.no_filter, string.Empty);
+					filter_to_form.AddFilter(journalFilterUserControl1.fieldControlRole.FieldValue.Name, FDFilter_operand.equal, string.Empty);
 				}
 			}
 

@@ -76,7 +76,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 					// code name is "journal_viewProduct__GENERATED_A". Both helpers and all three
 					// file names are replaced together so they stay matched.
 					layoutHelper_ = null; layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewProduct__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewProduct__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewProduct__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
 					journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 					journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -96,7 +96,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 				if (journalParametersContainer_ != null)
 					return journalParametersContainer_;
 				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewProduct__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewProduct__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewProduct__GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				System.ComponentModel.ComponentResourceManager res = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 				string lang = string.Empty;
 				lang = "Product";
@@ -136,7 +136,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 					if (string.IsNullOrWhiteSpace(sCaptionValue)) { sCaptionValue = "Product Name"; }
 				}
 				catch { }
-				this.journalParametersContainer_.AddJournalColumn("ProductName", "Product Name", ColumnSortType.String, true, false, string.Empty);
+				this.journalParametersContainer_.AddJournalColumn("ProductName", "Product Name", ColumnSortType.AsString, true, false, string.Empty);
 			
 				try
 				{
@@ -144,7 +144,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 					if (string.IsNullOrWhiteSpace(sCaptionValue)) { sCaptionValue = "Product Role"; }
 				}
 				catch { }
-				this.journalParametersContainer_.AddJournalColumn("Role", "Product Role", ColumnSortType.String, true, false, string.Empty);
+				this.journalParametersContainer_.AddJournalColumn("Role", "Product Role", ColumnSortType.AsString, true, false, string.Empty);
 IFDFilter lFilter = null;
 								// The source is registered before the view columns, which map each
 								// journal column to a field of "viewProduct".
@@ -525,7 +525,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 			this.fieldName_ = string.Empty;
 			this.checked_ = false;
 			this.xmlValue_ = string.Empty;
-			this.environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.NoneValue;
+			this.environmentVariable_ = EnvironmentHelper.EnvironmentVariableType.None;
 		}
 	}
 

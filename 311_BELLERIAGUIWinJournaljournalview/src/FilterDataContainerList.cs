@@ -349,7 +349,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
       fieldName_ = String.Empty;
       checked_ = false;
       xmlValue_ = String.Empty;
-      environmentVariable_ = BLL.Common.EnvironmentHelper.EnvironmentVariableType.Undefined;
+      environmentVariable_ = BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
     }
   }
 }

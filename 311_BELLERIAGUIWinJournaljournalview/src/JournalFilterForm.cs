@@ -116,8 +116,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            BELLERIA.BLL.Common.FDFilter filter_and = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.operAND);
-            BELLERIA.BLL.Common.FDFilter filter_or = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.operOR);
+            BELLERIA.BLL.Common.FDFilter filter_and = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.AND);
+            BELLERIA.BLL.Common.FDFilter filter_or = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.OR);
 
             #region EmailValue
             if (journalFilterUserControl1.fieldControlEmail.FilterChecked)
@@ -127,12 +127,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
                 if (journalFilterUserControl1.fieldControlEmail.FieldValue.FieldValue != null && journalFilterUserControl1.fieldControlEmail.FieldValue.FieldValue.ToString().Length > 0)
                 {
                     filter_and.AddFilter(journalFilterUserControl1.fieldControlEmail.FieldValue.Name,
-                        BELLERIA.BLL.FDFilter_operand.operLIKE, journalFilterUserControl1.fieldControlEmail.FieldValue.FieldValue.ToString());
+                        BELLERIA.BLL.FDFilter_operand.contains, journalFilterUserControl1.fieldControlEmail.FieldValue.FieldValue.ToString());
                 }
                 else
                 {
                     filter_and.AddFilter(journalFilterUserControl1.fieldControlEmail.FieldValue.Name,
-                        BELLERIA.BLL.FDFilter_operand.operEQUAL, String.Empty);
+                        BELLERIA.BLL.FDFilter_operand.equal, String.Empty);
                 }
             }
             #endregion
@@ -145,12 +145,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
                 if (journalFilterUserControl1.fieldControlAccountRef.FieldValue.FieldValue == null || journalFilterUserControl1.fieldControlAccountRef.FieldValue.FieldValue.Equals(Guid.Empty))
                 {
                     filter_and.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID",
-                        BELLERIA.BLL.FDFilter_operand.operISNULL, null);
+                        BELLERIA.BLL.FDFilter_operand.equal_null, null);
                 }
                 else
                 {
                     filter_and.AddFilter(journalFilterUserControl1.fieldControlAccountRef.FieldValue.Name + "_ID",
-                        BELLERIA.BLL.FDFilter_operand.operEQUAL, ((BELLERIA.BLL.Fields.GalbeTec)journalFilterUserControl1.fieldControlAccountRef.FieldValue).DocumentID);
+                        BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.GalbeTec)journalFilterUserControl1.fieldControlAccountRef.FieldValue).DocumentID);
                 }
             }
             #endregion
@@ -162,12 +162,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
                 if (journalFilterUserControl1.fieldControlCRM_ID.FieldValue.ViewValue.ToString().Length > 0)
                 {
                     filter_and.AddFilter(journalFilterUserControl1.fieldControlCRM_ID.FieldValue.Name,
-                        BELLERIA.BLL.FDFilter_operand.operEQUAL, journalFilterUserControl1.fieldControlCRM_ID.FieldValue.ViewValue.ToString());
+                        BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlCRM_ID.FieldValue.ViewValue.ToString());
                 }
                 else
                 {
                     filter_and.AddFilter(journalFilterUserControl1.fieldControlCRM_ID.FieldValue.Name,
-                        BELLERIA.BLL.FDFilter_operand.operEQUAL, String.Empty);
+                        BELLERIA.BLL.FDFilter_operand.equal, String.Empty);
                 }
             }
             #endregion
@@ -367,7 +367,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
             // one preset.
             if(filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
 
-            keyComboBox1.Init(items, null);
+            keyComboBox1.Init(items);
             keyComboBox1.SelectItemByTag(filterDataActive_);
 
             BackFilterToForm();

@@ -1,8 +1,7 @@
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Journal;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.BLL.Common.Types;
+using BELLERIA.BLL.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Journal.journal_viewD_Contact__GENERATED;
 using System;
@@ -12,7 +11,7 @@ using System.Resources;
 using ourMessageBox = System.Windows.Forms.MessageBox;
 using BELLERIA.Resources;
 using BELLERIA.Constants;
-using BELLERIA.Common.IconManager;
+using static BELLERIA.Common.IconManager;
 using BELLERIA.GUI.Common;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
@@ -95,7 +94,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
           // for each calling screen.
           layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Contact__GENERATED"+"_"+callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
-          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewD_Contact__GENERATED"+"_"+callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+          layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Contact__GENERATED"+"_"+callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
           ((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFile = layoutHelper_.FileName;
           ((IFDBLLJournalParametersContainer)journalParametersContainer_).SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
@@ -126,10 +125,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
 
         layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewD_Contact__GENERATED"+"_"+callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
-        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FilterData, "journal_viewD_Contact__GENERATED"+"_"+callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
+        layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewD_Contact__GENERATED"+"_"+callerID_, String.Empty, String.Empty, manager_.SessionInfo.PathLayouts);
 
 		// Resource manager for column headers
-        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED.JournalUserControl));
+        System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 
         #region Generated
 

@@ -9,16 +9,11 @@ using BELLERIA.Constants;
 using BELLERIA.BLL.Common;
 
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Common.CommonButtons;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Common.Types;
 
-using BELLERIA.GUI.Win.Common.ControlLocalizableBase;
 
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
 
-using BELLERIA.BLL.FieldString;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 {
@@ -312,7 +307,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 			fieldName_ = string.Empty;
 			checked_ = false;
 			xmlValue_ = string.Empty;
-			environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.Unknown;
+			environmentVariable_ = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType.None;
 		}
 		
 		/// <summary>

@@ -108,9 +108,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			FDFilter f = new FDFilter(FDFilterGroup_operand.foAND);		
+			FDFilter f = new FDFilter(FDFilterGroup_operand.AND);		
 
-            FDFilter f2 = new FDFilter(FDFilterGroup_operand.foOR);
+            FDFilter f2 = new FDFilter(FDFilterGroup_operand.OR);
             
 			// Each checked control adds one condition to f, and f joins them with AND. Unchecked
 			// controls add nothing.
@@ -119,13 +119,13 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				if ((journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null) &&
 					((journalFilterUserControl1.fieldControlName.FieldValue.FieldValue).ToString().Length > 0))
 				{
-					f.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.foContains,
+					f.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.contains,
 									(journalFilterUserControl1.fieldControlName.FieldValue.FieldValue).ToString());
 				}
 				else
 				{
                     // A checked name with no text matches only blank names, not every name.
-                    f.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.foEqual,
+                    f.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, FDFilter_operand.equal,
                                     string.Empty);
 				}
 			}
@@ -136,12 +136,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				if ((journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue.FieldValue == null) ||
 						(journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue.FieldValue).Equals(Guid.Empty))
 				{
-					f.AddFilter(journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue.Name + "_ID", FDFilter_operand.foDoesNotHaveLink,
+					f.AddFilter(journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null,
 									null);
 				}
 				else
 				{
-					f.AddFilter(journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue.Name + "_ID", FDFilter_operand.foEqual,
+					f.AddFilter(journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue.Name + "_ID", FDFilter_operand.equal,
 									((BELLERIA.BLL.Fields.FieldRow)journalFilterUserControl1.fieldControlOwnerTypeRef.FieldValue).RowID);
 				}
 			}
@@ -150,12 +150,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				if ((journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue.FieldValue == null) ||
 						(journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue.FieldValue).Equals(Guid.Empty))
 				{
-					f.AddFilter(journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.foDoesNotHaveLink,
+					f.AddFilter(journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.equal_null,
 									null);
 				}
 				else
 				{
-					f.AddFilter(journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.foEqual,
+					f.AddFilter(journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue.Name + "_ID", FDFilter_operand.equal,
 									((BELLERIA.BLL.Fields.FieldRow)journalFilterUserControl1.fieldControlOwnerPriorityRef.FieldValue).RowID);
 				}
 			}

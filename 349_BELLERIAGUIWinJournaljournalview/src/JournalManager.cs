@@ -7,9 +7,7 @@ using System.ComponentModel;
 using BELLERIA.Constants;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.GUI.Common.Types;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Journal.journal_viewPOwner_POBanned_GENERATED;
 
@@ -90,7 +88,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				// its own settings and filter files. Example: "X" gives
 				// "journal_viewPOwner_POBanned_GENERATED_X".
 				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewPOwner_POBanned_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataFilter, "journal_viewPOwner_POBanned_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewPOwner_POBanned_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 				journalParametersContainer_.SettingsFile = layoutHelper_.FileName;
 				journalParametersContainer_.SettingsFilterFile = layoutHelper_.FileNameExtraProperties;
 				journalParametersContainer_.SettingsFilterDataFile = layoutHelper_FilterData_.FileName;
@@ -113,7 +111,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				if (journalParametersContainer_ != null) return journalParametersContainer_;
 
 				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Journal, "journal_viewPOwner_POBanned_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.DataFilter, "journal_viewPOwner_POBanned_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewPOwner_POBanned_GENERATED_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 				ComponentResourceManager resourceManager = new ComponentResourceManager(typeof(JournalUserControl));
 				string resourcePrefix = string.Empty;
@@ -161,7 +159,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
                 { 
                 }
 
-				journalParametersContainer_.AddJournalColumn("Name", "Owner Name", ColumnSortType.Sortable, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Name", "Owner Name", ColumnSortType.AsString, true, false, string.Empty);
 
 				try
 				{
@@ -175,7 +173,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
                 { 
                 }
 
-				journalParametersContainer_.AddJournalColumn("OwnerTypeRef", "Owner Type", ColumnSortType.Sortable, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("OwnerTypeRef", "Owner Type", ColumnSortType.AsString, true, false, string.Empty);
 
 				try
 				{
@@ -189,7 +187,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
                 { 
                 }
 
-				journalParametersContainer_.AddJournalColumn("OwnerPriorityRef", "Priority", ColumnSortType.Sortable, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("OwnerPriorityRef", "Priority", ColumnSortType.AsString, true, false, string.Empty);
                 
                 //ИСТОЧНИКИ ДАННЫХ (ОТОБРАЖЕНИЯ) ЖУРНАЛА
                 IFDFilter filter = null;
@@ -197,7 +195,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
                 // Guid.
                 journalParametersContainer_.AddSource("viewPOwner", filter = FilterHelper.CreateSimpleFilter(filter,
                 "Document_StatusID",
-                FDFilter_operand.Equal, new System.Guid("dda228c0-797a-44dd-a779-c2196bb87ea9")));
+                FDFilter_operand.equal, new System.Guid("dda228c0-797a-44dd-a779-c2196bb87ea9")));
                 //ИСТОЧНИК КОЛОНОК ЖУРНАЛА
                 journalParametersContainer_.AddViewColumn("Name", "viewPOwner", "Name");
                 journalParametersContainer_.AddViewColumn("OwnerTypeRef", "viewPOwner", "OwnerTypeRef");

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using System.Diagnostics;
 
 

@@ -12,26 +12,10 @@ using BELLERIA.BLL.Common;
 using Document = BELLERIA.BLL.Document;
 using DataTable = System.Data.DataTable;
 
-using ExpandedProperties = BELLERIA.Constants.ExpandedProperties;
-using ParentCommandProperties = BELLERIA.Constants.ParentCommandProperties;
-using FDConvert = BELLERIA.BLL.Common.Types.FDConvert;
-using DisplayNameInfo = BELLERIA.BLL.Common.Types.DisplayNameInfo;
-using DisplayNameParser = BELLERIA.BLL.Common.Types.DisplayNameParser;
 using EnvironmentVariableType = BELLERIA.BLL.Common.EnvironmentHelper.EnvironmentVariableType;
-using ResourceWorker = BELLERIA.GUI.Win.CommonControls.ResourceWorker;
 
 
-using FCIMFilter = BELLERIA.FieldControlInt.IFCMFieldFilter;
-using FCRFilter = BELLERIA.FieldControlRow.IFCMFieldFilter;
-using FCSFilter = BELLERIA.FieldControlString.IFCMFieldFilter;
-using FCDTFilter = BELLERIA.FieldControlDateTime.IFCMFieldFilter;
 
-using FCDataTimeType = BELLERIA.FieldControlDateTime.DataTimeType;
-using FCSBetweenOption = BELLERIA.FieldControlString.BetweenOption;
-using IFCDateRange = BELLERIA.FieldControlDateTime.IFCDateRange;
-using IFCNumericRange = BELLERIA.FieldControlInt.IFCNumericRange;
-using IFCStringRange = BELLERIA.FieldControlString.IFCStringRange;
-using FCAutoGeneratingType = BELLERIA.FieldControlString.AutoGeneratingType;
 
 namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED
 {
@@ -77,8 +61,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 				{
 					JournalParametersContainer.CodeName = "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_;
 					layoutHelper_ = null;
-					layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.MainLayout, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-					layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterDataLayout, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+					layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 					// The container keeps its own copies of the file names, so they are set again
 					// here. Otherwise the settings would keep saving into the previous caller's
 					// files.
@@ -96,8 +80,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 			{
 				if (journalParametersContainer_ != null) return journalParametersContainer_;
 
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.MainLayout, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
-				layoutHelper_FilterData_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.FilterDataLayout, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Journal, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
+				layoutHelper_FilterData_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.JournalFilterData, "journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_" + callerID_, string.Empty, string.Empty, manager_.SessionInfo.PathLayouts);
 
 				ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(JournalUserControl));
 
@@ -131,7 +115,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 				catch { }
 				// The key given here must match the first argument of AddViewColumn below for the
 				// column to be bound to the view field.
-				journalParametersContainer_.AddJournalColumn("TheTypeRef", "Тип", ColumnSortType.Text, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("TheTypeRef", "Тип", ColumnSortType.AsString, true, false, string.Empty);
 				try
 				{
 					headerText = resources.GetString("journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_DTByedAt.HeaderText");
@@ -139,7 +123,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 					if (string.IsNullOrWhiteSpace(headerText)) { headerText = "Дата и время покупки"; }
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("DTByedAt", "Дата и время покупки", ColumnSortType.DateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("DTByedAt", "Дата и время покупки", ColumnSortType.AsDate, true, false, string.Empty);
 				try
 				{
 					headerText = resources.GetString("journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_ShopInfoEx.HeaderText");
@@ -147,7 +131,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 					if (string.IsNullOrWhiteSpace(headerText)) { headerText = "Магазин - дополнительно"; }
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("ShopInfoEx", "Магазин - дополнительно", ColumnSortType.Text, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("ShopInfoEx", "Магазин - дополнительно", ColumnSortType.AsString, true, false, string.Empty);
 				try
 				{
 					headerText = resources.GetString("journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_Sequence.HeaderText");
@@ -155,7 +139,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 					if (string.IsNullOrWhiteSpace(headerText)) { headerText = "№"; }
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("Sequence", "№", ColumnSortType.Decimal, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Sequence", "№", ColumnSortType.AsNumeric, true, false, string.Empty);
 				try
 				{
 					headerText = resources.GetString("journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_Name.HeaderText");
@@ -163,7 +147,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 					if (string.IsNullOrWhiteSpace(headerText)) { headerText = "Название"; }
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.Text, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Name", "Название", ColumnSortType.AsString, true, false, string.Empty);
 				try
 				{
 					headerText = resources.GetString("journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_WarrantyEnd.HeaderText");
@@ -171,7 +155,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 					if (string.IsNullOrWhiteSpace(headerText)) { headerText = "Оконачание гарантии"; }
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("WarrantyEnd", "Оконачание гарантии", ColumnSortType.DateTime, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("WarrantyEnd", "Оконачание гарантии", ColumnSortType.AsDate, true, false, string.Empty);
 				try
 				{
 					headerText = resources.GetString("journal_viewVALNEMEX_GOODS_OnWarranty_GENERATED" + "_TheShopRef.HeaderText");
@@ -179,12 +163,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 					if (string.IsNullOrWhiteSpace(headerText)) { headerText = "Магазин"; }
 				}
 				catch { }
-				journalParametersContainer_.AddJournalColumn("TheShopRef", "Магазин", ColumnSortType.Text, true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("TheShopRef", "Магазин", ColumnSortType.AsString, true, false, string.Empty);
 
 				IFDFilter source_viewVALNEMEX_GOODS_filter = null;
 				// The filter is built from null, so the source has exactly one condition. Only
 				// rows whose Document_StatusID equals this fixed id are loaded.
-				journalParametersContainer_.AddSource("viewVALNEMEX_GOODS", source_viewVALNEMEX_GOODS_filter = FilterHelper.CreateSimpleFilter(source_viewVALNEMEX_GOODS_filter, "Document_StatusID", FDFilter_operand.EQ, new Guid("073f3646-cc1b-49d2-85a1-99e93286c88a")));
+				journalParametersContainer_.AddSource("viewVALNEMEX_GOODS", source_viewVALNEMEX_GOODS_filter = FilterHelper.CreateSimpleFilter(source_viewVALNEMEX_GOODS_filter, "Document_StatusID", FDFilter_operand.equal, new Guid("073f3646-cc1b-49d2-85a1-99e93286c88a")));
 
 				journalParametersContainer_.AddViewColumn("TheTypeRef", "viewVALNEMEX_GOODS", "TheTypeRef");
 				journalParametersContainer_.AddViewColumn("DTByedAt", "viewVALNEMEX_GOODS", "DTByedAt");
@@ -212,11 +196,11 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
 		/// <summary>
 		/// Общий лейаут
 		/// </summary>
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 		/// <summary>
 		/// Лейаут устанавливаемых фильтров
 		/// </summary>
-		protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_FilterData_ = null;
+		protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_FilterData_ = null;
 
 		#region Public - Constructors
 
