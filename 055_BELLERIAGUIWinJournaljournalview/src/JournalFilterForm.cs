@@ -195,20 +195,20 @@ public partial class JournalFilterForm : BELLERIA.GUI.Win.Common.LocalizableDock
     private void buttonOK_Click(object sender, System.EventArgs e)
     {
         // создание фильтра
-        BELLERIA.BLL.Common.FDFilter filterAnd = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.and);
-        BELLERIA.BLL.Common.FDFilter filterOr = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.or);
+        BELLERIA.BLL.Common.FDFilter filterAnd = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.AND);
+        BELLERIA.BLL.Common.FDFilter filterOr = new BELLERIA.BLL.Common.FDFilter(BELLERIA.BLL.FDFilterGroup_operand.OR);
 
         // Checked - фильтр создается и добавляется, если выставлен флажок фильтра
         if (journalFilterUserControl1.fieldControlNumber.FilterChecked)
         {
             // The number and the dates are compared with eq, so each one matches a single value,
             // not a range.
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlNumber.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlNumber.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlNumber.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlNumber.FieldValue.FieldValue);
         }
 
         if (journalFilterUserControl1.fieldControlCreatedDT.FilterChecked)
         {
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlCreatedDT.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlCreatedDT.FieldValue.FieldValue);
         }
 
         if (journalFilterUserControl1.fieldControlCreatedBy.FilterChecked)
@@ -219,13 +219,13 @@ public partial class JournalFilterForm : BELLERIA.GUI.Win.Common.LocalizableDock
             {
                 // An empty selection (null or Guid.Empty) becomes an isnull test on the key
                 // column, not a comparison with Guid.Empty.
-                filterAnd.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
+                filterAnd.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
             }
             else
             {
             	// The cast requires the field value to be a FieldRow. Its RowID is what gets
             	// compared with the _ID column.
-            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.FieldRow)journalFilterUserControl1.fieldControlCreatedBy.FieldValue).RowID);
+            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlCreatedBy.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.FieldRow)journalFilterUserControl1.fieldControlCreatedBy.FieldValue).RowID);
             }
         }
 
@@ -235,11 +235,11 @@ public partial class JournalFilterForm : BELLERIA.GUI.Win.Common.LocalizableDock
             // the empty string. A non-empty name uses like.
             if ((journalFilterUserControl1.fieldControlName.FieldValue.FieldValue != null) && (journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString().Length > 0))
             {
-            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.like, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
+            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.contains, journalFilterUserControl1.fieldControlName.FieldValue.FieldValue.ToString());
             }
             else
             {
-            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlName.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
             }
         }
 
@@ -249,11 +249,11 @@ public partial class JournalFilterForm : BELLERIA.GUI.Win.Common.LocalizableDock
             // ViewValue must not be null here.
             if (journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString().Length > 0)
             {
-            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
+            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlIsActive.FieldValue.ViewValue.ToString());
             }
             else
             {
-            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, string.Empty);
+            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlIsActive.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, string.Empty);
             }
         }
 
@@ -263,37 +263,37 @@ public partial class JournalFilterForm : BELLERIA.GUI.Win.Common.LocalizableDock
             if(journalFilterUserControl1.fieldControlOwner.FieldValue.FieldValue == null || 
                 journalFilterUserControl1.fieldControlOwner.FieldValue.FieldValue.Equals(Guid.Empty))
             {
-                filterAnd.AddFilter(journalFilterUserControl1.fieldControlOwner.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.isnull, null);
+                filterAnd.AddFilter(journalFilterUserControl1.fieldControlOwner.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal_null, null);
             }
             else
             {
-            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlOwner.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.eq, ((BELLERIA.BLL.Fields.FieldRow)journalFilterUserControl1.fieldControlOwner.FieldValue).RowID);
+            	filterAnd.AddFilter(journalFilterUserControl1.fieldControlOwner.FieldValue.Name + "_ID", BELLERIA.BLL.FDFilter_operand.equal, ((BELLERIA.BLL.Fields.FieldRow)journalFilterUserControl1.fieldControlOwner.FieldValue).RowID);
             }
         }
 
         if (journalFilterUserControl1.fieldControlStartDatePlan.FilterChecked)
         {
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlStartDatePlan.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlStartDatePlan.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlStartDatePlan.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlStartDatePlan.FieldValue.FieldValue);
         }
 
         if (journalFilterUserControl1.fieldControlStartDateActual.FilterChecked)
         {
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlStartDateActual.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlStartDateActual.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlStartDateActual.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlStartDateActual.FieldValue.FieldValue);
         }
 
         if (journalFilterUserControl1.fieldControlFinishDatePlan.FilterChecked)
         {
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlFinishDatePlan.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlFinishDatePlan.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlFinishDatePlan.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlFinishDatePlan.FieldValue.FieldValue);
         }
 
         if (journalFilterUserControl1.fieldControlFinishDateActual.FilterChecked)
         {
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlFinishDateActual.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlFinishDateActual.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlFinishDateActual.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlFinishDateActual.FieldValue.FieldValue);
         }
 
         if (journalFilterUserControl1.fieldControlDeadLine.FilterChecked)
         {
-            filterAnd.AddFilter(journalFilterUserControl1.fieldControlDeadLine.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.eq, journalFilterUserControl1.fieldControlDeadLine.FieldValue.FieldValue);
+            filterAnd.AddFilter(journalFilterUserControl1.fieldControlDeadLine.FieldValue.Name, BELLERIA.BLL.FDFilter_operand.equal, journalFilterUserControl1.fieldControlDeadLine.FieldValue.FieldValue);
         }
 
         //объединяем фильтр
@@ -669,7 +669,7 @@ public partial class JournalFilterForm : BELLERIA.GUI.Win.Common.LocalizableDock
         // When a loaded file has no variant flagged, this falls back to the first one. The line
         // requires the list to hold at least one variant.
         if (filterDataActive_ == null) filterDataActive_ = filterDataContainerList_.FilterList[0];
-        this.keyComboBox1.Init(items, null);
+        this.keyComboBox1.Init(items);
         this.keyComboBox1.SelectItemByTag(filterDataActive_);
         BackFilterToForm();
         // Reapplies a variant saved as in use, so the list opens filtered the way the user left
