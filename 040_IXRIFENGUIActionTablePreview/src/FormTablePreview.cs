@@ -8,8 +8,6 @@ using IXRIFEN.GUI.Helper;
 using WeifenLuo.WinFormsUI.Docking;
 using IXRIFEN.Excel.Helper;
 using IXRIFENIcons = IXRIFEN.Resources.IXRIFEN.ICONS.Resource;
-using DisplayData_string = IXRIFEN.ReportPartExtender.DisplayData_string;
-using BELLERIA.BLL.Common.Types;
 using System.Globalization;
 using Microsoft.CSharp;
 using IXRIFEN.Resources;
@@ -17,11 +15,11 @@ using System.Drawing.Text;
 using IXRIFEN.ReportPartExtender;
 using BELLERIA.GUI.Win;
 using BELLERIA.JSON;
-using static BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document;
-using BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT;
+using static BELLERIA.BLL.Objects.PRIVONEX.Document;
+using BELLERIA.BLL.Objects.PRIVONEX;
 using BELLERIA.Common;
 using IXRIFEN.Report.Helper;
-using BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE;
+using BELLERIA.BLL.Objects.BRARELOR;
 
 namespace IXRIFEN.GUI.Action.TablePreview
 {
@@ -52,13 +50,13 @@ namespace IXRIFEN.GUI.Action.TablePreview
         /// <summary>
         /// Таблица
         /// </summary>
-        public BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.LORRANIA_REPORT_TABLE Table = null;
+        public BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE Table = null;
 
         /// <summary>
         /// Строка документа стат отчетности
         /// </summary>
         private PRIVONEX rpt_info = null;
-        private BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.Document rule_document = null;
+        private BELLERIA.BLL.Objects.BRARELOR.Document rule_document = null;
 
 
         /// <summary>
@@ -180,7 +178,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
             tpl_grid.Dock = DockStyle.Fill;
 
 
-            rpt_info = (Table.Document as BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document).PRIVONEXCollection[0, true];
+            rpt_info = (Table.Document as BELLERIA.BLL.Objects.PRIVONEX.Document).PRIVONEXCollection[0, true];
 
 
 
@@ -200,10 +198,10 @@ namespace IXRIFEN.GUI.Action.TablePreview
             if (string.IsNullOrWhiteSpace(rpt_info.PreparedJSONStruct))
             {
                 new JSONReportBuilder { Manager = Manager }.CreateReportJSONs(
-                        Table.Document as BELLERIA.BLL.Objects.IXRIFEN_STAT_REPORT.Document,
+                        Table.Document as BELLERIA.BLL.Objects.PRIVONEX.Document,
                         rpt_info,
-                        ref jelem_struct_root,
-                        ref jelem_data_root);
+                        out jelem_struct_root,
+                        out jelem_data_root);
             }
             else
             {
@@ -449,7 +447,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
             // keeps index_cel aligned with the grid's column index.
             foreach (JsonableElement col_elem in tableElement_struct.CollectionsDictionary["LORRANIA_REPORT_TABLE_HEADER_STRUCT"].Items)
             {
-                if ((int)col_elem.PropertiesDictionary["HeaderType"].Value == (int)enumIXRIFEN_COLUMN_TYPE.PK)
+                if ((int)col_elem.PropertiesDictionary["HeaderType"].Value == (int)enumIXRIFEN_COLUMN_TYPE.Numeration)
                 {
                     continue;
                 }
@@ -553,7 +551,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
 
 
                             enumIXRIFEN_COLUMN_TYPE type_selement = (enumIXRIFEN_COLUMN_TYPE)(int)col_elem.PropertiesDictionary["HeaderType"].Value;
-                            if (type_selement == enumIXRIFEN_COLUMN_TYPE.PK)
+                            if (type_selement == enumIXRIFEN_COLUMN_TYPE.Numeration)
                             {
                                 continue;
                             }
@@ -898,7 +896,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
                 string grid_RowWidths = json_settings_LORRANIA_REPORT_TABLE.PropertiesDictionary["RowWidths"].Value.ToString();
                 string grid_RowHeights = json_settings_LORRANIA_REPORT_TABLE.PropertiesDictionary["RowHeights"].Value.ToString();
 
-                StaticHelpers.Add_or_Fill_jsonelement_sizes(tableElement_struct, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
+                IXRIFEN.Report.Helper.StaticHelpers.Add_or_Fill_jsonelement_sizes(tableElement_struct, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
 
 
 
@@ -913,7 +911,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
 
                 if (json_settings_LORRANIA_REPORT_TABLE == null)
                     json_settings_LORRANIA_REPORT_TABLE =
-                        (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.Object, "REPORT_TABLE_SETTINGS");
+                        (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
 
                 string grid_HeaderWidths = tableElement_struct.PropertiesDictionary["HeaderWidths"].Value.ToString();
                 string grid_HeaderHeights = tableElement_struct.PropertiesDictionary["HeaderHeights"].Value.ToString();
@@ -921,7 +919,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
                 string grid_RowHeights = tableElement_struct.PropertiesDictionary["RowHeights"].Value.ToString();
 
 
-                StaticHelpers.Add_or_Fill_jsonelement_sizes(json_settings_LORRANIA_REPORT_TABLE, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
+                IXRIFEN.Report.Helper.StaticHelpers.Add_or_Fill_jsonelement_sizes(json_settings_LORRANIA_REPORT_TABLE, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
                 Table.JSystemSettings = json_settings_LORRANIA_REPORT_TABLE.GetJSON();
                 Table.Save();
             }
@@ -1159,11 +1157,11 @@ namespace IXRIFEN.GUI.Action.TablePreview
         /// The rule document is loaded once and cached. When loading gives null, the next call
         /// tries again.
         /// </summary>
-        private BELLERIA.BLL.Objects.IXRIFEN_REPORT_RULE.IXRIFEN_REPORT_RULE_ITEMCollection getRulesCollection()
+        private BELLERIA.BLL.Objects.BRARELOR.BRARELOR_ITEMCollection getRulesCollection()
         {
             if (rule_document == null)
             {
-                rule_document = StaticHelpers.GetReportRules(Manager, Table.DocumentID);
+                rule_document = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, Table.DocumentID);
             }
             if (rule_document != null)
             {
@@ -1216,16 +1214,16 @@ namespace IXRIFEN.GUI.Action.TablePreview
         {
             switch (int_frm)
             {
-                case ((int)enumIXRIFEN_COLUMN_TYPE.Decimal):
+                case ((int)enumIXRIFEN_RDATATYPE.Decimal):
                     {
                         // A blank Decimal mask with no report mask stays blank, and the column is
                         // then left without a format.
                         if (string.IsNullOrWhiteSpace(frmt))
                         {
                             if (masks_ != null)
-                                if (masks_.ContainsKey((int)enumIXRIFEN_COLUMN_TYPE.Decimal))
+                                if (masks_.ContainsKey((int)enumIXRIFEN_RDATATYPE.Decimal))
                                 {
-                                    frmt = masks_[(int)enumIXRIFEN_COLUMN_TYPE.Decimal];
+                                    frmt = masks_[(int)enumIXRIFEN_RDATATYPE.Decimal];
                                 }
                         }
                         else
@@ -1236,7 +1234,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
 
                         return frmt;
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.DateTime):
+                case ((int)enumIXRIFEN_RDATATYPE.DateTime):
                     {
                         if (string.IsNullOrWhiteSpace(frmt))
                         {
@@ -1251,7 +1249,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
                         }
                         return frmt;
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.Percent):
+                case ((int)enumIXRIFEN_RDATATYPE.Percent):
                     {
                         if (string.IsNullOrWhiteSpace(frmt))
                         {
@@ -1269,7 +1267,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
                         return frmt;
                     }
                 // String ignores the column's own mask; only a report-wide mask applies.
-                case ((int)enumIXRIFEN_COLUMN_TYPE.String):
+                case ((int)enumIXRIFEN_RDATATYPE.String):
                     {
                         if (masks_ != null && masks_.ContainsKey(int_frm))
                         {
@@ -1278,7 +1276,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
                         }
                         return string.Empty;
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.Time):
+                case ((int)enumIXRIFEN_RDATATYPE.Date):
                     {
                         if (string.IsNullOrWhiteSpace(frmt))
                         {
@@ -1292,7 +1290,7 @@ namespace IXRIFEN.GUI.Action.TablePreview
                         return frmt;
                     }
                 // TimeSpan ignores the column's own mask; only a report-wide mask applies.
-                case ((int)enumIXRIFEN_COLUMN_TYPE.TimeSpan):
+                case ((int)enumIXRIFEN_RDATATYPE.Time):
                     {
                         if (masks_ != null && masks_.ContainsKey(int_frm))
                         {
@@ -1322,27 +1320,27 @@ namespace IXRIFEN.GUI.Action.TablePreview
         {
             switch (int_frm)
             {
-                case ((int)enumIXRIFEN_COLUMN_TYPE.Decimal):
+                case ((int)enumIXRIFEN_RDATATYPE.Decimal):
                     {
                         return typeof(decimal);
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.DateTime):
+                case ((int)enumIXRIFEN_RDATATYPE.DateTime):
                     {
                         return typeof(DateTime);
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.Percent):
+                case ((int)enumIXRIFEN_RDATATYPE.Percent):
                     {
                         return typeof(decimal);
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.String):
+                case ((int)enumIXRIFEN_RDATATYPE.String):
                     {
                         return typeof(string);
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.Time):
+                case ((int)enumIXRIFEN_RDATATYPE.Date):
                     {
                         return typeof(DateTime);
                     }
-                case ((int)enumIXRIFEN_COLUMN_TYPE.TimeSpan):
+                case ((int)enumIXRIFEN_RDATATYPE.Time):
                     {
                         return typeof(TimeSpan);
                     }
@@ -1417,18 +1415,18 @@ namespace IXRIFEN.GUI.Action.TablePreview
 
             // The sizes go into both the structure element and the table settings so the two
             // sources hold the same values after saving.
-            StaticHelpers.Add_or_Fill_jsonelement_sizes(JTable_Struct, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
+            IXRIFEN.Report.Helper.StaticHelpers.Add_or_Fill_jsonelement_sizes(JTable_Struct, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
 
 
 
 
             if (json_settings_LORRANIA_REPORT_TABLE == null)
             {
-                json_settings_LORRANIA_REPORT_TABLE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.Object, "REPORT_TABLE_SETTINGS");
+                json_settings_LORRANIA_REPORT_TABLE = (JsonableElement)JSONHelper.CreateRootElement(JsonableElementType.row, "REPORT_TABLE_SETTINGS");
 
 
             }
-            StaticHelpers.Add_or_Fill_jsonelement_sizes(json_settings_LORRANIA_REPORT_TABLE, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
+            IXRIFEN.Report.Helper.StaticHelpers.Add_or_Fill_jsonelement_sizes(json_settings_LORRANIA_REPORT_TABLE, grid_HeaderWidths, grid_HeaderHeights, grid_RowWidths, grid_RowHeights);
 
 
             Table.JSystemSettings = json_settings_LORRANIA_REPORT_TABLE.GetJSON();
