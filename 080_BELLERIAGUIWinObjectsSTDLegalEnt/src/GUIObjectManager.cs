@@ -3,7 +3,6 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
     using System.Collections.Specialized;
     using System.Reflection;
     using BELLERIA.GUI.Win.Fields;
-    using BELLERIA.GUI.Win.Interfaces;
 
     public class GUIObjectManager : IGUIObjectManager
     {

@@ -11,7 +11,6 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Document;
 using Drawing = System.Drawing;
 
@@ -23,7 +22,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
     /// <summary>
     ///Представляет строку таблицы "Руководители", предназначенную для ввода и редактирования данных. 
     /// </summary>
-    public class STDEntityLeaderShipRowControl_DRAFT : BELLERIA.GUI.Win.PieceRowControlBase, IRowControl
+    public class STDEntityLeaderShipRowControl_DRAFT : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl
     {
         /// <summary>
         /// Hosts every field control and fills the whole row control.
@@ -138,12 +137,12 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             {
                 // The language and layouts path come from the parent collection's document and its
                 // manager session.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDEntityLeaderShip", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDEntityLeaderShip", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
                 // For an existing row, the language and layouts path come from the row itself.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDEntityLeaderShip", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDEntityLeaderShip", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // layoutHelper_ is built before base.Init, so propertiesFileName and
             // propertiesFullFileName already have a helper by the time base initialisation runs.
@@ -434,7 +433,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             if (DesignMode)
                 return;
             // Entering the panel tells the owner that this row control is the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         /// <summary>

@@ -9,23 +9,21 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Objects;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.DocumentControl;
 using System.IO;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using BELLERIA.Resources;
-using BELLERIA.Common.IconManager;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 	/// <summary>
 	/// Сотрудник организации - работа
 	/// </summary>		
-	public class STDEntityLeaderShipRowControl_WORK : BELLERIA.GUI.Win.RowCollection.PieceRowControlBase, IRowControl
+	public class STDEntityLeaderShipRowControl_WORK : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl
 	{
 		/// <summary>
 		/// Holds every field control; it fills the row control and scrolls when they overflow.
@@ -125,11 +123,11 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			// from its Document; otherwise they come from the row itself.
 			if (rowToEdit == null)
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.File, "STDEntityLeaderShip", "WORK", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDEntityLeaderShip", "WORK", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.File, "STDEntityLeaderShip", "WORK", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDEntityLeaderShip", "WORK", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			}
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
@@ -644,7 +642,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		{
 			if (DesignMode)
 				return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		/// <summary>
 		/// The same panel from which doControlCollectionClear removes the field controls.

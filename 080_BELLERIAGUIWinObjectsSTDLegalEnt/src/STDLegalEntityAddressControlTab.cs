@@ -9,6 +9,8 @@ using System.Resources;
 using System.Threading;
 using System.Diagnostics;
 
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 	/// <summary>
@@ -136,7 +138,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 
 				loaded_=true;
 				this.Refresh();
-				if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.StdControlSelected,this));
+				if(Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl,this));
 			}
 		}
 

@@ -6,20 +6,17 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Objects.STDLegalEntity;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Win.Interfaces;
 using System.Threading;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.RowCollection;
 using System.Diagnostics;
 using BELLERIA.BLL;
-using BELLERIA.GUI.Win.DocumentControl;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
-    public class STDLegalEntityAddressControlTab_DRAFT : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public class STDLegalEntityAddressControlTab_DRAFT : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         private STDLegalEntityAddressControlOnTab STDLegalEntityAddressControl;
         private System.Windows.Forms.TabControl tabControlMain;
@@ -143,7 +140,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
                 loaded_ = true;
                 this.Refresh();
                 // Selection is raised only when this control has focus.
-                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Colection, this));
+                if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()
@@ -203,7 +200,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             tabControlMain.SelectedTab = tabPageSTDLegalEntityAddressControl;
         }
 
-        private STDLegalEntity.GUIRowCollectionAccess currentAllows = null;
+        private GUIRowCollectionAccess currentAllows = null;
 
         /// <summary>
         /// The first access entry found is cached. readOnly_ can only change from false to true
@@ -218,7 +215,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        currentAllows = (STDLegalEntity.GUIRowCollectionAccess)documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = (GUIRowCollectionAccess)documentControl_.AllowedCollections[rowCollection_.TypeName];
                         if (!readOnly_)
                         {
                             readOnly_ = !currentAllows.AllowEdit;

@@ -1,3 +1,5 @@
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
     /// <summary>
@@ -156,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 
                 this.Refresh();
                 if (this.Focused)
-                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+                    Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -8,16 +8,16 @@ using System.Windows.Forms;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDLegalEntity;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Forms;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Win.Objects.STDLegalEntity;
+
+using BELLERIA.BLL.Common;
 
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
@@ -72,9 +72,9 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             // When rowToEdit is null they come from the parent collection's document instead, so
             // parentRowCollection must not be null in that case.
             if (rowToEdit == null)
-                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FILE, "STDLegalEntityAddress", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityAddress", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.FILE, "STDLegalEntityAddress", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityAddress", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ is assigned before base.Init runs. propertiesFileName and
             // propertiesFullFileName dereference it and throw while it is still null.
@@ -283,7 +283,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
                 return;
 
             // Entering the panel reports this row as the active item.
-            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ROW, this));
+            this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }        
 
         #region Переопределение методов

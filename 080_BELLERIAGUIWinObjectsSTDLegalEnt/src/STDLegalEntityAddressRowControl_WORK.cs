@@ -15,6 +15,8 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 using BELLERIA.GUI.Common;
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {	
 	/// <summary>
@@ -55,9 +57,9 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             // document, so parentRowCollection must not be null then. Both branches pass the same
             // "STDLegalEntityAddress" and "WORK" literals as the constructor.
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDLegalEntityAddress", "WORK", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityAddress", "WORK", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDLegalEntityAddress", "WORK", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityAddress", "WORK", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             // layoutHelper_ has to be assigned before base.Init runs. The two file-name properties
             // dereference it and would throw while it is still null.
@@ -253,7 +255,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			
 			// Reports this row as the active item whenever focus enters the main panel, but not in
 			// the designer.
-			Rise_OnItemSelect(new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		/// <summary>
 		/// Gives the base class the panel that hosts the field controls.

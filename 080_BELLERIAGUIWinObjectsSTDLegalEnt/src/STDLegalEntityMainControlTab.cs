@@ -8,13 +8,9 @@ using System.Drawing;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Common.FormLayout;
 using BELLERIA.GUI.Win.Objects.STDLegalEntity;
-using BELLERIA.GUI.Win.DocumentControlBase;
 
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.GUI.Win.DocumentControl;
 
 
 
@@ -192,7 +188,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
                 loaded_ = true;
                 Refresh();
                 // если получили фокус, то оповещаем, что об этом панель
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionItem, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
 		}
 

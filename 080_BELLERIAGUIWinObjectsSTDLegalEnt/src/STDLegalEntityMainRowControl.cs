@@ -1,3 +1,5 @@
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
     using System;
@@ -10,14 +12,13 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
     using BELLERIA.BLL.Document;
     using BELLERIA.GUI.Common;
     using BELLERIA.BLL.Common;
-    using BELLERIA.Common.IconManager;
     using BELLERIA.GUI.Win.Common;
     using BELLERIA.Resources;
     using BELLERIA.BLL.Objects.STDLegalEntity;
     using BELLERIA.BLL.Fields;
 
 
-    public class STDLegalEntityMainRowControl : PieceRowControlBase, BELLERIA.GUI.Win.Common.IRowControl, BELLERIA.GUI.Win.Common.IActiveItem, IControlLocalizator
+    public class STDLegalEntityMainRowControl : PieceRowControlBase, BELLERIA.GUI.Win.IRowControl, BELLERIA.GUI.Win.IActiveItem, IControlLocalizator
     {
         private System.Windows.Forms.Panel STDLegalEntityRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlString fieldControlEntityFullName;
@@ -40,7 +41,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
         //Required designer variable.
 		private System.ComponentModel.IContainer components = null;
 
-        public STDLegalEntityMainRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) : base(manager)
+        public STDLegalEntityMainRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
         {
             InitializeComponent();
 
@@ -58,14 +59,14 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
         {
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    LayoutHelper.LayoutTypeEnum.Pieces_StructureFile, "STDLegalEntityMain",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityMain",
                     "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    LayoutHelper.LayoutTypeEnum.Pieces_StructureFile, "STDLegalEntityMain",
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityMain",
                     "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
@@ -389,7 +390,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		{
             // В режиме редактирования дизайна OnEnter не вызывается
             if (this.DesignMode) return; 
-			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.SelectedControl, this));
+			this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
         #endregion IActiveItem Members
         #region IControlLocalizator implementation

@@ -8,13 +8,14 @@ using BELLERIA.Resources;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDLegalEntity;
 using BELLERIA.BLL.Fields;
 #pragma warning disable IDE1006 		// Naming Styles
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 	/// <summary>
@@ -52,9 +53,9 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 				// before base.Init. The literals "STDLegalEntityMain" and "DRAFT" are the same
 				// values the constructor stores.
 				if(rowToEdit == null)
-					layoutHelper_      = new LayoutHelper( LayoutHelper.LayoutTypeEnum.All, "STDLegalEntityMain", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+					layoutHelper_      = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityMain", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 				else
-					layoutHelper_      = new LayoutHelper( LayoutHelper.LayoutTypeEnum.All, "STDLegalEntityMain", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+					layoutHelper_      = new LayoutHelper( LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityMain", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 				base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 			}
@@ -476,7 +477,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			{
 				if(DesignMode) return;
 				// Настройка соответствия контрола текущей секции
-				Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.ActiveRowControl, this));
+				Rise_OnItemSelect( new ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this));
 			}
 			#endregion
 

@@ -5,6 +5,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects;
 using BELLERIA.BLL.Objects.STDLegalEntity;
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 	/// <summary>
@@ -49,9 +51,9 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
 		{
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Documents, "STDLegalEntityMain", "WORK", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityMain", "WORK", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Documents, "STDLegalEntityMain", "WORK", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityMain", "WORK", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init (guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 
 		}
@@ -357,7 +359,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion

@@ -63,7 +63,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
     /// Класс.
     /// </summary>
     /// <param name="manager"></param>
-    public STDLegalEntityObjectControlTab_DRAFT(Interfaces.GUIObjectManager manager) {
+    public STDLegalEntityObjectControlTab_DRAFT(IGUIObjectManager manager) {
       // Set before InitializeComponent, because the designer code passes this.GUIObjectManager
       // into the section control constructors.
       GUIObjectManager_ = manager;
@@ -79,8 +79,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
       }
     }
     private void setIcons() {
-      if (GUIManager_ != null && GUIManager_.WorkPlace != null && GUIManager_.WorkPlace.ActiveIcons != null) {
-        Icon item_icon = GUIManager_.WorkPlace.ActiveIcons["CloseIcon"];
+      if (guiManager_ != null && guiManager_.WorkPlace != null && guiManager_.WorkPlace.ActiveIcons != null) {
+        Icon item_icon = guiManager_.WorkPlace.ActiveIcons["CloseIcon"];
         if (item_icon != null) {
           toolStripButtonClose.Image = item_icon.ToBitmap();
         }
@@ -364,15 +364,15 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
       // DoEvents repaints the toolbar right away. It also runs any other queued messages, clicks
       // included, before this handler returns.
       switch (e.ActionType) {
-        case ActiveItemArgument.ActiveItemType.Document:
+        case ActiveItemArgument.ActiveItemType.IDocumentControl:
           SetDocumentControl();
           break;
-        case ActiveItemArgument.ActiveItemType.RowCollection:
+        case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
           IRowCollectionControl rc = (IRowCollectionControl)e.ActionObject;
           SetRowCollection(rc);
           Application.DoEvents();
           break;
-        case ActiveItemArgument.ActiveItemType.Row:
+        case ActiveItemArgument.ActiveItemType.IRowControl:
           IRowControl row = (IRowControl)e.ActionObject;
           SetRow(row);
           Application.DoEvents();
@@ -796,7 +796,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
         // captions with that control.
         ComponentResourceManager resources = new ComponentResourceManager(typeof(STDLegalEntityObjectControlTab));
         documentStatusControlSTDLegalEntity.StatusControlResource = resources;
-        documentStatusControlSTDLegalEntity.Localize(localizeParameters_);
+        ((IControlLocalizable)documentStatusControlSTDLegalEntity).Localize(localizeParameters_);
         resources.ApplyResources(tabPageSTDLegalEntityMain, "tabPageSTDLegalEntityMain");
         if (localizeParameters_.Recursive) {
           if (control_STDLegalEntityMain != null) {

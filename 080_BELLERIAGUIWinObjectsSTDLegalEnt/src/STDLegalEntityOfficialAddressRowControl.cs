@@ -12,6 +12,8 @@ using BELLERIA.GUI.GUIEvents;
 using BELLERIA.Resources;
 
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 
@@ -65,11 +67,11 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             // parent collection's document. In that case parentRowCollection must not be null.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDLegalEntityOfficialAddress", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityOfficialAddress", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "STDLegalEntityOfficialAddress", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityOfficialAddress", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 			// layoutHelper_ is built first so that it is ready before base.Init runs.
 			// propertiesFileName and propertiesFullFileName both read it.
@@ -239,7 +241,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		{
 			// In the designer, entering the panel does not select the row.
 			if (this.DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Row, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		
 		protected override Panel PanelMain

@@ -13,13 +13,15 @@ using BELLERIA.GUI.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.STDLegalEntity;
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
     /// <summary>
     /// Класс для вывода официального адреса юридического лица
     /// </summary>
 	public class STDLegalEntityOfficialAddressRowControl_DRAFT : 
-		BELLERIA.GUI.Win.RowCollection.PieceRowControlBase
+		BELLERIA.GUI.Win.Common.PieceRowControlBase
 	{
 		#region Встроенные компоненты
 		private System.Windows.Forms.Panel STDLegalEntityRowPanelMain;
@@ -69,9 +71,9 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			// built before base.Init because propertiesFileName and propertiesFullFileName
 			// dereference layoutHelper_.
 			if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Collection, "STDLegalEntityOfficialAddress", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityOfficialAddress", "DRAFT", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Collection, "STDLegalEntityOfficialAddress", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "STDLegalEntityOfficialAddress", "DRAFT", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
 		}
 		/// <summary>
@@ -258,7 +260,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
  			if (this.DesignMode)
  				return;
 			// Entering the panel at run time reports this row control as the selected Piece.
-			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Piece, this));
+			this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		#endregion
 

@@ -1,3 +1,5 @@
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 	/*
@@ -19,8 +21,6 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 	using BELLERIA.GUI.Win.Common;
 	using BELLERIA.Common;
 	using BELLERIA.GUI.GUIEvents;
-	using BELLERIA.GUI.Common.LocalizeTools;
-	using BELLERIA.Interfaces;
 	/// <summary>
 	/// Row editor for one STDLegalEntityOfficialAddress row in WORK mode, with three field editors:
 	/// Sequence (int), IsDefault (enum) and OfficialAddress (string).
@@ -71,11 +71,11 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			// document, so parentRowCollection must then be non-null.
 			if(rowToEdit == null)
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Default,"STDLegalEntityOfficialAddress","WORK",parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"STDLegalEntityOfficialAddress","WORK",parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			}
 			else
 			{
-				layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.Default,"STDLegalEntityOfficialAddress","WORK",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,"STDLegalEntityOfficialAddress","WORK",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
 		
 			}
 				
@@ -299,7 +299,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		{
  			// No item-select notification while in the designer.
  			if( this.DesignMode ) return;
-            this.Rise_OnItemSelect(new  BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.TypeRowControl,this));
+            this.Rise_OnItemSelect(new  BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 		#endregion
 

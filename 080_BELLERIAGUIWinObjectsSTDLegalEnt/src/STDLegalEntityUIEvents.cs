@@ -9,10 +9,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL.Objects.STDLegalEntity;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
 namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 {
 	/// <summary>
@@ -186,22 +184,22 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		/// </summary>
 		private void RegisterFieldGUIActions()
 		{
-		    BELLERIA.GUI.Win.Common.IGUIFieldAction action = null;
+		    BELLERIA.GUI.Win.IGUIFieldAction action = null;
 		}
 
 		private void RegisterRowGUIActions()
 		{
-  		    BELLERIA.GUI.Win.Common.IGUIRowAction action = null;
+  		    BELLERIA.GUI.Win.IGUIRowAction action = null;
  		}
 
 		private void RegisterRowCollectionGUIActions()
 		{
-			BELLERIA.GUI.Win.Common.IGUIRowCollectionAction action = null;
+			BELLERIA.GUI.Win.IGUIRowCollectionAction action = null;
  		}
 
 		private void RegisterDocumentGUIActions()
 		{
-  		    BELLERIA.GUI.Win.Common.IGUIDocumentAction action = null;
+  		    BELLERIA.GUI.Win.IGUIDocumentAction action = null;
 		}
 
 

@@ -76,5 +76,8 @@ namespace BELLERIA.GUI.Tests
 
         [Fact]
         public void APersonOpensInItsGuiObject() => OpensInItsGuiObject("STDPerson", "STDPersonObjectControlTab");
+
+        [Fact]
+        public void ALegalEntityOpensInItsGuiObject() => OpensInItsGuiObject("STDLegalEntity", "STDLegalEntityObjectControlTab");
     }
 }

@@ -1,0 +1,402 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+using BELLERIA.Common;
+using BELLERIA.GUI.Common;
+using BELLERIA.GUI.GUIEvents;
+using BELLERIA.GUI.Win.Common;
+using BELLERIA.BLL.Document;
+
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
+
+using BELLERIA.BLL.Common;
+
+namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
+{
+    /// <summary>
+    /// Класс, предназначенный для отображения начального поля
+    /// List класса STDLegalEntityAddress
+    /// </summary>
+    public partial class STDLegalEntityAddressControlOnTab : RowCollectionControlBase
+    {
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        public STDLegalEntityAddressControlOnTab()
+            : this(null, null)
+        {
+        }
+
+        /// <summary>
+        /// Делегат для AsyncOperation инициализации
+        /// </summary>
+        public delegate void OnEndHandler();
+        /// <summary>
+        /// Stays null until the first asynchronous ShowData call.
+        /// </summary>
+        private BackgroundWorker init_worker
+            = null;
+
+        /// <summary>
+        /// Helper для работы с Layout
+        /// </summary>
+        protected LayoutHelper layoutHelper_ = null;
+
+        /// <summary>
+        /// Загружены ли данные в контрол
+        /// </summary>
+        private bool loaded_ = false;
+
+        /// <summary>
+        /// Конструктор
+        /// </summary>
+        /// <param name="manager">Менеджер прикладных объектов</param>
+        /// <param name="documentControl">Ссылка на Document Control</param>
+        public STDLegalEntityAddressControlOnTab(IGUIObjectManager manager, IDocumentControl documentControl)
+            : base(manager)
+        {
+            documentControl_ = documentControl;
+
+            InitializeComponent();
+
+            // With a manager, the panel is localized at construction to the application culture.
+            // In design mode with a manager, neither branch runs.
+            if (!DesignMode && manager != null)
+            {
+                rowCollectionControlSTDLegalEntityAddress.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
+                Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false));
+            }
+            else if (manager == null)
+            {
+                // Without a manager there is nothing to load. The list is shown disabled instead
+                // of behind the loading label.
+                rowCollectionControlSTDLegalEntityAddress.Enabled = false;
+                rowCollectionControlSTDLegalEntityAddress.Visible = true;
+            }
+        }
+
+        /// <summary>
+        /// Обработчик события смены языка из маленького контрола
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void rowControl_OnLanguageChanged(object sender, GUI.GUIEvents.LanguageChangedArgument e)
+        {
+            // The original sender is kept, so listeners can tell which control changed language.
+            Rise_OnLanguageChanged(sender, e);
+        }
+
+        /// <summary>
+        /// Признак того, что
+        /// загрузка данных в контрол уже произведена
+        /// </summary>
+        public bool Loaded
+        {
+            get
+            {
+                return loaded_;
+            }
+        }
+
+        /// <summary>
+        /// Показать данные
+        /// </summary>
+        public void ShowData()
+        {
+            // Without an argument, loading runs on the caller's thread and returns only after the
+            // list is shown.
+            ShowData(true);
+        }
+
+        /// <summary>
+        /// Показать данные
+        /// </summary>
+        public void ShowData(bool synchronized)
+        {
+            // Once loading has finished, repeat calls return at once and the collection is not
+            // initialized twice.
+            if (loaded_)
+                return;
+
+            if (synchronized)
+            {
+                InitFDControls();
+            }
+            else
+            {
+                // The worker is created once and never cleared, so each instance starts at most
+                // one background load. Later asynchronous calls before loading ends do nothing.
+                if (init_worker == null)
+                {
+                    init_worker = new BackgroundWorker();
+                    init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerAsync();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Runs on a pool thread. Completion is reported by InitFDControls calling OnEnd_Loading,
+        /// not through RunWorkerCompleted.
+        /// </summary>
+        private void init_worker_DoWork(object sender, DoWorkEventArgs e)
+        {
+            // A BackgroundWorker thread does not take the UI thread's culture, so the interface
+            // culture is set here. Otherwise layout lookup and localization in InitFDControls
+            // would run in the system language.
+            Application.CurrentCulture = Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
+            System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+            InitFDControls();
+        }
+
+
+        /// <summary>
+        /// Обработчик завершения загрузки
+        /// </summary>
+        private void OnEnd_Loading()
+        {
+            // When loading ran on the worker, this re-enters on the UI thread through Invoke.
+            // Invoke blocks the worker until the label and the list have been switched.
+            if (this.InvokeRequired)
+            {
+                OnEndHandler everyDayHandler = new OnEndHandler(OnEnd_Loading);
+                Invoke(everyDayHandler);
+                return;
+            }
+
+            // The designer starts with the loading label visible and the list hidden. Loading ends
+            // by swapping them.
+            labelProcessInfo.Visible = false;
+            rowCollectionControlSTDLegalEntityAddress.Visible = true;
+
+            // Loaded becomes true only here, after the list is shown. Until then ShowData does not
+            // treat the panel as loaded.
+            loaded_ = true;
+            Refresh();
+            // Only a focused panel reports itself as the active item. A tab finishing in the
+            // background therefore does not take the selection from another control.
+            if (Focused)
+                Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
+        }
+
+        /// <summary>
+        /// Инициализация компонентов
+        /// </summary>
+        private void InitFDControls()
+        {
+            // This name selects the layout files and must match them.
+            typeName_ =
+                "STDLegalEntityAddress";
+
+            // The layout file depends on the type name, the document mode, the language code and
+            // the session's layouts path. documentControl_ and manager_ must both be set before
+            // loading.
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_,
+                documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+
+            // This control and the inner list are given the same settings file, so both read one
+            // layout.
+            SettingsFile = layoutHelper_.FileName;
+
+            // This replaces the designer's value of true with this control's own ExternalRowEditor
+            // setting.
+            rowCollectionControlSTDLegalEntityAddress.ExternalRowEditor = ExternalRowEditor;
+            rowCollectionControlSTDLegalEntityAddress.SettingsFile = layoutHelper_.FileName;
+            rowCollectionControlSTDLegalEntityAddress.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(STDLegalEntityAddressControlOnTab));
+            System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(STDLegalEntityAddressControlOnTab));
+
+            rowCollectionControlSTDLegalEntityAddress.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
+            rowCollectionControlSTDLegalEntityAddress.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+
+            rowCollectionControlSTDLegalEntityAddress.OnAfterSelection += rowCollectionControlSTDLegalEntityAddress_OnAfterSelection;
+            rowCollectionControlSTDLegalEntityAddress.OnAfterAdd += rowCollectionControlSTDLegalEntityAddress_OnAfterAdd;
+            rowCollectionControlSTDLegalEntityAddress.OnAfterDelete += rowCollectionControlSTDLegalEntityAddress_OnAfterDelete;
+            rowCollectionControlSTDLegalEntityAddress.OnAfterEdit += rowCollectionControlSTDLegalEntityAddress_OnAfterEdit;
+            rowCollectionControlSTDLegalEntityAddress.OnBeforeAdd += rowCollectionControlSTDLegalEntityAddress_OnBeforeAdd;
+            rowCollectionControlSTDLegalEntityAddress.OnBeforeDelete += rowCollectionControlSTDLegalEntityAddress_OnBeforeDelete;
+            rowCollectionControlSTDLegalEntityAddress.OnBeforeEdit += rowCollectionControlSTDLegalEntityAddress_OnBeforeEdit;
+            rowCollectionControlSTDLegalEntityAddress.OnCancelAdd += rowCollectionControlSTDLegalEntityAddress_OnCancelAdd;
+            rowCollectionControlSTDLegalEntityAddress.OnCancelDelete += rowCollectionControlSTDLegalEntityAddress_OnCancelDelete;
+            rowCollectionControlSTDLegalEntityAddress.OnCancelEdit += rowCollectionControlSTDLegalEntityAddress_OnCancelEdit;
+            rowCollectionControlSTDLegalEntityAddress.OnExternalCancelEdit += rowCollectionControlSTDLegalEntityAddress_OnExternalCancelEdit;
+            rowCollectionControlSTDLegalEntityAddress.OnExternalStartEdit += rowCollectionControlSTDLegalEntityAddress_OnExternalStartEdit;
+            rowCollectionControlSTDLegalEntityAddress.OnExternalCancelAdd += rowCollectionControlSTDLegalEntityAddress_OnExternalCancelAdd;
+            rowCollectionControlSTDLegalEntityAddress.OnExternalStartAdd += rowCollectionControlSTDLegalEntityAddress_OnExternalStartAdd;
+            rowCollectionControlSTDLegalEntityAddress.OnExternalCancelView += rowCollectionControlSTDLegalEntityAddress_OnExternalCancelView;
+            rowCollectionControlSTDLegalEntityAddress.OnExternalStartView += rowCollectionControlSTDLegalEntityAddress_OnExternalStartView;
+            rowCollectionControlSTDLegalEntityAddress.OnAfterRowCollectionSelection += rowCollectionControlSTDLegalEntityAddress_OnAfterRowCollectionSelection;
+            rowCollectionControlSTDLegalEntityAddress.OnItemSelect += rowCollectionControlSTDLegalEntityAddress_OnItemSelect;
+            rowCollectionControlSTDLegalEntityAddress.OnLanguageChanged += rowCollectionControlSTDLegalEntityAddress_OnLanguageChanged;
+
+            Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
+
+            // OnEnd_Loading is entered under a lock on this instance. On the background path that
+            // lock stays held until the Invoke above returns.
+            lock (this)
+            {
+                OnEnd_Loading();
+            }
+        }
+
+        /// <summary>
+        /// Обработчик выбора на как-либо ActiveItem
+        /// </summary>
+        /// <param name="sender">ссылка на того, кого выбрали</param>
+        /// <param name="e">параметры выбора</param>
+        private void Piece_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
+        {
+            Rise_OnItemSelect(e);
+        }
+
+        /// <summary>
+        /// Локализуем управляющий элемент
+        /// </summary>
+        /// <param name="localizeParameters">Параметры локализации</param>
+        protected override void doLocalize(GUI.Win.LocalizeParameters localizeParameters)
+        {
+            System.ComponentModel.ComponentResourceManager resourceManager = new System.ComponentModel.ComponentResourceManager(typeof(STDLegalEntityAddressControlOnTab));
+
+            // The loading label is re-read only when interface localization is requested. The
+            // inner list always gets the resource set and the parameters.
+            if (localizeParameters.LocalizeInterface)
+            {
+                resourceManager.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            }
+
+            rowCollectionControlSTDLegalEntityAddress.InterfaceResourceSet = resourceManager;
+            rowCollectionControlSTDLegalEntityAddress.Localize(localizeParameters);
+        }
+
+        /// <summary>
+        /// The handlers below pass the inner list's events on unchanged, so the enclosing document
+        /// sees them as coming from this panel. The External ones keep the inner list as the
+        /// control argument.
+        /// </summary>
+        private void rowCollectionControlSTDLegalEntityAddress_OnAfterAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnAfterAdd(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnAfterDelete(object sender, BELLERIA.GUI.GUIEvents.RowCollectionRowInfoEventArgument e)
+        {
+            Rise_OnAfterDelete(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnAfterEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnAfterEdit(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnAfterRowCollectionSelection(object sender, BELLERIA.GUI.GUIEvents.RowCollectionEventArgument e)
+        {
+            // sender is the inner list, so the cast holds. A sender of another type throws
+            // InvalidCastException.
+            Rise_OnAfterRowCollectionSelection((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnAfterSelection(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnBeforeAdd(object sender, BELLERIA.GUI.GUIEvents.RowCancelEventArgument e)
+        {
+            Rise_OnBeforeAdd(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnBeforeDelete(object sender, BELLERIA.GUI.GUIEvents.RowCancelEventArgument e)
+        {
+            Rise_OnBeforeDelete(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnBeforeEdit(object sender, BELLERIA.GUI.GUIEvents.RowCancelEventArgument e)
+        {
+            Rise_OnBeforeEdit(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnCancelAdd(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnCancelDelete(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnCancelDelete(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnCancelEdit(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnExternalCancelAdd((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnExternalCancelEdit((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnExternalCancelView((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnExternalStartAdd((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnExternalStartEdit((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
+        {
+            Rise_OnExternalStartView((IRowCollectionControl)sender, e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
+        {
+            Rise_OnItemSelect(e);
+        }
+
+        private void rowCollectionControlSTDLegalEntityAddress_OnLanguageChanged(object sender, BELLERIA.GUI.GUIEvents.LanguageChangedArgument e)
+        {
+            Rise_OnLanguageChanged(sender, e);
+        }
+
+        /// <summary>
+        /// The enclosing document finishes an external add through this panel. The result goes to
+        /// the inner list, which owns the pending row.
+        /// </summary>
+        public override void FinishAdd(BELLERIA.BLL.Document.IRow row, System.Windows.Forms.DialogResult result)
+        {
+            rowCollectionControlSTDLegalEntityAddress.FinishAdd(row, result);
+        }
+
+        public override void FinishEdit(BELLERIA.BLL.Document.IRow row, System.Windows.Forms.DialogResult result)
+        {
+            rowCollectionControlSTDLegalEntityAddress.FinishEdit(row, result);
+        }
+
+        public override void FinishDelete(BELLERIA.BLL.Document.IRowInfo rowinfo, System.Windows.Forms.DialogResult result)
+        {
+            rowCollectionControlSTDLegalEntityAddress.FinishDelete(rowinfo, result);
+        }
+
+        /// <summary>
+        /// A new collection is passed only to the inner list. rowCollection_ keeps the value it was
+        /// given before loading.
+        /// </summary>
+        public override void ChangeRowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection)
+        {
+            rowCollectionControlSTDLegalEntityAddress.ChangeRowCollection(rowCollection);
+        }
+    }
+}
