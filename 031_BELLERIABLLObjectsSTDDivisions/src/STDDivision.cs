@@ -655,7 +655,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 		/// </summary>
 		private void initRow(IRowCollection parent,IRow parentRow)
 		{
-			rowDataType_ = RowDataType.Table;
+			rowDataType_ = RowDataType.Collection;
 			current_caption_=BELLERIA.Common.SystemUtils.StringFromBase64String("0KHRgtGA0YPQutGC0YPRgNC90L7QtSDQv9C+0LTRgNCw0LfQtNC10LvQtdC90LjQtQ==");
 			// The shared row template is looked up only for a real row that has a document.
 			// Template rows skip this step, so a template never looks up itself.
@@ -751,7 +751,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 			// The Head lookup is filtered to rows whose DocumentID equals this row's document. As
 			// a result a head can only be picked from the employee list of the same document, not
 			// from another staffing schedule.
-			Head_.AddDefaultFilterGroup(FDFilterGroup_operand.and, 0, string.Empty, "DocumentID", FDFilter_operand.eq_, base.DocumentID);
+			Head_.AddDefaultFilterGroup(FDFilterGroup_operand.AND, 0, string.Empty, "DocumentID", FDFilter_operand.equal, base.DocumentID);
 			Head_.CodeName = "RowReference";
 			Head_.AllowDBNull = true;
 			Head_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KDRg9C60L7QstC+0LTQuNGC0LXQu9GM");

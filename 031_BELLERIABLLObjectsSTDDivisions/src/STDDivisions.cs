@@ -9,7 +9,6 @@ using System.Resources;
 using BELLERIA.BLL;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Objects;
@@ -106,7 +105,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 	
 				// AccountAmount is the only column with a default sort, ascending, and the only
 				// one typed as Int64.
-				column = new FDJournalParameterColumn(AccountAmount, rm.GetString(AccountAmount, culture), ColumnSortType.Ascending, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
+				column = new FDJournalParameterColumn(AccountAmount, rm.GetString(AccountAmount, culture), ColumnSortType.AsString, culture?.Name, false, true, DbType.Int64, typeof(FieldInt));
 				res.Add(column);
 	
 				column = new FDJournalParameterColumn(AccountMoney, rm.GetString(AccountMoney, culture), ColumnSortType.None, culture?.Name, false, true, DbType.String, typeof(FieldString));
@@ -272,13 +271,13 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 			if (document == null) return null;
 			// In Scripting mode a read-only document still accepts new rows; in every other mode a
 			// read-only document yields null and no row is created.
-			if (document.DocumentStateMode != DocumentStateModeResult.Scripting && this.Document.ReadOnly) { return null; }
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && this.Document.ReadOnly) { return null; }
 	
 	        bool raiseEvents = true;
 	
 	        // Scripting mode suppresses both the cancelable before-event and the after-events, so
 	        // script-created rows bypass any handler that could veto them.
-	        if (document.DocumentStateMode == DocumentStateModeResult.Scripting)
+	        if (document.DocumentStateMode == DocumentStateModeResult.loading)
 	            raiseEvents = false;
 	
 	        // The row is constructed before the before-event so handlers can inspect it; on cancel
@@ -293,7 +292,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 	            // returns null, so callers must check for null rather than assume a row.
 	            if (e.Cancel)
 	            {
-	                Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Error));
+	                Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.error));
 	                row.Dispose();
 	                row = null;
 	                return null;

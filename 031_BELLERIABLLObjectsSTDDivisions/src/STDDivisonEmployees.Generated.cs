@@ -472,7 +472,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
         /// <param name="parentRow">Родительская строка.</param>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.NotDBRow;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KHQvtGC0YDRg9C00L3QuNC60Lg=");
 
             // Template rows never look up a template for themselves, which avoids a template
@@ -955,7 +955,7 @@ override bool Save(bool recursive)
 
               par = new FDJournalParameterColumn( STDDivisonEmployees_Constants.AccountRef,
                         localizedStrings.GetString("AccountRef"),
-                        ColumnSortType.NONE , culture != null ? culture.Name : null,false, true, DbType.String, typeof(FieldRow));
+                        ColumnSortType.AsString , culture != null ? culture.Name : null,false, true, DbType.String, typeof(FieldRow));
               // These attributes name the document and row type the reference column points to,
               // matching the types given to the AccountRef field in initRow.
               par.CustomAttributeSet("DocumentTypeName","STDAccount");
@@ -963,11 +963,11 @@ override bool Save(bool recursive)
               columnList.Add(par);
               par = new FDJournalParameterColumn( STDDivisonEmployees_Constants.WorkPhone,
                         localizedStrings.GetString("WorkPhone"),
-                        ColumnSortType.NONE , culture != null ? culture.Name : null,false, true, DbType.String, typeof(FieldMemoLocalized));
+                        ColumnSortType.AsString , culture != null ? culture.Name : null,false, true, DbType.String, typeof(FieldMemoLocalized));
               columnList.Add(par);
               par = new FDJournalParameterColumn( STDDivisonEmployees_Constants.AccountEmail,
                         localizedStrings.GetString("AccountEmail"),
-                        ColumnSortType.NONE , culture != null ? culture.Name : null,false, true, DbType.String, typeof(FieldMemoLocalized));
+                        ColumnSortType.AsString , culture != null ? culture.Name : null,false, true, DbType.String, typeof(FieldMemoLocalized));
               columnList.Add(par);
               return columnList;
         } 
@@ -1272,7 +1272,7 @@ override bool Save(bool recursive)
                 return null;
             // A read-only document refuses new rows, except in LockCollections mode, which
             // bypasses the read-only check so rows can still be added.
-            if (document.DocumentStateMode != DocumentStateModeResult.LockCollections && Document.ReadOnly)
+            if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
@@ -1281,7 +1281,7 @@ override bool Save(bool recursive)
 
             // When the document is in LockCollections mode the row is added silently: neither the
             // cancellable before-event nor the new-row notifications are raised.
-            if (document.DocumentStateMode == DocumentStateModeResult.LockCollections)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 rise_events = false;
             }

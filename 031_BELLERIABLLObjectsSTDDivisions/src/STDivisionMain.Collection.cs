@@ -122,10 +122,10 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			if (document.DocumentStateMode != DocumentStateModeResult.Version && Document.ReadOnly){ return null; }
+			if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly){ return null; }
 
 			bool do_rise = true;
-			if (document.DocumentStateMode == DocumentStateModeResult.Version)
+			if (document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				do_rise = false;
 			}
@@ -133,11 +133,11 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 			STDivisionMain newRow = new STDivisionMain(this, ParentRow, rowID);
 			if (do_rise)
 			{
-				Events.RowCancelArgs cancarg = new Events.RowCancelArgs(newRow);
+				RowCancelArgs cancarg = new RowCancelArgs(newRow);
 				Rise_OnBeforeNewRow(this, cancarg);
 				if (cancarg.Cancel)
 				{
-					Rise_OnInformation(this, new Events.InfoEventArg(cancarg.Reason, Events.InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(cancarg.Reason, InfoEventArg.InfoEventType.error));
 					newRow.Dispose();
 					newRow = null;
 					return null;
@@ -147,15 +147,15 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 			newRow.IsNew = true;
 			this.Add(newRow);
 
-			if (!(document.DocumentStateMode == DocumentStateModeResult.Version))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 			}
 
 
 			if (do_rise)
 			{
-				Rise_OnNewRow(this, new Events.RowArgs(newRow));
-				newRow.Rise_OnNewRow(newRow, new Events.RowArgs(newRow));
+				Rise_OnNewRow(this, new RowArgs(newRow));
+				newRow.Rise_OnNewRow(newRow, new RowArgs(newRow));
 			}
 
 			return newRow;

@@ -7,7 +7,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using System.Data.SqlTypes;
 using System.Globalization;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using BELLERIA.Constants;
 
@@ -237,7 +236,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
 			// Order matters here: fields must be built and added before onload is cleared at the
 			// end, and the parent-tree ID and subscription below read state set up earlier in this
 			// method.
-			rowDataType_ = RowDataType.MainRowData;
+			rowDataType_ = RowDataType.Row;
 			current_caption_ = SystemUtils.StringFromBase64String("0J7RgdC90L7QstC90YvQtSDQtNCw0L3QvdGL0LU=");
 			// Template rows never fetch a row template, and neither do rows built without a
 			// document.
