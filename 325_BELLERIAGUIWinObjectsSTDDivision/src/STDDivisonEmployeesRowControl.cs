@@ -11,6 +11,8 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
 
 
+using BELLERIA.BLL.Common;
+
 namespace BELLERIA.GUI.Win.Objects.STDDivisions
 {
     /// <summary>
@@ -88,7 +90,7 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
             // collection's document, so parentRowCollection must then be non-null.
             if (rowToEdit == null)
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ctContolGUI,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                                                     "STDDivisonEmployees",
                                                     string.Empty,
                                                     parentRowCollection.Document.Language,
@@ -97,7 +99,7 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
             }
             else
             {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.ctContolGUI,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl,
                                                     "STDDivisonEmployees",
                                                     string.Empty,
                                                     rowToEdit.Language,
@@ -354,7 +356,7 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
             if (DesignMode)
                 return;
             // Focus entering the panel announces this row control as the active item.
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.atControlCollection, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         /// <summary>

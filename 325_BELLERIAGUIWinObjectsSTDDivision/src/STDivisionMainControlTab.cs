@@ -14,7 +14,6 @@ using BELLERIA.BLL.Objects.STDDivisions;
 using BELLERIA.GUI.Win.Common;
 
 
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 
 namespace BELLERIA.GUI.Win.Objects.STDDivisions
@@ -182,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
                 Refresh();
                 // The selection event is raised only if the tab has focus when loading ends.
                 if (this.Focused)
-                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.atControlRowCollection, this));
+                    Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

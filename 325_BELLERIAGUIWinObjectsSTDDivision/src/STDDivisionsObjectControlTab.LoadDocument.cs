@@ -1,0 +1,19 @@
+namespace BELLERIA.GUI.Win.Objects.STDDivisions
+{
+    public partial class STDDivisionsObjectControlTab
+    {
+        /// <summary>
+        /// Shows the document the Document setter has just stored. Before Init has set the
+        /// control up there is nothing to show yet: Init shows the document it is given. Once set
+        /// up, the tab and the header are moved to the new document.
+        /// </summary>
+        private void LoadDocument()
+        {
+            if (!initialized_ || !(document_ is BELLERIA.BLL.Objects.STDDivisions.Document))
+                return;
+            document_typed = (BELLERIA.BLL.Objects.STDDivisions.Document)document_;
+            control_STDivisionMain.ChangeRowCollection(document_typed.STDivisionMainCollection);
+            documentControlMain.Document = document_;
+        }
+    }
+}

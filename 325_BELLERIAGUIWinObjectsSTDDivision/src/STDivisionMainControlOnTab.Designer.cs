@@ -1,0 +1,78 @@
+namespace BELLERIA.GUI.Win.Objects.STDDivisions
+{
+    partial class STDivisionMainControlOnTab
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(STDivisionMainControlOnTab));
+            this.rowCollectionControlSTDivisionMain = new RowCollectionControl(this.GUIObjectManager);
+            this.labelProcessInfo = new System.Windows.Forms.Label();
+            this.SuspendLayout();
+            // 
+            // rowCollectionControlSTDivisionMain
+            // 
+            resources.ApplyResources(this.rowCollectionControlSTDivisionMain, "rowCollectionControlSTDivisionMain");
+            this.rowCollectionControlSTDivisionMain.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.rowCollectionControlSTDivisionMain.Location = new System.Drawing.Point(0, 0);
+            this.rowCollectionControlSTDivisionMain.Name = "rowCollectionControlSTDivisionMain";
+            this.rowCollectionControlSTDivisionMain.Size = new System.Drawing.Size(639, 362);
+            this.rowCollectionControlSTDivisionMain.TabIndex = 1;
+            this.rowCollectionControlSTDivisionMain.Visible = false;
+            this.rowCollectionControlSTDivisionMain.ShowEditPanel = false;
+            this.rowCollectionControlSTDivisionMain.ExternalRowEditor = true;
+            this.rowCollectionControlSTDivisionMain.RowLoadStyle = true;
+            // 
+            // labelProcessInfo
+            // 
+            resources.ApplyResources(this.labelProcessInfo, "labelProcessInfo");
+            this.labelProcessInfo.AutoSize = true;
+            this.labelProcessInfo.Location = new System.Drawing.Point(15, 15);
+            this.labelProcessInfo.Name = "labelProcessInfo";
+            this.labelProcessInfo.Size = new System.Drawing.Size(54, 13);
+            this.labelProcessInfo.TabIndex = 3;
+            this.labelProcessInfo.Text = "Loading...";
+            // 
+            // STDivisionMainControlOnTab
+            // 
+            resources.ApplyResources(this, "$this");
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.labelProcessInfo);
+            this.Controls.Add(this.rowCollectionControlSTDivisionMain);
+            this.Name = "STDivisionMain";
+            this.Size = new System.Drawing.Size(639, 362);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private RowCollectionControl rowCollectionControlSTDivisionMain;
+        private System.Windows.Forms.Label labelProcessInfo;
+    }
+}
