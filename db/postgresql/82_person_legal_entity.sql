@@ -1,13 +1,14 @@
--- ZalveVel: persons (STDPerson) and legal entities (STDLegalEntity), document types of issue 19
--- with a BLL object (BELLERIA.BLL.Objects.<Type>) and a GUI object (BELLERIA.GUI.Win.Objects.<Type>),
--- each person or legal entity a document of its own. Conventions and shared helpers as in
+-- ZalveVel: persons (STDPerson), legal entities (STDLegalEntity) and their divisions
+-- (STDDivisions), document types of issue 19 with a BLL object (BELLERIA.BLL.Objects.<Type>) and a
+-- GUI object (BELLERIA.GUI.Win.Objects.<Type>), each person, legal entity or staff schedule a
+-- document of its own. Conventions and shared helpers as in
 -- 40_dictionaries.sql and 71_organisation.sql:
 --   <Type>ID_DefView, _GetData, _CheckRights, _GetRights, _Save, _DELETE, _LOCK, _ISLOCKED, _UNLOCK;
 -- per part: a table with a column per BLL field (a document reference keeps its document type and
 -- summary beside it, as the client sends them), <Part>_GetRows, _Save, _DELETE and _DefView.
--- The journals' sources (viewSTDPersonMain, viewSTDLegalEntityMain: FDGetView <source> and
--- <source>_info, as in 80_generated_journals.sql) list the main row of each document the session
--- may read.
+-- The journals' sources (viewSTDPersonMain, viewSTDLegalEntityMain, viewSTDivisionMain: FDGetView
+-- <source> and <source>_info, as in 80_generated_journals.sql) list the main row of each document
+-- the session may read.
 ------------------------------------------------------------------------------------------------
 -- STDPerson: persons
 ------------------------------------------------------------------------------------------------
@@ -1398,4 +1399,381 @@ LANGUAGE plpgsql AS $$
 BEGIN
     RETURN QUERY SELECT count(*), max(greatest(q."Changed", q."Document_Changed"))
       FROM viewstdlegalentitymain(param_cursession, param_filter) q;
+END $$;
+
+
+------------------------------------------------------------------------------------------------
+-- STDDivisions: the divisions (staff schedule) of a legal entity
+------------------------------------------------------------------------------------------------
+
+CREATE FUNCTION stddivisionsid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'STDDivisions', param_filter)
+$$;
+
+CREATE FUNCTION stddivisionsid_getdata(param_cursession uuid, param_documentid uuid)
+RETURNS TABLE ("DocumentID" uuid, "TypeName" text, "Name" text, "Description" text,
+               "StatusID" uuid, "Created" timestamp, "Changed" timestamp, "Archived" integer,
+               "LockSessionID" uuid, "LockUserID" uuid)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_data(param_cursession, 'STDDivisions', param_documentid)
+$$;
+
+CREATE FUNCTION stddivisionsid_checkrights(param_cursession uuid, param_objectid uuid,
+    INOUT param_userid uuid DEFAULT NULL, INOUT param_roleid uuid DEFAULT NULL,
+    OUT param_w boolean, OUT param_r boolean, OUT param_d boolean, OUT param_sc boolean,
+    OUT param_ac boolean, OUT param_dw boolean, OUT param_dr boolean, OUT param_dd boolean,
+    OUT param_dsc boolean, OUT param_dac boolean)
+LANGUAGE sql AS $$
+    SELECT x.userid, param_roleid, x.w, x.r, x.d, x.sc, x.ac, x.dw, x.dr, x.dd, x.dsc, x.dac
+      FROM fd_rights(param_cursession, param_objectid, 'STDDivisions') x
+$$;
+
+CREATE FUNCTION stddivisionsid_getrights(param_cursession uuid, param_objectid uuid)
+RETURNS SETOF fd_dict_acl_entry
+LANGUAGE sql AS $$
+    SELECT * FROM getrights(param_cursession, param_objectid)
+$$;
+
+CREATE FUNCTION stddivisionsid_islocked(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_islocked(param_cursession, param_documentid, 'STDDivisions')
+$$;
+
+CREATE FUNCTION stddivisionsid_lock(param_cursession uuid, param_documentid uuid,
+    param_lockmode integer DEFAULT 1, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_lock(param_cursession, param_documentid, 'STDDivisions', param_lockmode)
+$$;
+
+CREATE FUNCTION stddivisionsid_unlock(param_cursession uuid, param_documentid uuid, OUT param_islocked integer)
+LANGUAGE sql AS $$
+    SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDDivisions')
+$$;
+
+CREATE FUNCTION stddivisionsid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE sql AS $$
+    SELECT fd_rpt_document_delete(param_cursession, param_documentid, 'STDDivisions')
+$$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION stddivisionsid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'STDDivisions', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+
+-- Parts: the main row (its legal entity a document reference), the tree of divisions (their
+-- position, head and contact person row references) and each division's employees.
+
+CREATE TABLE stdivisionmain (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parentrowid uuid,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    divisionname text,
+    divisionsentityref uuid,
+    divisionsentityref_dtn text,
+    divisionsentityref_summary text,
+    divisionnote text
+);
+CREATE INDEX ON stdivisionmain (documentid);
+
+CREATE VIEW v_stdivisionmain AS
+SELECT r.id AS rowid, 'STDivisionMain'::text AS row_typename, r.divisionname AS row_description,
+       r.parentrowid AS row_parentrowid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, r.*
+  FROM stdivisionmain r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stdivisionmain_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdivisionmain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stdivisionmain', param_filter);
+END $$;
+
+CREATE FUNCTION stdivisionmain_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stdivisionmain
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.* FROM v_stdivisionmain r WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t',
+        param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+CREATE FUNCTION stdivisionmain_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_divisionname text DEFAULT NULL,
+    param_divisionsentityref uuid DEFAULT NULL,
+    param_divisionsentityref_dtn text DEFAULT NULL,
+    param_divisionsentityref_summary text DEFAULT NULL,
+    param_divisionnote text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'w');
+    UPDATE stdivisionmain
+       SET changed = coalesce(param_changed, localtimestamp), parentrowid = param_parentrowid, divisionname = param_divisionname, divisionsentityref = param_divisionsentityref, divisionsentityref_dtn = param_divisionsentityref_dtn, divisionsentityref_summary = param_divisionsentityref_summary, divisionnote = param_divisionnote
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stdivisionmain (id, documentid, parentrowid, created, changed, divisionname, divisionsentityref, divisionsentityref_dtn, divisionsentityref_summary, divisionnote)
+        VALUES (param_rowid, param_documentid, param_parentrowid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_divisionname, param_divisionsentityref, param_divisionsentityref_dtn, param_divisionsentityref_summary, param_divisionnote);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stdivisionmain_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'w');
+    DELETE FROM stdivisionmain WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+
+CREATE TABLE stddivision (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parentrowid uuid,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    name        text,
+    code        text,
+    positionref uuid,
+    positionref_rtn text,
+    positionref_documentid uuid,
+    positionref_dtn text,
+    positionref_summary text,
+    accountamount integer,
+    accountmoney text,
+    accountmonetadd1 text,
+    accountmonetadd2 text,
+    accountmonetadd3 text,
+    accountmoneyall text,
+    note        text,
+    head        uuid,
+    head_rtn    text,
+    head_documentid uuid,
+    head_dtn    text,
+    head_summary text,
+    contactperson uuid,
+    contactperson_rtn text,
+    contactperson_documentid uuid,
+    contactperson_dtn text,
+    contactperson_summary text,
+    parenttreerowid uuid
+);
+CREATE INDEX ON stddivision (documentid);
+
+CREATE VIEW v_stddivision AS
+SELECT r.id AS rowid, 'STDDivision'::text AS row_typename, r.name AS row_description,
+       r.parentrowid AS row_parentrowid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, r.*
+  FROM stddivision r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stddivision_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stddivision
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stddivision', param_filter);
+END $$;
+
+CREATE FUNCTION stddivision_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_parenttreerowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stddivision
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.* FROM v_stddivision r WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2) AND coalesce(r.parenttreerowid, ''00000000-0000-0000-0000-000000000000'') = coalesce($3, ''00000000-0000-0000-0000-000000000000'')) t',
+        param_filter)
+        USING param_documentid, param_parentrowid, param_parenttreerowid;
+END $$;
+
+CREATE FUNCTION stddivision_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_name text DEFAULT NULL,
+    param_code text DEFAULT NULL,
+    param_positionref uuid DEFAULT NULL,
+    param_positionref_rtn text DEFAULT NULL,
+    param_positionref_documentid uuid DEFAULT NULL,
+    param_positionref_dtn text DEFAULT NULL,
+    param_positionref_summary text DEFAULT NULL,
+    param_accountamount integer DEFAULT NULL,
+    param_accountmoney text DEFAULT NULL,
+    param_accountmonetadd1 text DEFAULT NULL,
+    param_accountmonetadd2 text DEFAULT NULL,
+    param_accountmonetadd3 text DEFAULT NULL,
+    param_accountmoneyall text DEFAULT NULL,
+    param_note text DEFAULT NULL,
+    param_head uuid DEFAULT NULL,
+    param_head_rtn text DEFAULT NULL,
+    param_head_documentid uuid DEFAULT NULL,
+    param_head_dtn text DEFAULT NULL,
+    param_head_summary text DEFAULT NULL,
+    param_contactperson uuid DEFAULT NULL,
+    param_contactperson_rtn text DEFAULT NULL,
+    param_contactperson_documentid uuid DEFAULT NULL,
+    param_contactperson_dtn text DEFAULT NULL,
+    param_contactperson_summary text DEFAULT NULL,
+    param_parenttreerowid uuid DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'w');
+    UPDATE stddivision
+       SET changed = coalesce(param_changed, localtimestamp), parentrowid = param_parentrowid, name = param_name, code = param_code, positionref = param_positionref, positionref_rtn = param_positionref_rtn, positionref_documentid = param_positionref_documentid, positionref_dtn = param_positionref_dtn, positionref_summary = param_positionref_summary, accountamount = param_accountamount, accountmoney = param_accountmoney, accountmonetadd1 = param_accountmonetadd1, accountmonetadd2 = param_accountmonetadd2, accountmonetadd3 = param_accountmonetadd3, accountmoneyall = param_accountmoneyall, note = param_note, head = param_head, head_rtn = param_head_rtn, head_documentid = param_head_documentid, head_dtn = param_head_dtn, head_summary = param_head_summary, contactperson = param_contactperson, contactperson_rtn = param_contactperson_rtn, contactperson_documentid = param_contactperson_documentid, contactperson_dtn = param_contactperson_dtn, contactperson_summary = param_contactperson_summary, parenttreerowid = param_parenttreerowid
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stddivision (id, documentid, parentrowid, created, changed, name, code, positionref, positionref_rtn, positionref_documentid, positionref_dtn, positionref_summary, accountamount, accountmoney, accountmonetadd1, accountmonetadd2, accountmonetadd3, accountmoneyall, note, head, head_rtn, head_documentid, head_dtn, head_summary, contactperson, contactperson_rtn, contactperson_documentid, contactperson_dtn, contactperson_summary, parenttreerowid)
+        VALUES (param_rowid, param_documentid, param_parentrowid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_name, param_code, param_positionref, param_positionref_rtn, param_positionref_documentid, param_positionref_dtn, param_positionref_summary, param_accountamount, param_accountmoney, param_accountmonetadd1, param_accountmonetadd2, param_accountmonetadd3, param_accountmoneyall, param_note, param_head, param_head_rtn, param_head_documentid, param_head_dtn, param_head_summary, param_contactperson, param_contactperson_rtn, param_contactperson_documentid, param_contactperson_dtn, param_contactperson_summary, param_parenttreerowid);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stddivision_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'w');
+    DELETE FROM stddivision WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+
+CREATE TABLE stddivisonemployees (
+    id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
+    documentid  uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
+    parentrowid uuid,
+    created     timestamp NOT NULL DEFAULT localtimestamp,
+    changed     timestamp NOT NULL DEFAULT localtimestamp,
+    accountref  uuid,
+    accountref_rtn text,
+    accountref_documentid uuid,
+    accountref_dtn text,
+    accountref_summary text,
+    workphone   text,
+    accountemail text
+);
+CREATE INDEX ON stddivisonemployees (documentid);
+
+CREATE VIEW v_stddivisonemployees AS
+SELECT r.id AS rowid, 'STDDivisonEmployees'::text AS row_typename, r.accountref_summary AS row_description,
+       r.parentrowid AS row_parentrowid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description, r.*
+  FROM stddivisonemployees r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION stddivisonemployees_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stddivisonemployees
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_stddivisonemployees', param_filter);
+END $$;
+
+CREATE FUNCTION stddivisonemployees_getrows(param_cursession uuid, param_documentid uuid,
+    param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
+RETURNS SETOF v_stddivisonemployees
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'r');
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT r.* FROM v_stddivisonemployees r WHERE r.documentid = $1 AND ($2 IS NULL OR r.parentrowid = $2)) t',
+        param_filter)
+        USING param_documentid, param_parentrowid;
+END $$;
+
+CREATE FUNCTION stddivisonemployees_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
+    param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_accountref uuid DEFAULT NULL,
+    param_accountref_rtn text DEFAULT NULL,
+    param_accountref_documentid uuid DEFAULT NULL,
+    param_accountref_dtn text DEFAULT NULL,
+    param_accountref_summary text DEFAULT NULL,
+    param_workphone text DEFAULT NULL,
+    param_accountemail text DEFAULT NULL,
+    param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
+    param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'w');
+    UPDATE stddivisonemployees
+       SET changed = coalesce(param_changed, localtimestamp), parentrowid = param_parentrowid, accountref = param_accountref, accountref_rtn = param_accountref_rtn, accountref_documentid = param_accountref_documentid, accountref_dtn = param_accountref_dtn, accountref_summary = param_accountref_summary, workphone = param_workphone, accountemail = param_accountemail
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO stddivisonemployees (id, documentid, parentrowid, created, changed, accountref, accountref_rtn, accountref_documentid, accountref_dtn, accountref_summary, workphone, accountemail)
+        VALUES (param_rowid, param_documentid, param_parentrowid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_accountref, param_accountref_rtn, param_accountref_documentid, param_accountref_dtn, param_accountref_summary, param_workphone, param_accountemail);
+    END IF;
+    RETURN true;
+END $$;
+
+CREATE FUNCTION stddivisonemployees_delete(param_cursession uuid, param_documentid uuid, param_rowid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDDivisions', 'w');
+    DELETE FROM stddivisonemployees WHERE id = param_rowid AND documentid = param_documentid;
+    RETURN true;
+END $$;
+
+
+-- The journal's source viewSTDivisionMain: the main row of each STDDivisions the session may read, beside the
+-- system columns of a row view (v_fd_generated_journal, 80_generated_journals.sql).
+CREATE FUNCTION viewstdivisionmain(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
+               "Created" timestamp, "Changed" timestamp,
+               "DocumentID" uuid, "Document_TypeName" text, "Document_Name" text,
+               "Document_Description" text, "Document_StatusID" uuid, "Document_StatusName" text,
+               "Document_Created" timestamp, "Document_Changed" timestamp,
+               "Document_Archived" integer, "Document_LockSessionID" uuid,
+               "Document_LockUserID" uuid, "Document_LockUserName" text,
+               "DivisionName" text, "DivisionNote" text, "DivisionsEntityRef" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql(
+        '(SELECT v.*, p.divisionname AS divisionname, p.divisionnote AS divisionnote, p.divisionsentityref_summary AS divisionsentityref
+            FROM v_fd_generated_journal v JOIN stdivisionmain p ON p.documentid = v.documentid,
+                 fd_rights($1, v.documentid, $2) x
+           WHERE v.document_typename = $2 AND x.r AND NOT x.dr) t', param_filter)
+        USING param_cursession, 'STDDivisions';
+END $$;
+
+CREATE FUNCTION viewstdivisionmain_info(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS TABLE ("Count" bigint, "Changed" timestamp)
+LANGUAGE plpgsql AS $$
+BEGIN
+    RETURN QUERY SELECT count(*), max(greatest(q."Changed", q."Document_Changed"))
+      FROM viewstdivisionmain(param_cursession, param_filter) q;
 END $$;

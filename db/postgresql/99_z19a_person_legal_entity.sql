@@ -1,12 +1,14 @@
--- ZalveVel: seed of persons and legal entities (82_person_legal_entity.sql): their types and parts
--- in the type list, the rights of the ZalveVel role (the seeded administrator's) on them, two
--- persons and a legal entity.
+-- ZalveVel: seed of persons, legal entities and divisions (82_person_legal_entity.sql): their types
+-- and parts in the type list, the rights of the ZalveVel role (the seeded administrator's) on them,
+-- two persons and a legal entity with its staff schedule: one division holding the seeded position.
 
 DO $$
 DECLARE
     doc_types uuid;
     doc_role  uuid;
     doc       uuid;
+    divs      uuid;
+    pos       record;
     d         record;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
@@ -18,7 +20,8 @@ BEGIN
             'STDPersonPassportPassportChildren', 'STDPersonPassportOthers', 'STDPersonPassportImage',
             'STDPersonPhones', 'STDPersonEMails', 'STDPersonDocuments', 'STDPersonDocumentImages']),
         ('STDLegalEntity', 'Юридические лица', ARRAY['STDLegalEntityMain', 'STDEntityLeaderShip',
-            'STDLegalEntityOfficialAddress', 'STDLegalEntityAddress'])
+            'STDLegalEntityOfficialAddress', 'STDLegalEntityAddress']),
+        ('STDDivisions', 'Штатное расписание', ARRAY['STDivisionMain', 'STDDivision', 'STDDivisonEmployees'])
         ) AS v(typename, caption, parts)
     LOOP
         INSERT INTO typelist (documentid, name, caption, allowreftoobject, isdictionary)
@@ -53,4 +56,18 @@ BEGIN
     VALUES (doc, 'Общество с ограниченной ответственностью "Ромашка"', 'ООО "Ромашка"',
             'г. Москва, ул. Ленина, д. 1', 'г. Москва, ул. Ленина, д. 1', '7701000001', '770101001', '00000001',
             'Иванов И. И.', 'Петрова А. С.');
+
+    -- Its staff schedule: one division holding the seeded chief physician's position, and the legal
+    -- entity's reference to it
+    SELECT p.id, p.documentid, p.name INTO pos FROM fdposition p WHERE p.positioncode = '01';
+    INSERT INTO fd_document (typename, name, description) VALUES ('STDDivisions', 'Штатное расписание ООО "Ромашка"', 'Штатное расписание ООО "Ромашка"')
+        RETURNING documentid INTO divs;
+    INSERT INTO stdivisionmain (documentid, divisionname, divisionsentityref, divisionsentityref_dtn, divisionsentityref_summary)
+    VALUES (divs, 'Штатное расписание', doc, 'STDLegalEntity', 'ООО "Ромашка"');
+    INSERT INTO stddivision (documentid, name, code, positionref, positionref_rtn, positionref_documentid,
+                             positionref_dtn, positionref_summary, accountamount)
+    VALUES (divs, 'Администрация', 'ADM', pos.id, 'FDPosition', pos.documentid, 'STDPosition', pos.name, 1);
+    UPDATE stdlegalentitymain
+       SET entitydivision = divs, entitydivision_dtn = 'STDDivisions', entitydivision_summary = 'Штатное расписание'
+     WHERE documentid = doc;
 END $$;

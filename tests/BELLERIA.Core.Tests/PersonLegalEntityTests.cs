@@ -5,11 +5,12 @@ using BELLERIA.BLL.Document;
 using Xunit;
 using STDPerson = BELLERIA.BLL.Objects.STDPerson;
 using STDLegalEntity = BELLERIA.BLL.Objects.STDLegalEntity;
+using STDDivisions = BELLERIA.BLL.Objects.STDDivisions;
 
 namespace BELLERIA.Core.Tests
 {
     /// <summary>
-    /// Persons and legal entities (issue 19), each a document of its own, through DocumentManager as
+    /// Persons, legal entities and their divisions (issue 19), each a document of its own, through DocumentManager as
     /// the program joins it: the seeded document opens, takes an edit that a new session reads
     /// back, and the type's own code refuses an empty required field.
     /// </summary>
@@ -75,6 +76,37 @@ namespace BELLERIA.Core.Tests
             entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", id, false);
             Assert.Equal(inn, entity.STDLegalEntityMainCollection.Rows.Cast<STDLegalEntity.STDLegalEntityMain>().Single().EntityINN);
             manager.DocumentClose(entity, true);
+            manager.Logout();
+        }
+    
+        /// <summary>
+        /// A division, reached from the seeded legal entity's division reference: its one division
+        /// (holding the seeded position) takes a new code and an empty Name is refused.
+        /// </summary>
+        [Fact]
+        public void DivisionTakesAnEditAndRefusesAnEmptyName()
+        {
+            string code = "D" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", Seeded("STDLegalEntity"), false);
+            Guid id = entity.STDLegalEntityMainCollection.Rows.Cast<STDLegalEntity.STDLegalEntityMain>().Single().FIELD_EntityDivision.DocumentID;
+            manager.DocumentClose(entity, true);
+            var divisions = (STDDivisions.Document)manager.DocumentById("STDDivisions", id, false);
+            var division = divisions.STDDivisionCollection.Rows.Cast<STDDivisions.STDDivision>().Single();
+            string name = division.Name;
+            division.Name = "";
+            Refused(division.FIELD_Name);
+            division.Name = name;
+            division.Code = code;
+            Assert.True(division.Save(), divisions.LastError?.Message);
+            Assert.True(manager.DocumentSave(divisions), divisions.LastError?.Message);
+            manager.DocumentClose(divisions, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            divisions = (STDDivisions.Document)manager.DocumentById("STDDivisions", id, false);
+            Assert.Equal(code, divisions.STDDivisionCollection.Rows.Cast<STDDivisions.STDDivision>().Single().Code);
+            manager.DocumentClose(divisions, true);
             manager.Logout();
         }
     }
