@@ -1,0 +1,55 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Objects.OBJECTTYPE;
+using BELLERIA.Common;
+using BELLERIA.GUI.Win;
+using Xunit;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>The older default-value action of part 316 (GUIRowActionOld) on a FIELD row of the seeded object type.</summary>
+    public class DefaultValueActionTests
+    {
+        /// <summary>
+        /// Loaded by its class name as a document names its row actions, the action opens its OneFieldValue form on
+        /// the field row (modeless, as DialogStyle is off by default), and the form's OK reaches the action's OnOK
+        /// and closes it.
+        /// </summary>
+        [Fact]
+        public void OldDefaultValueActionOpensItsFormOnAFieldRow()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var gui = new GUIManager(manager);
+            Guid seeded = manager.DocumentsList("OBJECTTYPE").First().ID;
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, true);
+            try
+            {
+                FIELD field = type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>()).First();
+                var action = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.DefaultValue", "GUIRowActionOld");
+                Assert.NotNull(action);
+                Assert.True(action.IsActivate(field, null));
+                bool ok = false;
+                action.OnOK += (s, e) => ok = true;
+                action.Init(gui, manager, field, null, false);
+                action.RunAction();
+
+                Form form = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "OneFieldValue");
+                Assert.True(form.Visible);
+                Assert.Equal(field.Summary, form.Text);
+                form.Controls.Find("buttonOK", true).OfType<Button>().Single().PerformClick();
+                Assert.True(ok);
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "OneFieldValue");
+            }
+            finally
+            {
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+    }
+}
