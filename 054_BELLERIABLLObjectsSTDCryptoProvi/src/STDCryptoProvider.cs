@@ -105,6 +105,31 @@ namespace BELLERIA.BLL.Objects.STDCryptoProvider
       onload = false;
     }
 
+    /// <summary>
+    /// A template row gives its type name; any other row its name as shown, empty while it has none.
+    /// </summary>
+    public override string Summary
+    {
+      get
+      {
+        if (isTemplate_)
+          return TypeName;
+        return ((FieldBase)FIELD_Name).ViewValue == null ? string.Empty : ((FieldBase)FIELD_Name).ViewValue.ToString();
+      }
+    }
+
+    /// <summary>
+    /// The row editors work on a copy: it must be a STDCryptoProvider again, with this row's manager,
+    /// document and parents.
+    /// </summary>
+    public override BELLERIA.BLL.Document.IRow Copy()
+    {
+      BELLERIA.BLL.Document.IRow desRow = new STDCryptoProvider(manager_, document_, parent_, ParentRow, ParentTreeRow, false, TypeName);
+      ((STDCryptoProvider)desRow).isCopy_ = true;
+      CopyTo(desRow);
+      return desRow;
+    }
+
     protected override void loadFieldsBack()
     {
       Name_ = (BELLERIA.BLL.Fields.FieldString)fieldcollection[F_N_Name];

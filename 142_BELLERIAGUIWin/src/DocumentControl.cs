@@ -26,6 +26,13 @@ namespace BELLERIA.GUI.Win
 
         public event CancelEventHandler OnSave;
 
+        /// <summary>
+        /// The captions are set in code, so localizing the header changes nothing.
+        /// </summary>
+        protected override void doLocalize(LocalizeParameters localizeParameters)
+        {
+        }
+
         public DocumentControl()
         {
             panelButtons.Controls.AddRange(new Control[] { buttonClose, buttonSave, buttonSaveXML, buttonOpen });

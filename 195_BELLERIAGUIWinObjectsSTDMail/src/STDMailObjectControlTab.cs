@@ -861,7 +861,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			}
 			// Child controls are localized on every call, even when the interface itself is not.
 			((IControlLocalizable)documentStatusControlSTDMail).Localize(localizeParameters);
-			documentControlMain.Localize(localizeParameters);
+			((IControlLocalizable)documentControlMain).Localize(localizeParameters);
 			control_STDMail_Info.Localize(localizeParameters);
 			control_STDMail_Attach.Localize(localizeParameters);
 			control_STDMail_To.Localize(localizeParameters);

@@ -91,6 +91,31 @@ namespace BELLERIA.BLL.Objects.STDMessageDict
       onload = false;
     }
 
+    /// <summary>
+    /// A template row gives its type name; any other row its name as shown, empty while it has none.
+    /// </summary>
+    public override string Summary
+    {
+      get
+      {
+        if (isTemplate_)
+          return TypeName;
+        return ((FieldBase)FIELD_Name).ViewValue == null ? string.Empty : ((FieldBase)FIELD_Name).ViewValue.ToString();
+      }
+    }
+
+    /// <summary>
+    /// The row editors work on a copy: it must be a STDMessageDictType again, with this row's manager,
+    /// document and parents.
+    /// </summary>
+    public override BELLERIA.BLL.Document.IRow Copy()
+    {
+      BELLERIA.BLL.Document.IRow desRow = new STDMessageDictType(manager_, document_, parent_, ParentRow, ParentTreeRow, false, TypeName);
+      ((STDMessageDictType)desRow).isCopy_ = true;
+      CopyTo(desRow);
+      return desRow;
+    }
+
     protected override void loadFieldsBack()
     {
       Sequence_ = (BELLERIA.BLL.Fields.FieldInt)fieldcollection[F_N_Sequence];
