@@ -89,11 +89,11 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
             try
             {
                 // Старт процесса
-                Rise_InfoEvent(new InfoEventArg(Resource.StartProcessing, InfoEventArg.InfoEventType.information));
+                Rise_InfoEvent(new InfoEventArg(Resource.StartProcessing, InfoEventArg.InfoEventType.info));
                 if (this.WorkPlaceRow != null)
                 {
                     //Чистить добавленные в АРМ (данные находятся в БД)
-                    Rise_InfoEvent(new InfoEventArg(Resource.ClearEntryPoints, InfoEventArg.InfoEventType.information));
+                    Rise_InfoEvent(new InfoEventArg(Resource.ClearEntryPoints, InfoEventArg.InfoEventType.info));
 
                     // Rows are collected first and deleted in a second pass so the collection is
                     // not modified while it is being enumerated.
@@ -123,7 +123,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                     {
                         // Получаем данные в словарь
                         objectTypeDictionary = new Dictionary<Guid, IDocumentInfo>();
-                        Rise_InfoEvent(new InfoEventArg(Resource.PrepareDocuments, InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(Resource.PrepareDocuments, InfoEventArg.InfoEventType.info));
 
                         foreach (WP2_2DocTypes wpDT in ((Document)this.workPlaceRow_.Document).WP2_2DocTypesCollection.UnfilteredRows)
                         {
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                         }
 
                         // Проходим по всем приложениям - добавляем типы
-                        Rise_InfoEvent(new InfoEventArg(Resource.CheckApplications, InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(Resource.CheckApplications, InfoEventArg.InfoEventType.info));
                         foreach (WP2_FDApplication wpApp in ((Document)this.workPlaceRow_.Document).WP2_FDApplicationCollection.UnfilteredRows)
                         {
                             // Applications flagged as hidden from the workstation, with an empty
@@ -166,7 +166,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                         }
 
                         // Перестроим меню
-                        Rise_InfoEvent(new InfoEventArg(Resource.PrepareMenus, InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(Resource.PrepareMenus, InfoEventArg.InfoEventType.info));
                         prepareMenu_();
 
                         // Сохраним время изменения
@@ -175,7 +175,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                 }
 
                 // Конец процесса
-                Rise_InfoEvent(new InfoEventArg(Resource.EndProcessing, InfoEventArg.InfoEventType.information));
+                Rise_InfoEvent(new InfoEventArg(Resource.EndProcessing, InfoEventArg.InfoEventType.info));
                 Rise_OnOk();
             }
             catch (Exception ex)
@@ -333,7 +333,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                 if (objectType == null)
                     continue;
                 //Не типы документов - справочник
-                if (objectType.OBJECTTYPECollection[0].IsSingleInstance == enumBoolean.Да)
+                if (objectType.OBJECTTYPECollection[0].IsSingleInstance == BELLERIA.BLL.Objects.OBJECTTYPE.enumBoolean.True)
                     continue;
 
                 //Сначала проверка - сколько статусов нашли в типе документа + иногда добавляем директорию "всех записей"
@@ -429,16 +429,16 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                 if (RebuildView)
                 {
                     if (oneStatus_ == null)
-                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournalAndFilter, docType_.Description), InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournalAndFilter, docType_.Description), InfoEventArg.InfoEventType.info));
                     else
-                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournalAndFilterWithStatus, docType_.Description, oneStatus_.StatusName), InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournalAndFilterWithStatus, docType_.Description, oneStatus_.StatusName), InfoEventArg.InfoEventType.info));
                 }
                 else
                 {
                     if (oneStatus_ == null)
-                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournal, docType_.Description), InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournal, docType_.Description), InfoEventArg.InfoEventType.info));
                     else
-                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournalWithStatus, docType_.Description, oneStatus_.StatusName), InfoEventArg.InfoEventType.information));
+                        Rise_InfoEvent(new InfoEventArg(string.Format(Resource.RebuildJournalWithStatus, docType_.Description, oneStatus_.StatusName), InfoEventArg.InfoEventType.info));
                 }
             }
             else
@@ -475,7 +475,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
 
         private void menuJournalCreate(ref WP2_2EntryPoints menuItemTo, JournalDocument journal)
         {
-            Rise_InfoEvent(new InfoEventArg(string.Format(Resource.ProcessJournal, journal.Description), InfoEventArg.InfoEventType.information));
+            Rise_InfoEvent(new InfoEventArg(string.Format(Resource.ProcessJournal, journal.Description), InfoEventArg.InfoEventType.info));
             // The name "TSMI" plus the first journal row's alias is the key used to find this
             // entry on later builds.
             menuItemTo.Name = MenuItemJournalNameCreate(journal);
@@ -519,7 +519,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
 
             // Only the first journal row is used; the cast yields null if the localized row is not
             // a Journal.
-            menuItemText = (journal.JournalCollection[0].GetLocalized(language, true, true, true) as Journal).Name;
+            menuItemText = (journal.JournalCollection[0].GetLocalized(language, true, true, true) as BELLERIA.BLL.Objects.FDJournal.Journal).Name;
             return menuItemText;
         }
         /// <summary>
@@ -528,7 +528,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
         public string MenuItemJournalCommentCreate(JournalDocument journal, string language)
         {
             string menuItemComment = string.Empty;
-            menuItemComment = (journal.JournalCollection[0].GetLocalized(language, true, true, true) as Journal).TheComment;
+            menuItemComment = (journal.JournalCollection[0].GetLocalized(language, true, true, true) as BELLERIA.BLL.Objects.FDJournal.Journal).TheComment;
             return menuItemComment;
         }
 
@@ -554,7 +554,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                 if (objectType == null)
                     continue;
                 //Типы документов - не справочник
-                if (objectType.OBJECTTYPECollection[0].IsSingleInstance != enumBoolean.Да)
+                if (objectType.OBJECTTYPECollection[0].IsSingleInstance != BELLERIA.BLL.Objects.OBJECTTYPE.enumBoolean.True)
                     continue;
 
                 // Ищем пункт меню уже в справочнике

@@ -58,15 +58,15 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
 		/// below read it; with no row to edit, the language and layout path come from the parent
 		/// collection's document instead.
 		/// </summary>
-		public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.Objects.IDocumentControl documentControl, bool readOnly)
+		public override void Init(IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
 		{
             // Первый необходимый вызов
             if (rowToEdit == null)
             {
                 // Used when a new row is being created, so parentRowCollection must not be null
                 // here.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    LayoutHelper.LayoutTypeEnum.ltRow,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "ActionsAWPBEntryPoint",
                     string.Empty,
 					parentRowCollection.Document.Language,
@@ -75,8 +75,8 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(
-                    LayoutHelper.LayoutTypeEnum.ltRow,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(
+                    BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "ActionsAWPBEntryPoint",
                     string.Empty,
 					rowToEdit.Language,
@@ -271,7 +271,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             // Without a document control the field still edits the row, but the document is not
             // notified through SubScribe_Field.
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlSequence, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Sequence);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlSequence, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Sequence);
 			//
             // fieldControlName
             //
@@ -284,7 +284,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             this.fieldControlName.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             this.FieldControls.Add(((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Name.Name, this.fieldControlName);
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlName, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Name);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlName, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Name);
 			//
             // fieldControlCaption
             //
@@ -297,7 +297,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             this.fieldControlCaption.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             this.FieldControls.Add(((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Caption.Name, this.fieldControlCaption);
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlCaption, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Caption);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlCaption, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Caption);
 			//
             // fieldControlTheComment
             //
@@ -310,7 +310,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             this.fieldControlTheComment.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             this.FieldControls.Add(((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_TheComment.Name, this.fieldControlTheComment);
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlTheComment, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_TheComment);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlTheComment, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_TheComment);
 			//
             // fieldControlActionType
             //
@@ -323,7 +323,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             this.fieldControlActionType.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             this.FieldControls.Add(((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_ActionType.Name, this.fieldControlActionType);
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlActionType, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_ActionType);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlActionType, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_ActionType);
 			//
             // fieldControlCode
             //
@@ -336,7 +336,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             this.fieldControlCode.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             this.FieldControls.Add(((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Code.Name, this.fieldControlCode);
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlCode, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Code);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlCode, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_Code);
 			//
             // fieldControlMenuMission
             //
@@ -349,7 +349,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
             this.fieldControlMenuMission.OnSetError += new System.EventHandler(fieldControl_OnSetError);
             this.FieldControls.Add(((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_MenuMission.Name, this.fieldControlMenuMission);
             if (documentControl_ != null)
-            ((BELLERIA.GUI.Win.Objects.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlMenuMission, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_MenuMission);
+            ((BELLERIA.GUI.Win.IObjectUISubscriber)documentControl_).SubScribe_Field(Row, this.fieldControlMenuMission, ((BELLERIA.BLL.Objects.ActionsAWPBuilder.ActionsAWPBEntryPoint)Row).FIELD_MenuMission);
 		// The base init runs last so that FieldControls already holds all seven controls when it
 		// is called.
 		base.ControlCollectionInit(); 
@@ -418,7 +418,7 @@ namespace BELLERIA.GUI.Win.Objects.ActionsAWPBuilder
 			{
 				return;
 			}
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.PieceRowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 		/// <summary>
 		/// The base class places and removes field controls through this panel.

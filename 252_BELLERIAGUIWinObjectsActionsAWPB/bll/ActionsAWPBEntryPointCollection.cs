@@ -1,0 +1,293 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using BELLERIA.BLL.Document;
+using BELLERIA.BLL.Document.Events;
+using BELLERIA.BLL;
+using BELLERIA.Common;
+
+namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
+{
+  /// <summary>
+  /// The entry points of a menu description, or the sub-items of one entry point.
+  /// </summary>
+  public class ActionsAWPBEntryPointCollection : RowCollection, IRowCollection
+  {
+    #region Variables
+    /// <summary>
+    /// Guards against subscribing the collection to its document more than once.
+    /// </summary>
+    private bool registered = false;
+    #endregion
+
+    #region Constructors
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow) : base(name, (IDocument)document, parentRow)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, IRow parentTreeRow) : base(name, (IDocument)document, parentRow, parentTreeRow)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, IRow row, IRow parentRow) : base(name, row, parentRow)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, IRow row, IRow parentRow, IRow parentTreeRow) : base(name, row, parentRow, parentTreeRow)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, bool template) : base(name, (IDocument)document, parentRow, template)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, (IDocument)document, parentRow, parentTreeRow, template)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, IRow row, IRow parentRow, bool template) : base(name, row, parentRow, template)
+    {
+      initRowCollection();
+    }
+
+    public ActionsAWPBEntryPointCollection(string name, IRow row, IRow parentRow, IRow parentTreeRow, bool template) : base(name, row, parentRow, parentTreeRow, template)
+    {
+      initRowCollection();
+    }
+    #endregion
+
+    #region Init
+    private void initRowCollection()
+    {
+      registerRowCollection();
+    }
+
+    private void registerRowCollection()
+    {
+      if (registered)
+        return;
+
+      if (document is IObjectSubscriber)
+      {
+        ((IObjectSubscriber)document).SubScribe_RowCollection(this);
+      }
+
+      registered = true;
+    }
+    #endregion
+
+    #region SystemFunctions
+    public override int Version
+    {
+      get
+      {
+        return 1;
+      }
+    }
+
+    protected override string getTypeNameCaption()
+    {
+      return TypeName;
+    }
+
+    public override bool Remove(IRow row)
+    {
+      // Virtual collections and collections with no document or a read-only one refuse removal and
+      // report false.
+      if (virtual_)
+        return false;
+
+      if (document == null || document.ReadOnly)
+        return false;
+
+      return base.Remove(row);
+    }
+    #endregion
+
+    #region New rows
+    IRow IRowCollection.NewRow()
+    {
+      return NewRow();
+    }
+
+    IRow IRowCollection.NewRow(Guid rowID)
+    {
+      return NewRow(rowID);
+    }
+
+    public ActionsAWPBEntryPoint NewRow()
+    {
+      if (isTemplate_)
+        return null;
+
+      return NewRow(Guid.NewGuid());
+    }
+
+    /// <summary>
+    /// Returns null instead of throwing for templates, virtual collections, a missing document, or
+    /// a read-only document outside loading.
+    /// </summary>
+    public ActionsAWPBEntryPoint NewRow(Guid rowID)
+    {
+      if (isTemplate_)
+        return null;
+
+      if (virtual_)
+        return null;
+
+      if (document == null)
+        return null;
+
+      // During loading a read-only document still accepts rows, since loading fills it from
+      // storage.
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
+        return null;
+
+      bool riseEvents = true;
+      // Loading suppresses the before-new and new-row events, so rows read from storage cannot be
+      // cancelled by handlers.
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
+      {
+        riseEvents = false;
+      }
+
+      ActionsAWPBEntryPoint row = new ActionsAWPBEntryPoint(this, base.ParentRow, rowID);
+      if (riseEvents)
+      {
+        RowCancelArgs args = new RowCancelArgs(row);
+        base.Rise_OnBeforeNewRow(this, args);
+        // A cancelled row is reported as a warning with the handler's reason and disposed before
+        // it was ever added to the collection.
+        if (args.Cancel)
+        {
+          base.Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.warning));
+          row.Dispose();
+          return null;
+        }
+      }
+
+      // The row is marked new and added before the after-events fire, so handlers find it in the
+      // collection.
+      row.IsNew = true;
+      Add(row);
+
+      if (riseEvents)
+      {
+        base.Rise_OnNewRow(this, new RowArgs(row));
+        row.Rise_OnNewRow(row, new RowArgs(row));
+      }
+
+      return row;
+    }
+
+    public override IRow getTemplateRow
+    {
+      get
+      {
+        // A fresh detached row on each read; it is never added to the collection.
+        ActionsAWPBEntryPoint row = new ActionsAWPBEntryPoint(this, base.ParentRow, base.ParentTreeRow);
+        return row;
+      }
+    }
+    #endregion
+
+    #region Rows accessors
+    public ActionsAWPBEntryPoint this[Guid id]
+    {
+      get
+      {
+        if (isTemplate_)
+          return null;
+
+        return (ActionsAWPBEntryPoint)base[id];
+      }
+    }
+
+    public ActionsAWPBEntryPoint this[Guid id, bool unfiltered]
+    {
+      get
+      {
+        if (isTemplate_)
+          return null;
+
+        return (ActionsAWPBEntryPoint)base[id, unfiltered];
+      }
+    }
+
+    public ActionsAWPBEntryPoint this[int index]
+    {
+      get
+      {
+        if (isTemplate_)
+          return null;
+
+        return (ActionsAWPBEntryPoint)base[index];
+      }
+    }
+
+    public ActionsAWPBEntryPoint this[int index, bool unfiltered]
+    {
+      get
+      {
+        if (isTemplate_)
+          return null;
+
+        return (ActionsAWPBEntryPoint)base[index, unfiltered];
+      }
+    }
+
+    public ActionsAWPBEntryPoint this[string key]
+    {
+      get
+      {
+        if (isTemplate_)
+          return null;
+
+        return (ActionsAWPBEntryPoint)base[key];
+      }
+    }
+    #endregion
+
+    #region Service routine
+    public override bool AllowMultiRows
+    {
+      get
+      {
+        return true;
+      }
+    }
+
+    public override bool AllowChildRows
+    {
+      get
+      {
+        return false;
+      }
+    }
+
+    protected override bool FreeRowResources(IRow row)
+    {
+      return true;
+    }
+
+    /// <summary>
+    /// Each read wraps the current rows; the cast throws if the collection holds any row not of
+    /// type ActionsAWPBEntryPoint.
+    /// </summary>
+    public IQueryable<ActionsAWPBEntryPoint> RowsQueryable
+    {
+      get
+      {
+        IEnumerable<ActionsAWPBEntryPoint> rows = base.Rows.Cast<ActionsAWPBEntryPoint>();
+        return rows == null ? null : rows.AsQueryable();
+      }
+    }
+    #endregion
+  }
+}
