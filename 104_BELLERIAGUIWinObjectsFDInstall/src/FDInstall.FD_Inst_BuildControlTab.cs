@@ -7,24 +7,17 @@ using System.Threading;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDInstall;
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
 
 using BELLERIA.GUI;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.Resources;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.FieldControlRow;
-using BELLERIA.GUI.Win.FieldControlEnum;
-using BELLERIA.GUI.Common.LocalizeTools;
 
 namespace BELLERIA.GUI.Win.Objects.FDInstall
 {
 	/// <summary>
 	/// Обертка для табличной части "FD_Inst_Build"
 	/// </summary>
-	public class FD_Inst_BuildControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+	public class FD_Inst_BuildControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
 		#region Declaration
 		private FD_Inst_BuildControlOnTab FD_Inst_BuildControl; 
@@ -160,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 				FD_Inst_BuildRowControl_onTab.Visible = true;
 				loaded_ = true;
 				this.Refresh();
-				if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollControl, this));
+				if (this.Focused) base.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 		private void InitFDControls()
@@ -178,7 +171,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 
 			FD_Inst_BuildControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FD_Inst_BuildControlTab));
 			FD_Inst_BuildControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
-			((BELLERIA.GUI.IActiveItem)(FD_Inst_BuildControl)).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((BELLERIA.GUI.Win.IActiveItem)(FD_Inst_BuildControl)).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			FD_Inst_BuildControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(FD_Inst_BuildControl_OnExternalStartAdd);
 			FD_Inst_BuildControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(FD_Inst_BuildControl_OnExternalStartEdit);
 			FD_Inst_BuildControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(FD_Inst_BuildControl_OnExternalStartView);
@@ -210,7 +203,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 			FD_Inst_BuildRowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FD_Inst_BuildControlTab));
 			FD_Inst_BuildRowControl_onTab.ParentRowCollectionControl = this;
 			FD_Inst_BuildRowControl_onTab.Init(guiManager_, row, rowCollection_, documentControl_, readOnly_);
-			((BELLERIA.GUI.IActiveItem)(FD_Inst_BuildRowControl_onTab)).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((BELLERIA.GUI.Win.IActiveItem)(FD_Inst_BuildRowControl_onTab)).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			FD_Inst_BuildRowControl_onTab.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(this.FD_Inst_BuildRowControl_onTab_OnLanguageChanged);
 			FD_Inst_BuildRowControl_onTab.OnClose += new System.EventHandler(this.FD_Inst_BuildRowControl_onTab_OnClose);
 			FD_Inst_BuildRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.FD_Inst_BuildRowControl_onTab_OnAfterSave);
@@ -232,7 +225,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 			FD_Inst_Build_SecControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FD_Inst_Build_SecControlTab));
 			FD_Inst_Build_SecControl_onTab.TypeName = "FD_Inst_Build_Sec";
 			FD_Inst_Build_SecControl_onTab.Init(guiManager_, ((BELLERIA.BLL.Objects.FDInstall.FD_Inst_Build)row).FD_Inst_Build_SecCollection, documentControl_, readOnly_, immediatelySave_);
-			((BELLERIA.GUI.IActiveItem)(FD_Inst_Build_SecControl_onTab)).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+			((BELLERIA.GUI.Win.IActiveItem)(FD_Inst_Build_SecControl_onTab)).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
 			// A new synthetic row is judged by its localized form for the empty key: the sections
 			// tab opens only once that form is no longer new. Sections hang off a saved parent, so
 			// an unsaved record keeps the tab disabled.
@@ -267,7 +260,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 
 
 		private bool is_new = false, is_edit = false;
-		private BELLERIA.GUI.Win.Common.GUIRowCollectionAccess currentAllows = null;
+		private BELLERIA.GUI.Win.GUIRowCollectionAccess currentAllows = null;
 
 		private bool checkAllows()
 		{
@@ -303,7 +296,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 		#endregion
 
 		#region Localize
-		BELLERIA.GUI.Common.LocalizeTools.LocalizeParameters localizeParameters_in = null;
+		BELLERIA.GUI.Win.LocalizeParameters localizeParameters_in = null;
 		protected override void doLocalize(LocalizeParameters localizeParameters)
 		{
 			// Parameters are kept so that a request made before the controls exist can be applied

@@ -281,17 +281,17 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
     {
         switch (e.ActionType)
         {
-            case ActiveItemArgument.ActiveItemType.Document:
+            case ActiveItemArgument.ActiveItemType.IDocumentControl:
                 this.SetDocumentControl();
                 break;
-            case ActiveItemArgument.ActiveItemType.RowCollection:
+            case ActiveItemArgument.ActiveItemType.IRowCollectionControl:
                 // DoEvents lets the toolbar paint the newly added action buttons before control
                 // returns to the grid.
                 IRowCollectionControl irc = (IRowCollectionControl)e.ActionObject;
                 this.SetRowCollection(irc);
                 System.Windows.Forms.Application.DoEvents();
                 break;
-            case ActiveItemArgument.ActiveItemType.Row:
+            case ActiveItemArgument.ActiveItemType.IRowControl:
                 IRowControl ir = (IRowControl)e.ActionObject;
                 this.SetRow(ir);
                 System.Windows.Forms.Application.DoEvents();
@@ -887,7 +887,7 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
         }
         // Child controls are localised on every call, even when the interface text of this control
         // is left unchanged.
-        documentStatusControlFDInstall.Localize(localizeParameters);
+        ((IControlLocalizable)documentStatusControlFDInstall).Localize(localizeParameters);
         documentControlMain.Localize(localizeParameters);
 
         control_FD_Inst_Build.Localize(localizeParameters);

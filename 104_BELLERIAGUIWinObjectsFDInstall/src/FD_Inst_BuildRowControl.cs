@@ -7,11 +7,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using BELLERIA.Common;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -75,7 +73,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
             {
                 // Row may still be null here, since Init has not run yet. doLocalize checks for
                 // that before setting SummaryTemplate.
-                Localize(new LocalizeParameters(Application.CurrentCulture, isStructure: false, isControls: true, isSystem: false));
+                Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false));
             }
         }
         #endregion
@@ -92,13 +90,13 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
             // throws.
             if (rowToEdit is null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Build", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Build", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {            
                 // For an existing row, the row's own language and session layout path decide which
                 // layout file is used.
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Build", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Build", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             // The base call is last so it sees the layout helper built above.
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -382,7 +380,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
         {
             if (this.DesignMode)
                 return;
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion

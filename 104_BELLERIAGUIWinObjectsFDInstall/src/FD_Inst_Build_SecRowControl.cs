@@ -77,10 +77,10 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall {
 		// A new row has no language or manager of its own, so the layout is taken from the parent
 		// collection's document instead; parentRowCollection must then be non-null.
 		if( rowToEdit == null ) {
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "FD_Inst_Build_Sec", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Build_Sec", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 		}
 		else {
-			layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Control, "FD_Inst_Build_Sec", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+			layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Build_Sec", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 		}
 		// The layout helper must exist before base.Init runs, because the property file name
 		// getters read layoutHelper_ and would fail on null.
@@ -289,7 +289,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall {
 			// The designer raises Enter too; selection is reported only at run time.
 			if (DesignMode) return;
 			// Entering the panel reports this row control as the active item to listeners.
-			Rise_OnItemSelect( new BELLERIA.GUI.GUIEvents.ActiveItemArgument( ActiveItemArgument.ActiveItemType.rowControl, this ) );
+			Rise_OnItemSelect( new BELLERIA.GUI.GUIEvents.ActiveItemArgument( ActiveItemArgument.ActiveItemType.IRowControl, this ) );
 		}
 
 		/// <summary>

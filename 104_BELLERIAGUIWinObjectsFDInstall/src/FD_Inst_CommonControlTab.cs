@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Common.ObjectRights;
 
@@ -13,7 +14,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
   /// <summary>
   /// Row collection control that shows the common list and edits a single row on a tab.
   /// </summary>
-  public partial class FD_Inst_CommonControlTab : BELLERIA.GUI.Win.RowCollection.RowCollectionControlBase
+  public partial class FD_Inst_CommonControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
   {
     /// <summary>
     /// Handler for Delegate. 
@@ -152,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
         // A selection event is raised only when this control has focus, so a background load does
         // not take over the active item.
         if (this.Focused)
-          this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.GridShow, this));
+          this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
 
@@ -171,7 +172,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
         manager_.SessionInfo.PathLayouts + "\\FDInstall.FD_Inst_CommonTabControl_" + documentControl_.Mode + "_.xml";
       FD_Inst_CommonControl.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FD_Inst_CommonControlTab));
       FD_Inst_CommonControl.Init(guiManager_, rowCollection_, documentControl_, readOnly_, true);
-      ((BELLERIA.GUI.Win.Interfaces.IActiveItem)FD_Inst_CommonControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+      ((BELLERIA.GUI.Win.IActiveItem)FD_Inst_CommonControl).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
       FD_Inst_CommonControl.OnExternalStartAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(FD_Inst_CommonControl_OnExternalStartAdd);
       FD_Inst_CommonControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(FD_Inst_CommonControl_OnExternalStartEdit);
       FD_Inst_CommonControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(FD_Inst_CommonControl_OnExternalStartView);
@@ -197,7 +198,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
       FD_Inst_CommonRowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FD_Inst_CommonControlTab));
       FD_Inst_CommonRowControl_onTab.ParentRowCollectionControl = this;
       FD_Inst_CommonRowControl_onTab.Init(guiManager_, row, rowCollection_, documentControl_, readOnly_);
-      ((BELLERIA.GUI.Win.Interfaces.IActiveItem)FD_Inst_CommonRowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
+      ((BELLERIA.GUI.Win.IActiveItem)FD_Inst_CommonRowControl_onTab).OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(Piece_OnItemSelect);
       FD_Inst_CommonRowControl_onTab.OnLanguageChanged += new LanguageChanged(this.FD_Inst_CommonRowControl_onTab_OnLanguageChanged);
       FD_Inst_CommonRowControl_onTab.OnClose += new System.EventHandler(this.FD_Inst_CommonRowControl_onTab_OnClose);
       FD_Inst_CommonRowControl_onTab.OnAfterSave += new RowEventHandler(this.FD_Inst_CommonRowControl_onTab_OnAfterSave);

@@ -4,7 +4,6 @@ using System.Collections;
 using System.Windows.Forms;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDInstall;
-using BELLERIA.GUI.Win.Document;
 using BELLERIA.GUI.Win.Fields;
 
 using BELLERIA.Common;
@@ -131,9 +130,9 @@ public FieldControlInt fieldControlSEQ;
 			// then come from the document of the parent collection, because there is no row to
 			// read them from. In that case parentRowCollection must not be null.
 			if (rowToEdit == null)
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LT_DOCUMENT, "FD_Inst_Sec_Files", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Sec_Files", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
 			else
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LT_DOCUMENT, "FD_Inst_Sec_Files", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FD_Inst_Sec_Files", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
 			#endregion
 
@@ -561,7 +560,7 @@ public FieldControlInt fieldControlSEQ;
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if(DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.AIT_ROWCONTROL, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		#endregion

@@ -4,20 +4,12 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
 
-using BELLERIA.BLL.FieldString;
-using BELLERIA.BLL.FieldInt;
-using BELLERIA.Common.IconManager;
-using BELLERIA.Common.ExecutionResult;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common.ObjectRights;
-using BELLERIA.GUI.Win.Common.MessageBox;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.BLL.Objects.FDInstall;
 using BELLERIA.BLL.Common.Utils;
 using System.Resources;
-using BELLERIA.GUI.Win.Interfaces;
 using BELLERIA.GUI.Win.Common;
 
 namespace BELLERIA.GUI.Win.Objects.FDInstall
@@ -186,7 +178,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 				loaded_ = true;
 
 				Refresh();
-				if ( Focused ) Rise_OnItemSelect ( new ActiveItemArgument ( ActiveItemArgument.ActiveItemType.Object, this ) );
+				if ( Focused ) Rise_OnItemSelect ( new ActiveItemArgument ( ActiveItemArgument.ActiveItemType.IRowCollectionControl, this ) );
 			}
 		}
 		#endregion

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Specialized;
-using BELLERIA.GUI.Win.Common.LayoutHelper;
 using BELLERIA.Resources;
 namespace BELLERIA.GUI.Win.Objects.FDInstall
 {
@@ -24,7 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
         /// <summary>
         /// Получить контрол документа в соответствии с указанным режимом
         /// </summary>
-        public BELLERIA.GUI.Win.DocumentControlBase.IDocumentControl GetDocumentControl(string Mode)
+        public BELLERIA.GUI.Win.IDocumentControl GetDocumentControl(string Mode)
         {
             // ModeList is always a new empty collection, so this check always passes and the tab
             // control is always returned; the null below is never reached.
@@ -35,7 +34,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
         /// <summary>
         /// Получить контрол документа по умолчанию
         /// </summary>
-        public BELLERIA.GUI.Win.DocumentControlBase.IDocumentControl GetDefaultDocumentControl()
+        public BELLERIA.GUI.Win.IDocumentControl GetDefaultDocumentControl()
         {
             return new FDInstallObjectControlTab(this);
         }

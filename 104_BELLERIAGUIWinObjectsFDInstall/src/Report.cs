@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BELLERIA.BLL.Common.Utils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.FDInstall;
+using Document = BELLERIA.BLL.Objects.FDInstall.Document;
 
 namespace BELLERIA.GUI.Win.Objects.FDInstall
 {

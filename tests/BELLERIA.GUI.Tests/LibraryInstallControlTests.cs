@@ -3,6 +3,7 @@ using System.Linq;
 using Npgsql;
 using Xunit;
 using FDLIBs = BELLERIA.BLL.Objects.FDLIBs;
+using FDInstall = BELLERIA.BLL.Objects.FDInstall;
 
 namespace BELLERIA.GUI.Tests
 {
@@ -58,6 +59,41 @@ namespace BELLERIA.GUI.Tests
 
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDLIBs.FDLIBsObjectControlTab", opened);
             Assert.Equal(className, reopened);
+        }
+
+        [Fact]
+        public void InstallDocumentOpensInItsControlTakesAnEditAndReopensWithIt()
+        {
+            Guid id = Seeded("FDInstall");
+            string dir = "ZalveVel" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            string opened = null, reopened = null;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var control = ((ZalveVel.MainMDI)main).ShowDocument(id, "FDInstall", null, false, true);
+                    opened = control?.GetType().FullName;
+                    var document = (FDInstall.Document)control.Document;
+                    var build = document.FD_Inst_BuildCollection.Rows.Cast<FDInstall.FD_Inst_Build>().Single();
+                    build.InstallDir = dir;
+                    Assert.True(build.Save(), document.LastError?.Message);
+                    Assert.True(document.Manager.DocumentSave(document), document.LastError?.Message);
+                    ((System.Windows.Forms.Control)control).FindForm()?.Close();
+                    return true;
+                },
+                main =>
+                {
+                    var control = ((ZalveVel.MainMDI)main).ShowDocument(id, "FDInstall", null, false, true);
+                    var document = (FDInstall.Document)control.Document;
+                    reopened = document.FD_Inst_BuildCollection.Rows.Cast<FDInstall.FD_Inst_Build>().Single().InstallDir;
+                    main.Close();
+                    return true;
+                });
+
+            Assert.Equal("BELLERIA.GUI.Win.Objects.FDInstall.FDInstallObjectControlTab", opened);
+            Assert.Equal(dir, reopened);
         }
     }
 }
