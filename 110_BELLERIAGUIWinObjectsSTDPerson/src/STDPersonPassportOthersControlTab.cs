@@ -14,7 +14,7 @@ using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.STDPerson
 {
 	/// <summary>
-	/// Person-children panel that stacks a row list and a hidden tab holding an inline row editor
+	/// Passport-others panel that stacks a row list and a hidden tab holding an inline row editor
 	/// in the same docked area. Exactly one of the two is shown at a time: the list by default, the
 	/// editor while a row is being added, edited or viewed.
 	/// </summary>
