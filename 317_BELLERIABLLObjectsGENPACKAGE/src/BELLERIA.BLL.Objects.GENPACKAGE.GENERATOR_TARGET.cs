@@ -4,7 +4,6 @@ using System.Linq;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 
@@ -138,16 +137,16 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-            // In manual processing mode a read-only document still accepts new rows, so bulk loads
+            // While loading, a read-only document still accepts new rows, so bulk loads
             // are not blocked.
-            if ((document.DocumentStateMode != DocumentStateModeResult.dsmManualProcessing) && Document.ReadOnly)
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
             {
                 return null;
             }
 
             bool withEvents = true;
-            // Manual processing suppresses both the cancelable before-event and the after-events.
-            if (document.DocumentStateMode == DocumentStateModeResult.dsmManualProcessing)
+            // Loading suppresses both the cancelable before-event and the after-events.
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 withEvents = false;
             }
@@ -162,7 +161,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
                 // row is disposed so nothing leaks. The caller gets null.
                 if(args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     return null;
                 }

@@ -199,7 +199,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Data;
+            rowDataType_ = RowDataType.Row;
             current_caption_ = SystemUtils.StringFromBase64String("0KDRg9GH0L3QvtC5INC60L7QtA==");
             // The row template is fetched only for real rows that belong to a document.
             if (document_ != null && !isTemplate_) rowtemplate = Document.GetRowTemplate("GENMANUALCODE");

@@ -125,7 +125,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
         }
 
         /// <summary>
-        /// Returns null, not an exception, when a row cannot be created. Manual processing ignores
+        /// Returns null, not an exception, when a row cannot be created. Loading ignores
         /// read-only and raises no events.
         /// </summary>
         public GENMANUALCODE NewRow(Guid rowID)
@@ -133,13 +133,13 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-            if ((document.DocumentStateMode != DocumentStateModeResult.dsmManualProcessing) && Document.ReadOnly)
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && Document.ReadOnly)
             {
                 return null;
             }
 
             bool withEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.dsmManualProcessing)
+            if (document.DocumentStateMode == DocumentStateModeResult.loading)
             {
                 withEvents = false;
             }
@@ -153,7 +153,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
                 // On veto the reason is reported as an error and the unadded row is disposed.
                 if(args.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Error));
+                    Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose();
                     return null;
                 }

@@ -8,7 +8,6 @@ using BELLERIA.BLL.Objects.GENPACKAGE.Resources;
 using BELLERIA.Common;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Fields;
 
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using SystemUtils = BELLERIA.Common.SystemUtils;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using Exceptions = BELLERIA.EX;
 using System.Resources;
 using System.Globalization;
 

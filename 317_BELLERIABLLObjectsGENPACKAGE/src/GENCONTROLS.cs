@@ -249,7 +249,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
       /// </summary>
       private void initRow(IRowCollection parent, IRow parentRow)
       {
-         rowDataType_ = RowDataType.DocumentData;
+         rowDataType_ = RowDataType.Row;
          current_caption_ = SystemUtils.StringFromBase64String("0JrQvtC90YLRgNC+0LvRjNC90YvQtSDRjdC70LXQvNC10L3RgtGL");
          // Template rows never fetch a template themselves, so a template row cannot depend on
          // another template.

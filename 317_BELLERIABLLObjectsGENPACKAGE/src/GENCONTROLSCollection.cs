@@ -135,7 +135,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 
       /// <summary>
       /// Returns null rather than throwing when the collection is a template or virtual, when it
-      /// has no document, or when the document is read-only outside journal mode.
+      /// has no document, or when the document is read-only outside loading.
       /// </summary>
       public  GENCONTROLS NewRow(Guid rowID)
       {
@@ -146,17 +146,17 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
          if (document == null)
             return null;
 
-         // Journal mode bypasses the read-only check, so rows can be created in a read-only
-         // document while it is in journal mode.
-         if (document.DocumentStateMode != DocumentStateModeResult.DocumentStateModeJournal && Document.ReadOnly)
+         // Loading bypasses the read-only check, so rows can be created in a read-only
+         // document while it is loading.
+         if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
          {
             return null;
          }
 
-         // In journal mode no before or after events are raised, so subscribers cannot cancel or
+         // While loading no before or after events are raised, so subscribers cannot cancel or
          // observe creation there.
          bool Event_Rise = true;
-         if (document.DocumentStateMode == DocumentStateModeResult.DocumentStateModeJournal)
+         if (document.DocumentStateMode == DocumentStateModeResult.loading)
          {
             Event_Rise = false;
          }
@@ -171,7 +171,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
             Rise_OnBeforeNewRow(this, ee);
             if (ee.Cancel)
             {
-               Rise_OnInformation(this, new InfoEventArg(ee.Reason, InfoEventArg.InfoEventType.ieTextError));
+               Rise_OnInformation(this, new InfoEventArg(ee.Reason, InfoEventArg.InfoEventType.error));
                row.Dispose();
                row = null;
                return null;
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
          // The row is added before the after-events fire, so handlers find it in the collection.
          Add(row);
 
-         if (!(document.DocumentStateMode == DocumentStateModeResult.DocumentStateModeJournal))
+         if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
          {
          }
          if (Event_Rise)

@@ -63,10 +63,10 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
          columns.Add(column);
 
          // Int fields are declared as Int64 columns for the view.
-         column = new FDJournalParameterColumn("VersionMajor", res.GetString("VersionMajor", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(FieldInt));
+         column = new FDJournalParameterColumn("VersionMajor", res.GetString("VersionMajor", culture), ColumnSortType.Asc, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(FieldInt));
          columns.Add(column);
 
-         column = new FDJournalParameterColumn("VersionMinor", res.GetString("VersionMinor", culture), ColumnSortType.Ascending, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(FieldInt));
+         column = new FDJournalParameterColumn("VersionMinor", res.GetString("VersionMinor", culture), ColumnSortType.Asc, culture != null ? culture.Name : null, false, true, System.Data.DbType.Int64, typeof(FieldInt));
          columns.Add(column);
 
 

@@ -1,7 +1,7 @@
 using System;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
+using enumDevelopmentBase = BELLERIA.BLL.Objects.FDCodeSample.enumDevelopmentBase;
 
 namespace BELLERIA.BLL.Objects.GENPACKAGE
 {
@@ -328,11 +328,11 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 			// Otherwise the collection properties and PieceByKey return null.
 			if (parent != null && !isTemplate_)
 			{
-				GENREFERENCECollection_ = new GENREFERENCECollection(GENREFERENCEKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+				GENREFERENCECollection_ = new GENREFERENCECollection(GENREFERENCEKey, (BELLERIA.BLL.Objects.GENPACKAGE.Document)parent.Document, this);
 				base.PieceCollectionAdd(GENREFERENCEKey, GENREFERENCECollection_);
-				GENCONTROLSCollection_ = new GENCONTROLSCollection(GENCONTROLSKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+				GENCONTROLSCollection_ = new GENCONTROLSCollection(GENCONTROLSKey, (BELLERIA.BLL.Objects.GENPACKAGE.Document)parent.Document, this);
 				base.PieceCollectionAdd(GENCONTROLSKey, GENCONTROLSCollection_);
-				GENMANUALCODECollection_ = new GENMANUALCODECollection(GENMANUALCODEKey, (BELLERIA.BLL.Document.Document)parent.Document, this);
+				GENMANUALCODECollection_ = new GENMANUALCODECollection(GENMANUALCODEKey, (BELLERIA.BLL.Objects.GENPACKAGE.Document)parent.Document, this);
 				base.PieceCollectionAdd(GENMANUALCODEKey, GENMANUALCODECollection_);
 			}
 			// ParentTreeRowID holds Guid.Empty when there is no tree parent, rather than staying

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Common;
 using System.Resources;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Objects.GENPACKAGE.Resources;
 
 namespace BELLERIA.BLL.Objects.GENPACKAGE

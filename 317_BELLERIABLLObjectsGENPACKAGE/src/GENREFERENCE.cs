@@ -68,7 +68,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					"VersionMajor",
 					rm.GetString("VersionMajor", culture),
-					ColumnSortType.Descending,
+					ColumnSortType.Desc,
 					culture == null ? null : culture.Name,
 					false,
 					true,
@@ -79,7 +79,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 			column = new BELLERIA.BLL.Common.FDJournalParameterColumn(
 					"VersionMinor",
 					rm.GetString("VersionMinor", culture),
-					ColumnSortType.Descending,
+					ColumnSortType.Desc,
 					culture == null ? null : culture.Name,
 					false,
 					true,
@@ -287,7 +287,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 		/// </summary>
 		private void initRow(BELLERIA.BLL.Document.IRowCollection parent, BELLERIA.BLL.Document.IRow parentRow)
 		{
-			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Original;
+			rowDataType_ = BELLERIA.BLL.Document.RowDataType.Row;
 			// The caption comes from a Base64 string decoded at run time.
 			current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JHQuNCx0LvQuNC+0YLQtdC60Lg=");
 			if (this.document_!=null && !this.isTemplate_) rowtemplate = Document.GetRowTemplate("GENREFERENCE");
@@ -660,13 +660,13 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 			if (isTemplate_) return null;
 			if (virtual_) return null;
 			if (document == null) return null;
-			// In silent run, the read-only check is skipped, so rows can be added to a read-only
+			// While loading, the read-only check is skipped, so rows can be added to a read-only
 			// document.
-			if (document.DocumentStateMode!=DocumentStateModeResult.SILENT_RUN)
+			if (document.DocumentStateMode!=DocumentStateModeResult.loading)
 				if (Document.ReadOnly) return null;
 			bool raise_events = true;
-			// Silent run also suppresses the before-new and new-row events.
-			if (document.DocumentStateMode==DocumentStateModeResult.SILENT_RUN)
+			// Loading also suppresses the before-new and new-row events.
+			if (document.DocumentStateMode==DocumentStateModeResult.loading)
 			{
 				raise_events = false;
 			}
@@ -682,7 +682,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 				// null.
 				if (e.Cancel)
 				{
-					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.FAILED));
+					Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(e.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.error));
 					lv_row.Dispose();
 					lv_row = null;
 					return null;
@@ -692,7 +692,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 			lv_row.IsNew = true;
 
 			Add(lv_row);
-			if (!(document.DocumentStateMode == DocumentStateModeResult.SILENT_RUN))
+			if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
 			{
 			}
 			// The collection's event fires before the row's own event, and both fire only after
