@@ -9,10 +9,10 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
   using System.Threading;
   using BELLERIA.BLL;
   using BELLERIA.BLL.Document;
-  using BELLERIA.GUI.Win.Common.LayoutHelper;
+  using BELLERIA.BLL.Common;
   using BELLERIA.GUI.Win.Common;
   using BELLERIA.GUI.GUIEvents;
-  using BELLERIA.GUI.Interfaces;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
   using System.Diagnostics;
 
   public class GENCONTROLSControlTab : RowCollectionControlBase
@@ -158,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
         GENCONTROLSRowControl_onTab.Visible = true;
         loaded_ = true;
         this.Refresh();
-        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.DocumentPart, this));
+        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
     #region init controls

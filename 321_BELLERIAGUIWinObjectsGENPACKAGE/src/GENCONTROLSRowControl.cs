@@ -13,9 +13,7 @@ using BELLERIA.BLL.Objects.GENPACKAGE;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.Controls;
 using BELLERIA.Resources;
-using BELLERIA.GUI.Win.Common.MessageBox;
 
 
 using BELLERIA.GUI.Win.Fields;
@@ -69,9 +67,9 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
             {
                 // With no row to edit, language and layout path come from the parent collection's
                 // document, so parentRowCollection must be non-null in that case.
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.row, "GENCONTROLS", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GENCONTROLS", "", parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
-            else layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.row, "GENCONTROLS", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+            else layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GENCONTROLS", "", rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             // The layout helper is built before base.Init runs, because the base may read the
             // properties file names, which depend on it.
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -282,7 +280,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
             if (DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, (object)this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, (object)this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain

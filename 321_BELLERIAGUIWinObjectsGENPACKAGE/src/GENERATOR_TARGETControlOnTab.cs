@@ -3,9 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
 
+using BELLERIA.BLL.Common;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.BLL.Document;
 
 using BELLERIA.BLL.Objects.GENPACKAGE;
@@ -131,7 +133,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
         this.Refresh();
         // If the tab already has focus when loading ends, the host is told now, since the earlier
         // focus event came before the grid could report selections.
-        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.GotFocus, this));
+        if (Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
       }
     }
     /// <summary>
@@ -143,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       typeName_ = "GENERATOR_TARGET";
       // The layout file depends on the document mode, the language code and the layouts path, so a
       // change to any of them picks a different settings file.
-      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollectionControl, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
+      layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode, manager_.LanguageSystemCode, manager_.SessionInfo.PathLayouts);
       SettingsFile = layoutHelper_.FileName;
       rowCollectionControlGENERATOR_TARGET.ExternalRowEditor = ExternalRowEditor;
       rowCollectionControlGENERATOR_TARGET.SettingsFile = layoutHelper_.FileName;

@@ -7,6 +7,7 @@ using BELLERIA.BLL.Objects.GENPACKAGE;
 using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 {
@@ -176,7 +177,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
                 this.Refresh();
                 // The selection event is raised only if this control has focus, so a background
                 // load does not take the active item away from another control.
-                if (Focused) Rise_OnItemSelect(new ActiveItemArgument (ActiveItemArgument.ActiveItemType.Control, this));
+                if (Focused) Rise_OnItemSelect(new ActiveItemArgument (ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         private void InitFDControls()

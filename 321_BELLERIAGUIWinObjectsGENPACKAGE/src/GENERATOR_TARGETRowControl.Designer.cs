@@ -6,6 +6,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE {
     using BELLERIA.BLL.Document;
     using BELLERIA.BLL.Fields;
     using BELLERIA.BLL;
+    using BELLERIA.BLL.Common;
     using BELLERIA.Resources;
     using BELLERIA.Common;
     using BELLERIA.GUI.Win.Common;
@@ -46,9 +47,9 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE {
 
         public override void Init(IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly) {
             if (rowToEdit == null) {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Normal, "GENERATOR_TARGET", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GENERATOR_TARGET", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             } else {
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Normal, "GENERATOR_TARGET", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "GENERATOR_TARGET", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }	
@@ -282,7 +283,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE {
 
         private void panelMain_Enter(object sender, EventArgs e) {
             if (DesignMode) return;
-            Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+            Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         
         protected override System.Windows.Forms.Panel PanelMain {

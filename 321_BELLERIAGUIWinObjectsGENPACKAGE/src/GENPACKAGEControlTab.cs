@@ -5,9 +5,9 @@ using System.ComponentModel;
 
 using BELLERIA.Common;
 using BELLERIA.Resources;
-using BELLERIA.Interfaces;
 using BELLERIA.GUI;
 using BELLERIA.GUI.GUIEvents;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
@@ -136,7 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 				loaded_ = true;
 				this.Refresh();
 				if(this.Focused)
-					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.TabPage, this));
+					Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

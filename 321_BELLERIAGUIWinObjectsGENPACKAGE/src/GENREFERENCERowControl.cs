@@ -7,9 +7,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Resources;
-using BELLERIA.GUI.Win.RowCollection;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using BELLERIA.GUI.Win.Objects;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.GENPACKAGE;
@@ -21,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 	/// Row editor for one GENREFERENCE entry: four field controls (Name, RefClassID, VersionMajor,
 	/// VersionMinor) inside one docked panel, which PanelMain returns to the base class.
 	/// </summary>
-	public class GENREFERENCERowControl: BELLERIA.GUI.Win.RowCollectionControlBase.PieceRowControlBase, IRowControl
+	public class GENREFERENCERowControl: PieceRowControlBase, IRowControl
 	{
 		/// <summary>
 		/// Parameterless constructor for the designer; with a null manager the constructor below
@@ -61,11 +59,11 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
             // document instead, so parentRowCollection must be non-null in that case.
             if (rowToEdit==null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltRow, "GENREFERENCE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "GENREFERENCE", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.ltRow, "GENREFERENCE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "GENREFERENCE", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             
             // The layout helper must exist before base.Init runs, because propertiesFileName and
@@ -275,7 +273,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 			if (DesignMode == true) return;
 
 			// Entering the panel reports this row as the active item.
-			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.aitRow,this));
+			Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
 		}
 
 		protected override System.Windows.Forms.Panel PanelMain

@@ -3,7 +3,6 @@ using System;
 using System.Reflection;
 using System.Collections.Specialized;
 using BELLERIA.GUI.Win.Fields;
-using BELLERIA.GUI.Win.RowCollection;
 
 namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 {
