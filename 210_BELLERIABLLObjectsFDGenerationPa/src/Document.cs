@@ -5,7 +5,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 
 using System.Data;
 using System.Globalization;

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack
 {

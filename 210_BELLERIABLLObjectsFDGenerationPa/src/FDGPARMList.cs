@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack
 {
@@ -202,7 +201,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
         void initRow(IRowCollection parent,IRow parentRow)
         {
-            rowDataType_=RowDataType.DataRow;
+            rowDataType_=RowDataType.Collection;
             // Like the caption, the field captions below are stored as Base64 and decoded at run
             // time.
             current_caption_=SystemUtils.StringFromBase64String("0KHQv9C40YHQvtC6INCQ0KDQnA==");
@@ -255,11 +254,11 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             subgroup=rootgroup.AddFilterGroup(FDFilterGroup_operand.AND,1,string.Empty,
             "4727a34ceb0f40309da9e7775796992a");
             subgroup.
-            AddFilter("DocumentID",FDFilter_operand.IN,null).
-            AddFilterValuesList("FDGenPackWP","WPRef","DocumentID",FDFilter_operand.EQ,DocumentID);
+            AddFilter("DocumentID",FDFilter_operand.in_block,null).
+            AddFilterValuesList("FDGenPackWP","WPRef","DocumentID",FDFilter_operand.equal,DocumentID);
             subgroup.
-            AddFilter("DocumentID",FDFilter_operand.NOT_IN,null).
-            AddFilterValuesList("FDGPARMList","WPRef","ParentRowID",FDFilter_operand.EQ,((FDGenInstallers)ParentRow).ID);
+            AddFilter("DocumentID",FDFilter_operand.not_in_block,null).
+            AddFilterValuesList("FDGPARMList","WPRef","ParentRowID",FDFilter_operand.equal,((FDGenInstallers)ParentRow).ID);
         }
 
         public override bool Save(Boolean recursive)

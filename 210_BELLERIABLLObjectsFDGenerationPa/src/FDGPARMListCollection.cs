@@ -4,11 +4,9 @@ using System.Linq;
 using System.Collections.Generic;
 
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
-using BELLERIA.BLL.FieldString;
 
 using BELLERIA.Common;
 using _doc = BELLERIA.BLL.Objects.FDGenerationPack;
@@ -257,13 +255,13 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
 			// Outside the Current state mode a read-only document refuses new rows. In Current
 			// mode rows are still created even when the document is read-only.
-			if ((this.document.DocumentStateMode != DocumentStateModeResult.Current) && this.Document.ReadOnly)			
+			if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && this.Document.ReadOnly)			
 				return null;
 
 			bool raiseEvents = true;
 			// In Current mode no before-new or new-row events are raised, so handlers cannot
 			// cancel or react to rows created in that mode.
-			if (this.document.DocumentStateMode == DocumentStateModeResult.Current)
+			if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
 			{
 				raiseEvents = false;
 			}
@@ -281,7 +279,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 				// other refusals above.
 				if (ce.Cancel)
 				{
-					Rise_OnInformation(this, new InfoEventArg(ce.Reason, InfoEventArg.InfoEventType.Error));
+					Rise_OnInformation(this, new InfoEventArg(ce.Reason, InfoEventArg.InfoEventType.error));
 			 
 					row.Dispose();
 					row = null;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
@@ -272,7 +271,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Usual;
+            rowDataType_ = RowDataType.Collection;
 
             // The caption is stored as a Base64 string and decoded at runtime. The collection's
             // getTypeNameCaption decodes the same string, so the row caption and the collection

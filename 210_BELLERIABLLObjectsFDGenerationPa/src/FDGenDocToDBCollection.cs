@@ -4,7 +4,6 @@ using System.Data;
 using System.ComponentModel;
 using System.Linq;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Common;
 using BELLERIA.BLL.Fields;
 using BELLERIA.BLL.Document;
@@ -213,12 +212,12 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             if (document == null) return null;
 		    // Report mode bypasses the read-only check, so rows can be added to a read-only
 		    // document while a report is being built.
-		    if (document.DocumentStateMode != DocumentStateModeResult.Report_mode_on && base.Document.ReadOnly)
+		    if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 		    {
                 return null;
 		    }
             bool rise_events = true;
-		    if (document.DocumentStateMode == DocumentStateModeResult.Report_mode_on)
+		    if (document.DocumentStateMode == DocumentStateModeResult.loading)
 		    {
                 // In report mode, rows are added silently and neither the before-event nor the
                 // after-events are raised.
@@ -239,7 +238,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 		        {
 		            // The cancel reason is sent to listeners as a warning before the row is
 		            // discarded.
-		            Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancArg.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.INFO_WARN));
+		            Rise_OnInformation(this, new BELLERIA.BLL.Document.Events.InfoEventArg(cancArg.Reason, BELLERIA.BLL.Document.Events.InfoEventArg.InfoEventType.warning));
 		            // A cancelled row is disposed and never added, and the caller receives null.
 		            newRow.Dispose();
 		            newRow = null;
@@ -252,7 +251,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             newRow.IsNew = true;
 		    // The row joins the collection only after the before-event has passed.
 		    this.Add(newRow);
-		    if (document.DocumentStateMode != DocumentStateModeResult.Report_mode_on)
+		    if (document.DocumentStateMode != DocumentStateModeResult.loading)
 		    { }
 
             if (rise_events)

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.Resources;
 using BELLERIA.BLL.Common;
 using BELLERIA.Common;
-using BELLERIA.Interfaces;
 using BELLERIA.BLL.Objects.FDGenerationPack.Resources;
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack
@@ -67,7 +66,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             // The header is looked up in the FDGenDocToDB_DefView resources under the column name.
             // The column is unsorted and typed as a document field, and a null culture passes a
             // null culture name.
-            column = new FDJournalParameterColumn(DocumentRef, rm.GetString(DocumentRef, culture), ColumnSortType.NotSort, culture!=null ? culture.Name : null,  false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec)); 
+            column = new FDJournalParameterColumn(DocumentRef, rm.GetString(DocumentRef, culture), ColumnSortType.None, culture!=null ? culture.Name : null,  false, true, System.Data.DbType.String, typeof(BELLERIA.BLL.Fields.GalbeTec)); 
             colums.Add(column);
             return colums;
 		}

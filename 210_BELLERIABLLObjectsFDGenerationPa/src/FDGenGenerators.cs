@@ -4,9 +4,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Text;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.BLL.Interfaces;
 using System.Resources;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
@@ -172,7 +170,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
         private void initRow(IRowCollection parent, IRow parentRow)
 
         {
-            rowDataType_ = RowDataType.DBTable;
+            rowDataType_ = RowDataType.Collection;
             
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JPQtdC90LXRgNCw0YLQvtGA0Ys=");
             // A template row does not look up its own template.

@@ -13,7 +13,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 
 using FD_Document = BELLERIA.BLL.Document.Document;
 
@@ -171,7 +170,7 @@ public class FDGenInstallersCollection : RowCollection, IRowCollection
           if (document == null)
               return null;
 
-          if (document.DocumentStateMode != DocumentStateModeResult.Edit && Document.ReadOnly)
+          if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
           {
               return null;
           }
@@ -179,7 +178,7 @@ public class FDGenInstallersCollection : RowCollection, IRowCollection
           // In edit state mode neither the before nor the after new-row events fire, so handlers
           // can neither cancel nor see rows created then.
           bool cancontinue = true;
-          if (document.DocumentStateMode == DocumentStateModeResult.Edit)
+          if (document.DocumentStateMode == DocumentStateModeResult.loading)
           {
               cancontinue = false;
           }
@@ -193,7 +192,7 @@ public class FDGenInstallersCollection : RowCollection, IRowCollection
               // handler's reason is passed on as a warning.
               if (args.Cancel)
               {
-                  Rise_OnInformation(this, new InfoEventArg(args.Reason,InfoEventArg.InfoEventType.Warning));
+                  Rise_OnInformation(this, new InfoEventArg(args.Reason,InfoEventArg.InfoEventType.warning));
                   row.Dispose();
                   row = null;
                   return null;
@@ -203,7 +202,7 @@ public class FDGenInstallersCollection : RowCollection, IRowCollection
           // IsNew is set before Add, so the row is already new when it enters the collection.
           row.IsNew = true;
           Add(row);
-          if (document.DocumentStateMode != DocumentStateModeResult.Edit)
+          if (document.DocumentStateMode != DocumentStateModeResult.loading)
           {
           }
           if (cancontinue)

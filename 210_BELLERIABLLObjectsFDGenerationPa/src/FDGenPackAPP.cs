@@ -11,7 +11,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 
 using FD_Document = BELLERIA.BLL.Document.Document;
 
@@ -167,7 +166,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.RowSystemExtended;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0KHQuNGB0YLQtdC80L3Ri9C1INC/0YDQuNC70L7QttC10L3QuNGP");
 
             // Templates and rows without a document do not fetch a template row.

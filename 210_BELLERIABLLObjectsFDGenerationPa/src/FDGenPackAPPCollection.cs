@@ -13,7 +13,6 @@ using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 
 using BELLERIA.Common;
-using BELLERIA.BLL.Common.Types;
 
 using FD_Document = BELLERIA.BLL.Document.Document;
 
@@ -168,14 +167,14 @@ public class FDGenPackAPPCollection : RowCollection, IRowCollection
           if (document == null)
               return null;
 
-          if (document.DocumentStateMode != DocumentStateModeResult.Edit && Document.ReadOnly)
+          if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
           {
               return null;
           }
 
           // Edit state mode suppresses both the cancellable before-event and the new-row events.
           bool cancontinue = true;
-          if (document.DocumentStateMode == DocumentStateModeResult.Edit)
+          if (document.DocumentStateMode == DocumentStateModeResult.loading)
           {
               cancontinue = false;
           }
@@ -189,7 +188,7 @@ public class FDGenPackAPPCollection : RowCollection, IRowCollection
               // warning.
               if (args.Cancel)
               {
-                  Rise_OnInformation(this, new InfoEventArg(args.Reason,InfoEventArg.InfoEventType.Warning));
+                  Rise_OnInformation(this, new InfoEventArg(args.Reason,InfoEventArg.InfoEventType.warning));
                   row.Dispose();
                   row = null;
                   return null;
@@ -199,7 +198,7 @@ public class FDGenPackAPPCollection : RowCollection, IRowCollection
           // Marked new before Add, so it is new on insertion.
           row.IsNew = true;
           Add(row);
-          if (document.DocumentStateMode != DocumentStateModeResult.Edit)
+          if (document.DocumentStateMode != DocumentStateModeResult.loading)
           {
           }
           if (cancontinue)

@@ -1,12 +1,10 @@
 using System;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using System.Collections.Generic;
-using BELLERIA.BLL.Common.Types;
    using BELLERIA.BLL.Objects.FDGenerationPack.Resources;
 using System.Data;
 using System.Globalization;
@@ -198,7 +196,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
         {
             // initRow replaces the base field set: it drops ParentRowID, adds the row's own fields
             // and subscribes the row to the document. All field writes happen with onload raised.
-            rowDataType_ = RowDataType.Main;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0JTQvtC60YPQvNC10L3RgtGL");   
             if ((document_ != null) && !(isTemplate_))
                 rowtemplate = Document.GetRowTemplate("FDGenPackDoc");

@@ -1,7 +1,5 @@
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
-using BELLERIA.BLL.Interfaces;
-using BELLERIA.BLL.Common.Types;
 using BELLERIA.Common;
 using System;
 using System.Linq;
@@ -204,12 +202,12 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
         return null;
       // A read-only document still accepts new rows while it is loading, so stored rows can be
       // populated.
-      if (document.DocumentStateMode != DocumentStateModeResult.Loading && Document.ReadOnly)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading && Document.ReadOnly)
         return null;
       // flag is false during loading, so loaded rows raise no before-new or new-row events and
       // cannot be cancelled.
       bool flag = true;
-      if (document.DocumentStateMode == DocumentStateModeResult.Loading)
+      if (document.DocumentStateMode == DocumentStateModeResult.loading)
         flag = false;
       FDGenPackDoc row = new FDGenPackDoc(this, ParentRow, rowID);
       if (flag)
@@ -220,7 +218,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
         Rise_OnBeforeNewRow(this, args);
         if (args.Cancel)
         {
-          Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.Information));
+          Rise_OnInformation(this, new InfoEventArg(args.Reason, InfoEventArg.InfoEventType.info));
           row.Dispose();
           row = null;
           return null;
@@ -230,7 +228,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
       // collection.
       row.IsNew = true;
       Add(row);
-      if (document.DocumentStateMode != DocumentStateModeResult.Loading)
+      if (document.DocumentStateMode != DocumentStateModeResult.loading)
       {
       }
       if (flag)

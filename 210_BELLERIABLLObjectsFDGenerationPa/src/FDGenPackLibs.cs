@@ -1,12 +1,10 @@
 using System;
 using BELLERIA.Common;
 using BELLERIA.BLL.Fields;
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
 using System.Collections.Generic;
-using BELLERIA.BLL.Common.Types;
    using BELLERIA.BLL.Objects.FDGenerationPack.Resources;
 using System.Data;
 using System.Globalization;
@@ -226,7 +224,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
         /// Инициализирует значения объекта начальными значениями 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            rowDataType_ = RowDataType.Main;
+            rowDataType_ = RowDataType.Collection;
             current_caption_ = SystemUtils.StringFromBase64String("0JHQuNCx0LvQuNC+0YLQtdC60Lg=");   
             if ((document_ != null) && !(isTemplate_))
                 rowtemplate = Document.GetRowTemplate("FDGenPackLibs");

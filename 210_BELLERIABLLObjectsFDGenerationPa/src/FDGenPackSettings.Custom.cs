@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
             // Outside Read state a read-only document refuses new rows; in Read state rows are
             // added even to a read-only document so loading still works.
-            if ((document.DocumentStateMode != DocumentStateModeResult.Read) && (Document.ReadOnly))
+            if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
             {
                 return null;
             }
@@ -159,7 +159,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             // In Read state rows are being loaded, so no before/after events are raised and no
             // handler can cancel the row; in every other state the events fire.
             bool addEvents = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Read) {
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 addEvents = false;
             }
 
@@ -173,7 +173,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
                 Rise_OnBeforeNewRow(this, e);
                 if (e.Cancel)
                 {
-                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.Warning));
+                    Rise_OnInformation(this, new InfoEventArg(e.Reason, InfoEventArg.InfoEventType.warning));
                     newRow.Dispose();
                     newRow = null;
                     return null;
@@ -185,7 +185,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             newRow.IsNew = true;
             Add(newRow);
 
-            if (!(document.DocumentStateMode == DocumentStateModeResult.Read))
+            if (!(document.DocumentStateMode == DocumentStateModeResult.loading))
             {
 
 
@@ -524,7 +524,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
         private void initRow(IRowCollection parent, IRow parentRow)
         {
-            this.rowDataType_ = RowDataType.Table;
+            this.rowDataType_ = RowDataType.Row;
             this.current_caption_ = SystemUtils.StringFromBase64String("0J3QsNGB0YLRgNC+0LnQutC4");
             // Template rows neither fetch a row template nor get the generators collection, which
             // keeps templates from holding nested data.

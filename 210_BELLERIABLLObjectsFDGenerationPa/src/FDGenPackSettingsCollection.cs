@@ -167,14 +167,14 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
             if (this.isTemplate_) { return null; }
             if (virtual_) { return null; }
             if (document == null) { return null; }
-            if ((this.document.DocumentStateMode != DocumentStateModeResult.Creating) && (this.document.ReadOnly)) { 
+            if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && (this.document.ReadOnly)) { 
                 return null; 
             }
             
             // No events are raised while the document is Creating. A handler therefore cannot veto
             // or observe rows added during creation.
             bool rise_events = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Creating) {
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 // При создании документа - события не генерировать
                 rise_events = false;
             }
@@ -190,7 +190,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
                 if (cancel_args.Cancel) {
                     // вызов запретил добавление новой строки - возвращаем null
                     Rise_OnInformation(this, new InfoEventArg(
-                            cancel_args.Reason, InfoEventArg.InfoEventType.Error));
+                            cancel_args.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose(); row = null;
                     return null;
                 }
@@ -200,7 +200,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
             row.IsNew = true;
             this.Add(row);
             
-            if (document.DocumentStateMode != DocumentStateModeResult.Creating) {
+            if (document.DocumentStateMode != DocumentStateModeResult.loading) {
             }
             // The collection-level event fires first, then the row's own event. Both fire only
             // after the row is in the collection.

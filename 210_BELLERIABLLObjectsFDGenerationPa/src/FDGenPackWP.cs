@@ -146,7 +146,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
         /// </summary>
         private void initRow(IRowCollection parent, IRow parentRow) {
             // можно переопределить параметры в default конструкторе
-            rowDataType_ = RowDataType.DataRow;
+            rowDataType_ = RowDataType.Collection;
             
             // The caption is decoded from Base64 each time a row is initialised.
             current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0JDQoNCc");
@@ -413,7 +413,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
             ResourceManager resources = BELLERIA.BLL.Objects.FDGenerationPack.Resources.FDGenPackWP_DefView.ResourceManager;
             // The header is read from the FDGenPackWP_DefView resources under the key "WPRef". A
             // null culture gives a null culture name.
-            IFDJournalParameterColumn column = new BELLERIA.BLL.Common.FDJournalParameterColumn(WPRef, resources.GetString(WPRef, culture), Common.ColumnSortType.NoSorted, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(GalbeTec));
+            IFDJournalParameterColumn column = new BELLERIA.BLL.Common.FDJournalParameterColumn(WPRef, resources.GetString(WPRef, culture), ColumnSortType.None, culture != null ? culture.Name : null, false, true, System.Data.DbType.String, typeof(GalbeTec));
             // The attribute names the same referenced document type that initRow passes to the
             // field, "FDWorkPlace".
             column.CustomAttributeSet("DocumentTypeName", "FDWorkPlace");

@@ -164,14 +164,14 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
             if (this.isTemplate_) { return null; }
             if (virtual_) { return null; }
             if (document == null) { return null; }
-            if ((this.document.DocumentStateMode != DocumentStateModeResult.Creating) && (this.document.ReadOnly)) { 
+            if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && (this.document.ReadOnly)) { 
                 return null; 
             }
             
             // Events are suppressed while the document is Creating, so no handler can veto rows
             // added then.
             bool rise_events = true;
-            if (document.DocumentStateMode == DocumentStateModeResult.Creating) {
+            if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 // При создании документа - события не генерировать
                 rise_events = false;
             }
@@ -186,7 +186,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
                 if (cancel_args.Cancel) {
                     // вызов запретил добавление новой строки - возвращаем null
                     Rise_OnInformation(this, new InfoEventArg(
-                            cancel_args.Reason, InfoEventArg.InfoEventType.Error));
+                            cancel_args.Reason, InfoEventArg.InfoEventType.error));
                     row.Dispose(); row = null;
                     return null;
                 }
@@ -196,7 +196,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
             row.IsNew = true;
             this.Add(row);
             
-            if (document.DocumentStateMode != DocumentStateModeResult.Creating) {
+            if (document.DocumentStateMode != DocumentStateModeResult.loading) {
             }
             // The collection event fires before the row's own event. Both fire only after Add.
             if (rise_events) {

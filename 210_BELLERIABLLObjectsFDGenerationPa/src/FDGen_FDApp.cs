@@ -6,7 +6,6 @@ using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
 using BELLERIA.Common;
 using BELLERIA.BLL.Common;
-using BELLERIA.BLL.Common.Types;
 
 namespace BELLERIA.BLL.Objects.FDGenerationPack
 {
@@ -175,7 +174,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
         void initRow(IRowCollection parent,IRow parentRow)
         {
-            rowDataType_=RowDataType.DataRow;
+            rowDataType_=RowDataType.Collection;
             // The row caption comes from a stored Base64 string; it is decoded at run time and
             // kept as stored.
             current_caption_=SystemUtils.StringFromBase64String("0J/RgNC40LvQvtC20LXQvdC40Y8=");

@@ -134,14 +134,14 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             if(document==null)
                 return null;
             // A read-only document still accepts new rows while it is in Editing state.
-            if(document.DocumentStateMode!=DocumentStateModeResult.Editing && Document.ReadOnly)
+            if(document.DocumentStateMode!=DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             Boolean needEvents=true;
             // In Editing state rows are added without the before-new and new-row events, so
             // nothing can cancel the row and no handlers run.
-            if(document.DocumentStateMode==DocumentStateModeResult.Editing)
+            if(document.DocumentStateMode==DocumentStateModeResult.loading)
             {
                 needEvents=false;
             }
@@ -154,7 +154,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
                 // Attention message and the caller gets null.
                 if(e.Cancel)
                 {
-                    Rise_OnInformation(this,new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.Attention));
+                    Rise_OnInformation(this,new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row=null;
                     return null;

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BELLERIA.Constants;
-using BELLERIA.BLL.Common.Types;
 
-using BELLERIA.BLL.Interfaces;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Fields;
 
