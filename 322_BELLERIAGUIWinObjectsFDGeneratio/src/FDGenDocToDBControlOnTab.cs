@@ -14,7 +14,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
     /// Tab page that hosts the grid of FDGenDocToDB rows. Loading is deferred until ShowData is
     /// called, and every editing event of the inner grid is re-raised from this control.
     /// </summary>
-    public class FDGenDocToDBControlOnTab : BELLERIA.GUI.Win.Common.RowCollectionControlBase
+    public class FDGenDocToDBControlOnTab : BELLERIA.GUI.Win.RowCollectionControlBase
 	{
         private RowCollectionControl rowCollectionControlFDGenDocToDB;
         private System.Windows.Forms.Label labelProcessInfo;
@@ -23,7 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         public delegate void OnEndHandler();
         private BackgroundWorker init_worker = null;
 
-        protected BELLERIA.GUI.Win.Common.LayoutHelper layoutHelper_ = null;
+        protected BELLERIA.BLL.Common.LayoutHelper layoutHelper_ = null;
 
         private bool loaded_ = false;
 
@@ -31,11 +31,11 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         /// The parameterless constructor leaves manager null, so the grid is created disabled and
         /// no localization runs.
         /// </summary>
-        public FDGenDocToDBControlOnTab():this((BELLERIA.GUI.IGUIObjectManager)null,(BELLERIA.GUI.IDocumentControl)null)
+        public FDGenDocToDBControlOnTab():this((BELLERIA.GUI.Win.IGUIObjectManager)null,(BELLERIA.GUI.Win.IDocumentControl)null)
 		{
 		}
 
-        public FDGenDocToDBControlOnTab(BELLERIA.GUI.IGUIObjectManager manager, BELLERIA.GUI.IDocumentControl documentControl)
+        public FDGenDocToDBControlOnTab(BELLERIA.GUI.Win.IGUIObjectManager manager, BELLERIA.GUI.Win.IDocumentControl documentControl)
             : base(manager)
         {
             this.documentControl_ = documentControl;
@@ -44,7 +44,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             // but disabled, so nothing in it can be edited.
             if (!this.DesignMode && manager != null) {
                 this.rowCollectionControlFDGenDocToDB.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
-                this.Localize(new BELLERIA.GUI.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
+                this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false));
             } else if (manager == null) {
                 // Designer code creates the grid hidden. It is made visible here so the layout
                 // still shows when there is no manager.
@@ -124,7 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 this.Refresh();
                 // If the tab already has focus, selection is re-announced now that the grid
                 // exists, so listeners see this control as the active item.
-                if (Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+                if (Focused) this.Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
 		}
         
@@ -136,7 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             this.typeName_ = "FDGenDocToDB";
             // The layout file is keyed by the table editor type, the document mode and the
             // language, so each combination keeps its own saved layout.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.TableEditor, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
+            layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.Grid, typeName_, this.documentControl_.Mode, this.manager_.LanguageSystemCode, this.manager_.SessionInfo.PathLayouts);
             this.SettingsFile = layoutHelper_.FileName;
             
             // The settings file and resources must be assigned before Init, so the grid can read
@@ -173,7 +173,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
             // This second Localize passes the multi-language flag, which is known only after the
             // manager is available. The constructor call leaves it out.
-            this.Localize(new BELLERIA.GUI.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
+            this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
 
             // The lock on this serialises the end of loading. Because OnEnd_Loading uses a
             // blocking Invoke, the worker waits here until the UI thread has finished.
@@ -192,7 +192,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         /// A new resource manager is created on every call so that resources resolve against the
         /// current UI culture. It is also handed to the grid so that its captions use the same set.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBControlOnTab));
             // control local
@@ -229,7 +229,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 		{
 			// The cast assumes the sender is the inner grid, which is the only control subscribed
 			// to this event.
-			Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnAfterRowCollectionSelection((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnAfterSelection(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
@@ -269,32 +269,32 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
 		private void rowCollectionControlFDGenDocToDB_OnExternalCancelAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelAdd((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnExternalCancelAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnExternalCancelEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelEdit((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnExternalCancelEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnExternalCancelView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalCancelView((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnExternalCancelView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnExternalStartAdd(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartAdd((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnExternalStartAdd((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnExternalStartEdit(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartEdit((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnExternalStartEdit((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnExternalStartView(object sender, BELLERIA.GUI.GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartView((BELLERIA.GUI.IRowCollectionControl)sender, e);
+			Rise_OnExternalStartView((BELLERIA.GUI.Win.IRowCollectionControl)sender, e);
 		}
 
 		private void rowCollectionControlFDGenDocToDB_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)

@@ -6,8 +6,7 @@ using BELLERIA.BLL.Document;
 using BELLERIA.GUI.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.RowControl;
-using BELLERIA.GUI.Win.RowCollectionControl;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 {
@@ -149,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 Refresh();
                 // An item-select event is raised only if this control has focus, so a background
                 // load finishing does not take over the active selection.
-                if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowCollection, this));
+                if (Focused) Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

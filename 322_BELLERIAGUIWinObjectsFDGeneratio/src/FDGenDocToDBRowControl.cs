@@ -24,7 +24,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         private System.Windows.Forms.Panel FDGenerationPackRowPanelMain;
         public BELLERIA.GUI.Win.Fields.FieldControlDocument fieldControlDocumentRef;
 
-		public FDGenDocToDBRowControl():this((BELLERIA.GUI.IGUIObjectManager)null)
+		public FDGenDocToDBRowControl():this((BELLERIA.GUI.Win.IGUIObjectManager)null)
 		{
 		}
 
@@ -33,13 +33,13 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         /// </summary>
         protected string prop_extra_prefix = string.Empty;
 
-		public FDGenDocToDBRowControl(BELLERIA.GUI.IGUIObjectManager manager)
+		public FDGenDocToDBRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager)
             : base(manager)
         {
             this.InitializeComponent();
             if (!this.DesignMode && manager != null)
             {
-                Localize(new BELLERIA.GUI.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
+                Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
             }
 		}
 
@@ -48,12 +48,12 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         /// from the parent collection's document. The layout helper must exist before base.Init,
         /// which reads the properties file names.
         /// </summary>
-        public override void Init(BELLERIA.GUI.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, BELLERIA.BLL.Document.IRow rowToEdit, BELLERIA.BLL.Document.IRowCollection parentRowCollection, BELLERIA.GUI.Win.IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null) {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.TableRow, "FDGenDocToDB", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDGenDocToDB", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             } else {
-                this.layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(LayoutHelper.LayoutTypeEnum.TableRow, "FDGenDocToDB", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+                this.layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl, "FDGenDocToDB", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
         }
@@ -181,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             if (this.DesignMode) return;
             // Entering the panel announces this row as the active item. It is skipped in the
             // designer, where there are no listeners.
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
         #endregion
 
@@ -196,7 +196,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         /// class's resources. Row can be null before Init, and the field control can be null during
         /// disposal.
         /// </summary>
-        protected override void doLocalize(BELLERIA.GUI.LocalizeParameters localizeParameters)
+        protected override void doLocalize(BELLERIA.GUI.Win.LocalizeParameters localizeParameters)
         {
             base.doLocalize(localizeParameters);
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBRowControl));

@@ -6,12 +6,9 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Common;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.RowCollection;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 using System.Diagnostics;
-using BELLERIA.BLL.FieldString;
 using BELLERIA.BLL.Common;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
 
@@ -128,7 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 				FDGenGeneratorsRowControl_onTab.Visible = true;
 				loaded_ = true;
 				this.Refresh();
-				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowCollectionControl, this));
+				if (this.Focused) Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

@@ -1,3 +1,6 @@
+using System;
+using BELLERIA.GUI.Win.Common;
+
 namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 {
     public class FDGenGeneratorsRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
@@ -38,10 +41,10 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Settings,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                    "FDGenGenerators", String.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Settings,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                    "FDGenGenerators", String.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -176,7 +179,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         private void panelMain_Enter(object sender, System.EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl,
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,
             this));
         }
 

@@ -5,15 +5,10 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
 using BELLERIA.GUI.Win.Common;
-using LocalizeTools = BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.Resources;
 using BELLERIA.BLL.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Common.LocalizeTools;
-using BELLERIA.GUI.Win.FieldControlString;
-using BELLERIA.GUI.Win.Common.ObjectRights;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
 
 namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 {
@@ -165,7 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 				this.Refresh();
 				// Selection is reported only if this control already has focus when loading ends.
 				if (Focused)
-					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.Focused, this));
+					Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 		}
 

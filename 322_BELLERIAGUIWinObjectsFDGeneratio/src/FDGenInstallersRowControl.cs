@@ -11,8 +11,8 @@ using BELLERIA.BLL.Objects.FDGenerationPack;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
 using BELLERIA.GUI.Win.Fields;
-using LocalizeTools;
-using MessageBox = BELLERIA.GUI.Win.Common.MessageBox.MessageBox;
+using BELLERIA.GUI.Win.Common;
+using MessageBox = BELLERIA.GUI.Win.Common.MessageBox;
 
 namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 {
@@ -69,11 +69,11 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         {
 			if (rowToEdit == null)
             {
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutXML, "FDGenInstallers", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDGenInstallers", string.Empty, parentRowCollection.Document.Language, parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             }
             else
             {
-				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.LayoutXML, "FDGenInstallers", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
+				layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDGenInstallers", string.Empty, rowToEdit.Language, rowToEdit.Manager.SessionInfo.PathLayouts);
             }
 
 			base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -336,7 +336,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 		private void panelMain_Enter(object sender, System.EventArgs e)
 		{
 			if (DesignMode) return;
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.RowControl, this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
     /// <summary>
     /// Контрол таблицы объектов FDGenPackDoc с закладкой
     /// </summary>
-    public class FDGenPackDocControlTab : BELLERIA.GUI.Win.RowCollectionControlBase.RowCollectionControlBase
+    public class FDGenPackDocControlTab : BELLERIA.GUI.Win.RowCollectionControlBase
     {
         /// <summary>
         /// Контрол таблицы объектов FDGenPackDoc
@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 loaded_ = true;
                 this.Refresh();
                 // The selection event is raised only when this control holds the focus.
-                if (this.Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.Control, this));
+                if (this.Focused) Rise_OnItemSelect(new GUIEvents.ActiveItemArgument(GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using ComponentResourceManager = System.ComponentModel.ComponentResourceManager;
 using System.ComponentModel;
@@ -135,7 +134,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 if (this.Focused)
                 {
                     Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-						BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.row,this));
+						BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl,this));
                 }
             }
         }

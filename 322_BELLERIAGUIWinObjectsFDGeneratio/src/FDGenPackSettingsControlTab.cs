@@ -2,12 +2,10 @@ using System;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using BELLERIA.GUI.Common.LocalizeTools;
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.Win.Objects;
 using ComponentResourceManager = System.ComponentModel.ComponentResourceManager;
 using System.Diagnostics;
-using BELLERIA.GUI.Win.Common.MessageBox;
 using System.ComponentModel;
 
 namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
@@ -166,7 +164,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 // loading does not take over the active item.
                 if (this.Focused)
                 Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(
-                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.collection, this));
+                        BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
         //===========================================================================

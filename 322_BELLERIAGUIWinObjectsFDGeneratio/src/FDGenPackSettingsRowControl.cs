@@ -133,7 +133,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 		}
 		#endregion
 
-        public FDGenPackSettingsRowControl(BELLERIA.GUI.Win.Common.IGUIObjectManager manager) : base(manager)
+        public FDGenPackSettingsRowControl(BELLERIA.GUI.Win.IGUIObjectManager manager) : base(manager)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -150,13 +150,13 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 		/// <summary>
 		/// Инициализация.
 		/// </summary>
-        public override void Init(BELLERIA.GUI.Win.Common.IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
+        public override void Init(BELLERIA.GUI.Win.IGUIManager guiManager, IRow rowToEdit, IRowCollection parentRowCollection, IDocumentControl documentControl, bool readOnly)
         {
             if (rowToEdit == null)
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDGenPackSettings", String.Empty, parentRowCollection.Document.Language,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDGenPackSettings", String.Empty, parentRowCollection.Document.Language,
                                                         parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
             else
-                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Row, "FDGenPackSettings", String.Empty, rowToEdit.Language,
+                layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowControl, "FDGenPackSettings", String.Empty, rowToEdit.Language,
                                                         rowToEdit.Manager.SessionInfo.PathLayouts);
 
             base.Init(guiManager, rowToEdit, parentRowCollection, documentControl, readOnly);
@@ -250,7 +250,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
             strCaptionToolTip = (string)resources.GetString("fieldControlName.FieldCaptionToolTip");
             strCaptionXmlValue = (string)resources.GetString("fieldControlName.FieldEditToolTip");
-            this.fieldControlName.XmlValue = BELLERIA.Common.SystemUtils.ToBase64UTF8(strCaptionXmlValue);
+            this.fieldControlName.XmlValue = BELLERIA.Common.SystemUtils.StringToUTF8Base64String(strCaptionXmlValue);
             this.fieldControlName.ParentControl = this;
             this.fieldControlName.ControlInit(this.GUIManager, Row, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_Name, ReadOnly, Manager, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_Name.AllowDBNull, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_Name.Caption,
                                               toolTip1, strCaptionToolTip, strCaptionXmlValue);
@@ -262,7 +262,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
             strCaptionToolTip = (string)resources.GetString("fieldControlIsCompile.FieldCaptionToolTip");
             strCaptionXmlValue = (string)resources.GetString("fieldControlIsCompile.FieldEditToolTip");
-            this.fieldControlIsCompile.XmlValue = BELLERIA.Common.SystemUtils.ToBase64UTF8(strCaptionXmlValue);
+            this.fieldControlIsCompile.XmlValue = BELLERIA.Common.SystemUtils.StringToUTF8Base64String(strCaptionXmlValue);
             this.fieldControlIsCompile.ParentControl = this;
             this.fieldControlIsCompile.ControlInit(this.GUIManager, Row, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_IsCompile, ReadOnly, Manager, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_IsCompile.AllowDBNull, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_IsCompile.Caption,
                                               toolTip1, strCaptionToolTip, strCaptionXmlValue);
@@ -274,7 +274,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
             strCaptionToolTip = (string)resources.GetString("fieldControlIsLocal.FieldCaptionToolTip");
             strCaptionXmlValue = (string)resources.GetString("fieldControlIsLocal.FieldEditToolTip");
-            this.fieldControlIsLocal.XmlValue = BELLERIA.Common.SystemUtils.ToBase64UTF8(strCaptionXmlValue);
+            this.fieldControlIsLocal.XmlValue = BELLERIA.Common.SystemUtils.StringToUTF8Base64String(strCaptionXmlValue);
             this.fieldControlIsLocal.ParentControl = this;
             this.fieldControlIsLocal.ControlInit(this.GUIManager, Row, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_IsLocal, ReadOnly, Manager, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_IsLocal.AllowDBNull, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_IsLocal.Caption,
                                               toolTip1, strCaptionToolTip, strCaptionXmlValue);
@@ -286,7 +286,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
             strCaptionToolTip = (string)resources.GetString("fieldControlGenerateToPath.FieldCaptionToolTip");
             strCaptionXmlValue = (string)resources.GetString("fieldControlGenerateToPath.FieldEditToolTip");
-            this.fieldControlGenerateToPath.XmlValue = BELLERIA.Common.SystemUtils.ToBase64UTF8(strCaptionXmlValue);
+            this.fieldControlGenerateToPath.XmlValue = BELLERIA.Common.SystemUtils.StringToUTF8Base64String(strCaptionXmlValue);
             this.fieldControlGenerateToPath.ParentControl = this;
             this.fieldControlGenerateToPath.ControlInit(this.GUIManager, Row, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_GenerateToPath, ReadOnly, Manager, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_GenerateToPath.AllowDBNull, ((BELLERIA.BLL.Objects.FDGenerationPack.FDGenPackSettings)Row).FIELD_GenerateToPath.Caption,
                                               toolTip1, strCaptionToolTip, strCaptionXmlValue);
@@ -347,7 +347,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             if (DesignMode)
                 return;
 
-            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.FDGenPackSettingsRowControl, this));
+            Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
 
