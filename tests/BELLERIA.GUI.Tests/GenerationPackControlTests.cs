@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using BELLERIA.Common;
+using Npgsql;
+using Xunit;
+using FDGenerationPack = BELLERIA.BLL.Objects.FDGenerationPack;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>
+    /// The generation pack of issue 24 in its GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
+    /// document through DocumentManager.DocumentById and GUIManager.DocumentTypedControl
+    /// (BELLERIA.GUI.Win.Objects.FDGenerationPack.dll), shown on a form, edited, saved and reopened in a new session.
+    /// </summary>
+    public class GenerationPackControlTests
+    {
+        static Guid Seeded()
+        {
+            string db = System.Xml.Linq.XDocument.Load("MITEBEXSites.xml").Root.Element("SITE").Attribute("DB").Value;
+            using (var connection = new NpgsqlConnection($"Server=localhost;Port=5432;Database={db};User Id=zalvevel;Password=zalvevel"))
+            {
+                connection.Open();
+                using (var command = new NpgsqlCommand("SELECT documentid FROM fd_document WHERE typename = 'FDGenerationPack' ORDER BY created LIMIT 1", connection))
+                    return (Guid)command.ExecuteScalar();
+            }
+        }
+
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            return manager;
+        }
+
+        [Fact]
+        public void GenerationPackOpensTakesAnEditAndCutsALongName()
+        {
+            Guid id = Seeded();
+            string path = "Generated" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            var pack = (FDGenerationPack.Document)manager.DocumentById("FDGenerationPack", id, false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(pack, false, false);
+            Assert.Equal("FDGenerationPackObjectControlTab", control?.GetType().Name);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            Application.DoEvents();
+
+            var settings = pack.FDGenPackSettingsCollection.Rows.Cast<FDGenerationPack.FDGenPackSettings>().Single();
+            // The settings' name takes 255 characters at most: a longer one is cut.
+            string name = settings.Name;
+            settings.Name = new string('x', 300);
+            Assert.Equal(255, settings.Name.Length);
+            settings.Name = name;
+            settings.GenerateToPath = path;
+            Assert.True(settings.Save(), pack.LastError?.Message);
+            Assert.True(manager.DocumentSave(pack), pack.LastError?.Message);
+            form.Close();
+            manager.DocumentClose(pack, true);
+            manager.Logout();
+
+            manager = LogIn();
+            pack = (FDGenerationPack.Document)manager.DocumentById("FDGenerationPack", id, false);
+            Assert.Equal(path, pack.FDGenPackSettingsCollection.Rows.Cast<FDGenerationPack.FDGenPackSettings>().Single().GenerateToPath);
+            manager.DocumentClose(pack, true);
+            manager.Logout();
+        }
+    }
+}
