@@ -253,13 +253,13 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 			if (document == null)
 				return null;
 
-			// Outside the Current state mode a read-only document refuses new rows. In Current
-			// mode rows are still created even when the document is read-only.
+			// Outside the loading state a read-only document refuses new rows. While loading
+			// the document rows are still created even when the document is read-only.
 			if ((this.document.DocumentStateMode != DocumentStateModeResult.loading) && this.Document.ReadOnly)			
 				return null;
 
 			bool raiseEvents = true;
-			// In Current mode no before-new or new-row events are raised, so handlers cannot
+			// While loading no before-new or new-row events are raised, so handlers cannot
 			// cancel or react to rows created in that mode.
 			if (this.document.DocumentStateMode == DocumentStateModeResult.loading)
 			{

@@ -210,8 +210,8 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             if (isTemplate_) return null;
             if (virtual_) return null;
             if (document == null) return null;
-		    // Report mode bypasses the read-only check, so rows can be added to a read-only
-		    // document while a report is being built.
+		    // Loading bypasses the read-only check, so stored rows can be added to a read-only
+		    // document.
 		    if (document.DocumentStateMode != DocumentStateModeResult.loading && base.Document.ReadOnly)
 		    {
                 return null;

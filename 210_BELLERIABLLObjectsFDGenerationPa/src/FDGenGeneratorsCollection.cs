@@ -175,7 +175,7 @@ public class FDGenGeneratorsCollection : RowCollection, IRowCollection
               return null;
           }
 
-          // In edit state mode neither the before nor the after new-row events fire, so handlers
+          // While loading neither the before nor the after new-row events fire, so handlers
           // can neither cancel nor see rows created then.
           bool cancontinue = true;
           if (document.DocumentStateMode == DocumentStateModeResult.loading)

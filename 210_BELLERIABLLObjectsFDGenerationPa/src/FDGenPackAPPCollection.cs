@@ -172,7 +172,7 @@ public class FDGenPackAPPCollection : RowCollection, IRowCollection
               return null;
           }
 
-          // Edit state mode suppresses both the cancellable before-event and the new-row events.
+          // Loading suppresses both the cancellable before-event and the new-row events.
           bool cancontinue = true;
           if (document.DocumentStateMode == DocumentStateModeResult.loading)
           {

@@ -149,14 +149,14 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             if (document == null)
                 return null;
 
-            // Outside Read state a read-only document refuses new rows; in Read state rows are
+            // Outside the loading state a read-only document refuses new rows; while loading rows are
             // added even to a read-only document so loading still works.
             if ((document.DocumentStateMode != DocumentStateModeResult.loading) && (Document.ReadOnly))
             {
                 return null;
             }
 
-            // In Read state rows are being loaded, so no before/after events are raised and no
+            // While loading no before/after events are raised and no
             // handler can cancel the row; in every other state the events fire.
             bool addEvents = true;
             if (document.DocumentStateMode == DocumentStateModeResult.loading) {

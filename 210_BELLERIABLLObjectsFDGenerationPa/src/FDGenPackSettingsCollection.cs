@@ -171,8 +171,8 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
                 return null; 
             }
             
-            // No events are raised while the document is Creating. A handler therefore cannot veto
-            // or observe rows added during creation.
+            // No events are raised while the document is loading. A handler therefore cannot veto
+            // or observe rows added while it loads.
             bool rise_events = true;
             if (document.DocumentStateMode == DocumentStateModeResult.loading) {
                 // При создании документа - события не генерировать

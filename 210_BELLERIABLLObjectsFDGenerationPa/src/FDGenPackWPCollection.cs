@@ -168,7 +168,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack {
                 return null; 
             }
             
-            // Events are suppressed while the document is Creating, so no handler can veto rows
+            // Events are suppressed while the document is loading, so no handler can veto rows
             // added then.
             bool rise_events = true;
             if (document.DocumentStateMode == DocumentStateModeResult.loading) {

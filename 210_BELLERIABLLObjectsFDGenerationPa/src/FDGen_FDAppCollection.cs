@@ -133,13 +133,13 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
                 return null;
             if(document==null)
                 return null;
-            // A read-only document still accepts new rows while it is in Editing state.
+            // A read-only document still accepts new rows while it is loading.
             if(document.DocumentStateMode!=DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             Boolean needEvents=true;
-            // In Editing state rows are added without the before-new and new-row events, so
+            // While loading rows are added without the before-new and new-row events, so
             // nothing can cancel the row and no handlers run.
             if(document.DocumentStateMode==DocumentStateModeResult.loading)
             {
