@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
                 RowCancelArgs e=new RowCancelArgs(row);
                 Rise_OnBeforeNewRow(this,e);
                 // A cancelled row is disposed and never added; the cancel reason goes out as an
-                // Attention message and the caller gets null.
+                // warning message and the caller gets null.
                 if(e.Cancel)
                 {
                     Rise_OnInformation(this,new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.warning));
