@@ -150,7 +150,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             {
                 RowCancelArgs e=new RowCancelArgs(row);
                 Rise_OnBeforeNewRow(this,e);
-                // A cancelled row is disposed and never added; the cancel reason goes out as an
+                // A cancelled row is disposed and never added; the cancel reason goes out as a
                 // warning message and the caller gets null.
                 if(e.Cancel)
                 {

@@ -19,6 +19,11 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 		/// </summary>
 		IDocumentAllows current_wp_allows = null;
 
+		/// <summary>
+		/// The type's UI subscriber: the fields, rows and lists shown here subscribe through it.
+		/// </summary>
+		protected FDGenerationPackUIEvents event_processor = new FDGenerationPackUIEvents();
+
 		public FDGenerationPackObjectControlTab()
 			: this(null)
 		{
@@ -56,6 +61,8 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 				return;
 			}
 
+			event_processor.Init(manager_, guiManager_, this);
+
 			DocumentCancelArgs da = new DocumentCancelArgs(this.document_);
 			Rise_OnBeforeOpen(da);
 			if (da.Cancel)
@@ -84,6 +91,46 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 				return;
 			}
 			Rise_OnClose(new DocumentArgs(this.document_));
+		}
+
+		public override void SubScribe_Document(IDocumentControl documentControl, IDocument document)
+		{
+			event_processor.SubScribe_Document(documentControl, document);
+		}
+
+		public override void UnSubScribe_Document(IDocumentControl documentControl, IDocument document)
+		{
+			event_processor.UnSubScribe_Document(documentControl, document);
+		}
+
+		public override void SubScribe_Field(IRow row, BELLERIA.GUI.Win.Fields.IFieldControl fieldControl, IField @field)
+		{
+			event_processor.SubScribe_Field(row, fieldControl, field);
+		}
+
+		public override void UnSubScribe_Field(IRow row, BELLERIA.GUI.Win.Fields.IFieldControl fieldControl, IField @field)
+		{
+			event_processor.UnSubScribe_Field(row, fieldControl, field);
+		}
+
+		public override void SubScribe_RowControl(IRow row, IRowControl rowControl)
+		{
+			event_processor.SubScribe_RowControl(row, rowControl);
+		}
+
+		public override void UnSubScribe_RowControl(IRow row, IRowControl rowControl)
+		{
+			event_processor.UnSubScribe_RowControl(row, rowControl);
+		}
+
+		public override void SubScribe_RowCollectionControl(IRowCollection rowCollection, IRowCollectionControl rowControl)
+		{
+			event_processor.SubScribe_RowCollectionControl(rowCollection, rowControl);
+		}
+
+		public override void UnSubScribe_RowCollectionControl(IRowCollection rowCollection, IRowCollectionControl rowControl)
+		{
+			event_processor.UnSubScribe_RowCollectionControl(rowCollection, rowControl);
 		}
 
 		protected override void doLocalize(LocalizeParameters localizeParameters)
