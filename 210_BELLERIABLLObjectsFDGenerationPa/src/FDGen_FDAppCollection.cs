@@ -133,15 +133,15 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
                 return null;
             if(document==null)
                 return null;
-            // A read-only document still accepts new rows while it is in Editing state.
-            if(document.DocumentStateMode!=DocumentStateModeResult.Editing && Document.ReadOnly)
+            // A read-only document still accepts new rows while it is loading.
+            if(document.DocumentStateMode!=DocumentStateModeResult.loading && Document.ReadOnly)
             {
                 return null;
             }
             Boolean needEvents=true;
-            // In Editing state rows are added without the before-new and new-row events, so
+            // While loading rows are added without the before-new and new-row events, so
             // nothing can cancel the row and no handlers run.
-            if(document.DocumentStateMode==DocumentStateModeResult.Editing)
+            if(document.DocumentStateMode==DocumentStateModeResult.loading)
             {
                 needEvents=false;
             }
@@ -150,11 +150,11 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             {
                 RowCancelArgs e=new RowCancelArgs(row);
                 Rise_OnBeforeNewRow(this,e);
-                // A cancelled row is disposed and never added; the cancel reason goes out as an
-                // Attention message and the caller gets null.
+                // A cancelled row is disposed and never added; the cancel reason goes out as a
+                // warning message and the caller gets null.
                 if(e.Cancel)
                 {
-                    Rise_OnInformation(this,new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.Attention));
+                    Rise_OnInformation(this,new InfoEventArg(e.Reason,InfoEventArg.InfoEventType.warning));
                     row.Dispose();
                     row=null;
                     return null;
