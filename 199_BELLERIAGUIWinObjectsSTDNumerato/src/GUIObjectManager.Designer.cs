@@ -305,7 +305,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
                 // Вызов события OnItemSelect, если вдруг данные
                 // прогрузились после того, как контрол получил фокус
                 if (this.Focused)
-                    Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Piece, this));
+                    Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

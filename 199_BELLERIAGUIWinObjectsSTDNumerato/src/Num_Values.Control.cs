@@ -5,7 +5,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
   /// with "as", so a row of any other type gives null and the following member access throws
   /// NullReferenceException.
   /// </summary>
-  public class Num_ValuesRowControl : BELLERIA.GUI.Win.Objects.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
+  public class Num_ValuesRowControl : BELLERIA.GUI.Win.Common.PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
   {
     private System.Windows.Forms.Panel STDNumeratorRowPanelMain;
 
@@ -45,11 +45,11 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
       // so parentRowCollection must not be null in that case.
       if (rowToEdit == null)
       {
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.VisualControlRow,"Num_Values","",parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,"Num_Values","",parentRowCollection.Document.Language,parentRowCollection.Document.Manager.SessionInfo.PathLayouts);
       }
       else
       {
-        layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.VisualControlRow,"Num_Values","",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
+        layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,"Num_Values","",rowToEdit.Language,rowToEdit.Manager.SessionInfo.PathLayouts);
       }
       // The propertiesFileName and propertiesFullFileName overrides dereference layoutHelper_, so
       // it is assigned before control passes to base.Init.
@@ -261,7 +261,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
         return;      
 
       // Entering the panel reports this row as the selected item, but not in the designer.
-      Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.RowControl, this));
+      Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
     } 
 
     protected override System.Windows.Forms.Panel PanelMain

@@ -15,6 +15,7 @@ using BELLERIA.Common;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 
 namespace BELLERIA.GUI.Win.Objects.STDNumerator
@@ -153,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             // tab that finishes loading in the background does not take over the document's
             // selection.
             if (this.Focused)
-                base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.ControlsArea, this));
+                base.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
         }
 
         private void InitFDControls()
@@ -162,7 +163,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             typeName_ = "Num_Values";
             // The layout file depends on the row type, the document mode and the interface
             // language. A change in any of them selects a different settings file.
-            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.RowCollectionControl, typeName_, documentControl_.Mode,
+            layoutHelper_ = new LayoutHelper(LayoutHelper.LayoutTypeEnum.Grid, typeName_, documentControl_.Mode,
                                              manager_.LanguageSystemCode,
                                              manager_.SessionInfo.PathLayouts);
             // The tab and the inner grid are given the same settings file.

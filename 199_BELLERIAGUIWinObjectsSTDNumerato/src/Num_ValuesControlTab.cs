@@ -8,7 +8,8 @@ using BELLERIA.GUI.Win;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.GUI.Win.RowCollectionControlBase;
+using static BELLERIA.GUI.Win.RowCollectionControlBase;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 namespace BELLERIA.GUI.Win.Objects.STDNumerator
 {
@@ -162,7 +163,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
 				loaded_ = true;
 				this.Refresh();
 				// Item selection is raised only while this control has focus.
-				if (Focused)  Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.UserControl, this));
+				if (Focused)  Rise_OnItemSelect(new BELLERIA.GUI.GUIEvents.ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
 			}
 
 

@@ -187,7 +187,7 @@ using BELLERIA.Resources.FD.GUI.Win.Objects;
                 Refresh();
 
                 if (this.Focused)
-                    Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+                    Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 

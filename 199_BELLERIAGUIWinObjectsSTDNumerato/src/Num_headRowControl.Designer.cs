@@ -68,7 +68,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             // Настройки раскладки формы
             if (rowToEdit == null)
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "Num_head",
                     string.Empty,
                     parentRowCollection.Document.Language,
@@ -76,7 +76,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             }
             else
             {
-                layoutHelper_ = new BELLERIA.GUI.Win.Common.LayoutHelper(BELLERIA.GUI.Win.Common.LayoutHelper.LayoutTypeEnum.Row,
+                layoutHelper_ = new BELLERIA.BLL.Common.LayoutHelper(BELLERIA.BLL.Common.LayoutHelper.LayoutTypeEnum.RowControl,
                     "Num_head",
                     string.Empty,
                     rowToEdit.Language,
@@ -239,7 +239,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
         private void panelMain_Enter(object sender, EventArgs e)
         {
             if (DesignMode) return;
-            Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.Row, this));
+            Rise_OnItemSelect(new GUI.GUIEvents.ActiveItemArgument(GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         #endregion

@@ -6,7 +6,6 @@ using System.Threading;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
-using BELLERIA.Interfaces;
 
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Objects.STDNumerator;
@@ -182,7 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
                 Refresh();
                 // Selection is raised only when this control holds focus, so a background load
                 // does not steal the active item.
-                if (Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.isRowCollectionControlBase, this));
+                if (Focused) this.Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowCollectionControl, this));
             }
         }
 
@@ -208,7 +207,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             this.Num_zonesControl.OnExternalStartEdit += new BELLERIA.GUI.GUIEvents.RowEventHandler(Num_zonesControl_OnExternalStartEdit);
             this.Num_zonesControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(Num_zonesControl_OnExternalStartView);
 
-            (this as BELLERIA.GUI.Win.Common.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
+            (this as BELLERIA.GUI.Win.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 
             this.Num_zonesControl.ShowData();
 
@@ -233,7 +232,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             this.Num_zonesRowControl_onTab.OnClose += new EventHandler(Num_zonesRowControl_onTab_OnClose);
             this.Num_zonesRowControl_onTab.OnAfterSave += new BELLERIA.GUI.GUIEvents.RowEventHandler(Num_zonesRowControl_onTab_OnAfterSave);
 
-            (this as BELLERIA.GUI.Win.Common.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
+            (this as BELLERIA.GUI.Win.IControlLocalizable).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, true));
 
             // Set after the handlers are attached so the next Start call takes the
             // ChangeTabControls path.
