@@ -1,0 +1,58 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.Common;
+using Xunit;
+using STDNumerator = BELLERIA.BLL.Objects.STDNumerator;
+
+namespace BELLERIA.GUI.Tests
+{
+    /// <summary>
+    /// The numerators (issue 19) in their GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
+    /// document through GUIManager.DocumentTypedControl (BELLERIA.GUI.Win.Objects.STDNumerator.dll), shown on a
+    /// form with its zones tab opened, takes an edit of its head that a new session reads back.
+    /// </summary>
+    public class NumeratorDocumentTests
+    {
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            return manager;
+        }
+
+        [Fact]
+        public void NumeratorOpensInItsGuiObjectAndTakesAnEdit()
+        {
+            string name = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            var document = (STDNumerator.Document)manager.DictionaryByTypeName("STDNumerator", false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            Assert.Equal("STDNumeratorObjectControlTab", control?.GetType().Name);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            Application.DoEvents();
+            var tabs = ((Control)control).Controls.Find("tabControlSTDNumerator", true).OfType<TabControl>().Single();
+            tabs.SelectedTab = tabs.TabPages["tabPageNum_zones"];
+            Application.DoEvents();
+            Assert.NotEmpty(((Control)control).Controls.Find("Num_zonesControl", true));
+            var head = document.Num_headCollection.Rows.Cast<STDNumerator.Num_head>().Single();
+            head.Name = name;
+            Assert.True(head.Save(), document.LastError?.Message);
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            manager = LogIn();
+            document = (STDNumerator.Document)manager.DictionaryByTypeName("STDNumerator", true);
+            Assert.Equal(name, document.Num_headCollection.Rows.Cast<STDNumerator.Num_head>().Single().Name);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+    }
+}
