@@ -5,6 +5,7 @@ using BELLERIA.GUI.Win;
 using BELLERIA.GUI.Win.Actions;
 using BELLERIA.GUI.Win.Fields;
 using BELLERIA.GUI.Win.Objects.PRIVONEX;
+using IXRIFEN.GUI.Helper;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -21,6 +21,13 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		/// </summary>
 		IDocumentAllows current_wp_allows = null;
 
+		/// <summary>
+		/// Registers the row actions of the export reports and export sets (GALNEVOUIEvents).
+		/// </summary>
+		GALNEVOUIEvents event_processor = new GALNEVOUIEvents();
+		IRow last_row = null;
+		IRowControl last_row_control = null;
+
 		public GALNEVOObjectControlTab_EDIT()
 			: this(null)
 		{
@@ -55,6 +62,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 				initialized_ = false;
 				return;
 			}
+			event_processor.Init(manager_, guiManager_, this);
 
 			DocumentCancelArgs da = new DocumentCancelArgs(this.document_);
 			Rise_OnBeforeOpen(da);
@@ -91,11 +99,52 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 					control.Name = "control_" + rows.TypeName;
 					control.Dock = DockStyle.Fill;
 					page.Controls.Add(control);
+					control.OnItemSelect += control_OnItemSelect;
 					control.Init(guiManager, rows, this, readOnly_, true);
 				}
 			}
 
 			Rise_OnOpen(new DocumentArgs(this.document_));
+		}
+
+		public override void SubScribe_RowControl(IRow row, IRowControl rowControl)
+		{
+			event_processor.SubScribe_RowControl(row, rowControl);
+		}
+
+		/// <summary>
+		/// A row selected in a piece's row control puts the row actions of its type on the
+		/// toolbar, after the close button; IsActivate decides whether each is visible.
+		/// </summary>
+		void control_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
+		{
+			if (e.ActionType != BELLERIA.GUI.GUIEvents.ActiveItemArgument.ActiveItemType.IRowControl) return;
+			IRowControl row_control = (IRowControl)e.ActionObject;
+			if (row_control.Row == null) return;
+			if (last_row == null || last_row.TypeName != row_control.Row.TypeName)
+			{
+				while (toolStrip1.Items.Count > 1) toolStrip1.Items.RemoveAt(1);
+				if (action_row.ContainsKey(row_control.Row.TypeName))
+					foreach (IGUIRowAction action in action_row[row_control.Row.TypeName])
+					{
+						ToolStripItem item = toolStrip1.Items.Add(action.Name, action.GetIcon());
+						item.ToolTipText = action.Caption;
+						item.DisplayStyle = ToolStripItemDisplayStyle.Image;
+						item.Tag = action;
+						item.Click += rowAction_item_Click;
+						item.Visible = action.IsActivate(row_control.Row, row_control);
+					}
+			}
+			last_row = row_control.Row;
+			last_row_control = row_control;
+		}
+
+		void rowAction_item_Click(object sender, EventArgs e)
+		{
+			IGUIRowAction action = (IGUIRowAction)((ToolStripItem)sender).Tag;
+			action.DialogStyle = false;
+			action.Init(guiManager_, manager_, last_row, last_row_control, readOnly_);
+			action.RunAction();
 		}
 
 		private void toolStripButtonClose_Click(object sender, EventArgs e)

@@ -147,10 +147,15 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         /// <param name="RowControl">The front-end control for row.</param>
         public void SubScribe_RowControl(BELLERIA.BLL.Document.IRow Row, BELLERIA.GUI.Win.IRowControl RowControl)
         {
-            // No row type has a case, so every row is ignored. Row is still dereferenced and must
-            // not be null.
+            // The export reports and export sets hand their row actions to the document control,
+            // whose toolbar shows them for the selected row. Row must not be null.
             switch (Row.TypeName)
             {
+                case "IXRIFEN_EXPORT_REPORTS":
+                case "IXRIFEN_EXPORT_SET":
+                    if (!document_control.ActionsRow.ContainsKey(Row.TypeName))
+                        document_control.ActionsRow.Add(Row.TypeName, GetRowActionList(Row.TypeName));
+                    break;
             }
         }
 
@@ -322,7 +327,10 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         private void RegisterRowGUIActions()
         {
             IGUIRowAction action = null;
-            
+            action = (IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "MEIGUIActionOneReport2DBF");
+            if (action != null) GetRowActionList("IXRIFEN_EXPORT_REPORTS").Add(action);
+            action = (IGUIRowAction)BELLERIA.Common.SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "MEIGUIActionSetReport2DBF");
+            if (action != null) GetRowActionList("IXRIFEN_EXPORT_SET").Add(action);
         }
 
         private void RegisterRowCollectionGUIActions()
