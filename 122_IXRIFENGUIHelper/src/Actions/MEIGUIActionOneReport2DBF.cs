@@ -46,6 +46,7 @@ namespace IXRIFEN.GUI.Helper.Actions
 
                 csr.TemplatesExports = t_list_exp;
                 csr.Manager = documentManager_;
+                csr.GUIManager = guiManager_;
 
                 // Opens modally; nothing happens after it closes.
                 csr.ShowDialog();

@@ -60,6 +60,7 @@ namespace IXRIFEN.GUI.Helper.Actions
                     GUI.Helper.ChooseSummaryReportByTemplate csr = new GUI.Helper.ChooseSummaryReportByTemplate();
                     csr.TemplatesExports = t_list_exp;
                     csr.Manager = documentManager_;
+                    csr.GUIManager = guiManager_;
                     System.Windows.Forms.Cursor.Current = c;
                     csr.ShowDialog();
                 }

@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
+using BELLERIA.BLL.Common.Utils;
+using BELLERIA.BLL.Document;
+using BELLERIA.Common;
+using BELLERIA.GUI.Win;
+using IXRIFEN.Report.Helper;
+using NetTopologySuite.IO.Esri.Dbf;
+using Xunit;
+using GALNEVO = BELLERIA.BLL.Objects.GALNEVO;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
+
+namespace IXRIFEN.Reports.Tests
+{
+    /// <summary>The DBF export row action of an export report, on the seeded GALNEVO document ("Экспорт в МедСтат").</summary>
+    [Collection("database")]
+    public class GALNEVORowActionTests
+    {
+        /// <summary>The summary's year: one that no other test gives a summary report of МЭО-1.</summary>
+        const int Year = 2001;
+
+        [Fact]
+        public void ExportReportRowActionWritesTheSummaryReportToDBF()
+        {
+            var manager = SiteFile.LogIn();
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            var template = SummaryTests.Template(manager);
+            Guid organisation = Guid.NewGuid();
+            SummaryTests.SaveReport(manager, template, organisation, 30);
+            SummaryTests.SaveReport(manager, template, organisation, 12);
+            var reports = PropertiesHelper.RowInfoListFromDataView(
+                manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("quavevia_ref_id", FDFilter_operand.equal, organisation)));
+            var summary = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+            summary = new SummaryReportBuilder(manager) { SelectedReports = reports }
+                .CreateReport(summary, template, true, Year, -1, DateTime.Now.Month, null, -1, false, true);
+            Assert.True(manager.DocumentSave(summary), summary.LastError?.Message);
+
+            // The seeded export document with an export report of МЭО-1: the table holding R2, row R2.
+            var table = template.RALDEVIK_PIECECollection.UnfilteredRows.Cast<PRIVONEX.RALDEVIK_PIECE>()
+                .SelectMany(p => p.LORRANIA_REPORT_TABLECollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE>())
+                .First(t => t.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Any(r => r.DBCode == "R2"));
+            var seeded = manager.DocumentsList("GALNEVO").First(d => d.Brief == "Экспорт в МедСтат").ID;
+            var export = (GALNEVO.Document)manager.DocumentById("GALNEVO", seeded, false);
+            try
+            {
+                var exportReport = export.IXRIFEN_EXPORT_REPORTSCollection.NewRow();
+                exportReport.MCode = "MEO1";
+                exportReport.ReportRef = template;
+                Assert.True(exportReport.Save(), export.LastError?.Message);
+                var exportTable = exportReport.IXRIFEN_EXPORT_TABLESCollection.NewRow();
+                exportTable.MCode = "T1";
+                exportTable.TableRef = table;
+                exportTable.IsActive = GALNEVO.enumBoolean.Yes;
+                Assert.True(exportTable.Save(), export.LastError?.Message);
+                var exportRow = exportTable.IXRIFEN_EXPORT_ROWSCollection.NewRow();
+                exportRow.MCode = "R2";
+                exportRow.RowRef = table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().First(r => r.DBCode == "R2");
+                exportRow.IsActive = GALNEVO.enumBoolean.Yes;
+                Assert.True(exportRow.Save(), export.LastError?.Message);
+                Assert.True(manager.DocumentSave(export), export.LastError?.Message);
+
+                // The document in its GUI object, as ShowDocument loads it; the export report selected in its row control.
+                var control = new GUIManager(manager).DocumentTypedControl(export, false, false);
+                var form = new Form();
+                form.Controls.Add((Control)control);
+                form.Show();
+                var rows = ((Control)control).Controls.Find("control_IXRIFEN_EXPORT_REPORTS", true).OfType<RowCollectionControl>().Single();
+                rows.ChangeRow(exportReport);
+                var rowControl = (Control)Field(rows, "rowControlRow");
+                rowControl.GetType().GetMethod("RowControl_Enter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rowControl, new object[] { rowControl, EventArgs.Empty });
+                var button = ((ToolStrip)Field(control, "toolStrip1")).Items.Cast<ToolStripItem>().Single(i => i.Tag is IXRIFEN.GUI.Helper.Actions.MEIGUIActionOneReport2DBF);
+                Assert.True(button.Available);
+
+                // Its dialog: the summary of the year's month found ("Проверить"), "Выгрузить"; then the export form: a folder, "Выгрузить".
+                string folder = Path.Combine(Path.GetTempPath(), "dbf-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(folder);
+                bool chosen = false;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    var dbf = Application.OpenForms.OfType<IXRIFEN.GUI.Helper.dbf.FormDBFExport>().FirstOrDefault();
+                    if (dbf != null)
+                    {
+                        timer.Stop();
+                        ((PathSelect)Field(dbf, "pathSelectFolder")).Path = folder;
+                        Invoke(dbf, "buttonExport_Click");
+                        dbf.Close();
+                        return;
+                    }
+                    var choose = Application.OpenForms.OfType<IXRIFEN.GUI.Helper.ChooseSummaryReportByTemplate>().FirstOrDefault();
+                    if (choose == null || chosen) return;
+                    chosen = true;
+                    ((NumericUpDown)Field(choose, "numericUpDownYear")).Value = Year;
+                    Invoke(choose, "buttonCheck_Click");
+                    choose.BeginInvoke((Action)(() => Invoke(choose, "buttonDo_Click")));
+                };
+                timer.Start();
+                button.PerformClick();
+                timer.Dispose();
+                form.Close();
+
+                // The file read back: the row R2 with the sum of its C3.
+                string file = Directory.GetFiles(folder, "*.dbf").Single();
+                using (var reader = new DbfReader(file, null))
+                {
+                    var values = new List<Dictionary<string, object>>();
+                    while (reader.Read())
+                        values.Add(reader.Fields.ToDictionary(f => f.Name, f => f.Value));
+                    Assert.Equal(42m, Convert.ToDecimal(values.Single(v => v["ROW"]?.ToString().Trim() == "R2")["C3"]));
+                }
+                Directory.Delete(folder, true);
+            }
+            finally
+            {
+                manager.DocumentClose(export, true);
+                manager.DocumentDelete(summary);
+                manager.Logout();
+            }
+        }
+
+        static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+
+        static void Invoke(object o, string method) =>
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
+    }
+}
