@@ -50,6 +50,11 @@ namespace IXRIFEN.Reports.Tests
             var export = (GALNEVO.Document)manager.DocumentById("GALNEVO", seeded, false);
             try
             {
+                // A row before it, so that selecting the export report moves the row control onto it, as a user's click does.
+                var before = export.IXRIFEN_EXPORT_REPORTSCollection.NewRow();
+                before.MCode = "MEO0";
+                before.ReportRef = template;
+                Assert.True(before.Save(), export.LastError?.Message);
                 var exportReport = export.IXRIFEN_EXPORT_REPORTSCollection.NewRow();
                 exportReport.MCode = "MEO1";
                 exportReport.ReportRef = template;
