@@ -14,10 +14,12 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
 		}
 
 		private BELLERIA.GUI.Win.RowCollectionControl rowCollectionControlFDLocalizationRow;
+		private FDLocalizationRowRowControl FDLocalizationRowRowControl_onTab;
 
 		private void InitializeComponent()
 		{
 			this.rowCollectionControlFDLocalizationRow = new BELLERIA.GUI.Win.RowCollectionControl(this.GUIObjectManager);
+			this.FDLocalizationRowRowControl_onTab = new FDLocalizationRowRowControl(this.GUIObjectManager);
 			this.SuspendLayout();
 			// 
 			// rowCollectionControlFDLocalizationRow
@@ -32,11 +34,21 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
 			this.rowCollectionControlFDLocalizationRow.ExternalRowEditor = true;
 			this.rowCollectionControlFDLocalizationRow.RowLoadStyle = true;
 			// 
+			// FDLocalizationRowRowControl_onTab
+			// 
+			this.FDLocalizationRowRowControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.FDLocalizationRowRowControl_onTab.Name = "FDLocalizationRowRowControl_onTab";
+			this.FDLocalizationRowRowControl_onTab.ShowClose = true;
+			this.FDLocalizationRowRowControl_onTab.ShowSave = true;
+			this.FDLocalizationRowRowControl_onTab.TabIndex = 2;
+			this.FDLocalizationRowRowControl_onTab.Visible = false;
+			// 
 			// FDLocalizationRowControlTab
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.rowCollectionControlFDLocalizationRow);
+			this.Controls.Add(this.FDLocalizationRowRowControl_onTab);
 			this.Name = "FDLocalizationRowControlTab";
 			this.Size = new System.Drawing.Size(639, 362);
 			this.ResumeLayout(false);

@@ -8,8 +8,8 @@ using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDLocalization
 {
 	/// <summary>
-	/// The rows of the piece FDLocalizationRow in a grid: a row collection control whose events this page passes
-	/// on, so the tab around it can open its own row editor (ExternalRowEditor).
+	/// The rows of the piece FDLocalizationRow in a grid: a row collection control whose add, edit and view
+	/// (ExternalRowEditor) open the row editor FDLocalizationRowRowControl in the grid's place.
 	/// </summary>
 	public partial class FDLocalizationRowControlTab : RowCollectionControlBase
 	{
@@ -113,19 +113,67 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
 			Rise_OnAfterEdit(e);
 		}
 
+		bool is_new = false;
+		bool rowEditorInited_ = false;
+
 		private void rowCollectionControlFDLocalizationRow_OnExternalStartAdd(object sender, GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartAdd((IRowCollectionControl)sender, e);
+			is_new = true;
+			ShowRowEditor(e.Row);
 		}
 
 		private void rowCollectionControlFDLocalizationRow_OnExternalStartEdit(object sender, GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartEdit((IRowCollectionControl)sender, e);
+			is_new = false;
+			ShowRowEditor(e.Row);
 		}
 
 		private void rowCollectionControlFDLocalizationRow_OnExternalStartView(object sender, GUIEvents.RowEventArgument e)
 		{
-			Rise_OnExternalStartView((IRowCollectionControl)sender, e);
+			is_new = false;
+			ShowRowEditor(e.Row);
+		}
+
+		/// <summary>
+		/// The row editor is set up on the first add, edit or view; later rows are only changed in it.
+		/// </summary>
+		private void ShowRowEditor(IRow row)
+		{
+			if (rowEditorInited_)
+				FDLocalizationRowRowControl_onTab.ChangeRow(row, ReadOnly);
+			else
+			{
+				FDLocalizationRowRowControl_onTab.ParentRowCollectionControl = this;
+				FDLocalizationRowRowControl_onTab.Init(guiManager_, row, rowCollection_, documentControl_, readOnly_);
+				FDLocalizationRowRowControl_onTab.OnItemSelect += new ActiveItemHandler(rowCollectionControlFDLocalizationRow_OnItemSelect);
+				FDLocalizationRowRowControl_onTab.OnClose += new System.EventHandler(FDLocalizationRowRowControl_onTab_OnClose);
+				FDLocalizationRowRowControl_onTab.OnAfterSave += new RowEventHandler(FDLocalizationRowRowControl_onTab_OnAfterSave);
+				rowEditorInited_ = true;
+			}
+			rowCollectionControlFDLocalizationRow.Visible = false;
+			FDLocalizationRowRowControl_onTab.Visible = true;
+			FDLocalizationRowRowControl_onTab.Focus();
+		}
+
+		/// <summary>
+		/// The first save of an added row finishes the add in the grid; later saves finish an edit.
+		/// </summary>
+		private void FDLocalizationRowRowControl_onTab_OnAfterSave(object sender, GUIEvents.RowEventArgument e)
+		{
+			if (is_new)
+			{
+				rowCollectionControlFDLocalizationRow.FinishAdd(e.Row, DialogResult.OK);
+				is_new = false;
+			}
+			else
+				rowCollectionControlFDLocalizationRow.FinishEdit(e.Row, DialogResult.OK);
+		}
+
+		private void FDLocalizationRowRowControl_onTab_OnClose(object sender, System.EventArgs e)
+		{
+			is_new = false;
+			FDLocalizationRowRowControl_onTab.Visible = false;
+			rowCollectionControlFDLocalizationRow.Visible = true;
 		}
 
 		private void rowCollectionControlFDLocalizationRow_OnLanguageChanged(object sender, LanguageChangedArgument e)
@@ -155,6 +203,8 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
 		{
 			base.ChangeRowCollection(rowCollection);
 			rowCollectionControlFDLocalizationRow.ChangeRowCollection(rowCollection);
+			FDLocalizationRowRowControl_onTab.Visible = false;
+			rowCollectionControlFDLocalizationRow.Visible = true;
 		}
 	}
 }

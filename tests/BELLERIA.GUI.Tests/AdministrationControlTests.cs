@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Npgsql;
 using Xunit;
@@ -51,6 +52,57 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDDataBaseConfig.FDDataBaseConfigObjectControlTab", opened["FDDataBaseConfig"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDLocalization.FDLocalizationObjectControlTab", opened["FDLocalization"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE.IXRIFEN_THERAPY_TYPEObjectControlTab", opened["IXRIFEN_THERAPY_TYPE"]);
+        }
+            /// <summary>
+        /// A resource added in a localisation's name space, as a user adds it (the name space opened, its
+        /// resources' tab, the grid's add, a key typed, «save and close»), is saved and read back.
+        /// </summary>
+        [Fact]
+        public void LocalisationResourceAddedInItsTabIsReadBack()
+        {
+            Guid id = Seeded("FDLocalization");
+            string key = "Key" + Guid.NewGuid().ToString("N").Substring(0, 6);
+            int before = -1, shown = 0;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main => ((ZalveVel.MainMDI)main).ShowDocument(id, "FDLocalization", null, false, true) != null,
+                    main =>
+                    {
+                        Control spaces = Ui.FindType("LocalizeNameSpaceControlOnTab");
+                        var grid = spaces == null ? null : (BELLERIA.GUI.Win.RowCollectionControl)Ui.FindType(spaces, "RowCollectionControl");
+                        if (grid == null || !grid.Initialized) return false;
+                        Ui.Call(grid, "buttonEdit_Click");
+                        Control spaceTab = Ui.FindType("LocalizeNameSpaceControlTab");
+                        Ui.Find<TabControl>(spaceTab, "tabControlMain").SelectedIndex = 1;
+                        Ui.Call(spaceTab, "tabPageFDLocalizationRow_Enter");
+                        var entries = (BELLERIA.GUI.Win.RowCollectionControl)Ui.FindType(Ui.FindType("FDLocalizationRowControlTab"), "RowCollectionControl");
+                        before = entries.RowCollection.Count;
+                        Ui.Call(entries, "buttonAdd_Click");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control editor = Ui.FindType("FDLocalizationRowRowControl");
+                        Ui.Find<TextBox>(Ui.Find<Control>(editor, "fieldControlRowKey"), "textBoxValue").Text = key;
+                        Ui.Call(editor, "okButtons1_SaveAndClose_Click");
+                        var grid = (BELLERIA.GUI.Win.RowCollectionControl)Ui.FindType(Ui.FindType("FDLocalizationRowControlTab"), "RowCollectionControl");
+                        if (grid.Visible) shown = grid.RowCollection.Count;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(before + 1, shown);
+            var manager = new BELLERIA.BLL.DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(BELLERIA.BLL.LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out BELLERIA.Common.ExecutionResult result));
+            var localization = (BELLERIA.BLL.Objects.FDLocalization.Document)manager.DocumentById("FDLocalization", id, true);
+            var space = localization.LocalizeNameSpaceCollection.Rows.Cast<BELLERIA.BLL.Objects.FDLocalization.LocalizeNameSpace>().Single();
+            Assert.Contains(key, space.FDLocalizationRowCollection.Rows.Cast<BELLERIA.BLL.Objects.FDLocalization.FDLocalizationRow>().Select(r => r.RowKey));
+            manager.DocumentClose(localization, true);
+            manager.Logout();
         }
     }
 }

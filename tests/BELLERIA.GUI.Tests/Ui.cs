@@ -62,6 +62,15 @@ namespace BELLERIA.GUI.Tests
         public static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
+        /// <summary>Calls a control's (or its base class's) event handler, as its button or tab does.</summary>
+        public static void Call(Control control, string method)
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
+            Type type = control.GetType();
+            while (type.GetMethod(method, flags) == null) type = type.BaseType;
+            type.GetMethod(method, flags).Invoke(control, new object[] { control, EventArgs.Empty });
+        }
+
         /// <summary>Answers «No» to an open message box; false while none is open.</summary>
         public static bool AnswerNo()
         {
