@@ -1,5 +1,13 @@
 -- ZalveVel: seed of issue 24 (91_generation_pack.sql): the generation pack FDGenerationPack, its
 -- parts, the role's rights and one pack with its settings row and one installer.
+-- The enumeration FDGenerator that a generator row (FDGenGenerators.Generator) chooses from: the
+-- code generators whose texts the code holds (BELLERIA.Common.ResourceManager GeneratorGUIWin_ and
+-- GeneratorGUIWEBASP_ResourceManager).
+INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+    ('FDGenerator', 'GUI.Win', 0, 1),
+    ('FDGenerator', 'GUI.WEB.ASP', 1, 2)
+ON CONFLICT DO NOTHING;
+
 DO $$
 DECLARE
     doc_types uuid;

@@ -70,5 +70,67 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(pack, true);
             manager.Logout();
         }
+            /// <summary>
+        /// A generator row added in the pack's «Генераторы» tab, as a user adds it (the grid's add, a generator
+        /// chosen from the list, «save and close»), reaches the database; the list is filled from the enumeration
+        /// FDGenerator.
+        /// </summary>
+        [Fact]
+        public void GeneratorRowAddedInItsTabIsSaved()
+        {
+            Guid id = Seeded();
+            long before = Generators(id);
+            bool running = false;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main => ((ZalveVel.MainMDI)main).ShowDocument(id, "FDGenerationPack", null, false, true) != null,
+                    main =>
+                    {
+                        Control settings = Ui.FindType("FDGenPackSettingsControlTab");
+                        TabControl tabs = settings == null ? null : Ui.Find<TabControl>(settings, "tabControlMain");
+                        if (tabs == null || !tabs.Visible) return false;
+                        tabs.SelectedIndex = 1;
+                        Ui.Call(settings, "tabPageFDGenGenerators_Enter");
+                        return true;
+                    },
+                    main =>
+                    {
+                        var grid = (BELLERIA.GUI.Win.RowCollectionControl)Ui.FindType(Ui.FindType("FDGenGeneratorsControlOnTab"), "RowCollectionControl");
+                        if (!grid.Initialized) return false;
+                        Ui.Call(grid, "buttonAdd_Click");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control editor = Ui.FindType("FDGenGeneratorsRowControl");
+                        ComboBox generator = Ui.Find<ComboBox>(Ui.Find<Control>(editor, "fieldControlGenerator"), "comboBoxValue");
+                        Assert.True(generator.Items.Count > 0, "the list of generators is empty");
+                        generator.SelectedIndex = 0;
+                        Ui.Call(editor, "okButtons1_SaveAndClose_Click");
+                        return true;
+                    },
+                    main => { running = main.Visible; return true; }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.True(running);
+            Assert.Equal(before + 1, Generators(id));
+        }
+
+        static long Generators(Guid id)
+        {
+            string db = System.Xml.Linq.XDocument.Load("MITEBEXSites.xml").Root.Element("SITE").Attribute("DB").Value;
+            using (var connection = new NpgsqlConnection($"Server=localhost;Port=5432;Database={db};User Id=zalvevel;Password=zalvevel"))
+            {
+                connection.Open();
+                using (var command = new NpgsqlCommand("SELECT count(*) FROM fdgengenerators WHERE documentid = @d", connection))
+                {
+                    command.Parameters.AddWithValue("d", id);
+                    return (long)command.ExecuteScalar();
+                }
+            }
+        }
     }
 }
