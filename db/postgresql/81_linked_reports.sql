@@ -51,3 +51,103 @@ LANGUAGE sql AS $$
     SELECT * FROM fd_linked_reports(param_cursession, param_excludereport, param_isactive,
         ARRAY(SELECT i.documentid FROM brarelor_item i WHERE i.rulecode LIKE param_codepart))
 $$;
+
+-- Carrying a change over to a linked report form (IXRIFEN.Report.Helper ProcessLinkedRepots): the
+-- registered procedures meisearchrules_byrulecodes, meisearchcontroles_bycontrolecodes and
+-- meisearchmethodics_bymethodiccodes. Each gives the rows (RowID) of the active report rules
+-- document of the report form REPORTID (BRARELOR, head row REPORTTEMPLATE) that hold CODEPART (a
+-- LIKE pattern) in a rule's formula (BRARELOR_ITEM RuleCode), a control's formulas
+-- (RALDEVIK_CONTROLS LeftRuleCode, RuleCode) or a methodic's name (IXRIFEN_RULE_CALCULATIONS Name).
+
+CREATE FUNCTION meisearchrules_byrulecodes(param_cursession uuid, param_reportid uuid,
+    param_codepart text, param_filter text DEFAULT NULL)
+RETURNS TABLE ("RowID" uuid)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY
+        SELECT i.id FROM brarelor_item i JOIN brarelor b ON b.documentid = i.documentid
+         WHERE b.reporttemplate = param_reportid AND b.isactive = -1 AND i.rulecode LIKE param_codepart;
+END $$;
+
+CREATE FUNCTION meisearchcontroles_bycontrolecodes(param_cursession uuid, param_reportid uuid,
+    param_codepart text, param_filter text DEFAULT NULL)
+RETURNS TABLE ("RowID" uuid)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY
+        SELECT c.id FROM raldevik_controls c JOIN brarelor b ON b.documentid = c.documentid
+         WHERE b.reporttemplate = param_reportid AND b.isactive = -1
+           AND (c.leftrulecode LIKE param_codepart OR c.rulecode LIKE param_codepart);
+END $$;
+
+CREATE FUNCTION meisearchmethodics_bymethodiccodes(param_cursession uuid, param_reportid uuid,
+    param_codepart text, param_filter text DEFAULT NULL)
+RETURNS TABLE ("RowID" uuid)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY
+        SELECT m.id FROM ixrifen_rule_calculations m JOIN brarelor b ON b.documentid = m.documentid
+         WHERE b.reporttemplate = param_reportid AND b.isactive = -1 AND m.name LIKE param_codepart;
+END $$;
+
+-- The rows found are opened by DocumentManager.GetRow, which walks the row's path as in
+-- 61_calculated_reports.sql (<RTN>_GETDOC, then <RTN>_PARENT up to "<Type>ID"): the rules, controls
+-- and methodics are top-level parts of the rules document; a table's change record
+-- (RALDEVIK_TABLE_PREV, read for a column's change) lies under the form's table.
+CREATE FUNCTION brarelor_item_getdoc(param_cursession uuid, param_rowid uuid,
+    OUT param_documentid uuid, OUT param_documenttype text)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_template_row_getdoc(param_cursession,
+        (SELECT r.documentid FROM brarelor_item r WHERE r.id = param_rowid))
+$$;
+
+CREATE FUNCTION raldevik_controls_getdoc(param_cursession uuid, param_rowid uuid,
+    OUT param_documentid uuid, OUT param_documenttype text)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_template_row_getdoc(param_cursession,
+        (SELECT r.documentid FROM raldevik_controls r WHERE r.id = param_rowid))
+$$;
+
+CREATE FUNCTION ixrifen_rule_calculations_getdoc(param_cursession uuid, param_rowid uuid,
+    OUT param_documentid uuid, OUT param_documenttype text)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_template_row_getdoc(param_cursession,
+        (SELECT r.documentid FROM ixrifen_rule_calculations r WHERE r.id = param_rowid))
+$$;
+
+CREATE FUNCTION raldevik_table_prev_getdoc(param_cursession uuid, param_rowid uuid,
+    OUT param_documentid uuid, OUT param_documenttype text)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_template_row_getdoc(param_cursession,
+        (SELECT r.documentid FROM raldevik_table_prev r WHERE r.id = param_rowid))
+$$;
+
+CREATE FUNCTION brarelor_item_parent(param_cursession uuid, param_rowid uuid,
+    OUT param_parentid uuid, OUT param_parenttable text)
+LANGUAGE sql AS $$
+    SELECT d.documentid, d.typename || 'ID'
+      FROM brarelor_item r JOIN fd_document d ON d.documentid = r.documentid WHERE r.id = param_rowid
+$$;
+
+CREATE FUNCTION raldevik_controls_parent(param_cursession uuid, param_rowid uuid,
+    OUT param_parentid uuid, OUT param_parenttable text)
+LANGUAGE sql AS $$
+    SELECT d.documentid, d.typename || 'ID'
+      FROM raldevik_controls r JOIN fd_document d ON d.documentid = r.documentid WHERE r.id = param_rowid
+$$;
+
+CREATE FUNCTION ixrifen_rule_calculations_parent(param_cursession uuid, param_rowid uuid,
+    OUT param_parentid uuid, OUT param_parenttable text)
+LANGUAGE sql AS $$
+    SELECT d.documentid, d.typename || 'ID'
+      FROM ixrifen_rule_calculations r JOIN fd_document d ON d.documentid = r.documentid WHERE r.id = param_rowid
+$$;
+
+CREATE FUNCTION raldevik_table_prev_parent(param_cursession uuid, param_rowid uuid,
+    OUT param_parentid uuid, OUT param_parenttable text)
+LANGUAGE sql AS $$
+    SELECT r.parentrowid, 'LORRANIA_REPORT_TABLE'::text FROM raldevik_table_prev r WHERE r.id = param_rowid
+$$;

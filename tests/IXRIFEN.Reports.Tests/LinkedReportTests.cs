@@ -57,5 +57,65 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(report, true);
             manager.Logout();
         }
+            /// <summary>
+        /// A row code changed in form A (its table's change record: R1 became R3) is carried over, through the
+        /// action of A's links part and its form («Выполнить»), into the rule of linked form B that names it.
+        /// </summary>
+        [Fact]
+        public void ARowCodeChangeIsCarriedOverToTheLinkedFormsRule()
+        {
+            var manager = SiteFile.LogIn();
+            string codeA = ReportDefinitionTests.NewCode(), codeB = ReportDefinitionTests.NewCode();
+            var formA = ReportDefinitionTests.NewForm(manager, codeA);
+            var formB = ReportDefinitionTests.NewForm(manager, codeB);
+            var tableB = formB.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            var rules = StaticHelpers.GetReportRules(manager, formB.DocumentID, true);
+            var rule = rules.BRARELOR_ITEMCollection.NewRow();
+            rule.Sequence = 1; rule.IsActive = BRARELOR.enumBoolean.Yes; rule.IsSummary = BRARELOR.enumBoolean.No;
+            rule.TableRef = tableB; rule.RowRef = tableB.LORRANIA_REPORT_TABLE_ROWCollection[0, true];
+            rule.HeaderRef = tableB.LORRANIA_REPORT_TABLE_HEADERCollection[0, true];
+            rule.RuleCode = "{" + codeA + ";P1;TB1;R1;C1}+1";
+            Assert.True(rule.Save(), rules.LastError?.Message);
+            Assert.True(manager.DocumentSave(rules), rules.LastError?.Message);
+
+            // Form A: the change record of its table (row R1 is now R3) and the link to B, depending by formula.
+            var tableA = formA.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            var tablePrev = tableA.RALDEVIK_TABLE_PREVCollection.NewRow();
+            tablePrev.CreatedDT = DateTime.Now.AddMinutes(-1); tablePrev.PreviouseTable = tableA;
+            tablePrev.OldPieceCode = tablePrev.NewPieceCode = "P1"; tablePrev.OldTableCode = tablePrev.NewCodeTable = "TB1";
+            tablePrev.OldControleCode = tablePrev.NewControleCode = "TB1";
+            Assert.True(tablePrev.Save(), formA.LastError?.Message);
+            var rowPrev = tablePrev.RALDEVIK_ROW_PREVCollection.NewRow();
+            rowPrev.CreatedDT = tablePrev.CreatedDT; rowPrev.IsPrevDeleted = PRIVONEX.enumBoolean.No;
+            rowPrev.OldCode = rowPrev.OldControleCode = "R1"; rowPrev.NewCode = rowPrev.NewControleCode = "R3";
+            Assert.True(rowPrev.Save(), formA.LastError?.Message);
+            var link = formA.PRIVONEX_REFCollection.NewRow();
+            link.StatReportRef = formB; link.IsFormulaDepends = PRIVONEX.enumBoolean.Yes;
+            link.IsControleDepends = link.IsMethodicDepends = link.IsForceCreateCopy = PRIVONEX.enumBoolean.No;
+            Assert.True(link.Save(), formA.LastError?.Message);
+            Assert.True(manager.DocumentSave(formA), formA.LastError?.Message);
+
+            var action = (IGUIRowCollectionAction)SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "IXRIFEN.GUI.Helper.Actions.MEIGUIAction_Was2NowLinked");
+            action.Init(null, manager, formA.PRIVONEX_REFCollection, null, null, false);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<IXRIFEN.GUI.Helper.FormFixLinked>().FirstOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                form.GetType().GetMethod("buttonDo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
+                form.Close();
+            };
+            timer.Start();
+            action.RunAction();
+            timer.Dispose();
+
+            Assert.Equal(PRIVONEX.enumBoolean.Yes, link.IsChangesApplied);
+            manager.Logout();
+            manager = SiteFile.LogIn();
+            rules = StaticHelpers.GetReportRules(manager, formB.DocumentID, false);
+            Assert.Equal("{" + codeA + ";P1;TB1;R3;C1}+1", rules.BRARELOR_ITEMCollection[0, true].RuleCode);
+            manager.Logout();
+        }
     }
 }
