@@ -6,6 +6,7 @@ using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
 
 using BELLERIA.BLL.Document;
+using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 
 using BELLERIA.BLL.Objects.FIELDTYPE;
 using System.ComponentModel.Design;
@@ -101,6 +102,8 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 			if(loaded_)
 			{
 				// если загрузка была уже завершена, нужно только показать список
+				FIELDTYPEControl.Visible = true;
+				tabControlMain.Visible = false;
 			}
 			else if(synchronized)
 			{
@@ -146,6 +149,7 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 			{
 				// Set only on the UI thread, so Loaded turns true only after the list has been
 				// shown.
+				this.FIELDTYPERowControl_onTab.Visible = true;
 				this.loaded_ = true;
 				// Refresh - обязательно!
 				Refresh();
@@ -181,6 +185,11 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 
 			// устанавливаем активным контрол даже если в данный момент фокус другой
 			((IActiveItem)(FIELDTYPEControl)).OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
+			// With ExternalRowEditor set, add, edit and view are handed here and shown in the
+			// inline editor tab.
+			FIELDTYPEControl.OnExternalStartAdd  += new RowEventHandler(FIELDTYPEControl_OnExternalStartAdd);
+			FIELDTYPEControl.OnExternalStartEdit += new RowEventHandler(FIELDTYPEControl_OnExternalStartEdit);
+			FIELDTYPEControl.OnExternalStartView += new RowEventHandler(FIELDTYPEControl_OnExternalStartView);
 
 			((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
 			FIELDTYPEControl.ShowData();
@@ -201,6 +210,20 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 
 			if(rowCollection_.Count > 0)
 				last_row = rowCollection_[0];
+
+			FIELDTYPERowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEControlTab));
+			FIELDTYPERowControl_onTab.ParentRowCollectionControl = this;
+			FIELDTYPERowControl_onTab.Init(guiManager_, row, rowCollection_, documentControl_, readOnly_);
+
+			// слушаем события
+			((IActiveItem)(FIELDTYPERowControl_onTab)).OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
+			FIELDTYPERowControl_onTab.OnLanguageChanged += new LanguageChanged(FIELDTYPERowControl_onTab_OnLanguageChanged);
+			// Closing the editor returns to the list, and saving passes the row back to the list.
+			FIELDTYPERowControl_onTab.OnClose += new EventHandler(FIELDTYPERowControl_onTab_OnClose);
+			FIELDTYPERowControl_onTab.OnAfterSave += new RowEventHandler(FIELDTYPERowControl_onTab_OnAfterSave);
+			((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, true));
+			tabControlsInited_ = true;
+			OnEnd_Loading();
 		}
 
 		/// <summary>
@@ -211,6 +234,62 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 			{
 				last_row = row;
 			}
+			FIELDTYPERowControl_onTab.ChangeRow(row, ReadOnly);
+			tabControlMain.SelectedTab = tabPageFIELDTYPEControl;
+		}
+
+		/// <summary>
+		/// внешний вызов для отображения полноценного редактора для объекта - добавление, редактирование, просмотр
+		/// </summary>
+		private void FIELDTYPEControl_OnExternalStartAdd(object sender, RowEventArgument e)
+		{
+			is_new = true;
+			ShowRowEditor(e.Row);
+		}
+		private void FIELDTYPEControl_OnExternalStartEdit(object sender, RowEventArgument e)
+		{
+			is_new = false;
+			ShowRowEditor(e.Row);
+		}
+		private void FIELDTYPEControl_OnExternalStartView(object sender, RowEventArgument e)
+		{
+			is_new = false;
+			ShowRowEditor(e.Row);
+		}
+		private void ShowRowEditor(BELLERIA.BLL.Document.IRow row)
+		{
+			last_row = row;
+			if(tabControlsInited_)
+				ChangeTabControls(row);
+			else
+				InitTabControls(row);
+			// показали редактор
+			FIELDTYPEControl.Visible = false;
+			tabControlMain.Visible = true;
+			FIELDTYPERowControl_onTab.Focus();
+		}
+
+		bool is_new = false;
+
+		private void FIELDTYPERowControl_onTab_OnAfterSave(object sender, RowEventArgument e)
+		{
+			// is_new is cleared after the first save, so later saves of the same row finish as
+			// edits.
+			if(is_new)
+			{
+				FIELDTYPEControl.FinishAdd(e.Row, DialogResult.OK);
+				is_new = false;
+			}
+			else
+				FIELDTYPEControl.FinishEdit(e.Row, DialogResult.OK);
+		}
+		private void FIELDTYPERowControl_onTab_OnClose(object sender, EventArgs e)
+		{
+			last_row = null;
+			is_new = false;
+			// показали список
+			FIELDTYPEControl.Visible = true;
+			tabControlMain.Visible = false;
 		}
 
 		/// <summary>
@@ -259,6 +338,7 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 			// локализация
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEControlTab));
 			FIELDTYPEControl.Localize(localizeParameters_in);
+			FIELDTYPERowControl_onTab.Localize(localizeParameters_in);
 		}
 
 		public override void ChangeRowCollection(IRowCollection rowCollection)
@@ -300,6 +380,11 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEControlTab));
 			this.FIELDTYPEControl = new FIELDTYPEControlOnTab(this.GUIObjectManager, this.DocumentControl);
+			this.tabControlMain = new System.Windows.Forms.TabControl();
+			this.tabPageFIELDTYPEControl = new System.Windows.Forms.TabPage();
+			this.FIELDTYPERowControl_onTab = new FIELDTYPERowControl(this.GUIObjectManager);
+			this.tabControlMain.SuspendLayout();
+			this.tabPageFIELDTYPEControl.SuspendLayout();
 			this.SuspendLayout();
 			// 
 			// FIELDTYPEControl
@@ -313,15 +398,35 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 			// Show always editor
 			this.FIELDTYPEControl.ExternalRowEditor = true;
 			// 
+			// tabControlMain: the row editor, shown instead of the list while a row is open
+			// 
+			this.tabControlMain.Controls.Add(this.tabPageFIELDTYPEControl);
+			this.tabControlMain.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tabControlMain.Name = "tabControlMain";
+			this.tabControlMain.Visible = false;
+			this.tabPageFIELDTYPEControl.Controls.Add(this.FIELDTYPERowControl_onTab);
+			this.tabPageFIELDTYPEControl.Name = "tabPageFIELDTYPEControl";
+			this.tabPageFIELDTYPEControl.Padding = new System.Windows.Forms.Padding(3);
+			this.FIELDTYPERowControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.FIELDTYPERowControl_onTab.Name = "FIELDTYPERowControl_onTab";
+			this.FIELDTYPERowControl_onTab.ShowClose = true;
+			this.FIELDTYPERowControl_onTab.ShowSave = true;
+			// 
 			// FIELDTYPEControlTab
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.Controls.Add(this.FIELDTYPEControl);
+			this.Controls.Add(this.tabControlMain);
 			this.Name = "FIELDTYPEControlTab";
 			this.Size = new System.Drawing.Size(518, 258);
 			this.FIELDTYPEControl.ResumeLayout(false);
+			this.tabPageFIELDTYPEControl.ResumeLayout(false);
+			this.tabControlMain.ResumeLayout(false);
 			this.ResumeLayout(false);
 		}
+		private System.Windows.Forms.TabControl tabControlMain;
+		private System.Windows.Forms.TabPage tabPageFIELDTYPEControl;
+		private FIELDTYPERowControl FIELDTYPERowControl_onTab;
 	}
 }
