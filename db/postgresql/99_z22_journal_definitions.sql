@@ -4,7 +4,9 @@
 -- the FDJournal of the report journal the menu opens (RALDEVIK_INFO, all reports: WorkPlace.MainMenu.cs
 -- DocumentGuidS, its journal id, is the document's id) with its source and columns, a filter on it, and a
 -- journal-access document of it with one access of the seeded account. The type list itself is the
--- FDTypeList document of 90_seed.sql.
+-- FDTypeList document of 90_seed.sql. The view that journal reads, viewRALDEVIK_INFO, is the source's and
+-- its columns' «Представление»: a view of RALDEVIK's part RALDEVIK_INFO in a type-designer (OBJECTTYPE)
+-- document of RALDEVIK, with a view column per journal column.
 
 INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('FDJournalType',     'Журнал',            0, 1),
@@ -32,7 +34,9 @@ ON CONFLICT DO NOTHING;
 DO $$
 DECLARE
     RALDEVIK_ALL constant uuid := '618731c0-0185-4024-8e3c-80c3e0b49ba0'; -- WorkPlace.MainMenu.cs DocumentGuidS
+    OT_RALDEVIK  constant uuid := '252ba076-85ff-485f-8a73-67867ed18905'; -- RALDEVIK described (OBJECTTYPE)
     doc_types uuid; doc_role uuid; doc_filter uuid; doc_access uuid;
+    part_row uuid; view_row uuid; src_row uuid; view_col uuid;
     col uuid; grp uuid; acc_admin uuid;
     d record;
 BEGIN
@@ -72,21 +76,41 @@ BEGIN
       FROM typelist t
      WHERE t.name IN ('FDTypeList', 'FDJournal', 'FDFilter', 'FDJournalsAccess');
 
+    -- The view of RALDEVIK_INFO that the journal reads
+    INSERT INTO fd_document (documentid, typename, name, description)
+    VALUES (OT_RALDEVIK, 'OBJECTTYPE', 'RALDEVIK', 'Медико-экономический отчёт');
+    INSERT INTO objecttype (documentid, description, name, caption, issingleinstance, allowreftoobject,
+                            allowsearch, isjournalchange)
+    VALUES (OT_RALDEVIK, 'RALDEVIK', 'RALDEVIK', 'Медико-экономический отчёт', 0, -1, -1, 0);
+    INSERT INTO part (documentid, description, sequence, parttype, caption, name, manualregister, isjournalchange, isobjectname)
+    VALUES (OT_RALDEVIK, 'RALDEVIK_INFO', 1, 0, 'Медико-экономический отчёт', 'RALDEVIK_INFO', 0, 0, 0)
+    RETURNING id INTO part_row;
+    INSERT INTO partview (documentid, parentrowid, description, name, the_alias, forchoose)
+    VALUES (OT_RALDEVIK, part_row, 'viewRALDEVIK_INFO', 'Все отчёты', 'viewRALDEVIK_INFO', 0) RETURNING id INTO view_row;
+
     -- The journal of all RALDEVIK reports: its source view and some of its columns
     INSERT INTO fd_document (documentid, typename, name, description)
     VALUES (RALDEVIK_ALL, 'FDJournal', 'Медико-экономический отчёт', 'Все отчёты');
     INSERT INTO journal (documentid, name, the_alias, thecomment, thetype)
     VALUES (RALDEVIK_ALL, 'Медико-экономический отчёт', 'journal_viewRALDEVIK_INFO__GENERATED',
             'Все отчёты', 0);
-    INSERT INTO journalsrc (documentid, onrun, viewalias)
-    VALUES (RALDEVIK_ALL, 0, 'viewRALDEVIK_INFO');
+    INSERT INTO journalsrc (documentid, description, onrun, viewalias,
+                            partview, partview_rtn, partview_documentid, partview_dtn, partview_summary)
+    VALUES (RALDEVIK_ALL, 'viewRALDEVIK_INFO', 0, 'viewRALDEVIK_INFO',
+            view_row, 'PARTVIEW', OT_RALDEVIK, 'OBJECTTYPE', 'viewRALDEVIK_INFO') RETURNING id INTO src_row;
     FOR d IN SELECT * FROM (VALUES
         (1, 'QUAVEVIA_Ref', 'Медицинская организация'), (2, 'PrivoNexRef', 'Отчёт (шаблон)'),
         (3, 'Year', 'Год'), (4, 'Month', 'Месяц'), (5, 'CreatedBy', 'Создал'),
         (6, 'CreatedDT', 'Дата и время создания')) AS v(seq, name, caption)
     LOOP
-        INSERT INTO journalcolumn (documentid, sequence, name, caption, columnalignment, colsort, groupaggregation)
-        VALUES (RALDEVIK_ALL, d.seq, d.name, d.caption, 0, 0, 0);
+        INSERT INTO viewcolumn (documentid, parentrowid, description, sequence, name, the_alias)
+        VALUES (OT_RALDEVIK, view_row, d.name, d.seq, d.caption, d.name) RETURNING id INTO view_col;
+        INSERT INTO journalcolumn (documentid, sequence, name, caption, columnalignment, colsort, groupaggregation,
+                                   srcpartview, srcpartview_rtn, srcpartview_documentid, srcpartview_dtn, srcpartview_summary,
+                                   viewfield, viewfield_rtn, viewfield_documentid, viewfield_dtn, viewfield_summary)
+        VALUES (RALDEVIK_ALL, d.seq, d.name, d.caption, 0, 0, 0,
+                src_row, 'JournalSrc', RALDEVIK_ALL, 'FDJournal', 'viewRALDEVIK_INFO',
+                view_col, 'ViewColumn', OT_RALDEVIK, 'OBJECTTYPE', d.name);
     END LOOP;
 
     -- A filter of that journal: the reports of one year

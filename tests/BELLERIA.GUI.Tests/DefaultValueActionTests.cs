@@ -25,7 +25,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
             var gui = new GUIManager(manager);
-            Guid seeded = manager.DocumentsList("OBJECTTYPE").First().ID;
+            Guid seeded = new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"); // SOLMERA described (99_z21_objecttype.sql)
             var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, true);
             try
             {

@@ -41,7 +41,7 @@ namespace BELLERIA.GUI.Tests
             string name = "Mode" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var manager = LogIn();
             var gui = new GUIManager(manager);
-            Guid seeded = manager.DocumentsList("OBJECTTYPE").First().ID;
+            Guid seeded = new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"); // SOLMERA described (99_z21_objecttype.sql)
             var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
             var form = new Form();
             try
