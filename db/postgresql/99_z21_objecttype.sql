@@ -17,7 +17,12 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('TypeStyle', 'Короткое целое',      2, 3),
     ('TypeStyle', 'Перечисление',        3, 4),
     ('TypeStyle', 'Интервал',            4, 5),
-    ('TypeStyle', 'Внешняя таблица',     5, 6)
+    ('TypeStyle', 'Внешняя таблица',     5, 6),
+    -- «Условие группы» of a filter group (FDPartJournal's FDPJFilterGroup, OBJECTTYPE's FIELDFILTERGROUP)
+    ('FilterLogicOperator', 'И',         1, 1),
+    ('FilterLogicOperator', 'ИЛИ',       2, 2),
+    ('FilterLogicOperator', 'И НЕ',      3, 3),
+    ('FilterLogicOperator', 'ИЛИ НЕ',    4, 4)
 ON CONFLICT DO NOTHING;
 
 DO $$
