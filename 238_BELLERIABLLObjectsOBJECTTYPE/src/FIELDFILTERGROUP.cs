@@ -31,6 +31,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		public const string FIELDFILTERITEMKey = "FIELDFILTERITEM";
 		public string FIELDFILTERITEMCaption = SystemUtils.StringFromBase64String("0K3Qu9C10LzQtdC90YIg0YTQuNC70YzRgtGA0LA=");
 		private FIELDFILTERITEMCollection FIELDFILTERITEMCollection_ = null;
+		private FIELDFILTERGROUPCollection FIELDFILTERGROUPCollection_ = null;
 		public FIELDFILTERITEMCollection FIELDFILTERITEMCollection { get { return FIELDFILTERITEMCollection_; } }
 		public FIELDFILTERGROUP(IRowCollection parent, IRow parentRow, Guid IDnew) : base(parent, parentRow)
 		{
@@ -110,6 +111,9 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			{
 				FIELDFILTERITEMCollection_ = new FIELDFILTERITEMCollection(FIELDFILTERITEMKey, (Document)parent.Document, this);
 				PieceCollectionAdd(FIELDFILTERITEMKey, FIELDFILTERITEMCollection_);
+				// The nested groups of the tree, under the same owner row, as PART holds its sub-sections.
+				FIELDFILTERGROUPCollection_ = new FIELDFILTERGROUPCollection("FIELDFILTERGROUP", (Document)parent.Document, ParentRow, this);
+				PieceCollectionAdd("FIELDFILTERGROUP", FIELDFILTERGROUPCollection_);
 			}
 			if (FieldByName("ParentTreeRowID") != null)
 				FieldByName("ParentTreeRowID").FieldValue = (ParentTreeRow == null ? Guid.Empty : ParentTreeRow.ID);
@@ -135,6 +139,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (isTemplate_) return null;
 			if (string.IsNullOrWhiteSpace(Key)) return null;
 			if (Key == FIELDFILTERITEMKey) return FIELDFILTERITEMCollection_;
+			if (Key == "FIELDFILTERGROUP") return FIELDFILTERGROUPCollection_;
 			return null;
 		}
 
