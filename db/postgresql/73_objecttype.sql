@@ -4733,6 +4733,23 @@ BEGIN
     RETURN true;
 END $$;
 
+-- DocumentManager.GetRow of a FIELDTYPE reference (a FIELD's field type, which the DefaultValue row action reads):
+-- the row's document and its parent, the document, as for the template rows of 61_calculated_reports.sql.
+CREATE FUNCTION fieldtype_getdoc(param_cursession uuid, param_rowid uuid,
+    OUT param_documentid uuid, OUT param_documenttype text)
+LANGUAGE sql AS $$
+    SELECT * FROM fd_template_row_getdoc(param_cursession,
+        (SELECT r.documentid FROM fieldtype r WHERE r.id = param_rowid))
+$$;
+
+CREATE FUNCTION fieldtype_parent(param_cursession uuid, param_rowid uuid,
+    OUT param_parentid uuid, OUT param_parenttable text)
+LANGUAGE sql AS $$
+    SELECT d.documentid, d.typename || 'ID'
+      FROM fieldtype r JOIN fd_document d ON d.documentid = r.documentid
+     WHERE r.id = param_rowid
+$$;
+
 -- ENUMITEM (Name FieldStringLocalized, NameValue FieldInt, NameInCode FieldString)
 
 CREATE TABLE enumitem (
