@@ -108,6 +108,44 @@ namespace BELLERIA.Core.Tests
                          Database.Scalar("SELECT count(*) FROM filterfield WHERE documentid = @f", ("f", filter)));
         }
 
+        /// <summary>
+        /// A column added to the menu's all-reports journal takes its required «Представление» (the journal's source)
+        /// and its view field from the lists their choosers read, saves, and is read back with them in a new session.
+        /// </summary>
+        [Fact]
+        public void ColumnIsAddedWithTheSourceAndFieldItsListsOffer()
+        {
+            string name = NewText();
+            var manager = SiteFile.LogIn();
+            var journal = (FDJournal.Document)Open(manager, "FDJournal", RaldevikAllJournal, "FDJournalObjectControlTab");
+            var column = journal.JournalColumnCollection.NewRow();
+            column.FieldByName("Name").FieldValue = name;
+            column.FieldByName("Caption").FieldValue = name;
+            foreach (string field in new[] { "ColumnAlignment", "ColSort", "GroupAggregation" })
+                column.FieldByName(field).FieldValue = 0;
+            foreach (var (field, brief) in new[] { ("SrcPartView", "viewRALDEVIK_INFO"), ("ViewField", "Year") })
+            {
+                var reference = (BELLERIA.BLL.Fields.FieldRow)column.FieldByName(field);
+                var item = manager.RowView(reference.RefTypeName, (IFDFilter)reference.Filter).Cast<System.Data.DataRowView>()
+                    .Single(r => brief.Equals(r["Row_Description"]));
+                reference.AssignValue(new BELLERIA.BLL.RowInfo { ID = (Guid)item["RowID"], TypeName = reference.RefTypeName, Brief = brief,
+                    DocumentID = (Guid)item["DocumentID"], DocumentTypeName = (string)item["Document_TypeName"] });
+            }
+            Assert.True(column.Save(), journal.LastError?.Message);
+            Assert.True(manager.DocumentSave(journal), journal.LastError?.Message);
+            manager.DocumentClose(journal, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            journal = (FDJournal.Document)Open(manager, "FDJournal", RaldevikAllJournal, "FDJournalObjectControlTab");
+            IRow saved = journal.JournalColumnCollection.Rows.Cast<IRow>().Single(r => Equals(r.FieldByName("Name").FieldValue, name));
+            Assert.Equal(journal.JournalSrcCollection[0].ID, saved.FieldByName("SrcPartView").FieldValue);
+            Assert.True(((Row)saved).Delete(), journal.LastError?.Message);
+            Assert.True(manager.DocumentSave(journal), journal.LastError?.Message);
+            manager.DocumentClose(journal, true);
+            manager.Logout();
+        }
+
         /// <summary>A journal source must name the view it reads: an empty one is refused with the field's message.</summary>
         [Fact]
         public void JournalSourceWithoutAViewIsRefused()

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>The older default-value action of part 316 (GUIRowActionOld) on a FIELD row of the seeded object type.</summary>
+    /// <summary>The default-value actions of part 316 (GUIRowAction, GUIRowActionOld) on a FIELD row of the seeded object type.</summary>
     public class DefaultValueActionTests
     {
         /// <summary>
@@ -44,6 +44,44 @@ namespace BELLERIA.GUI.Tests
                 form.Controls.Find("buttonOK", true).OfType<Button>().Single().PerformClick();
                 Assert.True(ok);
                 Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.GetType().Name == "OneFieldValue");
+            }
+            finally
+            {
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
+        /// <summary>
+        /// The action the document puts on its toolbar for FIELD rows, loaded by its class name, follows the field to
+        /// its field type (String) and opens its default-value form.
+        /// </summary>
+        [Fact]
+        public void DefaultValueActionOpensItsFormForAFieldOfItsType()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture;
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), false);
+            try
+            {
+                FIELD field = type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>()).First();
+                var action = (IGUIRowAction)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Actions.DefaultValue", "GUIRowAction");
+                action.Init(new GUIManager(manager), manager, field, null, false);
+                Form shown = null;
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) =>
+                {
+                    shown = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "FieldDefaultValueForm" && f.Visible);
+                    if (shown == null) return;
+                    timer.Stop();
+                    shown.Close();
+                };
+                timer.Start();
+                action.RunAction();
+                timer.Dispose();
+                Assert.NotNull(shown);
             }
             finally
             {

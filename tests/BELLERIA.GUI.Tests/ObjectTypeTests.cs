@@ -107,6 +107,37 @@ namespace BELLERIA.GUI.Tests
             }
         }
 
+        /// <summary>
+        /// A mode row added from the «Режим работы» list opens in its row editor, and its action, the mode builder, is then
+        /// on the document's toolbar, as the document registers it for OBJECTMODE rows.
+        /// </summary>
+        [Fact]
+        public void ModeBuilderIsOnTheToolbarForAModeRowOpenedFromItsList()
+        {
+            var manager = LogIn();
+            var type = manager.DocumentById("OBJECTTYPE", new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), false);
+            var form = new Form();
+            try
+            {
+                var control = (Control)new GUIManager(manager).DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                var page = control.Controls.Find("tabPageOBJECTMODE", true).OfType<TabPage>().Single();
+                ((TabControl)page.Parent).SelectedTab = page;
+                Application.DoEvents();
+                control.Controls.Find("rowCollectionControlOBJECTMODE", true).Single().Controls.Find("buttonAdd", true).OfType<Button>().Single().PerformClick();
+                for (int i = 0; i < 10; i++) Application.DoEvents();
+                Assert.Contains(control.Controls.Find("toolStrip1", true).OfType<ToolStrip>().Single().Items.Cast<ToolStripItem>(),
+                    i => i.Tag?.GetType().FullName == "BELLERIA.GUI.Win.Actions.ModeBuilder.GUIRowAction" && i.Available);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
         static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
