@@ -237,7 +237,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             mseFieldEditToolTip = resources.GetString("fieldControlEntityOfficialAddress.FieldEditToolTip");
             this.fieldControlEntityOfficialAddress.XmlValue = @"<ChildField><PieceName>STDLegalEntityOfficialAddress</PieceName><FilterField>IsDefault</FilterField><FilterOperand>equal</FilterOperand><FilterValue>%true%</FilterValue><FieldName>OfficialAddress</FieldName></ChildField>";
             this.fieldControlEntityOfficialAddress.ParentControl = this;
-            this.fieldControlEntityOfficialAddress.ExternalControlName = "FD.GUI.Win.Fields.FieldControlMemo";
+            this.fieldControlEntityOfficialAddress.ExternalControlName = "BELLERIA.GUI.Win.Fields.FieldControlMemo";
             this.fieldControlEntityOfficialAddress.ControlInit(this.GUIManager, this.Row, (this.Row as STDLegalEntityMain).FIELD_EntityOfficialAddress as BELLERIA.BLL.Document.IField, this.ReadOnly, this.Manager, ((this.Row as STDLegalEntityMain).FIELD_EntityOfficialAddress as BELLERIA.BLL.Fields.FieldBase).AllowDBNull, ((this.Row as STDLegalEntityMain).FIELD_EntityOfficialAddress as BELLERIA.BLL.Fields.FieldBase).Caption, this.toolTip1, mseFieldCaptionToolTip, mseFieldEditToolTip);
             this.fieldControlEntityOfficialAddress.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlEntityOfficialAddress.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
@@ -248,7 +248,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             mseFieldEditToolTip = resources.GetString("fieldControlEntityAddress.FieldEditToolTip");
             this.fieldControlEntityAddress.XmlValue = @"<ChildField><PieceName>STDLegalEntityAddress</PieceName><FilterField>IsDefault</FilterField><FilterOperand>equal</FilterOperand><FilterValue>%true%</FilterValue><FieldName>Address</FieldName></ChildField>";
             this.fieldControlEntityAddress.ParentControl = this;
-            this.fieldControlEntityAddress.ExternalControlName = "FD.GUI.Win.Fields.FieldControlMemo";
+            this.fieldControlEntityAddress.ExternalControlName = "BELLERIA.GUI.Win.Fields.FieldControlMemo";
             this.fieldControlEntityAddress.ControlInit(this.GUIManager, this.Row, (this.Row as STDLegalEntityMain).FIELD_EntityAddress as BELLERIA.BLL.Document.IField, this.ReadOnly, this.Manager, ((this.Row as STDLegalEntityMain).FIELD_EntityAddress as BELLERIA.BLL.Fields.FieldBase).AllowDBNull, ((this.Row as STDLegalEntityMain).FIELD_EntityAddress as BELLERIA.BLL.Fields.FieldBase).Caption, this.toolTip1, mseFieldCaptionToolTip, mseFieldEditToolTip);
             this.fieldControlEntityAddress.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlEntityAddress.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
@@ -309,7 +309,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             mseFieldEditToolTip = resources.GetString("fieldControlEntityChief.FieldEditToolTip");
             this.fieldControlEntityChief.XmlValue = @"<ChildField><PieceName>STDEntityLeaderShip</PieceName><FilterField>IsDefault</FilterField><FilterOperand>equal</FilterOperand><FilterValue>%true%</FilterValue><FilterField2>IsChief</FilterField2><FilterOperand2>equal</FilterOperand2><FilterValue2>%true%</FilterValue2><FieldName>FullName</FieldName></ChildField>";
             this.fieldControlEntityChief.ParentControl = this;
-            this.fieldControlEntityChief.ExternalControlName = "FD.GUI.Win.Fields.FieldControlMemo";
+            this.fieldControlEntityChief.ExternalControlName = "BELLERIA.GUI.Win.Fields.FieldControlMemo";
             this.fieldControlEntityChief.ControlInit(this.GUIManager, this.Row, (this.Row as STDLegalEntityMain).FIELD_EntityChief as BELLERIA.BLL.Document.IField, this.ReadOnly, this.Manager, ((this.Row as STDLegalEntityMain).FIELD_EntityChief as BELLERIA.BLL.Fields.FieldBase).AllowDBNull, ((this.Row as STDLegalEntityMain).FIELD_EntityChief as BELLERIA.BLL.Fields.FieldBase).Caption, this.toolTip1, mseFieldCaptionToolTip, mseFieldEditToolTip);
             this.fieldControlEntityChief.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlEntityChief.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);
@@ -320,7 +320,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             mseFieldEditToolTip = resources.GetString("fieldControlEntityAccount.FieldEditToolTip");
             this.fieldControlEntityAccount.XmlValue = @"<ChildField><PieceName>STDEntityLeaderShip</PieceName><FilterField>IsDefault</FilterField><FilterOperand>equal</FilterOperand><FilterValue>%true%</FilterValue><FilterField2>IsAccount</FilterField2><FilterOperand2>equal</FilterOperand2><FilterValue2>%true%</FilterValue2><FieldName>FullName</FieldName></ChildField>";
             this.fieldControlEntityAccount.ParentControl = this;
-            this.fieldControlEntityAccount.ExternalControlName = "FD.GUI.Win.Fields.FieldControlMemo";
+            this.fieldControlEntityAccount.ExternalControlName = "BELLERIA.GUI.Win.Fields.FieldControlMemo";
             this.fieldControlEntityAccount.ControlInit(this.GUIManager, this.Row, (this.Row as STDLegalEntityMain).FIELD_EntityAccount as BELLERIA.BLL.Document.IField, this.ReadOnly, this.Manager, ((this.Row as STDLegalEntityMain).FIELD_EntityAccount as BELLERIA.BLL.Fields.FieldBase).AllowDBNull, ((this.Row as STDLegalEntityMain).FIELD_EntityAccount as BELLERIA.BLL.Fields.FieldBase).Caption, this.toolTip1, mseFieldCaptionToolTip, mseFieldEditToolTip);
             this.fieldControlEntityAccount.OnDataChanged += new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
             this.fieldControlEntityAccount.OnSetError += new System.EventHandler(this.fieldControl_OnSetError);

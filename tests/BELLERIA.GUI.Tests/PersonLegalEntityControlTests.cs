@@ -82,5 +82,49 @@ namespace BELLERIA.GUI.Tests
 
         [Fact]
         public void DivisionsOpenInTheirGuiObject() => OpensInItsGuiObject("STDDivisions", "STDDivisionsObjectControlTab");
+
+        /// <summary>
+        /// The legal entity's main page (its address, chief and accountant in memo editors the row control
+        /// loads by type name), opened as MainMDI.ShowDocument opens it, takes a new INN in its row control,
+        /// which saves it; a new session reads it back.
+        /// </summary>
+        [Fact]
+        public void ALegalEntitysMainPageSavesFromItsRowControl()
+        {
+            string inn = "77" + new Random().Next(10000000, 99999999);
+            Guid id = Guid.Empty;
+            bool saved = false;
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Assert.NotNull(((ZalveVel.MainMDI)main).ShowDocument(Guid.Empty, "STDLegalEntity", "", false, true));
+                    return true;
+                },
+                main =>
+                {
+                    // the tab holds a second, unused instance of the row control: the page is the one given the row
+                    Form window = Ui.OpenForm("DocumentForm");
+                    var page = window == null ? null : Ui.FindAll<BELLERIA.GUI.Win.Common.PieceRowControlBase>(window)
+                        .FirstOrDefault(c => c.GetType().Name == "STDLegalEntityMainRowControl" && c.Row != null);
+                    if (page == null) return false;
+                    id = page.Row.DocumentID;
+                    page.Row.FieldByName("EntityINN").FieldValue = inn;
+                    saved = page.Save() && page.Row.Document.Manager.DocumentSave(page.Row.Document);
+                    return true;
+                }
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+            Assert.True(saved);
+
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            var document = manager.DocumentById("STDLegalEntity", id, true);
+            Assert.Equal(inn, ((BELLERIA.BLL.Document.Document)document).PieceByKey("STDLegalEntityMain").Rows.Cast<IRow>().Single().FieldByName("EntityINN").FieldValue);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
     }
 }
