@@ -1189,6 +1189,7 @@ END $$;
 CREATE FUNCTION stdentityleadership_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
     param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
     param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
+    param_parenttreerowid uuid DEFAULT NULL,
     param_sequence integer DEFAULT NULL,
     param_positionname text DEFAULT NULL,
     param_fullname text DEFAULT NULL,

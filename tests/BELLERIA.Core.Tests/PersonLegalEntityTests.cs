@@ -78,7 +78,30 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(entity, true);
             manager.Logout();
         }
-    
+
+        /// <summary>A leadership («Руководство», a tree row) added to the seeded legal entity is saved and read back.</summary>
+        [Fact]
+        public void LegalEntityTakesANewLeadershipRow()
+        {
+            Guid id = Seeded("STDLegalEntity");
+            string name = "Сидоров " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            var manager = SiteFile.LogIn();
+            var entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", id, false);
+            var leader = entity.STDEntityLeaderShipCollection.NewRow();
+            leader.PositionName = "Заместитель директора";
+            leader.FullName = name;
+            Assert.True(leader.Save(), entity.LastError?.Message);
+            Assert.True(manager.DocumentSave(entity), entity.LastError?.Message);
+            manager.DocumentClose(entity, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", id, false);
+            Assert.Contains(entity.STDEntityLeaderShipCollection.Rows.Cast<STDLegalEntity.STDEntityLeaderShip>(), r => r.FullName == name);
+            manager.DocumentClose(entity, true);
+            manager.Logout();
+        }
+
         /// <summary>
         /// A division, reached from the seeded legal entity's division reference: its one division
         /// (holding the seeded position) takes a new code and an empty Name is refused.
