@@ -84,5 +84,13 @@ namespace BELLERIA.BLL.Objects.STDMessageDict
         {
             get { return new STDMessageDictType(this, ParentRow, ParentTreeRow); }
         }
+
+        public override bool AllowMultiRows
+        {
+            get
+            {
+                return true;
+            }
+        }
     }
 }

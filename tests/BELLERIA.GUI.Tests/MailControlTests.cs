@@ -89,6 +89,51 @@ namespace BELLERIA.GUI.Tests
         public void MessageTypesOpenInTheirControlTakeANewNameAndAreDeleted() =>
             OpenEditReopenDelete("STDMessageDict", "STDMessageDictObjectControlTab", "STDMessageDictType", "Name", Stamp("Уведомление"));
 
+        /// <summary>
+        /// A message type added as a user adds it: the list's Add in the document opened through
+        /// MainMDI.ShowDocument gives a new row to the edit panel, which takes a name and saves it; a new
+        /// session reads the type back.
+        /// </summary>
+        [Fact]
+        public void AMessageTypeIsAddedThroughTheListsAdd()
+        {
+            string name = Stamp("Напоминание");
+            Guid id = Guid.Empty;
+            bool saved = false;
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Assert.NotNull(((ZalveVel.MainMDI)main).ShowDocument(Guid.Empty, "STDMessageDict", "", false, true));
+                    return true;
+                },
+                main =>
+                {
+                    Form window = Ui.OpenForm("DocumentForm");
+                    Control list = window == null ? null : Ui.FindType(window, "RowCollectionControl");
+                    if (list == null) return false;
+                    list.GetType().GetMethod("buttonAdd_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { list, EventArgs.Empty });
+                    var panel = (BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(window, "STDMessageDictTypeRowControl");
+                    Assert.True(panel?.RowOriginal?.IsNew);
+                    id = panel.Row.DocumentID;
+                    panel.Row.FieldByName("Name").FieldValue = name;
+                    saved = panel.Save() && panel.Row.Document.Manager.DocumentSave(panel.Row.Document);
+                    return true;
+                }
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+            Assert.True(saved);
+
+            var manager = LogIn();
+            IDocument document = manager.DocumentById("STDMessageDict", id, true);
+            Assert.Contains(((BELLERIA.BLL.Document.Document)document).PieceByKey("STDMessageDictType").Rows.Cast<IRow>(),
+                r => Equals(r.FieldByName("Name").FieldValue, name));
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
         [Fact]
         public void CryptoProviderOpensInItsControlTakesANewNameAndIsDeleted() =>
             OpenEditReopenDelete("STDCryptoProvider", "STDCryptoProviderObjectControlTab", "STDCryptoProvider", "Name", Stamp("Крипто-провайдер"));
