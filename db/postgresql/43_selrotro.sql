@@ -7,7 +7,7 @@
 -- FieldDecimal numeric, FieldString text; FieldMemo (TheNote) sends no save parameter: its text
 -- column is read with the rows and written by the partial-data calls (12_partial_data.sql).
 -- The row views give an enumeration as the name of its value and the value in <name>_id.
--- The Sequence of a new row comes from the client's numerator (fd_numerator).
+-- The Sequence of a new row comes from the client's numerator (its STDNumerator document, 83_).
 
 ------------------------------------------------------------------------------------------------
 -- SELROTRO documents

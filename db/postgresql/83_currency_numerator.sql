@@ -443,3 +443,102 @@ BEGIN
     DELETE FROM num_values WHERE id = param_rowid AND documentid = param_documentid;
     RETURN true;
 END $$;
+
+------------------------------------------------------------------------------------------------
+-- Numbering (DocumentManager Numerator*, Session): NumeratorID is the id of an STDNumerator
+-- document; a number taken is a Num_Values row (the_Value, by its owner row OwnerRowID of part
+-- OwnerPartName) under the Num_zones row whose ZoneMask is the zone the client has already filled
+-- in (%P parent, %A document, dates...). A numerator or zone not there yet is made on first use.
+------------------------------------------------------------------------------------------------
+
+-- The zone row of a numerator (made, with the numerator document named after the owner's part,
+-- when missing); holds the lock of the zone until the end of the transaction.
+CREATE FUNCTION fd_numerator_zone(p_numeratorid uuid, p_zone text, p_name text)
+RETURNS uuid
+LANGUAGE plpgsql AS $$
+DECLARE
+    z uuid;
+BEGIN
+    PERFORM pg_advisory_xact_lock(hashtextextended(p_numeratorid::text || '/' || coalesce(p_zone, ''), 0));
+    INSERT INTO fd_document (documentid, typename, name, description)
+    VALUES (p_numeratorid, 'STDNumerator', p_name, p_name)
+    ON CONFLICT (documentid) DO NOTHING;
+    SELECT r.id INTO z FROM num_zones r
+     WHERE r.documentid = p_numeratorid AND r.zonemask = coalesce(p_zone, '') ORDER BY r.created LIMIT 1;
+    IF z IS NULL THEN
+        INSERT INTO num_zones (documentid, zonemask) VALUES (p_numeratorid, coalesce(p_zone, '')) RETURNING id INTO z;
+    END IF;
+    RETURN z;
+END $$;
+
+-- GetNewNumber: the number after the highest one taken in the zone, taken by the owner.
+CREATE FUNCTION getnewnumber(param_cursession uuid, param_numeratorid uuid, param_the_zone text,
+    param_ownerrowid uuid, param_ownerpartname text, OUT param_num bigint)
+LANGUAGE plpgsql AS $$
+DECLARE
+    z uuid;
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    z := fd_numerator_zone(param_numeratorid, param_the_zone, param_ownerpartname);
+    SELECT coalesce(max(v.the_value), 0) + 1 INTO param_num FROM num_values v WHERE v.parentrowid = z;
+    INSERT INTO num_values (documentid, parentrowid, the_value, ownerpartname, ownerrowid)
+    VALUES (param_numeratorid, z, param_num, param_ownerpartname, param_ownerrowid);
+END $$;
+
+-- GetFreeNumber: the lowest number not taken in the zone (a released one, else the next), taken
+-- by the owner.
+CREATE FUNCTION getfreenumber(param_cursession uuid, param_numeratorid uuid, param_the_zone text,
+    param_ownerrowid uuid, param_ownerpartname text, OUT param_num bigint)
+LANGUAGE plpgsql AS $$
+DECLARE
+    z uuid;
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    z := fd_numerator_zone(param_numeratorid, param_the_zone, param_ownerpartname);
+    SELECT min(c.n) INTO param_num
+      FROM (SELECT 1 AS n UNION ALL SELECT v.the_value + 1 FROM num_values v WHERE v.parentrowid = z) c
+     WHERE NOT EXISTS (SELECT 1 FROM num_values w WHERE w.parentrowid = z AND w.the_value = c.n);
+    INSERT INTO num_values (documentid, parentrowid, the_value, ownerpartname, ownerrowid)
+    VALUES (param_numeratorid, z, param_num, param_ownerpartname, param_ownerrowid);
+END $$;
+
+-- TestNumber: result is true when the number is free in the zone.
+CREATE FUNCTION testnumber(param_cursession uuid, param_numeratorid uuid, param_the_zone text,
+    param_num bigint, OUT param_result boolean)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    param_result := NOT EXISTS (SELECT 1 FROM num_values v JOIN num_zones r ON r.id = v.parentrowid
+                                 WHERE r.documentid = param_numeratorid
+                                   AND r.zonemask = coalesce(param_the_zone, '') AND v.the_value = param_num);
+END $$;
+
+-- ReleaseNumber: the owner gives its number back (in whichever zone it took it).
+CREATE FUNCTION releasenumber(param_cursession uuid, param_numeratorid uuid, param_ownerrowid uuid,
+    param_ownerpartname text, param_num bigint)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    DELETE FROM num_values v
+     WHERE v.documentid = param_numeratorid AND v.the_value = param_num
+       AND v.ownerrowid IS NOT DISTINCT FROM param_ownerrowid
+       AND v.ownerpartname IS NOT DISTINCT FROM param_ownerpartname;
+    RETURN true;
+END $$;
+
+-- ClearNumerators: forgets every number taken; needs the write right on the numerators
+-- (type STDNumerator).
+CREATE FUNCTION clearnumerators(param_cursession uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+DECLARE
+    rights record;
+BEGIN
+    rights := fd_rights(param_cursession, NULL, 'STDNumerator');
+    IF NOT rights.w OR rights.dw THEN
+        RAISE EXCEPTION 'No write permission:3';
+    END IF;
+    DELETE FROM num_values;
+    RETURN true;
+END $$;

@@ -40,9 +40,11 @@ BEGIN
     INSERT INTO selrotro (documentid, sequence, name, lowvalue, highvalue, issummary)
     VALUES (doc, 2, 'Оборот койки', 280, 340, -1),
            (doc, 3, 'Среднее число дней работы койки', 300, 340, 0);
-    -- Their numbers are taken in the numerator new rows get their Sequence from (SELROTROCollection)
-    INSERT INTO fd_numerator (numeratorid, zone, num, ownerrowid, ownerpartname)
-    SELECT '3a81180e-39c6-47ad-976d-209a1538b43a', '', s.sequence, s.id, 'SELROTRO'
+    -- Their numbers are taken in the numerator new rows get their Sequence from (SELROTROCollection):
+    -- values of the zone '' of that numerator's STDNumerator document
+    SELECT fd_numerator_zone('3a81180e-39c6-47ad-976d-209a1538b43a', '', 'SELROTRO') INTO r;
+    INSERT INTO num_values (documentid, parentrowid, the_value, ownerrowid, ownerpartname)
+    SELECT '3a81180e-39c6-47ad-976d-209a1538b43a', r, s.sequence, s.id, 'SELROTRO'
       FROM selrotro s WHERE s.documentid = doc;
 
     INSERT INTO fd_document (typename, name, description)

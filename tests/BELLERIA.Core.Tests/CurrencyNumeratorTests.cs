@@ -5,6 +5,7 @@ using BELLERIA.BLL.Document;
 using Xunit;
 using STDCurrency = BELLERIA.BLL.Objects.STDCurrency;
 using STDNumerator = BELLERIA.BLL.Objects.STDNumerator;
+using STDLegalEntity = BELLERIA.BLL.Objects.STDLegalEntity;
 
 namespace BELLERIA.Core.Tests
 {
@@ -22,6 +23,11 @@ namespace BELLERIA.Core.Tests
             Assert.NotNull(document);
             return document;
         }
+
+        /// <summary>The seeded numerator, the one with a head (each numerator the code names is a document of its own).</summary>
+        static STDNumerator.Document OpenNumerator(DocumentManager manager) =>
+            (STDNumerator.Document)manager.DocumentById("STDNumerator",
+                (Guid)Database.Scalar("SELECT documentid FROM num_head ORDER BY created LIMIT 1"), false);
 
         static void Refused(IField field)
         {
@@ -83,11 +89,12 @@ namespace BELLERIA.Core.Tests
         {
             string name = "Нумератор " + Guid.NewGuid().ToString("N").Substring(0, 6);
             var manager = SiteFile.LogIn();
-            var numerator = Open<STDNumerator.Document>(manager, "STDNumerator");
+            var numerator = OpenNumerator(manager);
             var head = numerator.Num_headCollection.Rows.Cast<STDNumerator.Num_head>().Single();
             var zone = numerator.Num_zonesCollection.Rows.Cast<STDNumerator.Num_zones>().First();
             Guid zoneId = zone.ID;
-            var value = zone.Num_ValuesCollection.Rows.Cast<STDNumerator.Num_Values>().Single();
+            var value = zone.Num_ValuesCollection.Rows.Cast<STDNumerator.Num_Values>().First();
+            Guid valueId = value.ID;
             int next = value.the_Value + 1;
             head.Name = "";
             Refused(head.FIELD_Name);
@@ -100,11 +107,11 @@ namespace BELLERIA.Core.Tests
             manager.Logout();
 
             manager = SiteFile.LogIn();
-            numerator = Open<STDNumerator.Document>(manager, "STDNumerator");
+            numerator = OpenNumerator(manager);
             head = numerator.Num_headCollection.Rows.Cast<STDNumerator.Num_head>().Single();
             Assert.Equal(name, head.Name);
             zone = numerator.Num_zonesCollection.Rows.Cast<STDNumerator.Num_zones>().Single(z => z.ID == zoneId);
-            Assert.Equal(next, zone.Num_ValuesCollection.Rows.Cast<STDNumerator.Num_Values>().Single().the_Value);
+            Assert.Equal(next, zone.Num_ValuesCollection.Rows.Cast<STDNumerator.Num_Values>().Single(v => v.ID == valueId).the_Value);
             long number = manager.NumeratorGetNewNumber(head, numerator.DocumentID, "2026");
             Assert.Equal(number + 1, manager.NumeratorGetNewNumber(head, numerator.DocumentID, "2026"));
             var added = numerator.Num_zonesCollection.NewRow();
@@ -117,9 +124,34 @@ namespace BELLERIA.Core.Tests
             manager.Logout();
 
             manager = SiteFile.LogIn();
-            numerator = Open<STDNumerator.Document>(manager, "STDNumerator");
+            numerator = OpenNumerator(manager);
             Assert.DoesNotContain(numerator.Num_zonesCollection.Rows.Cast<STDNumerator.Num_zones>(), z => z.ID == addedId);
             manager.DocumentClose(numerator, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// Two rows added in turn to a part take their numbers from the numerator the part names
+        /// (DocumentManager.NumeratorGetNewNumber, the numerator document made on first use); the numbers
+        /// read back as that numerator document's values, each owned by its row.
+        /// </summary>
+        [Fact]
+        public void NumbersTakenInTurnAreTheNumeratorDocumentsValues()
+        {
+            var manager = SiteFile.LogIn();
+            Guid entityId = (Guid)Database.Scalar("SELECT documentid FROM fd_document WHERE typename = 'STDLegalEntity' ORDER BY created LIMIT 1");
+            var entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", entityId, false);
+            var first = entity.STDEntityLeaderShipCollection.NewRow();
+            var second = entity.STDEntityLeaderShipCollection.NewRow();
+            Assert.Equal(first.Sequence + 1, second.Sequence);
+
+            var numerator = (STDNumerator.Document)manager.DocumentById("STDNumerator", new Guid("9f505941-8c76-47e7-a1eb-b8d6474de34c"), true);
+            var values = numerator.Num_zonesCollection.Rows.Cast<STDNumerator.Num_zones>()
+                .SelectMany(z => z.Num_ValuesCollection.Rows.Cast<STDNumerator.Num_Values>()).ToList();
+            Assert.Contains(values, v => v.OwnerRowID == first.ID && v.the_Value == first.Sequence);
+            Assert.Contains(values, v => v.OwnerRowID == second.ID && v.the_Value == second.Sequence);
+            manager.DocumentClose(numerator, true);
+            manager.DocumentClose(entity, true);
             manager.Logout();
         }
     }

@@ -24,12 +24,25 @@ namespace BELLERIA.GUI.Tests
             return manager;
         }
 
+        /// <summary>The seeded numerator, the one with a head (each numerator the code names is a document of its own).</summary>
+        static Guid SeededNumerator()
+        {
+            string db = System.Xml.Linq.XDocument.Load("MITEBEXSites.xml").Root.Element("SITE").Attribute("DB").Value;
+            using (var connection = new Npgsql.NpgsqlConnection($"Server=localhost;Port=5432;Database={db};User Id=zalvevel;Password=zalvevel"))
+            {
+                connection.Open();
+                using (var command = new Npgsql.NpgsqlCommand("SELECT documentid FROM num_head ORDER BY created LIMIT 1", connection))
+                    return (Guid)command.ExecuteScalar();
+            }
+        }
+
         [Fact]
         public void NumeratorOpensInItsGuiObjectAndTakesAnEdit()
         {
             string name = "N" + Guid.NewGuid().ToString("N").Substring(0, 8);
             var manager = LogIn();
-            var document = (STDNumerator.Document)manager.DictionaryByTypeName("STDNumerator", false);
+            Guid id = SeededNumerator();
+            var document = (STDNumerator.Document)manager.DocumentById("STDNumerator", id, false);
             var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
             Assert.Equal("STDNumeratorObjectControlTab", control?.GetType().Name);
             var form = new Form();
@@ -49,7 +62,7 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
 
             manager = LogIn();
-            document = (STDNumerator.Document)manager.DictionaryByTypeName("STDNumerator", true);
+            document = (STDNumerator.Document)manager.DocumentById("STDNumerator", id, true);
             Assert.Equal(name, document.Num_headCollection.Rows.Cast<STDNumerator.Num_head>().Single().Name);
             manager.DocumentClose(document, true);
             manager.Logout();
