@@ -155,7 +155,7 @@ namespace BELLERIA.GUI.Win
                 int rowIndex = 0;
                 foreach (IField field in row_.Fields)
                 {
-                    if (field.ServiceField || (field.SpecialField && field.ShortTypeName != "Memo")) continue;
+                    if (field.ServiceField || (field.SpecialField && field.ShortTypeName != "Memo" && !field.Localized)) continue;
                     if (addReferenceControl(field, rowIndex)) { rowIndex++; continue; }
                     Label label = new Label();
                     label.AutoSize = true;
@@ -186,14 +186,16 @@ namespace BELLERIA.GUI.Win
         /// (BELLERIA.GUI.Win.Fields.FieldControl&lt;ShortTypeName&gt; of its plug-in, as the generated
         /// row controls have), which picks the value from the referenced type's journal; so do a memo,
         /// whose text its control loads and keeps, and an enumeration, whose value its control picks by
-        /// name (typed text would reach the field as a string). The control shows its own caption,
-        /// across both columns.
+        /// name (typed text would reach the field as a string); a localized string or memo gets the
+        /// control of its plain type (FieldControlString, FieldControlMemo), as the generated row
+        /// controls give it. The control shows its own caption, across both columns.
         /// </summary>
         private bool addReferenceControl(IField field, int rowIndex)
         {
-            if (field.ShortTypeName != "Document" && field.ShortTypeName != "Row" && field.ShortTypeName != "Memo" && field.ShortTypeName != "Enum") return false;
-            IFieldControl control = BELLERIA.Common.SystemUtils.GetAssembly("BELLERIA.GUI.Win.FieldControl" + field.ShortTypeName + ".dll",
-                "BELLERIA.GUI.Win.Fields.FieldControl" + field.ShortTypeName) as IFieldControl;
+            string type = field.Localized ? field.ShortTypeName.Replace("Localized", "") : field.ShortTypeName;
+            if (type != "Document" && type != "Row" && type != "Memo" && type != "Enum" && !field.Localized) return false;
+            IFieldControl control = BELLERIA.Common.SystemUtils.GetAssembly("BELLERIA.GUI.Win.FieldControl" + type + ".dll",
+                "BELLERIA.GUI.Win.Fields.FieldControl" + type) as IFieldControl;
             if (control == null) return false;
             control.ParentControl = this;
             control.ControlInit(guiManager_, row_, field, readOnly_ || field.ReadOnly || field.Calculated, manager_, field.AllowDBNull, label(field), null, null, null);
