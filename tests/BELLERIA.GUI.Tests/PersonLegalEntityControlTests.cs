@@ -82,5 +82,44 @@ namespace BELLERIA.GUI.Tests
 
         [Fact]
         public void DivisionsOpenInTheirGuiObject() => OpensInItsGuiObject("STDDivisions", "STDDivisionsObjectControlTab");
+
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        static IRow DivisionMain(IDocument divisions) =>
+            ((IPieceCollection)divisions).PieceByKey("STDivisionMain").Rows.Cast<IRow>().Single();
+
+        /// <summary>
+        /// A division's name (a localized string) is written in the row editor that the divisions' grid opens
+        /// (GUIManager.RowForm: STDivisionMain has no row control of its own, so the default one), saved, and
+        /// read back in a new session.
+        /// </summary>
+        [Fact]
+        public void ADivisionsNameWrittenInItsRowEditorReopens()
+        {
+            string name = "Отдел " + new Random().Next(1000, 9999);
+            var manager = LogIn();
+            Guid id = manager.DocumentsList("STDDivisions").First().ID;
+            var divisions = manager.DocumentById("STDDivisions", id, false);
+            var gui = new BELLERIA.GUI.Win.GUIManager(manager);
+            var editor = gui.RowForm(DivisionMain(divisions), gui.DocumentTypedControl(divisions, false, false), false, string.Empty);
+            editor.GetWindowsForm().Show();
+            Ui.FindAll<TextBox>((Control)editor.GetFieldControl("DivisionName")).Single().Text = name;
+            Assert.True(editor.Save(), divisions.LastError?.Message);
+            editor.Close();
+            manager.DocumentClose(divisions, true);
+            manager.Logout();
+
+            manager = LogIn();
+            divisions = manager.DocumentById("STDDivisions", id, true);
+            Assert.Equal(name, DivisionMain(divisions).FieldByName("DivisionName").ViewValue);
+            manager.DocumentClose(divisions, true);
+            manager.Logout();
+        }
     }
 }
