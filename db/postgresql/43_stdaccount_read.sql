@@ -45,19 +45,24 @@ LANGUAGE sql AS $$
     SELECT fd_rpt_unlock(param_cursession, param_documentid, 'STDAccount')
 $$;
 
--- The accounts of one document (STDAcc_Account, top level)
+-- The accounts of one document (STDAcc_Account, top level), with the person's columns that
+-- 71_organisation.sql adds and its save writes
 CREATE FUNCTION stdacc_account_getrows(param_cursession uuid, param_documentid uuid,
     param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
 RETURNS TABLE (id uuid, documentid uuid, created timestamp, changed timestamp, isactive integer,
                personsurname text, personname text, personmiddlename text, login uuid,
-               login_rtn text, login_documentid uuid, login_dtn text, login_summary text, note text)
+               login_rtn text, login_documentid uuid, login_dtn text, login_summary text, note text,
+               personref uuid, personref_dtn text, personref_summary text, personemail text,
+               birthdate timestamp, persongender integer, personphonenumber text)
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'STDAccount', 'r');
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT a.id, a.documentid, a.created, a.changed, a.isactive, a.personsurname, a.personname,
                  a.personmiddlename, a.login, ''Users''::text AS login_rtn, u.documentid AS login_documentid,
-                 ''FDUsers''::text AS login_dtn, u.login AS login_summary, a.note
+                 ''FDUsers''::text AS login_dtn, u.login AS login_summary, a.note, a.personref,
+                 a.personref_dtn, a.personref_summary, a.personemail, a.birthdate, a.persongender,
+                 a.personphonenumber
             FROM stdacc_account a LEFT JOIN users u ON u.id = a.login
            WHERE a.documentid = $1) t', param_filter)
         USING param_documentid;
