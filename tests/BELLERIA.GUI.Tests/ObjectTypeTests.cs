@@ -107,6 +107,71 @@ namespace BELLERIA.GUI.Tests
             }
         }
 
+        /// <summary>
+        /// The section of the seeded type opens in its editor as a double-click on its node of the «Раздел» tab opens it
+        /// (the section tree raises the external edit that PARTControlTab answers with the section's row control and
+        /// its tabs), takes an edit of its comment that the document saves, and a new session reads it back.
+        /// </summary>
+        [Fact]
+        public void TheSectionOfTheSeededTypeOpensInItsEditorAndTakesAnEdit()
+        {
+            string comment = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            var gui = new GUIManager(manager);
+            Guid seeded = manager.DocumentsList("OBJECTTYPE").First().ID;
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            var form = new Form();
+            try
+            {
+                var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                var tabs = control.Controls.Find("tabControlOBJECTTYPE", true).OfType<TabControl>().Single();
+                // The user clicks the tab's header, then the section's node (the focus entering the tab loads it again).
+                tabs.SelectedTab = tabs.TabPages["tabPagePART"];
+                typeof(OBJECTTYPEObjectControlTab).GetMethod("tabControlOBJECTTYPE_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(control, new object[] { tabs, EventArgs.Empty });
+
+                TreeView tree = Ui.FindType(tabs.SelectedTab, "PARTControlOnTab").Controls.Find("treeViewCollection", true).OfType<TreeView>().Single();
+                tree.Focus();
+                Application.DoEvents();
+                tree.ExpandAll();
+                tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag is PART);
+                Control treeBase = tree.Parent;
+                while (treeBase.GetType().Name != "TreeCollectionControlBase") treeBase = treeBase.Parent;
+                treeBase.GetType().GetMethod("treeViewCollection_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(treeBase, new object[] { tree, EventArgs.Empty });
+                Application.DoEvents();
+
+                var editor = (PARTRowControl)tabs.SelectedTab.Controls.Find("PARTRowControl_onTab", true).Single();
+                Assert.True(editor.Visible);
+                Assert.Same(tree.SelectedNode.Tag, editor.RowOriginal);
+                editor.Controls.Find("fieldControlthe_Comment", true).Single().Controls.Find("textBoxValue", true).OfType<TextBox>().Single().Text = comment;
+                // A refused save shows a message box: it is answered, so that the test fails instead of waiting.
+                var answer = new Timer { Interval = 500 };
+                answer.Tick += (s, e) => Ui.AnswerNo();
+                answer.Start();
+                Assert.True(editor.Save(), type.LastError?.Message);
+                answer.Dispose();
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+
+            manager = LogIn();
+            type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            Assert.Contains(type.PARTCollection.Rows.Cast<PART>(), p => p.the_Comment == comment);
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
+
+        static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
+            nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+
         static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 

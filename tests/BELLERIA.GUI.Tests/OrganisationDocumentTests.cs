@@ -4,6 +4,7 @@ using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using Xunit;
+using STDAccount = BELLERIA.BLL.Objects.STDAccount;
 
 namespace BELLERIA.GUI.Tests
 {
@@ -48,5 +49,55 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void AccountsOpenInTheirGuiObject() =>
             OpensInItsGuiObject<BELLERIA.BLL.Objects.STDAccount.Document>("STDAccount", "STDAccountObjectControlTab", d => d.STDAcc_AccountCollection);
+
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            return manager;
+        }
+
+        /// <summary>
+        /// An account row opens in its own row control, as the accounts' grid opens it (GUIManager.RowForm asks the
+        /// document control for the part's row control), takes an edit of the name typed into its field, saves, and a
+        /// new session reads it back.
+        /// </summary>
+        [Fact]
+        public void AnAccountRowOpensInItsRowControlAndTakesAnEdit()
+        {
+            string name = "N" + System.Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            var document = (STDAccount.Document)manager.DictionaryByTypeName("STDAccount", false);
+            var gui = new BELLERIA.GUI.Win.GUIManager(manager);
+            var control = gui.DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            var row = document.STDAcc_AccountCollection.Rows.Cast<STDAccount.STDAcc_Account>().First();
+            System.Guid id = row.ID;
+            var rowForm = (BELLERIA.GUI.Win.RowForm)gui.RowForm(row, control, false, string.Empty);
+            rowForm.ShowForm();
+            Assert.Equal("STDAcc_AccountRowControl", rowForm.RowControl.GetType().Name);
+            Ui.Find<TextBox>(Ui.Find<Control>(rowForm, "fieldControlPersonName"), "textBoxValue").Text = name;
+            // A refused save shows a message box: it is answered, so that the test fails instead of waiting.
+            var answer = new Timer { Interval = 500 };
+            answer.Tick += (s, e) => Ui.AnswerNo();
+            answer.Start();
+            Assert.True(rowForm.Save(), document.LastError?.Message);
+            answer.Dispose();
+            Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+            rowForm.Close();
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            manager = LogIn();
+            document = (STDAccount.Document)manager.DictionaryByTypeName("STDAccount", true);
+            Assert.Equal(name, document.STDAcc_AccountCollection.Rows.Cast<STDAccount.STDAcc_Account>().Single(r => r.ID == id).PersonName);
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
     }
 }
