@@ -21,12 +21,16 @@ namespace BELLERIA.BLL.ConfigurationProvider
         }
 
         /// <summary>
-        /// Overrides only forward to StringPack, so saving and loading behave exactly as the base
-        /// class does; any per-class handling of these fields would have to be added here.
+        /// Saves as StringPack does, without the password unless SavePassword is set; the object
+        /// itself keeps it for the logins of this run.
         /// </summary>
         public override string Save()
         {
-            return base.Save();
+            string password = this.Password_;
+            if (!this.SavePassword_) this.Password_ = string.Empty;
+            string saved = base.Save();
+            this.Password_ = password;
+            return saved;
         }
 
         public override object Load(string resource)
@@ -59,8 +63,7 @@ namespace BELLERIA.BLL.ConfigurationProvider
         }
 
         /// <summary>
-        /// Held as given, with no encoding in this class; SavePassword only records the user's
-        /// choice and nothing here acts on it.
+        /// Held as given, with no encoding in this class; Save keeps it only when SavePassword is set.
         /// </summary>
         public string Password
         {

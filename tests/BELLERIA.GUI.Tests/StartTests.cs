@@ -52,6 +52,36 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(openBefore, Ui.OpenSessions());
         }
 
+        /// <summary>Starts the program, notes the password its login dialog shows, and logs in with «Сохранить пароль» as given.</summary>
+        static string StartAndLogIn(bool savePassword)
+        {
+            string shown = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main =>
+                {
+                    Form dialog = Ui.OpenForm("loginForm");
+                    if (dialog == null) return false;
+                    shown = Ui.Find<TextBox>(dialog, "textBoxPassword").Text;
+                    Ui.Find<CheckBox>(dialog, "checkBoxSavePassword").Checked = savePassword;
+                    return Ui.LogIn("admin", "admin");
+                },
+                main => ((ZalveVel.MainMDI)main).Manager?.Connected == true,
+                main => { main.Close(); return true; });
+            return shown;
+        }
+
+        /// <summary>
+        /// A login with «Сохранить пароль» left unticked leaves no password for the next start; a login with
+        /// it ticked leaves the password there.
+        /// </summary>
+        [Fact]
+        public void PasswordIsKeptForTheNextStartOnlyWhenSavePasswordIsTicked()
+        {
+            StartAndLogIn(false);
+            Assert.Equal("", StartAndLogIn(true));
+            Assert.Equal("admin", StartAndLogIn(false));
+        }
+
         /// <summary>
         /// A percent typed into the report grid of a report of the seeded form МЭО-1 (opened as the journal
         /// opens it) is kept in the report's data as its fraction: 45,5 % as 0.455.
