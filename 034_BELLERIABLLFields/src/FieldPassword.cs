@@ -355,5 +355,9 @@ namespace BELLERIA.BLL.Fields
 		/// Returns type of special field
 		/// </summary>
 		public override SpecialTypeEnum SpecialType => SpecialTypeEnum.Encoded;
+
+		// Its value comes with the row (Read) and goes through the encoded-field save, so it is no partial data
+		// that LoadSpecialFields reads after the row.
+		public override PartialTypeEnum PartialType => PartialTypeEnum.None;
 	}
 }

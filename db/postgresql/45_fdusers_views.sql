@@ -1,10 +1,10 @@
 -- ZalveVel: the users dictionary FDUsers as the client reads it. DocumentManager.CurrentUser
 -- loads the first FDUsers document (FDUsersID_DefView) and takes the login's Users row from it;
 -- a row reference to a user (BRARELOR.CreatedByAcc, the author of a rule set) is that row.
--- These are the read calls of that load, with the conventions of 40_dictionaries.sql; the logins
--- themselves are the table users of 00_core.sql. The password hash is not handed out (the column
--- is sent empty): it is written only through FDSaveEncodedField (12_partial_data.sql) and checked
--- only by fdlogin.
+-- These are the read calls of that load and the save of one login (the users' document control,
+-- part 301), with the conventions of 40_dictionaries.sql; the logins themselves are the table users
+-- of 00_core.sql. The password hash is not handed out (the column is sent empty): it is written
+-- only through FDSaveEncodedField (12_partial_data.sql) and checked only by fdlogin.
 
 CREATE FUNCTION fdusersid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS SETOF v_fd_document
@@ -92,4 +92,28 @@ LANGUAGE plpgsql AS $$
 BEGIN
     SELECT g.param_documentid, g.param_documenttype || 'ID' INTO param_parentid, param_parenttable
       FROM users_getdoc(param_cursession, param_rowid) g;
+END $$;
+
+-- One login, inserted for a new RowID, else updated (the users' document control saves a row as it
+-- is edited). The row Description, ParentRowID, LOG_NOTE, SAVEACTION and SAVE_PARTCAPTION are taken
+-- and not stored; so is Password, which comes as its mask or as typed: FDSaveEncodedField stores it
+-- next, when it was changed.
+CREATE FUNCTION users_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
+    param_created timestamp, param_changed timestamp, param_description text DEFAULT NULL,
+    param_parentrowid uuid DEFAULT NULL, param_login text DEFAULT NULL, param_password text DEFAULT NULL,
+    param_domainname text DEFAULT NULL, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0, param_save_partcaption text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUsers', 'w');
+    UPDATE users
+       SET changed = coalesce(param_changed, localtimestamp), login = param_login, domainname = param_domainname
+     WHERE id = param_rowid AND documentid = param_documentid;
+    IF NOT FOUND THEN
+        INSERT INTO users (id, documentid, created, changed, login, domainname)
+        VALUES (param_rowid, param_documentid, coalesce(param_created, localtimestamp),
+                coalesce(param_changed, localtimestamp), param_login, param_domainname);
+    END IF;
+    RETURN true;
 END $$;

@@ -13,3 +13,14 @@ SELECT d.documentid, a.id, -1, -1
   JOIN users u ON u.id = a.login
  WHERE d.typename = 'FDUsers' AND u.login = 'admin'
    AND NOT EXISTS (SELECT 1 FROM fd_acl x WHERE x.objectid = d.documentid AND x.userid = a.id);
+
+-- The workplace opens a document only of a type its role lists (WorkPlaceController.GetDocumentMode):
+-- the role ZalveVel lists FDUsers, read and write, so that the users' document opens through the
+-- loader and takes an edit. What is written is still decided by the access list above: the rights of
+-- a document that has one are its entries alone (fd_rights), so only "admin" writes the logins.
+INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
+                             allowstatuschange, allowaccesscontrollist)
+SELECT r.documentid, t.id, -1, -1, 0, 0, 0
+  FROM fd_document r, typelist t
+ WHERE r.typename = 'FDRoles' AND r.name = 'ZalveVel' AND t.name = 'FDUsers'
+   AND NOT EXISTS (SELECT 1 FROM fdroledocuments x WHERE x.documentid = r.documentid AND x.thedocument = t.id);
