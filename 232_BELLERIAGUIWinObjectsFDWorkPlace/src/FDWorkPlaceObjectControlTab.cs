@@ -80,6 +80,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             tabPageWP2_FDApplication.Text = document_typed.WP2_FDApplicationCaption;
             tabPageWP2_2Implementation.Text = document_typed.WP2_2ImplementationCaption;
             tabPageWP2_2Libs.Text = document_typed.WP2_2LibsCaption;
+            // The grid page hosted here directly reads its captions from this control's resources.
+            control_WP2_FDApplication.InterfaceResourceSet = new ComponentResourceManager(typeof(FDWorkPlaceObjectControlTab));
             control_WorkPlace2_2.Init(guiManager, document_typed.WorkPlace2_2Collection, this, readOnly, true);
             control_WP2_2DocTypes.Init(guiManager, document_typed.WP2_2DocTypesCollection, this, readOnly, true);
             control_WP2_ADITIONAL_DOCS.Init(guiManager, document_typed.WP2_ADITIONAL_DOCSCollection, this, readOnly, true);
@@ -105,6 +107,16 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             {
                 Rise_OnSave(new DocumentArgs(document_));
             }
+        }
+
+        private void tabControlFDWorkPlace_Selected(object sender, TabControlEventArgs e)
+        {
+            if (e.TabPage == tabPageWorkPlace2_2) control_WorkPlace2_2.ShowData(true);
+            else if (e.TabPage == tabPageWP2_2DocTypes) control_WP2_2DocTypes.ShowData(true);
+            else if (e.TabPage == tabPageWP2_ADITIONAL_DOCS) control_WP2_ADITIONAL_DOCS.ShowData(true);
+            else if (e.TabPage == tabPageWP2_FDApplication) control_WP2_FDApplication.ShowData(true);
+            else if (e.TabPage == tabPageWP2_2Implementation) control_WP2_2Implementation.ShowData(true);
+            else if (e.TabPage == tabPageWP2_2Libs) control_WP2_2Libs.ShowData(true);
         }
 
         private static TabPage Page(string name, Control control)
@@ -134,6 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             tabPageWP2_2Implementation = Page("tabPageWP2_2Implementation", control_WP2_2Implementation);
             tabPageWP2_2Libs = Page("tabPageWP2_2Libs", control_WP2_2Libs);
             tabControlFDWorkPlace.TabPages.AddRange(new[] { tabPageDocument, tabPageWorkPlace2_2, tabPageWP2_2DocTypes, tabPageWP2_ADITIONAL_DOCS, tabPageWP2_FDApplication, tabPageWP2_2Implementation, tabPageWP2_2Libs });
+            tabControlFDWorkPlace.Selected += tabControlFDWorkPlace_Selected;
             Controls.Add(tabControlFDWorkPlace);
             Name = "FDWorkPlaceObjectControlTab";
             Size = new System.Drawing.Size(800, 500);

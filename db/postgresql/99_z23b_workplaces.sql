@@ -2,7 +2,16 @@
 -- the type list, and for the two workplace documents of 99_z23_workplaces_roles.sql (ZalveVel's and
 -- SoldeVo's, under the ids their code names them) their workplace row, their application IXRIFEN,
 -- and for ZalveVel the first entry points of its menu (ids = the Tags of the menu items, as the
--- role's entry point rights in 90_seed.sql name them).
+-- role's entry point rights in 90_seed.sql name them), and the enumeration of an entry point's
+-- required action type (MenuActionType, the values of enumMenuActionType of 045).
+
+INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+    ('MenuActionType', 'Функция',                0, 1),
+    ('MenuActionType', 'Папка',                  1, 2),
+    ('MenuActionType', 'Разделитель',            2, 3),
+    ('MenuActionType', 'Папка с журналами',      3, 4),
+    ('MenuActionType', 'Папка со справочниками', 4, 5)
+ON CONFLICT DO NOTHING;
 
 DO $$
 DECLARE
