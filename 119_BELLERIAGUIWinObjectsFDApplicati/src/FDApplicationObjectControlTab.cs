@@ -85,6 +85,11 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             }
         }
 
+        private void tabControlFDApplication_Selected(object sender, TabControlEventArgs e)
+        {
+            if (e.TabPage == tabPageFDApplication) control_FDApplication.ShowData(true);
+        }
+
         private static TabPage Page(string name, Control control)
         {
             TabPage page = new TabPage { Name = name };
@@ -102,6 +107,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             tabPageDocument = Page("tabPageDocument", documentControlMain);
             tabPageFDApplication = Page("tabPageFDApplication", control_FDApplication);
             tabControlFDApplication.TabPages.AddRange(new[] { tabPageDocument, tabPageFDApplication });
+            tabControlFDApplication.Selected += tabControlFDApplication_Selected;
             Controls.Add(tabControlFDApplication);
             Name = "FDApplicationObjectControlTab";
             Size = new System.Drawing.Size(800, 500);
