@@ -66,6 +66,8 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
             tabPageDocument.Text = Document_Constants.Caption(Application.CurrentCulture);
             tabPageFDUserSettings.Text = document_typed.FDUserSettingsCaption;
             tabPageFDUSWorkplace.Text = document_typed.FDUSWorkplaceCaption;
+            // The grid page hosted here directly reads its captions from this control's resources.
+            control_FDUserSettings.InterfaceResourceSet = new ComponentResourceManager(typeof(FDUserSettingsObjectControlTab));
             control_FDUserSettings.Init(guiManager, document_typed.FDUserSettingsCollection, this, readOnly, true);
             control_FDUSWorkplace.Init(guiManager, document_typed.FDUSWorkplaceCollection, this, readOnly, true);
             documentControlMain.Init(guiManager, document, readOnly);
@@ -92,6 +94,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
         private void tabControlFDUserSettings_Selected(object sender, TabControlEventArgs e)
         {
             if (e.TabPage == tabPageFDUserSettings) control_FDUserSettings.ShowData(true);
+            else if (e.TabPage == tabPageFDUSWorkplace) control_FDUSWorkplace.ShowData(true);
         }
 
         private static TabPage Page(string name, Control control)
