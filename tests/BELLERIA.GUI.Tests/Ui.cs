@@ -62,6 +62,19 @@ namespace BELLERIA.GUI.Tests
         public static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
+        /// <summary>Selects the named tab page inside <paramref name="parent"/>, as a click on its tab does, and gives the controls on it.</summary>
+        public static Control[] SelectPage(Control parent, string name)
+        {
+            TabPage page = Find<TabPage>(parent, name);
+            ((TabControl)page.Parent).SelectedTab = page;
+            return FindAll<Control>(page).ToArray();
+        }
+
+        /// <summary>The values shown in the named column of the grids among <paramref name="controls"/>.</summary>
+        public static string[] Cells(IEnumerable<Control> controls, string column) =>
+            controls.OfType<DataGridView>().Where(g => g.Columns.Contains(column)).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                .Where(r => !r.IsNewRow).Select(r => r.Cells[column].FormattedValue?.ToString()).ToArray();
+
         /// <summary>Answers «No» to an open message box; false while none is open.</summary>
         public static bool AnswerNo()
         {

@@ -33,7 +33,8 @@ namespace BELLERIA.GUI.Tests
         /// applications' workplaces open by their aliases and list the seeded rows; the seeded
         /// application opens in its own control through ShowDocument, takes a new caption saved with
         /// the document's Save button, and is read back with it in a new session; so does ZalveVel's
-        /// workplace in its control FDWorkPlaceObjectControlTab.
+        /// workplace in its control FDWorkPlaceObjectControlTab. Their pages, selected as a click
+        /// selects them, show the application's row and the workplace's entry points.
         /// </summary>
         [Fact]
         public void TheApplicationJournalsListTheSeededRowsAndTheDocumentsTakeANewCaption()
@@ -46,7 +47,7 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
 
             string journalError = null, controlType = null;
-            string[] applications = null, workplaces = null;
+            string[] applications = null, workplaces = null, appFields = null, entryPoints = null;
             int waits = 0;
             Ui.Run(() => new ZalveVel.MainMDI(),
                 main => Ui.LogIn("admin", "admin"),
@@ -71,6 +72,7 @@ namespace BELLERIA.GUI.Tests
                 {
                     var control = ((ZalveVel.MainMDI)main).ShowDocument(appId, "FDApplication", string.Empty, true, false);
                     controlType = All((Control)control).FirstOrDefault(c => c.GetType().Name == "FDApplicationObjectControlTab")?.GetType().Name;
+                    appFields = Ui.SelectPage((Control)control, "tabPageFDApplication").OfType<TextBox>().Select(t => t.Text).ToArray();
                     var app = (FDApplication.Document)control.Document;
                     var row = app.FDApplicationCollection.Rows.Cast<FDApplication.FDApplication>().Single();
                     row.ApplicationCaption = caption;
@@ -79,6 +81,8 @@ namespace BELLERIA.GUI.Tests
 
                     control = ((ZalveVel.MainMDI)main).ShowDocument(ZalveVelWorkPlace, "FDWorkPlace", string.Empty, true, false);
                     wpControlType = All((Control)control).FirstOrDefault(c => c.GetType().Name == "FDWorkPlaceObjectControlTab")?.GetType().Name;
+                    Ui.SelectPage((Control)control, "tabPageWorkPlace2_2");
+                    entryPoints = Ui.Cells(Ui.SelectPage((Control)control, "tabPageWP2_2EntryPoints"), "Name");
                     var wp = (FDWorkPlace.Document)control.Document;
                     var header = wp.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single();
                     header.Caption = wpCaption;
@@ -92,6 +96,8 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(new[] { "SoldeVo", "ZalveVel" }, workplaces.OrderBy(w => w)); // the workplaces of IXRIFEN
             Assert.Equal("FDApplicationObjectControlTab", controlType);
             Assert.Equal("FDWorkPlaceObjectControlTab", wpControlType);
+            Assert.Contains("IXRIFEN", appFields);
+            Assert.Equal(new[] { "File", "Exit", "mnuDocuments", "Help" }, entryPoints); // ZalveVel's seeded entry points
 
             manager = LogIn();
             var back = (FDApplication.Document)manager.DocumentById("FDApplication", appId, false);

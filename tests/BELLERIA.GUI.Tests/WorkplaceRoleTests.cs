@@ -91,18 +91,34 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
-        /// <summary>The seeded user's settings open in their own control through the GUI manager, as the workplace opens a document.</summary>
+        /// <summary>
+        /// The seeded user's settings open in their own control through ShowDocument, and its pages,
+        /// selected as a click selects them, list the login and its workplaces.
+        /// </summary>
         [Fact]
-        public void TheSeededUsersSettingsOpenInTheirOwnControl()
+        public void TheSeededUsersSettingsOpenInTheirOwnControlAndListTheirWorkplaces()
         {
             var manager = LogIn();
             Guid id = manager.DocumentsList("FDUserSettings").Single().ID;
-            var document = manager.DocumentById("FDUserSettings", id, false);
-            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
-            Assert.Equal("FDUserSettingsObjectControlTab", control?.GetType().Name);
-            Assert.True(control.Initialized);
-            manager.DocumentClose(document, true);
             manager.Logout();
+
+            string controlType = null;
+            string[] logins = null, workplaces = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(id, "FDUserSettings", string.Empty, false, true);
+                    controlType = control?.GetType().Name;
+                    logins = Ui.Cells(Ui.SelectPage(control, "tabPageFDUserSettings"), "FDLoginRef");
+                    workplaces = Ui.Cells(Ui.SelectPage(control, "tabPageFDUSWorkplace"), "ApplicationCode");
+                    main.Close();
+                    return true;
+                });
+            Assert.Equal("FDUserSettingsObjectControlTab", controlType);
+            Assert.Equal(new[] { "admin" }, logins);
+            Assert.Equal(new[] { "SoldeVo", "ZalveVel" }, workplaces.OrderBy(w => w));
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
