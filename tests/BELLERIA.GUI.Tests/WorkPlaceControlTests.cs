@@ -97,7 +97,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal("FDApplicationObjectControlTab", controlType);
             Assert.Equal("FDWorkPlaceObjectControlTab", wpControlType);
             Assert.Contains("IXRIFEN", appFields);
-            Assert.Equal(new[] { "File", "Exit", "mnuDocuments", "Help" }, entryPoints); // ZalveVel's seeded entry points
+            Assert.Equal(new[] { "Exit", "File", "Help", "mnuDocuments" }, entryPoints.OrderBy(e => e)); // ZalveVel's seeded entry points
 
             manager = LogIn();
             var back = (FDApplication.Document)manager.DocumentById("FDApplication", appId, false);
