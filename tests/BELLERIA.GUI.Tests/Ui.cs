@@ -71,6 +71,19 @@ namespace BELLERIA.GUI.Tests
             type.GetMethod(method, flags).Invoke(control, new object[] { control, EventArgs.Empty });
         }
 
+        /// <summary>Selects the named tab page inside <paramref name="parent"/>, as a click on its tab does, and gives the controls on it.</summary>
+        public static Control[] SelectPage(Control parent, string name)
+        {
+            TabPage page = Find<TabPage>(parent, name);
+            ((TabControl)page.Parent).SelectedTab = page;
+            return FindAll<Control>(page).ToArray();
+        }
+
+        /// <summary>The values shown in the named column of the grids among <paramref name="controls"/>.</summary>
+        public static string[] Cells(IEnumerable<Control> controls, string column) =>
+            controls.OfType<DataGridView>().Where(g => g.Columns.Contains(column)).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                .Where(r => !r.IsNewRow).Select(r => r.Cells[column].FormattedValue?.ToString()).ToArray();
+
         /// <summary>Answers «No» to an open message box; false while none is open.</summary>
         public static bool AnswerNo()
         {
