@@ -486,7 +486,7 @@ namespace IXRIFEN.GUI.Helper
                     // returns null and the template is skipped.
                     if (actual_reports.Count > 1)
                     {
-                        var reference = GUIManager.ShowRowReferenceDialog("PRIVONEX", "PRIVONEX", filter, "Необходимо выбрать один подходящий сводный отчёт для выгрузки");
+                        var reference = GUIManager.ShowRowReferenceDialog("RALDEVIK", "RALDEVIK_INFO", filter, "Необходимо выбрать один подходящий сводный отчёт для выгрузки");
                         if (reference != null)
                         {
                             results.Add(new CSRBTItem(BELLERIA.BLL.Common.Utils.PropertiesHelper.DocumentInfoFromRowInfo(reference), t_r.Template_Info, t_r.ExportReportDef));

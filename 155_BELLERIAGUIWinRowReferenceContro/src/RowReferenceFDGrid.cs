@@ -625,7 +625,7 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
                 DataRowView drv = (DataRowView)dgvRowView.SelectedRows[0].DataBoundItem;
                 Guid rowID = new Guid(drv["RowID"].ToString());
                 string rowDescr = string.Empty;
-                if (dgvRowView.Columns.Contains("Row_Description"))
+                if (drv.Row.Table.Columns.Contains("Row_Description"))
                 {
                     rowDescr = drv["Row_Description"].ToString();
                 }
@@ -634,7 +634,7 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
                 // When the column exists, its value must be a valid Guid string. A DBNull cell
                 // turns into an empty string, which the Guid constructor rejects with a
                 // FormatException.
-                if (dgvRowView.Columns.Contains("DocumentID"))
+                if (drv.Row.Table.Columns.Contains("DocumentID"))
                 {
                     docID = new Guid(drv["DocumentID"].ToString());
 
@@ -642,14 +642,14 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
 
                 string docType = string.Empty;
 
-                if (dgvRowView.Columns.Contains("Document_TypeName"))
+                if (drv.Row.Table.Columns.Contains("Document_TypeName"))
                 {
 
                     docType = drv["Document_TypeName"].ToString();
                 }
 
                 string docDescr = string.Empty;
-                if (dgvRowView.Columns.Contains("Document_Description"))
+                if (drv.Row.Table.Columns.Contains("Document_Description"))
                 {
                     docDescr = drv["Document_Description"].ToString();
                 }
