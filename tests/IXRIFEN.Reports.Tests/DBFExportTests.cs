@@ -97,6 +97,91 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
+        [Fact]
+        public void TemplateTableAndRowMadeInTheirEditorsAreExported()
+        {
+            var manager = SiteFile.LogIn();
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            var template = SummaryTests.Template(manager);
+            var table = template.RALDEVIK_PIECECollection.UnfilteredRows.Cast<PRIVONEX.RALDEVIK_PIECE>()
+                .SelectMany(p => p.LORRANIA_REPORT_TABLECollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE>())
+                .First(t => t.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Any(r => r.DBCode == "R2"));
+            var export = (GALNEVO.Document)manager.DocumentNew(Guid.NewGuid(), "GALNEVO", "Экспорт МЭО-1, таблицы из редактора");
+            var exportReport = export.IXRIFEN_EXPORT_REPORTSCollection.NewRow();
+            exportReport.MCode = "MEO2";
+            exportReport.ReportRef = template;
+            Assert.True(exportReport.Save(), export.LastError?.Message);
+            Assert.True(manager.DocumentSave(export), export.LastError?.Message);
+            manager.DocumentClose(export, true);
+            export = (GALNEVO.Document)manager.DocumentById("GALNEVO", export.DocumentID, false);
+
+            // The template in its GUI object: the export report selected; on its tables' tab a table added and saved in
+            // the table editor, then on that tab's rows page a row added and saved in the row editor.
+            var control = (Control)new GUIManager(manager).DocumentTypedControl(export, false, false);
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            var pages = (TabControl)control.Controls.Find("tabControlGALNEVO", true).Single();
+            pages.SelectedTab = pages.TabPages["tabPageIXRIFEN_EXPORT_REPORTS"];
+            Application.DoEvents();
+            var tables = control.Controls.Find("control_IXRIFEN_EXPORT_TABLES", true).Single();
+            AddInEditor(tables, "rowCollectionControlIXRIFEN_EXPORT_TABLES", "IXRIFEN_EXPORT_TABLESRowControl_onTab", row =>
+            {
+                ((GALNEVO.IXRIFEN_EXPORT_TABLES)row).MCode = "T1";
+                ((GALNEVO.IXRIFEN_EXPORT_TABLES)row).TableRef = table;
+                ((GALNEVO.IXRIFEN_EXPORT_TABLES)row).IsActive = GALNEVO.enumBoolean.Yes;
+            });
+            ((TabControl)tables.Controls.Find("tabControlMain", false).Single()).SelectedIndex = 1;
+            tables.GetType().GetMethod("tabControlMain_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tables, new object[] { tables, EventArgs.Empty });
+            AddInEditor(tables, "rowCollectionControlIXRIFEN_EXPORT_ROWS", "IXRIFEN_EXPORT_ROWSRowControl_onTab", row =>
+            {
+                ((GALNEVO.IXRIFEN_EXPORT_ROWS)row).MCode = "R2";
+                ((GALNEVO.IXRIFEN_EXPORT_ROWS)row).RowRef = table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().First(r => r.DBCode == "R2");
+                ((GALNEVO.IXRIFEN_EXPORT_ROWS)row).IsActive = GALNEVO.enumBoolean.Yes;
+            });
+            form.Close();
+            manager.DocumentClose(export, true);
+
+            // Read back from the database, the template's export report goes out with its table's row.
+            export = (GALNEVO.Document)manager.DocumentById("GALNEVO", export.DocumentID, true);
+            Guid organisation = Guid.NewGuid();
+            SummaryTests.SaveReport(manager, template, organisation, 30);
+            var summary = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+            summary = new SummaryReportBuilder(manager) { SelectedReports = PropertiesHelper.RowInfoListFromDataView(
+                    manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("quavevia_ref_id", FDFilter_operand.equal, organisation))) }
+                .CreateReport(summary, template, true, DateTime.Now.Year, -1, DateTime.Now.Month, null, -1, false, true);
+            string folder = Path.Combine(Path.GetTempPath(), "dbf-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            using (var dbf = new IXRIFEN.GUI.Helper.dbf.FormDBFExport())
+            {
+                dbf.Reports = new Dictionary<GALNEVO.IXRIFEN_EXPORT_REPORTS, RALDEVIK.Document> { { export.IXRIFEN_EXPORT_REPORTSCollection.UnfilteredRows.Cast<GALNEVO.IXRIFEN_EXPORT_REPORTS>().Single(), summary } };
+                ((PathSelect)Field(dbf, "pathSelectFolder")).Path = folder;
+                dbf.GetType().GetMethod("buttonExport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dbf, new object[] { dbf, EventArgs.Empty });
+            }
+            using (var reader = new DbfReader(Path.Combine(folder, "MEO2.dbf"), null))
+            {
+                Assert.True(reader.Read());
+                var record = reader.Fields.ToDictionary(f => f.Name, f => f.Value);
+                Assert.Equal("T1", record["TABLE"]?.ToString().Trim());
+                Assert.Equal("R2", record["ROW"]?.ToString().Trim());
+                Assert.Equal(30m, Convert.ToDecimal(record["C3"]));
+            }
+            Directory.Delete(folder, true);
+            manager.DocumentClose(summary, true);
+            manager.DocumentClose(export, true);
+            manager.Logout();
+        }
+
+        /// <summary>A row added in a part's list and saved in the row editor that the list opens, fill giving its fields.</summary>
+        static void AddInEditor(Control tab, string list, string editor, Action<IRow> fill)
+        {
+            var rows = tab.Controls.Find(list, true).Single();
+            rows.GetType().GetMethod("buttonAdd_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rows, new object[] { rows, EventArgs.Empty });
+            var rowControl = (BELLERIA.GUI.Win.Common.PieceRowControlBase)tab.Controls.Find(editor, true).Single();
+            fill(rowControl.Row);
+            Assert.True(rowControl.Save());
+        }
+
         static object Field(object o, string name) => o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 }
