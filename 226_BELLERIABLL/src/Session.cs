@@ -373,7 +373,8 @@ namespace BELLERIA.BLL
         }
 
         /// <summary>
-        /// Closes the login on the server (its locks are released there).
+        /// Closes the login on the server (its locks are released there), then its connection: a logged-out
+        /// session is not used again (a new login opens a new session).
         /// </summary>
         public ExecutionResult Logout()
         {
@@ -383,6 +384,7 @@ namespace BELLERIA.BLL
                 userLogged = false;
                 loggedOut = true;
                 SessionID = Guid.Empty;
+                dataProvider.Disconnect();
             }
             return result;
         }
