@@ -53,7 +53,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal("BELLERIA.GUI.Win.Objects.FDLocalization.FDLocalizationObjectControlTab", opened["FDLocalization"]);
             Assert.Equal("BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE.IXRIFEN_THERAPY_TYPEObjectControlTab", opened["IXRIFEN_THERAPY_TYPE"]);
         }
-            /// <summary>
+        /// <summary>
         /// A resource added in a localisation's name space, as a user adds it (the name space opened, its
         /// resources' tab, the grid's add, a key typed, «save and close»), is saved and read back.
         /// </summary>

@@ -70,7 +70,7 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(pack, true);
             manager.Logout();
         }
-            /// <summary>
+        /// <summary>
         /// A generator row added in the pack's «Генераторы» tab, as a user adds it (the grid's add, a generator
         /// chosen from the list, «save and close»), reaches the database; the list is filled from the enumeration
         /// FDGenerator.

@@ -57,7 +57,7 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(report, true);
             manager.Logout();
         }
-            /// <summary>
+        /// <summary>
         /// A row code changed in form A (its table's change record: R1 became R3) is carried over, through the
         /// action of A's links part and its form («Выполнить»), into the rule of linked form B that names it.
         /// </summary>
