@@ -249,15 +249,6 @@ CREATE TABLE fd_acl (
 );
 CREATE INDEX ON fd_acl (objectid);
 
--- Values of the named enumerations (GetEnumRows).
-CREATE TABLE fd_enum (
-    enumname text NOT NULL,
-    name     text NOT NULL,
-    value    integer NOT NULL,
-    sort     integer NOT NULL DEFAULT 0,
-    PRIMARY KEY (enumname, value)
-);
-
 -- Sessions: FDLogin opens one, SessionTouch marks it alive, FDLogout closes it.
 CREATE TABLE fd_session (
     sessionid uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -460,13 +451,25 @@ BEGIN
                    FROM typelist t ORDER BY t.name;
 END $$;
 
+-- An enumeration is the FIELDTYPE document (73_objecttype.sql) whose field type has that Code and
+-- TypeStyle 2 (the style 238 FIELD.gen__IsEnumHas takes for an enumeration); its values are the
+-- document's ENUMITEM rows (Name, NameValue). Seeded through fd_enum_add.
 CREATE FUNCTION getenumrows(param_cursession uuid, param_enumname text)
 RETURNS TABLE ("Name" text, "Value" integer)
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_session_open(param_cursession);
-    RETURN QUERY SELECT e.name, e.value FROM fd_enum e
-                  WHERE e.enumname = param_enumname ORDER BY e.sort, e.value;
+    RETURN QUERY SELECT e.name, e.namevalue FROM fieldtype t JOIN enumitem e ON e.documentid = t.documentid
+                  WHERE t.code = param_enumname AND t.typestyle = 2 ORDER BY e.namevalue;
+END $$;
+
+-- The name of one value of an enumeration, as the views show an enumeration column.
+CREATE FUNCTION fd_enum_name(p_enumname text, p_value integer)
+RETURNS text
+LANGUAGE plpgsql STABLE AS $$
+BEGIN
+    RETURN (SELECT e.name FROM fieldtype t JOIN enumitem e ON e.documentid = t.documentid
+             WHERE t.code = p_enumname AND t.typestyle = 2 AND e.namevalue = p_value);
 END $$;
 
 -- ACL entries of one object.

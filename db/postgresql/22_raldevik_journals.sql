@@ -15,7 +15,7 @@
 -- and the 21 journal columns (AddJournalColumn of the journal managers). A reference column holds
 -- the text shown for the reference (the summary the client saved with the row, else the name of
 -- the referenced document or account) and has its id in <Name>_ID (the filter form and the grid
--- use that); an enumeration column holds the name of the value (fd_enum) and the value in <Name>_ID.
+-- use that); an enumeration column holds the name of the value (fd_enum_name) and the value in <Name>_ID.
 -- Only the documents the session may read are returned (fd_rights, as <Type>ID_GetData checks).
 
 CREATE VIEW v_raldevik_journal AS
@@ -38,32 +38,32 @@ SELECT r.id AS rowid, 'RALDEVIK_INFO'::text AS row_typename,
        coalesce(r.privonexref_summary, pn.name) AS privonexref, r.privonexref AS privonexref_id,
        r.createddt,
        coalesce(r.approverref_summary, ap.row_description) AS approverref, r.approverref AS approverref_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.issummary) AS issummary,
+       fd_enum_name('Boolean', r.issummary) AS issummary,
        r.issummary AS issummary_id,
        r.finisheddt,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Months' AND e.value = r.month) AS month,
+       fd_enum_name('Months', r.month) AS month,
        r.month AS month_id,
        coalesce(r.quavevia_ref_summary, qv.name) AS quavevia_ref, r.quavevia_ref AS quavevia_ref_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Quarter' AND e.value = r.quarter) AS quarter,
+       fd_enum_name('Quarter', r.quarter) AS quarter,
        r.quarter AS quarter_id,
        r.year::bigint AS year,
        coalesce(r.createdby_summary, cb.row_description) AS createdby, r.createdby AS createdby_id,
        r.dateon::timestamp AS dateon,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'RaldeVikInterval' AND e.value = r.reporttype) AS reporttype,
+       fd_enum_name('RaldeVikInterval', r.reporttype) AS reporttype,
        r.reporttype AS reporttype_id,
        coalesce(r.delegateapproverdrarolio_summary, da.name) AS delegateapproverdrarolio,
        r.delegateapproverdrarolio AS delegateapproverdrarolio_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isdelegated) AS isdelegated,
+       fd_enum_name('Boolean', r.isdelegated) AS isdelegated,
        r.isdelegated AS isdelegated_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.issigned) AS issigned,
+       fd_enum_name('Boolean', r.issigned) AS issigned,
        r.issigned AS issigned_id,
        r.reporttyperef_summary AS reporttyperef, r.reporttyperef AS reporttyperef_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isyearsummary) AS isyearsummary,
+       fd_enum_name('Boolean', r.isyearsummary) AS isyearsummary,
        r.isyearsummary AS isyearsummary_id,
        r.tagcomment,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.issubsummary) AS issubsummary,
+       fd_enum_name('Boolean', r.issubsummary) AS issubsummary,
        r.issubsummary AS issubsummary_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.iscalculated) AS iscalculated,
+       fd_enum_name('Boolean', r.iscalculated) AS iscalculated,
        r.iscalculated AS iscalculated_id,
        r.weeknumber::bigint AS weeknumber,
        -- the form again, under the name the «Отчётность» filter of the all-reports journal filters

@@ -11,7 +11,7 @@
 -- (AddJournalColumn of the journal manager). A reference column holds the text shown for the
 -- reference (the summary the client saved with the row, else the name of the referenced row or
 -- document) and has its id in <Name>_ID; an enumeration column holds the name of the value
--- (fd_enum; QUAVEVIA_SE, IXRIFEN_CITYTYPE and Boolean, as the BLL row reads them) and the value
+-- (fd_enum_name; QUAVEVIA_SE, IXRIFEN_CITYTYPE and Boolean, as the BLL row reads them) and the value
 -- in <Name>_ID.
 -- The rows come from the part table quavevia, stored as every part table here is: one column
 -- per field, named as the field in lower case, a reference with its _rtn, _documentid, _dtn and
@@ -41,9 +41,9 @@ LANGUAGE sql IMMUTABLE AS $$
                    q.email,
                    coalesce(q.maindrarolio_summary, md.name) AS maindrarolio,
                    q.maindrarolio AS maindrarolio_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = q.ismainreporter) AS ismainreporter,
+                   fd_enum_name(''Boolean'', q.ismainreporter) AS ismainreporter,
                    q.ismainreporter AS ismainreporter_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = q.isparentreporter) AS isparentreporter,
+                   fd_enum_name(''Boolean'', q.isparentreporter) AS isparentreporter,
                    q.isparentreporter AS isparentreporter_id,
                    coalesce(q.defaultdistrict_summary, dd.name) AS defaultdistrict,
                    q.defaultdistrict AS defaultdistrict_id,
@@ -53,9 +53,9 @@ LANGUAGE sql IMMUTABLE AS $$
                    coalesce(q.orgowning_summary, so.name) AS orgowning, q.orgowning AS orgowning_id,
                    coalesce(q.ownform_summary, ow.name) AS ownform, q.ownform AS ownform_id,
                    coalesce(q.dravobexref_summary, dx.name) AS dravobexref, q.dravobexref AS dravobexref_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''QUAVEVIA_SE'' AND e.value = q.quavevia_se) AS quavevia_se,
+                   fd_enum_name(''QUAVEVIA_SE'', q.quavevia_se) AS quavevia_se,
                    q.quavevia_se AS quavevia_se_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''IXRIFEN_CITYTYPE'' AND e.value = q.cityselo) AS cityselo,
+                   fd_enum_name(''IXRIFEN_CITYTYPE'', q.cityselo) AS cityselo,
                    q.cityselo AS cityselo_id,
                    q.inn
               FROM quavevia q

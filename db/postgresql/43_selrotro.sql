@@ -3,7 +3,7 @@
 -- LowValue, HighValue, IsSummary) and, under each of its rows, part SELROTRO_PERIOD (Sequence,
 -- TheInterval, LowValue, HighValue, TheNote).
 -- Conventions and shared helpers (fd_dict_*) as in 40_dictionaries.sql; columns are the BLL field
--- names in lower case: FieldInt/FieldEnum integer (enumerations Boolean and Quarter, fd_enum),
+-- names in lower case: FieldInt/FieldEnum integer (enumerations Boolean and Quarter, fd_enum_name),
 -- FieldDecimal numeric, FieldString text; FieldMemo (TheNote) sends no save parameter: its text
 -- column is read with the rows and written by the partial-data calls (12_partial_data.sql).
 -- The row views give an enumeration as the name of its value and the value in <name>_id.
@@ -105,7 +105,7 @@ SELECT r.id AS rowid, 'SELROTRO'::text AS row_typename, r.name AS row_descriptio
        NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
        d.name AS document_name, d.description AS document_description,
        r.created, r.changed, r.sequence, r.name, r.thenote, r.lowvalue, r.highvalue,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.issummary) AS issummary,
+       fd_enum_name('Boolean', r.issummary) AS issummary,
        r.issummary AS issummary_id
   FROM selrotro r JOIN fd_document d ON d.documentid = r.documentid;
 
@@ -192,7 +192,7 @@ SELECT r.id AS rowid, 'SELROTRO_PERIOD'::text AS row_typename, NULL::text AS row
        r.parentrowid AS row_parentrowid, d.documentid, d.typename AS document_typename,
        d.name AS document_name, d.description AS document_description,
        r.created, r.changed, r.sequence,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Quarter' AND e.value = r.theinterval) AS theinterval,
+       fd_enum_name('Quarter', r.theinterval) AS theinterval,
        r.theinterval AS theinterval_id, r.lowvalue, r.highvalue, r.thenote
   FROM selrotro_period r JOIN fd_document d ON d.documentid = r.documentid;
 

@@ -1612,7 +1612,7 @@ END $$;
 -- those of a row view (RowViewHelper.DefaultSystemRowViewColumns); a reference column holds the
 -- text shown for the reference (the summary the client saved with the row, else the name of the
 -- referenced document, account or login) and its id in <Name>_ID; an enumeration column holds
--- the name of the value (fd_enum) and the value in <Name>_ID. None of these types has statuses.
+-- the name of the value (fd_enum_name) and the value in <Name>_ID. None of these types has statuses.
 -- Only the documents the session may read are returned (fd_rights).
 --   viewPRIVONEX          journal_viewPRIVONEX__GENERATED (329): the report forms
 --   viewBRARELOR          journal_viewIXRIFEN_REPORT_RULE__GENERATED (256), which the GUI
@@ -1636,32 +1636,32 @@ CREATE VIEW v_privonex_journal AS
 SELECT r.id AS rowid, 'PRIVONEX'::text AS row_typename,
        coalesce(r.description, x.document_description, x.document_name) AS row_description,
        r.created, r.changed, x.*,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isactive) AS isactive,
+       fd_enum_name('Boolean', r.isactive) AS isactive,
        r.isactive AS isactive_id,
        r.dateproceedfrom, r.lastparsed, r.excelrow::bigint AS excelrow,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isallowsubreports) AS isallowsubreports,
+       fd_enum_name('Boolean', r.isallowsubreports) AS isallowsubreports,
        r.isallowsubreports AS isallowsubreports_id,
        r.excelcolyear::bigint AS excelcolyear, r.name, r.excelrowdate::bigint AS excelrowdate,
        r.excelrowquarter::bigint AS excelrowquarter, r.excelpagedate::bigint AS excelpagedate,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isyearsummary) AS isyearsummary,
+       fd_enum_name('Boolean', r.isyearsummary) AS isyearsummary,
        r.isyearsummary AS isyearsummary_id,
        coalesce(r.stdaccowner_summary, ow.row_description) AS stdaccowner, r.stdaccowner AS stdaccowner_id,
        r.excelrowyear::bigint AS excelrowyear, r.excelpagemonth::bigint AS excelpagemonth,
        r.excelpage::bigint AS excelpage, r.objecttypename, r.excelpageyear::bigint AS excelpageyear,
        r.excelrowmonth::bigint AS excelrowmonth, r.controlcode,
        r.reporttyperef_summary AS reporttyperef, r.reporttyperef AS reporttyperef_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.autocreate) AS autocreate,
+       fd_enum_name('Boolean', r.autocreate) AS autocreate,
        r.autocreate AS autocreate_id,
        r.excelcol::bigint AS excelcol, r.excelpageqarter::bigint AS excelpageqarter,
        r.excelcolmonth::bigint AS excelcolmonth, r.excelcolqarter::bigint AS excelcolqarter,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'DayInWeek' AND e.value = r.dayofweek) AS dayofweek,
+       fd_enum_name('DayInWeek', r.dayofweek) AS dayofweek,
        r.dayofweek AS dayofweek_id,
        r.excelcoldate::bigint AS excelcoldate,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'RaldeVikInterval' AND e.value = r.theintervalstyle) AS theintervalstyle,
+       fd_enum_name('RaldeVikInterval', r.theintervalstyle) AS theintervalstyle,
        r.theintervalstyle AS theintervalstyle_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isforcesubreports) AS isforcesubreports,
+       fd_enum_name('Boolean', r.isforcesubreports) AS isforcesubreports,
        r.isforcesubreports AS isforcesubreports_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.iscalculated) AS iscalculated,
+       fd_enum_name('Boolean', r.iscalculated) AS iscalculated,
        r.iscalculated AS iscalculated_id
   FROM privonex r
   JOIN v_rptdef_journal_document x ON x.documentid = r.documentid
@@ -1726,7 +1726,7 @@ SELECT r.id AS rowid, 'BRARELOR'::text AS row_typename,
        r.created, r.changed, x.*,
        coalesce(r.reporttemplate_summary, pt.name) AS reporttemplate, r.reporttemplate AS reporttemplate_id,
        coalesce(r.createdbyacc_summary, cu.login) AS createdbyacc, r.createdbyacc AS createdbyacc_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isactive) AS isactive,
+       fd_enum_name('Boolean', r.isactive) AS isactive,
        r.isactive AS isactive_id
   FROM brarelor r
   JOIN v_rptdef_journal_document x ON x.documentid = r.documentid
@@ -1774,14 +1774,14 @@ CREATE VIEW v_quavevia_rptcheck_journal AS
 SELECT r.id AS rowid, 'QUAVEVIA_RPTCHECK'::text AS row_typename,
        coalesce(r.description, x.document_description, x.document_name) AS row_description,
        r.created, r.changed, x.*,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Months' AND e.value = r.month) AS month,
+       fd_enum_name('Months', r.month) AS month,
        r.month AS month_id,
        coalesce(r.drarolioref_summary, qv.name) AS drarolioref, r.drarolioref AS drarolioref_id,
        r.code,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.issummary) AS issummary,
+       fd_enum_name('Boolean', r.issummary) AS issummary,
        r.issummary AS issummary_id,
        coalesce(r.reportref_summary, pt.name) AS reportref, r.reportref AS reportref_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Quarter' AND e.value = r.quarter) AS quarter,
+       fd_enum_name('Quarter', r.quarter) AS quarter,
        r.quarter AS quarter_id,
        r.year::bigint AS year,
        coalesce(r.createdby_summary, cb.row_description) AS createdby, r.createdby AS createdby_id

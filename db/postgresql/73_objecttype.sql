@@ -4838,6 +4838,30 @@ BEGIN
     RETURN true;
 END $$;
 
+-- Seed of an enumeration (getenumrows, 00_core.sql): the value param_value named param_name
+-- becomes an ENUMITEM row of the FIELDTYPE document of the enumeration param_enumname, which is
+-- made (its field type of that Code, TypeStyle 2) when missing; a value the enumeration has
+-- already is left as it is.
+CREATE FUNCTION fd_enum_add(param_enumname text, param_name text, param_value integer,
+    param_nameincode text DEFAULT NULL)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+DECLARE
+    doc uuid;
+BEGIN
+    SELECT t.documentid INTO doc FROM fieldtype t WHERE t.code = param_enumname AND t.typestyle = 2;
+    IF doc IS NULL THEN
+        INSERT INTO fd_document (typename, name, description)
+        VALUES ('FIELDTYPE', param_enumname, param_enumname) RETURNING documentid INTO doc;
+        INSERT INTO fieldtype (documentid, description, code, name, typestyle, allowsize, iscommon)
+        VALUES (doc, param_enumname, param_enumname, param_enumname, 2, 0, -1);
+    END IF;
+    INSERT INTO enumitem (documentid, description, name, namevalue, nameincode)
+    SELECT doc, param_name, param_name, param_value, param_nameincode
+     WHERE NOT EXISTS (SELECT 1 FROM enumitem e WHERE e.documentid = doc AND e.namevalue = param_value);
+    RETURN true;
+END $$;
+
 -- FIELDTYPEKEY (no fields of its own)
 
 CREATE TABLE fieldtypekey (
@@ -5451,7 +5475,7 @@ END $$;
 ------------------------------------------------------------------------------------------------
 -- The OBJECTTYPE journal (journal_viewOBJECTTYPE): its one source viewOBJECTTYPE, one line per
 -- OBJECTTYPE row, under the journal's column names; an enumeration column holds the name of the
--- value (fd_enum) and the value in <Name>_ID, a reference column the summary saved with the row
+-- value (fd_enum_name) and the value in <Name>_ID, a reference column the summary saved with the row
 -- and the id in <Name>_ID. Only the documents the session may read.
 ------------------------------------------------------------------------------------------------
 
@@ -5464,19 +5488,19 @@ LANGUAGE sql IMMUTABLE AS $$
                    d.documentid, d.typename AS document_typename, d.name AS document_name,
                    d.description AS document_description, d.created AS document_created,
                    d.changed AS document_changed,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''ReplicationType'' AND e.value = o.replicatype) AS replicatype,
+                   fd_enum_name(''ReplicationType'', o.replicatype) AS replicatype,
                    o.replicatype AS replicatype_id,
                    o.shablonbrief,
                    o.package_summary AS package, o.package AS package_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = o.allowreftoobject) AS allowreftoobject,
+                   fd_enum_name(''Boolean'', o.allowreftoobject) AS allowreftoobject,
                    o.allowreftoobject AS allowreftoobject_id,
                    o.name, o.caption,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = o.isjournalchange) AS isjournalchange,
+                   fd_enum_name(''Boolean'', o.isjournalchange) AS isjournalchange,
                    o.isjournalchange AS isjournalchange_id,
                    o.chooseview_summary AS chooseview, o.chooseview AS chooseview_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = o.issingleinstance) AS issingleinstance,
+                   fd_enum_name(''Boolean'', o.issingleinstance) AS issingleinstance,
                    o.issingleinstance AS issingleinstance_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = o.allowsearch) AS allowsearch,
+                   fd_enum_name(''Boolean'', o.allowsearch) AS allowsearch,
                    o.allowsearch AS allowsearch_id
               FROM objecttype o
               JOIN fd_document d ON d.documentid = o.documentid

@@ -1585,7 +1585,7 @@ END $$;
 -- viewFDRolesActivity, one line per FDRolesActivity row of the roles the session may read. As in
 -- 41_quavevia_journal.sql: FDGetView viewfdrolesactivity(param_cursession, param_filter), FDGetViewInfo
 -- viewfdrolesactivity_info; the filter names the lower-case columns; an enumeration column holds
--- the name of the value (fd_enum Boolean) and the value in <Name>_ID.
+-- the name of the value (fd_enum_name Boolean) and the value in <Name>_ID.
 ------------------------------------------------------------------------------------------------
 
 CREATE FUNCTION fd_fdrolesactivity_journal_sql(p_filter text) RETURNS text
@@ -1600,15 +1600,15 @@ LANGUAGE sql IMMUTABLE AS $$
                    d.created AS document_created, d.changed AS document_changed,
                    d.archived AS document_archived, d.locksessionid AS document_locksessionid,
                    d.lockuserid AS document_lockuserid, lu.login AS document_lockusername,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.journalsettingsdenied) AS journalsettingsdenied,
+                   fd_enum_name(''Boolean'', a.journalsettingsdenied) AS journalsettingsdenied,
                    a.journalsettingsdenied AS journalsettingsdenied_id,
                    a.name,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.accesscontrollistdenied) AS accesscontrollistdenied,
+                   fd_enum_name(''Boolean'', a.accesscontrollistdenied) AS accesscontrollistdenied,
                    a.accesscontrollistdenied AS accesscontrollistdenied_id,
                    a.thecomment,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.formsettingsdenied) AS formsettingsdenied,
+                   fd_enum_name(''Boolean'', a.formsettingsdenied) AS formsettingsdenied,
                    a.formsettingsdenied AS formsettingsdenied_id,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.fileexchangedenied) AS fileexchangedenied,
+                   fd_enum_name(''Boolean'', a.fileexchangedenied) AS fileexchangedenied,
                    a.fileexchangedenied AS fileexchangedenied_id
               FROM fdrolesactivity a
               JOIN fd_document d ON d.documentid = a.documentid

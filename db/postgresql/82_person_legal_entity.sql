@@ -954,7 +954,7 @@ LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_session_open(param_cursession);
     RETURN QUERY EXECUTE fd_filter_sql(
-        '(SELECT v.*, p.surname AS surname, p.note AS note, p.phonenumber AS phonenumber, (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Gender'' AND e.value = p.gender) AS gender, p.email AS email, p.name AS name, p.middlename AS middlename, p.birthday AS birthday
+        '(SELECT v.*, p.surname AS surname, p.note AS note, p.phonenumber AS phonenumber, fd_enum_name(''Gender'', p.gender) AS gender, p.email AS email, p.name AS name, p.middlename AS middlename, p.birthday AS birthday
             FROM v_fd_generated_journal v JOIN stdpersonmain p ON p.documentid = v.documentid,
                  fd_rights($1, v.documentid, $2) x
            WHERE v.document_typename = $2 AND x.r AND NOT x.dr) t', param_filter)

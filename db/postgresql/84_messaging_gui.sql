@@ -345,12 +345,12 @@ CREATE VIEW v_viewstdmail_info AS
 SELECT r.id AS rowid, 'STDMail_Info'::text AS row_typename, r.subject AS row_description,
        r.created, r.changed, r.documentid, 'STDMail'::text AS document_typename,
        r.thefromname, r.sentdt, r.thebody, r.subject,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.sended) AS sended,
+       fd_enum_name('Boolean', r.sended) AS sended,
        r.sended AS sended_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isdelete) AS isdelete,
+       fd_enum_name('Boolean', r.isdelete) AS isdelete,
        r.isdelete AS isdelete_id,
        r.createddt, r.smtpserver_summary AS smtpserver, r.smtpserver AS smtpserver_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.ishtml) AS ishtml,
+       fd_enum_name('Boolean', r.ishtml) AS ishtml,
        r.ishtml AS ishtml_id
   FROM stdmail_info r;
 
@@ -394,9 +394,9 @@ CREATE VIEW v_viewstd_smtpservermain AS
 SELECT r.id AS rowid, 'STD_SMTPServerMain'::text AS row_typename, r.smtpserver AS row_description,
        r.created, r.changed, r.documentid, 'STDSMTPServer'::text AS document_typename,
        r.smtpservermailfrom, r.smtpserverpassword, r.smtpport, r.email, r.smtpserver, r.smtpserverlogin,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isactive) AS isactive,
+       fd_enum_name('Boolean', r.isactive) AS isactive,
        r.isactive AS isactive_id,
-       (SELECT e.name FROM fd_enum e WHERE e.enumname = 'Boolean' AND e.value = r.isssl) AS isssl,
+       fd_enum_name('Boolean', r.isssl) AS isssl,
        r.isssl AS isssl_id
   FROM std_smtpservermain r;
 

@@ -4,7 +4,7 @@
 --   one line per schedule of the documents the session may read. As in 41_quavevia_journal.sql:
 --   FDGetView viewstdschedulemain(param_cursession, param_filter), FDGetViewInfo viewstdschedulemain_info;
 --   the filter names the lower-case columns; a reference column holds the text shown for the
---   reference and its row in <Name>_ID; an enumeration column the name of the value (fd_enum YesNo)
+--   reference and its row in <Name>_ID; an enumeration column the name of the value (fd_enum_name YesNo)
 --   and the value in <Name>_ID.
 -- * STDAppSrvTask (BLL 302, GUI 281): <Type>ID_DefView, _GetData, _CheckRights, _GetRights, _Save,
 --   _DELETE, _LOCK, _ISLOCKED, _UNLOCK; per part (STDAppSrvTaskMain, STDAppSrvTaskLOG) a table,
@@ -28,7 +28,7 @@ LANGUAGE sql IMMUTABLE AS $$
                    d.created AS document_created, d.changed AS document_changed,
                    d.archived AS document_archived, d.locksessionid AS document_locksessionid,
                    d.lockuserid AS document_lockuserid, lu.login AS document_lockusername,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''YesNo'' AND e.value = s.shcedulerepeat) AS shcedulerepeat,
+                   fd_enum_name(''YesNo'', s.shcedulerepeat) AS shcedulerepeat,
                    s.shcedulerepeat AS shcedulerepeat_id,
                    s.scheduledatetime, s.schedulename,
                    s.schedulestopafter_summary AS schedulestopafter, s.schedulestopafter AS schedulestopafter_id,

@@ -1271,14 +1271,14 @@ LANGUAGE sql IMMUTABLE AS $$
                    d.created AS document_created, d.changed AS document_changed,
                    d.archived AS document_archived, d.locksessionid AS document_locksessionid,
                    d.lockuserid AS document_lockuserid, lu.login AS document_lockusername,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = a.showinwp) AS showinwp,
+                   fd_enum_name(''Boolean'', a.showinwp) AS showinwp,
                    a.showinwp AS showinwp_id,
                    a.sequence,
                    app.name AS fdapplicationref, a.fdapplicationref AS fdapplicationref_id,
                    w.versionminor, w.versionrevision, w.basenamespace,
                    w.awpactionsref_summary AS awpactionsref, w.awpactionsref AS awpactionsref_id,
                    w.versionbuild, w.name, w.caption, w.versionmajor,
-                   (SELECT e.name FROM fd_enum e WHERE e.enumname = ''Boolean'' AND e.value = w.issystemapplication) AS issystemapplication,
+                   fd_enum_name(''Boolean'', w.issystemapplication) AS issystemapplication,
                    w.issystemapplication AS issystemapplication_id
               FROM wp2_fdapplication a
               JOIN fd_document d ON d.documentid = a.documentid

@@ -4,7 +4,7 @@
 -- enumerations the login reads.
 
 -- Enumerations read by the rows the login loads (values as the BLL enums define them).
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('Boolean',  'Да',            -1, 1),
     ('Boolean',  'Нет',            0, 2),
     ('YesNo',    'Нет',            0, 1),
@@ -14,7 +14,7 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('LockType', 'Пользователь',   2, 3),
     ('Gender',   'Женский',       -1, 1),
     ('Gender',   'Несущественно',  0, 2),
-    ('Gender',   'Мужской',        1, 3);
+    ('Gender',   'Мужской',        1, 3)) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

@@ -9,7 +9,7 @@
 --   table (LORRANIA_REPORT_TABLE) of three rows and five columns of different kinds (row code,
 --   text, integer, decimal, calculated percent), with the header and row trees over them.
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('RaldeVikInterval', 'Полдня',    0, 1),
     ('RaldeVikInterval', 'День',      1, 2),
     ('RaldeVikInterval', 'Неделя',    2, 3),
@@ -55,7 +55,7 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('IXRIFEN_ROWTYPE', 'Повторяющаяся',                      2, 3),
     ('IXRIFEN_ROWTYPE', 'Повторяющаяся с итогом',             3, 4),
     ('IXRIFEN_ROWTYPE', 'Повторяющаяся со свободным итогом',  4, 5)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

@@ -3,7 +3,7 @@
 -- SydeVo change log, and one document per dictionary with the rows other jobs pick from
 -- (QUAVEVIA refers to all of them, RALDEVIK_INFO.ReportTypeRef to SELTARA).
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('LogAction', 'Создание документа',             0, 1),
     ('LogAction', 'Создание строки',                1, 2),
     ('LogAction', 'Изменение строки',               2, 3),
@@ -11,7 +11,7 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('LogAction', 'Загрузка из XML',                4, 5),
     ('LogAction', 'Изменение определения документа', 5, 6),
     ('LogAction', 'Удаление строки',                6, 7)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

@@ -6,7 +6,7 @@
 -- * The rights of the role ZalveVel (90_seed.sql) on both types: the role edits the rules and the
 --   check data of the report forms (neither type has statuses).
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('IXRIFEN_CALCULATE_TYPE', 'Не вычислять',           0, 1),
     ('IXRIFEN_CALCULATE_TYPE', 'Сумма',                  1, 2),
     ('IXRIFEN_CALCULATE_TYPE', 'Среднее',                2, 3),
@@ -31,7 +31,7 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('IXRIFEN_ROUND_TYPE', 'В пределах 5%',             3, 4),
     ('IXRIFEN_ROUND_TYPE', 'В пределах 10%',            4, 5),
     ('IXRIFEN_ROUND_TYPE', 'До целых',                  5, 6)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

@@ -11,12 +11,12 @@
 --   report's organisation (RALDEVIK_INFO.QUAVEVIA_Ref). The address is a setting: the server
 --   parameter zalvevel.mo_email when given, else mo1@zalvevel.local.
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('QUAVEVIA_SE',      'Медицинская организация', 0, 1),
     ('QUAVEVIA_SE',      'Филиал',                  1, 2),
     ('IXRIFEN_CITYTYPE', 'Город',                   1, 1),
     ('IXRIFEN_CITYTYPE', 'Село',                    2, 2)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

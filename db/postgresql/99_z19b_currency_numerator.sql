@@ -2,9 +2,9 @@
 -- the type list, the rights of the ZalveVel role (the seeded administrator's) on them, the NumerationRule
 -- enumerator that the numerator's Shema field names, a currency and a numerator.
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('NumerationRule', 'Сквозная', 0, 0),
-    ('NumerationRule', 'По зонам', 1, 1);
+    ('NumerationRule', 'По зонам', 1, 1)) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

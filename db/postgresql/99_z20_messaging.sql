@@ -8,13 +8,13 @@
 -- * The YesNo enumeration of the schedules' repeat flag and the messages' warning flag (0 no, 1 yes);
 --   MailToType, the kind of a mail's address row (STDMail_To.TheType): 0 to, 1 copy, 2 blind copy.
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('YesNo', 'Нет', 0, 1),
     ('YesNo', 'Да',  1, 2),
     ('MailToType', 'Кому',          0, 1),
     ('MailToType', 'Копия',         1, 2),
     ('MailToType', 'Скрытая копия', 2, 3)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 UPDATE fdroledocuments rd
    SET allowdelete = -1

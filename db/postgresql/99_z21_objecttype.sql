@@ -4,7 +4,7 @@
 -- SoldeVo dictionary SOLMERA (its part SOLMERA, the fields Name and Code, its view with two
 -- columns) and one FDPartJournal document for that part.
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('PartType',  'Строка',              0, 1),
     ('PartType',  'Коллекция',           1, 2),
     ('PartType',  'Дерево',              2, 3),
@@ -23,7 +23,7 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('FilterLogicOperator', 'ИЛИ',       2, 2),
     ('FilterLogicOperator', 'И НЕ',      3, 3),
     ('FilterLogicOperator', 'ИЛИ НЕ',    4, 4)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

@@ -8,7 +8,7 @@
 -- its columns' «Представление»: a view of RALDEVIK's part RALDEVIK_INFO in a type-designer (OBJECTTYPE)
 -- document of RALDEVIK, with a view column per journal column.
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('FDJournalType',     'Журнал',            0, 1),
     ('FDJournalType',     'Справочник',        1, 2),
     ('OnJournalRowClick', 'Открыть документ',  0, 1),
@@ -29,7 +29,7 @@ INSERT INTO fd_enum (enumname, name, value, sort) VALUES
     ('StandardViewFields', 'Документ',         0, 1),
     ('StandardViewFields', 'Статус документа', 3, 2),
     ('StandardViewFields', 'Нет',             99, 3)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

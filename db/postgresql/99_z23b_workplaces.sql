@@ -5,13 +5,13 @@
 -- role's entry point rights in 90_seed.sql name them), and the enumeration of an entry point's
 -- required action type (MenuActionType, the values of enumMenuActionType of 045).
 
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('MenuActionType', 'Функция',                0, 1),
     ('MenuActionType', 'Папка',                  1, 2),
     ('MenuActionType', 'Разделитель',            2, 3),
     ('MenuActionType', 'Папка с журналами',      3, 4),
     ('MenuActionType', 'Папка со справочниками', 4, 5)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

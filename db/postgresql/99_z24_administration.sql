@@ -37,11 +37,11 @@ END $$;
 
 -- The localisation (77_localization.sql): the type and its parts, the role's rights, the
 -- enumeration of its entries' kinds, and one localisation with one name space and one entry.
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('ReourceType', 'Текст',                 0, 1),
     ('ReourceType', 'Значок',                1, 2),
     ('ReourceType', 'Изображение',           2, 3)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

@@ -2,10 +2,10 @@
 -- (90_genpackage.sql): the type and its parts, the role's rights, the enumerations of a
 -- generator target's platform type and variant, and one document with its header row and one
 -- generator target.
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('TargetType', 'Windows', 0, 1),
     ('GeneratorStyle', 'Стандартный', 0, 1)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE

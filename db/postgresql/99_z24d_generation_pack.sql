@@ -3,10 +3,10 @@
 -- The enumeration FDGenerator that a generator row (FDGenGenerators.Generator) chooses from: the
 -- code generators whose texts the code holds (BELLERIA.Common.ResourceManager GeneratorGUIWin_ and
 -- GeneratorGUIWEBASP_ResourceManager).
-INSERT INTO fd_enum (enumname, name, value, sort) VALUES
+SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('FDGenerator', 'GUI.Win', 0, 1),
     ('FDGenerator', 'GUI.WEB.ASP', 1, 2)
-ON CONFLICT DO NOTHING;
+) AS v(enumname, name, value, sort);
 
 DO $$
 DECLARE
