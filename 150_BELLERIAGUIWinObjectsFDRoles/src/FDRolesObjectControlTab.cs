@@ -106,7 +106,10 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 
         private void tabControlFDRoles_Selected(object sender, TabControlEventArgs e)
         {
-            if (e.TabPage == tabPageFDRoleMembers) control_FDRoleMembers.ShowData(true);
+            if (e.TabPage == tabPageFDRolesActivity) control_FDRolesActivity.ShowData(true);
+            else if (e.TabPage == tabPageFDRoleMembers) control_FDRoleMembers.ShowData(true);
+            else if (e.TabPage == tabPageFDRoleDocuments) control_FDRoleDocuments.ShowData(true);
+            else if (e.TabPage == tabPageFDRolesWorkPlace) control_FDRolesWorkPlace.ShowData(true);
             else if (e.TabPage == tabPageFDRoleJournals) control_FDRoleJournals.ShowData(true);
         }
 

@@ -121,6 +121,35 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(new[] { "SoldeVo", "ZalveVel" }, workplaces.OrderBy(w => w));
         }
 
+        /// <summary>
+        /// The seeded role opens in its own control through ShowDocument, and its pages of what it
+        /// may do, its documents and its workplaces, selected as a click selects them, list their rows.
+        /// </summary>
+        [Fact]
+        public void TheRolesActivityDocumentAndWorkplacePagesListTheirRows()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            manager.Logout();
+
+            string[] names = null, documents = null, workplaces = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
+                    names = Ui.Cells(Ui.SelectPage(control, "tabPageFDRolesActivity"), "Name");
+                    documents = Ui.Cells(Ui.SelectPage(control, "tabPageFDRoleDocuments"), "TheDocument");
+                    workplaces = Ui.Cells(Ui.SelectPage(control, "tabPageFDRolesWorkPlace"), "WorkPlaceRef");
+                    main.Close();
+                    return true;
+                });
+            Assert.Equal(new[] { "ZalveVel" }, names);
+            Assert.Contains("RALDEVIK", documents);
+            Assert.Contains("ZalveVel", workplaces);
+        }
+
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
     }
