@@ -304,7 +304,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             this.FDRolesActivityControl.Visible = true;
             this.FDRolesActivityControl.Size = new System.Drawing.Size(518, 258);
             this.FDRolesActivityControl.TabIndex = 0;
-			this.FDRolesActivityControl.ExternalRowEditor = true;
+			this.FDRolesActivityControl.ExternalRowEditor = false; // no row editor on this tab: the grid's row form edits
 			
 			// 
             // FDRolesActivityControlTab
