@@ -222,8 +222,8 @@ END $$;
 
 -- FDSaveEncodedField (DocumentManager saveEncodedField; the one encoded field is the password of
 -- FDUsers/Users): ENCODED 1 sends the plain value, stored as its crypt() hash (blowfish, as fdlogin
--- checks it); ENCODED 0 sends a value already encoded, stored as it is. DocumentID must be the
--- row's document.
+-- checks it); ENCODED 0 sends a value already encoded, stored as it is. No value (NULL: a loaded
+-- document file carries no password) keeps the stored one. DocumentID must be the row's document.
 CREATE FUNCTION encodeddatasave_nvarchar(param_cursession uuid, param_documentid uuid,
     param_objecttype text, param_rowid uuid, param_table text, param_field text, param_data text,
     param_encoded integer)
@@ -236,8 +236,8 @@ BEGIN
     IF fd_partial_row(param_cursession, t.sch, t.tbl, param_rowid, 'w') IS DISTINCT FROM param_documentid THEN
         RAISE EXCEPTION 'Row % is not a row of document %:2', param_rowid, param_documentid;
     END IF;
-    RETURN fd_partial_write(param_cursession, t, param_rowid, '$1',
-        CASE WHEN param_encoded = 1 THEN crypt(coalesce(param_data, ''), gen_salt('bf')) ELSE param_data END);
+    RETURN fd_partial_write(param_cursession, t, param_rowid, 'coalesce($1, %I)',
+        CASE WHEN param_encoded = 1 THEN crypt(param_data, gen_salt('bf')) ELSE param_data END);
 END $$;
 
 ------------------------------------------------------------------------------------------------

@@ -1,9 +1,10 @@
 -- ZalveVel: the users dictionary FDUsers as the client reads it. DocumentManager.CurrentUser
 -- loads the first FDUsers document (FDUsersID_DefView) and takes the login's Users row from it;
 -- a row reference to a user (BRARELOR.CreatedByAcc, the author of a rule set) is that row.
--- These are the read calls of that load and the save of one login (the users' document control,
--- part 301), with the conventions of 40_dictionaries.sql; the logins themselves are the table users
--- of 00_core.sql. The password hash is not handed out (the column is sent empty): it is written
+-- These are the read calls of that load, the save of one login (the users' document control,
+-- part 301) and the document's save and delete (a saved document loaded back), with the
+-- conventions of 40_dictionaries.sql; the logins themselves are the table users of 00_core.sql.
+-- The password hash is not handed out (the column is sent empty): it is written
 -- only through FDSaveEncodedField (12_partial_data.sql) and checked only by fdlogin.
 
 CREATE FUNCTION fdusersid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -51,6 +52,35 @@ CREATE FUNCTION fdusersid_unlock(param_cursession uuid, param_documentid uuid, O
 LANGUAGE sql AS $$
     SELECT fd_rpt_unlock(param_cursession, param_documentid, 'FDUsers')
 $$;
+
+-- The header; Owner*, StatusName, LOG_NOTE and SAVEACTION are taken and not stored.
+CREATE FUNCTION fdusersid_save(param_cursession uuid, param_documentid uuid,
+    param_created timestamp, param_changed timestamp, param_name text, param_description text,
+    param_ownerdocumenttype text DEFAULT NULL, param_ownerdocumentid uuid DEFAULT NULL,
+    param_ownerpartname text DEFAULT NULL, param_ownerrowid uuid DEFAULT NULL,
+    param_statusid uuid DEFAULT NULL, param_statusname text DEFAULT NULL,
+    param_archived integer DEFAULT 0, param_log_note text DEFAULT NULL,
+    param_saveaction integer DEFAULT 0)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_dict_document_save(param_cursession, param_documentid, 'FDUsers', param_created,
+                                  param_changed, param_name, param_description, param_statusid,
+                                  param_archived);
+    RETURN true;
+END $$;
+
+-- The logins outlive the delete: sessions and accounts refer to them, and their passwords are kept
+-- only here (a saved document leaves them out). So the delete, the first step of a load in replace
+-- mode (DocumentLoader, FDXMLLoader), asks the write right and keeps the document; the save that
+-- follows writes the header and the logins over by their IDs.
+CREATE FUNCTION fdusersid_delete(param_cursession uuid, param_documentid uuid)
+RETURNS boolean
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDUsers', 'w');
+    RETURN true;
+END $$;
 
 -- The logins of one document (Users, top level)
 CREATE FUNCTION users_getrows(param_cursession uuid, param_documentid uuid,

@@ -43,5 +43,24 @@ namespace BELLERIA.Core.Tests
             Assert.False(new BELLERIA.Tools.DocumentLoader.DocumentLoader_Program().Execute(new[] { Parameters(
                 "{" + Login(site, "wrong") + $",\"Files\":[\"{saved}\"],\"AppendMode\":false}}") }));
         }
+
+        /// <summary>
+        /// The users' document, written out by DocumentSaver with its passwords left out, loads back through
+        /// DocumentLoader in replace mode, and admin still logs in with its password.
+        /// </summary>
+        [Fact]
+        public void SavedUsersDocumentLoadsBackAndTheLoginsKeepTheirPasswords()
+        {
+            string site = SiteFile.Write();
+            string folder = Path.Combine(Path.GetTempPath(), "doctool-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            Assert.True(new BELLERIA.Tools.DocumentSaver.DocumentSaver_Program().Execute(new[] { Parameters(
+                "{" + Login(site, "admin") + $",\"Path\":\"{folder}\",\"AllTypesAllDocuments\":false,\"DocumentList\":[{{\"Key\":\"FDUsers\",\"Value\":[]}}],\"AddDocumentPrefix\":true}}") }));
+            string saved = Assert.Single(Directory.GetFiles(folder, "*.xml"));
+
+            Assert.True(new BELLERIA.Tools.DocumentLoader.DocumentLoader_Program().Execute(new[] { Parameters(
+                "{" + Login(site, "admin") + $",\"Files\":[\"{saved}\"],\"AppendMode\":false}}") }));
+            SiteFile.LogIn("admin", "admin").Logout();
+        }
     }
 }
