@@ -137,11 +137,12 @@ namespace FDXMLLoader
         }
 
         /// <summary>
-        /// Settings are saved on close in both modes, and the main manager is logged out.
+        /// Settings are saved on close unless in command-line mode, where they were never read, and the main
+        /// manager is logged out.
         /// </summary>
         private void FDXMLLoader_FormClosed(object sender, FormClosedEventArgs e)
         {
-            SaveParams();
+            if (!UseAutoLogin) SaveParams();
             if (documentManager != null)
             {
                 this.documentManager.Logout();
