@@ -952,6 +952,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
             if (action_rowcollection.ContainsKey(row_collection_control.TypeName))
             {
+                toolStrip1.SuspendLayout();
                 foreach (IGUIRowCollectionAction item in action_rowcollection[row_collection_control.TypeName])
                 {
                     ToolStripItem btn = toolStrip1.Items.Add(item.Name, item.GetIcon());
@@ -967,6 +968,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                     }
 
                 }
+                toolStrip1.ResumeLayout();
             }
         }
 
