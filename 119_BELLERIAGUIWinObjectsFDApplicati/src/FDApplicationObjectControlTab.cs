@@ -11,8 +11,9 @@ using BELLERIA.BLL.Objects.FDApplication;
 namespace BELLERIA.GUI.Win.Objects.FDApplication
 {
     /// <summary>
-    /// The application document on tabs: its header and the application itself (FDApplication) with
-    /// its object types and workplaces, in the part's own control (after FDUserSettingsObjectControlTab).
+    /// The application document on tabs: its header, the application itself (FDApplication), its
+    /// versions on the generic row list, its object types and workplaces, each part in its own control
+    /// (after FDUserSettingsObjectControlTab), loaded when its page is selected.
     /// </summary>
     public class FDApplicationObjectControlTab : DocumentControlBase
     {
@@ -20,7 +21,13 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         private TabControl tabControlFDApplication;
         private TabPage tabPageDocument;
         private TabPage tabPageFDApplication;
+        private TabPage tabPageFDApplicationVersion;
+        private TabPage tabPageFDApplicationObjectTypes;
+        private TabPage tabPageFDApplicationWorkplaces;
         private FDApplicationControlTab control_FDApplication;
+        private RowCollectionControl control_FDApplicationVersion;
+        private FDApplicationObjectTypesControlTab control_FDApplicationObjectTypes;
+        private FDApplicationWorkplacesControlTab control_FDApplicationWorkplaces;
 
         private BELLERIA.BLL.Objects.FDApplication.Document document_typed;
 
@@ -63,7 +70,14 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
             tabPageDocument.Text = Document_Constants.Caption(Application.CurrentCulture);
             tabPageFDApplication.Text = document_typed.FDApplicationCaption;
+            tabPageFDApplicationVersion.Text = document_typed.FDApplicationVersionCaption;
+            tabPageFDApplicationObjectTypes.Text = document_typed.FDApplicationObjectTypesCaption;
+            tabPageFDApplicationWorkplaces.Text = document_typed.FDApplicationWorkplacesCaption;
+            // The versions' grid, hosted here directly, reads its captions from this control's resources.
+            control_FDApplicationVersion.InterfaceResourceSet = new ComponentResourceManager(typeof(FDApplicationObjectControlTab));
             control_FDApplication.Init(guiManager, document_typed.FDApplicationCollection, this, readOnly, true);
+            control_FDApplicationObjectTypes.Init(guiManager, document_typed.FDApplicationObjectTypesCollection, this, readOnly, true);
+            control_FDApplicationWorkplaces.Init(guiManager, document_typed.FDApplicationWorkplacesCollection, this, readOnly, true);
             documentControlMain.Init(guiManager, document, readOnly);
             documentControlMain.OnSave += documentControlMain_OnSave;
 
@@ -88,6 +102,10 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         private void tabControlFDApplication_Selected(object sender, TabControlEventArgs e)
         {
             if (e.TabPage == tabPageFDApplication) control_FDApplication.ShowData(true);
+            else if (e.TabPage == tabPageFDApplicationVersion && control_FDApplicationVersion.RowCollection == null)
+                control_FDApplicationVersion.Init(guiManager_, document_typed.FDApplicationVersionCollection, this, readOnly_, true);
+            else if (e.TabPage == tabPageFDApplicationObjectTypes) control_FDApplicationObjectTypes.ShowData(true);
+            else if (e.TabPage == tabPageFDApplicationWorkplaces) control_FDApplicationWorkplaces.ShowData(true);
         }
 
         private static TabPage Page(string name, Control control)
@@ -102,11 +120,18 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         {
             documentControlMain = new DocumentControl();
             control_FDApplication = new FDApplicationControlTab(GUIObjectManager, this);
+            // Row by row, as the parts' own lists load: a new document's rows have no data view to bind.
+            control_FDApplicationVersion = new RowCollectionControl(GUIObjectManager) { RowLoadStyle = true };
+            control_FDApplicationObjectTypes = new FDApplicationObjectTypesControlTab(GUIObjectManager, this);
+            control_FDApplicationWorkplaces = new FDApplicationWorkplacesControlTab(GUIObjectManager, this);
             tabControlFDApplication = new TabControl { Name = "tabControlFDApplication", Dock = DockStyle.Fill };
             SuspendLayout();
             tabPageDocument = Page("tabPageDocument", documentControlMain);
             tabPageFDApplication = Page("tabPageFDApplication", control_FDApplication);
-            tabControlFDApplication.TabPages.AddRange(new[] { tabPageDocument, tabPageFDApplication });
+            tabPageFDApplicationVersion = Page("tabPageFDApplicationVersion", control_FDApplicationVersion);
+            tabPageFDApplicationObjectTypes = Page("tabPageFDApplicationObjectTypes", control_FDApplicationObjectTypes);
+            tabPageFDApplicationWorkplaces = Page("tabPageFDApplicationWorkplaces", control_FDApplicationWorkplaces);
+            tabControlFDApplication.TabPages.AddRange(new[] { tabPageDocument, tabPageFDApplication, tabPageFDApplicationVersion, tabPageFDApplicationObjectTypes, tabPageFDApplicationWorkplaces });
             tabControlFDApplication.Selected += tabControlFDApplication_Selected;
             Controls.Add(tabControlFDApplication);
             Name = "FDApplicationObjectControlTab";
