@@ -406,9 +406,7 @@ namespace BELLERIA.GUI.Win.Fields
                                         filter_ = BELLERIA.BLL.Common.FilterHelper.CreateSimpleFilter(filtro,
                                         BELLERIA.BLL.Common.FilterHelper.CreateFilterOperand(filtroOperandString), BELLERIA.BLL.Common.FilterHelper.CreateFilterValue(filtroValor));
                                 }
-                                // The collection's filter is put back afterwards only if it was
-                                // non-null and non-empty. With no earlier filter, the one set here
-                                // stays on the collection.
+                                // The collection's filter is put back afterwards, none when there was none.
                                 IFDFilter prevFilter = pieceCollection.Filter;
                                 if (filter_ != null)
                                 {
@@ -459,7 +457,7 @@ namespace BELLERIA.GUI.Win.Fields
                                     // applies it.
                                     IsFieldReadOnly = Row.Document.ReadOnly;
                                 }
-                                if (prevFilter != null && !prevFilter.IsEmpty)
+                                if (filter_ != null)
                                 {
                                     pieceCollection.Filter = prevFilter;
                                 }

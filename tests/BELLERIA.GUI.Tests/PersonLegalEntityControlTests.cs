@@ -125,6 +125,61 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A legal entity saved with three leadership rows, reopened as MainMDI.ShowDocument opens it, lists all
+        /// three on its «Руководство» tab: the main page's memo editors read that part through a filter of their own.
+        /// </summary>
+        [Fact]
+        public void ALegalEntitysThreeLeadersAreListedAfterReopening()
+        {
+            var manager = LogIn();
+            var entity = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "STDLegalEntity", "STDLegalEntity");
+            IRow head = entity.PieceByKey("STDLegalEntityMain").NewRow();
+            head.FieldByName("EntityShortName").FieldValue = "ООО \"Три руководителя\"";
+            Assert.True(head.Save(), entity.LastError?.Message);
+            foreach (string name in new[] { "Иванов", "Петров", "Сидоров" })
+            {
+                IRow leader = entity.PieceByKey("STDEntityLeaderShip").NewRow();
+                leader.FieldByName("PositionName").FieldValue = "Директор";
+                leader.FieldByName("FullName").FieldValue = name;
+                Assert.True(leader.Save(), entity.LastError?.Message);
+            }
+            Assert.True(manager.DocumentSave(entity), entity.LastError?.Message);
+            Guid id = entity.DocumentID;
+            manager.DocumentClose(entity, true);
+
+            int listed = -1;
+            Control list = null;
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Assert.NotNull(((ZalveVel.MainMDI)main).ShowDocument(id, "STDLegalEntity", "", false, true));
+                    return true;
+                },
+                main =>
+                {
+                    list = Ui.FindType("STDEntityLeaderShipControlOnTab");
+                    if (list == null) return false;
+                    Control page = list;
+                    while (!(page is TabPage)) page = page.Parent;
+                    ((TabControl)page.Parent).SelectedTab = (TabPage)page;
+                    return true;
+                },
+                main =>
+                {
+                    if (!Ui.FindAll<RowCollectionControl>(list).Single().Visible) return false;
+                    listed = Ui.FindAll<DataGridView>(list).Sum(g => g.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                    return true;
+                }
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+            Assert.True(manager.DocumentDelete("STDLegalEntity", id));
+            manager.Logout();
+            Assert.Equal(3, listed);
+        }
+
         static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
