@@ -38,6 +38,7 @@ namespace BELLERIA.GUI.Win
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "RowForm";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.RowForm_FormClosing);
+            this.Load += new System.EventHandler(this.RowForm_Load);
             this.ResumeLayout(false);
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
@@ -95,6 +96,21 @@ namespace BELLERIA.GUI.Win
         {
             if (DialogResult != DialogResult.OK && rowControl_ != null && rowControl_.Initialized && !rowControl_.CanChangeRow())
                 e.Cancel = true;
+        }
+
+        /// <summary>
+        /// The window grows by what the row control's scrolling panels lack for their fields, within the screen:
+        /// Mono shows no scroll bar on the default row control's table.
+        /// </summary>
+        private void RowForm_Load(object sender, EventArgs e)
+        {
+            if (rowControl_ == null) return;
+            Size grow = Size.Empty;
+            foreach (Control c in ((Control)rowControl_).Controls)
+                if (c is ScrollableControl && ((ScrollableControl)c).AutoScroll)
+                    grow = new Size(Math.Max(grow.Width, c.PreferredSize.Width - c.ClientSize.Width), Math.Max(grow.Height, c.PreferredSize.Height - c.ClientSize.Height));
+            Rectangle screen = Screen.FromControl(this).WorkingArea;
+            Size = new Size(Math.Min(Width + grow.Width, screen.Width), Math.Min(Height + grow.Height, screen.Height));
         }
 
         #endregion
