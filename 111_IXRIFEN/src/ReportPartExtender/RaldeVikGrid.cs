@@ -462,7 +462,7 @@ namespace IXRIFEN.ReportPartExtender
                         // History is offered unless the report is both summary and calculated, and
                         // always for a sub-summary. The -1 values are compared as the flags' true
                         // value.
-                        if (((int)report_info.IsSummary != -1 && (int)report_info.IsCalculated != -1) || (int)report_info.IsSubSummary == -1)
+                        if (((int)report_info.IsSummary != -1 || (int)report_info.IsCalculated != -1) || (int)report_info.IsSubSummary == -1)
                         {
                             this.IsShowHistory = true;
                             this.historyToolStripMenuItem.Enabled = true;
