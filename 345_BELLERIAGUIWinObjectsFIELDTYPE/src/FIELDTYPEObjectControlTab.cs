@@ -9,8 +9,9 @@ using Document = BELLERIA.BLL.Objects.FIELDTYPE.Document;
 namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 {
 	/// <summary>
-	/// Объект просмотра и редактирования типа поля FIELDTYPE: its pieces FIELDTYPE and FIELDTYPEKEY, each on
-	/// a tab page, under a tool strip with the close button. Rows are saved as they are edited.
+	/// Объект просмотра и редактирования типа поля FIELDTYPE: its pieces FIELDTYPE, ENUMITEM and FIELDTYPEKEY,
+	/// each on a tab page, under a tool strip with the close button; ENUMITEM, which has no control of its own,
+	/// in the generic list and row editor, loaded when its page is selected. Rows are saved as they are edited.
 	/// </summary>
 	public partial class FIELDTYPEObjectControlTab : DocumentControlBase
 	{
@@ -73,6 +74,14 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 			control_FIELDTYPEKEY.ShowData();
 
 			Rise_OnOpen(new DocumentArgs(this.document_));
+		}
+
+		private void tabControlParts_Selected(object sender, TabControlEventArgs e)
+		{
+			if (e.TabPage != tabPageENUMITEM || control_ENUMITEM.RowCollection != null) return;
+			// The list reads its captions from this control's resources.
+			control_ENUMITEM.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(FIELDTYPEObjectControlTab));
+			control_ENUMITEM.Init(guiManager_, ((Document)document_).ENUMITEMCollection, this, readOnly_, true);
 		}
 
 		private void toolStripButtonClose_Click(object sender, EventArgs e)
