@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
+using BELLERIA.Common;
+using BELLERIA.GUI.Win;
+using Xunit;
+
+namespace BELLERIA.GUI.Tests
+{
+    public class FieldTypeControlTests
+    {
+        /// <summary>
+        /// The field type's values (ENUMITEM, a part with no control of its own) have their page in the
+        /// FIELDTYPE control, listed when it is selected; a value added there with the list's row editor is
+        /// saved and listed on the page again in a new session.
+        /// </summary>
+        [Fact]
+        public void AValueAddedOnTheValuesPageIsListedThereInANewSession()
+        {
+            string code = "V" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Values(page =>
+            {
+                Ui.FindAll<Button>(page).First(b => b.Name == "buttonAdd").PerformClick();
+                Ui.FindAll<TextBox>(page).First(t => t.Name == "textBoxValue").Text = code; // the name, in its field control
+                Ui.FindAll<TextBox>(page).First(t => "NameInCode".Equals(t.Tag)).Text = code;
+                Ui.FindAll<TextBox>(page).First(t => "NameValue".Equals(t.Tag)).Text = "5";
+                Ui.FindAll<Button>(page).First(b => b.Name == "buttonSave").PerformClick();
+            });
+            string[] listed = null;
+            Values(page => listed = Ui.Cells(Ui.FindAll<Control>(page), "NameInCode"));
+            Assert.Contains(code, listed);
+        }
+
+        /// <summary>Opens the field type String in its control as the program joins it, selects its values page and hands it to <paramref name="use"/>.</summary>
+        static void Values(Action<TabPage> use)
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            IDocument type = manager.DocumentById("FIELDTYPE", new Guid("3897a307-dedf-4018-8538-c90a9686f7f9"), false);
+            var form = new Form();
+            try
+            {
+                var control = (Control)new GUIManager(manager).DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                Ui.SelectPage(control, "tabPageENUMITEM");
+                use(Ui.Find<TabPage>(control, "tabPageENUMITEM"));
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+    }
+}
