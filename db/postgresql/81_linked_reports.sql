@@ -151,3 +151,32 @@ CREATE FUNCTION raldevik_table_prev_parent(param_cursession uuid, param_rowid uu
 LANGUAGE sql AS $$
     SELECT r.parentrowid, 'LORRANIA_REPORT_TABLE'::text FROM raldevik_table_prev r WHERE r.id = param_rowid
 $$;
+
+-- A report's table rows read from its stored JSON (RALDEVIK_DATA ReportJSONData), as
+-- IXRIFEN.Report.Helper GetReportJSONTableDirect and GetReportJSONRowDirect read them (a summary
+-- report's «История» of a cell reads its linked reports' rows so): the registered procedures
+-- IXRIFENGetTableRows (the rows of table TABLECODE of piece PIECECODE) and meigetonetablerow (the
+-- row ROWCODE of it). Each row is one JSON object, as stored (json, not jsonb, keeps the cells'
+-- order, which NITProcessor.Append2Table pairs by position).
+CREATE FUNCTION ixrifengettablerows(param_cursession uuid, param_reportid uuid,
+    param_piececode text, param_tablecode text)
+RETURNS TABLE ("RowJSON" text)
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_rpt_require(param_cursession, param_reportid, 'RALDEVIK', 'r');
+    RETURN QUERY
+        SELECT r::text FROM raldevik_data d,
+               json_array_elements(d.reportjsondata::json -> 'RALDEVIK_PIECE') p,
+               json_array_elements(p -> 'LORRANIA_REPORT_TABLE') t,
+               json_array_elements(t -> 'LORRANIA_REPORT_TABLE_ROW') r
+         WHERE d.documentid = param_reportid AND p ->> 'Code' = param_piececode
+           AND t ->> 'Code' = param_tablecode;
+END $$;
+
+CREATE FUNCTION meigetonetablerow(param_cursession uuid, param_reportid uuid,
+    param_piececode text, param_tablecode text, param_rowcode text)
+RETURNS TABLE ("RowJSON" text)
+LANGUAGE sql AS $$
+    SELECT * FROM ixrifengettablerows(param_cursession, param_reportid, param_piececode, param_tablecode) x
+     WHERE x."RowJSON"::json ->> 'Code' = param_rowcode
+$$;
