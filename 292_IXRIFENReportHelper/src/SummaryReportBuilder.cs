@@ -695,7 +695,7 @@ namespace IXRIFEN.Report.Helper
                 {
                     var reportLink = summary_report.RALDEVIK_LINKEDCollection.NewRow();
                     reportLink.ReportRef = doc;
-                    reportLink.IXRIFENSubType = enumMRI_LNK_TYPE.Report;
+                    reportLink.IXRIFENSubType = enumMRI_LNK_TYPE.SUMMARY;
                     reportLink.DRAROLIORef = doc.RALDEVIK_INFOCollection[0, true].QUAVEVIA_Ref;
                     reportLink.Save();
                 }
