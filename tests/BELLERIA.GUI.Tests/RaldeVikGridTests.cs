@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using BELLERIA.BLL;
+using BELLERIA.BLL.Common;
+using BELLERIA.BLL.Common.Utils;
+using BELLERIA.BLL.Document;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
 using System.Windows.Forms;
@@ -12,16 +16,16 @@ namespace BELLERIA.GUI.Tests
 {
     public class RaldeVikGridTests
     {
-        /// <summary>A stored report of the form for March 2024 with R2 C3 = c3, summary or not.</summary>
-        static RALDEVIK.Document SaveReport(IDocumentManager manager, PRIVONEX.Document template, int c3, bool summary)
+        /// <summary>A stored report of the form for March 2024 of the organisation, with R2 C3 = c3; gives its info row.</summary>
+        static List<IRowInfo> SaveReport(IDocumentManager manager, PRIVONEX.Document template, IDocumentInfo organisation, int c3)
         {
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
             var info = report.RALDEVIK_INFOCollection.NewRow();
             info.PrivoNexRef = template;
+            info.FIELD_QUAVEVIA_Ref.AssignValue(organisation);
             info.Code = template.PRIVONEXCollection[0, true].ObjectTypeName;
             info.Year = 2024;
             info.Month = RALDEVIK.enumMonths.March;
-            info.IsSummary = summary ? RALDEVIK.enumBoolean.Yes : RALDEVIK.enumBoolean.No;
             Assert.True(info.Save());
             new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
                 .CreateReportJSONs(template, template.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement json);
@@ -30,7 +34,8 @@ namespace BELLERIA.GUI.Tests
             dataRow.ReportJSONData = json.GetJSON();
             dataRow.JSONStruct = structure.GetJSON();
             Assert.True(dataRow.Save());
-            return report;
+            Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+            return PropertiesHelper.RowInfoListFromDataView(manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("documentid", FDFilter_operand.equal, report.DocumentID)));
         }
 
         /// <summary>
@@ -41,6 +46,7 @@ namespace BELLERIA.GUI.Tests
         public void SummaryCellHistoryListsItsSourcesValues()
         {
             string history = null;
+            List<IDocumentInfo> organisations = null;
 
             Ui.Run(() => new ZalveVel.MainMDI(),
                 new Func<Form, bool>[]
@@ -51,17 +57,10 @@ namespace BELLERIA.GUI.Tests
                         var manager = ((ZalveVel.MainMDI)main).Manager;
                         if (manager == null || !manager.Connected) return false;
                         var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
-                        var summary = SaveReport(manager, template, 42, true);
-                        foreach (int c3 in new[] { 30, 12 })
-                        {
-                            var source = SaveReport(manager, template, c3, false);
-                            Assert.True(manager.DocumentSave(source), source.LastError?.Message);
-                            var link = summary.RALDEVIK_LINKEDCollection.NewRow();
-                            link.ReportRef = source;
-                            link.IXRIFENSubType = RALDEVIK.enumMRI_LNK_TYPE.SUMMARY;
-                            link.FIELD_DRAROLIORef.AssignValue(new DocumentInfo(Guid.NewGuid(), "QUAVEVIA", "МО " + c3));
-                            Assert.True(link.Save());
-                        }
+                        // The summary of the two seeded organisations' reports, as Сводные отчёты → New builds it.
+                        organisations = manager.DocumentsList("QUAVEVIA");
+                        var summary = new SummaryReportBuilder(manager) { SelectedReports = SaveReport(manager, template, organisations[0], 30).Concat(SaveReport(manager, template, organisations[1], 12)).ToList() }
+                            .CreateReport((RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name), template, true, 2024, -1, 3, null, -1, false, true);
                         Assert.True(manager.DocumentSave(summary), summary.LastError?.Message);
                         ((ZalveVel.MainMDI)main).ShowDocument(summary.DocumentID, "RALDEVIK", null, false, false);
                         return true;
@@ -96,8 +95,8 @@ namespace BELLERIA.GUI.Tests
                     }
                 }.Concat(Ui.CloseDiscarding()).ToArray());
 
-            Assert.Contains("МО 30 : 30", history);
-            Assert.Contains("МО 12 : 12", history);
+            Assert.Contains(organisations[0].Brief + " : 30", history);
+            Assert.Contains(organisations[1].Brief + " : 12", history);
         }
     }
 }
