@@ -1,3 +1,4 @@
+using System.Linq;
 using WeifenLuo.WinFormsUI.Docking;
 using BELLERIA.GUI.Win;
 
@@ -37,6 +38,19 @@ namespace ZalveVel
             base.OnFormClosed(e);
             if (hostedDocument_ != null && hostedDocument_.GUIManager != null) hostedDocument_.GUIManager.DocumentClose(hostedDocument_);
         }
+
+        /// <summary>
+        /// A row editor's unsaved edit is offered for saving while the document is still open; once the
+        /// window is closed, the document is unlocked and its rows released, and a save fails.
+        /// </summary>
+        protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e)
+        {
+            if (hostedDocument_ != null && !canChangeRows((System.Windows.Forms.Control)hostedDocument_)) e.Cancel = true;
+            base.OnFormClosing(e);
+        }
+
+        static bool canChangeRows(System.Windows.Forms.Control control) =>
+            (!(control is IRowControl row) || row.CanChangeRow()) && control.Controls.Cast<System.Windows.Forms.Control>().All(canChangeRows);
 
         public DocumentForm()
         {

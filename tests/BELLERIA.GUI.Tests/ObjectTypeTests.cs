@@ -200,6 +200,50 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// The seeded type opened through MainMDI.ShowDocument takes a comment on its «Тип объекта» page; the document's
+        /// «Закрыть», answered «Yes» to «Сохранить изменения?», saves it, and a new session reads it back.
+        /// </summary>
+        [Fact]
+        public void ACommentTypedOnTheTypePageIsSavedWhenTheDocumentIsClosed()
+        {
+            string comment = "C" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            Guid seeded = new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"); // SOLMERA described (99_z21_objecttype.sql)
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Assert.NotNull(((ZalveVel.MainMDI)main).ShowDocument(seeded, "OBJECTTYPE", "", false, true));
+                    return true;
+                },
+                main =>
+                {
+                    Form window = Ui.OpenForm("DocumentForm");
+                    Control editor = window == null ? null : Ui.FindType(window, "OBJECTTYPERowControl");
+                    if (editor == null || !editor.Visible) return false;
+                    Ui.Find<Control>(editor, "fieldControlTheComment").Controls.Find("textBoxValue", true).Single().Text = comment;
+                    ToolStripItem close = Ui.Find<ToolStrip>(window, "toolStrip1").Items[0];
+                    main.BeginInvoke(new Action(close.PerformClick));
+                    return true;
+                },
+                main =>
+                {
+                    Form box = Ui.OpenForm("MessageBoxForm");
+                    if (box != null) box.DialogResult = DialogResult.Yes;
+                    return box != null;
+                },
+                main => !Ui.AnswerNo() && Ui.OpenForm("DocumentForm") == null
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            var manager = LogIn();
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            Assert.Equal(comment, type.OBJECTTYPECollection.Rows.Cast<BELLERIA.BLL.Objects.OBJECTTYPE.OBJECTTYPE>().Single().TheComment);
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
+
         static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
