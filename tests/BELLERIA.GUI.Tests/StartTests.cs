@@ -117,15 +117,7 @@ namespace BELLERIA.GUI.Tests
                         ((ZalveVel.MainMDI)main).ShowDocument(report.DocumentID, "RALDEVIK", null, false, false);
                         return true;
                     },
-                    main =>
-                    {
-                        // The grid is built when its tab is shown.
-                        Control grid = Ui.FindType("RaldeVikGrid");
-                        if (grid == null) return false;
-                        for (Control c = grid; c != null; c = c.Parent)
-                            if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
-                        return true;
-                    },
+                    main => Ui.ShowTabOf("RaldeVikGrid"),
                     main =>
                     {
                         Control grid = Ui.FindType("RaldeVikGrid");

@@ -55,6 +55,16 @@ namespace BELLERIA.GUI.Tests
         public static Control FindType(string typeName) =>
             Application.OpenForms.Cast<Form>().ToList().Select(f => FindType(f, typeName)).FirstOrDefault(c => c != null);
 
+        /// <summary>Selects every tab page that holds the first control of the named type (built when its tab is shown).</summary>
+        public static bool ShowTabOf(string typeName)
+        {
+            Control control = FindType(typeName);
+            if (control == null) return false;
+            for (Control c = control; c != null; c = c.Parent)
+                if (c is TabPage page) ((TabControl)page.Parent).SelectedTab = page;
+            return true;
+        }
+
         public static Control FindType(Control parent, string typeName) =>
             parent.GetType().Name == typeName ? parent
                 : parent.Controls.Cast<Control>().Select(c => FindType(c, typeName)).FirstOrDefault(c => c != null);
