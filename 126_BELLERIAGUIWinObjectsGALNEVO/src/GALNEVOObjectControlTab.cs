@@ -114,31 +114,33 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		/// <summary>
 		/// A child part (a report's tables, which hold their rows, and a set's reports) gets the tab
 		/// after its parent part's, listing the children of the row selected there; a new parent row
-		/// has none until it is saved.
+		/// has none until it is saved. The child control is initialised (init) over the first children
+		/// shown; the three modes' object controls share this.
 		/// </summary>
-		void addChildTab(RowCollectionControl parent, string childKey, RowCollectionControlBase child, Action<RowCollectionControlBase> showData)
+		internal static void AddChildTab(TabControl tabs, IDocument document, RowCollectionControl parent, string childKey,
+			RowCollectionControlBase child, BELLERIA.GUI.GUIEvents.ActiveItemHandler onItemSelect, Action<IRowCollection> init)
 		{
-			TabPage page = new TabPage(document_.GetRowCollectionTemplate(childKey).TypeNameCaption);
+			TabPage page = new TabPage(document.GetRowCollectionTemplate(childKey).TypeNameCaption);
 			page.Name = "tabPage" + childKey;
 			page.Enabled = false;
-			tabControlGALNEVO.TabPages.Add(page);
+			tabs.TabPages.Add(page);
 			child.Name = "control_" + childKey;
 			child.Dock = DockStyle.Fill;
 			page.Controls.Add(child);
-			child.OnItemSelect += control_OnItemSelect;
+			child.OnItemSelect += onItemSelect;
 			parent.OnAfterSelection += (sender, e) =>
 			{
 				page.Enabled = e.Row != null && !e.Row.IsNew;
 				if (!page.Enabled) return;
 				IRowCollection children = ((IPieceCollection)e.Row).PieceByKey(childKey);
 				if (child.Initialized) child.ChangeRowCollection(children);
-				else
-				{
-					child.Init(guiManager_, children, this, readOnly_, true);
-					showData(child);
-				}
+				else init(children);
 			};
 		}
+
+		void addChildTab(RowCollectionControl parent, string childKey, RowCollectionControlBase child, Action<RowCollectionControlBase> showData) =>
+			GALNEVOObjectControlTab.AddChildTab(tabControlGALNEVO, document_, parent, childKey, child, control_OnItemSelect,
+				children => { child.Init(guiManager_, children, this, readOnly_, true); showData(child); });
 
 		public override void SubScribe_RowControl(IRow row, IRowControl rowControl)
 		{

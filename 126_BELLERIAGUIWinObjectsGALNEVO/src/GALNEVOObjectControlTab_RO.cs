@@ -113,34 +113,9 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			Rise_OnOpen(new DocumentArgs(this.document_));
 		}
 
-		/// <summary>
-		/// A child part (a report's tables, which hold their rows, and a set's reports) gets the tab
-		/// after its parent part's, listing the children of the row selected there; a new parent row
-		/// has none until it is saved.
-		/// </summary>
-		void addChildTab(RowCollectionControl parent, string childKey, RowCollectionControlBase child, Action<RowCollectionControlBase> showData)
-		{
-			TabPage page = new TabPage(document_.GetRowCollectionTemplate(childKey).TypeNameCaption);
-			page.Name = "tabPage" + childKey;
-			page.Enabled = false;
-			tabControlGALNEVO.TabPages.Add(page);
-			child.Name = "control_" + childKey;
-			child.Dock = DockStyle.Fill;
-			page.Controls.Add(child);
-			child.OnItemSelect += control_OnItemSelect;
-			parent.OnAfterSelection += (sender, e) =>
-			{
-				page.Enabled = e.Row != null && !e.Row.IsNew;
-				if (!page.Enabled) return;
-				IRowCollection children = ((IPieceCollection)e.Row).PieceByKey(childKey);
-				if (child.Initialized) child.ChangeRowCollection(children);
-				else
-				{
-					child.Init(guiManager_, children, this, readOnly_, true);
-					showData(child);
-				}
-			};
-		}
+		void addChildTab(RowCollectionControl parent, string childKey, RowCollectionControlBase child, Action<RowCollectionControlBase> showData) =>
+			GALNEVOObjectControlTab.AddChildTab(tabControlGALNEVO, document_, parent, childKey, child, control_OnItemSelect,
+				children => { child.Init(guiManager_, children, this, readOnly_, true); showData(child); });
 
 		public override void SubScribe_RowControl(IRow row, IRowControl rowControl)
 		{

@@ -76,8 +76,8 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             tabPageFDRolesWorkPlace.Text = document_typed.FDRolesWorkPlaceCaption;
             tabPageFDRoleJournals.Text = document_typed.FDRoleJournalsCaption;
             // The grid pages hosted here directly read their captions from this control's resources.
-            control_FDRoleMembers.InterfaceResourceSet = new ComponentResourceManager(typeof(FDRolesObjectControlTab));
-            control_FDRoleJournals.InterfaceResourceSet = new ComponentResourceManager(typeof(FDRolesObjectControlTab));
+            control_FDRoleMembers.InterfaceResourceSet = control_FDRoleJournals.InterfaceResourceSet =
+                new ComponentResourceManager(typeof(FDRolesObjectControlTab));
             control_FDRolesActivity.Init(guiManager, document_typed.FDRolesActivityCollection, this, readOnly, true);
             control_FDRoleMembers.Init(guiManager, document_typed.FDRoleMembersCollection, this, readOnly, true);
             control_FDRoleDocuments.Init(guiManager, document_typed.FDRoleDocumentsCollection, this, readOnly, true);
