@@ -15,8 +15,8 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
     public enum enumTypeStyle
     {
         Int = 1,
-        Short = 2,
-        Enum = 3,
+        Enum = 2,
+        Short = 3,
         Interval = 4,
         ExternalTable = 5
     }

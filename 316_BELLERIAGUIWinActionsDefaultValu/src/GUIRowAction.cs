@@ -82,9 +82,9 @@ namespace BELLERIA.GUI.Win.Actions.DefaultValue
 				{
 					return;
 				}
-				// Short and Int styles are mapped to fixed class names regardless of the root
+				// Enum and Int styles are mapped to fixed class names regardless of the root
 				// Code.
-				if (fieldTypeTyped.TypeStyle == BLL.Objects.FIELDTYPE.enumTypeStyle.Short)
+				if (fieldTypeTyped.TypeStyle == BLL.Objects.FIELDTYPE.enumTypeStyle.Enum)
 				{
 					fieldTypeName = "Enum";
 				}

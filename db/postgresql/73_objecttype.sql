@@ -4841,8 +4841,9 @@ END $$;
 -- Seed of an enumeration (getenumrows, 00_core.sql): the value param_value named param_name
 -- becomes an ENUMITEM row of the FIELDTYPE document of the enumeration param_enumname, which is
 -- made (its field type of that Code, TypeStyle 2) when missing; a value the enumeration has
--- already is left as it is.
-CREATE FUNCTION fd_enum_add(param_enumname text, param_name text, param_value integer,
+-- already is left as it is. With no value only the document is made, its values to be entered on
+-- its «Значения» page.
+CREATE FUNCTION fd_enum_add(param_enumname text, param_name text DEFAULT NULL, param_value integer DEFAULT NULL,
     param_nameincode text DEFAULT NULL)
 RETURNS boolean
 LANGUAGE plpgsql AS $$
@@ -4858,7 +4859,8 @@ BEGIN
     END IF;
     INSERT INTO enumitem (documentid, description, name, namevalue, nameincode)
     SELECT doc, param_name, param_name, param_value, param_nameincode
-     WHERE NOT EXISTS (SELECT 1 FROM enumitem e WHERE e.documentid = doc AND e.namevalue = param_value);
+     WHERE param_value IS NOT NULL
+       AND NOT EXISTS (SELECT 1 FROM enumitem e WHERE e.documentid = doc AND e.namevalue = param_value);
     RETURN true;
 END $$;
 

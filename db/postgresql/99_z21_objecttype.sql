@@ -14,8 +14,8 @@ SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('PartType',  'Журнал с данными',    6, 7),
     ('TypeStyle', 'Строка',              0, 1),
     ('TypeStyle', 'Целое',               1, 2),
-    ('TypeStyle', 'Короткое целое',      2, 3),
-    ('TypeStyle', 'Перечисление',        3, 4),
+    ('TypeStyle', 'Перечисление',        2, 3),
+    ('TypeStyle', 'Короткое целое',      3, 4),
     ('TypeStyle', 'Интервал',            4, 5),
     ('TypeStyle', 'Внешняя таблица',     5, 6),
     -- «Условие группы» of a filter group (FDPartJournal's FDPJFilterGroup, OBJECTTYPE's FIELDFILTERGROUP)

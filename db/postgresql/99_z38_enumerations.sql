@@ -8,8 +8,16 @@
 --     sets and switches on (the texts of its comments), numbered as 045's and 252's enums.
 -- The code names no value of BLLDocumentEvents, BLLRowEvents, BLLRowCollectionEvents,
 -- BLLFieldEvents, GUIDocumentEvents, GUIRowControlEvents, GUIRowCollectionEvents,
--- GUIFieldControlEvents, FieldConstrainTtype, JournalLinkType, PartAddBehaivor and FDUSType:
--- they stay empty.
+-- GUIFieldControlEvents, FieldConstrainTtype, JournalLinkType, PartAddBehaivor, FDUSType,
+-- ReplicationType and DayInWeek: each gets its FIELDTYPE document with no values, its values
+-- to be entered on that document's «Значения» page.
+
+SELECT fd_enum_add(v.enumname) FROM (VALUES
+    ('BLLDocumentEvents'), ('BLLRowEvents'), ('BLLRowCollectionEvents'), ('BLLFieldEvents'),
+    ('GUIDocumentEvents'), ('GUIRowControlEvents'), ('GUIRowCollectionEvents'), ('GUIFieldControlEvents'),
+    ('FieldConstrainTtype'), ('JournalLinkType'), ('PartAddBehaivor'), ('FDUSType'),
+    ('ReplicationType'), ('DayInWeek')
+) AS v(enumname);
 
 SELECT fd_enum_add('FilterOperator', 'Равно', 0, 'equal');
 SELECT fd_enum_add('FilterOperator', 'Не равно', 1, 'not_equal');
