@@ -13,6 +13,15 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
     {
         protected IRow rowtemplate;
 
+        // The group's number, its one field: the list of groups shows it, so a saved group can be chosen to reach its items.
+        public const string F_N_sequence = "sequence";
+        FieldInt sequence_ = null;
+
+        public Fields.FieldInt FIELD_sequence
+        {
+            get { return sequence_; }
+        }
+
         public const string WP2_FILTERITEMKey = "WP2_FILTERITEM";
         WP2_FILTERITEMCollection WP2_FILTERITEMCollection_ = null;
 
@@ -95,6 +104,11 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
             summary_template_ = "";
 
+            sequence_ = new FieldInt(F_N_sequence, 0);
+            sequence_.AllowDBNull = true;
+            sequence_.ParentRow = this;
+            fieldAdd(F_N_sequence, sequence_);
+
             if (parent != null && !isTemplate_)
             {
                 WP2_FILTERITEMCollection_ = new WP2_FILTERITEMCollection(WP2_FILTERITEMKey, (Document)parent.Document, this);
@@ -166,6 +180,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
         protected override void loadFieldsBack()
         {
+            sequence_ = (FieldInt)fieldcollection[F_N_sequence];
             base.loadFieldsBack();
         }
 

@@ -336,7 +336,7 @@ BEGIN
     RETURN true;
 END $$;
 
--- WP2_FILTERGROUP (no fields of its own)
+-- WP2_FILTERGROUP (sequence Int)
 
 CREATE TABLE wp2_filtergroup (
     id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -345,7 +345,8 @@ CREATE TABLE wp2_filtergroup (
     parenttreerowid uuid,
     created     timestamp NOT NULL DEFAULT localtimestamp,
     changed     timestamp NOT NULL DEFAULT localtimestamp,
-    description text
+    description text,
+    sequence integer
 );
 
 CREATE INDEX ON wp2_filtergroup (documentid);
@@ -353,7 +354,7 @@ CREATE INDEX ON wp2_filtergroup (documentid);
 CREATE VIEW v_wp2_filtergroup AS
 SELECT r.id AS rowid, 'WP2_FILTERGROUP'::text AS row_typename, r.description AS row_description,
        r.parentrowid AS row_parentrowid, r.parenttreerowid AS row_parenttreerowid, d.documentid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.created, r.changed
+       d.name AS document_name, d.description AS document_description, r.created, r.changed, r.sequence
   FROM wp2_filtergroup r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION wp2_filtergroup_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -391,6 +392,7 @@ CREATE FUNCTION wp2_filtergroup_save(param_cursession uuid, param_documentid uui
     param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
     param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
     param_parenttreerowid uuid DEFAULT NULL,
+    param_sequence integer DEFAULT NULL,
     param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
     param_save_partcaption text DEFAULT NULL)
 RETURNS boolean
@@ -399,12 +401,12 @@ BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDWorkPlace', 'w');
     UPDATE wp2_filtergroup
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
-           parentrowid = param_parentrowid, parenttreerowid = param_parenttreerowid
+           parentrowid = param_parentrowid, parenttreerowid = param_parenttreerowid, sequence = param_sequence
      WHERE id = param_rowid AND documentid = param_documentid;
     IF NOT FOUND THEN
-        INSERT INTO wp2_filtergroup (id, documentid, parentrowid, parenttreerowid, created, changed, description)
+        INSERT INTO wp2_filtergroup (id, documentid, parentrowid, parenttreerowid, created, changed, description, sequence)
         VALUES (param_rowid, param_documentid, param_parentrowid, param_parenttreerowid, coalesce(param_created, localtimestamp),
-                coalesce(param_changed, localtimestamp), param_description);
+                coalesce(param_changed, localtimestamp), param_description, param_sequence);
     END IF;
     RETURN true;
 END $$;

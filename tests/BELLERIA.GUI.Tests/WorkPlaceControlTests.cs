@@ -109,6 +109,63 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// An entry point of ZalveVel's workplace, opened from the entry points' page, takes a filter
+        /// group on its filter groups' tab (Add, a number typed, Save) and, on the group's filter items'
+        /// tab, a filter item (Add, a value typed, «save and close»); both are read back in a new session.
+        /// </summary>
+        [Fact]
+        public void AnEntryPointTakesAFilterGroupAndItsFilterItem()
+        {
+            int number = new Random().Next(100, 100000);
+            string value = "Filter " + number;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(ZalveVelWorkPlace, "FDWorkPlace", string.Empty, true, false);
+                        Ui.SelectPage(control, "tabPageWorkPlace2_2");
+                        Ui.SelectPage(control, "tabPageWP2_2EntryPoints");
+                        Ui.Call(Ui.FindType(Ui.FindType("WP2_2EntryPointsControlOnTab"), "RowCollectionControl"), "buttonEdit_Click");
+                        Control entryPoint = Ui.FindType("WP2_2EntryPointsControlTab");
+                        Ui.SelectPage(entryPoint, "tabPageWP2_FILTERGROUP");
+                        Ui.Call(entryPoint, "tabPageWP2_FILTERGROUP_Enter");
+                        Ui.Call(Ui.FindType(Ui.FindType("WP2_FILTERGROUPControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control group = Ui.FindType("WP2_FILTERGROUPRowControl");
+                        Ui.Find<TextBox>(Ui.Find<Control>(group, "fieldControlSequence"), "textBoxValue").Text = number.ToString();
+                        Ui.Call(group, "okButtons_Save_Click");
+                        Control groupTab = Ui.FindType("WP2_FILTERGROUPControlTab");
+                        Ui.SelectPage(groupTab, "tabPageWP2_FILTERITEM");
+                        Ui.Call(groupTab, "tabPageWP2_FILTERITEM_Enter");
+                        Ui.Call(Ui.FindType(Ui.FindType("WP2_FILTERITEMControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control item = Ui.FindType("WP2_FILTERITEMRowControl");
+                        Ui.Find<TextBox>(Ui.Find<Control>(item, "fieldControlName"), "textBoxValue").Text = value;
+                        Ui.Call(item, "okButtons1_SaveAndClose_Click");
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            var manager = LogIn();
+            var wp = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, false);
+            var groups = wp.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single().WP2_2EntryPointsCollection.Rows
+                .Cast<FDWorkPlace.WP2_2EntryPoints>().SelectMany(e => e.WP2_FILTERGROUPCollection.Rows.Cast<FDWorkPlace.WP2_FILTERGROUP>());
+            var added = groups.Single(g => (int)g.FIELD_sequence.Value == number);
+            Assert.Equal(new[] { value }, added.WP2_FILTERITEMCollection.Rows.Cast<FDWorkPlace.WP2_FILTERITEM>().Select(i => i.TXTValue));
+            manager.DocumentClose(wp, true);
+            manager.Logout();
+        }
+
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
     }
