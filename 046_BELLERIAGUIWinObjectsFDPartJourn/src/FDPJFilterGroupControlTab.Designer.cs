@@ -100,7 +100,7 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
             // FDPJFilterItemControl_onTab
             // 
             this.FDPJFilterItemControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FDPJFilterItemControl_onTab.ExternalRowEditor = true;
+            this.FDPJFilterItemControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
             this.FDPJFilterItemControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FDPJFilterItemControl_onTab.Name = "FDPJFilterItemControl_onTab";
             this.FDPJFilterItemControl_onTab.Size = new System.Drawing.Size(504, 226);

@@ -84,6 +84,72 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A filter item of a new group of the seeded part journal is added in the row form that the group's items
+        /// list opens (the list has no row editor of its own), then edited there; a new session reads the one item back
+        /// with the edit.
+        /// </summary>
+        [Fact]
+        public void APartJournalFilterItemIsAddedAndEditedInItsRowFormAndReadBack()
+        {
+            var journalId = new Guid("87f1603f-d05c-4cd5-8b4a-bf65e69b3114");
+            var manager = LogIn();
+            IDocument journal = manager.DocumentById("FDPartJournal", journalId, false);
+            IRow group = ((IPieceCollection)journal).PieceByKey("FDPJFilterGroup").NewRow(Guid.NewGuid());
+            group.FieldByName("GroupConcat").FieldValue = 1;
+            Assert.True(group.Save() && manager.DocumentSave(journal), journal.LastError?.Message);
+            Guid groupId = group.ID;
+            manager.DocumentClose(journal, true);
+            manager.Logout();
+
+            Control items = null;
+            Func<string, Func<Form, bool>> click = name => main =>
+            {
+                main.BeginInvoke(new Action(() => Ui.Call(items, name)));
+                return true;
+            };
+            Func<string, int, Func<Form, bool>> fill = (value, condition) => main =>
+            {
+                var form = (RowForm)Ui.OpenForm("RowForm");
+                if (form == null) return false;
+                Ui.FindAll<ComboBox>((Control)form.GetFieldControl("Condition")).Single().SelectedValue = condition;
+                Ui.FindAll<TextBox>(form).Single(t => "TXTValue".Equals(t.Tag)).Text = value;
+                Ui.Find<Button>(form, "buttonSave").PerformClick();
+                return true;
+            };
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var shown = (IDocumentControl)((ZalveVel.MainMDI)main).ShowDocument(journalId, "FDPartJournal", null, false, false);
+                    Control groups = Ui.FindType("FDPJFilterGroupControlTab");
+                    var list = (RowCollectionControl)Ui.Find<Control>(groups, "rowCollectionControlFDPJFilterGroup");
+                    list.ChangeRow(Group(shown.Document, groupId));
+                    Ui.Call(list, "buttonEdit_Click");
+                    Ui.Call(groups, "tabPageFDPJFilterItem_Enter");
+                    items = Ui.Find<Control>(groups, "rowCollectionControlFDPJFilterItem");
+                    return true;
+                },
+                click("buttonAdd_Click"), fill("added", 0),
+                main => Ui.OpenForm("RowForm") == null,
+                click("buttonEdit_Click"), fill("edited", 1),
+                main => Ui.OpenForm("RowForm") == null,
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            manager = LogIn();
+            journal = manager.DocumentById("FDPartJournal", journalId, false);
+            IRow item = ((IPieceCollection)Group(journal, groupId)).PieceByKey("FDPJFilterItem").Rows.Cast<IRow>().Single();
+            Assert.Equal("edited", item.FieldByName("TXTValue").FieldValue);
+            Assert.Equal(1, item.FieldByName("Condition").FieldValue);
+            manager.DocumentClose(journal, true);
+            manager.Logout();
+        }
+
+        static IRow Group(IDocument journal, Guid id) =>
+            ((IPieceCollection)journal).PieceByKey("FDPJFilterGroup").Rows.Cast<IRow>().Single(g => g.ID == id);
+
         static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
