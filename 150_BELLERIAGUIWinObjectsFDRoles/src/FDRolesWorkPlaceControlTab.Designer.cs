@@ -105,7 +105,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             // FDRolesWorkPlaceActivityControl_onTab
             // 
             this.FDRolesWorkPlaceActivityControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FDRolesWorkPlaceActivityControl_onTab.ExternalRowEditor = true;
+            this.FDRolesWorkPlaceActivityControl_onTab.ExternalRowEditor = false; // no row editor on this tab: the grid's row form edits
             this.FDRolesWorkPlaceActivityControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FDRolesWorkPlaceActivityControl_onTab.Name = "FDRolesWorkPlaceActivityControl_onTab";
             this.FDRolesWorkPlaceActivityControl_onTab.Size = new System.Drawing.Size(504, 226);

@@ -542,7 +542,8 @@ CREATE FUNCTION fdrolesworkplaceactivity_getrows(param_cursession uuid, param_do
     param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
 RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp,
                changed timestamp, accessibility integer, entrypointref uuid,
-               entrypointref_rtn text, entrypointref_dtn text)
+               entrypointref_rtn text, entrypointref_dtn text,
+               entrypointref_documentid uuid, entrypointref_summary text)
 LANGUAGE plpgsql AS $$
 BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'r');
@@ -550,8 +551,11 @@ BEGIN
         '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed, x.accessibility,
                  x.entrypointref AS entrypointref,
                  ''WP2_2EntryPoints''::text AS entrypointref_rtn,
-                 ''FDWorkPlace''::text AS entrypointref_dtn
+                 ''FDWorkPlace''::text AS entrypointref_dtn,
+                 r0.documentid AS entrypointref_documentid,
+                 coalesce(r0.caption, r0.name) AS entrypointref_summary
             FROM fdrolesworkplaceactivity x
+            LEFT JOIN wp2_2entrypoints r0 ON r0.id = x.entrypointref
            WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)) t', param_filter)
         USING param_documentid, param_parentrowid;
 END $$;

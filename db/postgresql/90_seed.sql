@@ -132,6 +132,6 @@ BEGIN
         '76f4a37c-2e88-4e12-be4d-551617eee6fe'  -- mnuChangePassword
     ]::uuid[] LOOP
         INSERT INTO fdrolesworkplaceactivity (documentid, parentrowid, entrypointref, accessibility)
-             VALUES (doc_role, wp_ep, t, -1);
+             VALUES (doc_role, wp_ep, t, 1);
     END LOOP;
 END $$;

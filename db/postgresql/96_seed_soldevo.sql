@@ -76,7 +76,7 @@ BEGIN
         '3396fd61-06e1-45b0-b640-1e94d8e65bdd'  -- mnuChangePassword
     ]::uuid[] LOOP
         INSERT INTO fdrolesworkplaceactivity (documentid, parentrowid, entrypointref, accessibility)
-        SELECT doc_role, wp_ep, t, -1
+        SELECT doc_role, wp_ep, t, 1
          WHERE NOT EXISTS (SELECT 1 FROM fdrolesworkplaceactivity a
                             JOIN fdrolesworkplace w ON w.id = a.parentrowid
                            WHERE w.documentid = doc_role AND w.workplaceref = SOLDEVO_WP_EP

@@ -21,6 +21,21 @@ namespace BELLERIA.GUI.Tests
             return manager;
         }
 
+        static readonly Guid EntryPointsWorkPlace = new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930"); // WorkPlaceController.cs WORKPLACEID
+        static readonly Guid HelpEntryPoint = new Guid("2701b838-4acb-4f9e-b510-5a5d40648e89"); // WorkPlace.MainMenu.cs, Help
+
+        static FDRoles.FDRolesWorkPlaceActivity Help(FDRoles.Document role) =>
+            role.FDRolesWorkPlaceCollection.Rows.Cast<FDRoles.FDRolesWorkPlace>().Single(w => w.FIELD_WorkPlaceRef.DocumentID == EntryPointsWorkPlace)
+                .FDRolesWorkPlaceActivityCollection.Rows.Cast<FDRoles.FDRolesWorkPlaceActivity>().Single(a => a.FIELD_EntryPointRef.RowID == HelpEntryPoint);
+
+        /// <summary>Selects the grid row of the given id among <paramref name="parent"/>'s grids, as a click on it does.</summary>
+        static void Select(Control parent, Guid id)
+        {
+            DataGridViewRow row = Ui.FindAll<DataGridView>(parent).SelectMany(g => g.Rows.Cast<DataGridViewRow>()).First(r => id.Equals(r.Cells["ID"].Value));
+            row.DataGridView.CurrentCell = row.Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            row.Selected = true;
+        }
+
         static FDRoles.FDRoleJournals Drafts(FDRoles.Document role) =>
             role.FDRoleJournalsCollection.Rows.Cast<FDRoles.FDRoleJournals>().Single(r => r.FIELD_JournalRef.DocumentID == DraftsJournal);
 
@@ -124,6 +139,9 @@ namespace BELLERIA.GUI.Tests
         /// <summary>
         /// The seeded role opens in its own control through ShowDocument, and its pages of what it
         /// may do, its documents and its workplaces, selected as a click selects them, list their rows.
+        /// The workplace row the entry points are asked for, opened from its list, lists its allowed
+        /// actions as «Да» with the entry points' names; one taken away in the list's row form is
+        /// read back by the next login.
         /// </summary>
         [Fact]
         public void TheRolesActivityDocumentAndWorkplacePagesListTheirRows()
@@ -132,7 +150,7 @@ namespace BELLERIA.GUI.Tests
             Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
             manager.Logout();
 
-            string[] names = null, documents = null, workplaces = null;
+            string[] names = null, documents = null, workplaces = null, allowed = null, entryPoints = null;
             Ui.Run(() => new ZalveVel.MainMDI(),
                 main => Ui.LogIn("admin", "admin"),
                 main => Ui.OpenForm("NavigatorForm") != null,
@@ -142,12 +160,52 @@ namespace BELLERIA.GUI.Tests
                     names = Ui.Cells(Ui.SelectPage(control, "tabPageFDRolesActivity"), "Name");
                     documents = Ui.Cells(Ui.SelectPage(control, "tabPageFDRoleDocuments"), "TheDocument");
                     workplaces = Ui.Cells(Ui.SelectPage(control, "tabPageFDRolesWorkPlace"), "WorkPlaceRef");
+                    var role = (FDRoles.Document)((BELLERIA.GUI.Win.IDocumentControl)control).Document;
+                    Guid row = role.FDRolesWorkPlaceCollection.Rows.Cast<FDRoles.FDRolesWorkPlace>().Single(w => w.FIELD_WorkPlaceRef.DocumentID == EntryPointsWorkPlace).ID;
+                    Control list = Ui.FindType(control, "FDRolesWorkPlaceControlOnTab");
+                    Select(list, row);
+                    Ui.Call(Ui.FindType(list, "RowCollectionControl"), "buttonEdit_Click");
+                    Control page = Ui.Find<TabPage>(control, "tabPageFDRolesWorkPlaceActivity");
+                    Ui.SelectPage(control, "tabPageFDRolesWorkPlaceActivity");
+                    Ui.Call(Ui.FindType(control, "FDRolesWorkPlaceControlTab"), "tabPageFDRolesWorkPlaceActivity_Enter");
+                    allowed = Ui.Cells(Ui.FindAll<Control>(page), "Accessibility");
+                    entryPoints = Ui.Cells(Ui.FindAll<Control>(page), "EntryPointRef");
+                    Select(page, Help(role).ID);
+                    var grid = Ui.FindType(page, "RowCollectionControl");
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonEdit_Click"))); // the row form is modal
+                    return true;
+                },
+                main =>
+                {
+                    var rowForm = (BELLERIA.GUI.Win.RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return false;
+                    ComboBox accessibility = Ui.FindAll<ComboBox>(Ui.FindType(rowForm, "FieldControlEnum")).First();
+                    accessibility.SelectedIndex = accessibility.Items.Cast<System.Data.DataRowView>().ToList().FindIndex(r => r["Name"].ToString() == "Нет");
+                    Assert.True(rowForm.Save());
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
                     main.Close();
                     return true;
                 });
             Assert.Equal(new[] { "ZalveVel" }, names);
             Assert.Contains("RALDEVIK", documents);
             Assert.Contains("ZalveVel", workplaces);
+            Assert.Equal(63, allowed.Length);
+            Assert.All(allowed, a => Assert.Equal("Да", a));
+            Assert.Contains("Помощь", entryPoints);
+
+            manager = LogIn();
+            var permissions = manager.RoleEntryPointsPermissions(roleId, EntryPointsWorkPlace).Cast<System.Data.DataRowView>();
+            Assert.Equal(0, (int)permissions.Single(p => (Guid)p["EntryPointID"] == HelpEntryPoint)["AllowEntryPoint"]);
+            var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            Assert.Equal(FDRoles.enumYesNo.No, Help(back).Accessibility);
+            Help(back).Accessibility = FDRoles.enumYesNo.Yes;
+            Assert.True(Help(back).Save() && manager.DocumentSave(back), back.LastError?.Message);
+            manager.DocumentClose(back, true);
+            manager.Logout();
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
