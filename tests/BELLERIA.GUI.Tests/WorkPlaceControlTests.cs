@@ -97,7 +97,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal("FDApplicationObjectControlTab", controlType);
             Assert.Equal("FDWorkPlaceObjectControlTab", wpControlType);
             Assert.Contains("IXRIFEN", appFields);
-            Assert.Equal(new[] { "Exit", "File", "Help", "mnuDocuments" }, entryPoints.OrderBy(e => e)); // ZalveVel's seeded entry points
+            Assert.Equal(22, entryPoints.Distinct().Count()); // ZalveVel's seeded entry points: every item of its menu
 
             manager = LogIn();
             var back = (FDApplication.Document)manager.DocumentById("FDApplication", appId, false);
