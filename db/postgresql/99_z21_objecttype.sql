@@ -86,14 +86,14 @@ BEGIN
     VALUES (OT_SOLMERA, 'SOLMERA', 1, 1, 'МО по подчинённости', 'SOLMERA', 0, 0, 0) RETURNING id INTO part_row;
     INSERT INTO field (documentid, parentrowid, description, sequence, caption, name,
                        fieldtype, fieldtype_rtn, fieldtype_documentid, fieldtype_dtn, fieldtype_summary,
-                       isbrief, allownull, datasize)
+                       isbrief, allownull, datasize, internalreference, createrefonly, isautonumber, uireadonly, ishidden)
     VALUES (OT_SOLMERA, part_row, 'Name', 1, 'Наименование', 'Name',
-            ft_row, 'FIELDTYPE', FT_STRING, 'FIELDTYPE', 'String', -1, 0, 250) RETURNING id INTO fld_name;
+            ft_row, 'FIELDTYPE', FT_STRING, 'FIELDTYPE', 'String', -1, 0, 250, 0, 0, 0, 0, 0) RETURNING id INTO fld_name;
     INSERT INTO field (documentid, parentrowid, description, sequence, caption, name,
                        fieldtype, fieldtype_rtn, fieldtype_documentid, fieldtype_dtn, fieldtype_summary,
-                       isbrief, allownull, datasize)
+                       isbrief, allownull, datasize, internalreference, createrefonly, isautonumber, uireadonly, ishidden)
     VALUES (OT_SOLMERA, part_row, 'Code', 2, 'Код', 'Code',
-            ft_row, 'FIELDTYPE', FT_STRING, 'FIELDTYPE', 'String', 0, -1, 250) RETURNING id INTO fld_code;
+            ft_row, 'FIELDTYPE', FT_STRING, 'FIELDTYPE', 'String', 0, -1, 250, 0, 0, 0, 0, 0) RETURNING id INTO fld_code;
     INSERT INTO partview (documentid, parentrowid, description, name, the_alias, forchoose)
     VALUES (OT_SOLMERA, part_row, 'SOLMERA_DefView', 'МО по подчинённости', 'SOLMERA_DefView', -1) RETURNING id INTO view_row;
     INSERT INTO viewcolumn (documentid, parentrowid, description, sequence, name, the_alias,

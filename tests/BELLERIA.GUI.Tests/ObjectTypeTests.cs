@@ -201,6 +201,66 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// A field of the seeded type opens in the row editor that the section's «Поле» list shows for it (the document
+        /// control's FIELD row control); its «Скрытое», seeded «Нет», shows «Нет», takes «Да», and the editor saves it:
+        /// a new session reads it back as «Да».
+        /// </summary>
+        [Fact]
+        public void AFieldOfTheSeededTypeIsSavedHiddenFromItsRowForm()
+        {
+            var manager = LogIn();
+            var gui = new GUIManager(manager);
+            Guid seeded = new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"); // SOLMERA described (99_z21_objecttype.sql)
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            var form = new Form();
+            try
+            {
+                var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                FIELD field = type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>()).Single(f => f.Name == "Code");
+                var editor = (RowControl)control.GetPieceRowControl("FIELD");
+                editor.Init(gui, field, field.Parent, control, false);
+                form.Controls.Add(editor);
+                editor.BringToFront();
+                Application.DoEvents();
+                ComboBox Flag(string name) => ((Control)editor.GetFieldControl(name)).Controls.Find("comboBoxValue", true).OfType<ComboBox>().Single();
+                Assert.Equal("Нет", Flag("IsHidden").Text);
+                Flag("IsHidden").SelectedIndex = Flag("IsHidden").FindStringExact("Да");
+                var answer = new Timer { Interval = 500 };
+                answer.Tick += (s, e) => Ui.AnswerNo();
+                answer.Start();
+                Assert.True(editor.Save(), type.LastError?.Message);
+                answer.Dispose();
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+
+            manager = LogIn();
+            type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            try
+            {
+                FIELD saved = type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>()).Single(f => f.Name == "Code");
+                Assert.Equal(enumBoolean.True, saved.IsHidden);
+                Assert.Equal(-1, saved.FIELD_IsHidden.FieldValue);
+                // The flag is left «Нет» again, as the seed has it.
+                saved.FIELD_IsHidden.FieldValue = 0;
+                Assert.True(saved.Save(), type.LastError?.Message);
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
+        /// <summary>
         /// The seeded type opened through MainMDI.ShowDocument takes a comment on its «Тип объекта» page; the document's
         /// «Закрыть», answered «Yes» to «Сохранить изменения?», saves it, and a new session reads it back.
         /// </summary>
