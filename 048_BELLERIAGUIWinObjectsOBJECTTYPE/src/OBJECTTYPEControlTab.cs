@@ -8,6 +8,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         public OBJECTTYPEControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            RowLoadStyle = true;
+            InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(OBJECTTYPEObjectControlTab));
         }
 
         public void ShowData()

@@ -1368,8 +1368,9 @@ namespace BELLERIA.GUI.Win
         private void dataGridViewMain_SelectionChanged(object sender, EventArgs e)
         {
             // Each selection change also opens the selected row in the side panel, for viewing or
-            // editing according to readOnly_.
-            if (!onRefresh && !onload_)
+            // editing according to readOnly_. Under Mono the grid moves its selection while its
+            // window is being made: that is no user's choice and leaves the panel as it is.
+            if (!onRefresh && !onload_ && !(dataGridViewMain.IsHandleCreated && !dataGridViewMain.Created))
             {
                 Rise_OnAfterSelection(new RowEventArgument(SelectedRow));
                 if (ShowEditPanel)

@@ -65,5 +65,57 @@ namespace BELLERIA.GUI.Tests
             Assert.True(manager.DocumentDelete(back), back.LastError?.Message);
             manager.Logout();
         }
+
+        /// <summary>
+        /// New on the application's object types page, pressed as its button is, opens the new type in its form with
+        /// the application on the type's row, in the grid and the row panel, and no question on the way; named and saved
+        /// in the panel, it closes, and a new session reads it back with the application.
+        /// </summary>
+        [Fact]
+        public void NewOnTheObjectTypesPageOpensATypeOfTheApplication()
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            Guid appId = manager.DocumentsList("FDApplication").Single().ID;
+            manager.Logout();
+            Guid typeId = Guid.Empty;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(appId, "FDApplication", string.Empty, true, false);
+                    ToolStripItem add = Ui.SelectPage(control, "tabPageFDApplicationObjectTypes").OfType<ToolStrip>()
+                        .SelectMany(t => t.Items.Cast<ToolStripItem>()).Single(i => i.Name == "toolStripButtonNew");
+                    main.BeginInvoke(new Action(add.PerformClick));
+                    return true;
+                },
+                main =>
+                {
+                    var form = Application.OpenForms.OfType<DocumentControlForm>().FirstOrDefault(f => f.Visible && f.Document is OT.Document);
+                    if (form == null) return false;
+                    Assert.Null(Ui.OpenForm("MessageBoxForm"));
+                    Assert.Equal("IXRIFEN", Ui.Cells(Ui.FindAll<Control>(form), "Package").Single().Trim());
+                    var panel = (IRowControl)Ui.FindType(form, "OBJECTTYPERowControl");
+                    var row = (OT.OBJECTTYPE)panel.Row;
+                    Assert.Equal(appId, row.Package.DocumentID);
+                    row.Name = name;
+                    row.Caption = name;
+                    Ui.Call((Control)panel, "okButtons_Save_Click");
+                    Assert.True(form.Document.LastError?.Success ?? true, form.Document.LastError?.Message);
+                    typeId = form.Document.DocumentID;
+                    form.Close();
+                    return true;
+                },
+                main => { main.Close(); return true; });
+
+            manager = LogIn();
+            var back = (OT.Document)manager.DocumentById("OBJECTTYPE", typeId, false);
+            var backRow = back.OBJECTTYPECollection.Rows.Cast<OT.OBJECTTYPE>().Single();
+            Assert.Equal(name, backRow.Name);
+            Assert.Equal(appId, backRow.Package.DocumentID);
+            Assert.True(manager.DocumentDelete(back), back.LastError?.Message);
+            manager.Logout();
+        }
     }
 }
