@@ -20,7 +20,7 @@ DO $$
 DECLARE
     ZALVEVEL_WP    constant uuid := '7c53d07e-4337-44ff-83c5-e6bf3a2469df'; -- 050 WorkPlace.MainMenu.cs WORKPLACEID
     SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- 355 WorkPlace.cs WORKPLACEID
-    doc_types uuid; doc_app uuid; wp uuid;
+    doc_types uuid; doc_app uuid;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;
     SELECT documentid INTO doc_app FROM fd_document WHERE typename = 'FDApplication' AND name = 'IXRIFEN';
@@ -37,15 +37,26 @@ BEGIN
 
     INSERT INTO workplace2_2 (documentid, name, caption, basenamespace, issystemapplication,
                               versionmajor, versionminor, versionbuild, versionrevision)
-         VALUES (ZALVEVEL_WP, 'ZalveVel', 'ZalveVel', 'ZalveVel', 0, 1, 0, 0, 0)
-      RETURNING id INTO wp;
+         VALUES (ZALVEVEL_WP, 'ZalveVel', 'ZalveVel', 'ZalveVel', 0, 1, 0, 0, 0);
+    INSERT INTO wp2_fdapplication (documentid, sequence, fdapplicationref, fdapplicationref_dtn,
+                                   fdapplicationref_summary, showinwp)
+         VALUES (ZALVEVEL_WP, 1, doc_app, 'FDApplication', 'IXRIFEN', -1);
+
+    INSERT INTO workplace2_2 (documentid, name, caption, basenamespace, issystemapplication,
+                              versionmajor, versionminor, versionbuild, versionrevision)
+         VALUES (SOLDEVO_WP, 'SoldeVo', 'SoldeVo', 'SoldeVo', 0, 1, 0, 0, 0);
+    INSERT INTO wp2_fdapplication (documentid, sequence, fdapplicationref, fdapplicationref_dtn,
+                                   fdapplicationref_summary, showinwp)
+         VALUES (SOLDEVO_WP, 2, doc_app, 'FDApplication', 'IXRIFEN', -1);
+
     INSERT INTO wp2_2entrypoints (id, documentid, parentrowid, sequence, name, caption, description, mode,
                                   menuorigintype, actiontype, allowadd, allowopen, allowedit,
                                   allowdelete, allowaction, allowfilter, allowreport, allowsearch,
                                   allowsettings)
-    SELECT e.id, ZALVEVEL_WP, wp, e.seq, e.name, e.caption, coalesce(e.caption, e.name), '', 0, e.actiontype,
+    SELECT e.id, w.documentid, w.id, e.seq, e.name, e.caption, coalesce(e.caption, e.name), '', 0, e.actiontype,
            -1, -1, -1, -1, -1, -1, -1, -1, -1
-      FROM (VALUES ('7e84bc0f-678c-4faf-9062-26dc6343e223'::uuid, 1, 'File', 'Файл', 1),
+      FROM (SELECT ZALVEVEL_WP, v.* FROM (VALUES
+                   ('7e84bc0f-678c-4faf-9062-26dc6343e223'::uuid, 1, 'File', 'Файл', 1),
                    ('da200f9b-e52d-4a0e-a0fb-5dcb77b03af4'::uuid, 2, 'Exit', 'Выход', 0),
                    ('bff422b2-67a0-49c6-9734-3098c625e7ab'::uuid, 3, 'mnuDocuments', 'Отчёты', 1),
                    ('07c4515a-9a1b-429b-87b0-56e07eb36de1'::uuid, 4, 'TSMIjournal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED', 'Медико-экономический отчёт:  ''Черновик''', 0),
@@ -66,23 +77,10 @@ BEGIN
                    ('2701b838-4acb-4f9e-b510-5a5d40648e89'::uuid, 19, 'Help', 'Помощь', 1),
                    ('5fd75554-b904-4d23-af50-e844841e5ed0'::uuid, 20, 'About', 'О программе...', 0),
                    ('68069ec7-f96e-40c2-8b3b-755a86243eb5'::uuid, 21, 'ViewHelp', 'Справка', 0),
-                   ('76f4a37c-2e88-4e12-be4d-551617eee6fe'::uuid, 22, 'mnuChangePassword', 'Смена пароля', 0))
-           AS e(id, seq, name, caption, actiontype);
-    INSERT INTO wp2_fdapplication (documentid, sequence, fdapplicationref, fdapplicationref_dtn,
-                                   fdapplicationref_summary, showinwp)
-         VALUES (ZALVEVEL_WP, 1, doc_app, 'FDApplication', 'IXRIFEN', -1);
-
-    INSERT INTO workplace2_2 (documentid, name, caption, basenamespace, issystemapplication,
-                              versionmajor, versionminor, versionbuild, versionrevision)
-         VALUES (SOLDEVO_WP, 'SoldeVo', 'SoldeVo', 'SoldeVo', 0, 1, 0, 0, 0)
-      RETURNING id INTO wp;
-    INSERT INTO wp2_2entrypoints (id, documentid, parentrowid, sequence, name, caption, description, mode,
-                                  menuorigintype, actiontype, allowadd, allowopen, allowedit,
-                                  allowdelete, allowaction, allowfilter, allowreport, allowsearch,
-                                  allowsettings)
-    SELECT e.id, SOLDEVO_WP, wp, e.seq, e.name, e.caption, coalesce(e.caption, e.name), '', 0, e.actiontype,
-           -1, -1, -1, -1, -1, -1, -1, -1, -1
-      FROM (VALUES ('fa8db746-4514-49f3-9961-4cb029443b81'::uuid, 1, 'File', 'Файл', 1),
+                   ('76f4a37c-2e88-4e12-be4d-551617eee6fe'::uuid, 22, 'mnuChangePassword', 'Смена пароля', 0)) v
+            UNION ALL
+            SELECT SOLDEVO_WP, v.* FROM (VALUES
+                   ('fa8db746-4514-49f3-9961-4cb029443b81'::uuid, 1, 'File', 'Файл', 1),
                    ('2a3eb881-affe-4184-ba27-af62bb3ccdd9'::uuid, 2, 'Exit', 'Выход', 0),
                    ('7e0111b1-4e1b-4bab-91ad-a493303c925a'::uuid, 3, 'DocumentsReport', 'Отчёты', 1),
                    ('bd6a179b-c26d-4900-9b01-286190e857b6'::uuid, 4, 'mnuReportApprove', 'Отчёты - утверждение', 1),
@@ -122,9 +120,7 @@ BEGIN
                    ('099a61c1-6db6-43f7-836a-8d582652d7af'::uuid, 38, 'Help', 'Помощь', 1),
                    ('e387c297-9ade-4c08-b64e-933d50cd6dbb'::uuid, 39, 'About', 'О программе...', 0),
                    ('c78965e1-d28e-4e2a-b092-4baddce6a0fc'::uuid, 40, 'ViewHelp', 'Справка', 0),
-                   ('3396fd61-06e1-45b0-b640-1e94d8e65bdd'::uuid, 41, 'mnuChangePassword', 'Смена пароля', 0))
-           AS e(id, seq, name, caption, actiontype);
-    INSERT INTO wp2_fdapplication (documentid, sequence, fdapplicationref, fdapplicationref_dtn,
-                                   fdapplicationref_summary, showinwp)
-         VALUES (SOLDEVO_WP, 2, doc_app, 'FDApplication', 'IXRIFEN', -1);
+                   ('3396fd61-06e1-45b0-b640-1e94d8e65bdd'::uuid, 41, 'mnuChangePassword', 'Смена пароля', 0)) v)
+           AS e(doc, id, seq, name, caption, actiontype)
+      JOIN workplace2_2 w ON w.documentid = e.doc;
 END $$;
