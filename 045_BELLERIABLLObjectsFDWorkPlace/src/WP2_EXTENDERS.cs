@@ -13,6 +13,15 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
     {
         protected IRow rowtemplate;
 
+        // The extender's name, its one field (as OBJECTTYPE's FldExtenders have): the list of extenders shows it.
+        public const string F_N_TheName = "TheName";
+        FieldString TheName_ = null;
+
+        public Fields.FieldString FIELD_TheName
+        {
+            get { return TheName_; }
+        }
+
         #region Constructors
         public WP2_EXTENDERS(IRowCollection parent, IRow parentRow, System.Guid IDnew)
             : base(parent, parentRow)
@@ -87,6 +96,12 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
             summary_template_ = "";
 
+            TheName_ = new FieldString(F_N_TheName, string.Empty);
+            TheName_.MaxLength = 255;
+            TheName_.AllowDBNull = true;
+            TheName_.ParentRow = this;
+            fieldAdd(F_N_TheName, TheName_);
+
             if (this.FieldByName("ParentTreeRowID") != null)
             {
                 this.FieldByName("ParentTreeRowID").FieldValue = this.ParentTreeRow == null ? Guid.Empty : ParentTreeRow.ID;
@@ -150,6 +165,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
         protected override void loadFieldsBack()
         {
+            TheName_ = (FieldString)fieldcollection[F_N_TheName];
             base.loadFieldsBack();
         }
 

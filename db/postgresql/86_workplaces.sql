@@ -533,7 +533,7 @@ BEGIN
     RETURN true;
 END $$;
 
--- WP2_EXTENDERS (no fields of its own)
+-- WP2_EXTENDERS (TheName String)
 
 CREATE TABLE wp2_extenders (
     id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -542,7 +542,8 @@ CREATE TABLE wp2_extenders (
     parenttreerowid uuid,
     created     timestamp NOT NULL DEFAULT localtimestamp,
     changed     timestamp NOT NULL DEFAULT localtimestamp,
-    description text
+    description text,
+    thename text
 );
 
 CREATE INDEX ON wp2_extenders (documentid);
@@ -550,7 +551,7 @@ CREATE INDEX ON wp2_extenders (documentid);
 CREATE VIEW v_wp2_extenders AS
 SELECT r.id AS rowid, 'WP2_EXTENDERS'::text AS row_typename, r.description AS row_description,
        r.parentrowid AS row_parentrowid, r.parenttreerowid AS row_parenttreerowid, d.documentid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.created, r.changed
+       d.name AS document_name, d.description AS document_description, r.created, r.changed, r.thename
   FROM wp2_extenders r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION wp2_extenders_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -588,6 +589,7 @@ CREATE FUNCTION wp2_extenders_save(param_cursession uuid, param_documentid uuid,
     param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
     param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
     param_parenttreerowid uuid DEFAULT NULL,
+    param_thename text DEFAULT NULL,
     param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
     param_save_partcaption text DEFAULT NULL)
 RETURNS boolean
@@ -596,12 +598,12 @@ BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDWorkPlace', 'w');
     UPDATE wp2_extenders
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
-           parentrowid = param_parentrowid, parenttreerowid = param_parenttreerowid
+           parentrowid = param_parentrowid, parenttreerowid = param_parenttreerowid, thename = param_thename
      WHERE id = param_rowid AND documentid = param_documentid;
     IF NOT FOUND THEN
-        INSERT INTO wp2_extenders (id, documentid, parentrowid, parenttreerowid, created, changed, description)
+        INSERT INTO wp2_extenders (id, documentid, parentrowid, parenttreerowid, created, changed, description, thename)
         VALUES (param_rowid, param_documentid, param_parentrowid, param_parenttreerowid, coalesce(param_created, localtimestamp),
-                coalesce(param_changed, localtimestamp), param_description);
+                coalesce(param_changed, localtimestamp), param_description, param_thename);
     END IF;
     RETURN true;
 END $$;

@@ -126,11 +126,7 @@ namespace BELLERIA.GUI.Tests
                     main => Ui.OpenForm("NavigatorForm") != null,
                     main =>
                     {
-                        var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(ZalveVelWorkPlace, "FDWorkPlace", string.Empty, true, false);
-                        Ui.SelectPage(control, "tabPageWorkPlace2_2");
-                        Ui.SelectPage(control, "tabPageWP2_2EntryPoints");
-                        Ui.Call(Ui.FindType(Ui.FindType("WP2_2EntryPointsControlOnTab"), "RowCollectionControl"), "buttonEdit_Click");
-                        Control entryPoint = Ui.FindType("WP2_2EntryPointsControlTab");
+                        Control entryPoint = OpenEntryPoint(main);
                         Ui.SelectPage(entryPoint, "tabPageWP2_FILTERGROUP");
                         Ui.Call(entryPoint, "tabPageWP2_FILTERGROUP_Enter");
                         Ui.Call(Ui.FindType(Ui.FindType("WP2_FILTERGROUPControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
@@ -158,13 +154,66 @@ namespace BELLERIA.GUI.Tests
 
             var manager = LogIn();
             var wp = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, false);
-            var groups = wp.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single().WP2_2EntryPointsCollection.Rows
-                .Cast<FDWorkPlace.WP2_2EntryPoints>().SelectMany(e => e.WP2_FILTERGROUPCollection.Rows.Cast<FDWorkPlace.WP2_FILTERGROUP>());
-            var added = groups.Single(g => (int)g.FIELD_sequence.Value == number);
+            var added = EntryPoints(wp).SelectMany(e => e.WP2_FILTERGROUPCollection.Rows.Cast<FDWorkPlace.WP2_FILTERGROUP>())
+                .Single(g => (int)g.FIELD_sequence.Value == number);
             Assert.Equal(new[] { value }, added.WP2_FILTERITEMCollection.Rows.Cast<FDWorkPlace.WP2_FILTERITEM>().Select(i => i.TXTValue));
             manager.DocumentClose(wp, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// An entry point of ZalveVel's workplace takes an extender on its extenders' tab (Add, a name
+        /// typed, «save and close»): the list shows its name, and a new session reads it back.
+        /// </summary>
+        [Fact]
+        public void AnEntryPointTakesAnExtender()
+        {
+            string name = "Extender" + new Random().Next(100, 100000);
+            string[] listed = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        Control entryPoint = OpenEntryPoint(main);
+                        Ui.SelectPage(entryPoint, "tabPageWP2_EXTENDERS");
+                        Ui.Call(entryPoint, "tabPageWP2_EXTENDERS_Enter");
+                        Ui.Call(Ui.FindType(Ui.FindType("WP2_EXTENDERSControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control extender = Ui.FindType("WP2_EXTENDERSRowControl");
+                        Ui.Find<TextBox>(Ui.Find<Control>(extender, "fieldControlTheName"), "textBoxValue").Text = name;
+                        Ui.Call(extender, "okButtons1_SaveAndClose_Click");
+                        listed = Ui.Cells(Ui.FindAll<Control>(Ui.FindType("WP2_EXTENDERSControlOnTab")), "TheName");
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+            Assert.Contains(name, listed);
+
+            var manager = LogIn();
+            var wp = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, false);
+            Assert.Single(EntryPoints(wp).SelectMany(e => e.WP2_EXTENDERSCollection.Rows.Cast<FDWorkPlace.WP2_EXTENDERS>()),
+                x => (string)x.FIELD_TheName.Value == name);
+            manager.DocumentClose(wp, true);
+            manager.Logout();
+        }
+
+        /// <summary>Opens ZalveVel's workplace and its first entry point from the entry points' page with its Edit button.</summary>
+        static Control OpenEntryPoint(Form main)
+        {
+            var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(ZalveVelWorkPlace, "FDWorkPlace", string.Empty, true, false);
+            Ui.SelectPage(control, "tabPageWorkPlace2_2");
+            Ui.SelectPage(control, "tabPageWP2_2EntryPoints");
+            Ui.Call(Ui.FindType(Ui.FindType("WP2_2EntryPointsControlOnTab"), "RowCollectionControl"), "buttonEdit_Click");
+            return Ui.FindType("WP2_2EntryPointsControlTab");
+        }
+
+        static System.Collections.Generic.IEnumerable<FDWorkPlace.WP2_2EntryPoints> EntryPoints(FDWorkPlace.Document wp) =>
+            wp.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single().WP2_2EntryPointsCollection.Rows.Cast<FDWorkPlace.WP2_2EntryPoints>();
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
