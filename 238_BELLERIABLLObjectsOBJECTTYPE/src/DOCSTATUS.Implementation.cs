@@ -209,15 +209,15 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 		#region events
 		#region StatusRef Events
 		/// <summary>
-		/// Limits the status choices with an IN filter over DOCSTATUS StatusRef values whose
-		/// DocumentID equals this row's document. The group IDs are fixed so the same group is
+		/// Leaves out of the status choices, with a NOT IN filter, the StatusRef values of the
+		/// DOCSTATUS rows whose DocumentID equals this row's document. The group IDs are fixed so the same group is
 		/// reused rather than added twice.
 		/// </summary>
 		private void StatusRef_OnFieldFilter(object sender, BELLERIA.BLL.Document.Events.FieldFilterArgs e)
 		{
 			BELLERIA.IFDFilterGroup group = e.GetGroup("647ccbb90aea4419955e47eef3a6b34c",FDFilterGroup_operand.AND, true);
 			BELLERIA.IFDFilterGroup groupOperand = group.AddFilterGroup(FDFilterGroup_operand.AND, 1, "", "c91807ec98174f7e94e4bee1439a3681");
-			groupOperand.AddFilter("DocumentID", FDFilter_operand.in_block, null).AddFilterValuesList("DOCSTATUS",F_N_StatusRef,"DocumentID",FDFilter_operand.equal, this.DocumentID);
+			groupOperand.AddFilter("DocumentID", FDFilter_operand.not_in_block, null).AddFilterValuesList("DOCSTATUS",F_N_StatusRef,"DocumentID",FDFilter_operand.equal, this.DocumentID);
 		}
 		#endregion StatusRef Events
 		#endregion events

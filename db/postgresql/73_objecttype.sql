@@ -891,6 +891,13 @@ BEGIN
     RETURN true;
 END $$;
 
+-- The documents that a DOCSTATUS row's StatusRef chooses from (FDSTATUS, part 066).
+CREATE FUNCTION fdstatusid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_fd_document
+LANGUAGE sql AS $$
+    SELECT * FROM fd_document_view(param_cursession, 'FDSTATUS', param_filter)
+$$;
+
 -- DOCUIEVENTS (Target FieldRow, UIEvent FieldEnum, EventCode FieldMemo, AssemblyName FieldString, ClassName FieldString, ClassConfig FieldMemo)
 
 CREATE TABLE docuievents (

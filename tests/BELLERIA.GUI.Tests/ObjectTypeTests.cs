@@ -304,6 +304,73 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A «Состояния документа» row of RALDEVIK's type, added from its list, takes its required state from the
+        /// «Состояния» chooser, which lists the seeded set of states (FDSTATUS); the row saves and a new session reads
+        /// it back.
+        /// </summary>
+        [Fact]
+        public void AStatusRowTakesItsStateFromItsChooserAndIsReadBack()
+        {
+            Guid raldevik = new Guid("252ba076-85ff-485f-8a73-67867ed18905"); // RALDEVIK described (99_z22_journal_definitions.sql)
+            var manager = LogIn();
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", raldevik, false);
+            var form = new Form();
+            try
+            {
+                var control = (Control)new GUIManager(manager).DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                Ui.SelectPage(control, "tabPageDOCSTATUS");
+                Application.DoEvents();
+                Ui.Find<Button>(Ui.Find<Control>(control, "rowCollectionControlDOCSTATUS"), "buttonAdd").PerformClick();
+                var editor = Ui.Find<DOCSTATUSRowControl>(control, "DOCSTATUSRowControl_onTab");
+                // The chooser is modal: a timer on the same thread chooses its first document once it is up (and
+                // cancels it when there is none).
+                var choose = new Timer { Interval = 200 };
+                choose.Tick += (s, e) =>
+                {
+                    Form dialog = Ui.OpenForm("DocumentReference");
+                    if (dialog == null) return;
+                    choose.Stop();
+                    Ui.Call(Ui.Find<Control>(dialog, "documentReferenceControl"), "cmdChoose_Click");
+                    if (dialog.Visible) dialog.DialogResult = DialogResult.Cancel;
+                };
+                choose.Start();
+                Control state = (Control)editor.GetFieldControl("StatusRef");
+                Ui.Call(state, "menuSelect_Click");
+                choose.Dispose();
+                Assert.Equal("RALDEVIK", Ui.Find<TextBox>(state, "textBoxValue").Text);
+                ComboBox startUp = ((Control)editor.GetFieldControl("IsStartUp")).Controls.Find("comboBoxValue", true).OfType<ComboBox>().Single();
+                startUp.SelectedIndex = startUp.FindStringExact("Да");
+                Assert.True(editor.Save(), type.LastError?.Message);
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+
+            manager = LogIn();
+            type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", raldevik, false);
+            try
+            {
+                DOCSTATUS saved = type.DOCSTATUSCollection.Rows.Cast<DOCSTATUS>().Single();
+                Assert.Equal("RALDEVIK", saved.StatusRef_Summary);
+                Assert.Equal("FDSTATUS", saved.FIELD_StatusRef.DocumentTypename);
+                // The row is taken away again, as the seed has none.
+                Assert.True(((Row)saved).Delete(), type.LastError?.Message);
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
         static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
