@@ -1333,7 +1333,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // FIELDSRCDEFControl_onTab
             // 
             this.FIELDSRCDEFControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FIELDSRCDEFControl_onTab.ExternalRowEditor = true;
+            this.FIELDSRCDEFControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
             this.FIELDSRCDEFControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FIELDSRCDEFControl_onTab.Name = "FIELDSRCDEFControl_onTab";
             this.FIELDSRCDEFControl_onTab.Size = new System.Drawing.Size(504, 226);
@@ -1375,7 +1375,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // FIELDEVENTSControl_onTab
             // 
             this.FIELDEVENTSControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FIELDEVENTSControl_onTab.ExternalRowEditor = true;
+            this.FIELDEVENTSControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
             this.FIELDEVENTSControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FIELDEVENTSControl_onTab.Name = "FIELDEVENTSControl_onTab";
             this.FIELDEVENTSControl_onTab.Size = new System.Drawing.Size(504, 226);
@@ -1459,7 +1459,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // FIELD_BACKREFControl_onTab
             // 
             this.FIELD_BACKREFControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FIELD_BACKREFControl_onTab.ExternalRowEditor = true;
+            this.FIELD_BACKREFControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
             this.FIELD_BACKREFControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FIELD_BACKREFControl_onTab.Name = "FIELD_BACKREFControl_onTab";
             this.FIELD_BACKREFControl_onTab.Size = new System.Drawing.Size(504, 226);

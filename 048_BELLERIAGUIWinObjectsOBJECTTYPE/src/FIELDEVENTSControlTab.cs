@@ -8,6 +8,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         public FIELDEVENTSControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            RowLoadStyle = true;
+            ShowEditPanel = false;
         }
 
         public void ShowData()

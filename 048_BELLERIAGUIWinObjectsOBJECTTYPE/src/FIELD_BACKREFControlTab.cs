@@ -8,6 +8,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         public FIELD_BACKREFControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            RowLoadStyle = true;
+            ShowEditPanel = false;
         }
 
         public void ShowData()

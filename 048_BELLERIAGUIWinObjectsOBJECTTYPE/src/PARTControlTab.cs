@@ -1470,7 +1470,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // PARTCOLLMENUControl_onTab
       // 
       PARTCOLLMENUControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-      PARTCOLLMENUControl_onTab.ExternalRowEditor = true;
+      PARTCOLLMENUControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
       PARTCOLLMENUControl_onTab.Location = new System.Drawing.Point(3, 3);
       PARTCOLLMENUControl_onTab.Name = "PARTCOLLMENUControl_onTab";
       PARTCOLLMENUControl_onTab.Size = new System.Drawing.Size(504, 226);
@@ -1479,7 +1479,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // PART_EXTENDERControl_onTab
       // 
       PART_EXTENDERControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-      PART_EXTENDERControl_onTab.ExternalRowEditor = true;
+      PART_EXTENDERControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
       PART_EXTENDERControl_onTab.Location = new System.Drawing.Point(3, 3);
       PART_EXTENDERControl_onTab.Name = "PART_EXTENDERControl_onTab";
       PART_EXTENDERControl_onTab.Size = new System.Drawing.Size(504, 226);

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
@@ -146,6 +147,77 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(journal, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// In the seeded type's form, its section opened in the section's editor and the section's field «Code» in the
+        /// field's, the section's «Методы раздела» page and the field's «Описание источника данных» page (lists with no
+        /// row editor of their own) open the row form on Add; the row saved there is read back in a new session.
+        /// </summary>
+        [Fact]
+        public void ASectionMethodAndAFieldSourceAreAddedInTheirRowFormsAndReadBack()
+        {
+            string value = "S" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var typeId = new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"); // SOLMERA described (99_z21_objecttype.sql)
+            IDocument shown = null;
+            Control part = null, list = null;
+            // A row opens in a tab's editor as its list's Edit (a double-click on the section's node) raises it.
+            Action<Control, string, IRow> edit = (tab, handler, row) => tab.GetType()
+                .GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tab, new object[] { tab, new GUIEvents.RowEventArgument(row) });
+            Func<Form, bool> add = main =>
+            {
+                main.BeginInvoke(new Action(() => Ui.Call(list, "buttonAdd_Click")));
+                return true;
+            };
+            Func<Func<RowForm, TextBox>, Func<Form, bool>> save = box => main =>
+            {
+                var form = (RowForm)Ui.OpenForm("RowForm");
+                if (form == null) return false;
+                box(form).Text = value;
+                Assert.True(form.Save());
+                return true;
+            };
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    shown = ((IDocumentControl)((ZalveVel.MainMDI)main).ShowDocument(typeId, "OBJECTTYPE", null, false, false)).Document;
+                    part = Ui.FindType("PARTControlTab");
+                    edit(part, "PARTControl_OnExternalStartEdit", Section(shown));
+                    Ui.Call(part, "tabPagePARTCOLLMENU_Enter");
+                    list = Ui.Find<Control>(part, "PARTCOLLMENUControl_onTab");
+                    return true;
+                },
+                add, save(form => Ui.Find<TextBox>((Control)form.GetFieldControl("Name"), "textBoxValue")),
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    Ui.Call(part, "tabPageFIELD_Enter");
+                    Control field = Ui.Find<Control>(part, "FIELDControl_onTab");
+                    edit(field, "FIELDControl_OnExternalStartEdit", Code(Section(shown)));
+                    Ui.Call(field, "tabPageFIELDSRCDEF_Enter");
+                    list = Ui.Find<Control>(field, "FIELDSRCDEFControl_onTab");
+                    return true;
+                },
+                add, save(form => Ui.FindAll<TextBox>(form).Single(t => "DataSource".Equals(t.Tag))),
+                main => Ui.OpenForm("RowForm") == null,
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            var manager = LogIn();
+            IDocument type = manager.DocumentById("OBJECTTYPE", typeId, false);
+            Assert.Contains(Piece(Section(type), "PARTCOLLMENU"), r => value.Equals(r.FieldByName("Name").FieldValue));
+            Assert.Contains(Piece(Code(Section(type)), "FIELDSRCDEF"), r => value.Equals(r.FieldByName("DataSource").FieldValue));
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
+
+        static IRow Section(IDocument type) => ((IPieceCollection)type).PieceByKey("PART").Rows.Cast<IRow>().Single();
+
+        static IRow Code(IRow section) => Piece(section, "FIELD").Single(f => "Code".Equals(f.FieldByName("Name").FieldValue));
+
+        static System.Collections.Generic.IEnumerable<IRow> Piece(IRow row, string key) =>
+            ((IPieceCollection)row).PieceByKey(key).Rows.Cast<IRow>();
 
         static IRow Group(IDocument journal, Guid id) =>
             ((IPieceCollection)journal).PieceByKey("FDPJFilterGroup").Rows.Cast<IRow>().Single(g => g.ID == id);
