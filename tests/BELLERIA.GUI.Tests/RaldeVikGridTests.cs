@@ -90,5 +90,63 @@ namespace BELLERIA.GUI.Tests
             Assert.Contains(organisations[0].Brief + " : 30", history);
             Assert.Contains(organisations[1].Brief + " : 12", history);
         }
+
+        /// <summary>
+        /// A cell typed on «Отчёт», then a comment saved on «Комментарии/Переписка» and «Закрыть» pressed
+        /// there: the report asks whether to store its changed data.
+        /// </summary>
+        [Fact]
+        public void TypedCellIsAskedAboutWhenClosedAfterSavedComment()
+        {
+            bool asked = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                        ((ZalveVel.MainMDI)main).ShowDocument(SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID, "RALDEVIK", "EDIT", false, false);
+                        return true;
+                    },
+                    main => Ui.ShowTabOf("RaldeVikGrid"),
+                    main =>
+                    {
+                        Control grid = Ui.FindType("RaldeVikGrid");
+                        DataGridViewCell cell = Ui.FindAll<DataGridView>(grid).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                            .SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                            .FirstOrDefault(c => !c.ReadOnly && c.Tag != null && c.Tag.GetType().Name == "JCellTag");
+                        if (cell == null) return false;
+                        DataGridView view = cell.DataGridView;
+                        view.CurrentCell = cell;
+                        view.BeginEdit(true);
+                        view.EditingControl.Text = "7";
+                        view.EndEdit();
+                        Ui.SelectPage(grid.FindForm(), "tabPageRALDEVIK_COMMENTS");
+                        return true;
+                    },
+                    main =>
+                    {
+                        // The comments' list takes Add once its page has loaded it.
+                        Ui.Call(Ui.FindType(Ui.FindType("RALDEVIK_COMMENTSControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+                        return ((dynamic)Ui.Find<Control>(main, "RALDEVIK_COMMENTSRowControl_onTab")).Row != null;
+                    },
+                    main =>
+                    {
+                        Control comment = Ui.Find<Control>(main, "RALDEVIK_COMMENTSRowControl_onTab");
+                        Ui.Find<TextBox>(Ui.Find<Control>(comment, "fieldControlTheComment"), "textBoxValue").Text = "Проверено";
+                        Ui.Call(comment, "okButtons_Save_Click");
+                        ToolStripItem close = Ui.FindAll<ToolStrip>(comment.FindForm()).SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "toolStripButtonClose");
+                        main.BeginInvoke(new Action(close.PerformClick));
+                        return true;
+                    },
+                    main => Ui.FindType("RaldeVikGrid") == null || (asked = Ui.AnswerNo())
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.True(asked);
+        }
     }
 }

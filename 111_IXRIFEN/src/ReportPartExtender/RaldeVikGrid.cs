@@ -353,7 +353,7 @@ namespace IXRIFEN.ReportPartExtender
             if (rowCollection_ != null && rowCollection_.Document != null && !rowCollection_.Document.FDDisposable.IsDisposed)
             {
 
-                if (okButtons1.ButtonSaveEnabled==true  && okButtons1.Visible==true)
+                if (okButtons1.ButtonSaveEnabled==true  && !this.readOnly_)
                 {
                     // Yes saves and closes, No closes without saving, and Cancel keeps the
                     // document open.
