@@ -60,7 +60,7 @@ namespace ZalveVel
 			/// <summary>
 			/// Fixed identifier of this work place, used to look up the user's roles.
 			/// </summary>
-			Guid WORKPLACEID = new Guid("7c53d07e-4337-44ff-83c5-e6bf3a2469df");
+			Guid WORKPLACEID = new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930");
 			/// <summary>
 			/// Stays Guid.Empty until Init picks a role.
 			/// </summary>

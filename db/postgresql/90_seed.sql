@@ -18,8 +18,7 @@ SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
 
 DO $$
 DECLARE
-    ZALVEVEL_WP    constant uuid := '7c53d07e-4337-44ff-83c5-e6bf3a2469df'; -- WorkPlace.MainMenu.cs WORKPLACEID
-    ZALVEVEL_WP_EP constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- WorkPlaceController.cs WORKPLACEID
+    ZALVEVEL_WP    constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- WorkPlace.MainMenu.cs, WorkPlaceController.cs WORKPLACEID
     doc_lang uuid; doc_settings uuid; doc_types uuid; doc_users uuid; doc_accounts uuid; doc_role uuid;
     lang_ru uuid; user_admin uuid; acc_admin uuid;
     t_raldevik uuid; rd_raldevik uuid; wp_ep uuid;
@@ -103,10 +102,9 @@ BEGIN
                         '618731c0-0185-4024-8e3c-80c3e0b49ba0'   -- все
                        ]::uuid[]) AS j;
 
-    -- The workplace the roles are asked for, and the one the entry points are asked for, with
-    -- every item of the ZalveVel menu (the Tag of each item in WorkPlace.MainMenu.cs LoadMenu)
-    INSERT INTO fdrolesworkplace (documentid, workplaceref) VALUES (doc_role, ZALVEVEL_WP);
-    INSERT INTO fdrolesworkplace (documentid, workplaceref) VALUES (doc_role, ZALVEVEL_WP_EP) RETURNING id INTO wp_ep;
+    -- The workplace the roles and the entry points are asked for, with every item of the
+    -- ZalveVel menu (the Tag of each item in WorkPlace.MainMenu.cs LoadMenu)
+    INSERT INTO fdrolesworkplace (documentid, workplaceref) VALUES (doc_role, ZALVEVEL_WP) RETURNING id INTO wp_ep;
     FOREACH t IN ARRAY ARRAY[
         '7e84bc0f-678c-4faf-9062-26dc6343e223', -- File
         'da200f9b-e52d-4a0e-a0fb-5dcb77b03af4', -- Exit

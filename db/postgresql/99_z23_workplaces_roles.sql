@@ -4,7 +4,7 @@
 
 DO $$
 DECLARE
-    ZALVEVEL_WP    constant uuid := '7c53d07e-4337-44ff-83c5-e6bf3a2469df'; -- 050 WorkPlace.MainMenu.cs WORKPLACEID
+    ZALVEVEL_WP    constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- 050 WorkPlace.MainMenu.cs WORKPLACEID
     SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- 355 WorkPlace.cs WORKPLACEID
     doc_types uuid; doc_role uuid; doc_app uuid; doc_us uuid; user_admin uuid; usw uuid;
 BEGIN

@@ -11,7 +11,7 @@ namespace BELLERIA.Core.Tests
     [Collection("database")]
     public class WorkPlaceDocumentTests
     {
-        static readonly Guid ZalveVelWorkPlace = new Guid("7c53d07e-4337-44ff-83c5-e6bf3a2469df"); // WorkPlace.MainMenu.cs WORKPLACEID
+        static readonly Guid ZalveVelWorkPlace = new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930"); // WorkPlace.MainMenu.cs WORKPLACEID
         static readonly Guid ExitEntryPoint = new Guid("da200f9b-e52d-4a0e-a0fb-5dcb77b03af4");    // WorkPlace.MainMenu.cs, Exit.Tag
 
         /// <summary>An entry point's caption changed in the document is read back in a new session; an application row without its application is refused.</summary>

@@ -12,7 +12,7 @@ namespace BELLERIA.GUI.Tests
     /// <summary>The workplace and application documents and the journals of applications and of their workplaces, as the workplace opens them.</summary>
     public class WorkPlaceControlTests
     {
-        static readonly Guid ZalveVelWorkPlace = new Guid("7c53d07e-4337-44ff-83c5-e6bf3a2469df"); // WorkPlace.MainMenu.cs WORKPLACEID
+        static readonly Guid ZalveVelWorkPlace = new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930"); // WorkPlace.MainMenu.cs WORKPLACEID
 
         static DocumentManager LogIn()
         {
