@@ -23,6 +23,7 @@ namespace BELLERIA.GUI.Tests
 
         static readonly Guid EntryPointsWorkPlace = new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930"); // WorkPlaceController.cs WORKPLACEID
         static readonly Guid HelpEntryPoint = new Guid("2701b838-4acb-4f9e-b510-5a5d40648e89"); // WorkPlace.MainMenu.cs, Help
+        static readonly Guid AboutEntryPoint = new Guid("5fd75554-b904-4d23-af50-e844841e5ed0"); // WorkPlace.MainMenu.cs, About
 
         static FDRoles.FDRolesWorkPlaceActivity Help(FDRoles.Document role) =>
             role.FDRolesWorkPlaceCollection.Rows.Cast<FDRoles.FDRolesWorkPlace>().Single(w => w.FIELD_WorkPlaceRef.DocumentID == EntryPointsWorkPlace)
@@ -206,6 +207,85 @@ namespace BELLERIA.GUI.Tests
             Assert.True(Help(back).Save() && manager.DocumentSave(back), back.LastError?.Message);
             manager.DocumentClose(back, true);
             manager.Logout();
+        }
+
+        /// <summary>
+        /// A new role of approver's with the ZalveVel workplace is given «О программе...» as «Нет» on
+        /// its workplace row's page, through the row form's «Меню АРМ» chooser; when approver logs in
+        /// and chooses the role, the menu item is hidden.
+        /// </summary>
+        [Fact]
+        public void ARightAddedOnTheRolesPageIsReadAtTheNextLogin()
+        {
+            var manager = LogIn();
+            var role = (FDRoles.Document)manager.DocumentNew(Guid.NewGuid(), "FDRoles", "FDRoles");
+            role.Name = "AboutHidden";
+            var member = role.FDRoleMembersCollection.NewRow();
+            member.FIELD_TheUser.FieldValue = ((BELLERIA.BLL.Document.Document)manager.DictionaryByTypeName("STDAccount", false)).PieceByKey("STDAcc_Account")
+                .Rows.Cast<BELLERIA.BLL.Document.IRow>().Single(r => (string)r.FieldByName("PersonSurname").FieldValue == "Согласующий");
+            var workplace = role.FDRolesWorkPlaceCollection.NewRow();
+            workplace.WorkPlaceRef = manager.DocumentById("FDWorkPlace", manager.DocumentsList("FDWorkPlace").Single(d => d.Brief == "ZalveVel").ID, false);
+            Assert.True(member.Save() && workplace.Save() && manager.DocumentSave(role), role.LastError?.Message);
+            Guid roleId = role.DocumentID, row = workplace.ID;
+            manager.DocumentClose(role, true);
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
+                    Ui.SelectPage(control, "tabPageFDRolesWorkPlace");
+                    Control list = Ui.FindType(control, "FDRolesWorkPlaceControlOnTab");
+                    Select(list, row);
+                    Ui.Call(Ui.FindType(list, "RowCollectionControl"), "buttonEdit_Click");
+                    Control page = Ui.Find<TabPage>(control, "tabPageFDRolesWorkPlaceActivity");
+                    Ui.SelectPage(control, "tabPageFDRolesWorkPlaceActivity");
+                    Ui.Call(Ui.FindType(control, "FDRolesWorkPlaceControlTab"), "tabPageFDRolesWorkPlaceActivity_Enter");
+                    var grid = Ui.FindType(page, "RowCollectionControl");
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonAdd_Click"))); // the row form is modal
+                    return true;
+                },
+                main =>
+                {
+                    var rowForm = (BELLERIA.GUI.Win.RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return false;
+                    Control menuField = Ui.FindType(rowForm, "FieldControlRow");
+                    Ui.Call(menuField, "comboBoxValue_Click"); // the chooser loads its list when clicked
+                    ComboBox menu = Ui.FindAll<ComboBox>(menuField).Single();
+                    menu.SelectedIndex = menu.Items.Cast<object>().ToList().FindIndex(i => menu.GetItemText(i) == "О программе...");
+                    Assert.True(rowForm.Save());
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    main.Close();
+                    return true;
+                });
+
+            bool? aboutShown = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("approver", "approver"),
+                main =>
+                {
+                    var choose = (ZalveVel.RoleChoose)Ui.OpenForm("RoleChoose");
+                    if (choose == null) return false;
+                    Ui.FindAll<ListBox>(choose).Single().SelectedItem = choose.List.Single(r => r.ID == roleId);
+                    Ui.Call(choose, "buttonOK_Click");
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    aboutShown = Ui.FindAll<MenuStrip>(main).SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(i => i.DropDownItems.Cast<ToolStripItem>())
+                        .Single(i => AboutEntryPoint.Equals(i.Tag)).Available;
+                    main.Close();
+                    return true;
+                });
+            Assert.True(manager.DocumentDelete("FDRoles", roleId));
+            manager.Logout();
+            Assert.False(aboutShown);
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
