@@ -1369,8 +1369,9 @@ namespace BELLERIA.GUI.Win
         {
             // Each selection change also opens the selected row in the side panel, for viewing or
             // editing according to readOnly_. Under Mono the grid moves its selection while its
-            // window is being made: that is no user's choice and leaves the panel as it is.
-            if (!onRefresh && !onload_ && !(dataGridViewMain.IsHandleCreated && !dataGridViewMain.Created))
+            // window is being made, and clears it while it is disposed: that is no user's choice
+            // and leaves the panel as it is.
+            if (!onRefresh && !onload_ && !Disposing && !(dataGridViewMain.IsHandleCreated && !dataGridViewMain.Created))
             {
                 Rise_OnAfterSelection(new RowEventArgument(SelectedRow));
                 if (ShowEditPanel)

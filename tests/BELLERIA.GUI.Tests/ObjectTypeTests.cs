@@ -141,7 +141,7 @@ namespace BELLERIA.GUI.Tests
         /// <summary>
         /// The section of the seeded type opens in its editor as a double-click on its node of the «Раздел» tab opens it
         /// (the section tree raises the external edit that PARTControlTab answers with the section's row control and
-        /// its tabs), takes an edit of its comment that the document saves, and a new session reads it back.
+        /// its tabs), takes an edit of its comment that the document saves, the window closes, and a new session reads it back.
         /// </summary>
         [Fact]
         public void TheSectionOfTheSeededTypeOpensInItsEditorAndTakesAnEdit()
@@ -188,7 +188,8 @@ namespace BELLERIA.GUI.Tests
             }
             finally
             {
-                form.Close();
+                // Disposed, as GUIManager.DocumentClose disposes a type's own window (Close swallows an exception).
+                form.Dispose();
                 manager.DocumentClose(type, true);
                 manager.Logout();
             }
