@@ -2,7 +2,7 @@
 -- FDPartJournal and their parts in the type list, the rights of the ZalveVel role on them, the
 -- enumerations the seeded rows name, the field type String, one OBJECTTYPE document describing the
 -- SoldeVo dictionary SOLMERA (its part SOLMERA, the fields Name and Code, its view with two
--- columns), one FDPartJournal document for that part and one FDSTATUS document (a set of states).
+-- columns) and one FDPartJournal document for that part.
 
 SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('PartType',  'Строка',              0, 1),
@@ -109,7 +109,4 @@ BEGIN
                                allowexport, allowsettings, allowsearch)
     VALUES (PJ_SOLMERA, 'SOLMERA', part_row, 'PART', OT_SOLMERA, 'OBJECTTYPE', 'SOLMERA',
             0, -1, -1, -1, 0, -1, 0, 0, -1, -1);
-
-    -- A set of document states, which a type's «Состояния документа» row chooses
-    INSERT INTO fd_document (typename, name, description) VALUES ('FDSTATUS', 'RALDEVIK', 'Состояния отчёта');
 END $$;

@@ -371,6 +371,47 @@ namespace BELLERIA.GUI.Tests
             }
         }
 
+        /// <summary>
+        /// The seeded set of states (FDSTATUS), which the «Состояния» chooser opens, shows in its GUI object with its
+        /// states and their next states; a state renamed there is read back by a new session.
+        /// </summary>
+        [Fact]
+        public void TheSeededSetOfStatesOpensInItsGuiObjectAndKeepsARenamedState()
+        {
+            Guid seeded = new Guid("a3c1e7d2-5b84-4f0e-9d36-2e7f1c9b0a54"); // RALDEVIK's states (99_z21a_status.sql)
+            Guid rework = new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17"); // «Доработка»
+            string name = "Доработка " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            var manager = LogIn();
+            var states = (BELLERIA.BLL.Objects.FDSTATUS.Document)manager.DocumentById("FDSTATUS", seeded, false);
+            var form = new Form();
+            try
+            {
+                var control = (Control)new GUIManager(manager).DocumentTypedControl(states, false, false);
+                Assert.Equal("FDSTATUSObjectControlTab", control?.GetType().Name);
+                form.Controls.Add(control);
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(5, states.FDSTATUSCollection.Count);
+                var state = states.FDSTATUSCollection[rework];
+                Assert.Equal("Утверждение", state.FDSTATUS_STEPCollection[0].NextStatus_Summary);
+                state.StatusName = name;
+                Assert.True(state.Save(), states.LastError?.Message);
+                Assert.True(manager.DocumentSave(states), states.LastError?.Message);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(states, true);
+                manager.Logout();
+            }
+
+            manager = LogIn();
+            states = (BELLERIA.BLL.Objects.FDSTATUS.Document)manager.DocumentById("FDSTATUS", seeded, true);
+            Assert.Equal(name, states.FDSTATUSCollection[rework].StatusName);
+            manager.DocumentClose(states, true);
+            manager.Logout();
+        }
+
         static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
