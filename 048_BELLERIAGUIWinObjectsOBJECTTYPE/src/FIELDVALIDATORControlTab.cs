@@ -8,6 +8,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         public FIELDVALIDATORControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            RowLoadStyle = true;
         }
 
         public void ShowData()

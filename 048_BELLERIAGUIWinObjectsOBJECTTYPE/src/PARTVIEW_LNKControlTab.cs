@@ -8,6 +8,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         public PARTVIEW_LNKControlTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            RowLoadStyle = true;
         }
 
         public void ShowData()

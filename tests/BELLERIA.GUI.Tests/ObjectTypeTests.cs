@@ -304,6 +304,75 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A field, a view and a state added on the seeded type (as the lists' Add makes them) open their validators',
+        /// links' and transitions' pages, which list no rows; the pages' grids locked on the view of rows that a new row
+        /// never reads, and ended the program.
+        /// </summary>
+        [Fact]
+        public void ThePagesUnderANewFieldViewAndStateOpenEmpty()
+        {
+            var manager = LogIn();
+            var type = manager.DocumentById("OBJECTTYPE", new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), false);
+            var form = new Form();
+            // What the editors ask on the way out is answered «No».
+            var answer = new Timer { Interval = 500 };
+            answer.Tick += (s, e) => Ui.AnswerNo();
+            answer.Start();
+            try
+            {
+                var control = (OBJECTTYPEObjectControlTab)new GUIManager(manager).DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                Control part = EditPart(control);
+                Ui.Call(part, "tabPageFIELD_Enter");
+                Control fields = Ui.FindType(part, "FIELDControlTab");
+                Add(Ui.Find<Control>(fields, "FIELDControl"));
+                Ui.Call(fields, "tabPageFIELDVALIDATOR_Enter");
+                Ui.Call(part, "tabPagePARTVIEW_Enter");
+                Control views = Ui.FindType(part, "PARTVIEWControlTab");
+                Add(Ui.Find<Control>(views, "PARTVIEWControl"));
+                Ui.Call(views, "tabPagePARTVIEW_LNK_Enter");
+                var tabs = Ui.Find<TabControl>(control, "tabControlOBJECTTYPE");
+                tabs.SelectedTab = tabs.TabPages["tabPageDOCSTATUS"];
+                Ui.Call(control, "tabControlOBJECTTYPE_Click");
+                Control states = Ui.FindType(tabs.SelectedTab, "DOCSTATUSControlTab");
+                Add(Ui.Find<Control>(states, "DOCSTATUSControl"));
+                Ui.Call(states, "tabPageDSSTEPOUT_Enter");
+
+                foreach (Control page in new[] { Ui.Find<Control>(fields, "FIELDVALIDATORControl_onTab"),
+                    Ui.Find<Control>(views, "PARTVIEW_LNKControl_onTab"), Ui.Find<Control>(states, "DSSTEPOUTControl_onTab") })
+                    Assert.Equal(0, Ui.FindAll<DataGridView>(page).Single().Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+                answer.Dispose();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
+        /// <summary>The seeded type's section opened in its editor, as the «Раздел» tab's Edit opens it.</summary>
+        static Control EditPart(OBJECTTYPEObjectControlTab control)
+        {
+            var tabs = Ui.Find<TabControl>(control, "tabControlOBJECTTYPE");
+            tabs.SelectedTab = tabs.TabPages["tabPagePART"];
+            Ui.Call(control, "tabControlOBJECTTYPE_Click");
+            TreeView tree = Ui.Find<TreeView>(Ui.FindType(tabs.SelectedTab, "PARTControlOnTab"), "treeViewCollection");
+            tree.Focus();
+            Application.DoEvents();
+            tree.ExpandAll();
+            tree.SelectedNode = Nodes(tree.Nodes).First(n => n.Tag is PART);
+            Control treeBase = tree.Parent;
+            while (treeBase.GetType().Name != "TreeCollectionControlBase") treeBase = treeBase.Parent;
+            Ui.Call(treeBase, "buttonEdit_Click");
+            return Ui.FindType(tabs.SelectedTab, "PARTControlTab");
+        }
+
+        /// <summary>Presses Add of the row list in <paramref name="list"/>.</summary>
+        static void Add(Control list) => Ui.Call(Ui.FindAll<RowCollectionControl>(list).First(), "buttonAdd_Click");
+
         static System.Collections.Generic.IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes) =>
             nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
 
