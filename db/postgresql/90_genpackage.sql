@@ -184,6 +184,23 @@ BEGIN
     RETURN true;
 END $$;
 
+-- The targets as the platform choosers list them (a part menu's or UI event's «Целевая платформа»).
+CREATE VIEW v_generator_target AS
+SELECT r.id AS rowid, 'GENERATOR_TARGET'::text AS row_typename, r.name AS row_description,
+       NULL::uuid AS row_parentrowid, d.documentid, d.typename AS document_typename,
+       d.name AS document_name, d.description AS document_description,
+       r.created, r.changed, r.name, r.targettype, r.queuename, r.generatorprogid,
+       r.generatorstyle, r.thedevelopmentenv
+  FROM generator_target r JOIN fd_document d ON d.documentid = r.documentid;
+
+CREATE FUNCTION generator_target_defview(param_cursession uuid, param_filter text DEFAULT NULL)
+RETURNS SETOF v_generator_target
+LANGUAGE plpgsql AS $$
+BEGIN
+    PERFORM fd_session_open(param_cursession);
+    RETURN QUERY EXECUTE fd_filter_sql('v_generator_target', param_filter);
+END $$;
+
 CREATE TABLE genreference (
     id              uuid PRIMARY KEY DEFAULT gen_random_uuid(),
     documentid      uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,

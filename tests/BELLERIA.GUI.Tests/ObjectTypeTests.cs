@@ -353,6 +353,71 @@ namespace BELLERIA.GUI.Tests
             }
         }
 
+        /// <summary>
+        /// Add on the validators' page of a seeded field opens the validator's row form, whose «Платформа» offers the
+        /// seeded generator target «Клиент Windows» (generator_target_defview); chosen there with a script and saved,
+        /// the validator is read back when the type is opened again.
+        /// </summary>
+        [Fact]
+        public void AValidatorAddedOnAFieldsPageTakesItsPlatformAndIsReadBack()
+        {
+            string code = "return " + Guid.NewGuid().ToString("N").Substring(0, 8) + ";";
+            Guid seeded = new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"); // SOLMERA described (99_z21_objecttype.sql)
+            var manager = LogIn();
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            var form = new Form();
+            string[] platforms = null;
+            try
+            {
+                var control = (OBJECTTYPEObjectControlTab)new GUIManager(manager).DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                Control part = EditPart(control);
+                Ui.Call(part, "tabPageFIELD_Enter");
+                Control fields = Ui.FindType(part, "FIELDControlTab");
+                var list = Ui.FindAll<RowCollectionControl>(Ui.Find<Control>(fields, "FIELDControl")).First();
+                list.ChangeRow(type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>()).Single(f => f.Name == "Code"));
+                Ui.Call(list, "buttonEdit_Click");
+                Ui.Call(fields, "tabPageFIELDVALIDATOR_Enter");
+
+                // The row form is modal: a timer on the same thread fills it once it is up.
+                var fill = new Timer { Interval = 300 };
+                fill.Tick += (s, e) =>
+                {
+                    var rowForm = (RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return;
+                    fill.Stop();
+                    var target = (Control)rowForm.GetFieldControl("Target");
+                    Ui.Call(target, "comboBoxValue_Click"); // the chooser reads its list when clicked
+                    ComboBox platform = Ui.FindAll<ComboBox>(target).Single();
+                    platforms = platform.Items.Cast<object>().Select(platform.GetItemText).ToArray();
+                    platform.SelectedIndex = Array.IndexOf(platforms, "Клиент Windows");
+                    Ui.FindAll<TextBox>((Control)rowForm.GetFieldControl("Code")).First().Text = code;
+                    Ui.Find<Button>(rowForm, "buttonSave").PerformClick();
+                };
+                fill.Start();
+                Ui.Call(Ui.Find<Control>(fields, "FIELDVALIDATORControl_onTab"), "buttonAdd_Click");
+                fill.Dispose();
+                Assert.True(manager.DocumentSave(type), type.LastError?.Message);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+
+            Assert.True(platforms != null, "Add opened no row form");
+            Assert.Contains("Клиент Windows", platforms);
+            manager = LogIn();
+            type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", seeded, false);
+            IRow validator = ((IPieceCollection)type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>())
+                .Single(f => f.Name == "Code")).PieceByKey("FIELDVALIDATOR").Rows.Cast<IRow>().Single(v => code.Equals(v.FieldByName("Code").FieldValue));
+            Assert.Equal("Клиент Windows", validator.FieldByName("Target").ViewValue);
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
+
         /// <summary>The seeded type's section opened in its editor, as the «Раздел» tab's Edit opens it.</summary>
         static Control EditPart(OBJECTTYPEObjectControlTab control)
         {
