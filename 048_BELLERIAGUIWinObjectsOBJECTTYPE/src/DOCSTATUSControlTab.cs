@@ -553,7 +553,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			// DSSTEPOUTControl_onTab
 			// 
 			this.DSSTEPOUTControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.DSSTEPOUTControl_onTab.ShowEditPanel = false; // no outside editor serves this grid: its row form edits
+			this.DSSTEPOUTControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
 			this.DSSTEPOUTControl_onTab.Location = new System.Drawing.Point(3, 3);
 			this.DSSTEPOUTControl_onTab.Name = "DSSTEPOUTControl_onTab";
 			this.DSSTEPOUTControl_onTab.Size = new System.Drawing.Size(504, 226);

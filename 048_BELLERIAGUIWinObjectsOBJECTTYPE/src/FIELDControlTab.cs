@@ -1312,7 +1312,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // FIELDVALIDATORControl_onTab
             // 
             this.FIELDVALIDATORControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FIELDVALIDATORControl_onTab.ShowEditPanel = false; // no outside editor serves this grid: its row form edits
+            this.FIELDVALIDATORControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
             this.FIELDVALIDATORControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FIELDVALIDATORControl_onTab.Name = "FIELDVALIDATORControl_onTab";
             this.FIELDVALIDATORControl_onTab.Size = new System.Drawing.Size(504, 226);

@@ -9,6 +9,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             : base(guiObjectManager)
         {
             RowLoadStyle = true;
+            ShowEditPanel = false;
         }
 
         public void ShowData()

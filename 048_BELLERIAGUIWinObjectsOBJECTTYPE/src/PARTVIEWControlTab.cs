@@ -704,7 +704,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // PARTVIEW_LNKControl_onTab
       // 
       this.PARTVIEW_LNKControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.PARTVIEW_LNKControl_onTab.ShowEditPanel = false; // no outside editor serves this grid: its row form edits
+      this.PARTVIEW_LNKControl_onTab.ExternalRowEditor = false; // no row editor of its own: the grid's row form edits
       this.PARTVIEW_LNKControl_onTab.Location = new System.Drawing.Point(3, 3);
       this.PARTVIEW_LNKControl_onTab.Name = "PARTVIEW_LNKControl_onTab";
       this.PARTVIEW_LNKControl_onTab.Size = new System.Drawing.Size(504, 226);
