@@ -955,7 +955,11 @@ namespace BELLERIA.GUI.Win
             }
             else
             {
-                
+                // The view is sorted by Changed, so a saved row moves in it, and the grid (under Mono)
+                // builds its lines again and selects by position: the row that was selected is
+                // selected again, with the panel left as it is.
+                IRow selected = SelectedRow;
+                onload_ = true;
                 DataView drv = (DataView)dataGridViewMain.DataSource;
                 foreach(DataRowView d_row in drv)
                 {
@@ -965,7 +969,10 @@ namespace BELLERIA.GUI.Win
                         break;
                     }
                 }
-                
+                foreach (DataGridViewRow grid_row in dataGridViewMain.Rows)
+                    if (selected != null && (Guid)grid_row.Cells["ID"].Value == selected.ID)
+                        dataGridViewMain.CurrentCell = grid_row.Cells[dataGridViewMain.CurrentCell.ColumnIndex];
+                onload_ = false;
             }
         }
 
@@ -1368,18 +1375,23 @@ namespace BELLERIA.GUI.Win
         private void dataGridViewMain_SelectionChanged(object sender, EventArgs e)
         {
             // Each selection change also opens the selected row in the side panel, for viewing or
-            // editing according to readOnly_. Under Mono the grid moves its selection while its
-            // window is being made, and clears it while it is disposed: that is no user's choice
-            // and leaves the panel as it is.
+            // editing according to readOnly_, once the grid has handled the click or key: the save of
+            // the panel's edit that it may ask for moves the saved row in the view, which the grid
+            // can't take in the middle of it. Under Mono a click first clears the selection (that
+            // opens nothing), the grid moves its selection while its window is being made, and
+            // clears it while it is disposed: that is no user's choice and leaves the panel as it is.
             if (!onRefresh && !onload_ && !Disposing && !(dataGridViewMain.IsHandleCreated && !dataGridViewMain.Created))
             {
                 Rise_OnAfterSelection(new RowEventArgument(SelectedRow));
-                if (ShowEditPanel)
+                if (ShowEditPanel && SelectedRow != null)
                 {
-                    if (readOnly_)
-                        buttonView_Click(this, null);
-                    else
-                        buttonEdit_Click(this, null);
+                    BeginInvoke(new MethodInvoker(() =>
+                    {
+                        if (readOnly_)
+                            buttonView_Click(this, null);
+                        else
+                            buttonEdit_Click(this, null);
+                    }));
                 }
             }
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -92,6 +93,74 @@ namespace BELLERIA.GUI.Tests
             Assert.Null(failure);
             Assert.Equal(0, rows);
             Assert.True(running);
+        }
+
+        /// <summary>
+        /// «Тип структурного подразделения МО» (DRAVOBEX): a row edited in the panel beside the list and left
+        /// unsaved, a click on a row below it and «Да» store the edit (the saved row moves to the end of the
+        /// list, sorted by Changed); SoldeVo goes on with the clicked row in the panel.
+        /// </summary>
+        [Fact]
+        public void YesToTheRowPanelsSaveQuestionSavesAndShowsTheClickedRow()
+        {
+            Exception failure = null;
+            DataGridView grid = null;
+            BELLERIA.GUI.Win.RowControl panel = null;
+            Guid edited = Guid.Empty, clicked = Guid.Empty, shown = Guid.Empty;
+            object name = null, saved = null, selected = null;
+            Action<int> click = row =>
+            {
+                Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns.Cast<DataGridViewColumn>().First(c => c.Visible).Index, row, false);
+                try { typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0) }); }
+                catch (TargetInvocationException ex) { failure = ex.InnerException; }
+            };
+
+            Ui.Run(() => new SoldeVo.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main =>
+                    {
+                        ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                            .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
+                        if (item == null) return false;
+                        item.PerformClick();
+                        return true;
+                    },
+                    main =>
+                    {
+                        var list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
+                        grid = list == null ? null : Ui.Find<DataGridView>(list, "dataGridViewMain");
+                        if (grid == null || !grid.Visible || grid.Rows.Count < 3) return false;
+                        panel = Ui.FindAll<BELLERIA.GUI.Win.RowControl>(list).Single();
+                        edited = (Guid)grid.Rows[1].Cells["ID"].Value;
+                        clicked = (Guid)grid.Rows[2].Cells["ID"].Value;
+                        click(1);
+                        return true;
+                    },
+                    main =>
+                    {
+                        TextBox box = Ui.FindAll<TextBox>(panel).SingleOrDefault(b => "Name".Equals(b.Tag));
+                        if (box == null) return false;
+                        name = box.Text = box.Text.EndsWith("+") ? box.Text.TrimEnd('+') : box.Text + "+";
+                        main.BeginInvoke(new Action(() => click(2)));
+                        return true;
+                    },
+                    main => Ui.Answer(DialogResult.Yes),
+                    main =>
+                    {
+                        if (Ui.OpenForm("MessageBoxForm") != null || panel.RowOriginal == null) return false;
+                        shown = panel.RowOriginal.ID;
+                        selected = grid.SelectedRows.Cast<DataGridViewRow>().Single().Cells["ID"].Value;
+                        saved = grid.Rows.Cast<DataGridViewRow>().Single(r => edited.Equals(r.Cells["ID"].Value)).Cells["Name"].Value;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Null(failure);
+            Assert.Equal(clicked, shown);
+            Assert.Equal(clicked, selected);
+            Assert.Equal(name, saved);
         }
     }
 }

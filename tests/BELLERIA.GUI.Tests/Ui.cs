@@ -95,11 +95,14 @@ namespace BELLERIA.GUI.Tests
                 .Where(r => !r.IsNewRow).Select(r => r.Cells[column].FormattedValue?.ToString()).ToArray();
 
         /// <summary>Answers «No» to an open message box; false while none is open.</summary>
-        public static bool AnswerNo()
+        public static bool AnswerNo() => Answer(DialogResult.No);
+
+        /// <summary>Gives an open message box its answer; false while none is open.</summary>
+        public static bool Answer(DialogResult answer)
         {
             Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && f.Visible);
             if (box == null) return false;
-            box.DialogResult = DialogResult.No;
+            box.DialogResult = answer;
             return true;
         }
 
