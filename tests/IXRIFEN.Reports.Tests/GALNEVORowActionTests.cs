@@ -121,6 +121,7 @@ namespace IXRIFEN.Reports.Tests
                 form.Show();
                 var rows = ((Control)control).Controls.Find("control_IXRIFEN_EXPORT_REPORTS", true).OfType<RowCollectionControl>().Single();
                 rows.ChangeRow(exportReport);
+                Application.DoEvents(); // the row opens in the panel once the selection is handled
                 var rowControl = (Control)Field(rows, "rowControlRow");
                 rowControl.GetType().GetMethod("RowControl_Enter", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(rowControl, new object[] { rowControl, EventArgs.Empty });
                 var button = ((ToolStrip)Field(control, "toolStrip1")).Items.Cast<ToolStripItem>().Single(i => i.Tag is IXRIFEN.GUI.Helper.Actions.MEIGUIActionOneReport2DBF);
