@@ -100,7 +100,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
             // FDSTATUS_STEPControl_onTab
             // 
             this.FDSTATUS_STEPControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FDSTATUS_STEPControl_onTab.ExternalRowEditor = true;
+            this.FDSTATUS_STEPControl_onTab.ExternalRowEditor = false; // no outside editor serves the steps: the grid's row form edits
             this.FDSTATUS_STEPControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FDSTATUS_STEPControl_onTab.Name = "FDSTATUS_STEPControl_onTab";
             this.FDSTATUS_STEPControl_onTab.Size = new System.Drawing.Size(504, 226);

@@ -414,6 +414,76 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// Add on a state's «Переходы» page of the seeded set of states opens the transition's row form; the next state
+        /// chosen there and saved is read back by a new session.
+        /// </summary>
+        [Fact]
+        public void ATransitionAddedOnAStatesPageIsReadBack()
+        {
+            Guid seeded = new Guid("a3c1e7d2-5b84-4f0e-9d36-2e7f1c9b0a54"); // RALDEVIK's states (99_z21a_status.sql)
+            Guid refusal = new Guid("fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e"); // «Отказ», with no next state
+            var manager = LogIn();
+            var states = (BELLERIA.BLL.Objects.FDSTATUS.Document)manager.DocumentById("FDSTATUS", seeded, false);
+            var form = new Form();
+            bool filled = false;
+            try
+            {
+                var control = (Control)new GUIManager(manager).DocumentTypedControl(states, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                Application.DoEvents();
+                Control tab = Ui.FindType(control, "FDSTATUSControlTab");
+                var list = Ui.FindAll<RowCollectionControl>(Ui.Find<Control>(tab, "FDSTATUSControl")).First();
+                list.ChangeRow(states.FDSTATUSCollection[refusal]);
+                Ui.Call(list, "buttonEdit_Click");
+                Ui.Call(tab, "tabPageFDSTATUS_STEP_Enter");
+
+                // The row form is modal: a timer on the same thread fills it once it is up.
+                var fill = new Timer { Interval = 300 };
+                fill.Tick += (s, e) =>
+                {
+                    var rowForm = (RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return;
+                    fill.Stop();
+                    var next = (Control)rowForm.GetFieldControl("NextStatus");
+                    Ui.Call(next, "comboBoxValue_Click"); // the chooser reads its list when clicked
+                    ComboBox box = Ui.FindAll<ComboBox>(next).Single();
+                    box.SelectedIndex = box.FindStringExact("Черновик");
+                    Ui.Find<Button>(rowForm, "buttonSave").PerformClick();
+                    filled = true;
+                };
+                fill.Start();
+                Add(Ui.Find<Control>(tab, "FDSTATUS_STEPControl_onTab"));
+                fill.Dispose();
+                Assert.True(filled, "Add opened no row form");
+                Assert.True(manager.DocumentSave(states), states.LastError?.Message);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(states, true);
+                manager.Logout();
+            }
+
+            manager = LogIn();
+            states = (BELLERIA.BLL.Objects.FDSTATUS.Document)manager.DocumentById("FDSTATUS", seeded, false);
+            try
+            {
+                var steps = states.FDSTATUSCollection[refusal].FDSTATUS_STEPCollection;
+                Assert.Equal(1, steps.Count);
+                Assert.Equal("Черновик", steps[0].NextStatus_Summary);
+                // The transition is taken away again, as the seed has none.
+                Assert.True(((Row)steps[0]).Delete(), states.LastError?.Message);
+                Assert.True(manager.DocumentSave(states), states.LastError?.Message);
+            }
+            finally
+            {
+                manager.DocumentClose(states, true);
+                manager.Logout();
+            }
+        }
+
+        /// <summary>
         /// A field, a view and a state added on the seeded type (as the lists' Add makes them) open their validators',
         /// links' and transitions' pages, which list no rows; the pages' grids locked on the view of rows that a new row
         /// never reads, and ended the program.
