@@ -13,6 +13,14 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 	public class PART_EXTENDER : Row, IRow, IRowEvents
 	{
 		protected IRow rowtemplate;
+		public const string F_N_Target = "Target";
+		private FieldRow Target_ = null;
+		public const string F_N_Name = "Name";
+		private FieldString Name_ = null;
+		public const string F_N_AssemblyName = "AssemblyName";
+		private FieldString AssemblyName_ = null;
+		public const string F_N_ClassName = "ClassName";
+		private FieldString ClassName_ = null;
 		public PART_EXTENDER(IRowCollection parent, IRow parentRow, Guid IDnew) : base(parent, parentRow)
 		{
 			typeName_ = "PART_EXTENDER";
@@ -68,6 +76,30 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 				rowtemplate = Document.GetRowTemplate("PART_EXTENDER");
 			onload = true;
 			summary_template_ = "";
+			Target_ = new FieldRow(F_N_Target, new object[] { Guid.Empty, Manager, "GENERATOR_TARGET", "GENPACKAGE", this });
+			Target_.CodeName = "RowReference";
+			Target_.AllowDBNull = true;
+			Target_.Caption = SystemUtils.StringFromBase64String("0KbQtdC70LXQstCw0Y8g0L/Qu9Cw0YLRhNC+0YDQvNCw");
+			Target_.ParentRow = this;
+			fieldAdd(F_N_Target, Target_);
+			Name_ = new FieldString(F_N_Name, new object[] { string.Empty });
+			Name_.CodeName = "String";
+			Name_.AllowDBNull = true;
+			Name_.Caption = SystemUtils.StringFromBase64String("0J3QsNC30LLQsNC90LjQtQ==");
+			Name_.ParentRow = this;
+			fieldAdd(F_N_Name, Name_);
+			AssemblyName_ = new FieldString(F_N_AssemblyName, new object[] { string.Empty });
+			AssemblyName_.CodeName = "String";
+			AssemblyName_.AllowDBNull = true;
+			AssemblyName_.Caption = SystemUtils.StringFromBase64String("0JHQuNCx0LvQuNC+0YLQtdC60LA=");
+			AssemblyName_.ParentRow = this;
+			fieldAdd(F_N_AssemblyName, AssemblyName_);
+			ClassName_ = new FieldString(F_N_ClassName, new object[] { string.Empty });
+			ClassName_.CodeName = "String";
+			ClassName_.AllowDBNull = true;
+			ClassName_.Caption = SystemUtils.StringFromBase64String("0JjQvNGPINC60LvQsNGB0YHQsA==");
+			ClassName_.ParentRow = this;
+			fieldAdd(F_N_ClassName, ClassName_);
 			if (FieldByName("ParentTreeRowID") != null)
 				FieldByName("ParentTreeRowID").FieldValue = (ParentTreeRow == null ? Guid.Empty : ParentTreeRow.ID);
 			if (Document != null && Document is IObjectSubscriber)
@@ -121,6 +153,10 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 		protected override void loadFieldsBack()
 		{
+			Target_ = (FieldRow)fieldcollection[F_N_Target];
+			Name_ = (FieldString)fieldcollection[F_N_Name];
+			AssemblyName_ = (FieldString)fieldcollection[F_N_AssemblyName];
+			ClassName_ = (FieldString)fieldcollection[F_N_ClassName];
 			base.loadFieldsBack();
 		}
 

@@ -525,7 +525,7 @@ BEGIN
     RETURN true;
 END $$;
 
--- PART_EXTENDER (no fields of its own)
+-- PART_EXTENDER (Target FieldRow, Name FieldString, AssemblyName FieldString, ClassName FieldString)
 
 CREATE TABLE part_extender (
     id          uuid PRIMARY KEY DEFAULT gen_random_uuid(),
@@ -534,7 +534,15 @@ CREATE TABLE part_extender (
     parenttreerowid uuid,
     created     timestamp NOT NULL DEFAULT localtimestamp,
     changed     timestamp NOT NULL DEFAULT localtimestamp,
-    description text
+    description text,
+    target uuid,
+    target_rtn text,
+    target_documentid uuid,
+    target_dtn text,
+    target_summary text,
+    name text,
+    assemblyname text,
+    classname text
 );
 
 CREATE INDEX ON part_extender (documentid);
@@ -542,7 +550,7 @@ CREATE INDEX ON part_extender (documentid);
 CREATE VIEW v_part_extender AS
 SELECT r.id AS rowid, 'PART_EXTENDER'::text AS row_typename, r.description AS row_description,
        r.parentrowid AS row_parentrowid, r.parenttreerowid AS row_parenttreerowid, d.documentid, d.typename AS document_typename,
-       d.name AS document_name, d.description AS document_description, r.created, r.changed
+       d.name AS document_name, d.description AS document_description, r.created, r.changed, r.target, r.target_rtn, r.target_documentid, r.target_dtn, r.target_summary, r.name, r.assemblyname, r.classname
   FROM part_extender r JOIN fd_document d ON d.documentid = r.documentid;
 
 CREATE FUNCTION part_extender_defview(param_cursession uuid, param_filter text DEFAULT NULL)
@@ -580,6 +588,14 @@ CREATE FUNCTION part_extender_save(param_cursession uuid, param_documentid uuid,
     param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
     param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
     param_parenttreerowid uuid DEFAULT NULL,
+    param_target uuid DEFAULT NULL,
+    param_target_rtn text DEFAULT NULL,
+    param_target_documentid uuid DEFAULT NULL,
+    param_target_dtn text DEFAULT NULL,
+    param_target_summary text DEFAULT NULL,
+    param_name text DEFAULT NULL,
+    param_assemblyname text DEFAULT NULL,
+    param_classname text DEFAULT NULL,
     param_log_note text DEFAULT NULL, param_saveaction integer DEFAULT 0,
     param_save_partcaption text DEFAULT NULL)
 RETURNS boolean
@@ -588,12 +604,12 @@ BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'OBJECTTYPE', 'w');
     UPDATE part_extender
        SET changed = coalesce(param_changed, localtimestamp), description = param_description,
-           parentrowid = param_parentrowid, parenttreerowid = param_parenttreerowid
+           parentrowid = param_parentrowid, parenttreerowid = param_parenttreerowid, target = param_target, target_rtn = param_target_rtn, target_documentid = param_target_documentid, target_dtn = param_target_dtn, target_summary = param_target_summary, name = param_name, assemblyname = param_assemblyname, classname = param_classname
      WHERE id = param_rowid AND documentid = param_documentid;
     IF NOT FOUND THEN
-        INSERT INTO part_extender (id, documentid, parentrowid, parenttreerowid, created, changed, description)
+        INSERT INTO part_extender (id, documentid, parentrowid, parenttreerowid, created, changed, description, target, target_rtn, target_documentid, target_dtn, target_summary, name, assemblyname, classname)
         VALUES (param_rowid, param_documentid, param_parentrowid, param_parenttreerowid, coalesce(param_created, localtimestamp),
-                coalesce(param_changed, localtimestamp), param_description);
+                coalesce(param_changed, localtimestamp), param_description, param_target, param_target_rtn, param_target_documentid, param_target_dtn, param_target_summary, param_name, param_assemblyname, param_classname);
     END IF;
     RETURN true;
 END $$;

@@ -150,8 +150,9 @@ namespace BELLERIA.GUI.Tests
 
         /// <summary>
         /// In the seeded type's form, its section opened in the section's editor and the section's field «Code» in the
-        /// field's, the section's «Методы раздела» page and the field's «Описание источника данных» page (lists with no
-        /// row editor of their own) open the row form on Add; the row saved there is read back in a new session.
+        /// field's, the section's «Методы раздела» and «Расширения раздела» pages and the field's «Описание источника
+        /// данных» page (lists with no row editor of their own) open the row form on Add; the row saved there is read
+        /// back in a new session.
         /// </summary>
         [Fact]
         public void ASectionMethodAndAFieldSourceAreAddedInTheirRowFormsAndReadBack()
@@ -168,6 +169,7 @@ namespace BELLERIA.GUI.Tests
                 main.BeginInvoke(new Action(() => Ui.Call(list, "buttonAdd_Click")));
                 return true;
             };
+            Func<RowForm, string, TextBox> tagged = (form, field) => Ui.FindAll<TextBox>(form).Single(t => field.Equals(t.Tag));
             Func<Func<RowForm, TextBox>, Func<Form, bool>> save = box => main =>
             {
                 var form = (RowForm)Ui.OpenForm("RowForm");
@@ -193,6 +195,14 @@ namespace BELLERIA.GUI.Tests
                 main =>
                 {
                     if (Ui.OpenForm("RowForm") != null) return false;
+                    Ui.Call(part, "tabPagePART_EXTENDER_Enter");
+                    list = Ui.Find<Control>(part, "PART_EXTENDERControl_onTab");
+                    return true;
+                },
+                add, save(form => { tagged(form, "Name").Text = tagged(form, "AssemblyName").Text = value; return tagged(form, "ClassName"); }),
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
                     Ui.Call(part, "tabPageFIELD_Enter");
                     Control field = Ui.Find<Control>(part, "FIELDControl_onTab");
                     edit(field, "FIELDControl_OnExternalStartEdit", Code(Section(shown)));
@@ -200,13 +210,14 @@ namespace BELLERIA.GUI.Tests
                     list = Ui.Find<Control>(field, "FIELDSRCDEFControl_onTab");
                     return true;
                 },
-                add, save(form => Ui.FindAll<TextBox>(form).Single(t => "DataSource".Equals(t.Tag))),
+                add, save(form => tagged(form, "DataSource")),
                 main => Ui.OpenForm("RowForm") == null,
             }.Concat(Ui.CloseDiscarding()).ToArray());
 
             var manager = LogIn();
             IDocument type = manager.DocumentById("OBJECTTYPE", typeId, false);
             Assert.Contains(Piece(Section(type), "PARTCOLLMENU"), r => value.Equals(r.FieldByName("Name").FieldValue));
+            Assert.Contains(Piece(Section(type), "PART_EXTENDER"), r => new[] { "Name", "AssemblyName", "ClassName" }.All(f => value.Equals(r.FieldByName(f)?.FieldValue)));
             Assert.Contains(Piece(Code(Section(type)), "FIELDSRCDEF"), r => value.Equals(r.FieldByName("DataSource").FieldValue));
             manager.DocumentClose(type, true);
             manager.Logout();
