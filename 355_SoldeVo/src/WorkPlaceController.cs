@@ -57,7 +57,7 @@ namespace SoldeVo{
 		protected IDocumentManager manager_ = null;
 
 		#region Registration
-        public Guid WORKPLACEID = new Guid("bfe820b3-f1e7-469e-bdd1-f93bf5ab2930");
+        public Guid WORKPLACEID = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22");
         /// <summary>
 		/// Дополнительная карта журналов
 		/// </summary>

@@ -2,9 +2,9 @@
 -- * The role also holds the SoldeVo workplace: its own id (355 WorkPlace.cs WORKPLACEID), which
 --   the roles are asked for. ZalveVel asks the roles of its own id only, so the seeded user still
 --   has one role there and ZalveVel takes it without the role choice.
--- * The entry points: SoldeVo's WorkPlaceController asks them with the same id as ZalveVel's
---   (bfe820b3-..., 90_seed.sql); every item of the SoldeVo menu (the Tag of each item in 355
---   WorkPlace.cs LoadMenu) is added under that row. No Tag is shared with the ZalveVel menu.
+-- * The entry points: SoldeVo's WorkPlaceController asks them under the same workplace; every
+--   item of the SoldeVo menu (the Tag of each item in 355 WorkPlace.cs LoadMenu) is added under
+--   that row. No Tag is shared with the ZalveVel menu.
 -- * The journals the menu opens (the journal id each click handler passes), each only when the
 --   role has no row for it yet: the controllers add them to a dictionary that takes no duplicate.
 -- * The document types the menu opens, those the type list holds, each only when the role has no
@@ -14,7 +14,6 @@
 DO $$
 DECLARE
     SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- 355 WorkPlace.cs WORKPLACEID
-    SOLDEVO_WP_EP  constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- 355 WorkPlaceController.cs WORKPLACEID
     doc_role uuid; wp_ep uuid; t uuid;
 BEGIN
     SELECT documentid INTO doc_role FROM fd_document WHERE typename = 'FDRoles' AND name = 'ZalveVel';
@@ -25,13 +24,9 @@ BEGIN
      WHERE NOT EXISTS (SELECT 1 FROM fdrolesworkplace w
                         WHERE w.documentid = doc_role AND w.workplaceref = SOLDEVO_WP);
 
-    -- The workplace the entry points are asked for, and every item of the SoldeVo menu
+    -- Every item of the SoldeVo menu, under that row
     SELECT id INTO wp_ep FROM fdrolesworkplace
-     WHERE documentid = doc_role AND workplaceref = SOLDEVO_WP_EP ORDER BY created LIMIT 1;
-    IF wp_ep IS NULL THEN
-        INSERT INTO fdrolesworkplace (documentid, workplaceref) VALUES (doc_role, SOLDEVO_WP_EP)
-        RETURNING id INTO wp_ep;
-    END IF;
+     WHERE documentid = doc_role AND workplaceref = SOLDEVO_WP ORDER BY created LIMIT 1;
     FOREACH t IN ARRAY ARRAY[
         'fa8db746-4514-49f3-9961-4cb029443b81', -- File
         '2a3eb881-affe-4184-ba27-af62bb3ccdd9', -- Exit
@@ -79,7 +74,7 @@ BEGIN
         SELECT doc_role, wp_ep, t, 1
          WHERE NOT EXISTS (SELECT 1 FROM fdrolesworkplaceactivity a
                             JOIN fdrolesworkplace w ON w.id = a.parentrowid
-                           WHERE w.documentid = doc_role AND w.workplaceref = SOLDEVO_WP_EP
+                           WHERE w.documentid = doc_role AND w.workplaceref = SOLDEVO_WP
                              AND a.entrypointref = t);
     END LOOP;
 

@@ -194,7 +194,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(new[] { "ZalveVel" }, names);
             Assert.Contains("RALDEVIK", documents);
             Assert.Contains("ZalveVel", workplaces);
-            Assert.Equal(63, allowed.Length);
+            Assert.Equal(22, allowed.Length);
             Assert.All(allowed, a => Assert.Equal("Да", a));
             Assert.Contains("Помощь", entryPoints);
 
@@ -264,8 +264,47 @@ namespace BELLERIA.GUI.Tests
                     return true;
                 });
 
-            bool? aboutShown = null;
-            Ui.Run(() => new ZalveVel.MainMDI(),
+            bool? aboutShown = ApproverSees(() => new ZalveVel.MainMDI(), roleId, AboutEntryPoint);
+            Assert.True(manager.DocumentDelete("FDRoles", roleId));
+            manager.Logout();
+            Assert.False(aboutShown);
+        }
+
+        /// <summary>
+        /// A new role of approver's with SoldeVo's workplace, whose «О программе...» is «Нет» on that
+        /// workplace's row: when approver starts SoldeVo and chooses the role, the menu item is hidden.
+        /// </summary>
+        [Fact]
+        public void ARightOnSoldeVosWorkplaceIsReadBySoldeVo()
+        {
+            Guid soldeVo = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"), about = new Guid("e387c297-9ade-4c08-b64e-933d50cd6dbb"); // 355 WorkPlace.cs WORKPLACEID, About
+            var manager = LogIn();
+            var role = (FDRoles.Document)manager.DocumentNew(Guid.NewGuid(), "FDRoles", "FDRoles");
+            role.Name = "SoldeVoAboutHidden";
+            var member = role.FDRoleMembersCollection.NewRow();
+            member.FIELD_TheUser.FieldValue = ((BELLERIA.BLL.Document.Document)manager.DictionaryByTypeName("STDAccount", false)).PieceByKey("STDAcc_Account")
+                .Rows.Cast<BELLERIA.BLL.Document.IRow>().Single(r => (string)r.FieldByName("PersonSurname").FieldValue == "Согласующий");
+            var workplace = role.FDRolesWorkPlaceCollection.NewRow();
+            var wp = (BELLERIA.BLL.Objects.FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", soldeVo, false);
+            workplace.WorkPlaceRef = wp;
+            var right = workplace.FDRolesWorkPlaceActivityCollection.NewRow();
+            right.EntryPointRef = wp.WorkPlace2_2Collection.Rows.Cast<BELLERIA.BLL.Objects.FDWorkPlace.WorkPlace2_2>().Single()
+                .WP2_2EntryPointsCollection.Rows.Cast<BELLERIA.BLL.Objects.FDWorkPlace.WP2_2EntryPoints>().Single(e => e.ID == about);
+            right.Accessibility = FDRoles.enumYesNo.No;
+            Assert.True(member.Save() && workplace.Save() && right.Save() && manager.DocumentSave(role), role.LastError?.Message);
+            manager.DocumentClose(role, true);
+
+            bool? aboutShown = ApproverSees(() => new SoldeVo.MainMDI(), role.DocumentID, about);
+            Assert.True(manager.DocumentDelete("FDRoles", role.DocumentID));
+            manager.Logout();
+            Assert.False(aboutShown);
+        }
+
+        /// <summary>Starts the program as approver with the role chosen, and tells whether the menu item of the entry point is shown.</summary>
+        static bool? ApproverSees(Func<Form> program, Guid roleId, Guid entryPoint)
+        {
+            bool? shown = null;
+            Ui.Run(program,
                 main => Ui.LogIn("approver", "approver"),
                 main =>
                 {
@@ -278,14 +317,12 @@ namespace BELLERIA.GUI.Tests
                 main =>
                 {
                     if (Ui.OpenForm("NavigatorForm") == null) return false;
-                    aboutShown = Ui.FindAll<MenuStrip>(main).SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(i => i.DropDownItems.Cast<ToolStripItem>())
-                        .Single(i => AboutEntryPoint.Equals(i.Tag)).Available;
+                    shown = Ui.FindAll<MenuStrip>(main).SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(i => i.DropDownItems.Cast<ToolStripItem>())
+                        .Single(i => entryPoint.Equals(i.Tag)).Available;
                     main.Close();
                     return true;
                 });
-            Assert.True(manager.DocumentDelete("FDRoles", roleId));
-            manager.Logout();
-            Assert.False(aboutShown);
+            return shown;
         }
 
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
