@@ -288,6 +288,31 @@ namespace BELLERIA.GUI.Tests
             Assert.False(aboutShown);
         }
 
+        /// <summary>
+        /// The seeded role, opened through ShowDocument, names on its workplace page the workplace of
+        /// the batch loading, which SoldeVo's Пакетная загрузка asks the account's roles for.
+        /// </summary>
+        [Fact]
+        public void TheRolesWorkplacePageNamesTheBatchLoadingsWorkplace()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            manager.Logout();
+
+            string[] workplaces = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
+                    workplaces = Ui.Cells(Ui.SelectPage(control, "tabPageFDRolesWorkPlace"), "WorkPlaceRef");
+                    main.Close();
+                    return true;
+                });
+            Assert.Contains("Пакетная загрузка", workplaces);
+        }
+
         static System.Collections.Generic.IEnumerable<Control> All(Control c) =>
             new[] { c }.Concat(c.Controls.OfType<Control>().SelectMany(All));
     }
