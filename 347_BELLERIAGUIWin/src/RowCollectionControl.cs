@@ -26,6 +26,7 @@ namespace BELLERIA.GUI.Win
         private bool rowControlRow_inited = false;
         private bool onAdd = false;
         private bool onEdit = false;
+        private bool panelOpenQueued = false;
         protected bool showEditPanel_ = true;
         protected bool showSystemFields_ = false;
         private bool bufferCopyPaste = false;
@@ -1128,8 +1129,9 @@ namespace BELLERIA.GUI.Win
                         }
                         else
                         {
+                            // Delete leaves alone a new row that «Нет» to saving in the row form has deleted already.
                             Rise_OnCancelAdd(new RowEventArgument(row));
-                            row.Parent.Remove(row);
+                            row.Delete();
                             return null;
                         }
                     }
@@ -1380,13 +1382,16 @@ namespace BELLERIA.GUI.Win
             // can't take in the middle of it. Under Mono a click first clears the selection (that
             // opens nothing), the grid moves its selection while its window is being made, and
             // clears it while it is disposed: that is no user's choice and leaves the panel as it is.
+            // A key move selects its row twice under Mono: one queued opening serves both.
             if (!onRefresh && !onload_ && !Disposing && !(dataGridViewMain.IsHandleCreated && !dataGridViewMain.Created))
             {
                 Rise_OnAfterSelection(new RowEventArgument(SelectedRow));
-                if (ShowEditPanel && SelectedRow != null)
+                if (ShowEditPanel && SelectedRow != null && !panelOpenQueued)
                 {
+                    panelOpenQueued = true;
                     BeginInvoke(new MethodInvoker(() =>
                     {
+                        panelOpenQueued = false;
                         if (readOnly_)
                             buttonView_Click(this, null);
                         else

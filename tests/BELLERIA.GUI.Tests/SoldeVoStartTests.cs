@@ -162,5 +162,64 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(clicked, selected);
             Assert.Equal(name, saved);
         }
+
+        /// <summary>
+        /// The same list: an unsaved edit in the panel, then the Down key asks once (under Mono the grid selects the
+        /// next row twice for one key), and «Да» stores the edit and shows the next row.
+        /// </summary>
+        [Fact]
+        public void DownWithAnUnsavedPanelEditAsksOnceAndYesSavesIt()
+        {
+            DataGridView grid = null;
+            BELLERIA.GUI.Win.RowControl panel = null;
+            Guid edited = Guid.Empty, next = Guid.Empty, shown = Guid.Empty;
+            object name = null, saved = null;
+            int asked = 1;
+
+            Ui.Run(() => new SoldeVo.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main =>
+                    {
+                        ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                            .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
+                        item?.PerformClick();
+                        return item != null;
+                    },
+                    main =>
+                    {
+                        var list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
+                        grid = list == null ? null : Ui.Find<DataGridView>(list, "dataGridViewMain");
+                        if (grid == null || !grid.Visible || grid.Rows.Count < 3) return false;
+                        panel = Ui.FindAll<BELLERIA.GUI.Win.RowControl>(list).Single();
+                        grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        edited = (Guid)grid.Rows[1].Cells["ID"].Value;
+                        next = (Guid)grid.Rows[2].Cells["ID"].Value;
+                        return true;
+                    },
+                    main =>
+                    {
+                        TextBox box = Ui.FindAll<TextBox>(panel).SingleOrDefault(b => "Name".Equals(b.Tag));
+                        if (box == null || panel.RowOriginal?.ID != edited) return false;
+                        name = box.Text = box.Text.EndsWith("+") ? box.Text.TrimEnd('+') : box.Text + "+";
+                        main.BeginInvoke(new Action(() => typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Down) })));
+                        return true;
+                    },
+                    main => Ui.Answer(DialogResult.Yes),
+                    main =>
+                    {
+                        if (Ui.AnswerNo()) asked++;
+                        if (Ui.OpenForm("MessageBoxForm") != null || panel.RowOriginal == null) return false;
+                        shown = panel.RowOriginal.ID;
+                        saved = grid.Rows.Cast<DataGridViewRow>().Single(r => edited.Equals(r.Cells["ID"].Value)).Cells["Name"].Value;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(1, asked);
+            Assert.Equal(next, shown);
+            Assert.Equal(name, saved);
+        }
     }
 }

@@ -223,6 +223,56 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A new method of the seeded type's section, whose row form (it has no cancel button) is closed with its
+        /// close box and «Нет» to saving, is gone from the section, and the program goes on running.
+        /// </summary>
+        [Fact]
+        public void ANewSectionMethodClosedWithNoLeavesTheSectionUnchanged()
+        {
+            Exception failure = null;
+            IDocument shown = null;
+            Control list = null;
+            int before = -1, after = -2;
+            Ui.Run(() => new ZalveVel.MainMDI(), new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    shown = ((IDocumentControl)((ZalveVel.MainMDI)main).ShowDocument(new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), "OBJECTTYPE", null, false, false)).Document;
+                    Control part = Ui.FindType("PARTControlTab");
+                    part.GetType().GetMethod("PARTControl_OnExternalStartEdit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(part, new object[] { part, new GUIEvents.RowEventArgument(Section(shown)) });
+                    Ui.Call(part, "tabPagePARTCOLLMENU_Enter");
+                    list = Ui.Find<Control>(part, "PARTCOLLMENUControl_onTab");
+                    before = Piece(Section(shown), "PARTCOLLMENU").Count();
+                    main.BeginInvoke(new Action(() =>
+                    {
+                        try { Ui.Call(list, "buttonAdd_Click"); }
+                        catch (TargetInvocationException ex) { failure = ex.InnerException; }
+                    }));
+                    return true;
+                },
+                main =>
+                {
+                    Form form = Ui.OpenForm("RowForm");
+                    if (form == null) return false;
+                    form.BeginInvoke(new Action(form.Close));
+                    return true;
+                },
+                main => Ui.AnswerNo(),
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    after = Piece(Section(shown), "PARTCOLLMENU").Count();
+                    return main.Visible;
+                },
+            }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Null(failure);
+            Assert.Equal(before, after);
+        }
+
         static IRow Section(IDocument type) => ((IPieceCollection)type).PieceByKey("PART").Rows.Cast<IRow>().Single();
 
         static IRow Code(IRow section) => Piece(section, "FIELD").Single(f => "Code".Equals(f.FieldByName("Name").FieldValue));
