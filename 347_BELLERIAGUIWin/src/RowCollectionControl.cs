@@ -837,12 +837,15 @@ namespace BELLERIA.GUI.Win
 
                 
                 // AddNew creates the DataView row; ID is set first so that later lookups by ID
-                // find it.
+                // find it. EndEdit puts it in the table; the grid (under Mono) draws a line for
+                // AddNew and another for EndEdit, so its lines are built again from the view.
                 DataRowView drv = ds.AddNew();
 
                 drv["ID"] = row.ID;
                 
                 UpdateRowInDRV(drv, row);
+                drv.EndEdit();
+                ((CurrencyManager)dataGridViewMain.BindingContext[ds]).Refresh();
 
                 if (oload) onload_ = false;
             }
@@ -957,18 +960,22 @@ namespace BELLERIA.GUI.Win
             {
                 // The view is sorted by Changed, so a saved row moves in it, and the grid (under Mono)
                 // builds its lines again and selects by position: the row that was selected is
-                // selected again, with the panel left as it is.
-                IRow selected = SelectedRow;
+                // selected again, with the panel left as it is. A row no line has yet is added, as in
+                // the row-load style, and selected when nothing else is (a new row saved in the panel).
+                IRow selected = SelectedRow ?? (select ? row : null);
                 onload_ = true;
                 DataView drv = (DataView)dataGridViewMain.DataSource;
+                bool found = false;
                 foreach(DataRowView d_row in drv)
                 {
                     if ((Guid)d_row["ID"] == row.ID)
                     {
                         UpdateRowInDRV(d_row, row);
+                        found = true;
                         break;
                     }
                 }
+                if (!found) AddRowToView(row);
                 foreach (DataGridViewRow grid_row in dataGridViewMain.Rows)
                     if (selected != null && (Guid)grid_row.Cells["ID"].Value == selected.ID)
                         dataGridViewMain.CurrentCell = grid_row.Cells[dataGridViewMain.CurrentCell.ColumnIndex];

@@ -162,5 +162,64 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(clicked, selected);
             Assert.Equal(name, saved);
         }
+
+        /// <summary>
+        /// «Тип структурного подразделения МО» (DRAVOBEX), a list bound to its collection's view: a row added
+        /// and saved in the panel beside it is drawn in the list at once, selected, and is deleted from it.
+        /// </summary>
+        [Fact]
+        public void NewRowSavedInTheRowPanelIsDrawnSelectedAndDeleted()
+        {
+            Control list = null;
+            DataGridView grid = null;
+            BELLERIA.GUI.Win.RowControl panel = null;
+            Guid added = Guid.Empty;
+            int before = -1;
+            bool gone = false;
+
+            Ui.Run(() => new SoldeVo.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main =>
+                    {
+                        ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                            .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
+                        if (item == null) return false;
+                        item.PerformClick();
+                        return true;
+                    },
+                    main =>
+                    {
+                        list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
+                        grid = list == null ? null : Ui.Find<DataGridView>(list, "dataGridViewMain");
+                        if (grid == null || !grid.Visible || grid.Rows.Count == 0) return false;
+                        before = grid.Rows.Count;
+                        Ui.Call(list, "buttonAdd_Click");
+                        panel = Ui.FindAll<BELLERIA.GUI.Win.RowControl>(list).Single();
+                        return true;
+                    },
+                    main =>
+                    {
+                        Ui.FindAll<TextBox>(panel).Single(b => "Name".Equals(b.Tag)).Text = "Новый тип";
+                        Ui.Call(panel, "buttonSave_Click");
+                        added = panel.RowOriginal.ID;
+                        // Delete takes the selected row: it must be the new one.
+                        Assert.Equal(before + 1, grid.Rows.Count);
+                        Assert.Equal(added, grid.SelectedRows.Cast<DataGridViewRow>().SingleOrDefault()?.Cells["ID"].Value);
+                        main.BeginInvoke(new Action(() => Ui.Call(list, "buttonDelete_Click")));
+                        return true;
+                    },
+                    main => Ui.Answer(DialogResult.Yes),
+                    main =>
+                    {
+                        if (Ui.OpenForm("MessageBoxForm") != null) return false;
+                        gone = grid.Rows.Count == before && !grid.Rows.Cast<DataGridViewRow>().Any(r => added.Equals(r.Cells["ID"].Value));
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.True(gone);
+        }
     }
 }
