@@ -26,6 +26,7 @@ namespace BELLERIA.GUI.Win
         private bool rowControlRow_inited = false;
         private bool onAdd = false;
         private bool onEdit = false;
+        private bool panelOpenQueued = false;
         protected bool showEditPanel_ = true;
         protected bool showSystemFields_ = false;
         private bool bufferCopyPaste = false;
@@ -837,12 +838,15 @@ namespace BELLERIA.GUI.Win
 
                 
                 // AddNew creates the DataView row; ID is set first so that later lookups by ID
-                // find it.
+                // find it. EndEdit puts it in the table; the grid (under Mono) draws a line for
+                // AddNew and another for EndEdit, so its lines are built again from the view.
                 DataRowView drv = ds.AddNew();
 
                 drv["ID"] = row.ID;
                 
                 UpdateRowInDRV(drv, row);
+                drv.EndEdit();
+                ((CurrencyManager)dataGridViewMain.BindingContext[ds]).Refresh();
 
                 if (oload) onload_ = false;
             }
@@ -957,18 +961,22 @@ namespace BELLERIA.GUI.Win
             {
                 // The view is sorted by Changed, so a saved row moves in it, and the grid (under Mono)
                 // builds its lines again and selects by position: the row that was selected is
-                // selected again, with the panel left as it is.
-                IRow selected = SelectedRow;
+                // selected again, with the panel left as it is. A row no line has yet is added, as in
+                // the row-load style, and selected when nothing else is (a new row saved in the panel).
+                IRow selected = SelectedRow ?? (select ? row : null);
                 onload_ = true;
                 DataView drv = (DataView)dataGridViewMain.DataSource;
+                bool found = false;
                 foreach(DataRowView d_row in drv)
                 {
                     if ((Guid)d_row["ID"] == row.ID)
                     {
                         UpdateRowInDRV(d_row, row);
+                        found = true;
                         break;
                     }
                 }
+                if (!found) AddRowToView(row);
                 foreach (DataGridViewRow grid_row in dataGridViewMain.Rows)
                     if (selected != null && (Guid)grid_row.Cells["ID"].Value == selected.ID)
                         dataGridViewMain.CurrentCell = grid_row.Cells[dataGridViewMain.CurrentCell.ColumnIndex];
@@ -1128,8 +1136,9 @@ namespace BELLERIA.GUI.Win
                         }
                         else
                         {
+                            // Delete leaves alone a new row that «Нет» to saving in the row form has deleted already.
                             Rise_OnCancelAdd(new RowEventArgument(row));
-                            row.Parent.Remove(row);
+                            row.Delete();
                             return null;
                         }
                     }
@@ -1380,13 +1389,16 @@ namespace BELLERIA.GUI.Win
             // can't take in the middle of it. Under Mono a click first clears the selection (that
             // opens nothing), the grid moves its selection while its window is being made, and
             // clears it while it is disposed: that is no user's choice and leaves the panel as it is.
+            // A key move selects its row twice under Mono: one queued opening serves both.
             if (!onRefresh && !onload_ && !Disposing && !(dataGridViewMain.IsHandleCreated && !dataGridViewMain.Created))
             {
                 Rise_OnAfterSelection(new RowEventArgument(SelectedRow));
-                if (ShowEditPanel && SelectedRow != null)
+                if (ShowEditPanel && SelectedRow != null && !panelOpenQueued)
                 {
+                    panelOpenQueued = true;
                     BeginInvoke(new MethodInvoker(() =>
                     {
+                        panelOpenQueued = false;
                         if (readOnly_)
                             buttonView_Click(this, null);
                         else
