@@ -95,6 +95,19 @@ namespace BELLERIA.GUI.Tests
             Assert.True(running);
         }
 
+        /// <summary>Logs in to SoldeVo as admin and opens «Тип структурного подразделения МО» (DRAVOBEX) through its menu item.</summary>
+        static readonly Func<Form, bool>[] OpenDravobex =
+        {
+            main => Ui.LogIn("admin", "admin"),
+            main =>
+            {
+                ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
+                    .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
+                item?.PerformClick();
+                return item != null;
+            }
+        };
+
         /// <summary>
         /// «Тип структурного подразделения МО» (DRAVOBEX): a row edited in the panel beside the list and left
         /// unsaved, a click on a row below it and «Да» store the edit (the saved row moves to the end of the
@@ -116,17 +129,8 @@ namespace BELLERIA.GUI.Tests
             };
 
             Ui.Run(() => new SoldeVo.MainMDI(),
-                new Func<Form, bool>[]
+                OpenDravobex.Concat(new Func<Form, bool>[]
                 {
-                    main => Ui.LogIn("admin", "admin"),
-                    main =>
-                    {
-                        ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                            .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
-                        if (item == null) return false;
-                        item.PerformClick();
-                        return true;
-                    },
                     main =>
                     {
                         var list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
@@ -155,7 +159,7 @@ namespace BELLERIA.GUI.Tests
                         saved = grid.Rows.Cast<DataGridViewRow>().Single(r => edited.Equals(r.Cells["ID"].Value)).Cells["Name"].Value;
                         return true;
                     }
-                }.Concat(Ui.CloseDiscarding()).ToArray());
+                }).Concat(Ui.CloseDiscarding()).ToArray());
 
             Assert.Null(failure);
             Assert.Equal(clicked, shown);
@@ -177,16 +181,8 @@ namespace BELLERIA.GUI.Tests
             int asked = 1;
 
             Ui.Run(() => new SoldeVo.MainMDI(),
-                new Func<Form, bool>[]
+                OpenDravobex.Concat(new Func<Form, bool>[]
                 {
-                    main => Ui.LogIn("admin", "admin"),
-                    main =>
-                    {
-                        ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                            .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
-                        item?.PerformClick();
-                        return item != null;
-                    },
                     main =>
                     {
                         var list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
@@ -215,7 +211,7 @@ namespace BELLERIA.GUI.Tests
                         saved = grid.Rows.Cast<DataGridViewRow>().Single(r => edited.Equals(r.Cells["ID"].Value)).Cells["Name"].Value;
                         return true;
                     }
-                }.Concat(Ui.CloseDiscarding()).ToArray());
+                }).Concat(Ui.CloseDiscarding()).ToArray());
 
             Assert.Equal(1, asked);
             Assert.Equal(next, shown);
@@ -237,17 +233,8 @@ namespace BELLERIA.GUI.Tests
             bool gone = false;
 
             Ui.Run(() => new SoldeVo.MainMDI(),
-                new Func<Form, bool>[]
+                OpenDravobex.Concat(new Func<Form, bool>[]
                 {
-                    main => Ui.LogIn("admin", "admin"),
-                    main =>
-                    {
-                        ToolStripMenuItem item = main.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>()).SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                            .FirstOrDefault(i => i.Text == "Тип структурного подразделения МО");
-                        if (item == null) return false;
-                        item.PerformClick();
-                        return true;
-                    },
                     main =>
                     {
                         list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
@@ -276,7 +263,7 @@ namespace BELLERIA.GUI.Tests
                         gone = grid.Rows.Count == before && !grid.Rows.Cast<DataGridViewRow>().Any(r => added.Equals(r.Cells["ID"].Value));
                         return true;
                     }
-                }.Concat(Ui.CloseDiscarding()).ToArray());
+                }).Concat(Ui.CloseDiscarding()).ToArray());
 
             Assert.True(gone);
         }
