@@ -331,6 +331,8 @@ namespace BELLERIA.GUI.Win
                 Text, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
             if (result == DialogResult.Cancel) return false;
             if (result == DialogResult.Yes) return Save();
+            // «Нет» drops a new row: Add has put it into the collection, and the panel lets it go.
+            if (rowOriginal_.IsNew && rowOriginal_.Delete()) ChangeRow(null, true);
             return true;
         }
 

@@ -219,6 +219,51 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// The same list: a row added in the panel, another row chosen and «Нет» to saving drop the new row, as
+        /// the generated row controls do: the header counts the drawn rows only, and the chosen row is shown.
+        /// </summary>
+        [Fact]
+        public void NoToTheRowPanelsSaveQuestionDropsTheNewRow()
+        {
+            BELLERIA.GUI.Win.RowCollectionControl list = null;
+            DataGridView grid = null;
+            BELLERIA.GUI.Win.RowControl panel = null;
+            Guid chosen = Guid.Empty, shown = Guid.Empty;
+            int drawn = -1, counted = -1;
+            string header = null;
+
+            Ui.Run(() => new SoldeVo.MainMDI(),
+                OpenDravobex.Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        list = Ui.FindAll<BELLERIA.GUI.Win.RowCollectionControl>(main).FirstOrDefault(l => l.Visible);
+                        grid = list == null ? null : Ui.Find<DataGridView>(list, "dataGridViewMain");
+                        if (grid == null || !grid.Visible || grid.Rows.Count < 2) return false;
+                        Ui.Call(list, "buttonAdd_Click");
+                        panel = Ui.FindAll<BELLERIA.GUI.Win.RowControl>(list).Single();
+                        chosen = (Guid)grid.Rows[1].Cells["ID"].Value;
+                        grid.CurrentCell = grid.Rows[1].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                        return true;
+                    },
+                    main => Ui.AnswerNo(),
+                    main =>
+                    {
+                        if (Ui.OpenForm("MessageBoxForm") != null || panel.RowOriginal == null) return false;
+                        shown = panel.RowOriginal.ID;
+                        drawn = grid.Rows.Count;
+                        counted = list.RowCollection.Count;
+                        header = Ui.Find<Label>(list, "labelPieceName").Text;
+                        return true;
+                    }
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(chosen, shown);
+            Assert.Equal(drawn, counted);
+            Assert.EndsWith("(записей: " + drawn + ")", header);
+        }
+
+        /// <summary>
         /// «Тип структурного подразделения МО» (DRAVOBEX), a list bound to its collection's view: a row added
         /// and saved in the panel beside it is drawn in the list at once, selected, and is deleted from it.
         /// </summary>
