@@ -148,5 +148,78 @@ namespace BELLERIA.GUI.Tests
 
             Assert.True(asked);
         }
+
+        /// <summary>
+        /// A report opened in ADMIN mode, its «Отчёт» page shown, then «Связанные отчёты» → Add → «..» of the report
+        /// reference → Выбрать: the chooser opens without a question about the row, and the report chosen there is
+        /// saved as a link of the report.
+        /// </summary>
+        [Fact]
+        public void ReportChosenInLinkedRowEditorIsSavedAsLink()
+        {
+            Guid report = Guid.Empty;
+            IDocumentInfo chosen = null;
+            Guid[] links = null;
+            bool asked = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                        SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[1], 12);
+                        report = SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID;
+                        ((ZalveVel.MainMDI)main).ShowDocument(report, "RALDEVIK", "ADMIN", false, false);
+                        return true;
+                    },
+                    main => Ui.ShowTabOf("RaldeVikGrid"),
+                    main =>
+                    {
+                        // The report's grid loaded, then the links' page chosen.
+                        Control grid = Ui.FindType("RaldeVikGrid");
+                        if (!Ui.FindAll<DataGridView>(grid).SelectMany(g => g.Rows.Cast<DataGridViewRow>()).SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                            .Any(c => c.Tag != null && c.Tag.GetType().Name == "JCellTag")) return false;
+                        Ui.SelectPage(grid.FindForm(), "tabPageRALDEVIK_LINKED");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Ui.Call(Ui.FindType(Ui.FindType("RALDEVIK_LINKEDControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+                        return ((dynamic)Ui.Find<Control>(main, "RALDEVIK_LINKEDRowControl_onTab")).Row != null;
+                    },
+                    main =>
+                    {
+                        // «..» takes the focus, as a click on it does, and its menu's Выбрать opens the chooser.
+                        Control reference = Ui.Find<Control>(Ui.Find<Control>(main, "RALDEVIK_LINKEDRowControl_onTab"), "fieldControlReportRef");
+                        Ui.Find<Button>(reference, "buttonAction").Select();
+                        main.BeginInvoke(new Action(() => Ui.Call(reference, "menuSelect_Click")));
+                        return true;
+                    },
+                    main =>
+                    {
+                        // A question about the row before the chooser is answered «Нет», as the chooser then opens.
+                        asked |= Ui.AnswerNo();
+                        Form dialog = Ui.OpenForm("DocumentReference");
+                        if (dialog == null) return false;
+                        Ui.Call(Ui.Find<Control>(dialog, "documentReferenceControl"), "cmdChoose_Click");
+                        chosen = ((dynamic)dialog).DocumentInfo;
+                        return true;
+                    },
+                    main =>
+                    {
+                        Ui.Call(Ui.Find<Control>(main, "RALDEVIK_LINKEDRowControl_onTab"), "okButtons_Save_Click");
+                        links = ((ZalveVel.MainMDI)main).Manager.RowDefView("RALDEVIK_LINKED", FilterHelper.CreateSimpleFilter("documentid", FDFilter_operand.equal, report))
+                            .Cast<System.Data.DataRowView>().Select(r => (Guid)r["reportref"]).ToArray();
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.False(asked);
+            Assert.Equal(new[] { chosen.ID }, links);
+        }
     }
 }

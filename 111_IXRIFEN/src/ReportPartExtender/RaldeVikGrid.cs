@@ -649,14 +649,15 @@ namespace IXRIFEN.ReportPartExtender
                         timer_load_grid_data.Start();
                         ShowControles();
                         // Built once: a later Refresh (Mono calls it on every Enabled change, as
-                        // when a message box opens) must not add the same tables again.
+                        // when a message box or a chooser opens) must not add the same tables again,
+                        // nor take the focus from the page the user is on.
                         tabs_loaded_ = true;
+                        if (this.dg_first != null)
+                        {
+                            dg_first.Select();
+                        }
                     }
                 }
-            }
-            if (this.dg_first != null)
-            {
-                dg_first.Select();
             }
             
             timer_calc_rule.Stop();
