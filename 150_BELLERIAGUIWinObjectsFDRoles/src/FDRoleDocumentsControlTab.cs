@@ -559,7 +559,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             // FDRolesDocumentStateControl_onTab
             // 
             this.FDRolesDocumentStateControl_onTab.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.FDRolesDocumentStateControl_onTab.ExternalRowEditor = true;
+            this.FDRolesDocumentStateControl_onTab.ExternalRowEditor = false; // no row editor on this tab: the grid's row form edits
             this.FDRolesDocumentStateControl_onTab.Location = new System.Drawing.Point(3, 3);
             this.FDRolesDocumentStateControl_onTab.Name = "FDRolesDocumentStateControl_onTab";
             this.FDRolesDocumentStateControl_onTab.Size = new System.Drawing.Size(504, 226);

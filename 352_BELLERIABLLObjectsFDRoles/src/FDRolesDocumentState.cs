@@ -400,9 +400,9 @@ namespace BELLERIA.BLL.Objects.FDRoles
 
             Guid parentRowID = PropertiesHelper.GetParentRowID(this);
 
-            // Further limits states to the RowID values returned by a values-list lookup over
-            // TheState in FDRolesDocumentState rows that share this row's parent.
-            childGroup.AddFilter("RowID", FDFilter_operand.in_block, null)
+            // Leaves out the states that FDRolesDocumentState rows sharing this row's parent
+            // already have (a values-list lookup over TheState).
+            childGroup.AddFilter("RowID", FDFilter_operand.not_in_block, null)
                       .AddFilterValuesList("FDRolesDocumentState", F_N_TheState, "ParentRowID", FDFilter_operand.equal, parentRowID);
         }
 

@@ -163,7 +163,8 @@ CREATE TABLE fdroledocuments (
     allowaccesscontrollist integer NOT NULL DEFAULT 0
 );
 
--- Rights and form mode of the role per status of that document type.
+-- Rights and form mode of the role per status of that document type: thestate and themode are the
+-- type's TypeStatuses and TypeMode rows in the type list.
 CREATE TABLE fdrolesdocumentstate (
     id                     uuid PRIMARY KEY DEFAULT gen_random_uuid(),
     documentid             uuid NOT NULL REFERENCES fd_document ON DELETE CASCADE,
@@ -171,7 +172,7 @@ CREATE TABLE fdrolesdocumentstate (
     created                timestamp NOT NULL DEFAULT localtimestamp,
     changed                timestamp NOT NULL DEFAULT localtimestamp,
     thestate               uuid,
-    themode                text,
+    themode                uuid,
     allowread              integer NOT NULL DEFAULT 0,
     allowwrite             integer NOT NULL DEFAULT 0,
     allowdelete            integer NOT NULL DEFAULT 0,
@@ -726,7 +727,7 @@ BEGIN
 END $$;
 
 -- One row per document type of the role and status of that type (State_* NULL for a type
--- without status rows).
+-- without status rows): the state as its status id, the mode as its code.
 CREATE FUNCTION fdgetroledocumentspermissions(param_cursession uuid, param_roleid uuid)
 RETURNS TABLE ("ID" uuid, "TypeName" text,
                "Common_AllowRead" integer, "Common_AllowWrite" integer, "Common_AllowDelete" integer,
@@ -739,11 +740,13 @@ BEGIN
     PERFORM fd_session_open(param_cursession);
     RETURN QUERY
     SELECT rd.id, t.name, rd.allowread, rd.allowwrite, rd.allowdelete, rd.allowstatuschange,
-           rd.allowaccesscontrollist, st.id, st.thestate, st.themode, st.allowread, st.allowwrite,
+           rd.allowaccesscontrollist, st.id, ts.statusid, tm.code, st.allowread, st.allowwrite,
            st.allowdelete, st.allowstatuschange, st.allowaccesscontrollist
       FROM fdroledocuments rd
       JOIN typelist t ON t.id = rd.thedocument
       LEFT JOIN fdrolesdocumentstate st ON st.parentrowid = rd.id
+      LEFT JOIN typestatuses ts ON ts.id = st.thestate
+      LEFT JOIN typemode tm ON tm.id = st.themode
      WHERE rd.documentid = param_roleid
      ORDER BY t.name, st.thestate;
 END $$;

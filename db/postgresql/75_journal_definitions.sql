@@ -583,7 +583,7 @@ BEGIN
 END $$;
 
 CREATE VIEW v_typestatuses AS
-SELECT r.id AS rowid, 'TypeStatuses'::text AS row_typename, r.description AS row_description,
+SELECT r.id AS rowid, 'TypeStatuses'::text AS row_typename, r.name AS row_description,
        r.parentrowid AS row_parentrowid, d.documentid, d.typename AS document_typename,
        d.name AS document_name, d.description AS document_description,
        r.created, r.changed, r.statusid, r.name, r.code
@@ -688,7 +688,7 @@ BEGIN
 END $$;
 
 CREATE VIEW v_typemode AS
-SELECT r.id AS rowid, 'TypeMode'::text AS row_typename, r.description AS row_description,
+SELECT r.id AS rowid, 'TypeMode'::text AS row_typename, r.name AS row_description,
        r.parentrowid AS row_parentrowid, d.documentid, d.typename AS document_typename,
        d.name AS document_name, d.description AS document_description,
        r.created, r.changed, r.name, r.code, r.isdynamic, r.defaultmode, r.allowexcel, r.allowword, r.allowxml, r.allowreport

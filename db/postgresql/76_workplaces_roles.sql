@@ -363,10 +363,10 @@ END $$;
 
 CREATE VIEW v_fdrolesdocumentstate AS
 SELECT x.id AS rowid, 'FDRolesDocumentState'::text AS row_typename,
-       x.themode AS row_description, x.parentrowid AS row_parentrowid, d.documentid,
+       NULL::text AS row_description, x.parentrowid AS row_parentrowid, d.documentid,
        d.typename AS document_typename, d.name AS document_name,
        d.description AS document_description, x.created, x.changed, x.thestate AS thestate,
-       NULL::uuid AS themode, x.allowread, x.allowwrite, x.allowdelete, x.allowstatuschange,
+       x.themode AS themode, x.allowread, x.allowwrite, x.allowdelete, x.allowstatuschange,
        x.allowaccesscontrollist
   FROM fdrolesdocumentstate x JOIN fd_document d ON d.documentid = x.documentid;
 
@@ -381,8 +381,10 @@ END $$;
 CREATE FUNCTION fdrolesdocumentstate_getrows(param_cursession uuid, param_documentid uuid,
     param_parentrowid uuid DEFAULT NULL, param_filter text DEFAULT NULL)
 RETURNS TABLE (id uuid, documentid uuid, parentrowid uuid, created timestamp,
-               changed timestamp, thestate uuid, thestate_rtn text, thestate_dtn text,
-               themode uuid, themode_summary text, allowread integer, allowwrite integer,
+               changed timestamp, thestate uuid, thestate_rtn text, thestate_documentid uuid,
+               thestate_dtn text, thestate_summary text, themode uuid, themode_rtn text,
+               themode_documentid uuid, themode_dtn text, themode_summary text,
+               allowread integer, allowwrite integer,
                allowdelete integer, allowstatuschange integer, allowaccesscontrollist integer)
 LANGUAGE plpgsql AS $$
 BEGIN
@@ -390,17 +392,20 @@ BEGIN
     RETURN QUERY EXECUTE fd_filter_sql(
         '(SELECT x.id, x.documentid, x.parentrowid, x.created, x.changed,
                  x.thestate AS thestate, ''TypeStatuses''::text AS thestate_rtn,
-                 ''FDTypeList''::text AS thestate_dtn, NULL::uuid AS themode,
-                 x.themode AS themode_summary, x.allowread, x.allowwrite, x.allowdelete,
+                 r0.documentid AS thestate_documentid,
+                 ''FDTypeList''::text AS thestate_dtn, r0.name AS thestate_summary,
+                 x.themode AS themode, ''TypeMode''::text AS themode_rtn,
+                 r1.documentid AS themode_documentid, ''FDTypeList''::text AS themode_dtn,
+                 r1.name AS themode_summary, x.allowread, x.allowwrite, x.allowdelete,
                  x.allowstatuschange, x.allowaccesscontrollist
             FROM fdrolesdocumentstate x
+            LEFT JOIN typestatuses r0 ON r0.id = x.thestate
+            LEFT JOIN typemode r1 ON r1.id = x.themode
            WHERE x.documentid = $1 AND ($2 IS NULL OR x.parentrowid = $2)) t', param_filter)
         USING param_documentid, param_parentrowid;
 END $$;
 
 -- One row, inserted for a new RowID, else updated.
--- TheMode: the row stores the form mode by its name (the text the login reads as State_Mode);
--- no TypeMode rows exist to refer to, so the mode is shown as its summary and kept as stored.
 CREATE FUNCTION fdrolesdocumentstate_save(param_cursession uuid, param_documentid uuid, param_rowid uuid,
     param_created timestamp DEFAULT NULL, param_changed timestamp DEFAULT NULL,
     param_description text DEFAULT NULL, param_parentrowid uuid DEFAULT NULL,
@@ -419,7 +424,7 @@ BEGIN
     PERFORM fd_rpt_require(param_cursession, param_documentid, 'FDRoles', 'w');
     UPDATE fdrolesdocumentstate
        SET changed = coalesce(param_changed, localtimestamp), thestate = param_thestate,
-           allowread = coalesce(param_allowread, 0),
+           themode = param_themode, allowread = coalesce(param_allowread, 0),
            allowwrite = coalesce(param_allowwrite, 0),
            allowdelete = coalesce(param_allowdelete, 0),
            allowstatuschange = coalesce(param_allowstatuschange, 0),
@@ -431,7 +436,7 @@ BEGIN
                     allowaccesscontrollist)
         VALUES (param_rowid, param_documentid, param_parentrowid,
                 coalesce(param_created, localtimestamp),
-                coalesce(param_changed, localtimestamp), param_thestate, NULL,
+                coalesce(param_changed, localtimestamp), param_thestate, param_themode,
                 coalesce(param_allowread, 0), coalesce(param_allowwrite, 0),
                 coalesce(param_allowdelete, 0), coalesce(param_allowstatuschange, 0),
                 coalesce(param_allowaccesscontrollist, 0));

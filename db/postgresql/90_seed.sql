@@ -82,13 +82,26 @@ BEGIN
     INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,
                                  allowstatuschange, allowaccesscontrollist)
          VALUES (doc_role, t_raldevik, -1, -1, -1, -1, -1) RETURNING id INTO rd_raldevik;
+    -- (the role's rows refer to the type list's TypeStatuses and TypeMode rows of RALDEVIK)
+    INSERT INTO typestatuses (documentid, parentrowid, statusid, name) VALUES
+        (doc_types, t_raldevik, '5ee359a6-8cc4-496a-a2e3-8eb708260949', 'Черновик'),
+        (doc_types, t_raldevik, '672f159b-8939-4247-99db-bec5f0afa266', 'Утверждение'),
+        (doc_types, t_raldevik, '08012f12-e0ca-4caf-a8ba-fd5d93902d17', 'Доработка'),
+        (doc_types, t_raldevik, 'd01e3cc9-fe39-45ad-b454-b29351063e9f', 'Утверждён'),
+        (doc_types, t_raldevik, 'fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e', 'Отказ');
+    INSERT INTO typemode (documentid, parentrowid, name, code)
+    SELECT doc_types, t_raldevik, m, m FROM unnest(ARRAY['EDIT', 'APPROVE', 'RO', 'ADMIN', 'FINISH']) AS m;
     INSERT INTO fdrolesdocumentstate (documentid, parentrowid, thestate, themode, allowread, allowwrite,
-                                      allowdelete, allowstatuschange, allowaccesscontrollist) VALUES
-        (doc_role, rd_raldevik, '5ee359a6-8cc4-496a-a2e3-8eb708260949', 'EDIT',    -1, -1, -1, -1, -1), -- Черновик
-        (doc_role, rd_raldevik, '672f159b-8939-4247-99db-bec5f0afa266', 'APPROVE', -1, -1,  0, -1, -1), -- Утверждение
-        (doc_role, rd_raldevik, '08012f12-e0ca-4caf-a8ba-fd5d93902d17', 'EDIT',    -1, -1, -1, -1, -1), -- Доработка
-        (doc_role, rd_raldevik, 'd01e3cc9-fe39-45ad-b454-b29351063e9f', 'RO',      -1,  0,  0, -1, -1), -- Утверждён
-        (doc_role, rd_raldevik, 'fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e', 'RO',      -1,  0,  0, -1, -1); -- Отказ
+                                      allowdelete, allowstatuschange, allowaccesscontrollist)
+    SELECT doc_role, rd_raldevik, s.id, m.id, v.r, v.w, v.d, v.sc, v.acl
+      FROM (VALUES ('5ee359a6-8cc4-496a-a2e3-8eb708260949'::uuid, 'EDIT',    -1, -1, -1, -1, -1), -- Черновик
+                   ('672f159b-8939-4247-99db-bec5f0afa266'::uuid, 'APPROVE', -1, -1,  0, -1, -1), -- Утверждение
+                   ('08012f12-e0ca-4caf-a8ba-fd5d93902d17'::uuid, 'EDIT',    -1, -1, -1, -1, -1), -- Доработка
+                   ('d01e3cc9-fe39-45ad-b454-b29351063e9f'::uuid, 'RO',      -1,  0,  0, -1, -1), -- Утверждён
+                   ('fcd8c944-5d14-4fad-a4e5-25c1b58f6b1e'::uuid, 'RO',      -1,  0,  0, -1, -1)) -- Отказ
+           AS v(statusid, mode, r, w, d, sc, acl)
+      JOIN typestatuses s ON s.parentrowid = t_raldevik AND s.statusid = v.statusid
+      JOIN typemode m ON m.parentrowid = t_raldevik AND m.code = v.mode;
 
     -- The RALDEVIK_INFO journals the menu opens (WorkPlace.MainMenu.cs DocumentGuidS)
     INSERT INTO fdrolejournals (documentid, journalref, allowjournal, allowadd, allowopen, allowedit,

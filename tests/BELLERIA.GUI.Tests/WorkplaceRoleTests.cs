@@ -209,6 +209,86 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        static readonly Guid Utverzhdenie = new Guid("672f159b-8939-4247-99db-bec5f0afa266"); // RALDEVIK's Document.cs, Утверждение
+
+        static FDRoles.FDRolesDocumentState InApproval(FDRoles.Document role) =>
+            role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK")
+                .FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().Single(s => s.TheState_Summary == "Утверждение");
+
+        /// <summary>
+        /// The seeded role's RALDEVIK row, opened from its documents' list, lists on its «Доступные
+        /// состояния» page the report's states with their modes; Утверждение's mode set to ADMIN in the
+        /// list's row form is the mode the next login opens a report in Утверждение in.
+        /// </summary>
+        [Fact]
+        public void AStatesModeSetOnTheRolesPageIsReadAtTheNextLogin()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            var role = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            Guid raldevik = role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK").ID;
+            Guid state = InApproval(role).ID;
+            var approve = (BELLERIA.BLL.Fields.FieldRow)InApproval(role).FIELD_TheMode.Copy();
+            manager.DocumentClose(role, true);
+            manager.Logout();
+
+            string[] states = null, modes = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
+                    Ui.SelectPage(control, "tabPageFDRoleDocuments");
+                    Control list = Ui.FindType(control, "FDRoleDocumentsControlOnTab");
+                    Select(list, raldevik);
+                    Ui.Call(Ui.FindType(list, "RowCollectionControl"), "buttonEdit_Click");
+                    Control page = Ui.Find<TabPage>(control, "tabPageFDRolesDocumentState");
+                    Ui.SelectPage(control, "tabPageFDRolesDocumentState");
+                    Ui.Call(Ui.FindType(control, "FDRoleDocumentsControlTab"), "tabPageFDRolesDocumentState_Enter");
+                    states = Ui.Cells(Ui.FindAll<Control>(page), "TheState");
+                    modes = Ui.Cells(Ui.FindAll<Control>(page), "TheMode");
+                    Select(page, state);
+                    var grid = Ui.FindType(page, "RowCollectionControl");
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonEdit_Click"))); // the row form is modal
+                    return true;
+                },
+                main =>
+                {
+                    var rowForm = (BELLERIA.GUI.Win.RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return false;
+                    Control modeField = (Control)rowForm.GetFieldControl("TheMode");
+                    Ui.Call(modeField, "comboBoxValue_Click"); // the chooser loads its list when clicked
+                    ComboBox mode = Ui.FindAll<ComboBox>(modeField).Single();
+                    mode.SelectedIndex = mode.Items.Cast<object>().ToList().FindIndex(i => mode.GetItemText(i) == "ADMIN");
+                    Assert.True(rowForm.Save());
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    main.Close();
+                    return true;
+                });
+            Assert.Equal(new[] { "Черновик EDIT", "Утверждение APPROVE", "Доработка EDIT", "Утверждён RO", "Отказ RO" }.OrderBy(s => s),
+                states.Zip(modes, (s, m) => s + " " + m).OrderBy(s => s));
+
+            manager = LogIn();
+            var controller = new ZalveVel.WorkPlaceController();
+            controller.Init(new BELLERIA.GUI.Win.GUIManager(manager), manager, roleId);
+            var report = manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", "RALDEVIK");
+            report.StatusID = Utverzhdenie;
+            string readMode = controller.GetDocumentMode(report, out _);
+            manager.DocumentClose(report, true);
+
+            var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            InApproval(back).FIELD_TheMode.Assign(approve);
+            Assert.True(InApproval(back).Save() && manager.DocumentSave(back), back.LastError?.Message);
+            manager.DocumentClose(back, true);
+            manager.Logout();
+            Assert.Equal("ADMIN", readMode);
+        }
+
         /// <summary>
         /// A new role of approver's with the ZalveVel workplace is given «О программе...» as «Нет» on
         /// its workplace row's page, through the row form's «Меню АРМ» chooser; when approver logs in
