@@ -215,6 +215,19 @@ namespace BELLERIA.GUI.Tests
             role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK")
                 .FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().Single(s => s.TheState_Summary == "Утверждение");
 
+        /// <summary>Opens the role through ShowDocument, its RALDEVIK row from its documents' list, and that row's «Доступные состояния» page, as clicks do.</summary>
+        static Control StatesPage(Form main, Guid roleId, Guid raldevik)
+        {
+            var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
+            Ui.SelectPage(control, "tabPageFDRoleDocuments");
+            Control list = Ui.FindType(control, "FDRoleDocumentsControlOnTab");
+            Select(list, raldevik);
+            Ui.Call(Ui.FindType(list, "RowCollectionControl"), "buttonEdit_Click");
+            Ui.SelectPage(control, "tabPageFDRolesDocumentState");
+            Ui.Call(Ui.FindType(control, "FDRoleDocumentsControlTab"), "tabPageFDRolesDocumentState_Enter");
+            return Ui.Find<TabPage>(control, "tabPageFDRolesDocumentState");
+        }
+
         /// <summary>
         /// The seeded role's RALDEVIK row, opened from its documents' list, lists on its «Доступные
         /// состояния» page the report's states with their modes; Утверждение's mode set to ADMIN in the
@@ -238,14 +251,7 @@ namespace BELLERIA.GUI.Tests
                 main =>
                 {
                     if (Ui.OpenForm("NavigatorForm") == null) return false;
-                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
-                    Ui.SelectPage(control, "tabPageFDRoleDocuments");
-                    Control list = Ui.FindType(control, "FDRoleDocumentsControlOnTab");
-                    Select(list, raldevik);
-                    Ui.Call(Ui.FindType(list, "RowCollectionControl"), "buttonEdit_Click");
-                    Control page = Ui.Find<TabPage>(control, "tabPageFDRolesDocumentState");
-                    Ui.SelectPage(control, "tabPageFDRolesDocumentState");
-                    Ui.Call(Ui.FindType(control, "FDRoleDocumentsControlTab"), "tabPageFDRolesDocumentState_Enter");
+                    Control page = StatesPage(main, roleId, raldevik);
                     states = Ui.Cells(Ui.FindAll<Control>(page), "TheState");
                     modes = Ui.Cells(Ui.FindAll<Control>(page), "TheMode");
                     Select(page, state);
@@ -287,6 +293,78 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(back, true);
             manager.Logout();
             Assert.Equal("ADMIN", readMode);
+        }
+
+        /// <summary>
+        /// On the seeded role's RALDEVIK «Доступные состояния» page, Отказ deleted is offered again by
+        /// the state chooser of a row added there, alone; added back with the mode RO in the row form,
+        /// it is read by the next login.
+        /// </summary>
+        [Fact]
+        public void AStateDeletedAndAddedOnTheRolesPageIsReadAtTheNextLogin()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            var role = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            var raldevik = role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK");
+            Guid rejected = raldevik.FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().Single(s => s.TheState_Summary == "Отказ").ID;
+            Guid raldevikId = raldevik.ID;
+            manager.DocumentClose(role, true);
+            manager.Logout();
+
+            Control grid = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Control page = StatesPage(main, roleId, raldevikId);
+                    Select(page, rejected);
+                    grid = Ui.FindType(page, "RowCollectionControl");
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonDelete_Click"))); // «Удалить строку?» is modal
+                    return true;
+                },
+                main => Ui.Answer(DialogResult.Yes),
+                main =>
+                {
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonAdd_Click"))); // the row form is modal
+                    return true;
+                },
+                main =>
+                {
+                    var rowForm = (BELLERIA.GUI.Win.RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return false;
+                    Control stateField = (Control)rowForm.GetFieldControl("TheState"), modeField = (Control)rowForm.GetFieldControl("TheMode");
+                    Ui.Call(stateField, "comboBoxValue_Click"); // the choosers load their lists when clicked
+                    Ui.Call(modeField, "comboBoxValue_Click");
+                    ComboBox state = Ui.FindAll<ComboBox>(stateField).Single(), mode = Ui.FindAll<ComboBox>(modeField).Single();
+                    string[] offered = state.Items.Cast<object>().Select(i => state.GetItemText(i)).ToArray();
+                    Assert.Equal(new[] { "Отказ" }, offered);
+                    state.SelectedIndex = Array.IndexOf(offered, "Отказ");
+                    mode.SelectedIndex = mode.Items.Cast<object>().ToList().FindIndex(i => mode.GetItemText(i) == "RO");
+                    Assert.True(rowForm.Save());
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    main.Close();
+                    return true;
+                });
+
+            manager = LogIn();
+            var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            var states = back.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.ID == raldevikId)
+                .FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().ToList();
+            var added = states.Single(s => s.TheState_Summary == "Отказ");
+            Assert.NotEqual(rejected, added.ID);
+            Assert.Equal("RO", added.TheMode_Summary);
+            Assert.Equal(5, states.Count);
+            added.AllowWrite = FDRoles.enumBoolean.No; // as seeded
+            added.AllowDelete = FDRoles.enumBoolean.No;
+            Assert.True(added.Save() && manager.DocumentSave(back), back.LastError?.Message);
+            manager.DocumentClose(back, true);
+            manager.Logout();
         }
 
         /// <summary>
