@@ -209,6 +209,164 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        static readonly Guid Utverzhdenie = new Guid("672f159b-8939-4247-99db-bec5f0afa266"); // RALDEVIK's Document.cs, Утверждение
+
+        static FDRoles.FDRolesDocumentState InApproval(FDRoles.Document role) =>
+            role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK")
+                .FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().Single(s => s.TheState_Summary == "Утверждение");
+
+        /// <summary>Opens the role through ShowDocument, its RALDEVIK row from its documents' list, and that row's «Доступные состояния» page, as clicks do.</summary>
+        static Control StatesPage(Form main, Guid roleId, Guid raldevik)
+        {
+            var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(roleId, "FDRoles", string.Empty, false, true);
+            Ui.SelectPage(control, "tabPageFDRoleDocuments");
+            Control list = Ui.FindType(control, "FDRoleDocumentsControlOnTab");
+            Select(list, raldevik);
+            Ui.Call(Ui.FindType(list, "RowCollectionControl"), "buttonEdit_Click");
+            Ui.SelectPage(control, "tabPageFDRolesDocumentState");
+            Ui.Call(Ui.FindType(control, "FDRoleDocumentsControlTab"), "tabPageFDRolesDocumentState_Enter");
+            return Ui.Find<TabPage>(control, "tabPageFDRolesDocumentState");
+        }
+
+        /// <summary>
+        /// The seeded role's RALDEVIK row, opened from its documents' list, lists on its «Доступные
+        /// состояния» page the report's states with their modes; Утверждение's mode set to ADMIN in the
+        /// list's row form is the mode the next login opens a report in Утверждение in.
+        /// </summary>
+        [Fact]
+        public void AStatesModeSetOnTheRolesPageIsReadAtTheNextLogin()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            var role = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            Guid raldevik = role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK").ID;
+            Guid state = InApproval(role).ID;
+            var approve = (BELLERIA.BLL.Fields.FieldRow)InApproval(role).FIELD_TheMode.Copy();
+            manager.DocumentClose(role, true);
+            manager.Logout();
+
+            string[] states = null, modes = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Control page = StatesPage(main, roleId, raldevik);
+                    states = Ui.Cells(Ui.FindAll<Control>(page), "TheState");
+                    modes = Ui.Cells(Ui.FindAll<Control>(page), "TheMode");
+                    Select(page, state);
+                    var grid = Ui.FindType(page, "RowCollectionControl");
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonEdit_Click"))); // the row form is modal
+                    return true;
+                },
+                main =>
+                {
+                    var rowForm = (BELLERIA.GUI.Win.RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return false;
+                    Control modeField = (Control)rowForm.GetFieldControl("TheMode");
+                    Ui.Call(modeField, "comboBoxValue_Click"); // the chooser loads its list when clicked
+                    ComboBox mode = Ui.FindAll<ComboBox>(modeField).Single();
+                    mode.SelectedIndex = mode.Items.Cast<object>().ToList().FindIndex(i => mode.GetItemText(i) == "ADMIN");
+                    Assert.True(rowForm.Save());
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    main.Close();
+                    return true;
+                });
+            Assert.Equal(new[] { "Черновик EDIT", "Утверждение APPROVE", "Доработка EDIT", "Утверждён RO", "Отказ RO" }.OrderBy(s => s),
+                states.Zip(modes, (s, m) => s + " " + m).OrderBy(s => s));
+
+            manager = LogIn();
+            var controller = new ZalveVel.WorkPlaceController();
+            controller.Init(new BELLERIA.GUI.Win.GUIManager(manager), manager, roleId);
+            var report = manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", "RALDEVIK");
+            report.StatusID = Utverzhdenie;
+            string readMode = controller.GetDocumentMode(report, out _);
+            manager.DocumentClose(report, true);
+
+            var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            InApproval(back).FIELD_TheMode.Assign(approve);
+            Assert.True(InApproval(back).Save() && manager.DocumentSave(back), back.LastError?.Message);
+            manager.DocumentClose(back, true);
+            manager.Logout();
+            Assert.Equal("ADMIN", readMode);
+        }
+
+        /// <summary>
+        /// On the seeded role's RALDEVIK «Доступные состояния» page, Отказ deleted is offered again by
+        /// the state chooser of a row added there, alone; added back with the mode RO in the row form,
+        /// it is read by the next login.
+        /// </summary>
+        [Fact]
+        public void AStateDeletedAndAddedOnTheRolesPageIsReadAtTheNextLogin()
+        {
+            var manager = LogIn();
+            Guid roleId = manager.UserRoles().Single(r => r.Key == "ZalveVel").Value;
+            var role = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            var raldevik = role.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.TheDocument_Summary == "RALDEVIK");
+            Guid rejected = raldevik.FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().Single(s => s.TheState_Summary == "Отказ").ID;
+            Guid raldevikId = raldevik.ID;
+            manager.DocumentClose(role, true);
+            manager.Logout();
+
+            Control grid = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    Control page = StatesPage(main, roleId, raldevikId);
+                    Select(page, rejected);
+                    grid = Ui.FindType(page, "RowCollectionControl");
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonDelete_Click"))); // «Удалить строку?» is modal
+                    return true;
+                },
+                main => Ui.Answer(DialogResult.Yes),
+                main =>
+                {
+                    main.BeginInvoke(new Action(() => Ui.Call(grid, "buttonAdd_Click"))); // the row form is modal
+                    return true;
+                },
+                main =>
+                {
+                    var rowForm = (BELLERIA.GUI.Win.RowForm)Ui.OpenForm("RowForm");
+                    if (rowForm == null) return false;
+                    Control stateField = (Control)rowForm.GetFieldControl("TheState"), modeField = (Control)rowForm.GetFieldControl("TheMode");
+                    Ui.Call(stateField, "comboBoxValue_Click"); // the choosers load their lists when clicked
+                    Ui.Call(modeField, "comboBoxValue_Click");
+                    ComboBox state = Ui.FindAll<ComboBox>(stateField).Single(), mode = Ui.FindAll<ComboBox>(modeField).Single();
+                    string[] offered = state.Items.Cast<object>().Select(i => state.GetItemText(i)).ToArray();
+                    Assert.Equal(new[] { "Отказ" }, offered);
+                    state.SelectedIndex = Array.IndexOf(offered, "Отказ");
+                    mode.SelectedIndex = mode.Items.Cast<object>().ToList().FindIndex(i => mode.GetItemText(i) == "RO");
+                    Assert.True(rowForm.Save());
+                    return true;
+                },
+                main =>
+                {
+                    if (Ui.OpenForm("RowForm") != null) return false;
+                    main.Close();
+                    return true;
+                });
+
+            manager = LogIn();
+            var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
+            var states = back.FDRoleDocumentsCollection.Rows.Cast<FDRoles.FDRoleDocuments>().Single(d => d.ID == raldevikId)
+                .FDRolesDocumentStateCollection.Rows.Cast<FDRoles.FDRolesDocumentState>().ToList();
+            var added = states.Single(s => s.TheState_Summary == "Отказ");
+            Assert.NotEqual(rejected, added.ID);
+            Assert.Equal("RO", added.TheMode_Summary);
+            Assert.Equal(5, states.Count);
+            added.AllowWrite = FDRoles.enumBoolean.No; // as seeded
+            added.AllowDelete = FDRoles.enumBoolean.No;
+            Assert.True(added.Save() && manager.DocumentSave(back), back.LastError?.Message);
+            manager.DocumentClose(back, true);
+            manager.Logout();
+        }
+
         /// <summary>
         /// A new role of approver's with the ZalveVel workplace is given «О программе...» as «Нет» on
         /// its workplace row's page, through the row form's «Меню АРМ» chooser; when approver logs in
