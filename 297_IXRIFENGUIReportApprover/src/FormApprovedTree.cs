@@ -57,7 +57,7 @@ namespace IXRIFEN.GUI.Report.Approver
         private bool in_check = false;
 
         /// <summary>
-        /// This builds the tree from the report's links of type Report, recursing through each
+        /// This builds the tree from the report's links of type SubReport, recursing through each
         /// linked report's own links. Every report shown is locked with this form as owner, and
         /// ClearResources releases those locks.
         /// </summary>
@@ -73,7 +73,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
             foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.Report)
+                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.RALDEVIK.Document, this.treeViewReports.Nodes);
                 }
@@ -125,7 +125,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
             foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.Report)
+                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.RALDEVIK.Document, node.Nodes);
                 }
