@@ -329,7 +329,10 @@ namespace IXRIFEN.GUI.Report.Approver
 
         private void FormApprovedTree_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.ClearResources();
+            // Under Mono the OK button's DialogResult closes the form before okButtons1_OK_Click
+            // runs; that handler clears the resources itself once it has walked the tree.
+            if (this.DialogResult != DialogResult.OK)
+                this.ClearResources();
         }
     }
 }
