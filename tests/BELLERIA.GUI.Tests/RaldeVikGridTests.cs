@@ -10,6 +10,7 @@ using IXRIFEN.Report.Helper;
 using System.Windows.Forms;
 using Xunit;
 using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace BELLERIA.GUI.Tests
@@ -36,6 +37,94 @@ namespace BELLERIA.GUI.Tests
             Assert.True(dataRow.Save());
             Assert.True(manager.DocumentSave(report), report.LastError?.Message);
             return PropertiesHelper.RowInfoListFromDataView(manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("documentid", FDFilter_operand.equal, report.DocumentID)));
+        }
+
+        /// <summary>
+        /// A stored report of the first organisation with the sub-report of the second that «Создать подчинённые
+        /// отчёты» makes (SubReportCreator), opened in the ADMIN mode; then the report's approval button of the
+        /// given action pressed, as its toolbar does. Gives the report and its sub-report.
+        /// </summary>
+        static Func<Form, bool>[] PressOnReportWithSubReport(string action, Action<RALDEVIK.Document, RALDEVIK.Document> made, Action pressed) => new Func<Form, bool>[]
+        {
+            main => Ui.LogIn("admin", "admin"),
+            main => Ui.OpenForm("NavigatorForm") != null,
+            main =>
+            {
+                var manager = ((ZalveVel.MainMDI)main).Manager;
+                var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                var organisations = manager.DocumentsList("QUAVEVIA");
+                var report = (RALDEVIK.Document)manager.DocumentById("RALDEVIK", SaveReport(manager, template, organisations[0], 30)[0].DocumentID);
+                var sub = new SubReportCreator().CreateSubReport(report, (QUAVEVIA.Document)manager.DocumentById("QUAVEVIA", organisations[0].ID),
+                    new List<QUAVEVIA.Document> { (QUAVEVIA.Document)manager.DocumentById("QUAVEVIA", organisations[1].ID) }).Single();
+                Assert.True(manager.DocumentSave(sub), sub.LastError?.Message);
+                Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+                made(report, sub);
+                ((ZalveVel.MainMDI)main).ShowDocument(report.DocumentID, "RALDEVIK", "ADMIN", false, false);
+                return true;
+            },
+            main =>
+            {
+                ToolStripItem button = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f))
+                    .SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Tag != null && i.Tag.GetType().Name == action);
+                if (button == null) return false;
+                main.BeginInvoke(new Action(() => { button.PerformClick(); pressed(); }));
+                return true;
+            }
+        };
+
+        /// <summary>
+        /// «Принять отчёт по подведомственным организациям» on a report whose sub-report «Создать подчинённые
+        /// отчёты» made: its tree lists that sub-report.
+        /// </summary>
+        [Fact]
+        public void SubReportApprovalTreeListsTheCreatedSubReports()
+        {
+            Guid subId = Guid.Empty;
+            bool returned = false;
+            List<Guid> listed = null;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => subId = sub.DocumentID, () => returned = true).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree == null) return returned;
+                        listed = Ui.Find<TreeView>(tree, "treeViewReports").Nodes.Cast<TreeNode>().Select(n => ((IDocument)n.Tag).DocumentID).ToList();
+                        Ui.Find<Button>(tree, "buttonCancel").PerformClick();
+                        return true;
+                    }
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(new List<Guid> { subId }, listed);
+        }
+
+        /// <summary>
+        /// OK in the tree of «Принять отчёт по подведомственным организациям» approves the ticked sub-report
+        /// (through Утверждение), then asks about the main report, and «Да» sends it on as its own button does.
+        /// </summary>
+        [Fact]
+        public void SubReportApprovalOkApprovesThemAndAsksAboutTheMainReport()
+        {
+            RALDEVIK.Document main_report = null, sub_report = null;
+            bool asked = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => { main_report = report; sub_report = sub; }, () => { }).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree == null) return false;
+                        Ui.Find<Button>(tree, "buttonOK").PerformClick();
+                        return true;
+                    },
+                    main => asked = Ui.Answer(DialogResult.Yes)
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.True(asked);
+            Assert.Equal(new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f"), sub_report.StatusID); // Утверждён
+            Assert.Equal(new Guid("672f159b-8939-4247-99db-bec5f0afa266"), main_report.StatusID); // Утверждение
         }
 
         /// <summary>
