@@ -189,7 +189,7 @@ namespace IXRIFEN.GUI.Report.Approver
         /// </summary>
         private void ClearResources()
         {
-            ((BELLERIA.IFDDisposable)this.Report)?.UnLock(this);
+            ((BELLERIA.IFDDisposable)this.Report)?.UnLock(this, false);
 
             this.Report = null;
 
@@ -206,7 +206,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
             foreach (TreeNode node in nodes)
             {
-                (node.Tag as BELLERIA.IFDDisposable)?.UnLock(this);
+                (node.Tag as BELLERIA.IFDDisposable)?.UnLock(this, false);
 
                 node.Tag = null;
 
