@@ -74,17 +74,18 @@ namespace BELLERIA.GUI.Tests
 
         /// <summary>
         /// «Принять отчёт по подведомственным организациям» on a report whose sub-report «Создать подчинённые
-        /// отчёты» made: its tree lists that sub-report.
+        /// отчёты» made: its tree lists that sub-report, and after Cancel the report closes with its window.
         /// </summary>
         [Fact]
         public void SubReportApprovalTreeListsTheCreatedSubReports()
         {
+            RALDEVIK.Document main_report = null;
             Guid subId = Guid.Empty;
-            bool returned = false;
+            bool returned = false, closed = false;
             List<Guid> listed = null;
 
             Ui.Run(() => new ZalveVel.MainMDI(),
-                PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => subId = sub.DocumentID, () => returned = true).Concat(new Func<Form, bool>[]
+                PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => { main_report = report; subId = sub.DocumentID; }, () => returned = true).Concat(new Func<Form, bool>[]
                 {
                     main =>
                     {
@@ -93,10 +94,24 @@ namespace BELLERIA.GUI.Tests
                         listed = Ui.Find<TreeView>(tree, "treeViewReports").Nodes.Cast<TreeNode>().Select(n => ((IDocument)n.Tag).DocumentID).ToList();
                         Ui.Find<Button>(tree, "buttonCancel").PerformClick();
                         return true;
+                    },
+                    main =>
+                    {
+                        ToolStripItem close = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f))
+                            .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "toolStripButtonClose");
+                        main.BeginInvoke(new Action(close.PerformClick));
+                        return true;
+                    },
+                    main =>
+                    {
+                        if (Ui.AnswerNo() || Ui.FindType("RALDEVIKObjectControlTab_ADMIN") != null) return false;
+                        closed = main_report.FDDisposable.IsDisposed;
+                        return true;
                     }
                 }).Concat(Ui.CloseDiscarding()).ToArray());
 
             Assert.Equal(new List<Guid> { subId }, listed);
+            Assert.True(closed);
         }
 
         /// <summary>
