@@ -191,6 +191,10 @@ namespace IXRIFEN.GUI.Report.Approver
         {
             ((BELLERIA.IFDDisposable)this.Report)?.UnLock(this, false);
 
+            // A status change made here closes the report's view while this form still holds the
+            // report, so its manager closes it now if nothing else holds it.
+            this.Report?.Manager.DocumentClose(this.Report);
+
             this.Report = null;
 
             this.mib = null;
