@@ -143,6 +143,39 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// OK in the tree of «Отклонить отчёт по подведомственным организациям» returns the ticked sub-report and
+        /// the report for rework; the report, whose view that closes, is closed too.
+        /// </summary>
+        [Fact]
+        public void SubReportRefusalOkReturnsThemForReworkAndClosesTheReport()
+        {
+            RALDEVIK.Document main_report = null, sub_report = null;
+            bool closed = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                PressOnReportWithSubReport("ApproverNoSubReports", (report, sub) => { main_report = report; sub_report = sub; }, () => { }).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree == null) return false;
+                        Ui.Find<Button>(tree, "buttonOK").PerformClick();
+                        return true;
+                    },
+                    main =>
+                    {
+                        if (Ui.FindType("RALDEVIKObjectControlTab_ADMIN") != null) return false;
+                        closed = main_report.FDDisposable.IsDisposed;
+                        return true;
+                    }
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17"), sub_report.StatusID); // Доработка
+            Assert.Equal(new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17"), main_report.StatusID);
+            Assert.True(closed);
+        }
+
+        /// <summary>
         /// «История» on a cell of a summary report of МЭО-1 (opened as the journal opens it) lists each
         /// source report's organisation with its value of that cell.
         /// </summary>
