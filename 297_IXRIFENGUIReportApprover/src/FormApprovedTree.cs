@@ -57,7 +57,7 @@ namespace IXRIFEN.GUI.Report.Approver
         private bool in_check = false;
 
         /// <summary>
-        /// This builds the tree from the report's links of type Report, recursing through each
+        /// This builds the tree from the report's links of type SubReport, recursing through each
         /// linked report's own links. Every report shown is locked with this form as owner, and
         /// ClearResources releases those locks.
         /// </summary>
@@ -73,7 +73,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
             foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.Report)
+                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.RALDEVIK.Document, this.treeViewReports.Nodes);
                 }
@@ -125,7 +125,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
             foreach (BELLERIA.BLL.Objects.RALDEVIK.RALDEVIK_LINKED link in report.RALDEVIK_LINKEDCollection.UnfilteredRows)
             {
-                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.Report)
+                if (link.IXRIFENSubType == BELLERIA.BLL.Objects.RALDEVIK.enumMRI_LNK_TYPE.SubReport)
                 {
                     this.AddReportToTree(link.ReportRef as BELLERIA.BLL.Objects.RALDEVIK.Document, node.Nodes);
                 }
@@ -189,7 +189,11 @@ namespace IXRIFEN.GUI.Report.Approver
         /// </summary>
         private void ClearResources()
         {
-            ((BELLERIA.IFDDisposable)this.Report)?.UnLock(this);
+            ((BELLERIA.IFDDisposable)this.Report)?.UnLock(this, false);
+
+            // A status change made here closes the report's view while this form still holds the
+            // report, so its manager closes it now if nothing else holds it.
+            this.Report?.Manager.DocumentClose(this.Report);
 
             this.Report = null;
 
@@ -206,7 +210,7 @@ namespace IXRIFEN.GUI.Report.Approver
 
             foreach (TreeNode node in nodes)
             {
-                (node.Tag as BELLERIA.IFDDisposable)?.UnLock(this);
+                (node.Tag as BELLERIA.IFDDisposable)?.UnLock(this, false);
 
                 node.Tag = null;
 
@@ -329,7 +333,10 @@ namespace IXRIFEN.GUI.Report.Approver
 
         private void FormApprovedTree_FormClosed(object sender, FormClosedEventArgs e)
         {
-            this.ClearResources();
+            // Under Mono the OK button's DialogResult closes the form before okButtons1_OK_Click
+            // runs; that handler clears the resources itself once it has walked the tree.
+            if (this.DialogResult != DialogResult.OK)
+                this.ClearResources();
         }
     }
 }

@@ -10,6 +10,7 @@ using IXRIFEN.Report.Helper;
 using System.Windows.Forms;
 using Xunit;
 using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace BELLERIA.GUI.Tests
@@ -36,6 +37,142 @@ namespace BELLERIA.GUI.Tests
             Assert.True(dataRow.Save());
             Assert.True(manager.DocumentSave(report), report.LastError?.Message);
             return PropertiesHelper.RowInfoListFromDataView(manager.RowDefView("RALDEVIK_INFO", FilterHelper.CreateSimpleFilter("documentid", FDFilter_operand.equal, report.DocumentID)));
+        }
+
+        /// <summary>
+        /// A stored report of the first organisation with the sub-report of the second that «Создать подчинённые
+        /// отчёты» makes (SubReportCreator), opened in the ADMIN mode; then the report's approval button of the
+        /// given action pressed, as its toolbar does. Gives the report and its sub-report.
+        /// </summary>
+        static Func<Form, bool>[] PressOnReportWithSubReport(string action, Action<RALDEVIK.Document, RALDEVIK.Document> made, Action pressed) => new Func<Form, bool>[]
+        {
+            main => Ui.LogIn("admin", "admin"),
+            main => Ui.OpenForm("NavigatorForm") != null,
+            main =>
+            {
+                var manager = ((ZalveVel.MainMDI)main).Manager;
+                var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                var organisations = manager.DocumentsList("QUAVEVIA");
+                var report = (RALDEVIK.Document)manager.DocumentById("RALDEVIK", SaveReport(manager, template, organisations[0], 30)[0].DocumentID);
+                var sub = new SubReportCreator().CreateSubReport(report, (QUAVEVIA.Document)manager.DocumentById("QUAVEVIA", organisations[0].ID),
+                    new List<QUAVEVIA.Document> { (QUAVEVIA.Document)manager.DocumentById("QUAVEVIA", organisations[1].ID) }).Single();
+                Assert.True(manager.DocumentSave(sub), sub.LastError?.Message);
+                Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+                made(report, sub);
+                ((ZalveVel.MainMDI)main).ShowDocument(report.DocumentID, "RALDEVIK", "ADMIN", false, false);
+                return true;
+            },
+            main =>
+            {
+                ToolStripItem button = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f))
+                    .SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Tag != null && i.Tag.GetType().Name == action);
+                if (button == null) return false;
+                main.BeginInvoke(new Action(() => { button.PerformClick(); pressed(); }));
+                return true;
+            }
+        };
+
+        /// <summary>
+        /// «Принять отчёт по подведомственным организациям» on a report whose sub-report «Создать подчинённые
+        /// отчёты» made: its tree lists that sub-report, and after Cancel the report closes with its window.
+        /// </summary>
+        [Fact]
+        public void SubReportApprovalTreeListsTheCreatedSubReports()
+        {
+            RALDEVIK.Document main_report = null;
+            Guid subId = Guid.Empty;
+            bool returned = false, closed = false;
+            List<Guid> listed = null;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => { main_report = report; subId = sub.DocumentID; }, () => returned = true).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree == null) return returned;
+                        listed = Ui.Find<TreeView>(tree, "treeViewReports").Nodes.Cast<TreeNode>().Select(n => ((IDocument)n.Tag).DocumentID).ToList();
+                        Ui.Find<Button>(tree, "buttonCancel").PerformClick();
+                        return true;
+                    },
+                    main =>
+                    {
+                        ToolStripItem close = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f))
+                            .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "toolStripButtonClose");
+                        main.BeginInvoke(new Action(close.PerformClick));
+                        return true;
+                    },
+                    main =>
+                    {
+                        if (Ui.AnswerNo() || Ui.FindType("RALDEVIKObjectControlTab_ADMIN") != null) return false;
+                        closed = main_report.FDDisposable.IsDisposed;
+                        return true;
+                    }
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(new List<Guid> { subId }, listed);
+            Assert.True(closed);
+        }
+
+        /// <summary>
+        /// OK in the tree of «Принять отчёт по подведомственным организациям» approves the ticked sub-report
+        /// (through Утверждение), then asks about the main report, and «Да» sends it on as its own button does.
+        /// </summary>
+        [Fact]
+        public void SubReportApprovalOkApprovesThemAndAsksAboutTheMainReport()
+        {
+            RALDEVIK.Document main_report = null, sub_report = null;
+            bool asked = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => { main_report = report; sub_report = sub; }, () => { }).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree == null) return false;
+                        Ui.Find<Button>(tree, "buttonOK").PerformClick();
+                        return true;
+                    },
+                    main => asked = Ui.Answer(DialogResult.Yes)
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.True(asked);
+            Assert.Equal(new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f"), sub_report.StatusID); // Утверждён
+            Assert.Equal(new Guid("672f159b-8939-4247-99db-bec5f0afa266"), main_report.StatusID); // Утверждение
+        }
+
+        /// <summary>
+        /// OK in the tree of «Отклонить отчёт по подведомственным организациям» returns the ticked sub-report and
+        /// the report for rework; the report, whose view that closes, is closed too.
+        /// </summary>
+        [Fact]
+        public void SubReportRefusalOkReturnsThemForReworkAndClosesTheReport()
+        {
+            RALDEVIK.Document main_report = null, sub_report = null;
+            bool closed = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                PressOnReportWithSubReport("ApproverNoSubReports", (report, sub) => { main_report = report; sub_report = sub; }, () => { }).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree == null) return false;
+                        Ui.Find<Button>(tree, "buttonOK").PerformClick();
+                        return true;
+                    },
+                    main =>
+                    {
+                        if (Ui.FindType("RALDEVIKObjectControlTab_ADMIN") != null) return false;
+                        closed = main_report.FDDisposable.IsDisposed;
+                        return true;
+                    }
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17"), sub_report.StatusID); // Доработка
+            Assert.Equal(new Guid("08012f12-e0ca-4caf-a8ba-fd5d93902d17"), main_report.StatusID);
+            Assert.True(closed);
         }
 
         /// <summary>
