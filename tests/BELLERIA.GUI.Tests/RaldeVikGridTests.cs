@@ -17,6 +17,10 @@ namespace BELLERIA.GUI.Tests
 {
     public class RaldeVikGridTests
     {
+        /// <summary>The seeded report form МЭО-1.</summary>
+        static PRIVONEX.Document Meo1(IDocumentManager manager) =>
+            (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+
         /// <summary>A stored report of the form for March 2024 of the organisation, with R2 C3 = c3; gives its info row.</summary>
         static List<IRowInfo> SaveReport(IDocumentManager manager, PRIVONEX.Document template, IDocumentInfo organisation, int c3)
         {
@@ -51,7 +55,7 @@ namespace BELLERIA.GUI.Tests
             main =>
             {
                 var manager = ((ZalveVel.MainMDI)main).Manager;
-                var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                var template = Meo1(manager);
                 var organisations = manager.DocumentsList("QUAVEVIA");
                 var report = (RALDEVIK.Document)manager.DocumentById("RALDEVIK", SaveReport(manager, template, organisations[0], 30)[0].DocumentID);
                 var sub = new SubReportCreator().CreateSubReport(report, (QUAVEVIA.Document)manager.DocumentById("QUAVEVIA", organisations[0].ID),
@@ -64,13 +68,25 @@ namespace BELLERIA.GUI.Tests
             },
             main =>
             {
-                ToolStripItem button = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f))
-                    .SelectMany(t => t.Items.Cast<ToolStripItem>()).FirstOrDefault(i => i.Tag != null && i.Tag.GetType().Name == action);
+                ToolStripItem button = ToolbarItems().FirstOrDefault(i => i.Tag != null && i.Tag.GetType().Name == action);
                 if (button == null) return false;
                 main.BeginInvoke(new Action(() => { button.PerformClick(); pressed(); }));
                 return true;
             }
         };
+
+        /// <summary>The items of the toolbars of the open windows.</summary>
+        static IEnumerable<ToolStripItem> ToolbarItems() =>
+            Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f)).SelectMany(t => t.Items.Cast<ToolStripItem>());
+
+        /// <summary>Presses OK in the sub-report tree once it is shown.</summary>
+        static bool PressTreeOK(Form main)
+        {
+            Form tree = Ui.OpenForm("FormApprovedTree");
+            if (tree == null) return false;
+            Ui.Find<Button>(tree, "buttonOK").PerformClick();
+            return true;
+        }
 
         /// <summary>
         /// «Принять отчёт по подведомственным организациям» on a report whose sub-report «Создать подчинённые
@@ -97,8 +113,7 @@ namespace BELLERIA.GUI.Tests
                     },
                     main =>
                     {
-                        ToolStripItem close = Application.OpenForms.Cast<Form>().ToList().SelectMany(f => Ui.FindAll<ToolStrip>(f))
-                            .SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == "toolStripButtonClose");
+                        ToolStripItem close = ToolbarItems().First(i => i.Name == "toolStripButtonClose");
                         main.BeginInvoke(new Action(close.PerformClick));
                         return true;
                     },
@@ -127,13 +142,7 @@ namespace BELLERIA.GUI.Tests
             Ui.Run(() => new ZalveVel.MainMDI(),
                 PressOnReportWithSubReport("ApproverYesSubReports", (report, sub) => { main_report = report; sub_report = sub; }, () => { }).Concat(new Func<Form, bool>[]
                 {
-                    main =>
-                    {
-                        Form tree = Ui.OpenForm("FormApprovedTree");
-                        if (tree == null) return false;
-                        Ui.Find<Button>(tree, "buttonOK").PerformClick();
-                        return true;
-                    },
+                    PressTreeOK,
                     main => asked = Ui.Answer(DialogResult.Yes)
                 }).Concat(Ui.CloseDiscarding()).ToArray());
 
@@ -155,13 +164,7 @@ namespace BELLERIA.GUI.Tests
             Ui.Run(() => new ZalveVel.MainMDI(),
                 PressOnReportWithSubReport("ApproverNoSubReports", (report, sub) => { main_report = report; sub_report = sub; }, () => { }).Concat(new Func<Form, bool>[]
                 {
-                    main =>
-                    {
-                        Form tree = Ui.OpenForm("FormApprovedTree");
-                        if (tree == null) return false;
-                        Ui.Find<Button>(tree, "buttonOK").PerformClick();
-                        return true;
-                    },
+                    PressTreeOK,
                     main =>
                     {
                         if (Ui.FindType("RALDEVIKObjectControlTab_ADMIN") != null) return false;
@@ -193,7 +196,7 @@ namespace BELLERIA.GUI.Tests
                     {
                         var manager = ((ZalveVel.MainMDI)main).Manager;
                         if (manager == null || !manager.Connected) return false;
-                        var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                        var template = Meo1(manager);
                         // The summary of the two seeded organisations' reports, as Сводные отчёты → New builds it.
                         organisations = manager.DocumentsList("QUAVEVIA");
                         var summary = new SummaryReportBuilder(manager) { SelectedReports = SaveReport(manager, template, organisations[0], 30).Concat(SaveReport(manager, template, organisations[1], 12)).ToList() }
@@ -245,7 +248,7 @@ namespace BELLERIA.GUI.Tests
                     main =>
                     {
                         var manager = ((ZalveVel.MainMDI)main).Manager;
-                        var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                        var template = Meo1(manager);
                         ((ZalveVel.MainMDI)main).ShowDocument(SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID, "RALDEVIK", "EDIT", false, false);
                         return true;
                     },
@@ -307,7 +310,7 @@ namespace BELLERIA.GUI.Tests
                     main =>
                     {
                         var manager = ((ZalveVel.MainMDI)main).Manager;
-                        var template = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
+                        var template = Meo1(manager);
                         SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[1], 12);
                         report = SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID;
                         ((ZalveVel.MainMDI)main).ShowDocument(report, "RALDEVIK", "ADMIN", false, false);

@@ -185,12 +185,7 @@ namespace BELLERIA.GUI.Tests
                     Assert.True(rowForm.Save());
                     return true;
                 },
-                main =>
-                {
-                    if (Ui.OpenForm("RowForm") != null) return false;
-                    main.Close();
-                    return true;
-                });
+                CloseOnceTheRowFormIsGone);
             Assert.Equal(new[] { "ZalveVel" }, names);
             Assert.Contains("RALDEVIK", documents);
             Assert.Contains("ZalveVel", workplaces);
@@ -208,6 +203,18 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(back, true);
             manager.Logout();
         }
+
+        /// <summary>The last step of a row form's edit: once the form is gone, the program's window is closed.</summary>
+        static bool CloseOnceTheRowFormIsGone(Form main)
+        {
+            if (Ui.OpenForm("RowForm") != null) return false;
+            main.Close();
+            return true;
+        }
+
+        /// <summary>Selects the chooser's item shown as text.</summary>
+        static void Choose(ComboBox box, string text) =>
+            box.SelectedIndex = box.Items.Cast<object>().ToList().FindIndex(i => box.GetItemText(i) == text);
 
         static readonly Guid Utverzhdenie = new Guid("672f159b-8939-4247-99db-bec5f0afa266"); // RALDEVIK's Document.cs, Утверждение
 
@@ -266,16 +273,11 @@ namespace BELLERIA.GUI.Tests
                     Control modeField = (Control)rowForm.GetFieldControl("TheMode");
                     Ui.Call(modeField, "comboBoxValue_Click"); // the chooser loads its list when clicked
                     ComboBox mode = Ui.FindAll<ComboBox>(modeField).Single();
-                    mode.SelectedIndex = mode.Items.Cast<object>().ToList().FindIndex(i => mode.GetItemText(i) == "ADMIN");
+                    Choose(mode, "ADMIN");
                     Assert.True(rowForm.Save());
                     return true;
                 },
-                main =>
-                {
-                    if (Ui.OpenForm("RowForm") != null) return false;
-                    main.Close();
-                    return true;
-                });
+                CloseOnceTheRowFormIsGone);
             Assert.Equal(new[] { "Черновик EDIT", "Утверждение APPROVE", "Доработка EDIT", "Утверждён RO", "Отказ RO" }.OrderBy(s => s),
                 states.Zip(modes, (s, m) => s + " " + m).OrderBy(s => s));
 
@@ -341,16 +343,11 @@ namespace BELLERIA.GUI.Tests
                     string[] offered = state.Items.Cast<object>().Select(i => state.GetItemText(i)).ToArray();
                     Assert.Equal(new[] { "Отказ" }, offered);
                     state.SelectedIndex = Array.IndexOf(offered, "Отказ");
-                    mode.SelectedIndex = mode.Items.Cast<object>().ToList().FindIndex(i => mode.GetItemText(i) == "RO");
+                    Choose(mode, "RO");
                     Assert.True(rowForm.Save());
                     return true;
                 },
-                main =>
-                {
-                    if (Ui.OpenForm("RowForm") != null) return false;
-                    main.Close();
-                    return true;
-                });
+                CloseOnceTheRowFormIsGone);
 
             manager = LogIn();
             var back = (FDRoles.Document)manager.DocumentById("FDRoles", roleId, false);
@@ -411,16 +408,11 @@ namespace BELLERIA.GUI.Tests
                     Control menuField = Ui.FindType(rowForm, "FieldControlRow");
                     Ui.Call(menuField, "comboBoxValue_Click"); // the chooser loads its list when clicked
                     ComboBox menu = Ui.FindAll<ComboBox>(menuField).Single();
-                    menu.SelectedIndex = menu.Items.Cast<object>().ToList().FindIndex(i => menu.GetItemText(i) == "О программе...");
+                    Choose(menu, "О программе...");
                     Assert.True(rowForm.Save());
                     return true;
                 },
-                main =>
-                {
-                    if (Ui.OpenForm("RowForm") != null) return false;
-                    main.Close();
-                    return true;
-                });
+                CloseOnceTheRowFormIsGone);
 
             bool? aboutShown = ApproverSees(() => new ZalveVel.MainMDI(), roleId, AboutEntryPoint);
             Assert.True(manager.DocumentDelete("FDRoles", roleId));
