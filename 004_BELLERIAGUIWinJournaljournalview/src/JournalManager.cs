@@ -114,7 +114,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
 				
 
 					// BLLJournalManager is created only inside this getter, so JournalUserControl
-					// receives null unless JournalParametersContainer has been read before it.
+					// reads JournalParametersContainer before it passes the manager on.
 					this.BLLJournalManager = new BELLERIA.BLL.Journal.journal_viewD_Company__GENERATED.JournalManager(this.manager_);
 				
 				this.journalParametersContainer_ = new FDJournalParametersContainerEx(this.BLLJournalManager.JournalParametersContainer, this.guiManager_);
@@ -329,6 +329,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
 				if (this.manager_==null || this.guiManager_ ==null )
 					return null;
 
+				IFDJournalParametersContainer container = this.JournalParametersContainer;
 				JournalUserControl ucJournalParametersContainer = new JournalUserControl();
 				ucJournalParametersContainer.Init(this, this.BLLJournalManager);
 				return ucJournalParametersContainer;
