@@ -17,6 +17,19 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
     {
         protected List<FilterDataContainer> filterList_ = null;
 
+        private static XmlSerializer cachedSerializer_ = null;
+        private static readonly object serializerLock_ = new object();
+
+        private static XmlSerializer GetSerializer(XmlRootAttribute xRoot)
+        {
+            lock (serializerLock_)
+            {
+                if (cachedSerializer_ == null)
+                    cachedSerializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                return cachedSerializer_;
+            }
+        }
+
 
         /// <summary>
         /// Список фильтров
@@ -56,7 +69,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = GetSerializer(xRoot);
                 StringReader reader = new StringReader(settings);
                 return (FilterDataContainerList)serializer.Deserialize(reader);
             }
@@ -79,7 +92,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Fail_GENERATED
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = GetSerializer(xRoot);
                 StringWriter writer = new StringWriter();
                 serializer.Serialize(writer, this);
                 string result = writer.ToString();
