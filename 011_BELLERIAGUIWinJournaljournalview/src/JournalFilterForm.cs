@@ -947,6 +947,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 			this.Controls.Add(this.panelJournalFilter);
 			this.Controls.Add(this.panel2);
 			this.MinimumSize = new System.Drawing.Size(162, 250);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.JournalFilterForm_FormClosing);
 			this.Name = "JournalFilterForm";
 			this.panel2.ResumeLayout(false);
 			this.ResumeLayout(false);
