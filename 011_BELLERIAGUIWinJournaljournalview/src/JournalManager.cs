@@ -169,7 +169,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 {
 
                 }
-                this.journalParametersContainer_.AddJournalColumn("UserPassword", "Password", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
+                this.journalParametersContainer_.AddJournalColumn("UserPassword", "Password", BELLERIA.BLL.ColumnSortType.None, false, false, String.Empty);
 
                 try
                 {
@@ -205,7 +205,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 {
 
                 }
-                this.journalParametersContainer_.AddJournalColumn("UserGoogleAuthID", "Google Auth ID", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
+                this.journalParametersContainer_.AddJournalColumn("UserGoogleAuthID", "Google Auth ID", BELLERIA.BLL.ColumnSortType.None, false, false, String.Empty);
 
                 try
                 {
@@ -217,7 +217,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 {
 
                 }
-                this.journalParametersContainer_.AddJournalColumn("UserLinkedinID", "Linkedin Auth ID", BELLERIA.BLL.ColumnSortType.None, true, false, String.Empty);
+                this.journalParametersContainer_.AddJournalColumn("UserLinkedinID", "Linkedin Auth ID", BELLERIA.BLL.ColumnSortType.None, false, false, String.Empty);
 
                 try
                 {
