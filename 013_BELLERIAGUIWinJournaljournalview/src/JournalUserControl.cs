@@ -270,6 +270,7 @@ false));
         {
             // Если пустой указатель, значит расчитывать на БДСессию не нужно.
             BLLJournalManager_ = bllJournalManager_;
+            journalManager_ = journalManager;
 
             manager_ = journalManager.Manager;
             guiManager_ = journalManager.GUIManager;
