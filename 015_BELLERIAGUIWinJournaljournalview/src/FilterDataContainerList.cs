@@ -16,6 +16,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
   {
     protected List<FilterDataContainer> filterList_ = null;
     private bool isFilterActive_ = false;
+    private static XmlSerializer settingsSerializer_ = null;
 
     public List<FilterDataContainer> FilterList
     {
@@ -40,7 +41,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
         XmlRootAttribute xRoot = new XmlRootAttribute();
         // The root name must match the one in GetSettings, or saved XML will not load back.
         xRoot.ElementName = "CustomRoot";
-        XmlSerializer xs = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        if (settingsSerializer_ == null) settingsSerializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        XmlSerializer xs = settingsSerializer_;
         StringReader sr_ = new StringReader(settings);
 
         return (FilterDataContainerList)xs.Deserialize(sr_);
@@ -61,7 +63,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnRepair_GENERATED
       {
         XmlRootAttribute xRoot = new XmlRootAttribute();
         xRoot.ElementName = "CustomRoot";
-        XmlSerializer xs = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        if (settingsSerializer_ == null) settingsSerializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        XmlSerializer xs = settingsSerializer_;
         StringWriter sw_ = new StringWriter();
         xs.Serialize(sw_, this);
 
