@@ -108,14 +108,18 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
             {
                 // The path is read from the helper created by propertiesFileName. Design mode
                 // returns an empty path so nothing is read from disk.
-                if (base.DesignMode) return string.Empty; else return layoutHelper_.FileName;
+                if (base.DesignMode) return string.Empty;
+                if (layoutHelper_ == null) { string name = propertiesFileName; }
+                return layoutHelper_.FileName;
             }
         }
         protected virtual string propertiesButtonsFullFileName
         {
             get
             {
-                if (base.DesignMode) return string.Empty; else return layoutHelper_.FileNameExtraProperties;
+                if (base.DesignMode) return string.Empty;
+                if (layoutHelper_ == null) { string name = propertiesFileName; }
+                return layoutHelper_.FileNameExtraProperties;
             }
         }
         protected bool onLoad_   = false;
@@ -644,7 +648,14 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
                 onLoad_ = true;
                 this.readOnly_ = readOnly;
 
+                if (rowOriginal_ != null)
+                {
+                    ((BELLERIA.BLL.Document.IRowEvents)rowOriginal_).OnSave -= new BELLERIA.BLL.Document.Events.RowEvent(RowToEdit_OnSave);
+                    ((BELLERIA.BLL.Document.IRowEvents)rowOriginal_).OnFieldChange -= new BELLERIA.BLL.Document.Events.FieldEvent(RowControl_OnFieldChange_Original);
+                }
                 rowOriginal_ = row;
+                ((BELLERIA.BLL.Document.IRowEvents)rowOriginal_).OnSave += new BELLERIA.BLL.Document.Events.RowEvent(RowToEdit_OnSave);
+                ((BELLERIA.BLL.Document.IRowEvents)rowOriginal_).OnFieldChange += new BELLERIA.BLL.Document.Events.FieldEvent(RowControl_OnFieldChange_Original);
                 row_ = row.Copy();
                 ControlCollectionChangeValues(row_);
                 onLoad_ = false;
@@ -709,7 +720,11 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
             {
                 RowCancelEventArgument rArg = new RowCancelEventArgument(Row, false);
                 Rise_OnBeforeSave(rArg);
-                if (rArg.Cancel) return false;
+                if (rArg.Cancel)
+                {
+                    this_row_in_save = false;
+                    return false;
+                }
 
                 // onLoad_ is true while the values are copied and saved. The field change events
                 // raised by the original then do not push values back into the controls, and do
