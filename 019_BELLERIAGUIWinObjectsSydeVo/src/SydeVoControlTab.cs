@@ -122,20 +122,21 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
     }
     /// <summary>
     /// The worker thread does not take the interface culture from the UI thread, so it is set
-    /// before building, so the controls load their resources in that language.
+    /// here; the controls themselves are built on the UI thread, which owns them.
     /// </summary>
     private void init_worker_DoWork(object sender, DoWorkEventArgs e)
     {
       System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-      InitFDControls();
+      this.Invoke(new OnEndHandler(InitFDControls));
     }
 
 
     /// <summary>
-    /// May run on the worker thread; Invoke reruns it on the UI thread before any control is
-    /// touched. The item selection is raised only if this control has focus.
+    /// Reached on the UI thread (the worker hands InitFDControls to it); a call from another
+    /// thread is rerun there through Invoke before any control is touched. The item selection
+    /// is raised only if this control has focus.
     /// </summary>
     private void OnEnd_Loading()
     {
