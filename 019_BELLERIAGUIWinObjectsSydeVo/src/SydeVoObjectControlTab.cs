@@ -580,6 +580,9 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 					else return;
 				}
 
+				if (last_row != null)
+					clearToolTip();
+
 				last_row = null;
 				last_row_collection = row_collection_control.RowCollection;
 				last_row_collection_control = row_collection_control;
@@ -774,7 +777,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 					rep.Init(document_typed, "BELLERIA.GUI.Win.Objects.SydeVo.SydeVoReport.rdlc", "DSSydeVo", list);
 
 					System.IO.MemoryStream _Stream = new System.IO.MemoryStream(rep.ReportViewer.LocalReport.Render("Excel"));
-					System.IO.FileStream _FileStream =System.IO.File.OpenWrite(saveFileDialogMain.FileName);
+					System.IO.FileStream _FileStream =System.IO.File.Create(saveFileDialogMain.FileName);
 					_Stream.WriteTo(_FileStream); _FileStream.Close(); _Stream.Close();
 
 					System.Diagnostics.Process process = new System.Diagnostics.Process();
@@ -822,7 +825,7 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 					rep.Init(document_typed, "BELLERIA.GUI.Win.Objects.SydeVo.SydeVoReport.rdlc", "DSSydeVo", list);
 
 					System.IO.MemoryStream _Stream = new System.IO.MemoryStream(rep.ReportViewer.LocalReport.Render("Word"));
-					System.IO.FileStream _FileStream = System.IO.File.OpenWrite(saveFileDialogMain.FileName);
+					System.IO.FileStream _FileStream = System.IO.File.Create(saveFileDialogMain.FileName);
 					_Stream.WriteTo(_FileStream); _FileStream.Close(); _Stream.Close();
 
 					System.Diagnostics.Process process = new System.Diagnostics.Process();
