@@ -242,8 +242,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			DocumentCancelArgs argCancel = new DocumentCancelArgs(document_);
 			Rise_OnBeforeOpen(argCancel);
 			// A vetoed open shows the reason if there is one, raises OnClose and closes the form.
-			// The method does not return here, so the rest of Init still runs after the close
-			// request.
+			// The method then returns, so nothing else in Init runs after the close request.
 			if (argCancel.Cancel)
 			{
 				if (!string.IsNullOrWhiteSpace(argCancel.Reason))
@@ -253,6 +252,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				this.initialized_ = false;
 				Rise_OnClose(new DocumentArgs(document_));
 				if (FindForm() != null) FindForm().Close();
+				return;
 			}
 			// Close handlers are hooked only if the control already sits on a form when Init runs.
 			// A control placed on a form later gets no FormClosing or FormClosed forwarding.
