@@ -142,15 +142,15 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
         public delegate void OnEndHandler();
         /// <summary>
-        /// When called from the worker, this runs itself again on the UI thread through Invoke and
-        /// blocks the worker until the control is marked loaded.
+        /// When called from the worker, this queues itself to run again on the UI thread through
+        /// BeginInvoke, and the control is marked loaded there.
         /// </summary>
         void OnEnd_Loading()
         {
             if (InvokeRequired)
             {
                 OnEndHandler onEnd = new OnEndHandler(OnEnd_Loading);
-                Invoke(onEnd, new object[] { });
+                BeginInvoke(onEnd, new object[] { });
             }
             else
             {
