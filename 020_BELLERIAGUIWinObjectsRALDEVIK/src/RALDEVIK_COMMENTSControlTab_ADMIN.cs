@@ -123,12 +123,13 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 				}
 				else
 				{
-					// The worker is created and started at most once, so repeated asynchronous
-					// requests while loading do nothing more.
+					// The worker is created and started once per loading attempt, so repeated
+					// asynchronous requests while loading do nothing more.
 					if (init_worker == null)
 					{
 						init_worker = new BackgroundWorker();
 						init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+						init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 						init_worker.RunWorkerAsync();
 					}
 				}
@@ -145,6 +146,16 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			// A failed load is reported and the worker released so that loading can be requested again.
+			if (e.Error != null)
+			{
+				Debug.WriteLine("RALDEVIK_COMMENTSControlTab_ADMIN - loading failed: " + e.Error);
+				init_worker = null;
+			}
 		}
 
 		//Делегат для OnEnd_Loading.
