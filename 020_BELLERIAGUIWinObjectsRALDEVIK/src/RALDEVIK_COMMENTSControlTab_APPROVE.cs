@@ -129,6 +129,7 @@ BackgroundWorker init_worker = null;
 				{
 				        init_worker = new BackgroundWorker();
 				        init_worker.DoWork += init_worker_DoWork;
+				        init_worker.RunWorkerCompleted += (s, ev) => InitFDControls();
 				        init_worker.RunWorkerAsync();
 				}
 			}
@@ -136,20 +137,18 @@ BackgroundWorker init_worker = null;
 		
 		void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// The worker thread starts with default cultures. These three settings make
-			// localization done during InitFDControls on this thread use the interface language.
+			// The worker thread starts with default cultures. These three settings give this
+			// thread the interface language. InitFDControls runs on the UI thread once the worker completes.
 			System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo; // CurrentUICulture must be explicitly set
-
-			InitFDControls();
 		}
 		
 		private void OnEnd_Loading()
 		{
-                // The background load reaches this from the worker thread. Invoke runs the same
-                // method on the UI thread and blocks until it finishes, so loaded_ is set and the
-                // editor shown only on the UI thread.
+                // The background load reaches this on the UI thread, once the worker completes.
+                // A call from another thread is run on the UI thread through Invoke, which blocks
+                // until it finishes, so loaded_ is set and the editor shown only on the UI thread.
                 if (InvokeRequired) // Not on same thread.
                 {
                         var del = new OnEndHandler(this.OnEnd_Loading);
