@@ -148,7 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             if (this.InvokeRequired)
             {
                 OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(d, new object[] { });
+                this.BeginInvoke(d, new object[] { });
             }
             else
             {
