@@ -66,14 +66,14 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
         /// <summary>
         /// With synchronized false, loading runs on a background worker and the call returns before
-        /// the grid is ready.
+        /// the grid is ready; a synchronized call made while that worker runs leaves the load to it.
         /// </summary>
         public void ShowData(bool synchronized)
         {
             // loaded_ is set only at the end of loading, so after that every call returns at once.
             if (loaded_)
                 return;
-            if (synchronized)
+            if (synchronized && init_worker == null)
             {
                 InitFDControls();
             }
@@ -81,6 +81,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             {
                 init_worker = new System.ComponentModel.BackgroundWorker();
                 init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                 init_worker.RunWorkerAsync();
             }
         }
@@ -94,6 +95,16 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            // A failed load also releases the worker, so a later ShowData loads again.
+            if (e.Error != null)
+            {
+                labelProcessInfo.Text = e.Error.Message;
+                init_worker = null;
+            }
         }
 
         private void OnEnd_Loading()
