@@ -130,12 +130,12 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread does not start with the interface culture. Setting it here makes
-            // resources loaded during InitFDControls come out in the interface language.
+            // The worker thread does not start with the interface culture, so it is set here.
+            // The controls themselves are built by InitFDControls on the UI thread through Invoke.
             System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            Invoke(new OnEndHandler(InitFDControls));
         }
 
         public delegate void OnEndHandler ();
@@ -145,8 +145,8 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         /// </summary> 
         private void OnEnd_Loading ()
         {           
-            // When reached from the background worker, this reruns itself on the UI thread through
-            // Invoke. Invoke waits until the UI thread has run it.
+            // The background worker hands InitFDControls to the UI thread, so this runs there. A
+            // call from another thread reruns itself on the UI thread through Invoke, which waits.
             if (InvokeRequired)
             {
                 OnEndHandler method = new OnEndHandler(OnEnd_Loading);
