@@ -177,10 +177,14 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
             RALDEVIK_DATAControl.ShowData();
 
-            lock (this)
-            {
+            // On the worker thread the lock is not held while OnEnd_Loading waits for the UI thread.
+            if (InvokeRequired)
                 OnEnd_Loading();
-            }
+            else
+                lock (this)
+                {
+                    OnEnd_Loading();
+                }
             
         }
 
