@@ -116,11 +116,12 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             }
             else
             {
-                // Only one worker is ever created. A repeated call while it runs does nothing.
+                // Only one worker runs at a time. A repeated call while it runs does nothing.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -136,6 +137,16 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
             Thread.CurrentThread.CurrentUICulture = manager_.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load releases the worker so that a later call can start loading again.
+            if (e.Error != null)
+            {
+                Debug.WriteLine("RALDEVIK_MLOGControlTab - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
         private void OnEnd_Loading()
