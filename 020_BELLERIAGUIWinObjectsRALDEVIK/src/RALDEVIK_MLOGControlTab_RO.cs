@@ -144,16 +144,17 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
         void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // A worker thread does not take the interface culture by default. It is set here so
-            // that controls and resources built on this thread follow the user's language.
+            // that this thread follows the user's language; the controls are built on the UI thread.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            this.Invoke(new OnEndHandler(InitFDControls));
         }
 
         /// <summary>
-        /// Loading may finish on the background worker, so this re-enters itself on the UI thread
-        /// through Invoke before touching controls.
+        /// The background worker hands InitFDControls to the UI thread, so this runs there. A call
+        /// from another thread re-enters itself on the UI thread through Invoke before touching
+        /// controls.
         /// </summary>
         private void OnEnd_Loading()
         {
