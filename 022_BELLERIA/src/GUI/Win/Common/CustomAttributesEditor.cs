@@ -36,8 +36,10 @@ namespace BELLERIA.GUI.Win.Common
         {
             string error = string.Empty;
             CAcollection = form.CustomAttributeCollection;
-            // Any error text from the save is collected here but not reported.
+            // Any error text from the save is collected here and shown to the user.
             CAcollection.Save(attributesFileName_, ref error);
+            if (!string.IsNullOrEmpty(error))
+                System.Windows.Forms.MessageBox.Show(form, error, "Save", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
         }
     }
 }
