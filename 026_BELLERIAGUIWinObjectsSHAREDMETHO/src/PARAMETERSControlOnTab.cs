@@ -102,13 +102,13 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 
 		private void OnEnd_Loading()
 		{
-			// This can be reached from the worker thread. Invoke marshals the call to the UI
-			// thread and blocks until it finishes. The re-entered call then finds InvokeRequired
+			// This can be reached from the worker thread. BeginInvoke posts the call to the UI
+			// thread without blocking. The re-entered call then finds InvokeRequired
 			// false and takes the else branch.
 			if(InvokeRequired) 
 			{
 				OnEndHandler d=new OnEndHandler(OnEnd_Loading);
-				Invoke(d);
+				BeginInvoke(d);
 			}
 			else
 			{
