@@ -187,12 +187,12 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 
         void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // A worker thread does not take the UI culture. It is set to the interface culture
-            // first so resources load in the user's language.
+            // A worker thread does not take the UI culture, so it is set to the interface culture
+            // here; the build itself touches the controls and is handed to the UI thread.
             System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            this.Invoke(new OnEndHandler(InitFDControls));
         }
         private GUIRowCollectionAccess currentAllows = null;
         private void OnEnd_Loading()
