@@ -13,8 +13,8 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
     public partial class SCRIPTControlOnTab : RowCollectionControlBase
     {
         /// <summary>
-        /// Created on the first asynchronous ShowData and never cleared, so later asynchronous
-        /// calls start no second load, even while the first one is still running.
+        /// Created on the first asynchronous ShowData and cleared only when that load fails, so later
+        /// asynchronous calls start no second load, even while the first one is still running.
         /// </summary>
         private BackgroundWorker init_worker = null;
 
@@ -101,6 +101,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -115,6 +116,19 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        /// <summary>
+        /// When the background load fails, the error is shown in the loading label and the worker
+        /// is released so that a later ShowData can start the load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null && !loaded_)
+            {
+                labelProcessInfo.Text = e.Error.Message;
+                init_worker = null;
+            }
         }
 
         public delegate void OnEndHandler();
