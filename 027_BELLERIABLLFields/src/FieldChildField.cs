@@ -172,7 +172,7 @@ namespace BELLERIA.BLL.Fields
                 }
 
                 // Validate string by Regex expression
-                Regex regex = new Regex(this.ValidateRegexp);
+                Regex regex = new Regex(this.ValidateRegexp ?? String.Empty);
                 // IsMatch finds a match anywhere in the text unless the pattern is anchored.
                 isValid = regex.IsMatch(strToValidate);
 
