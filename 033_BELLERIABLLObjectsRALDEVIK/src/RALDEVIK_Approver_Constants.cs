@@ -33,9 +33,9 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 
     public static string RALDEVIK_Approver_Caption(CultureInfo Culture)
     {
-      // This reads the "Caption" entry of the Document resources, not the RALDEVIK_Approver
-      // resources used for the column captions below.
-      System.Resources.ResourceManager rm = Resources.Document.ResourceManager;
+      // This reads the "Caption" entry of the RALDEVIK_Approver resources, the same resources
+      // used for the column captions below.
+      System.Resources.ResourceManager rm = Resources.RALDEVIK_Approver.ResourceManager;
       return rm.GetString("Caption", Culture);
     }
 
