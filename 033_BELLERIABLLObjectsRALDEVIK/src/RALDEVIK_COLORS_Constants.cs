@@ -69,9 +69,9 @@ namespace BELLERIA.BLL.Objects.RALDEVIK
 		/// </summary>
 		public static string RALDEVIK_COLORS_Caption(System.Globalization.CultureInfo Culture)
 		{
-			System.Resources.ResourceManager resourceManager = BELLERIA.BLL.Objects.RALDEVIK.Resources.Document.ResourceManager;
-			// The caption comes from the document-level resources, not the RALDEVIK_COLORS
-			// resources; a null culture falls back to the current UI culture.
+			System.Resources.ResourceManager resourceManager = BELLERIA.BLL.Objects.RALDEVIK.Resources.RALDEVIK_COLORS.ResourceManager;
+			// The caption comes from the RALDEVIK_COLORS resources; a null culture falls back
+			// to the current UI culture.
 			return resourceManager.GetString("Caption", Culture);
 		}
 
