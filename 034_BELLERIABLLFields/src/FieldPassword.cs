@@ -331,8 +331,8 @@ namespace BELLERIA.BLL.Fields
 					checkValue = this.FieldValue.ToString();
 				}
 
-				// A null ValidateRegexp makes this constructor throw ArgumentNullException.
-				var regex = new System.Text.RegularExpressions.Regex(this.ValidateRegexp);
+				// A null ValidateRegexp is treated as an empty pattern.
+				var regex = new System.Text.RegularExpressions.Regex(this.ValidateRegexp ?? string.Empty);
 				result = regex.IsMatch(checkValue);
 				if (!result)
 				{
