@@ -133,11 +133,12 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 			}
 			catch
 			{
+				strTranslation = "Idea name";
 			}
 
 				// The key "Name" must match the first argument of the AddViewColumn call for the
 				// same field.
-				journalParametersContainer_.AddJournalColumn("Name", "Idea name", default(BLL.ColumnSortType), true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("Name", strTranslation, default(BLL.ColumnSortType), true, false, string.Empty);
 			
 
 
@@ -154,9 +155,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 			}
 			catch
 			{
+				strTranslation = "Customer";
 			}
 
-				journalParametersContainer_.AddJournalColumn("CustomerRef", "Customer", default(BLL.ColumnSortType), true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("CustomerRef", strTranslation, default(BLL.ColumnSortType), true, false, string.Empty);
 			
 
 
@@ -173,9 +175,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 			}
 			catch
 			{
+				strTranslation = "Feature";
 			}
 
-				journalParametersContainer_.AddJournalColumn("FeatureRef", "Feature", default(BLL.ColumnSortType), true, false, string.Empty);
+				journalParametersContainer_.AddJournalColumn("FeatureRef", strTranslation, default(BLL.ColumnSortType), true, false, string.Empty);
 						IFDFilter tmpFilter = null;
 // The source carries no fixed filter. Each view column maps a journal column key to the view field
 // of the same name.
