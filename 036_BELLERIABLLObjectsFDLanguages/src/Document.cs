@@ -137,8 +137,7 @@ namespace BELLERIA.BLL.Objects.FDLanguages
                 DocumentStatus.ChangeStatus(DocumentStatus.GetFirstStatuses()[0].StatusID);
             }
             
-            base.LoadDocumentContent();
-            return true;
+            return base.LoadDocumentContent();
         }
         
         /// <summary>
