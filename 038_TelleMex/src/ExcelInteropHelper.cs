@@ -138,8 +138,10 @@ namespace TelleMex
                     // relative references look the same to callers.
                     return ret.Replace("$", "");
                 }
-                else
-                    return null; ;
+                // A cell without a formula goes on to the merged-area fallback below only when
+                // the top-left cell of its area holds one.
+                else if (!(bool)work_sheet.Cells[Y, X].MergeArea[1, System.Type.Missing].HasFormula)
+                    return null;
             }
             catch
             {
@@ -176,7 +178,7 @@ namespace TelleMex
                
             // Dollar signs are stripped again because the merged-area branch assigns ret without
             // removing them.
-            return ret.Replace("$", "");
+            return ret?.Replace("$", "");
 
         }
 
