@@ -169,6 +169,7 @@ namespace TelleMex
             RaldeVikData.Save();
             ExcelApp.Quit();
             ExcelApp = null;
+            bRes = true;
 
 
             return bRes;
