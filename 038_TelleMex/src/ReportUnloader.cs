@@ -191,6 +191,7 @@ namespace TelleMex
             try
             {
                 workbook.Save();
+                result = true;
             }
             catch
             {
