@@ -40,7 +40,7 @@ namespace TelleMex
                 // ones so that DBCode values stay distinct.
                 foreach (LORRANIA_REPORT_TABLE_ROW aRow in rows.UnfilteredRows)
                 {
-                    if (aRow.Sequence > sequence)
+                    if (aRow.Sequence >= sequence)
                     {
                         sequence = aRow.Sequence + 1;
                     }
