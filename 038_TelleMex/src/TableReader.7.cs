@@ -29,7 +29,7 @@ namespace TelleMex
             {
                 // Only the first cell of a merged area holds the value, so the header is read from
                 // there.
-                parentHeader = (string)(parentRange.MergeArea as Excel.Range)[1].Value;
+                parentHeader = (string)(parentRange.MergeArea as Excel.Range)[1].Value?.ToString();
                 // Skips past the whole vertical merge, e.g. indexY 10 with a 3-row merge gives
                 // lastY 7, so the next call starts above it.
                 lastY = lastY - parentRange.MergeArea.Rows.Count;
@@ -39,7 +39,7 @@ namespace TelleMex
             }
             if (parentRange.MergeArea.Count > 1)
             {
-                parentHeader = (string)(parentRange.MergeArea as Excel.Range)[1].Value;
+                parentHeader = (string)(parentRange.MergeArea as Excel.Range)[1].Value?.ToString();
             }
             else
             {
