@@ -72,7 +72,7 @@ namespace TelleMex
             }
             int max = 0;
             List<hItem> h_items = new List<hItem>();
-            table.RALDEVIK_TREEHEADERCollection.Sort = "Sequence";//important
+            table.LORRANIA_REPORT_TABLE_HEADERCollection.Sort = "Sequence";//important
             // Each header is placed by its JSON H_PATH when it has settings, otherwise by its
             // delimiter-split name. The name is then rewritten with "/" and saved, so a later
             // build would split it differently.
