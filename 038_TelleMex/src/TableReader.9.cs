@@ -73,7 +73,7 @@ namespace TelleMex
         {
             if (h_item.Data != null && h_item.Parent != null)
             {
-                List<hItem> child_items_data = null;
+                List<hItem> child_items_data = new List<hItem>();
                 if (h_item.Data is LORRANIA_REPORT_TABLE_HEADER)
                 {
                 }
