@@ -27,7 +27,7 @@ namespace TelleMex
             int max_levels = 0;
             List<hItem> root = new List<hItem>();
 
-            table.RALDEVIK_TREEHEADERCollection.Sort = "Sequence";
+            table.LORRANIA_REPORT_TABLE_HEADERCollection.Sort = "Sequence";
             foreach (LORRANIA_REPORT_TABLE_HEADER h in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
             {
                 // The name is split before the delimiter is replaced below; after the save it no
