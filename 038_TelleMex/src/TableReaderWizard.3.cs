@@ -30,9 +30,8 @@ namespace TelleMex
                 object f = (excelApp.ActiveSheet.Cells[Y, X] as Microsoft.Office.Interop.Excel.Range).Formula;
                 if (f != null) val = f.ToString();
             };
-            // Only a null result triggers the merged-area fallback; a cell with an empty formula
-            // keeps its own value.
-            if (val == null)
+            // A null or empty result triggers the merged-area fallback.
+            if (string.IsNullOrEmpty(val))
                 if (excelApp.ActiveSheet.Cells[Y, X].MergeArea.Count > 1)
                 {
                     try { val = (excelApp.ActiveSheet.Cells[Y, X].MergeArea as Microsoft.Office.Interop.Excel.Range)[1].Formula; } catch
