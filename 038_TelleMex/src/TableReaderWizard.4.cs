@@ -142,7 +142,7 @@ namespace TelleMex
 
                         // The tests run in order and the first match wins. A '%' anywhere makes
                         // the column Percent even if the mask also holds date or time parts, and
-                        // "mm" is tested before "dd", so a mask holding both is treated as Time.
+                        // "dd" is tested before "mm", so a mask holding both is treated as Date.
                         if (sMask.Contains('%'))
                         {
                             // это дробь
@@ -152,24 +152,24 @@ namespace TelleMex
                         }
                         else
                         {
-                            if (sMask.Contains("[$-F400]") ||
-                                sMask.Contains("[$-409]") ||
-                                sMask.Contains("мм") || sMask.Contains("mm"))
-                            {
-                                // это время
-                                eMask = enumIXRIFEN_RDATATYPE.Time;
-
-                                LogMessage("format: " + "Time");
-                            }
-                            else if (
-                                    sMask.Contains("[$-F800]") ||
-                                    sMask.Contains("[$-809]") ||
-                                    sMask.Contains("ДД") || sMask.Contains("dd"))
+                            if (sMask.Contains("[$-F800]") ||
+                                sMask.Contains("[$-809]") ||
+                                sMask.Contains("ДД") || sMask.Contains("dd"))
                             {
                                 // это дата
                                 eMask = enumIXRIFEN_RDATATYPE.Date;
 
                                 LogMessage("format: " + "Date");
+                            }
+                            else if (
+                                    sMask.Contains("[$-F400]") ||
+                                    sMask.Contains("[$-409]") ||
+                                    sMask.Contains("мм") || sMask.Contains("mm"))
+                            {
+                                // это время
+                                eMask = enumIXRIFEN_RDATATYPE.Time;
+
+                                LogMessage("format: " + "Time");
                             }
                             else if (sMask.Contains('0'))
                             {
