@@ -237,7 +237,7 @@ namespace TelleMex
                         if (all_equal)
                         {
                             // The loop increment then moves to the first row after the merge.
-                            row_index = row_index + col_count - 1;
+                            row_index = excelApp.ActiveSheet.Cells[row_index, firstColumn].MergeArea.Row + col_count - 1;
                         }
                     }
                 }
