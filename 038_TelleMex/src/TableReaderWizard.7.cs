@@ -70,7 +70,7 @@ namespace TelleMex
                     parentHeader = SaeGetValueAsString(((excelApp.ActiveSheet).Cells[indexY, indexX]).Value);
                 }
 
-                if (parentHeader == null)
+                if (string.IsNullOrWhiteSpace(parentHeader))
                 {
                     excel.Borders borders = ((excelApp.ActiveSheet).Cells[indexY, indexX]).Borders;
                     // The side scan runs only when the cell has a continuous top border.
