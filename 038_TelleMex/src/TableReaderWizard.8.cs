@@ -109,10 +109,11 @@ namespace TelleMex
                     range = this.excelApp.ActiveCell;
 
                 int startRow = range.Row;
-                // Overrides startRow with the typed first row when it parses; if parsing fails,
-                // TryParse sets startRow to 0 and the row of the start range is lost, so a blank
-                // first-row field yields 0, not range.Row.
-                int.TryParse(this.textBoxFirtsRow.Text, out startRow);
+                // Overrides startRow with the typed first row when it parses; a blank or
+                // non-numeric first-row field keeps range.Row.
+                int typedFirstRow;
+                if (int.TryParse(this.textBoxFirtsRow.Text, out typedFirstRow))
+                    startRow = typedFirstRow;
                 int startCollum = range.Column;
                 int endRow = 0;
                 int.TryParse(this.textBoxLastRow.Text, out endRow);
