@@ -24,15 +24,29 @@ namespace TelleMex
 			{
 				// A cached instance without a selection is dropped and the search reruns, so the
 				// last qualifying instance in the collection wins.
-				if (excelApp == null || excelApp.Selection == null)
+				bool cachedValid = false;
+				try
+				{
+					cachedValid = excelApp != null && excelApp.Selection != null;
+				}
+				catch
+				{
+				}
+				if (!cachedValid)
 				{
 					excelApp = null;
 					ExcelAppCollection excelAppAllCollection = new ExcelAppCollection();
 					foreach (dynamic excelAppTemp in excelAppAllCollection)
 					{
-						if (excelAppTemp != null && excelAppTemp.Selection != null)
+						try
 						{
-							excelApp = excelAppTemp;
+							if (excelAppTemp != null && excelAppTemp.Selection != null)
+							{
+								excelApp = excelAppTemp;
+							}
+						}
+						catch
+						{
 						}
 					}
 				}
