@@ -98,10 +98,10 @@ namespace BELLERIA.GUI.Win.Actions.ViewAddJournal
 						// two statuses sharing an FDSTATUS row are checked twice.
 						journalHelper = new JournalHelper(row_.Document, (BELLERIA.BLL.Objects.OBJECTTYPE.PARTVIEW)row_, fsStatus);
 
-						// The first status that already has a journal ends the whole run, so later
-						// statuses are not checked and OnOK is not raised.
+						// A status that already has a journal is skipped, and the run goes on
+						// with the next one.
 						if (journalHelper.IsJournalPersists() is object)
-							return;
+							continue;
 
 						journalHelper.JournalCreate();
 					}
