@@ -999,6 +999,8 @@ namespace IXRIFEN.GUI.Action.TablePreview
                     if (dataGridViewCell == null)
                         return null;
                     JCellTagEx jCell_tag = (JCellTagEx)dataGridViewCell.Tag;
+                    if (jCell_tag == null)
+                        return null;
                     if (jCell_tag.CellReferences == null)
                         jCell_tag.ReadCellReferences(Table);
                     if (jCell_tag.CellReferences == null)
@@ -1032,6 +1034,8 @@ namespace IXRIFEN.GUI.Action.TablePreview
                     return;
 
                 JCellTagEx jCell_tag = (JCellTagEx)dataGridViewCell.Tag;
+                if (jCell_tag == null)
+                    return;
 
                 if (jCell_tag.CellReferences == null)
                     jCell_tag.ReadCellReferences(Table);
