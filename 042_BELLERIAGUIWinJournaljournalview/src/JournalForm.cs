@@ -283,9 +283,18 @@ public class JournalForm : LocalizableFormBase, IJournalHost, IFormsHost
 	{
 		string FormKey = ((sender as Form).Tag).ToString();
 		
-		if(OpenedNavigatorForms.ContainsKey(FormKey))
+		if(OpenedNavigatorForms.ContainsKey(FormKey) && OpenedNavigatorForms[FormKey] == sender)
 		{
 			OpenedNavigatorForms.Remove(FormKey);
+			foreach(IDockContent content in dockPanelJournal.Contents)
+			{
+				Form other = content as Form;
+				if(other != null && other != sender && !other.IsDisposed && other.Tag != null && other.Tag.ToString() == FormKey)
+				{
+					OpenedNavigatorForms.Add(FormKey, other);
+					break;
+				}
+			}
 		}
 		
 		if (JournalClosed && OpenedNavigatorForms.Count == 0)
