@@ -365,6 +365,7 @@ public class JournalManager: BELLERIA.GUI.Win.IGUIJournalManager
 			journalParametersContainer_.AddViewColumn("ShowInWP", "viewWP2_FDApplication", "ShowInWP");
 			journalParametersContainer_.AddViewColumn("Sequence", "viewWP2_FDApplication", "Sequence");
 			journalParametersContainer_.AddViewColumn("FDApplicationRef", "viewWP2_FDApplication", "FDApplicationRef");
+			journalParametersContainer_.AddViewColumn("TheComment", "viewWP2_FDApplication", "TheComment");
 			journalParametersContainer_.AddViewColumn("VersionMinor", "viewWP2_FDApplication", "VersionMinor");
 			journalParametersContainer_.AddViewColumn("VersionRevision", "viewWP2_FDApplication", "VersionRevision");
 			journalParametersContainer_.AddViewColumn("BaseNameSpace", "viewWP2_FDApplication", "BaseNameSpace");
