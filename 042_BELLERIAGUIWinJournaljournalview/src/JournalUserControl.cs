@@ -373,6 +373,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewWP2_FDApplication
             // below. journalManager must be non-null, and its parameters container must have a
             // FilterForm.
             this.BLLJournalManager_ = bllJournalManager_;
+            this.journalManager_ = journalManager;
 
             manager_ = journalManager.Manager;
             guiManager_ = journalManager.GUIManager;
