@@ -255,7 +255,7 @@ namespace BELLERIA.BLL.Objects.STDMessage
             fieldAdd(F_N_MessageAuthor, MessageAuthor_);
             // The author defaults to the manager's current account, so a new message is attributed
             // to whoever creates it.
-            MessageAuthor_.AssignValue(Manager.CurrentAccount);
+            if (Manager != null) MessageAuthor_.AssignValue(Manager.CurrentAccount);
 
             object[] textArgs = new object[] { string.Empty };
             MessageText_ = new FieldMemoLocalized(F_N_MessageText, textArgs);
