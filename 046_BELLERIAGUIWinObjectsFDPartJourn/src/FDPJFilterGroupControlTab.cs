@@ -98,7 +98,8 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
                 tabControlMain.Visible = false;
             }
 
-            else if (synchronized)
+            // A synchronous call while a background load was started builds nothing a second time.
+            else if (synchronized && init_worker == null)
             {
                 InitFDControls();
             }
@@ -244,10 +245,9 @@ namespace BELLERIA.GUI.Win.Objects.FDPartJournal
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        // The allowance is looked up under rowCollection_.TypeName, while the
-                        // guard above tests typeName_; both keys must name the same entry or the
-                        // indexer throws.
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        // The allowance is looked up under the same typeName_ key that the guard
+                        // above tests.
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
                         // 1.4.1 Се DocumentStatus определяет права коллекций
                         if (!readOnly_)
                         {
