@@ -85,7 +85,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (loaded_) return;
             if (synchronized)
             {
-                InitFDControls();
+                if (init_worker == null)
+                    InitFDControls();
             }
             else
             { 
@@ -96,9 +97,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
-                        // The worker has no RunWorkerCompleted handler; InitFDControls runs on the
-                        // pool thread and OnEnd_Loading marshals the final UI update back through
-                        // Invoke.
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
+                        // RunWorkerCompleted raises any loading error on the control's thread;
+                        // InitFDControls is marshalled from the pool thread back through Invoke.
                         init_worker.RunWorkerAsync();
                     }
             }
@@ -107,15 +108,26 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A pool thread does not take the UI thread's culture, so it is set here before
-            // InitFDControls so the resource lookups in Localize use the interface language rather
-            // than the machine default.
+            // A pool thread does not take the UI thread's culture, so it is set here to the
+            // interface language rather than the machine default.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                throw new System.Reflection.TargetInvocationException(e.Error);
+            }
         }
 
         private void OnEnd_Loading()
