@@ -85,6 +85,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             if (synchronized)
             {
+                if (init_worker != null && init_worker.IsBusy) return;
                 InitFDControls();
             }
             else
