@@ -99,13 +99,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
 
     private void init_worker_DoWork(object sender, DoWorkEventArgs e) {
       // BackgroundWorker threads do not inherit the UI thread's culture, so the interface culture
-      // is copied here before InitFDControls reads resources and localizes. Without it, labels on
-      // this path would load in the worker's default culture.
+      // is copied here. InitFDControls configures and localizes controls, so it is marshalled
+      // to the UI thread through Invoke once the control has a window handle.
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
 
     private void OnEnd_Loading() {
