@@ -77,15 +77,23 @@ public class DOCSTATUSControlOnTab : RowCollectionControlBase
             }
             else
             {
-                // Only one background load is ever started; while it runs, further asynchronous
+                // Only one background load runs at a time; while it runs, further asynchronous
                 // calls do nothing, and loaded_ stays false until OnEnd_Loading sets it.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A load that ended with an error leaves the page unloaded, so a later call may start it again.
+            if (e.Error != null && !loaded_)
+                init_worker = null;
         }
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
