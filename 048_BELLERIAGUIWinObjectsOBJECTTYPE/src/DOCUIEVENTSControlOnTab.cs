@@ -95,13 +95,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       }
       else
       {
-        // Only one worker is ever created, so repeated asynchronous requests while loading is in
+        // Only one worker runs at a time, so repeated asynchronous requests while loading is in
         // progress do not start a second initialization; a synchronous call in the meantime is not
         // blocked by this check.
         if (init_worker == null)
         {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += init_worker_DoWork;
+          init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
           init_worker.RunWorkerAsync();
         }
       }
@@ -109,15 +110,23 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     /// <summary>
     /// Runs on a thread-pool thread, which does not inherit the UI thread's culture, so the
-    /// interface culture is set here before InitFDControls reads localized resources; without it
-    /// the tab could load in the system language.
+    /// interface culture is set here in case InitFDControls runs on this thread; once the control
+    /// has a handle, InitFDControls is marshalled to the UI thread that owns the controls.
     /// </summary>
     private void init_worker_DoWork(object sender, DoWorkEventArgs e)
     {
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (this.InvokeRequired)
+        this.Invoke(new OnEndHandler(this.InitFDControls));
+      else
+        InitFDControls();
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null) init_worker = null;
     }
 
     #endregion
@@ -154,6 +163,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     /// </summary>
     private void InitFDControls()
     {
+      if (loaded_) return;
+
       #region Инициализация
 
       typeName_ = "DOCUIEVENTS";
