@@ -111,15 +111,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
        
         /// <summary>
         /// Runs on a worker thread, which does not inherit the UI culture, so the culture is set
-        /// here first; otherwise resources loaded during InitFDControls would come out in the wrong
-        /// language.
+        /// here first; once the control has a handle, InitFDControls builds the controls on the UI
+        /// thread.
         /// </summary>
         void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
 
