@@ -106,9 +106,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             }
         }
         /// <summary>
-        /// Runs on a worker thread. Its culture is set to the interface culture first, so that the
-        /// layout and resources loaded by InitFDControls match the language of the rest of the
-        /// interface.
+        /// Runs on a worker thread. Its culture is set to the interface culture first. InitFDControls
+        /// itself is passed to the UI thread once the control has a handle, because it sets up
+        /// controls owned by that thread.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -116,7 +116,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            OnEndHandler initHandler = delegate
+            {
+                if (!loaded_)
+                    InitFDControls();
+            };
+            if (InvokeRequired) Invoke(initHandler); else initHandler();
         }
         private void OnEnd_Loading()
         {
