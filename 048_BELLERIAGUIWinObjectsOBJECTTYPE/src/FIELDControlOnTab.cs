@@ -91,12 +91,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Runs on a worker thread, which does not inherit the UI thread's culture; the
-            // interface culture is set here so resources loaded by InitFDControls match the
-            // language the manager reports.
+            // interface culture is set here, and once the control has a handle InitFDControls is
+            // run on the UI thread that owns the controls.
             System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
