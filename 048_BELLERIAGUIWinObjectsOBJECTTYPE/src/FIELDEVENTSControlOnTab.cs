@@ -103,13 +103,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread does not take the UI thread's culture. Setting it to the interface
-            // culture first makes the resource lookups and layout loading inside InitFDControls
-            // use the same language as the rest of the interface.
+            // The worker thread does not take the UI thread's culture, so it is set to the interface
+            // culture here. InitFDControls touches child controls, so once the control has a handle
+            // it runs on the UI thread, which already uses the interface language.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
         }
 
         private void OnEnd_Loading()
