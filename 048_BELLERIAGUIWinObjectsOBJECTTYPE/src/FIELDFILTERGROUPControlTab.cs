@@ -278,7 +278,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
                         // Определить искомый элемент, получить список разрешенных действий.
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
 
                         // Контролировать возможность работы возможностью непосредственного редактирования добавления, 
                         // удаление только для режима общего доступа,
