@@ -84,13 +84,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             }
             else
             {
-                // The worker is created and started only once and is never reset. A second
-                // asynchronous call made while a load is running, or after one has started, does
-                // nothing.
+                // The worker is created and started only once and is reset only when a load
+                // fails. A second asynchronous call made while a load is running, or after one
+                // has succeeded, does nothing.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -105,6 +106,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         	System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
         	System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                throw new System.Reflection.TargetInvocationException(e.Error);
+            }
         }
 
         /// <summary>
