@@ -78,16 +78,18 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             if (synchronized)
             {
+                if (init_worker != null && init_worker.IsBusy) return;
                 InitFDControls();
             }
             else
             {
                 // A synchronous call made while the worker is still running is not blocked by this
-                // check and would load a second time.
+                // check; it returns early above instead of loading a second time.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 
                     init_worker.RunWorkerAsync();
                 }
@@ -105,6 +107,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             // Инициализируем дочерние элементы управления
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null) return;
+            init_worker = null;
+            labelProcessInfo.Text = e.Error.Message;
         }
 
         public delegate void OnEndHandler();
