@@ -126,19 +126,24 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     {
                         init_worker = new System.ComponentModel.BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
         }
         /// <summary>
-        /// Runs on a worker thread, so the interface culture is copied onto it first; otherwise
-        /// resources loaded during InitFDControls would follow the thread's default culture.
+        /// Runs on a worker thread and copies the interface culture onto it; the controls are
+        /// loaded afterwards on the UI thread in init_worker_RunWorkerCompleted.
         /// </summary>
         void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             InitFDControls();
         }
 
