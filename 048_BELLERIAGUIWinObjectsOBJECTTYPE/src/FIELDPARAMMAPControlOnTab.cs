@@ -96,8 +96,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		#region Init controls
 		/// <summary>
 		/// Runs on a thread-pool thread, whose culture is not the UI thread's. Setting the culture
-		/// first makes the resource lookups and formatting inside InitFDControls use the interface
-		/// language.
+		/// first keeps any lookups and formatting on this thread in the interface language.
 		/// </summary>
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e) 
 		{
@@ -136,11 +135,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
 		/// <summary>
 		/// Builds the layout helper, wires the inner grid and localizes it, then finishes loading.
-		/// It may run on the UI thread or on the worker, so every UI change it triggers that must
-		/// be thread-bound is routed through OnEnd_Loading.
+		/// It may be called on the UI thread or on the worker; a call from the worker re-enters it
+		/// on the UI thread through Invoke.
 		/// </summary>
 		private void InitFDControls()
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new OnEndHandler(InitFDControls), new object[] { });
+				return;
+			}
 			typeName_ = "FIELDPARAMMAP";
 			// Needs documentControl_ and manager_. When the control was built with a null manager,
 			// this throws, so ShowData is only usable on a control that has a manager.
