@@ -126,12 +126,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// A worker thread does not take the interface culture from the UI thread, so it is set
-			// here before resources are loaded.
+			// here; once the control has a handle, the controls are initialized on the UI thread.
 			System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture  = this.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture= this.Manager.InterfaceCultureInfo;
 			
-			InitFDControls();
+			if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		public delegate void OnEndHandler();
