@@ -113,12 +113,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       }
       else
       {
-        // Only one worker is ever created. A second asynchronous call made while the first is
+        // Only one worker runs at a time. A second asynchronous call made while the first is
         // still loading does nothing.
         if (init_worker == null)
         {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -136,7 +137,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-      InitFDControls();
+      // The controls belong to the UI thread, so once the control has a handle the loading
+      // itself runs there.
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+
+    void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      // A failed load frees the worker so that a later call can start loading again.
+      if (e.Error != null) init_worker = null;
     }
 
     public delegate void OnEndHandler();
