@@ -249,7 +249,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				if(this.documentControl_ != null)
 					if (this.documentControl_.AllowedCollections.ContainsKey(this.typeName_))
 					{
-						this.currentAllows = this.documentControl_.AllowedCollections[this.rowCollection_.TypeName];
+						this.currentAllows = this.documentControl_.AllowedCollections[this.typeName_];
 
 						// A denied edit permission can only make the tab read-only; it never
 						// clears a read-only state set by the caller.
