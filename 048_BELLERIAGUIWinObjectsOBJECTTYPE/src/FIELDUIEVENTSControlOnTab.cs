@@ -124,6 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     // Создание фонового потока
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -132,9 +133,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         #region BackgroundWorker methods
 
         /// <summary>
-        /// Runs on a thread-pool thread. The worker's culture is set first so that resources and
-        /// formatting loaded during initialisation match the interface language rather than the
-        /// thread default.
+        /// Runs on a thread-pool thread. The worker's culture is set first; the initialisation
+        /// itself touches controls, so once the control has a handle it is marshalled to the UI
+        /// thread.
         /// </summary>
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -143,12 +144,18 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load is reported in place of the loading notice.
+            if (e.Error != null)
+                labelProcessInfo.Text = e.Error.Message;
         }
         private void OnEnd_Loading()
         {
-            // The background path reaches this from the worker thread; control members are touched
-            // only on the UI thread, so the call is marshalled there with a blocking Invoke.
+            // Control members are touched only on the UI thread, so a call from any other thread
+            // is marshalled there with a blocking Invoke.
             if (InvokeRequired)
             {
                 OnEndHandler OnEnd_LoadingDelegate = new OnEndHandler(OnEnd_Loading);
@@ -182,6 +189,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// </summary>
         private void InitFDControls()
         {
+            if (loaded_)
+                return;
+
             this.typeName_ = "FIELDUIEVENTS";
 
             // The layout is keyed by control type, document mode, language and the session's
