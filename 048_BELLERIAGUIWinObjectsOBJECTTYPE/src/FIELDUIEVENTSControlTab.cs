@@ -146,11 +146,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 	private void OnEnd_Loading()
 	{
 		// Loading may finish on the background worker, so the state change and Refresh are
-		// marshalled to the UI thread with Invoke.
+		// posted to the UI thread with BeginInvoke.
 		if (this.InvokeRequired)
 		{
 			OnEndHandler doEnd = new OnEndHandler(OnEnd_Loading);
-			this.Invoke(doEnd);
+			this.BeginInvoke(doEnd);
 		}
 		else
 		{
