@@ -69,10 +69,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       if (loaded_)
         return;
 
-      // When synchronized is true, loading runs on the calling thread and the list is shown before
-      // this returns. Otherwise a single background worker is started, and later calls do nothing
-      // while it runs because init_worker is already set.
-      if (synchronized)
+      // When synchronized is true and no background load has been started, loading runs on the
+      // calling thread and the list is shown before this returns. Otherwise a single background
+      // worker is started, and later calls do nothing while it runs because init_worker is already set.
+      if (synchronized && init_worker == null)
       {
         InitFDControls();
       }
@@ -82,6 +82,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -96,6 +97,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
       InitFDControls();
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        labelProcessInfo.Text = e.Error.Message;
+        init_worker = null;
+      }
     }
     IContainer components = null;
 
@@ -131,6 +141,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     private void InitFDControls()
     {
+      if (this.InvokeRequired)
+      {
+        this.Invoke(new OnEndHandler(InitFDControls));
+        return;
+      }
       // Names the layout file and the resource lookups that follow, so it must be set before the
       // LayoutHelper is built.
       typeName_ = "FIELDVALIDATOR";
@@ -191,7 +206,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
       // Runs under a lock on this instance, so two loads cannot finish at the same moment. The
-      // hand-off to the UI thread happens inside OnEnd_Loading.
+      // whole load already runs on the UI thread at this point.
       lock (this)
       {
         OnEnd_Loading();
