@@ -110,6 +110,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 
                     init_worker.RunWorkerAsync();
                 }
@@ -117,8 +118,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
 
         /// <summary>
-        /// A worker thread does not carry the UI thread's culture. It is set here first so that
-        /// Localize inside InitFDControls picks the interface language.
+        /// A worker thread does not carry the UI thread's culture. It is set here first, and once
+        /// the control has a handle the load itself is run on the UI thread, which owns the controls.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -127,7 +128,21 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted), sender, e);
+                return;
+            }
+            if (e.Error != null)
+            {
+                init_worker = null;
+                labelProcessInfo.Text = e.Error.Message;
+            }
         }
 
         public delegate void OnEndHandler();
@@ -167,8 +182,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         /// <summary>
         /// Builds the layout settings and initializes the list, then subscribes to its events,
-        /// localizes, and ends by showing the list. It runs on the UI thread or on the worker
-        /// thread, depending on how ShowData was called.
+        /// localizes, and ends by showing the list. It runs on the UI thread, called directly or
+        /// marshalled there by the worker, depending on how ShowData was called; while the
+        /// control has no handle yet, the worker runs it on its own thread.
         /// </summary>
         private void InitFDControls()
         {
