@@ -151,6 +151,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// </summary>
         private void InitFDControls()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new OnEndHandler(this.InitFDControls));
+                return;
+            }
             typeName_ = "FLDDEFAULT";
 
             // The layout file depends on the tab type, document mode, language code and the
