@@ -118,6 +118,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -126,7 +127,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         /// <summary>
         /// Runs on a worker thread, which does not inherit the interface culture, so both the
-        /// application and thread cultures are set before any control is built or localized here.
+        /// application and thread cultures are set here. The controls are built and localized
+        /// when the worker completes, on the thread that started it.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -136,8 +138,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+        }
 
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            InitFDControls();
         }
 
         
