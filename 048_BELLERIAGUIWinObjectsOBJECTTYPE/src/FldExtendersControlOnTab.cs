@@ -61,8 +61,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		{
 			// Repeat calls after a finished load do nothing; a call that arrives while a
 			// background load is still running also starts nothing new, because init_worker is
-			// already set.
-			if (loaded_) return;
+			// still busy.
+			if (loaded_ || (init_worker != null && init_worker.IsBusy)) return;
 			if (synchronized)
 			{
 				InitFDControls();
