@@ -32,7 +32,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                Debug.WriteLine("FldExtendersControlTab - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
         bool tabControlsInited_ = false;
@@ -115,6 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
