@@ -139,9 +139,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			{
 				OnEndHandler d = new OnEndHandler(OnEnd_Loading);
 
-				// Invoke blocks the worker until the UI-thread pass has run, so InitFDControls
-				// returns only after the label is hidden and loaded_ is set.
-				Invoke(d);
+				// BeginInvoke queues the UI-thread pass without blocking the worker, so the lock
+				// in InitFDControls is released before the label is hidden and loaded_ is set.
+				BeginInvoke(d);
 			}
 			else
 			{
