@@ -92,12 +92,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             }
             else
             {
-                // The worker is created at most once and never cleared. Repeated asynchronous
-                // calls therefore start no second load, even after the first has finished.
+                // The worker is created at most once and cleared only when a load fails. Repeated
+                // asynchronous calls therefore start no second load, even after the first has finished.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -105,22 +106,32 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         /// <summary>
         /// A BackgroundWorker thread starts with the default culture, not the UI thread's. The
-        /// interface culture is copied onto it first so that resources and formatting loaded during
-        /// init match the user's language.
+        /// interface culture is copied onto it first; once the control has a handle, the init itself
+        /// runs on the control's thread.
         /// </summary>
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls));
+            else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                this.labelProcessInfo.Text = e.Error.Message;
+            }
         }
 
         public delegate void OnEndHandler();
 
         /// <summary>
-        /// InitFDControls may run on the BackgroundWorker thread, so the final UI changes are
-        /// marshalled to the control's thread. Invoke is synchronous, so the worker waits until the
+        /// The final UI changes are marshalled to the control's thread when called from another
+        /// thread. Invoke is synchronous, so the worker waits until the
         /// label is hidden and loaded_ is set.
         /// </summary>
         private void OnEnd_Loading()
