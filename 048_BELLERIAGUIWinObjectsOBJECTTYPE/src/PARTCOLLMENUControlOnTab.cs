@@ -97,13 +97,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             } // if (synchronize)
             else
             {
-                // Only one background worker is ever created. Another asynchronous call while it
-                // runs, or after it ends, starts nothing new, and loaded_ becomes true only once
-                // OnEnd_Loading has run.
+                // Only one background worker is ever created unless loading fails. Another asynchronous
+                // call while it runs, or after it ends successfully, starts nothing new, and loaded_
+                // becomes true only once OnEnd_Loading has run.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 } // if (init_worker == null)
             } // if (synchronize)else
@@ -120,6 +121,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null) return;
+            init_worker = null;
+            labelProcessInfo.Text = e.Error.Message;
         }
 
 
@@ -205,7 +213,6 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             rowCollectionControlPARTCOLLMENU.OnExternalCancelView += new RowEventHandler(rowCollectionControlPARTCOLLMENU_OnExternalCancelView);
             rowCollectionControlPARTCOLLMENU.OnExternalStartView += new RowEventHandler(rowCollectionControlPARTCOLLMENU_OnExternalStartView);
             rowCollectionControlPARTCOLLMENU.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlPARTCOLLMENU_OnAfterRowCollectionSelection);
-            rowCollectionControlPARTCOLLMENU.OnItemSelect += new ActiveItemHandler(rowCollectionControlPARTCOLLMENU_OnItemSelect);
             rowCollectionControlPARTCOLLMENU.OnLanguageChanged += new LanguageChanged(rowCollectionControlPARTCOLLMENU_OnLanguageChanged);
 
             //  Локализация   
