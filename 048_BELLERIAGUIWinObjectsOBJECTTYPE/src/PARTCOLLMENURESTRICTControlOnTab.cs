@@ -85,9 +85,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 return;
 
             // The synchronous path runs InitFDControls on the calling thread, which is expected to
-            // be the UI thread. The asynchronous path builds the inner control from a worker
-            // thread and depends on OnEnd_Loading marshalling back for the visible changes.
-            if (synchronized)
+            // be the UI thread. The asynchronous path starts a worker that marshals InitFDControls
+            // onto the UI thread. While a worker is loading, later calls leave loading to it.
+            if (synchronized && init_worker == null)
                 InitFDControls();
             else
             {
@@ -97,6 +97,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     init_worker = new BackgroundWorker();
 
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -112,7 +113,17 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls));
+            else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                labelProcessInfo.Text = e.Error.Message;
+            }
         }
 
         public delegate void OnEndHandler();
@@ -202,8 +213,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // content settings; the loading label keeps the text it already has.
             Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
-            // OnEnd_Loading is called while holding a lock on this control, so when it is called
-            // from the worker, the lock is kept while Invoke waits for the UI thread.
+            // OnEnd_Loading is called while holding a lock on this control. InitFDControls runs on
+            // the UI thread once the control has a handle, so the lock is never held while Invoke
+            // waits for it.
             lock (this)
             {
                 OnEnd_Loading();
