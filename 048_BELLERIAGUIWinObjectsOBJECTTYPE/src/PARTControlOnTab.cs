@@ -128,6 +128,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       this.treeCollectionControlPART.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(treeCollectionControlPART_OnExternalStartView);
       this.treeCollectionControlPART.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(
         treeCollectionControlPART_OnAfterRowCollectionSelection);
+      this.treeCollectionControlPART.OnItemSelect -= new BELLERIA.GUI.GUIEvents.ActiveItemHandler( treeCollectionControlPART_OnItemSelect);
       this.treeCollectionControlPART.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler( treeCollectionControlPART_OnItemSelect);
       this.treeCollectionControlPART.OnLanguageChanged += new LanguageChanged(treeCollectionControlPART_OnLanguageChanged);
 
