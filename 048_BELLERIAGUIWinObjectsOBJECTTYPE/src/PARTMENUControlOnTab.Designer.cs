@@ -106,7 +106,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
         }
 
         private void OnEnd_Loading()
