@@ -96,6 +96,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -113,6 +114,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
 			InitFDControls();
+		}
+
+		// Shows the load error on the label and lets a later ShowData start a new load.
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				labelProcessInfo.Text = e.Error.Message;
+			}
 		}
 
 		public delegate void OnEndHandler();
