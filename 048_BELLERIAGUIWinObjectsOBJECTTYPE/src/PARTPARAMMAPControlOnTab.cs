@@ -91,7 +91,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             // Loading runs at most once per control; later calls return at once whether the
             // earlier load was synchronous or in the background.
-            if (loaded_) return;
+            if (loaded_ || (this.init_worker != null && this.init_worker.IsBusy)) return;
 
             if (synchronized)
             {
@@ -115,13 +115,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker thread does not take the culture of the UI thread, so it is set from the
-            // manager here; without it, localized text and parsing done during initialisation
-            // would follow the thread's default culture.
+            // manager here; the initialisation itself touches controls and, once they have a
+            // handle, is run on the thread that owns them.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;            
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
                             
-            this.InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(this.InitFDControls));
+            else
+                this.InitFDControls();
         }
 
         #region on_end
@@ -212,9 +215,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
           
 
-            // OnEnd_Loading is called while holding the lock on this control, and from the worker
-            // thread that call waits for the UI thread through Invoke, so anything on the UI
-            // thread that locks this control at the same moment waits on the worker in turn.
+            // OnEnd_Loading is called while holding the lock on this control. A background load
+            // runs this method on the UI thread (before the control has a handle it needs no
+            // Invoke), so the lock is not held while Invoke waits for the UI thread.
             lock (this)
             {
                 OnEnd_Loading();
