@@ -145,11 +145,17 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// <summary>
 		/// Builds the layout helper, passes the per-user settings file to the grid, initializes the
 		/// grid with the row collection and subscribes to all of its row events before the loading
-		/// note is replaced by the grid. It may run on the worker thread, so it must not touch
-		/// controls directly except through OnEnd_Loading.
+		/// note is replaced by the grid. When called from the worker thread, it re-enters itself
+		/// through Invoke so the controls are always changed on the thread that owns them.
 		/// </summary>
 		private void InitFDControls()
 		{
+			if (InvokeRequired)
+			{
+				Invoke(new OnEndHandler(InitFDControls));
+				return;
+			}
+
 			typeName_ = "PARTVIEW";
 
 			// The layout file depends on the type name, the document mode, the language code and
