@@ -77,8 +77,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
 
         /// <summary>
-        /// With synchronized set to true, initialisation runs on the calling thread. With false, it
-        /// runs on a BackgroundWorker while the loading label stays on screen.
+        /// With synchronized set to true, initialisation runs on the calling thread. With false, a
+        /// BackgroundWorker hands it to the UI thread while the loading label stays on screen.
         /// </summary>
         public void ShowData(bool synchronized)
         {
@@ -105,20 +105,25 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker thread does not take the interface culture from the UI thread, so it is
-            // set here before InitFDControls loads layouts and localizes text. Otherwise resources
-            // could resolve in the wrong language.
+            // set here for any work done on this thread. Otherwise resources could resolve in the
+            // wrong language.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            // Once the control has a handle, controls are initialised on the UI thread; ShowData
+            // returns at once if a synchronous call has already loaded the list.
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(ShowData));
+            else
+                InitFDControls();
         }
 
         public delegate void OnEndHandler();
         private void OnEnd_Loading()
         {
-            // InitFDControls can run on the BackgroundWorker thread, so control changes are sent
-            // to the UI thread. Invoke is synchronous, so the worker finishes only after the list
+            // If this is reached from another thread, control changes are sent to the UI
+            // thread. Invoke is synchronous, so the worker finishes only after the list
             // is visible.
             if (this.InvokeRequired)
             {
