@@ -88,12 +88,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             }
             else
             {
-                // The worker is created only once. A second asynchronous ShowData call while the
+                // The worker is kept unless its load fails. A second asynchronous ShowData call while the
                 // first load is still running does not start another load.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -110,6 +111,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             InitFDControls();
 		}    
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				((BackgroundWorker)sender).Dispose();
+				init_worker = null;
+				System.Windows.Forms.MessageBox.Show(this, e.Error.Message);
+			}
+		}
 
 		public delegate void OnEndHandler();
 		private void OnEnd_Loading()
