@@ -61,6 +61,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -69,12 +70,22 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // Worker threads do not inherit the interface culture, so it is set here before
-            // controls are built and localized on this thread.
+            // Worker threads do not inherit the interface culture, so it is set here as well.
+            // Controls are built and localized on the UI thread that owns them.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls));
+            else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                Debug.WriteLine("ROWCOLLEVENTSControlTab - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
         private void OnEnd_Loading()
@@ -170,8 +181,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             ROWCOLLEVENTSControl.ShowData();
 
-            // Locks on this instance while finishing, which may wait on the UI thread through
-            // Invoke.
+            // Locks on this instance while finishing. This runs on the UI thread.
             lock (this)
             {
                 this.OnEnd_Loading();
