@@ -75,13 +75,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			}
 			else
 			{
-				// The worker is created at most once. A second asynchronous call while loading is
-				// still running starts nothing, and once loaded_ is set the early return above
-				// skips both paths.
+				// The worker is created only when none exists; a failed load releases it so a later
+				// call can try again. A second asynchronous call while loading is still running
+				// starts nothing, and once loaded_ is set the early return above skips both paths.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -100,6 +101,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			// Realy data loading
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.MessageBox.Show(e.Error.Message);
+			}
 		}
 		#region On_End? stuff
 		public delegate void OnEndHandler();
