@@ -142,10 +142,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
 
             ((IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
             ROWCOLLUIEVENTSControl.ShowData();
-            // Loading may finish from the worker thread or from the UI thread; the lock keeps the
-            // end-of-loading step from running twice at once.
-            lock (this) {
-                OnEnd_Loading();
+            // Loading may finish from the worker thread or from the UI thread; the end-of-loading
+            // step is marshalled to the UI thread before the lock is taken, so it never runs twice at once.
+            if (this.InvokeRequired) {
+                this.Invoke(new ROWCOLLUIEVENTSControlTab.OnEndHandler(this.OnEnd_Loading));
+            } else {
+                lock (this) {
+                    OnEnd_Loading();
+                }
             }
         }
 
