@@ -99,7 +99,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
             if (synchronized)
             {
-                InitFDControls();
+                // A load already running on the worker finishes on its own.
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
             }
             else
             {
