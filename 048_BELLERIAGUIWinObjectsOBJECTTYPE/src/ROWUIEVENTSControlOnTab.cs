@@ -106,12 +106,21 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // The worker thread does not inherit the UI culture, so it is set from the manager's
-            // interface culture before any controls are initialised; otherwise resources and
-            // formatting inside InitFDControls would follow the thread's default culture.
+            // interface culture; once they have a handle, the controls themselves are initialised
+            // on the UI thread, and only if loading has not already finished there.
             System.Windows.Forms.Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
-            this.InitFDControls();
+            if (!this.InvokeRequired)
+            {
+                this.InitFDControls();
+                return;
+            }
+            this.Invoke(new OnEndHandler(delegate
+            {
+                if (!this.loaded_)
+                    this.InitFDControls();
+            }));
         }
 
         public delegate void OnEndHandler();
@@ -191,8 +200,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             
             ((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
-            // OnEnd_Loading is entered under a lock on this panel; on the worker thread it then
-            // waits in Invoke for the UI thread while holding that lock.
+            // OnEnd_Loading is entered under a lock on this panel; this method runs on the UI
+            // thread (or before the panel has a handle), so OnEnd_Loading does not wait in Invoke
+            // while holding that lock.
             lock (this)
                 this.OnEnd_Loading();
         }
