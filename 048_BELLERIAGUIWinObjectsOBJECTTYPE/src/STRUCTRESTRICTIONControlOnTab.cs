@@ -135,9 +135,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         #region Thread
 
         /// <summary>
-        /// A worker thread does not inherit the interface culture, so it is set here before
-        /// InitFDControls reads Application.CurrentCulture for localisation; without it the
-        /// resources would load in the default culture of the thread.
+        /// A worker thread does not inherit the interface culture, so it is set here as well;
+        /// once the controls have a handle, InitFDControls itself is marshalled to the UI thread.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -145,12 +144,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            this.InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(this.InitFDControls));
+            else
+                this.InitFDControls();
         }
 
         private void OnEnd_Loading()
         {
-            // When loading ran on the background worker, this call arrives off the UI thread, and
+            // If this call arrives off the UI thread, note that
             // the label, the row grid and loaded_ may only be touched on the UI thread; Invoke
             // blocks the worker until the UI thread has run the same method.
             if (InvokeRequired)
@@ -163,8 +165,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 this.labelProcessInfo.Visible = false;
                 this.rowCollectionControlSTRUCTRESTRICTION.Visible = true;
                 // loaded_ is set only after the grid is shown, so a ShowData call made before this
-                // point still finds it false; the synchronous path can then run InitFDControls a
-                // second time and attach every handler twice.
+                // point still finds it false; InitFDControls checks it again on entry, so every
+                // handler is attached only once.
                 loaded_ = true;
                 this.Refresh();
                 // The host learns that this tab is the active item only if it already holds focus
@@ -184,6 +186,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// </summary>
         private void InitFDControls()
         {
+            if (loaded_)
+                return;
             typeName_ = "STRUCTRESTRICTION";
             // The layout file is chosen by type name, document mode and language code, so the same
             // settings file is shared by this control and the inner grid below.
