@@ -97,6 +97,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -105,13 +106,18 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker thread does not take the UI thread's culture, so the interface culture is
-            // set here. This makes the layout, resources and Localize in InitFDControls use the
-            // chosen language and not the thread's default.
+            // set here. InitFDControls itself runs on the UI thread once the worker completes.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
 
-            InitFDControls();
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                throw new InvalidOperationException(e.Error.Message, e.Error);
+            if (!loaded_)
+                InitFDControls();
         }
 
         public delegate void OnEndHandler();
@@ -187,9 +193,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.rowCollectionControlTYPEMENU.OnExternalCancelView += new RowEventHandler(rowCollectionControlTYPEMENU_OnExternalCancelView);
             this.rowCollectionControlTYPEMENU.OnExternalStartView += new RowEventHandler(rowCollectionControlTYPEMENU_OnExternalStartView);
             this.rowCollectionControlTYPEMENU.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlTYPEMENU_OnAfterRowCollectionSelection);
+            this.rowCollectionControlTYPEMENU.OnItemSelect -= new ActiveItemHandler(Piece_OnItemSelect);
             this.rowCollectionControlTYPEMENU.OnItemSelect += new ActiveItemHandler(rowCollectionControlTYPEMENU_OnItemSelect);
+            this.rowCollectionControlTYPEMENU.OnLanguageChanged -= new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
             this.rowCollectionControlTYPEMENU.OnLanguageChanged += new LanguageChanged(rowCollectionControlTYPEMENU_OnLanguageChanged);
-            // In the background path this uses the culture set in init_worker_DoWork. The second
+            // In the background path this runs on the UI thread and uses its culture. The second
             // argument is false here, unlike the constructor call.
             this.Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
             lock (this)
