@@ -119,6 +119,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 
                         init_worker.RunWorkerAsync();
                     }
@@ -133,7 +134,13 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // Runs on the thread that started the worker; skipped if a synchronous call already loaded.
+            if (!loaded_)
+                InitFDControls();
         }
 
         public delegate void OnEndHandler();
