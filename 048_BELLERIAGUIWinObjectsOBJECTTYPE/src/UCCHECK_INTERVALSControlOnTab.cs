@@ -116,7 +116,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             
-            InitFDControls();
+            if (InvokeRequired)
+                this.Invoke(new OnEndHandler(InitFDControls), new object[0]);
+            else
+                InitFDControls();
         }
 
         public delegate void OnEndHandler();
