@@ -78,7 +78,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     /// </summary>
     public void ShowData(bool synchronized)
     {
-      if (loaded_) return;
+      if (loaded_ || (init_worker != null && init_worker.IsBusy)) return;
 
       if (synchronized)
       {
@@ -101,8 +101,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
     /// <summary>
     /// Runs on a pool thread with no culture of its own, so the interface culture is copied onto it
-    /// first; without it the resources and formatting loaded by InitFDControls would follow the
-    /// thread's default culture instead of the user's.
+    /// first. Once the controls have a handle, InitFDControls itself is run on the UI thread, which
+    /// owns the controls it touches.
     /// </summary>
     private void init_worker_DoWork(object sender, DoWorkEventArgs e)
     {
@@ -110,7 +110,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-      InitFDControls();
+      if (this.InvokeRequired)
+        this.Invoke(new OnEndHandler(InitFDControls));
+      else
+        InitFDControls();
     }
 
     public delegate void OnEndHandler();
@@ -135,8 +138,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         this.rowCollectionControlUNIQUECONSTRAINT.Visible = true;
 
         // Set only here, after the list is shown, so ShowData called again while a load is still
-        // running does not return early. On the asynchronous path the null check on init_worker is
-        // what prevents a second load.
+        // running does not return early. On the asynchronous path the busy worker is what
+        // prevents a second load.
         this.loaded_ = true;
 
         this.Refresh();
@@ -197,8 +200,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
       // Runs after Init so that the translated texts are applied to columns that exist by then.
       this.Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
 
-      // lock(this) guards only this call; OnEnd_Loading can still wait on the UI thread through
-      // Invoke while the lock is held.
+      // lock(this) guards only this call. A background load runs this method on the UI thread
+      // (before the control has a handle it needs no Invoke), so OnEnd_Loading does not wait
+      // on the UI thread through Invoke while the lock is held.
       lock (this)
       {
         this.OnEnd_Loading();
