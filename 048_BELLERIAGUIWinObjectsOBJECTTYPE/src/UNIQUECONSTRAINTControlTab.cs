@@ -82,6 +82,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
         if (init_worker == null) {
           init_worker = new System.ComponentModel.BackgroundWorker();
           init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -94,6 +95,11 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE {
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
       InitFDControls();
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
+      if (e.Error != null)
+        throw new System.InvalidOperationException("UNIQUECONSTRAINTControlTab initialization failed.", e.Error);
     }
 
     public delegate void OnEndHandler();
