@@ -120,14 +120,14 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         /// <summary>
         /// Can be reached from the background worker; the UI changes and the loaded flag must be
         /// applied on the thread that owns the control, so the call re-enters itself through
-        /// Invoke.
+        /// BeginInvoke.
         /// </summary>
         private void OnEnd_Loading()
         {
             if (InvokeRequired)
             {
                 OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(d);
+                this.BeginInvoke(d);
             }
             else
             {
@@ -170,8 +170,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // Init runs before the handlers are attached, so events raised during Init itself are
             // not passed on to the host.
             this.rowCollectionControlViewColumn.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
-            // OnItemSelect gets two handlers here and both raise Rise_OnItemSelect, so the host
-            // sees each item selection twice.
+            // OnItemSelect gets one handler here, which raises Rise_OnItemSelect once per item
+            // selection.
             this.rowCollectionControlViewColumn.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
             this.rowCollectionControlViewColumn.OnAfterSelection += new RowEventHandler(rowCollectionControlViewColumn_OnAfterSelection);
             this.rowCollectionControlViewColumn.OnAfterAdd += new RowEventHandler(rowCollectionControlViewColumn_OnAfterAdd);
@@ -190,17 +190,17 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             this.rowCollectionControlViewColumn.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlViewColumn_OnExternalCancelView);
             this.rowCollectionControlViewColumn.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlViewColumn_OnExternalStartView);
             this.rowCollectionControlViewColumn.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlViewColumn_OnAfterRowCollectionSelection);
-            this.rowCollectionControlViewColumn.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlViewColumn_OnItemSelect);
-            // This handler adds to the one attached in the constructor when a manager is given, so
-            // a language change from the inner list is passed on twice.
+            // The handler attached in the constructor is removed first, so a language change from
+            // the inner list is passed on once.
+            this.rowCollectionControlViewColumn.OnLanguageChanged -= new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
             this.rowCollectionControlViewColumn.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(this.rowCollectionControlViewColumn_OnLanguageChanged);
 
             // The second flag is false here, unlike in the constructor, so the loading label is
             // not localized again; only the inner list is.
             this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
-            // Holds the lock while finishing; on the worker path the Invoke inside waits for the
-            // UI thread.
+            // Holds the lock while finishing; on the worker path the UI work is posted to the UI
+            // thread without waiting for it.
             lock (this)
             {
                 this.OnEnd_Loading();
