@@ -114,8 +114,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
 
         /// <summary>
-        /// Runs on a worker thread, which does not inherit the interface culture; setting it first
-        /// makes resources loaded during InitFDControls come out in the interface language.
+        /// Runs on a worker thread, which does not inherit the interface culture, so it is set
+        /// first; InitFDControls builds and fills controls and is therefore run on the UI thread
+        /// once they have a handle.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -123,7 +124,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentCulture             =  Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture           =  Manager.InterfaceCultureInfo;
 
-            this.InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(this.InitFDControls));
+            else
+                this.InitFDControls();
         }
 
         /// <summary>
