@@ -627,6 +627,10 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 					else
 						return;
 				}
+				else if( last_row != null )
+				{
+					clearToolTip();
+				}
 
 				last_row = null;
 				last_row_collection = row_collection_control.RowCollection;
