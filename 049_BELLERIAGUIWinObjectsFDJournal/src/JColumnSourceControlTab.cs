@@ -28,8 +28,8 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 		}
 
 		/// <summary>
-		/// Created once; later asynchronous ShowData calls while loading never start a second
-		/// worker.
+		/// Created once per load attempt and cleared if it fails; later asynchronous ShowData calls
+		/// while loading never start a second worker.
 		/// </summary>
 		private BackgroundWorker init_worker = null;
 		private bool tabControlsInited_ = false;
@@ -127,6 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			{
 				init_worker = new BackgroundWorker();
 				init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+				init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 				init_worker.RunWorkerAsync();
 			}
 		}
@@ -145,6 +146,15 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			System.Threading.Thread.CurrentThread.CurrentUICulture =
 				Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				System.Diagnostics.Trace.WriteLine(e.Error.ToString());
+				init_worker = null;
+			}
 		}
 
 		private void OnEnd_Loading()
