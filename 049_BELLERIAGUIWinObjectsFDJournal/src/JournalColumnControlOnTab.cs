@@ -88,15 +88,25 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 				InitFDControls();
 			} else {
 				// Only one worker is ever created, so repeated asynchronous calls while a load is
-				// still running start no second load. The worker is never cleared, so a later
-				// synchronous call before loading ends would still run InitFDControls a second
-				// time.
+				// still running start no second load. The worker is cleared only after a failed
+				// load, so a later synchronous call before loading ends would still run
+				// InitFDControls a second time.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(this.init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(this.init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
+			}
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			// A failed load releases the worker so that a later ShowData call can load again.
+			if (e.Error != null && !loaded_)
+			{
+				init_worker = null;
 			}
 		}
 
