@@ -84,7 +84,11 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 
             if (synchronized)
             {
-                InitFDControls();
+                // While the background load is running, it finishes the initialisation itself.
+                if (init_worker == null || !init_worker.IsBusy)
+                {
+                    InitFDControls();
+                }
             }
             else
             {
