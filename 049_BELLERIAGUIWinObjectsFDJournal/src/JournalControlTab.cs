@@ -131,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
         public delegate void OnEndHandler();
 
         /// <summary>
-        /// Callable from the worker thread; it re-enters itself on the UI thread through Invoke, so
+        /// Callable from the worker thread; it re-enters itself on the UI thread through BeginInvoke, so
         /// loaded_ and Refresh are only touched there.
         /// </summary>
         private void OnEnd_Loading()
@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             if (InvokeRequired)
             {
                 OnEndHandler callInitUI = new OnEndHandler(OnEnd_Loading);
-                Invoke(callInitUI);
+                BeginInvoke(callInitUI);
                 return;
             }
 
