@@ -92,13 +92,15 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			}
 			else
 			{
-				// Only one worker is ever created; a repeated asynchronous call while loading is
-				// still running is ignored rather than starting a second load.
+				// Only one worker runs at a time, released only when loading fails; a repeated
+				// asynchronous call while loading is still running is ignored rather than starting a
+				// second load.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 
 					init_worker.RunWorkerAsync();
 				}
@@ -116,6 +118,15 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
 
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.MessageBox.Show(e.Error.Message);
+			}
 		}
 
 		public delegate void OnEndHandler();
@@ -153,11 +164,17 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 
 		/// <summary>
 		/// Requires documentControl_ and manager_ to be set, since the layout file path depends on
-		/// the document mode, language code and session layout path. Runs on either the UI thread
-		/// or the worker thread.
+		/// the document mode, language code and session layout path. May be called from the worker
+		/// thread; the work itself is marshalled to the UI thread.
 		/// </summary>
 		private void InitFDControls()
 		{
+			if (this.InvokeRequired)
+			{
+				this.Invoke(new OnEndHandler(InitFDControls), new object[] { });
+				return;
+			}
+
 			typeName_ = "JournalSrc";
 
 			this.layoutHelper_ = new LayoutHelper(
