@@ -153,6 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -167,13 +168,22 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
         /// <param name="e"></param>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread does not take the UI thread's culture, so it is set here before
-            // InitFDControls; otherwise resources and formatting loaded during the background init
-            // would follow the machine default instead of the interface language.
+            // The worker thread does not take the UI thread's culture, so it is set here.
+            // InitFDControls works with the controls, so it runs on the UI thread through Invoke
+            // once the control has a window.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                throw new InvalidOperationException("JournalSrcControlTab loading failed.", e.Error);
         }
 
         /// <summary>
@@ -181,7 +191,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
         /// </summary>
         private void OnEnd_Loading()
         {
-            // When ShowData(false) ran the load on a BackgroundWorker thread, the visibility and
+            // If called from a thread other than the UI thread, the visibility and
             // refresh calls below must not touch controls from that thread, so the method
             // re-enters itself through Invoke on the UI thread.
             if (InvokeRequired)
@@ -234,8 +244,8 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
             JournalSrcControl.ShowData();
 
             // The lock only wraps the final step, so two callers finishing InitFDControls at once
-            // still run OnEnd_Loading one after the other rather than interleaved; OnEnd_Loading
-            // itself marshals to the UI thread when called from the background worker.
+            // still run OnEnd_Loading one after the other rather than interleaved; the background
+            // load also runs InitFDControls on the UI thread, so the lock never waits on Invoke.
             lock (this)
             {
                 OnEnd_Loading();
