@@ -261,6 +261,7 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
     {            
         // Each lost connection starts a countdown. If OnConnectionRestored does not arrive before
         // the first Tick, the process exits.
+        Manager_OnConnectionRestored(sender, e);
         time_lost_connect = new System.Windows.Forms.Timer();
         time_lost_connect.Interval = 150000; //2.5 minutes
         time_lost_connect.Enabled = true;
@@ -544,7 +545,7 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
             DF.Controls.Add(control);
             DF.HostedDocument = null;
             control.Dock = DockStyle.Fill;
-            DF.FormClosed += new FormClosedEventHandler(Df_FormClosed);
+            DF.Tag = Key;
             if (IsDialog)
             {
                 DF.ShowDialog();
@@ -555,6 +556,7 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
                 {
                     OpenedSelfForms.Add(Key, DF);
                 }
+                DF.FormClosed += (s, ev) => OpenedSelfForms.Remove(Key);
                 DF.Show();
             }
         }
@@ -952,11 +954,11 @@ public partial class MainMDI : Form, IControlLocalizable, IFormsHost, IDebugable
                             frm.Icon = icon;
                         }
 
-                        // An external journal form is registered and tagged only when no window is
-                        // stored under the key yet.
+                        // An external journal form is always tagged, and registered only when no
+                        // window is stored under the key yet.
+                        frm.Tag = menu_Guid.ToString();
                         if (!OpenedSelfForms.ContainsKey(menu_Guid.ToString()))
                         {
-                            frm.Tag = menu_Guid.ToString();
                             OpenedSelfForms.Add(menu_Guid.ToString(), frm);
                         }
 
