@@ -601,10 +601,10 @@ namespace ZalveVel
             IDocumentForm fdForm = guiManager_.DocumentTypedForm(document, false);
             if (fdForm == null) return false;
             
-            // The parent is set before showing. With MDI, parentForm becomes the MDI parent, so it
+            // The owner or MDI parent is set before showing. With MDI, parentForm becomes the MDI parent, so it
             // must be an MDI container when MDI is true.
-            if (parentForm != null)
-                ((Control)fdForm.GetWindowsForm()).Parent = parentForm;
+            if (parentForm != null && !MDI)
+                fdForm.GetWindowsForm().Owner = parentForm;
             if (MDI)
                 fdForm.GetWindowsForm().MdiParent = parentForm;
             if (dialog)
@@ -672,7 +672,7 @@ namespace ZalveVel
                 {
                     // A node is removed only on an explicit false. An entry point without a stored
                     // permission keeps its node.
-                    if (entryPointsAllows.ContainsKey((Guid)tsi.Tag) && entryPointsAllows[(Guid)tsi.Tag] == false)
+                    if (tsi.Tag is Guid && entryPointsAllows.ContainsKey((Guid)tsi.Tag) && entryPointsAllows[(Guid)tsi.Tag] == false)
                     {
                         tn[0].Remove();
                     }                       
