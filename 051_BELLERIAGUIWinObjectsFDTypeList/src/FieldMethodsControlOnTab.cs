@@ -77,28 +77,43 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         }
 
         /// <summary>
-        /// True loads on the calling thread; false loads on a background worker and leaves the
-        /// loading label visible until OnEnd_Loading runs.
+        /// True loads on the calling thread, unless a background load is running; false loads on a
+        /// background worker and leaves the loading label visible until OnEnd_Loading runs.
         /// </summary>
         public void ShowData(bool synchronized)
         {
             if (loaded_)
                 return;
 
-            if (synchronized)
+            if (synchronized && init_worker == null)
             {
                 InitFDControls();
             }
             else
             {
-                // The worker is created at most once and never reset, so repeated background
+                // The worker is created once and reset only after a failed load, so repeated
                 // requests while loading start no second load.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += init_worker_DoWork;
+                    init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
                     init_worker.RunWorkerAsync();
                 }
+            }
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted), sender, e);
+                return;
+            }
+            if (e.Error != null)
+            {
+                init_worker = null;
+                this.labelProcessInfo.Text = e.Error.Message;
             }
         }
 
