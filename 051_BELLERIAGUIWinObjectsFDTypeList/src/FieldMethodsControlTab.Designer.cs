@@ -56,6 +56,7 @@ private FieldMethodsRowControl FieldMethodsRowControl_onTab;
       {
         init_worker = new BackgroundWorker();
         init_worker.DoWork+=new DoWorkEventHandler(init_worker_DoWork);
+        init_worker.RunWorkerCompleted+=new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
         init_worker.RunWorkerAsync();
       }
     }    
@@ -66,6 +67,10 @@ private FieldMethodsRowControl FieldMethodsRowControl_onTab;
     System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
     System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
     System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+  }
+
+  private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+  {
     InitFDControls();
   }
 
