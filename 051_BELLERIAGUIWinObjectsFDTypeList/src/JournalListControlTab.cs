@@ -131,8 +131,8 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         /// <summary>
         /// Runs on a thread-pool thread, which does not inherit the interface culture, so the
-        /// culture is set first to make resource lookups in InitFDControls use the interface
-        /// language.
+        /// culture is set first; the controls themselves are initialized on the UI thread once the
+        /// control has a window.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -140,7 +140,10 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }
 
         private void OnEnd_Loading()
