@@ -24,7 +24,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         /// </summary>
         public delegate void OnEndHandler();
         /// <summary>
-        /// Created on the first asynchronous ShowData call and never replaced.
+        /// Created on an asynchronous ShowData call; cleared when loading fails so a later call retries.
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
         protected LayoutHelper layoutHelper_ = null;
@@ -96,12 +96,13 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             }
             else
             {                
-                // At most one worker is created per control, so repeated asynchronous calls while
+                // At most one worker exists at a time, so repeated asynchronous calls while
                 // loading start no second load.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -109,14 +110,26 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // Worker threads run in their own culture, so the interface culture is set here before
-            // InitFDControls loads resources and localizes on this thread.
+            // Worker threads run in their own culture, so the interface culture is set here; the
+            // controls themselves are initialized on the UI thread once the control has a window.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-            this.InitFDControls();
+            if (InvokeRequired)
+                Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }        
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                labelProcessInfo.Text = e.Error.Message;
+                init_worker = null;
+            }
+        }
 
         private void OnEnd_Loading()
         {            
