@@ -298,7 +298,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				{
 					if (documentControl_.AllowedCollections.ContainsKey(typeName_))
 					{
-						currentAllows	= (GUIRowCollectionAccess)documentControl_.AllowedCollections[rowCollection_.TypeName];
+						currentAllows	= (GUIRowCollectionAccess)documentControl_.AllowedCollections[typeName_];
 						// Rights can only make the control read-only; an existing read-only
 						// setting is never cleared here.
 						if (!readOnly_)
