@@ -161,10 +161,10 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
-					// No RunWorkerCompleted handler is attached, so the end of loading is
-					// signalled only through OnEnd_Loading. If InitFDControls throws on the
-					// worker, BackgroundWorker holds the exception, the label stays visible and
-					// loaded_ stays false.
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
+					// The end of loading is signalled only through OnEnd_Loading. If
+					// InitFDControls throws on the worker, the exception is raised again on the
+					// UI thread when the worker completes.
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -180,6 +180,12 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
         }
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+				throw new System.Reflection.TargetInvocationException(e.Error);
+		}
 
 		#endregion
 
@@ -232,6 +238,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			rowCollectionControlModeStructMethods.OnExternalStartView += new GUIEvents.RowEventHandler(rowCollectionControlModeStructMethods_OnExternalStartView);
 			rowCollectionControlModeStructMethods.OnAfterRowCollectionSelection += new GUIEvents.RowCollectionEventHandler(rowCollectionControlModeStructMethods_OnAfterRowCollectionSelection);
 			rowCollectionControlModeStructMethods.OnItemSelect += new GUIEvents.ActiveItemHandler(rowCollectionControlModeStructMethods_OnItemSelect);
+			rowCollectionControlModeStructMethods.OnLanguageChanged -= new GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
 			rowCollectionControlModeStructMethods.OnLanguageChanged += new GUIEvents.LanguageChanged(rowCollectionControlModeStructMethods_OnLanguageChanged);
 
 			((BELLERIA.GUI.Win.IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
