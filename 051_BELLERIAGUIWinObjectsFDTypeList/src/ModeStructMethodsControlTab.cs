@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Threading;
+using System.Reflection;
 
 using BELLERIA.GUI.Win.Common;
 using BELLERIA.GUI.GUIEvents;
@@ -110,12 +111,13 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 				}
 				else
 				{
-					// Only one background load is ever started. A call made while it is still
-					// running does nothing.
+					// Only one background load runs at a time; a failed one releases the worker. A
+					// call made while it is still running does nothing.
 					if (init_worker == null)
 					{
 						init_worker = new BackgroundWorker();
 						init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+						init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 						init_worker.RunWorkerAsync();
 					}
 				}
@@ -133,6 +135,15 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 			Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				throw new TargetInvocationException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading()
