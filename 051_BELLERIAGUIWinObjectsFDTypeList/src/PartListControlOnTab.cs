@@ -69,9 +69,9 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         public void ShowData(bool synchronized)
         {
-            // After loading has finished, further calls return at once, so the grid is not
-            // initialised again and its handlers are not attached twice.
-            if (loaded_)
+            // After loading has finished, or while a background load runs, further calls return at
+            // once, so the grid is not initialised again and its handlers are not attached twice.
+            if (loaded_ || init_worker != null)
                 return;
 
             if (synchronized)
@@ -80,13 +80,13 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             }
             else
             {
-                // Only one worker is ever created. A second asynchronous call made while loading
-                // is still running does nothing, because loaded_ stays false until OnEnd_Loading
-                // sets it.
+                // Only one worker runs at a time; it is released only when loading fails, so a
+                // later call can load again.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -94,19 +94,31 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
 		void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// The worker thread does not start with the user's culture. Copying the manager's
-			// interface culture onto it first makes the resources and formats picked up in
-			// InitFDControls match the UI thread.
+			// The worker thread does not start with the user's culture, so the manager's
+			// interface culture is copied onto it. InitFDControls itself runs on the UI thread
+			// that owns the controls, once the control has a window.
 			Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-			InitFDControls();
+			if (this.InvokeRequired)
+				this.Invoke(new PartListControlOnTab.OnEndHandler(this.InitFDControls));
+			else
+				this.InitFDControls();
+		}
+
+		void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				throw new System.Reflection.TargetInvocationException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading()
 		{
-			// OnEnd_Loading is reached from the worker thread when ShowData(false) was used. The
+			// OnEnd_Loading may be reached from a thread other than the UI thread. The
 			// label and grid must be switched on the UI thread, so it re-enters itself through
 			// Invoke, which blocks the worker until the switch is done.
 			if (this.InvokeRequired)
