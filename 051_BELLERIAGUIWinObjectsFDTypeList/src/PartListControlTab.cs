@@ -116,12 +116,15 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread does not inherit the interface culture, so it is set before any
-            // resources are loaded there.
+            // The worker thread does not inherit the interface culture, so it is set there as
+            // well.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }
 
         private GUIRowCollectionAccess currentAllows = null;
