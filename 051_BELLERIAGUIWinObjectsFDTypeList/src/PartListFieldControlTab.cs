@@ -152,7 +152,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker thread starts with its own culture, so all three are set to the interface
-            // culture before InitFDControls loads resources on that thread.
+            // culture on that thread.
             System.Windows.Forms.Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
@@ -188,6 +188,12 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         private void InitFDControls()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new OnEndHandler(InitFDControls));
+                return;
+            }
+
             // Если управляющие элементы not создан,
             if (!components_created)
                 // создать управляющие элементы
@@ -222,8 +228,8 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // Загрузить данные
             PartListFieldControl.ShowData();
 
-            // Invoke runs while this lock is held, so the lock stays held until the UI thread has
-            // finished OnEnd_Loading.
+            // This runs on the UI thread, so the lock is never held while waiting for another
+            // thread.
             lock (this)
             {
                 OnEnd_Loading();
