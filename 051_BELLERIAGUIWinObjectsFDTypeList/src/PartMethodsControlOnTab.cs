@@ -157,6 +157,12 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
     private void InitFDControls()
     {
+      if (this.InvokeRequired)
+      {
+        this.Invoke(new PartMethodsControlOnTab.OnEndHandler(InitFDControls));
+        return;
+      }
+
       // The type name, document mode, language code and layout path together choose the layout
       // file, so each mode and language keeps its own saved columns.
       typeName_ = "PartMethods";
