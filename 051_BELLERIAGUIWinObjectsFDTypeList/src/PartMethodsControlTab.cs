@@ -137,6 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -159,6 +160,15 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
 
