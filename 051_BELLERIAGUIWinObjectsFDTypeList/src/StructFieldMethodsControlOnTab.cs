@@ -65,7 +65,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         }
         /// <summary>
         /// Runs at most once per control: loaded_ blocks later calls after a load finishes, and in
-        /// background mode the worker is created only once, so repeated asynchronous calls while
+        /// background mode a worker is created only while none exists, so repeated asynchronous calls while
         /// loading start nothing new.
         /// </summary>
         public void ShowData(bool synchronized)
@@ -82,6 +82,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += init_worker_DoWork;
+                    init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -97,6 +98,15 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         /// <summary>
