@@ -134,12 +134,16 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A worker thread does not take the UI culture. It is set here so that resources
-            // loaded during initialisation match the interface language.
+            // A worker thread does not take the UI culture. It is set here so that this thread
+            // matches the interface language; the controls are initialised on the UI thread.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            OnEndHandler c = delegate () { InitFDControls(); };
+            if (InvokeRequired)
+                Invoke(c);
+            else
+                InitFDControls();
         }
 
         public delegate void OnEndHandler();
