@@ -108,13 +108,14 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             }
             else
             {
-                // A worker is created only once per instance. After that, later background calls
-                // do nothing, even once it has finished; loaded_ stops repeat calls only after
+                // A worker is created only once per instance unless loading failed. While it
+                // runs, later background calls do nothing; loaded_ stops repeat calls only after
                 // loading has ended.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -127,18 +128,30 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker runs on a pool thread that does not carry the UI thread's culture, so the
-            // interface culture is set here before InitFDControls loads resources and calls
-            // Localize.
+            // interface culture is set here. InitFDControls touches controls, so it runs on the
+            // UI thread that owns them.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                labelProcessInfo.Text = e.Error.Message;
+            }
         }
 
         private void OnEnd_Loading()
         {
-            // In background loading this runs on the worker thread. Invoke switches to the UI
-            // thread and blocks the worker until the label, visibility and loaded_ are updated.
+            // Called off the UI thread, Invoke switches to the UI thread and blocks the caller
+            // until the label, visibility and loaded_ are updated.
             if (InvokeRequired)
             {
                 OnEndHandler c = new OnEndHandler(OnEnd_Loading);
@@ -204,11 +217,10 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
             
             // This uses the culture of the calling thread. In the background path that is the
-            // interface culture set in init_worker_DoWork.
+            // UI thread's culture.
             Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
               
-            // OnEnd_Loading is entered while holding the lock on this instance. In the background
-            // path the lock is still held while Invoke waits for the UI thread.
+            // OnEnd_Loading is entered while holding the lock on this instance.
             lock (this)
             {
                 OnEnd_Loading();
