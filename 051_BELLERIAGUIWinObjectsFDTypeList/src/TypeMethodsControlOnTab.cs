@@ -117,7 +117,7 @@ private Label labelProcessInfo;
 		public void ShowData()
 		{
 			// When called on the UI thread, this loads on that thread and returns with the grid
-			// already shown.
+			// already shown, unless a background load is already running.
 			ShowData(true);
 		}
 
@@ -128,25 +128,27 @@ private Label labelProcessInfo;
 		public void ShowData(bool synchronized)
 		{
 			// loaded_ is set only when loading ends. This check stops repeat loads after
-			// completion, but not calls made while a background load is still running.
+			// completion; a running background load is checked below.
 			if (loaded_) return;
 
 			if (synchronized)
 			{
+				// A background load already started finishes the loading itself.
+				if (init_worker != null) return;
 				InitFDControls();
 			}
 			else
 			{
-				// The worker is created at most once per control. Later asynchronous calls start
+				// The worker is created again only after a failed load. Later asynchronous calls start
 				// nothing, whether the first load is still running or has finished.
 				if (init_worker == null)
 				{
 					// ejecutamos asíncronamente la carga del formulario
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork +=new DoWorkEventHandler(init_worker_DoWork);
-					// Only DoWork is handled, and OnEnd_Loading itself signals the end of loading.
-					// If InitFDControls throws on this thread, BackgroundWorker keeps the
-					// exception, so the loading notice stays shown and Loaded stays false.
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
+					// OnEnd_Loading itself signals the end of loading. If InitFDControls throws on
+					// this thread, the completion handler shows the error and allows a new load.
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -167,6 +169,18 @@ private Label labelProcessInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
+		{
+			if( e.Error == null ) return;
+			if( InvokeRequired )
+			{
+				BeginInvoke( new RunWorkerCompletedEventHandler( init_worker_RunWorkerCompleted ), new object[] { sender, e } );
+				return;
+			}
+			init_worker = null;
+			labelProcessInfo.Text = e.Error.Message;
 		}
 
 		/// <summary>
@@ -253,7 +267,6 @@ private Label labelProcessInfo;
 			rowCollectionControlTypeMethods.OnExternalCancelView += new RowEventHandler(rowCollectionControlTypeMethods_OnExternalCancelView);
 			rowCollectionControlTypeMethods.OnExternalStartView += new RowEventHandler(rowCollectionControlTypeMethods_OnExternalStartView);
 			rowCollectionControlTypeMethods.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(rowCollectionControlTypeMethods_OnAfterRowCollectionSelection);
-			rowCollectionControlTypeMethods.OnItemSelect +=new BELLERIA.GUI.GUIEvents.ActiveItemHandler(rowCollectionControlTypeMethods_OnItemSelect);
 			rowCollectionControlTypeMethods.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlTypeMethods_OnLanguageChanged);
 
 			// Localizar
