@@ -33,8 +33,8 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         }
 
         /// <summary>
-        /// Created on the first asynchronous ShowData and kept, which makes it the marker that a
-        /// background load was already started.
+        /// Created on the first asynchronous ShowData and kept unless that load fails, which makes
+        /// it the marker that a background load was already started.
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -87,8 +87,8 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
 
         /// <summary>
         /// Loads the grid at most once. With synchronized true the work runs on the caller's
-        /// thread. Otherwise a BackgroundWorker runs it, and because init_worker is never reset,
-        /// later asynchronous calls start nothing.
+        /// thread. Otherwise a BackgroundWorker runs it, and because init_worker is reset only when
+        /// a load fails, later asynchronous calls start nothing while a load runs or after it succeeds.
         /// </summary>
         public void ShowData(bool synchronized)
         {
@@ -105,10 +105,18 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
 
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load releases the worker so the next asynchronous ShowData starts again.
+            if (e.Error != null)
+                init_worker = null;
         }
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
