@@ -83,7 +83,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             if (!components_created)
             {
                 Debug.WriteLine("TypeModeControlTab - controls created");
-                InitializeComponent();
+                if (TypeModeControl == null) InitializeComponent();
 
                 // doLocalize may have stored parameters before the controls existed. They are
                 // replayed here once the controls are created.
@@ -349,7 +349,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
                         if (!readOnly_)  
                         {                   
                             readOnly_ = !currentAllows.AllowEdit;
