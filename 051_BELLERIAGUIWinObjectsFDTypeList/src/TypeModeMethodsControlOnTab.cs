@@ -78,6 +78,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 {
                     this.init_worker = new System.ComponentModel.BackgroundWorker();
                     this.init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.init_worker_DoWork);
+                    this.init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.init_worker_RunWorkerCompleted);
                     this.init_worker.RunWorkerAsync();
                 }
             }
@@ -86,12 +87,24 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // Worker threads do not take the UI thread's culture, so the interface culture is set
-            // here. Without it, the resources loaded in InitFDControls would follow the machine
-            // culture instead of the interface language.
+            // here. InitFDControls itself touches UI controls, so it is run on the UI thread.
             System.Windows.Forms.Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
-            this.InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(this.InitFDControlsIfNotLoaded));
+            else
+                this.InitFDControlsIfNotLoaded();
+        }
+
+        private void InitFDControlsIfNotLoaded()
+        {
+            if (!this.loaded_) this.InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null) this.labelProcessInfo.Text = e.Error.Message;
         }
         public delegate void OnEndHandler();
         /// <summary>
@@ -118,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         }
 
         /// <summary>
-        /// Runs on the caller's thread in the synchronized path and on the worker thread otherwise.
+        /// Runs on the caller's thread in the synchronized path and on the UI thread through Invoke otherwise.
         /// </summary>
         private void InitFDControls()
         {
