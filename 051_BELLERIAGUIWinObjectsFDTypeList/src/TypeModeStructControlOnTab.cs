@@ -117,16 +117,19 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, whose culture is not the interface culture. It is set here
-        /// because InitFDControls localizes with Application.CurrentCulture, so the culture must be
-        /// in place before that call.
+        /// Runs on a thread-pool thread, whose culture is not the interface culture, so it is set
+        /// here. InitFDControls touches controls, so it is run on the UI thread through Invoke and
+        /// localizes with that thread's Application.CurrentCulture.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
         }
 
         public delegate void OnEndHandler();
