@@ -137,6 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -146,10 +147,14 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // A worker thread does not take the UI thread's culture, so the interface culture is
-            // set here before controls are built and localized on this thread.
+            // set here. Controls are built and localized on the UI thread when the worker completes.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             InitFDControls();
         }
 
