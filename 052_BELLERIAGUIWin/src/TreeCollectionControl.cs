@@ -213,15 +213,15 @@ namespace BELLERIA.GUI.Win
         {
             if (e.Row == null)
             {
-                // With the edit panel hidden, the selection is not forwarded to the editor, and
-                // neither the item-select nor after-selection events are raised.
-                if (!showEditPanel_) return;
-                ((System.Windows.Forms.Control)rowControlRow).Visible = false;
-                if (rowControlRow_inited) rowControlRow.ChangeRow(null, readOnly_);
+                // With the edit panel hidden, the selection is not forwarded to the editor.
+                if (showEditPanel_)
+                {
+                    ((System.Windows.Forms.Control)rowControlRow).Visible = false;
+                    if (rowControlRow_inited) rowControlRow.ChangeRow(null, readOnly_);
+                }
             }
-            else
+            else if (showEditPanel_)
             {
-                if (!showEditPanel_) return;
                 ((System.Windows.Forms.Control)rowControlRow).Visible = true;
                 if (rowControlRow_inited)    rowControlRow.ChangeRow(e.Row, readOnly_);
                 else 
@@ -232,7 +232,9 @@ namespace BELLERIA.GUI.Win
                 }
             }
 
-            checkAndRiseOnItemSelect();
+            // The item-select passes a row collection, not a control, so it is raised only with the
+            // edit panel shown; hosts of a hidden panel (the parts tree of OBJECTTYPE) cast it to a control.
+            if (showEditPanel_) checkAndRiseOnItemSelect();
 
             Rise_OnAfterSelection(e);
 
