@@ -105,6 +105,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -118,7 +119,17 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load releases the worker so a later ShowData call can start loading again.
+            if (e.Error != null)
+                init_worker = null;
         }
 
         public delegate void OnEndHandler();
