@@ -28,8 +28,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
         }
 
         /// <summary>
-        /// Created on the first unsynchronized ShowData call and never reset, so a second call
-        /// while loading starts no second worker.
+        /// Created on the first unsynchronized ShowData call and reset only when loading fails,
+        /// so a second call while loading starts no second worker.
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -121,8 +121,9 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
-                    // No RunWorkerCompleted handler is attached; the end of loading is signalled
-                    // only by InitFDControls calling OnEnd_Loading.
+                    // The RunWorkerCompleted handler only reports a failure; the end of loading is
+                    // signalled only by InitFDControls calling OnEnd_Loading.
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -137,6 +138,15 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                labelProcessInfo.Text = e.Error.Message;
+            }
         }
 
         private void OnEnd_Loading()
