@@ -116,14 +116,16 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 
     void init_worker_DoWork( object sender, DoWorkEventArgs e )
     {
-      // BackgroundWorker threads do not inherit the UI culture, so it is set here before
-      // InitFDControls; without this, resources and formatting loaded on this thread would follow
-      // the system culture instead of the interface language.
+      // BackgroundWorker threads do not inherit the UI culture, so it is set here. InitFDControls
+      // configures controls, so it is run on the UI thread through Invoke.
       Application.CurrentCulture = Manager.InterfaceCultureInfo ;
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo ;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo ;
     
-      InitFDControls() ;
+      if ( InvokeRequired )
+        Invoke( new OnEndHandler( InitFDControls ) ) ;
+      else
+        InitFDControls() ;
     }
 
     public delegate void OnEndHandler() ;
