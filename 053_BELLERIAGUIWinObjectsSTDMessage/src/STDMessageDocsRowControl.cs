@@ -184,15 +184,13 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 			bool ret_ = true;
 			try
 			{
-				// Only the data-changed handler is detached here; the controls are removed from
-				// the panel and disposed, so the whole collection is rebuilt by the next
-				// ControlCollectionInit.
+				// The handlers are detached here; the controls stay on the panel, so the whole
+				// collection is rebuilt by the next ControlCollectionInit.
 				foreach (DictionaryEntry entry in FieldControls)
 				{
 					FieldControlBase ctl = (FieldControlBase)entry.Value;
 					ctl.OnDataChanged -= new FieldEventHandler(ctl_OnDataChanged);
-					STDMessageRowPanelMain.Controls.Remove(ctl);
-					ctl.Dispose();
+					ctl.OnSetError -= new System.EventHandler(fieldControl_OnSetError);
 				}
 				FieldControls.Clear();
 			}
