@@ -67,6 +67,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage {
                 if (init_worker == null) {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -74,14 +75,21 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage {
         
         /// <summary>
         /// Runs on a thread-pool thread, which does not carry the UI thread's culture. The
-        /// interface culture is copied onto this thread first so that the layout file lookup and
-        /// localization in InitFDControls resolve the same language as the UI thread would.
+        /// interface culture is copied onto this thread first; InitFDControls itself is invoked
+        /// on the UI thread, because it touches controls.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e) {             
                 System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
                 System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
                 System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-                this.InitFDControls();
+                if (this.InvokeRequired)
+                    this.Invoke(new MethodInvoker(this.InitFDControls));
+                else
+                    this.InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+            if (e.Error != null) init_worker = null;
         }
 
         public delegate void OnEndHandler();
