@@ -129,13 +129,15 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A BackgroundWorker thread does not inherit the interface culture, so it is set here
-            // before InitFDControls; otherwise resources loaded during localization would use the
-            // thread's default culture.
+            // A BackgroundWorker thread does not inherit the interface culture, so it is set here.
+            // Controls are created, localized and filled on the UI thread through Invoke.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
         }
 
         // обработчик события - конец выполнения
