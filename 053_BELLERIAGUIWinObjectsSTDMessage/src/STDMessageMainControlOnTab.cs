@@ -81,13 +81,14 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 			}
 			else
 			{
-				// Only one worker is ever created; a second asynchronous call while loading is
+				// Only one worker runs at a time; a second asynchronous call while loading is
 				// ignored, and a later synchronous call still runs InitFDControls because loaded_
 				// is not yet set.
 				if (this.init_worker == null)
 				{
 					this.init_worker = new System.ComponentModel.BackgroundWorker();
 					this.init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+					this.init_worker.RunWorkerCompleted += (s, ev) => { if (ev.Error != null) { this.init_worker = null; } };
 					this.init_worker.RunWorkerAsync();
 				}
 			}
@@ -95,13 +96,15 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 
 		private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
 		{
-			// The worker thread does not inherit the interface culture, so it is set here before
-			// any resources load; otherwise the labels and layout would come up in the default
-			// culture.
+			// The worker thread does not inherit the interface culture, so it is set here.
+			// InitFDControls touches controls, so it runs on the UI thread that owns them.
 			System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			this.InitFDControls();
+			if (this.InvokeRequired)
+				this.Invoke(new OnEndHandler(this.InitFDControls));
+			else
+				this.InitFDControls();
 		}
 
 		public delegate void OnEndHandler();
@@ -142,6 +145,10 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
 		/// </summary>
 		private void InitFDControls()
 		{
+			if (this.loaded_)
+			{
+				return;
+			}
 			this.typeName_ = "STDMessageMain";
 			// The layout file depends on the tab type, the document mode and the interface
 			// language, so each mode and language gets its own settings file.
