@@ -193,7 +193,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMessage
       {
         if (documentControl_ != null)
         {
-          if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+          if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
           {
             currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
             // Permissions can only make the control read-only, never lift a read-only state that
