@@ -297,7 +297,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDPersonMain__GENERATED
 		{
 			string thislywcodedocformkey = (sender as Form).Tag.ToString();
 
-			if (OpenedNavigatorForms.ContainsKey(thislywcodedocformkey))
+			if (OpenedNavigatorForms.ContainsKey(thislywcodedocformkey) && OpenedNavigatorForms[thislywcodedocformkey] == sender)
 			{
 				OpenedNavigatorForms.Remove(thislywcodedocformkey);
 			}
