@@ -110,6 +110,7 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                         }
                     }
 
+                    if (this.workPlaceRow_.Document.Changed != this.workPlaceDateTimeChanged_)
                     foreach (var row in rowsToRemove)
                     {
                         row.Delete();
@@ -348,12 +349,17 @@ namespace BELLERIA.GUI.Win.Actions.FDWorkplaceBuilder
                     {
                         // в этом варианте у нас будет директория для всех записей типа документа и директории отдельно для каждого статуса
                         topEP = menuItemTo;
-                        // This can return null when no journal is produced; the lines that follow
-                        // then have nothing to work on.
+                        // This can return null when no journal is produced; the status journals
+                        // then go straight into the parent folder.
                         menuItemTo = menuJournalCreateAndFill(objectType, null, ref topEP);
-                        menuItemTo.ActionType = MenuItemActionType.amGroup;
-                        menuItemTo.Name = menuItemTo.Name + "EX";
-                        menuItemTo.Save();
+                        if (menuItemTo == null)
+                            menuItemTo = topEP;
+                        else
+                        {
+                            menuItemTo.ActionType = MenuItemActionType.amGroup;
+                            menuItemTo.Name = menuItemTo.Name + "EX";
+                            menuItemTo.Save();
+                        }
                     }
 
                     for (int i = 0; i < objectType.DOCSTATUSCollection.Count; i++)
