@@ -146,7 +146,7 @@ namespace BELLERIA.BLL.ConfigurationProvider
 			// the new file instead of returning false.
 			SiteDescription site = new SiteDescription();
 			site.Name = "[]";
-			AllSites.Add(site);
+			allSites.Add(site);
 			success = SaveSites(fileName, fileVersion);
 			return success;
 		}
