@@ -402,13 +402,13 @@ namespace BELLERIA.Utils
 
         public List<IDocumentInfo> WPPackagessList(IDocumentInfo WP)
         {
-            return documentInfoFromObjectRefered2Document(WP, "FDGenPackWP", "WPRef", true, "FDWorkPlace");
+            return documentInfoFromObjectRefered2Document(WP, "FDGenPackWP", "WPRef", true, "FDGenerationPack");
 
         }
 
         public List<IDocumentInfo> PackagessList(IDocumentInfo objectType)
         {
-            return documentInfoFromObjectRefered2Document(objectType, "FDGenPackDoc", "DocumentRef", true, "FDWorkPlace");
+            return documentInfoFromObjectRefered2Document(objectType, "FDGenPackDoc", "DocumentRef", true, "FDGenerationPack");
         }
 
 
