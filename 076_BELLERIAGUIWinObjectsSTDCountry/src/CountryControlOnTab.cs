@@ -97,12 +97,15 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker runs on a thread-pool thread, which does not take on the interface
-            // culture. Setting it here makes resource lookups and formatting during the build use
-            // the same language as the rest of the interface.
+            // culture, so it is set here. The build itself touches the controls and is therefore
+            // handed to the thread that owns them.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }
 
         /// <summary>
@@ -116,9 +119,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
         /// </summary>
         private void OnEnd_Loading()
         {
-            // When loading runs through the background worker, this method is called off the UI
-            // thread. Invoke re-enters it on the thread that owns the control and blocks the
-            // worker until the UI has been switched over.
+            // Called off the UI thread, Invoke re-enters it on the thread that owns the control and
+            // blocks the caller until the UI has been switched over.
             if (this.InvokeRequired)
             {
                 OnEndHandler e = new OnEndHandler(OnEnd_Loading);
@@ -143,6 +145,10 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 
         private void InitFDControls()
         {
+            // A build the worker hands to the UI thread can follow a synchronous one, so a build
+            // that already finished is skipped.
+            if (loaded_)
+                return;
             // typeName_ has to be set before the LayoutHelper is created, because it is one of the
             // values the layout file name is built from.
             typeName_ = "Country";
