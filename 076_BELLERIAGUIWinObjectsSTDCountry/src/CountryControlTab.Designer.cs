@@ -97,7 +97,10 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 					System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 					System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 					System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-					InitFDControls();
+					if (InvokeRequired)
+						Invoke(new OnEndHandler(InitFDControls));
+					else
+						InitFDControls();
 				}
 				private void OnEnd_Loading()
 				{
