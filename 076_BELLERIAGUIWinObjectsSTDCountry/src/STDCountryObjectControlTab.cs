@@ -490,6 +490,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 
 			// Row and collection modes exclude each other: entering collection mode forgets the
 			// last row so that a later row selection rebuilds its buttons.
+			if (last_row != null)
+				clearToolTip();
 			last_row = null;
 			this.last_row_collection = row_collection_control.RowCollection;
 			this.last_row_collection_control = row_collection_control;
@@ -539,8 +541,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			// OnSave is raised only when the save succeeds.
 			if (document_.SaveDocumentDefinition())
@@ -564,8 +566,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 
 			DialogResult result = MessageBox.Show(string.Format(Resource.MESSAGE_DELETE, document_.Summary),
@@ -590,8 +592,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			Rise_OnClose(new DocumentArgs(document_));
 		}
