@@ -115,5 +115,53 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(form, true);
             manager.Logout();
         }
+
+        [Fact]
+        public void TelleMexReadsAColumnOfDatesAsDate()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "form-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new XSSFWorkbook())
+            {
+                var sheet = book.CreateSheet("P1");
+                var dateStyle = book.CreateCellStyle();
+                dateStyle.DataFormat = book.CreateDataFormat().GetFormat("dd.mm.yyyy");
+                var header = sheet.CreateRow(0);
+                header.CreateCell(0).SetCellValue("Строка");
+                header.CreateCell(1).SetCellValue("Дата");
+                for (int r = 1; r <= 2; r++)
+                {
+                    var row = sheet.CreateRow(r);
+                    row.CreateCell(0).SetCellValue("Строка " + r);
+                    var cell = row.CreateCell(1);
+                    cell.SetCellValue(new DateTime(2026, 1, r));
+                    cell.CellStyle = dateStyle;
+                }
+                using (var file = File.Create(path))
+                    book.Write(file);
+            }
+            var manager = SiteFile.LogIn();
+            var form = NewForm(manager, NewCode());
+            var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            excel.Workbooks.Open(path);
+
+            using (var wizard = new TelleMex.TableReaderWizard { row = table })
+            {
+                typeof(TelleMex.TableReaderWizard).GetField("excelApp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(wizard, excel);
+                // One header row over columns A..B; rows 2..3, named in column A, dates (dd.mm.yyyy) in column B.
+                Type(wizard, "textBoxHCount", 1); Type(wizard, "textBoxLastY", "B");
+                Type(wizard, "textBoxCollumnStart", 1); Type(wizard, "numericUpDownFirstColumn", 1);
+                Type(wizard, "textBoxRowStart", 2); Type(wizard, "textBoxFirtsRow", 2); Type(wizard, "textBoxLastRow", 3);
+                Type(wizard, "textBoxExtraRow", 1); Type(wizard, "textBoxFirstHWithData", 2);
+                Assert.True((bool)typeof(TelleMex.TableReaderWizard).GetMethod("doReadTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wizard, null));
+            }
+            excel.Quit();
+            File.Delete(path);
+
+            var dates = table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().Single(h => h.Name == "Дата");
+            Assert.Equal(PRIVONEX.enumIXRIFEN_RDATATYPE.Date, dates.DataType);
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
     }
 }
