@@ -99,5 +99,30 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(document, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// A handler that vetoes closing the countries without giving a reason keeps them open: the close button
+        /// of the countries' GUI object raises no close.
+        /// </summary>
+        [Fact]
+        public void CountriesStayOpenWhenTheirCloseIsVetoedWithoutAReason()
+        {
+            var manager = LogIn();
+            var document = manager.DictionaryByTypeName("STDCountry", false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            bool veto = true;
+            int closed = 0;
+            control.OnBeforeClose += (s, e) => e.Cancel = veto;
+            control.OnClose += (s, e) => closed++;
+            Ui.Find<ToolStrip>((Control)control, "toolStrip1").Items["toolStripButtonClose"].PerformClick();
+            Assert.Equal(0, closed);
+            veto = false;
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
     }
 }
