@@ -249,6 +249,7 @@ namespace IXRIFEN.Report.Helper
             // The parsed JSON is changed in place while cells are read, so it is written back
             // once, after all pieces are done.
             data.ReportJSONData = jo.GetJSON();
+            result = true;
 
             // This keeps the parsed tree so the caller can use it without parsing the JSON again.
             if (IsReturnRepotJSON)
