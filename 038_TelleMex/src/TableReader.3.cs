@@ -99,15 +99,15 @@ namespace TelleMex
                             rowDataType = enumIXRIFEN_RDATATYPE.Percent;
                             LogMessage("format: Percent");
                         }
-                        else if (format.Contains("[$-F400]") || format.Contains("[$-409]") || format.Contains("мм") || format.Contains("mm"))
-                        {
-                            rowDataType = enumIXRIFEN_RDATATYPE.Time;
-                            LogMessage("format: Time");
-                        }
                         else if (format.Contains("[$-F800]") || format.Contains("[$-809]") || format.Contains("ДД") || format.Contains("dd"))
                         {
                             rowDataType = enumIXRIFEN_RDATATYPE.Date;
                             LogMessage("format: Date");
+                        }
+                        else if (format.Contains("[$-F400]") || format.Contains("[$-409]") || format.Contains("мм") || format.Contains("mm"))
+                        {
+                            rowDataType = enumIXRIFEN_RDATATYPE.Time;
+                            LogMessage("format: Time");
                         }
                         else if (format.Contains('0'))
                         {
