@@ -108,6 +108,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
             this.Controls.Add(this.panelJournalFilter);
             this.Controls.Add(this.panel2);
             this.Name = "JournalFilterForm";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.JournalFilterForm_FormClosing);
             this.MinimumSize = new System.Drawing.Size(162, 250);
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
