@@ -867,6 +867,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             Controls.Add(panel2);
             MinimumSize = new Size(162, 250);
             Name = "JournalFilterForm";
+            FormClosing += new FormClosingEventHandler(JournalFilterForm_FormClosing);
             panel2.ResumeLayout(false);
             ResumeLayout(false);
         }

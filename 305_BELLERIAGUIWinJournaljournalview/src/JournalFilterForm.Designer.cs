@@ -102,6 +102,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
             Controls.Add(panel2);
             MinimumSize = new System.Drawing.Size(162, 250);
             Name = "JournalFilterForm";
+            FormClosing += new System.Windows.Forms.FormClosingEventHandler(JournalFilterForm_FormClosing);
             panel2.ResumeLayout(false);
             ResumeLayout(false);
         }

@@ -102,6 +102,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
             this.Controls.Add(this.panel2);
             this.MinimumSize = new System.Drawing.Size(162, 250);
             this.Name = "JournalFilterForm";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.JournalFilterForm_FormClosing);
             this.panel2.ResumeLayout(false);
             this.ResumeLayout(false);
         }
