@@ -1583,7 +1583,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
 
         /// <summary>
-        /// A veto with a non-blank reason shows that reason and skips the save. OnSave is raised
+        /// A veto skips the save and shows its reason when that is not blank. OnSave is raised
         /// only when Save returns true.
         /// </summary>
         private void documentControlMain_OnSave(object sender, CancelEventArgs e)
@@ -1596,9 +1596,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (!String.IsNullOrWhiteSpace(args.Reason))
                 {
                     MessageBox.Show(args.Reason);
-
-                    return;
                 }
+                return;
             }
             if (document_.Save())
             {
@@ -1616,9 +1615,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (!String.IsNullOrWhiteSpace(args.Reason))
                 {
                     MessageBox.Show(args.Reason);
-
-                    return;
                 }
+                return;
             }
             // The confirmation shows the document Summary, and No stops here. OnDelete is raised
             // only when DocumentDelete reports success. The control does not close itself on this
@@ -1631,8 +1629,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
 
         /// <summary>
-        /// This method only raises events, and the host decides what closing does. A veto with a
-        /// non-blank reason shows it and stops before OnClose.
+        /// This method only raises events, and the host decides what closing does. A veto stops
+        /// before OnClose and shows its reason when that is not blank.
         /// </summary>
         private void toolStripButtonClose_Click(object sender, EventArgs e)
         {
@@ -1645,9 +1643,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (!String.IsNullOrWhiteSpace(args.Reason))
                 {
                     MessageBox.Show(args.Reason);
-                    
-                    return;
                 }
+                return;
             }
 
             base.Rise_OnClose(new DocumentArgs(document_));
