@@ -539,8 +539,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCurrency
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			// OnSave is raised only when the save succeeds.
 			if (document_.SaveDocumentDefinition())
@@ -564,8 +564,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCurrency
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 
 			DialogResult result = MessageBox.Show(string.Format(Resource.MESSAGE_DELETE, document_.Summary),
@@ -590,8 +590,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCurrency
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			Rise_OnClose(new DocumentArgs(document_));
 		}
