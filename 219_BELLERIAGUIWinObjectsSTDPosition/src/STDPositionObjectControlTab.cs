@@ -638,8 +638,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
                 if (!string.IsNullOrWhiteSpace(args.Reason))
                 {
                     MessageBox.Show(args.Reason);
-                    return;
                 }
+                return;
             }
 
             // OnSave is raised only when SaveDocumentDefinition reports success.
@@ -661,8 +661,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
                 if (!string.IsNullOrWhiteSpace(args.Reason))
                 {
                     MessageBox.Show(args.Reason);
-                    return;
                 }
+                return;
             }
 
             // Asks for confirmation, with the document summary put into the message. Answering No
@@ -693,8 +693,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
                 if (!string.IsNullOrWhiteSpace(args.Reason))
                 {
                     MessageBox.Show(args.Reason);
-                    return;
                 }
+                return;
             }
 
 
