@@ -544,8 +544,8 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			// OnSave is raised only when the save succeeds.
 			if (document_.SaveDocumentDefinition())
@@ -569,8 +569,8 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 
 			DialogResult result = MessageBox.Show(string.Format(Resource.MESSAGE_DELETE, document_.Summary),
@@ -595,8 +595,8 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
 				if (!string.IsNullOrWhiteSpace(args.Reason))
 				{
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			Rise_OnClose(new DocumentArgs(document_));
 		}
