@@ -560,8 +560,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			if(args.Cancel) {
 				if(!String.IsNullOrWhiteSpace(args.Reason)) {
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			// OnSave is raised only when SaveDocumentDefinition reports success.
 			if(document_.SaveDocumentDefinition()) {
@@ -576,8 +576,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			if(args.Cancel) {
 				if(!String.IsNullOrWhiteSpace(args.Reason)) {
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			// The user must confirm with Yes. OnDelete is raised only if the manager reports that
 			// the delete succeeded.
@@ -595,8 +595,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			if(args.Cancel) {
 				if(!String.IsNullOrWhiteSpace(args.Reason)) {
 					MessageBox.Show(args.Reason);
-					return;
 				}
+				return;
 			}
 			Rise_OnClose(new DocumentArgs(document_));
 		}
