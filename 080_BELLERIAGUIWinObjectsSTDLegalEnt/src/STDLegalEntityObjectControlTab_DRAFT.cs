@@ -564,8 +564,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
       if (args.Cancel) {
         if (!string.IsNullOrWhiteSpace(args.Reason)) {
           MessageBox.Show(args.Reason);
-          return;
         }
+        return;
       }
       // OnSave is raised only when Save returns true.
       if (document_.Save()) {
@@ -578,8 +578,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
       if (args.Cancel) {
         if (!string.IsNullOrWhiteSpace(args.Reason)) {
           MessageBox.Show(args.Reason);
-          return;
         }
+        return;
       }
       // The confirmation comes after the delete veto. A No answer leaves the document untouched.
       if (MessageBox.Show(string.Format(Resource.MESSAGE_DELETE, document_.Summary), Resource.CAPTION_DELETE, MessageBoxButtons.YesNo) == DialogResult.No) return;
@@ -594,8 +594,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
       if (args.Cancel) {
         if (!string.IsNullOrWhiteSpace(args.Reason)) {
           MessageBox.Show(args.Reason);
-          return;
         }
+        return;
       }
       Rise_OnClose(new DocumentArgs(document_));
     }
