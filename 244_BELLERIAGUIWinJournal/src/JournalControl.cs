@@ -3390,6 +3390,7 @@ namespace BELLERIA.GUI.Win.Journal
                             // The caption is cached in the journal column, so a column already in
                             // the current language keeps its caption without a resource lookup.
                             dgvc.HeaderText = journalParameters_.Columns[dgvc.Name].Caption;
+                            if (!journalParameters_.Columns[dgvc.Name].Visible) dgvc.Visible = false;
                         }
                         break;
                 }
