@@ -39,5 +39,28 @@ namespace BELLERIA.GUI.Tests
             Assert.Contains("Исполнитель", headers);
             Assert.Equal(0, rows);
         }
+
+        [Fact]
+        public void TheUsersJournalShowsNoPasswordsOrAuthIds()
+        {
+            string[] headers = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    IJournalUserControl journal = ((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(),
+                        "journal_viewD_User__GENERATED", "User", "D_User", false, false);
+                    Assert.NotNull(journal);
+                    headers = Grid((Control)journal).Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.HeaderText).ToArray();
+                    return true;
+                },
+                main => { main.Close(); return true; });
+
+            Assert.Contains("Email", headers);
+            Assert.DoesNotContain("Password", headers);
+            Assert.DoesNotContain("Google Auth ID", headers);
+            Assert.DoesNotContain("Linkedin Auth ID", headers);
+        }
     }
 }
