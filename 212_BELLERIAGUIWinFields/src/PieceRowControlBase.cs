@@ -236,8 +236,8 @@ namespace BELLERIA.GUI.Win.Common
 				string fullFileName = string.Empty;
 				if (this.DesignMode)
 					return fullFileName;
-				else
-					return layoutHelper_.FileName;
+				if (layoutHelper_ == null) { string name = this.propertiesFileName; }
+				return layoutHelper_.FileName;
 			}
 		}
 
@@ -251,8 +251,8 @@ namespace BELLERIA.GUI.Win.Common
 				string fullFileName = string.Empty;
 				if (this.DesignMode)
 					return fullFileName;
-				else
-					return layoutHelper_.FileNameExtraProperties;
+				if (layoutHelper_ == null) { string name = this.propertiesFileName; }
+				return layoutHelper_.FileNameExtraProperties;
 			}
 		}
 
@@ -747,7 +747,14 @@ namespace BELLERIA.GUI.Win.Common
 			{
 				this.onLoad_ = true;
 				this.readOnly_ = readOnly;
+				if (this.rowOriginal_ != null)
+				{
+					this.rowOriginal_.OnSave -= new BELLERIA.BLL.Document.Events.RowEvent(this.RowToEdit_OnSave);
+					this.rowOriginal_.OnFieldChange -= new BELLERIA.BLL.Document.Events.FieldEvent(this.RowControl_OnFieldChange_Original);
+				}
 				this.rowOriginal_ = row;
+				this.rowOriginal_.OnSave += new BELLERIA.BLL.Document.Events.RowEvent(this.RowToEdit_OnSave);
+				this.rowOriginal_.OnFieldChange += new BELLERIA.BLL.Document.Events.FieldEvent(this.RowControl_OnFieldChange_Original);
 				this.row_ = row.Copy();
 
 				// The values are loaded while onLoad_ is set, so loading them does not count as a
@@ -811,10 +818,13 @@ namespace BELLERIA.GUI.Win.Common
 			{
 				BELLERIA.GUI.GUIEvents.RowCancelEventArgument e = new BELLERIA.GUI.GUIEvents.RowCancelEventArgument(this.Row, false);
 				this.Rise_OnBeforeSave(e);
-				// This early return leaves this_row_in_save set to true until the next save that
-				// gets to the end.
+				// A cancelled save clears this_row_in_save, so later outside saves of the original
+				// reach the row being edited again.
 				if (e.Cancel)
+				{
+					this_row_in_save = false;
 					return false;
+				}
 
 				// onLoad_ is set while saving, so field-change events from the original row do not
 				// flow back into the controls.
