@@ -290,6 +290,82 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// A report opened for editing: on «Комментарии/Переписка» a comment added and saved, a second one added
+        /// and saved in the same editor, then the report saved with its Save button: the editor still holds the
+        /// second comment (the first one's save does not reach it).
+        /// </summary>
+        [Fact]
+        public void ReportSavedAfterTwoCommentsKeepsTheSecondInTheEditor()
+        {
+            IRow first = null;
+            Guid second = Guid.Empty, shownId = Guid.Empty;
+            object shown = null;
+            Func<Form, Control> editor = main => Ui.Find<Control>(main, "RALDEVIK_COMMENTSRowControl_onTab");
+            Action<Form> add = main => Ui.Call(Ui.FindType(Ui.FindType("RALDEVIK_COMMENTSControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+            Action<Form, string> write = (main, text) =>
+            {
+                Control comment = editor(main);
+                Ui.Find<TextBox>(Ui.Find<Control>(comment, "fieldControlTheComment"), "textBoxValue").Text = text;
+                Ui.Call(comment, "okButtons_Save_Click");
+            };
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        var template = Meo1(manager);
+                        ((ZalveVel.MainMDI)main).ShowDocument(SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID, "RALDEVIK", "EDIT", false, false);
+                        return true;
+                    },
+                    main => Ui.ShowTabOf("RaldeVikGrid"),
+                    main =>
+                    {
+                        Ui.SelectPage(Ui.FindType("RaldeVikGrid").FindForm(), "tabPageRALDEVIK_COMMENTS");
+                        return true;
+                    },
+                    main =>
+                    {
+                        add(main);
+                        return ((dynamic)editor(main)).Row != null;
+                    },
+                    main =>
+                    {
+                        write(main, "Первый");
+                        first = ((dynamic)editor(main)).RowOriginal;
+                        main.BeginInvoke(new Action(() => add(main)));
+                        return true;
+                    },
+                    main =>
+                    {
+                        IRow row = ((dynamic)editor(main)).RowOriginal;
+                        if (row == null || row.Equals(first)) return false;
+                        write(main, "Второй");
+                        second = row.ID;
+                        // The report's Save button «Сохранить» (on its first page) hands the click to the report's control.
+                        Control report = editor(main);
+                        System.Reflection.MethodInfo onSave = null;
+                        while ((onSave = report.GetType().GetMethod("documentControlMain_OnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)) == null) report = report.Parent;
+                        main.BeginInvoke(new Action(() => onSave.Invoke(report, new object[] { report, new System.ComponentModel.CancelEventArgs() })));
+                        return true;
+                    },
+                    main =>
+                    {
+                        IRow edited = ((dynamic)editor(main)).Row;
+                        shown = edited.FieldByName("TheComment").FieldValue;
+                        shownId = edited.ID;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal("Второй", shown);
+            Assert.Equal(second, shownId);
+        }
+
+        /// <summary>
         /// A report opened in ADMIN mode, its «Отчёт» page shown, then «Связанные отчёты» → Add → «..» of the report
         /// reference → Выбрать: the chooser opens without a question about the row, and the report chosen there is
         /// saved as a link of the report.
