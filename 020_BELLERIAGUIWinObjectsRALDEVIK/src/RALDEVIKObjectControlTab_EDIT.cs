@@ -228,6 +228,7 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
                 Rise_OnClose(new DocumentArgs(document_));
                 if (FindForm() != null)
                     FindForm().Close();
+                return;
             }
             // The form handlers are attached only if the control is already on a form when Init
             // runs. Otherwise, closing the window raises neither OnBeforeClose nor OnClose from
