@@ -584,6 +584,8 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 					else
 						return;
 
+				if (last_row != null)
+					clearToolTip();
 				last_row = null;
 				last_row_collection = row_collection_control.RowCollection;
 				last_row_collection_control = row_collection_control;

@@ -590,6 +590,8 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
                 clearToolTip();
                 last_row_collection = null;
             }
+            if (last_row != null)
+                clearToolTip();
             last_row = null;
             last_row_collection = row_collection_control.RowCollection;
             last_row_collection_control = row_collection_control;
