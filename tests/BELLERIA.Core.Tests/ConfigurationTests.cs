@@ -23,6 +23,27 @@ namespace BELLERIA.Core.Tests
             Assert.Equal("5432", site.Attributes["Port"].Value);
         }
 
+        /// <summary>
+        /// A new site file made while another one is open holds only its placeholder site, not the
+        /// sites of the open file.
+        /// </summary>
+        [Fact]
+        public void ANewSiteFileHoldsOnlyItsPlaceholderSite()
+        {
+            string path = SiteFile.Write();
+            var provider = new ConfigurationProviderXML(path);
+            Assert.Equal("local", Assert.Single(provider.AllSites).Name);
+
+            string created = Path.Combine(Path.GetTempPath(), "sites-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            Assert.True(provider.FileCreate(created, "1.0"));
+
+            var xml = new System.Xml.XmlDocument();
+            xml.Load(created);
+            var sites = xml.GetElementsByTagName("SITE");
+            Assert.Equal(1, sites.Count);
+            Assert.Equal("[]", sites[0].Attributes["Name"].Value);
+        }
+
         [Fact]
         public void MissingOrForeignSiteFileIsRefused()
         {
