@@ -83,6 +83,41 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// A control that a journal opens in a window of its own closes without an error, and opens
+        /// again in a new window after it was closed.
+        /// </summary>
+        [Fact]
+        public void AControlInItsOwnWindowClosesAndOpensAgain()
+        {
+            Guid menu = Guid.NewGuid();
+            string caption = "control " + menu.ToString("N");
+            Form first = null, second = null;
+            Func<Form> window = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == caption && f.Visible);
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main => ((ZalveVel.MainMDI)main).Manager?.Connected == true,
+                main =>
+                {
+                    ((ZalveVel.MainMDI)main).ShowControl(new Panel(), menu, caption, true, true, false);
+                    first = window();
+                    first.Close();
+                    return true;
+                },
+                main =>
+                {
+                    ((ZalveVel.MainMDI)main).ShowControl(new Panel(), menu, caption, true, true, false);
+                    second = window();
+                    main.Close();
+                    return true;
+                });
+
+            Assert.NotNull(first);
+            Assert.NotNull(second);
+            Assert.NotSame(first, second);
+        }
+
+        /// <summary>
         /// A percent typed into the report grid of a report of the seeded form МЭО-1 (opened as the journal
         /// opens it) is kept in the report's data as its fraction: 45,5 % as 0.455.
         /// </summary>
