@@ -232,6 +232,26 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// The steps that log in and open a new saved МЭО-1 report for editing on its «Отчёт» page.
+        /// </summary>
+        static IEnumerable<Func<Form, bool>> OpenANewReportForEditing()
+        {
+            return new Func<Form, bool>[]
+            {
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var manager = ((ZalveVel.MainMDI)main).Manager;
+                    var template = Meo1(manager);
+                    ((ZalveVel.MainMDI)main).ShowDocument(SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID, "RALDEVIK", "EDIT", false, false);
+                    return true;
+                },
+                main => Ui.ShowTabOf("RaldeVikGrid"),
+            };
+        }
+
+        /// <summary>
         /// A cell typed on «Отчёт», then a comment saved on «Комментарии/Переписка» and «Закрыть» pressed
         /// there: the report asks whether to store its changed data.
         /// </summary>
@@ -241,18 +261,8 @@ namespace BELLERIA.GUI.Tests
             bool asked = false;
 
             Ui.Run(() => new ZalveVel.MainMDI(),
-                new Func<Form, bool>[]
+                OpenANewReportForEditing().Concat(new Func<Form, bool>[]
                 {
-                    main => Ui.LogIn("admin", "admin"),
-                    main => Ui.OpenForm("NavigatorForm") != null,
-                    main =>
-                    {
-                        var manager = ((ZalveVel.MainMDI)main).Manager;
-                        var template = Meo1(manager);
-                        ((ZalveVel.MainMDI)main).ShowDocument(SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID, "RALDEVIK", "EDIT", false, false);
-                        return true;
-                    },
-                    main => Ui.ShowTabOf("RaldeVikGrid"),
                     main =>
                     {
                         Control grid = Ui.FindType("RaldeVikGrid");
@@ -284,7 +294,7 @@ namespace BELLERIA.GUI.Tests
                         return true;
                     },
                     main => Ui.FindType("RaldeVikGrid") == null || (asked = Ui.AnswerNo())
-                }.Concat(Ui.CloseDiscarding()).ToArray());
+                }).Concat(Ui.CloseDiscarding()).ToArray());
 
             Assert.True(asked);
         }
@@ -310,18 +320,8 @@ namespace BELLERIA.GUI.Tests
             };
 
             Ui.Run(() => new ZalveVel.MainMDI(),
-                new Func<Form, bool>[]
+                OpenANewReportForEditing().Concat(new Func<Form, bool>[]
                 {
-                    main => Ui.LogIn("admin", "admin"),
-                    main => Ui.OpenForm("NavigatorForm") != null,
-                    main =>
-                    {
-                        var manager = ((ZalveVel.MainMDI)main).Manager;
-                        var template = Meo1(manager);
-                        ((ZalveVel.MainMDI)main).ShowDocument(SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID, "RALDEVIK", "EDIT", false, false);
-                        return true;
-                    },
-                    main => Ui.ShowTabOf("RaldeVikGrid"),
                     main =>
                     {
                         Ui.SelectPage(Ui.FindType("RaldeVikGrid").FindForm(), "tabPageRALDEVIK_COMMENTS");
@@ -359,7 +359,7 @@ namespace BELLERIA.GUI.Tests
                         shownId = edited.ID;
                         return true;
                     }
-                }.Concat(Ui.CloseDiscarding()).ToArray());
+                }).Concat(Ui.CloseDiscarding()).ToArray());
 
             Assert.Equal("Второй", shown);
             Assert.Equal(second, shownId);

@@ -67,6 +67,28 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// Reads the workbook at <paramref name="path"/> into the table through TelleMex's wizard, as its OK does: one
+        /// header row over columns A..<paramref name="lastColumn"/>, rows 2..3 named in column A. Deletes the file.
+        /// </summary>
+        static void ReadWithTheWizard(PRIVONEX.LORRANIA_REPORT_TABLE table, string path, string lastColumn)
+        {
+            var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            excel.Workbooks.Open(path);
+
+            using (var wizard = new TelleMex.TableReaderWizard { row = table })
+            {
+                typeof(TelleMex.TableReaderWizard).GetField("excelApp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(wizard, excel);
+                Type(wizard, "textBoxHCount", 1); Type(wizard, "textBoxLastY", lastColumn);
+                Type(wizard, "textBoxCollumnStart", 1); Type(wizard, "numericUpDownFirstColumn", 1);
+                Type(wizard, "textBoxRowStart", 2); Type(wizard, "textBoxFirtsRow", 2); Type(wizard, "textBoxLastRow", 3);
+                Type(wizard, "textBoxExtraRow", 1); Type(wizard, "textBoxFirstHWithData", 2);
+                Assert.True((bool)typeof(TelleMex.TableReaderWizard).GetMethod("doReadTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wizard, null));
+            }
+            excel.Quit();
+            File.Delete(path);
+        }
+
         /// <summary>Types a value into a parameter box of the TelleMex wizard, as its user does.</summary>
         static void Type(object wizard, string box, object value)
         {
@@ -94,21 +116,7 @@ namespace IXRIFEN.Reports.Tests
             var manager = SiteFile.LogIn();
             var form = NewForm(manager, NewCode());
             var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
-            var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            excel.Workbooks.Open(path);
-
-            using (var wizard = new TelleMex.TableReaderWizard { row = table })
-            {
-                typeof(TelleMex.TableReaderWizard).GetField("excelApp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(wizard, excel);
-                // One header row over columns A..C; rows 2..3, named in column A.
-                Type(wizard, "textBoxHCount", 1); Type(wizard, "textBoxLastY", "C");
-                Type(wizard, "textBoxCollumnStart", 1); Type(wizard, "numericUpDownFirstColumn", 1);
-                Type(wizard, "textBoxRowStart", 2); Type(wizard, "textBoxFirtsRow", 2); Type(wizard, "textBoxLastRow", 3);
-                Type(wizard, "textBoxExtraRow", 1); Type(wizard, "textBoxFirstHWithData", 2);
-                Assert.True((bool)typeof(TelleMex.TableReaderWizard).GetMethod("doReadTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wizard, null));
-            }
-            excel.Quit();
-            File.Delete(path);
+            ReadWithTheWizard(table, path, "C");
 
             Assert.Equal(new[] { "Графа 1", "Графа 2" }, table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().Select(h => h.Name).Where(n => n.StartsWith("Графа")).OrderBy(n => n));
             Assert.Equal(new[] { "Строка 1", "Строка 2" }, table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Select(r => r.Name).OrderBy(n => n));
@@ -142,21 +150,7 @@ namespace IXRIFEN.Reports.Tests
             var manager = SiteFile.LogIn();
             var form = NewForm(manager, NewCode());
             var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
-            var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
-            excel.Workbooks.Open(path);
-
-            using (var wizard = new TelleMex.TableReaderWizard { row = table })
-            {
-                typeof(TelleMex.TableReaderWizard).GetField("excelApp", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(wizard, excel);
-                // One header row over columns A..B; rows 2..3, named in column A, dates (dd.mm.yyyy) in column B.
-                Type(wizard, "textBoxHCount", 1); Type(wizard, "textBoxLastY", "B");
-                Type(wizard, "textBoxCollumnStart", 1); Type(wizard, "numericUpDownFirstColumn", 1);
-                Type(wizard, "textBoxRowStart", 2); Type(wizard, "textBoxFirtsRow", 2); Type(wizard, "textBoxLastRow", 3);
-                Type(wizard, "textBoxExtraRow", 1); Type(wizard, "textBoxFirstHWithData", 2);
-                Assert.True((bool)typeof(TelleMex.TableReaderWizard).GetMethod("doReadTable", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(wizard, null));
-            }
-            excel.Quit();
-            File.Delete(path);
+            ReadWithTheWizard(table, path, "B");
 
             var dates = table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().Single(h => h.Name == "Дата");
             Assert.Equal(PRIVONEX.enumIXRIFEN_RDATATYPE.Date, dates.DataType);
