@@ -29,12 +29,13 @@ namespace BELLERIA.GUI.Win.Common
             // gives 10000 ms before the tick.
             timer1.Interval = LifeTime * 1000;
             timer1.Tick += timer1_Tick;
+            timer1.Start();
             try
             {
                 splashForm_ = new SplashForm();
                 splashForm_.InitializeComponent();
                 SetTop(top_);
-                SetWidth(left_ - splashForm_.Width);
+                splashForm_.Left = left_ - splashForm_.Width;
                 if (!splashForm_.IsDisposed)
                     ShowFormSafe();
             }
