@@ -114,8 +114,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// A worker thread does not take on the interface culture. It is set here so that
-			// resources loaded during initialization use the interface language.
+			// A worker thread does not take on the interface culture, so it is set here as well.
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
@@ -144,6 +143,12 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 
         private void InitFDControls()
         {
+			if(InvokeRequired)
+			{
+				OnEndHandler d = new OnEndHandler(InitFDControls);
+				this.Invoke(d, new object[0]);
+				return;
+			}
 			FDInitializeComponents();
             // Must run before the Init calls below, because it may turn readOnly_ on.
             checkAllows();
