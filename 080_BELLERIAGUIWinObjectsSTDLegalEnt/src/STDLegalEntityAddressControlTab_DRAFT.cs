@@ -81,7 +81,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             ShowData(true);
         }
         /// <summary>
-        /// With synchronized false, loading runs on a background worker. Only one worker is ever
+        /// With synchronized false, loading is deferred through a background worker and completes
+        /// on the UI thread. Only one worker is ever
         /// created, so further calls during loading do nothing.
         /// </summary>
         public void ShowData(bool synchronized)
@@ -104,6 +105,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -112,12 +114,15 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 
         void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A worker thread does not take the UI thread's culture, so it is set here to load
-            // resources in the interface language.
+            // A worker thread does not take the UI thread's culture, so it is set here to the
+            // interface language.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
 
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             InitFDControls();
         }
 
