@@ -122,8 +122,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             
 
         /// <summary>
-        /// The worker thread is given the interface culture before InitFDControls so that resources
-        /// it loads match the UI thread.
+        /// The worker thread is given the interface culture, then InitFDControls is run on the UI
+        /// thread through Invoke (once there is a handle) because it touches controls.
         /// </summary>
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -132,7 +132,10 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new System.Windows.Forms.MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
         }
 
         /// <summary>
