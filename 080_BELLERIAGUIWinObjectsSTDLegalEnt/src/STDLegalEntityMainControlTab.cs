@@ -32,8 +32,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		{ }
 
 		/// <summary>
-		/// Created on the first background ShowData call and never replaced, so each instance
-		/// starts at most one background load.
+		/// Created on the first background ShowData call and cleared only when that load fails,
+		/// so each instance runs at most one background load at a time.
 		/// </summary>
 		System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -144,10 +144,10 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 				// Для загрузки дерева мы создаем отдельный процесс
 				if (init_worker == null)
 				{
-					// The load runs on a pool thread, and OnEnd_Loading marshals the final step
-					// back to the UI thread.
+					// The worker marshals the load to the UI thread once the control has a handle.
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -159,15 +159,26 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		/// </summary>
 		void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// The worker thread gets the interface culture before InitFDControls localizes
-			// anything on it.
+			// The worker thread gets the interface culture.
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
 			// Первоначальная инициализация дерева
-			InitFDControls();
+			if (InvokeRequired)
+				Invoke(new OnEndHandler(InitFDControls));
+			else
+				InitFDControls();
 
+		}
+
+		void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				Debug.WriteLine("STDLegalEntityMainControlTab - loading failed: " + e.Error.Message);
+				init_worker = null;
+			}
 		}
 
 		public delegate void OnEndHandler();
