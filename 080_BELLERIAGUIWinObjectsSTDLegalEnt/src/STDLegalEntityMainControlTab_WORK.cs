@@ -144,8 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 				// Для загрузки дерева мы создаем отдельный процесс
 				if (init_worker == null)
 				{
-					// The load runs on a pool thread, and OnEnd_Loading marshals the final step
-					// back to the UI thread.
+					// The worker marshals the load back to the UI thread, which owns the controls, once it has a handle.
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
 					init_worker.RunWorkerAsync();
@@ -159,14 +158,17 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		/// </summary>
 		void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// The worker thread gets the interface culture before InitFDControls localizes
-			// anything on it.
+			// The worker thread gets the interface culture; InitFDControls itself runs on the
+			// UI thread, which owns the controls, when the control has a handle.
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
 			// Первоначальная инициализация дерева
-			InitFDControls();
+			if (InvokeRequired)
+				Invoke(new OnEndHandler(InitFDControls));
+			else
+				InitFDControls();
 
 		}
 
