@@ -75,6 +75,7 @@ namespace BELLERIA.BLL.Common.Utils
     }
     public void LogMessage(string message, LoggerProviderParameters.LOG_Level messageLogLevel)
     {
+      if (!parameters_.LogAllow) return;
       // The comparison is strict, so a message at exactly LoggerLevel is logged.
       if (messageLogLevel < parameters_.LoggerLevel) return;
       //пдготовка строки сообщения
