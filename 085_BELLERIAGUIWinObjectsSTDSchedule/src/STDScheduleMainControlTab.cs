@@ -120,6 +120,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -136,6 +137,20 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        /// <summary>
+        /// Завершення потоку ініціалізації
+        /// </summary>
+        /// <param name="sender">Фонове задачання</param>
+        /// <param name="e">Аргументи</param>
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         /// <summary>
