@@ -170,7 +170,7 @@ namespace BELLERIA.GUI.Win.Fields
                 }
                 if (dv !=null && dv.Count > 0)
                 {
-                    comboBoxValue.Sorted = true;
+                    comboBoxValue.Sorted = false;
                     comboBoxValue.DataSource = dv;
                     // For a database language name X the column "Row_Description_X" is shown if
                     // the view has it, else plain "Row_Description".
@@ -191,6 +191,7 @@ namespace BELLERIA.GUI.Win.Fields
                 {
                     // A filtered list that comes back empty still shows the current reference as
                     // its only item, so the selection is not lost.
+                    comboBoxValue.DataSource = null;
                     if (dict_has_filter && Value.RowID != Guid.Empty)
                     {
                         setComboboxOnlyFieldValue();
