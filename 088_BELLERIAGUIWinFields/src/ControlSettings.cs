@@ -396,6 +396,11 @@ namespace BELLERIA.GUI.Win.Fields
                 propertiesOperatedManual_ = null;
                 ControlSettingsCollection controlSettingsCollection_ = controlSettingsCollection.ControlsCollection[i];
                 Control controlToWrite_ = null;
+                // Entries with no name are skipped, since they cannot be matched to a control.
+                if (string.IsNullOrEmpty(controlSettingsCollection_.Name))
+                {
+                    continue;
+                }
                 Control[] controlsToSet_ = sourcePanel.Controls.Find(controlSettingsCollection_.Name, false);
                 // A unique match is used as is. With zero or several matches, a control is created
                 // only for a recorded group panel type; other types are skipped.
