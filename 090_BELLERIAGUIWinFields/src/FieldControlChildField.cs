@@ -209,9 +209,10 @@ namespace BELLERIA.GUI.Win.Fields
                                 // string form. Other fields copy the raw value. A value is
                                 // assigned only when the string forms differ, so an unchanged
                                 // value is not written again.
-                                if (field is BELLERIA.BLL.Fields.FieldEnum && !this.FieldValue.ToString().Equals((field as BELLERIA.BLL.Fields.FieldEnum).ValueText))
+                                if (field is BELLERIA.BLL.Fields.FieldEnum)
                                 {
-                                    this.FieldValue.AssignValue((field as BELLERIA.BLL.Fields.FieldEnum).ValueText);
+                                    if (!this.FieldValue.ToString().Equals((field as BELLERIA.BLL.Fields.FieldEnum).ValueText))
+                                        this.FieldValue.AssignValue((field as BELLERIA.BLL.Fields.FieldEnum).ValueText);
                                 }
                                 else if (field is BELLERIA.BLL.Fields.FieldDateTime && !this.FieldValue.ToString().Equals(field.FieldValue.ToString()))
                                 {
@@ -224,11 +225,11 @@ namespace BELLERIA.GUI.Win.Fields
                                 this.IsFieldReadOnly = true;
                             }
 
-                            // The previous filter is put back only if it was a non-empty group. A
-                            // non-group filter makes this cast throw.
-                            if (oldFilter != null && !((BELLERIA.IFDFilterGroup)oldFilter).IsEmpty)
+                            // The previous filter is put back whenever a temporary filter was applied.
+                            if (filter != null)
                             {
                                 collection.Filter = oldFilter;
+                                collection.ApplyFilter();
                             }
                         }
                     }
