@@ -238,7 +238,10 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
 				if (this.DesignMode)
 					return fullFileName;
 				else
+				{
+					string fileName = this.propertiesFileName;
 					return layoutHelper_.FileName;
+				}
 			}
 		}
 
