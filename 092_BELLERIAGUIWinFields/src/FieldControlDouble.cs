@@ -105,10 +105,9 @@ namespace BELLERIA.GUI.Win.Fields
                     }
                     else
                     {                        
-                        // TryParse sets value to 0 when it fails, so bad or empty text is replaced
-                        // with "0". That change raises TextChanged again, "0" parses, and the
-                        // field is stored as 0.
-                        textBoxValue.Text = value.ToString();
+                        // Bad or empty text is replaced with the field's current value. That change
+                        // raises TextChanged again, the text parses, and the field keeps its value.
+                        textBoxValue.Text = Value.Value.ToString();
                     }
                 }
 			}
