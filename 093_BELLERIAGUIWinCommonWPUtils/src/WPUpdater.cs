@@ -29,8 +29,7 @@ namespace BELLERIA.GUI.Win.Common.WPUtils
                 fpath = row.FIELD_InstallFile.SaveFile2Temp(true);
                 if (!String.IsNullOrWhiteSpace(fpath))
                 {
-                    success = true;
-                    UpdateWP(fpath);
+                    success = UpdateWP(fpath);
                 }
             }
             if (dv != null)
