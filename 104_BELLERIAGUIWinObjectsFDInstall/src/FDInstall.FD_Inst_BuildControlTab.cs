@@ -181,11 +181,14 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
 			FD_Inst_BuildControl.ShowData();
 
 			// OnEnd_Loading can run on the worker thread, and from there it is sent to the UI
-			// thread. The lock keeps two loads on this control from finishing at the same time.
-			lock(this)
-			{
+			// thread. The lock is taken only on the UI thread, where the finishing work runs.
+			if (this.InvokeRequired)
 				OnEnd_Loading();
-			}
+			else
+				lock(this)
+				{
+					OnEnd_Loading();
+				}
 		}
 
 
