@@ -444,6 +444,7 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
         }
         // A collection selection replaces any row selection, so a later row selection always
         // re-adds its row actions.
+        if (last_row != null) this.clearToolTip();
         last_row = null;
         last_row_collection = row_collection_control.RowCollection;
         last_row_collection_control = row_collection_control;
