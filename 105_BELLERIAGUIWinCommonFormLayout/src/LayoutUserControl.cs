@@ -157,6 +157,8 @@ namespace BELLERIA.GUI.Win.Common.FormLayout
                 // field control of the same kind.
                 newControl = FDFieldControlCreate(tag);
 
+                if (newControl != null)
+                {
                 (newControl as BELLERIA.GUI.Win.Fields.IFieldControl).FDDesignMode = true;
                 (newControl as BELLERIA.GUI.Win.Fields.IFieldControl).ControlInit(
                     null,
@@ -169,6 +171,7 @@ namespace BELLERIA.GUI.Win.Common.FormLayout
                     null,
                     string.Empty,
                     string.Empty);
+                }
                 // Field controls bring their own settings, which are filled from the original's
                 // location, size and visibility. Other controls get a new, empty ControlSettings.
                 ControlSettings = (controlToTune_ as BELLERIA.GUI.Win.Fields.IFieldControl).ControlSettings;
