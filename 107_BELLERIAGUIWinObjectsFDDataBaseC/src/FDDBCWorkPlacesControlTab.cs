@@ -131,13 +131,13 @@ namespace BELLERIA.GUI.Win.Objects.FDDataBaseConfig
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread gets the interface culture before the controls are built and
-            // localized on it. This makes resources resolve in the interface language.
+            // The worker thread gets the interface culture. The controls are built and localized
+            // on the UI thread, which owns them, once the control has a window handle.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
