@@ -121,24 +121,28 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
             if (synchronized)
             {
-                InitFDControls();
+                // A load already started on the worker shows the list itself when it ends.
+                if (init_worker == null)
+                    InitFDControls();
             }
             else
             {
-                // The worker is created once and never cleared, so each instance starts at most
-                // one background load. Later asynchronous calls before loading ends do nothing.
+                // The worker is cleared only when its load fails, so each instance runs at most
+                // one background load at a time. Later asynchronous calls before loading ends do
+                // nothing.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
         }
 
         /// <summary>
-        /// Runs on a pool thread. Completion is reported by InitFDControls calling OnEnd_Loading,
-        /// not through RunWorkerCompleted.
+        /// Runs on a pool thread. Successful completion is reported by InitFDControls calling
+        /// OnEnd_Loading; a failure is reported through RunWorkerCompleted.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -149,6 +153,19 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        /// <summary>
+        /// Reports an error from the background load and clears the worker, so a later call can
+        /// load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
 
