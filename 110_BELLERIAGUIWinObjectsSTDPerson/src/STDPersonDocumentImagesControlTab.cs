@@ -139,7 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
 
     public delegate void OnEndHandler();
@@ -184,7 +184,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
       STDPersonDocumentImagesControl.OnExternalStartView += new RowEventHandler(STDPersonDocumentImagesControl_OnExternalStartView);
       ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
       STDPersonDocumentImagesControl.ShowData();
-      // The worker holds this lock while Invoke waits for the UI thread to finish OnEnd_Loading.
+      // Loading runs on the UI thread whenever there is a handle to Invoke on, so this lock is
+      // never held while Invoke waits.
       lock (this)
       {
         OnEnd_Loading();
