@@ -127,6 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                                 {
                                         init_worker = new BackgroundWorker();
                                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                                         init_worker.RunWorkerAsync();
                                 }
                         }
@@ -142,6 +143,12 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                         Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
                         InitFDControls();
+                }
+
+                private void init_worker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
+                {
+                        if (e.Error != null)
+                                labelProcessInfo.Text = e.Error.Message;
                 }
 
                 #region Îïðåäåëåíèÿ äåëåãàòîâ
