@@ -97,12 +97,13 @@ public class STDPersonDocumentsControlTab : RowCollectionControlBase
         InitFDControls();
       else
       {
-        // Only the first unsynchronized call starts a worker. The field is never cleared, so later
-        // calls before loaded_ becomes true do nothing.
+        // Only the first unsynchronized call starts a worker. The field is cleared only when
+        // initialisation fails, so other calls before loaded_ becomes true do nothing.
         if (init_worker == null)
         {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -119,6 +120,19 @@ public class STDPersonDocumentsControlTab : RowCollectionControlBase
     Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
       InitFDControls();
+  }
+
+  /// <summary>
+  /// A failed initialisation is reported and clears the worker so that a later call can start
+  /// it again.
+  /// </summary>
+  private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+  {
+    if (e.Error != null)
+    {
+      init_worker = null;
+      Application.OnThreadException(e.Error);
+    }
   }
 
   public delegate void OnEndHandler();
