@@ -267,7 +267,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                     // is no document control or no matching entry.
                     if (this.documentControl_.AllowedCollections.ContainsKey(this.typeName_))
                     {
-                        this.currentAllows = this.documentControl_.AllowedCollections[this.rowCollection_.TypeName];
+                        this.currentAllows = this.documentControl_.AllowedCollections[this.typeName_];
                         // Permissions can only make the control read-only; a control that is
                         // already read-only is never made editable here.
                         if (!this.readOnly_)
