@@ -189,7 +189,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
 		private void InitializeComponent()
 		{
-			this.rowControlSTDPersonMain = new STDPersonMainRowControl(GUIObjectManager);
+			if (this.rowControlSTDPersonMain == null)
+				this.rowControlSTDPersonMain = new STDPersonMainRowControl(GUIObjectManager);
 			this.labelProcessInfo = new System.Windows.Forms.Label();
 			this.SuspendLayout();
 			this.rowControlSTDPersonMain.Dock = System.Windows.Forms.DockStyle.Fill;
