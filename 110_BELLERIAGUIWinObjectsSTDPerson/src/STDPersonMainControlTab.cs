@@ -146,7 +146,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
             
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(this.InitFDControls)); else this.InitFDControls();
 
         }
 
