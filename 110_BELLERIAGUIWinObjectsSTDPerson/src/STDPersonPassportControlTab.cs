@@ -136,12 +136,14 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			}
 			else
 			{
-				// Only one worker is ever created. Further non-synchronized calls made while it is
-				// loading, or after it has finished, start no second load.
+				// Only one worker is ever created while loading succeeds. Further non-synchronized
+				// calls made while it is loading, or after it has finished, start no second load.
+				// A load that failed clears the worker, so a later call can try again.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -157,6 +159,15 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 			Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				Application.OnThreadException(e.Error);
+			}
 		}
 
 
