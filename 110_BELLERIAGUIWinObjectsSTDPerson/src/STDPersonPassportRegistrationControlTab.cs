@@ -118,8 +118,20 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 				{
 					init_worker = new System.ComponentModel.BackgroundWorker();
 					init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
+			}
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		{
+			// A failed load is reported and releases the worker so a later call can start loading
+			// again.
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.Application.OnThreadException(e.Error);
 			}
 		}
 
