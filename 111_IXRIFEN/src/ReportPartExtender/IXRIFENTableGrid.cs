@@ -370,7 +370,7 @@ namespace IXRIFEN.ReportPartExtender {
                             var cr = new CellRepresent();
                             String itemCode = JCell.PropertiesDictionary["Code"].Value.ToString();
 
-                            cr.Text = SecurityElement.Escape(JCell.PropertiesDictionary["Name"].Value.ToString());
+                            cr.Text = JCell.PropertiesDictionary["Name"].Value.ToString();
 
                             SetCRHeaderSizes(cr, i, null, null);
 
@@ -1233,7 +1233,7 @@ namespace IXRIFEN.ReportPartExtender {
                 } else {
                     cr.Height = 0;
                     for(int i = realRowIndex; i < realRowIndex + cr.RowSpan; i++) {
-                        cr.Height = cr.Height + rowHeights[i];
+                        cr.Height = cr.Height + rowHeights[Math.Min(i, rowHeights.Length - 1)];
                     }
                     cr.Height = cr.Height - cr.RowSpan;
                 }
@@ -1445,6 +1445,7 @@ namespace IXRIFEN.ReportPartExtender {
                 Application.DoEvents();
                 In_Resize = false;
             } catch {
+                In_Resize = false;
             }
         }
 
