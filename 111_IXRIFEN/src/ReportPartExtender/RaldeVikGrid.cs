@@ -1540,6 +1540,7 @@ namespace IXRIFEN.ReportPartExtender
                         JSON_Methodics = (JsonableElement)JSONHelper.ParseJSON(row_.JSONMethodics, "Code");
 
                     JCellTag jCellTag = (JCellTag)cell.Tag;
+                    if (jCellTag == null) return;
                     Report.Helper.IXRIFENCellItem item = new Report.Helper.IXRIFENCellItem();
                     item.ReportCode = this.ReportCode;
                     item.PieceCode = jCellTag.PieceCode;
@@ -1630,6 +1631,7 @@ namespace IXRIFEN.ReportPartExtender
 
             DataGridViewCell currentCell = ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex];
             JCellTag jcellTag = (JCellTag)currentCell.Tag;
+            if (jcellTag == null) return;
             JsonableProperty json_cell_value = ((JCellTag)currentCell.Tag).ValueProperty;
 
 
