@@ -507,10 +507,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
                 DocumentStatus.ChangeStatus(DocumentStatus.GetFirstStatuses()[0].StatusID);
             }
 
-            // The result of the base load is ignored, and the method always reports success.
-            base.LoadDocumentContent();
-
-            return true;
+            // The result of the base load is returned to the caller.
+            return base.LoadDocumentContent();
         }
 
         /// <summary>
