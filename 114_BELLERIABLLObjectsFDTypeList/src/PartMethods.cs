@@ -42,12 +42,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			get { return Caption_.Value; }
 			set
 			{
-				// Same rule as Code. Blank values are kept as given, and longer values are cut to
-				// 250 characters.
-				if (String.IsNullOrWhiteSpace(value))
-					Caption_.Value = value;
-				else
-					Caption_.Value = value.Length > 250 ? value.Substring(0, 250) : value;
+				// Values are kept whole, because the localized field has no length limit.
+				Caption_.Value = value;
 			}
 		}
 		/// <summary>
