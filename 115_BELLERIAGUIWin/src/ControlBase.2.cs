@@ -119,6 +119,7 @@ namespace BELLERIA.GUI.Win
 		{
 			guiManager = null;
 			manager = null;
+			Dispose();
 		}
 
 		internal static bool DesignTimeMode { get; set; }
