@@ -73,12 +73,13 @@ namespace BELLERIA.GUI.Win
 
         /// <summary>
         /// Because the class re-lists IDisposable, a call through an IDisposable reference runs
-        /// this method and not Dispose(bool), so it only clears the two references.
+        /// this method, which clears the two references and then disposes the control.
         /// </summary>
         void System.IDisposable.Dispose()
         {
             this.guiManager = null;
             this.manager  = null;
+            this.Dispose();
         }
 
         #region IControlLocalizable Members
