@@ -538,7 +538,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			fieldAdd(F_N_LicensFilePath, LicensFilePath_);
 			
 			// The reference starts as Guid.Empty. It points to rows of type
-			// FD_Inst_Build_Sec_Files in the FDInstall document, and it is the only field created
+			// FD_Inst_Sec_Files in the FDInstall document, and it is the only field created
 			// with AllowDBNull true.
 			MainFileRef_ = new FieldRow(F_N_MainFileRef, Guid.Empty, this.Manager, "FD_Inst_Sec_Files", "FDInstall", this);
 			MainFileRef_.CodeName = "RowReference";
