@@ -105,6 +105,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
               {
                 init_worker = new BackgroundWorker();
                 init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                 init_worker.RunWorkerAsync();
               }
             }
@@ -113,10 +114,15 @@ namespace BELLERIA.GUI.Win.Objects.FDUserSettings
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
           // A BackgroundWorker thread does not inherit the UI thread's culture, so the interface
-          // culture is set here before controls are built and localized on this thread.
+          // culture is set here for any work done on this thread; controls are built on the UI
+          // thread once the worker completes.
           Application.CurrentCulture = Manager.InterfaceCultureInfo;
           Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
           Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
           this.InitFDControls();
         }
 
