@@ -25,6 +25,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         /// run only once, whichever path comes first.
         /// </summary>
         private bool components_created = false;
+        private bool layout_built_ = false;
         /// <summary>
         /// Holds the last requested localization until the child editor exists, because doLocalize
         /// can be called before the components are built.
@@ -56,7 +57,10 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             if(!DesignMode && GUIObjectManager_!=null)
                 FDInitializeComponents();
             else
+            {
                 InitializeComponent();
+                layout_built_ = true;
+            }
         }
 
         /// <summary>
@@ -68,7 +72,8 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             {
                 System.Diagnostics.Debug.WriteLine("FDApplicationControlTab - controls created");
 
-                InitializeComponent();
+                if (!layout_built_)
+                    InitializeComponent();
                 // Replays a localization that was requested before the components existed, so it
                 // is not lost.
                 if (localizeParameters_in != null)
@@ -119,7 +124,11 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             }
             else if (synchronized)
             {
-                InitFDControls();
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        System.Windows.Forms.Application.DoEvents();
             }
             else
             {
