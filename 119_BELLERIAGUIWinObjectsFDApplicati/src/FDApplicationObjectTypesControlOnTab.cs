@@ -102,6 +102,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             {
                 if (init_worker == null)
                 {
+                    in_load = true;
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
                     init_worker.RunWorkerAsync();
@@ -117,7 +118,8 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            try { InitFDControls(); }
+            finally { in_load = false; }
         }
 
         public delegate void OnEndHandler();
