@@ -236,11 +236,10 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             {
                 if (documentControl_ != null)
                 {
-                    // The key checked is typeName_, but the value read uses
-                    // rowCollection_.TypeName; the two must match, or the indexer throws.
+                    // The value is read under the same key, typeName_, that is checked.
                     if (documentControl_.AllowedCollections.ContainsKey(this.typeName_))
                     {
-                        currentAllows = this.documentControl_.AllowedCollections[this.rowCollection_.TypeName];
+                        currentAllows = this.documentControl_.AllowedCollections[this.typeName_];
                         // Rights can only make the tab read-only, never editable again. The result
                         // is cached, so later changes to the rights are not seen.
                         if (!readOnly_)
