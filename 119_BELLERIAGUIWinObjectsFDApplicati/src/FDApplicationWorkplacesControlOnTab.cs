@@ -108,7 +108,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
         /// <summary>
         /// Sets the interface culture on the worker thread, which does not take the UI thread's
-        /// culture, before initialization reads resources.
+        /// culture, then runs initialization on the UI thread.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -116,7 +116,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
