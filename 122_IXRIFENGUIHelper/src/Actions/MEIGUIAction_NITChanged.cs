@@ -191,11 +191,11 @@ namespace IXRIFEN.GUI.Helper.Actions
                     }
                     if (isDigitNumber)
                     {
-                        // Example: the source name "(12) Выручка" gives "(12NIT) Выручка". Replace
-                        // rewrites every occurrence of the number in the name, not only the first
-                        // word.
+                        // Example: the source name "(12) Выручка" gives "(12NIT) Выручка". Only the
+                        // first occurrence of the number, in the first word, is rewritten.
                         string ePartStr = names + "NIT";
-                        namesend = selfReportRow.Name.Replace(names, ePartStr);
+                        int numPos = selfReportRow.Name.IndexOf(names, StringComparison.Ordinal);
+                        namesend = selfReportRow.Name.Substring(0, numPos) + ePartStr + selfReportRow.Name.Substring(numPos + names.Length);
                         row.Name = namesend;
                     }
                     else
