@@ -96,7 +96,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             this.guiRowChooseRow.MultiSelect = false;
             this.guiRowChooseRow.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE_ROW", filter);
             this.guiRowChooseRow.OnSelect += GuiRowChooseRow_OnSelect;
-            this.guiRowChooseRow.Enabled = true;
+            this.guiRowChooseRow.Enabled = !radioButtonHeaders.Checked;
 
             // The header filter copies the row filter and adds HeaderType_ID = 0, so the row
             // filter itself is left unchanged.
@@ -106,8 +106,8 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             this.guiRowChooseHeader.MultiSelect = false;
             this.guiRowChooseHeader.Init(GUIManager, "PRIVONEX", "LORRANIA_REPORT_TABLE_HEADER", filter1);
             this.guiRowChooseHeader.OnSelect += GuiRowChooseHeader_OnSelect;
-            // Stays disabled because the Rows radio button is checked by default.
-            this.guiRowChooseHeader.Enabled = false;
+            // Enabled only while the Headers radio button is checked.
+            this.guiRowChooseHeader.Enabled = radioButtonHeaders.Checked;
         }
 
         private void GuiRowChooseHeader_OnSelect(object sender, EventArgs e)
@@ -455,7 +455,8 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             // Builds the list to export. With no entries it is only the main period. With one
             // entry equal to PeriodMain it is still only the main period. With one different entry
             // it is the main period plus, if that entry is a base one, a fresh snapshot of its
-            // period. With several entries each one is taken in list order.
+            // period, or otherwise the edited entry itself. With several entries each one is
+            // taken in list order.
             var sp_ex = new List<SpravkaExPeriod>();
             if (this.listBoxPeriods.Items.Count == 0)
             {
@@ -473,6 +474,10 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
                     if ((this.listBoxPeriods.Items[0] as SpravkaExPeriod).IsBase)
                     {
                         sp_ex.Add(Period2SpravkaEx((this.listBoxPeriods.Items[0] as SpravkaExPeriod).Period));
+                    }
+                    else
+                    {
+                        sp_ex.Add(this.listBoxPeriods.Items[0] as SpravkaExPeriod);
                     }
                 }
             }
