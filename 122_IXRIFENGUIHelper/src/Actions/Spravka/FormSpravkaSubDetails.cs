@@ -130,9 +130,9 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             if (fs.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
 
-                // The existing Period object is reused and every field is overwritten. Its code
+                // A new Period object is created and every field is filled. Its code
                 // and interval come from the current template.
-                if (Period == null) Period = new ReportPeriodInfo();
+                Period = new ReportPeriodInfo();
                 Period.Brief = fs.ResultSummary;
                 Period.Year = fs.Year;
                 Period.Quarter = fs.Quarter;
@@ -172,11 +172,10 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             ucSpravkaMain1.SelectedRowInfo = SelectedRowInfo;
             SelectedHeaderInfo = null;
             ucSpravkaMain1.SelectedHeaderInfo = SelectedHeaderInfo;
-            // Clear also empties the caller's list, because the same instance was handed in and
-            // passed on to the control.
+            // Only the reference is dropped; the caller's list, handed in and passed on to the
+            // control, is left untouched.
             if (Details != null)
             {
-                Details.Clear();
                 Details = null;
             }
             ucSpravkaMain1.Details = Details;
