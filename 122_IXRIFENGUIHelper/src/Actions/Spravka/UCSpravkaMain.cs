@@ -163,7 +163,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             guiRowChooseRow.Init(GUIManager,
                 "PRIVONEX", "LORRANIA_REPORT_TABLE_ROW", filter);
             guiRowChooseRow.OnSelect += new EventHandler(GuiRowChooseRow_OnSelect);
-            guiRowChooseRow.Enabled = true;
+            guiRowChooseRow.Enabled = !radioButtonHeaders.Checked;
 
             // The filter is copied so that the HeaderType_ID term does not change the filter
             // already given to the row chooser.
@@ -173,7 +173,7 @@ namespace IXRIFEN.GUI.Helper.Actions.Spravka
             guiRowChooseHeader.Init(GUIManager,
                 "PRIVONEX", "LORRANIA_REPORT_TABLE_HEADER", filter);
             guiRowChooseHeader.OnSelect += new EventHandler(GuiRowChooseHeader_OnSelect);
-            guiRowChooseHeader.Enabled = false;
+            guiRowChooseHeader.Enabled = radioButtonHeaders.Checked;
         }
 
         /// <summary>
