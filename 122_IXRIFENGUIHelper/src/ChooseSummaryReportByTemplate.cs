@@ -242,13 +242,13 @@ namespace IXRIFEN.GUI.Helper
                 else
                 {
                     have_year = have_year || sr.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes;
-                    // max_interval is raised only in the else branch. So the template whose
-                    // interval first differs from common_interval does not raise it in this step.
+                    // max_interval is raised by every template whose interval is greater than or
+                    // equal to it, including the one that first differs from common_interval.
                     if (one_interval && common_interval != sr.TheIntervalStyle)
                     {
                         one_interval = false;
                     }
-                    else if (IXRIFEN.Report.Helper.StaticHelpers.IsGraterOrEqual(sr.TheIntervalStyle, max_interval))
+                    if (IXRIFEN.Report.Helper.StaticHelpers.IsGraterOrEqual(sr.TheIntervalStyle, max_interval))
                     {
                         max_interval = sr.TheIntervalStyle;
                     }
@@ -512,7 +512,7 @@ namespace IXRIFEN.GUI.Helper
         {
             List<CSRBTItem> selected_items = null;
             if (checkedListBoxPrefered.CheckedItems != null
-              || checkedListBoxPrefered.CheckedItems.Count > 0)
+              && checkedListBoxPrefered.CheckedItems.Count > 0)
             {
                 // The checked list holds the CSRBTItem objects added in buttonCheck_Click, so the
                 // casts hold.
@@ -524,6 +524,7 @@ namespace IXRIFEN.GUI.Helper
             }
             else
             {
+                getCommonParams();
                 selected_items = getActualReports();
             }
             if (selected_items != null && selected_items.Count > 0)
