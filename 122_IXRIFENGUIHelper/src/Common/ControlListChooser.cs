@@ -72,6 +72,7 @@ namespace IXRIFEN.GUI.Helper.Common
 
             Property = property;
             IsAllChecked = allChecked;
+            AllowMultiSelect = multiSelect;
 
             loadList(data);
 
@@ -92,6 +93,17 @@ namespace IXRIFEN.GUI.Helper.Common
                     LItemEx itemEx = new LItemEx(item, Property);
                     int j = checkedListBox1.Items.Add(itemEx, IsAllChecked);
                 }
+            }
+        }
+
+        private void checkedListBox1_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (AllowMultiSelect || e.NewValue != CheckState.Checked)
+                return;
+            for (int i = 0; i < checkedListBox1.Items.Count; i++)
+            {
+                if (i != e.Index && checkedListBox1.GetItemChecked(i))
+                    checkedListBox1.SetItemChecked(i, false);
             }
         }
 
@@ -148,6 +160,7 @@ namespace IXRIFEN.GUI.Helper.Common
             this.checkedListBox1.Name = "checkedListBox1";
             this.checkedListBox1.Size = new Size(774, 394);
             this.checkedListBox1.TabIndex = 6;
+            this.checkedListBox1.ItemCheck += new ItemCheckEventHandler(this.checkedListBox1_ItemCheck);
             // 
             // okButtons1
             // 
