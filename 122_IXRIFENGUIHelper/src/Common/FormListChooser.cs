@@ -44,6 +44,7 @@ namespace IXRIFEN.GUI.Helper.Common
             bool result = default;
 
             Property = property;
+            AllowMultiSelect = multiSelect;
             IsAllChecked = allChecked;
 
             LoadList(data);
@@ -64,6 +65,17 @@ namespace IXRIFEN.GUI.Helper.Common
                     LItemEx itemEx = new LItemEx(item, Property);
                     int j = checkedListBox1.Items.Add(itemEx, IsAllChecked);
                 }
+            }
+        }
+
+        private void checkedListBox1_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (AllowMultiSelect || e.NewValue != CheckState.Checked)
+                return;
+            for (int i = 0; i < checkedListBox1.Items.Count; i++)
+            {
+                if (i != e.Index && checkedListBox1.GetItemChecked(i))
+                    checkedListBox1.SetItemChecked(i, false);
             }
         }
 
@@ -110,6 +122,7 @@ namespace IXRIFEN.GUI.Helper.Common
             this.checkedListBox1.Name = "checkedListBox1";
             this.checkedListBox1.Size = new System.Drawing.Size(912, 373);
             this.checkedListBox1.TabIndex = 0;
+            this.checkedListBox1.ItemCheck += new ItemCheckEventHandler(this.checkedListBox1_ItemCheck);
             // 
             // okButtons1
             // 
