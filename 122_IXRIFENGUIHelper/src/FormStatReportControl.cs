@@ -390,9 +390,9 @@ namespace IXRIFEN.GUI.Helper {
                     new_item.Name = item.Name;
                     // Table, row and header references found in the ID map are retargeted to the
                     // new IDs. Any other reference stays on the original row.
-                    new_item.FIELD_TableRef.AssignValue(GetChangedRowRef(item.FIELD_TableRef, rows2ChangeIDs, Rules_new.DocumentID));
-                    new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, Rules_new.DocumentID));
-                    new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, Rules_new.DocumentID));
+                    new_item.FIELD_TableRef.AssignValue(GetChangedRowRef(item.FIELD_TableRef, rows2ChangeIDs, dest_rpt.DocumentID));
+                    new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, dest_rpt.DocumentID));
+                    new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, dest_rpt.DocumentID));
                     new_item.IsSummary = item.IsSummary;
                     new_item.IsActive = item.IsActive;
                     // Formulas embed the report's object type name, so the current name is
@@ -407,9 +407,9 @@ namespace IXRIFEN.GUI.Helper {
                     new_item.Sequence = item.Sequence;
                     // Norm references point outside the template and are shared, not duplicated.
                     new_item.FIELD_TheNormaRef.Assign(item.FIELD_TheNormaRef);
-                    new_item.FIELD_TableRef.AssignValue(GetChangedRowRef(item.FIELD_TableRef, rows2ChangeIDs, Rules_new.DocumentID));
-                    new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, Rules_new.DocumentID));
-                    new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, Rules_new.DocumentID));
+                    new_item.FIELD_TableRef.AssignValue(GetChangedRowRef(item.FIELD_TableRef, rows2ChangeIDs, dest_rpt.DocumentID));
+                    new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, dest_rpt.DocumentID));
+                    new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, dest_rpt.DocumentID));
                     new_item.Save();
                 }
                 // --CONTROLS (RALDEVIK_CONTROLS)
@@ -434,9 +434,9 @@ namespace IXRIFEN.GUI.Helper {
                     IXRIFEN_RULE_CALCULATIONS new_item = Rules_new.IXRIFEN_RULE_CALCULATIONSCollection.NewRow();
                     new_item.IsActive = item.IsActive;
                     new_item.Sequence = item.Sequence;
-                    new_item.FIELD_TableRef.AssignValue(GetChangedRowRef(item.FIELD_TableRef, rows2ChangeIDs, Rules_new.DocumentID));
-                    new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, Rules_new.DocumentID));
-                    new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, Rules_new.DocumentID));
+                    new_item.FIELD_TableRef.AssignValue(GetChangedRowRef(item.FIELD_TableRef, rows2ChangeIDs, dest_rpt.DocumentID));
+                    new_item.FIELD_RowRef.AssignValue(GetChangedRowRef(item.FIELD_RowRef, rows2ChangeIDs, dest_rpt.DocumentID));
+                    new_item.FIELD_HeaderRef.AssignValue(GetChangedRowRef(item.FIELD_HeaderRef, rows2ChangeIDs, dest_rpt.DocumentID));
                     // A methodic name embeds the object type name the same way formulas do.
                     new_item.Name = IXRIFEN.Report.Helper.StaticHelpers.ChangeFormulaReportID(item.Name, textBoxOTCurrent.Text, textBoxNewOT.Text.Trim());
                     new_item.CalculateType = item.CalculateType;
@@ -829,7 +829,10 @@ namespace IXRIFEN.GUI.Helper {
                             IDocumentInfo report_info = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportByPeriod(Manager, item.FIELD_DRAROLIORef.DocumentID, pi, false, false);
 
                             if (report_info != null) {
-                                ProcessOneReport(Manager, report_info, cu, checkPeriod, onlyWithPeriod, internalCCsMulti, onlyWithMulti, logTextIMEIInformerCC);
+                                if (!ProcessOneReport(Manager, report_info, cu, checkPeriod, onlyWithPeriod, internalCCsMulti, onlyWithMulti, logTextIMEIInformerCC)) {
+                                    logTextIMEIInformerCC.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.COMMON_ERROR);
+                                    return;
+                                }
                             }
                         }
                     }
@@ -838,14 +841,17 @@ namespace IXRIFEN.GUI.Helper {
                     List<IDocumentInfo> reports_infos = IXRIFEN.Report.Helper.StaticHelpers.GetExistsReportsByPeriod(Manager, Guid.Empty, pi, false, false);
                     if (reports_infos != null) {
                         foreach (IDocumentInfo report_info in reports_infos) {
-                            ProcessOneReport(Manager, report_info, cu, checkPeriod, onlyWithPeriod, internalCCsMulti, onlyWithMulti, logTextIMEIInformerCC);
+                            if (!ProcessOneReport(Manager, report_info, cu, checkPeriod, onlyWithPeriod, internalCCsMulti, onlyWithMulti, logTextIMEIInformerCC)) {
+                                logTextIMEIInformerCC.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.COMMON_ERROR);
+                                return;
+                            }
                         }
                     }
                 }
                 pi = pi.GetNextOccurrence();
             }
-            // FileCreated stays false when no control failed, or when file creation failed, so
-            // both cases end in the "no failed controls" message.
+            // FileCreated stays false here only when no control failed, which ends in the
+            // "no failed controls" message.
             if (cu.FileCreated) cu.SaveAndCloseFile(); else {
                 logTextIMEIInformerCC.AddLog(IXRIFEN.Resources.IXRIFEN.Strings.Resource.INFO_NO_FAILED_CONTROLES);
             }
