@@ -125,6 +125,8 @@ namespace IXRIFEN.GUI.Helper
             }
             if (NormativeCollection == null)
                 return;
+            if (CellTag.CellReferences == null)
+                CellTag.ReadCellReferences(Table);
 
             IRowInfo r = null;
             r = GUIManager.ShowRowReferenceDialog("SELROTRO", "SELROTRO");
