@@ -104,8 +104,8 @@ namespace IXRIFEN.GUI.Helper
         #endregion
 
         /// <summary>
-        /// Equality compares HeaderCode, RowCode, PieceCode, ReportCode and ReportShift only. Type,
-        /// Code, TableCode, the summaries and Tag are ignored.
+        /// Equality compares Code, HeaderCode, RowCode, PieceCode, TableCode, ReportCode and ReportShift only.
+        /// Type, the summaries and Tag are ignored.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -123,6 +123,8 @@ namespace IXRIFEN.GUI.Helper
             int hash = 893326516;
             hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(ReportCode);
             hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(PieceCode);
+            hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(TableCode);
+            hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(Code);
             hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(RowCode);
             hash = hash * -1521134295 + EqualityComparer<string>.Default.GetHashCode(HeaderCode);
             hash = hash * -1521134295 + ReportShift.GetHashCode();
@@ -148,6 +150,8 @@ namespace IXRIFEN.GUI.Helper
                 if (ofi.HeaderCode == this.HeaderCode &&
                   ofi.RowCode == this.RowCode &&
                   ofi.PieceCode == this.PieceCode &&
+                  ofi.TableCode == this.TableCode &&
+                  ofi.Code == this.Code &&
                   ofi.ReportCode == this.ReportCode &&
                   ofi.ReportShift == this.ReportShift)
                 {
