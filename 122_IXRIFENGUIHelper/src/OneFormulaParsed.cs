@@ -38,6 +38,8 @@ namespace IXRIFEN.GUI.Helper
         {
             ActiveSelectControl = null;
             TableInformer = null;
+            if (TableCellSelectedInformer != null)
+                TableCellSelectedInformer.OnCellSelect -= TableCellSelectedInformer_OnCellSelect;
             TableCellSelectedInformer = null;
             ReportCellChooser = null;
 
