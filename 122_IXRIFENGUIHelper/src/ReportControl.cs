@@ -506,7 +506,7 @@ namespace IXRIFEN.GUI.Helper
             string DialogCaption = string.Empty;
             string DialogValue = string.Empty;
             //................................................
-            if (!string.IsNullOrWhiteSpace(reportCode) && reportCode != this.rpt_info.ObjectTypeName)
+            if (!string.IsNullOrWhiteSpace(reportCode) && reportCode != (this.rpt_info == null ? this.ReportCode : this.rpt_info.ObjectTypeName))
             {
                 if (TableInformer != null) return TableInformer.GetCellSummary(reportCode, pieceCode, tableCode, rowCode, headerCode);
             }
