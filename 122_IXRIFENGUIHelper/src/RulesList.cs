@@ -363,6 +363,10 @@ namespace IXRIFEN.GUI.Helper
                         r1l.TableRef = Table;
 
                         r1l.Save();
+                        rule_Item = r1l;
+                        textBoxRulecode.Text = rule_Item.RuleCode;
+                        IsNewRule = false;
+                        buttonClose_Click(this, EventArgs.Empty);
                     }
                 }
             }
