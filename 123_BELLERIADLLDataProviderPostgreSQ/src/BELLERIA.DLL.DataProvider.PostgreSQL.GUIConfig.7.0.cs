@@ -334,7 +334,14 @@ namespace BELLERIA.DLL.DataProvider.PostgreSQL.GUIConfig
 			siteDescription.SQLuser = siteDescription_.SQLuser;
       siteDescription.SQLpassword = siteDescription_.SQLpassword;
 
-			// Port is never copied to the target.
+			// Port is copied to the target when the source has it.
+			if (siteDescription_.Attributes.ContainsKey(ATTRIBUTE_PROT))
+			{
+				if (siteDescription.Attributes.ContainsKey(ATTRIBUTE_PROT))
+					siteDescription.Attributes[ATTRIBUTE_PROT].Value = siteDescription_.Attributes[ATTRIBUTE_PROT].Value;
+				else
+					siteDescription.Attributes.Add(ATTRIBUTE_PROT, siteDescription_.Attributes[ATTRIBUTE_PROT]);
+			}
 			if (siteDescription.Attributes.ContainsKey(ATTRIBUTE_SCHEMA_NAME))
 			{
 				siteDescription.Attributes[ATTRIBUTE_SCHEMA_NAME].Value = siteDescription_.Attributes[ATTRIBUTE_SCHEMA_NAME].Value;	
