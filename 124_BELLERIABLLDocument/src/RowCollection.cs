@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Document
         {
             get
             {
-                return isFilterEmpty();
+                return !isFilterEmpty();
             }
         }
 
@@ -471,10 +471,10 @@ namespace BELLERIA.BLL.Document
             else
             {
 
-                if (raw_Filter_.Trim() != filter.Trim())
+                if (raw_Filter_.Trim() != (filter ?? string.Empty).Trim())
                     changed = true;
 
-                raw_Filter_ = filter;
+                raw_Filter_ = filter ?? string.Empty;
                 if (changed)
                 {
                     if (loaded_filtered)
@@ -889,13 +889,13 @@ namespace BELLERIA.BLL.Document
                         }
                         else
                         {
-                            if (!rows_dictionary.ContainsKey(id) || rows_dictionary[id].Changed < changed)
-                                create_row = true;
-                            else if (rows_dictionary_filtered.ContainsKey(id) && !(rows_dictionary_filtered[id].Changed < changed))
+                            if (!rows_dictionary.ContainsKey(id) && rows_dictionary_filtered.ContainsKey(id) && !(rows_dictionary_filtered[id].Changed < changed))
                             {
-                                Add(rows_dictionary[id], false, true);
+                                Add(rows_dictionary_filtered[id], false, true);
                                 create_row = false;
                             }
+                            else if (!rows_dictionary.ContainsKey(id) || rows_dictionary[id].Changed < changed)
+                                create_row = true;
                         }
                     }
 
@@ -1060,12 +1060,12 @@ namespace BELLERIA.BLL.Document
             {
                 if (isFilterEmpty())
                 {
-                    if (index < Count && index >= 0)
+                    if (index < UnfilteredCount && index >= 0)
                         rows_list[index] = value;
                 }
                 else
                 {
-                    if (index < UnfilteredCount && index >= 0)
+                    if (index < Count && index >= 0)
                         rows_list_filtered[index] = value;
                 }
             }
@@ -1098,14 +1098,16 @@ namespace BELLERIA.BLL.Document
                     if (index < Count && index >= 0)
                         rows_list[index] = value;
                 }
-                else
+                else if (unfiltered)
                 {
                     if (!loaded)
                         Load_UnFiltered(loaded_filtered, true);
 
                     if (index < UnfilteredCount && index >= 0)
-                        rows_list_filtered[index] = value;
+                        rows_list[index] = value;
                 }
+                else
+                    this[index] = value;
             }
         }
 
@@ -1453,7 +1455,7 @@ namespace BELLERIA.BLL.Document
         public bool Remove(IRow row, IRow rowActivator, bool riseBeforeEvent)
         {
             // An empty collection reports success without looking at the row.
-            if (Count <= 0)
+            if (Count <= 0 && (!loaded || UnfilteredCount <= 0))
                 return true;
             if (row == null)
                 return false;
@@ -1569,7 +1571,7 @@ namespace BELLERIA.BLL.Document
             {
                 return false;
             }
-            return true;
+            return res;
         }
 
         private void removeFromArrays(IRow row)
