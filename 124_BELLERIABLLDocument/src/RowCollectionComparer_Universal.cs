@@ -80,12 +80,18 @@ namespace BELLERIA.BLL.Document
                 return -1;
             if ((x != null) && (y == null))
                 return 1;
+            if (sortorder_ == 1)
+            {
+                object t = x;
+                x = y;
+                y = t;
+            }
             switch (sorttype_)
             {
                 // An unboxing cast needs the stored value to be exactly this type; any other boxed
                 // type throws InvalidCastException.
                 case 1: return ((Int32)((x as IRow).FieldByName(SortField_).FieldValue)).CompareTo((Int32)((y as IRow).FieldByName(SortField_).FieldValue));
-                case 3: return ((double)((x as IRow).FieldByName(SortField_).FieldValue)).CompareTo((double)((y as IRow).FieldByName(SortField_).FieldValue));
+                case 3: return Convert.ToDouble((x as IRow).FieldByName(SortField_).FieldValue).CompareTo(Convert.ToDouble((y as IRow).FieldByName(SortField_).FieldValue));
                 // Text order comes from string.CompareTo, which is culture-sensitive.
                 case 2: return ((object)(x as IRow).FieldByName(SortField_).FieldValue).ToString().CompareTo(((object)(y as IRow).FieldByName(SortField_).FieldValue).ToString());
                 case 4: return ((DateTime)((x as IRow).FieldByName(SortField_).FieldValue)).CompareTo((DateTime)((y as IRow).FieldByName(SortField_).FieldValue));
