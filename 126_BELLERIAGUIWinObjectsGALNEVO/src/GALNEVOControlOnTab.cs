@@ -116,6 +116,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -124,11 +125,14 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // A worker thread does not take the interface culture. It is set here so that
-            // resources resolved during InitFDControls use the interface language.
+            // resources resolved on this thread use the interface language.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
 
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             InitFDControls();
         }
 
@@ -136,8 +140,8 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
         public delegate void OnEndHandler();
         private void OnEnd_Loading()
         {
-            // This method is reached from the worker thread. Invoke marshals the UI changes onto
-            // the control's thread and waits for them.
+            // This method may be reached off the control's thread. Invoke marshals the UI changes
+            // onto the control's thread and waits for them.
             if (this.InvokeRequired)
             {
                 OnEndHandler d = new OnEndHandler(OnEnd_Loading);
