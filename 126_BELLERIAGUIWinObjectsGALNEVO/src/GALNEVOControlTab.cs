@@ -87,18 +87,27 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
         if (init_worker == null) {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
     }
 
     void init_worker_DoWork(object sender, DoWorkEventArgs e) {
-      // A worker thread does not carry the interface culture, so it is set before the controls are
-      // built and localized.
+      // A worker thread does not carry the interface culture, so it is set here. The controls are
+      // built and localized on the control's thread.
       System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+
+    void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+      // A failed load leaves the panel unloaded; a later call may start a new worker.
+      if (e.Error != null) {
+        System.Diagnostics.Debug.WriteLine("GALNEVOControlTab - loading failed: " + e.Error);
+        init_worker = null;
+      }
     }
     private void OnEnd_Loading() {
       // The loaded flag, Refresh and the selection event must run on the control's thread. Invoke
