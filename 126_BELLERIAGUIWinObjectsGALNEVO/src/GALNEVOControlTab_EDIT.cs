@@ -93,12 +93,12 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
     }
 
     void init_worker_DoWork(object sender, DoWorkEventArgs e) {
-      // The worker thread is given the interface culture so that controls built and localized
-      // there use the interface language.
+      // The worker thread is given the interface culture. The controls are built, localized and
+      // filled on the control's thread, and Invoke blocks the worker until that finishes.
       System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
     private void OnEnd_Loading() {
       // The loaded flag, Refresh and the selection event run on the control's thread. Invoke
