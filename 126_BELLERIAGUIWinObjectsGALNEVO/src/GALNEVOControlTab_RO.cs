@@ -97,7 +97,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
       System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
     private void OnEnd_Loading() {
       // The loaded flag, Refresh and the selection event must run on the control's thread. Invoke
