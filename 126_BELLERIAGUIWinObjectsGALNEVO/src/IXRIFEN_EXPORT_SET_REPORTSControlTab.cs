@@ -153,6 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -168,6 +169,15 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if( e.Error != null)
+			{
+				init_worker = null;
+				Application.OnThreadException(e.Error);
+			}
 		}
 
 		/// <summary>
