@@ -176,7 +176,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
 
-      InitFDControls();
+      if (InvokeRequired) Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
     }
 
     /// <summary>
