@@ -127,7 +127,7 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 			System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-			InitFDControls();
+			if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		public delegate void OnEndHandler();
@@ -162,6 +162,8 @@ namespace BELLERIA.GUI.Win.Objects.BRARELOR
 
 		private void InitFDControls()
 		{
+			if (this.loaded_)
+				return;
 
 			FDInitializeComponents();
 			// Rights are checked before Init so the list receives readOnly_ with the edit right
