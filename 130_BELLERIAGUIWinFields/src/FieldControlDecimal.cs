@@ -249,7 +249,7 @@ namespace BELLERIA.GUI.Win.Fields {
 			}
 			catch
 			{
-
+				onload_ = false;
 			}
 		}
 
