@@ -372,9 +372,9 @@ public CountryCollection CountryCollection_ = null;
 				}
 			}
         	
-            base.LoadDocumentContent();
+            bool loaded = base.LoadDocumentContent();
 
-			return true;
+			return loaded;
 		}
 		#endregion
 
