@@ -87,7 +87,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
 
     /// <summary>
     /// Once loaded, this only switches back to the list. Otherwise it builds on the calling thread,
-    /// or on one background worker that is started at most once.
+    /// or on one background worker that is started again only after a failed load.
     /// </summary>
     public void ShowData(bool synchronized)
     {
@@ -107,6 +107,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
           {
             init_worker = new System.ComponentModel.BackgroundWorker();
             init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+            init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
             init_worker.RunWorkerAsync();
           }
         }
@@ -114,12 +115,21 @@ namespace BELLERIA.GUI.Win.Objects.STDSheduleType
 
     void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
-      // The worker thread gets the interface culture so that resources loaded during init match
-      // the interface language.
+      // The worker thread gets the interface culture; the controls themselves are built on the
+      // UI thread.
       System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        System.Diagnostics.Trace.WriteLine(e.Error);
+        init_worker = null;
+      }
     }
     public delegate void OnEndHandler();
 
