@@ -268,8 +268,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
                     f.FormClosed += new FormClosedEventHandler(Df_FormClosed);
 
                     f.Show(dockPanelJournal);
-                    // With NewForm, several tabs can share one key. Only the first is stored, and
-                    // closing any of them removes the entry.
+                    // With NewForm, several tabs can share one key. Only one is stored at a time;
+                    // when it closes, another open tab with that key takes its place.
                     if (!OpenedNavigatorForms.ContainsKey(Key))
                     {
                         OpenedNavigatorForms.Add(Key, f);
@@ -320,7 +320,15 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDScheduleMain__GENERATED
         if (OpenedNavigatorForms.ContainsKey(Tag))
         {
             OpenedNavigatorForms.Remove(Tag);
-            
+            foreach (IDockContent content in dockPanelJournal.Contents)
+            {
+                Form other = content as Form;
+                if ((other != null) && (other != sender) && !other.IsDisposed && (other.Tag != null) && Tag.Equals(other.Tag.ToString()))
+                {
+                    OpenedNavigatorForms.Add(Tag, other);
+                    break;
+                }
+            }
         }
 
         if (JournalClosed)
