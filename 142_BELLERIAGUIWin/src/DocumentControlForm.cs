@@ -500,7 +500,7 @@ namespace BELLERIA.GUI.Win
         /// </summary>
         private void DocumentControlForm_FormClosed(object sender, FormClosedEventArgs e)
         {
-            if (document_ != null) this.guiManager_.DocumentClose(this.document_);
+            if (document_ != null && this.guiManager_ != null) this.guiManager_.DocumentClose(this.document_);
         }
 
         #region IControlLocalizable
