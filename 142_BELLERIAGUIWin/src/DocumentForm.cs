@@ -72,6 +72,7 @@ namespace BELLERIA.GUI.Win
         /// </summary>
         private void DocumentForm_FormClosed(object sender, FormClosedEventArgs e)
         {
+            Microsoft.Win32.SystemEvents.UserPreferenceChanged -= new Microsoft.Win32.UserPreferenceChangedEventHandler(SystemEvents_UserPreferenceChanged);
             this.GUIManager.DocumentClose(this.Document);
         }
 
