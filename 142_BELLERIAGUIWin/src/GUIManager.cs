@@ -146,9 +146,16 @@ namespace BELLERIA.GUI.Win
 			if (!string.IsNullOrWhiteSpace(ExtraInfo)) documentrefform.ExtraInfo = ExtraInfo;
 			// Returns the selection only when the dialog is confirmed with OK; any other result
 			// gives null.
-			if (documentrefform.ShowDialog() == DialogResult.OK)
+			try
 			{
-				return documentrefform.SelectedDocuments;
+				if (documentrefform.ShowDialog() == DialogResult.OK)
+				{
+					return documentrefform.SelectedDocuments;
+				}
+			}
+			finally
+			{
+				documentrefform.Dispose();
 			}
 			return null;
 		}
@@ -168,9 +175,16 @@ namespace BELLERIA.GUI.Win
 
 			documentrefform.ExtraInfoSelectionEnd = ExtraInfoSelectionEnd;
 			documentrefform.ExtraInfoSelectionStart = ExtraInfoSelectionStart;
-			if (documentrefform.ShowDialog() == DialogResult.OK)
+			try
 			{
-				return documentrefform.DocumentInfo;
+				if (documentrefform.ShowDialog() == DialogResult.OK)
+				{
+					return documentrefform.DocumentInfo;
+				}
+			}
+			finally
+			{
+				documentrefform.Dispose();
 			}
 			return null;
 		}
@@ -232,9 +246,16 @@ namespace BELLERIA.GUI.Win
 			if (!string.IsNullOrWhiteSpace(ExtraInfo)) d.ExtraInfo = ExtraInfo;
 			if (filter != null) d.Filter = filter;
 			// Returns the selected rows only on OK; otherwise null.
-			if (d.ShowDialog() == DialogResult.OK)
+			try
 			{
-				return d.SelectedRows;
+				if (d.ShowDialog() == DialogResult.OK)
+				{
+					return d.SelectedRows;
+				}
+			}
+			finally
+			{
+				d.Dispose();
 			}
 			return null;
 		}
@@ -252,9 +273,16 @@ namespace BELLERIA.GUI.Win
 				d.ExtraInfoSelectionEnd = ExtraInfoSelectionEnd;
 				d.ExtraInfoSelectionStart = ExtraInfoSelectionStart;
 				if (!string.IsNullOrWhiteSpace(ExtraInfo)) d.ExtraInfo = ExtraInfo;
-				if (d.ShowDialog() == DialogResult.OK)
+				try
 				{
-					return d.RowInfo;
+					if (d.ShowDialog() == DialogResult.OK)
+					{
+						return d.RowInfo;
+					}
+				}
+				finally
+				{
+					d.Dispose();
 				}
 			}
 			else
@@ -264,9 +292,16 @@ namespace BELLERIA.GUI.Win
 				d.ExtraInfoSelectionEnd = ExtraInfoSelectionEnd;
 				d.ExtraInfoSelectionStart = ExtraInfoSelectionStart;
 				d.ExtraInfo = ExtraInfo;
-				if (d.ShowDialog() == DialogResult.OK)
+				try
 				{
-					return d.RowInfo;
+					if (d.ShowDialog() == DialogResult.OK)
+					{
+						return d.RowInfo;
+					}
+				}
+				finally
+				{
+					d.Dispose();
 				}
 			}
 
@@ -421,7 +456,18 @@ namespace BELLERIA.GUI.Win
 					}
 					if (!openedTypedDocumentControls.ContainsKey(document.DocumentID)) openedTypedDocumentControls.Add(document.DocumentID, it);
 				}
-				catch (Exception ex) { System.Diagnostics.Debug.WriteLine(ex.Message); }
+				catch (Exception ex)
+				{
+					System.Diagnostics.Debug.WriteLine(ex.Message);
+					// As for a failed Init above: a control left uninitialized is unlocked and
+					// disposed, not returned.
+					if (it != null && !it.Initialized)
+					{
+						document.FDDisposable.UnLock(it);
+						(it as IDisposable).Dispose();
+						it = null;
+					}
+				}
 			}
 			return it;
 		}
