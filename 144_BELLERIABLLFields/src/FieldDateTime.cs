@@ -161,9 +161,10 @@ namespace BELLERIA.BLL.Fields
 			}
 			else 
 			{
-				// Unlike the branch above, a new parameter gets FieldValue unchanged, so DBNull or
-				// DateTime.MinValue are passed through rather than turned into null.
-				parameterCollection.Add(new FDParameter(this.Name, this.common_db_type, this.FieldValue, ParameterDirection.Input));
+				// As in the branch above, DBNull, null and DateTime.MinValue are turned into null.
+				Object tempValue=null;
+				if (!(this.FieldValue==DBNull.Value || this.fieldValue_==null) && (DateTime)this.FieldValue != DateTime.MinValue) tempValue=this.FieldValue;
+				parameterCollection.Add(new FDParameter(this.Name, this.common_db_type, tempValue, ParameterDirection.Input));
 			}
 
 		}
