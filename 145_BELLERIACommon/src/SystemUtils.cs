@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Security;
 using System.Text;
 using System.Threading;
@@ -200,9 +201,10 @@ namespace BELLERIA.Common
 
             int jan1Week = CultureInfo.CurrentCulture.Calendar.GetWeekOfYear(jan1, CultureInfo.CurrentCulture.DateTimeFormat.CalendarWeekRule, CultureInfo.CurrentCulture.DateTimeFormat.FirstDayOfWeek);
 
-            // When 1 January is counted as week 1, week N starts (N-1)*7 days after firstWeekDay.
-            // Otherwise the first partial week is skipped and N*7 is used.
-            if ((jan1Week <= 1))
+            // When 1 January is counted as week 1, or firstWeekDay already falls after 1 January,
+            // week N starts (N-1)*7 days after firstWeekDay. Otherwise the first partial week is
+            // skipped and N*7 is used.
+            if ((jan1Week <= 1) || daysOffset > 0)
             {
                 weekOfYear -= 1;
             }
@@ -647,9 +649,12 @@ namespace BELLERIA.Common
         {
             Guid guid = Guid.Empty;
 
-            // This reads the GUID of the Assembly object's runtime type, not a GuidAttribute
-            // declared in the assembly.
-            if (asm != null) guid = asm.GetType().GUID;
+            // This reads the GuidAttribute declared in the assembly, if any.
+            if (asm != null)
+            {
+                object[] attrs = asm.GetCustomAttributes(typeof(GuidAttribute), false);
+                if (attrs.Length > 0) guid = new Guid(((GuidAttribute)attrs[0]).Value);
+            }
 
             return guid;
         }
