@@ -88,12 +88,13 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			else
 			{
 				// A non-null worker means a background load has already started. The worker is
-				// never cleared, so each instance starts at most one background load.
+				// cleared only after a failed load, so a later call may start it again.
 				if (init_worker == null)
 				{
 					
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 
 
@@ -116,6 +117,16 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
 			InitFDControls();
 
 
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			// An error raised during a background load is reported here, and the worker is released.
+			if (e.Error != null)
+			{
+				init_worker = null;
+				Application.OnThreadException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading()
