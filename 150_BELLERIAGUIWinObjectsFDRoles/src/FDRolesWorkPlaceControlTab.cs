@@ -160,7 +160,8 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            // The controls are created and bound on the UI thread that owns them.
+            if (InvokeRequired) Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
         }
         #endregion init_worker 
 
