@@ -81,7 +81,7 @@ namespace IXRIFEN.BLL.GridHelpers
                 // Assumes the per-table entry exists whenever the full-path key does; true while
                 // SetCellColor and Init are the only writers, otherwise this throws
                 // KeyNotFoundException.
-                tables_colors[Table][Header + ":" + Row].ColorValue = NewCollor;
+                tables_colors[Table][Header + ":" + Row] = full_path_colors[Piece + ":" + Table + ":" + Header + ":" + Row];
             }
             else
             {
@@ -125,7 +125,7 @@ namespace IXRIFEN.BLL.GridHelpers
         /// <summary>
         /// Rebuilds both indexes from scratch, dropping colours set earlier by SetCellColor. Unlike
         /// SetCellColor, Add throws ArgumentException if the report holds two rows for the same
-        /// cell, or the same table and "Header:Row" under different pieces.
+        /// cell.
         /// </summary>
         public void Init(Document report)
         {
@@ -149,7 +149,7 @@ namespace IXRIFEN.BLL.GridHelpers
                 {
                     tables_colors.Add(tag.TableCode, new Dictionary<string, ColorTag>());
                 }
-                tables_colors[tag.TableCode].Add(tag.HeaderCode + ":" + tag.RowCode, tag);
+                tables_colors[tag.TableCode][tag.HeaderCode + ":" + tag.RowCode] = tag;
 
 
             }
