@@ -169,7 +169,7 @@ namespace BELLERIA.BLL.Fields
         {
             // Zero time is treated as no value and sent as a database null, so a stored midnight
             // cannot be told apart from an empty field.
-            if (fieldValue_ != null && !((TimeSpan)fieldValue_).Equals(new DateTime().TimeOfDay))
+            if (fieldValue_ != null && !DBNull.Value.Equals(fieldValue_) && !((TimeSpan)fieldValue_).Equals(new DateTime().TimeOfDay))
                 parameterCollection.Add(new FDParameter(this.Name, DbType.Time, fieldValue_,
                     ParameterDirection.Input));
             else
@@ -187,14 +187,14 @@ namespace BELLERIA.BLL.Fields
             if (prm_ != null)
             {
                 prm_.ParameterName = Name;
-                // An existing parameter is retyped as a string of MaxLength, or 255 when MaxLength
-                // is zero or negative, while a new one from PrepareParameter gets DbType.Time.
-                prm_.DBType = DbType.String;
+                // An existing parameter gets DbType.Time, as a new one from PrepareParameter does;
+                // its size is MaxLength, or 255 when MaxLength is zero or negative.
+                prm_.DBType = DbType.Time;
                 prm_.ParameterDirection = ParameterDirection.Input;
                 prm_.Size = MaxLength <= 0 ? 255 : MaxLength;
                 // Same zero-to-null rule as PrepareParameter, so both paths send null for
                 // midnight.
-                if (fieldValue_ != null && !((TimeSpan)fieldValue_).Equals(new DateTime().TimeOfDay))
+                if (fieldValue_ != null && !DBNull.Value.Equals(fieldValue_) && !((TimeSpan)fieldValue_).Equals(new DateTime().TimeOfDay))
                     prm_.Value = FieldValue;
                 else
                     prm_.Value = null;
