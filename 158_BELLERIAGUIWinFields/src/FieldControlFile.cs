@@ -46,6 +46,7 @@ namespace BELLERIA.GUI.Win.Fields
 			unloaded_path_dir = string.Empty;
 			unloaded_path_file = string.Empty;
 			InitializeComponent();
+			this.Disposed += (s, ev) => { if (fileWatcher != null) fileWatcher.Dispose(); fileWatcher = null; };
 			((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, true));
 		}
 
@@ -200,7 +201,9 @@ namespace BELLERIA.GUI.Win.Fields
             {
                 // The watcher reports only last-write changes to this one file, so edits made in
                 // the external program mark the field changed and reach the host form.
+                if (fileWatcher != null) fileWatcher.Dispose();
                 fileWatcher = new FileSystemWatcher(folderReal);
+                fileWatcher.SynchronizingObject = this;
                 fileWatcher.Filter = fileName;
                 fileWatcher.IncludeSubdirectories = false;
                 fileWatcher.NotifyFilter = NotifyFilters.LastWrite;
