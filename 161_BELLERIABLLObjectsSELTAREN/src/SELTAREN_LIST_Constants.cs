@@ -23,8 +23,8 @@ namespace BELLERIA.BLL.Objects.SELTAREN
 
     public static string SELTAREN_LIST_Caption(System.Globalization.CultureInfo Culture)
     {
-      // The caption is read from the Document resources, not from the list's own resources.
-      System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.SELTAREN.Resources.Document.ResourceManager;
+      // The caption is read from the list's own resources.
+      System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.SELTAREN.Resources.SELTAREN_LIST.ResourceManager;
       return rm.GetString("Caption", Culture);
     }
 
