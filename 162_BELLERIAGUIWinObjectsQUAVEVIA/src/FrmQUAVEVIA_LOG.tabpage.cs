@@ -19,7 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 
         /// <summary>
         /// The worker is created on the first non-synchronized ShowData call and kept for the
-        /// control's lifetime.
+        /// control's lifetime, unless loading fails, in which case it is released.
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -113,12 +113,13 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             else
             {
 
-                // The worker is created and started only once and is never recreated. Later
-                // non-synchronized calls made before loading ends do nothing.
+                // The worker is created and started once and is recreated only after a failed
+                // load. Later non-synchronized calls made before loading ends do nothing.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     this.init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    this.init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     this.init_worker.RunWorkerAsync();
                 }
 
@@ -143,6 +144,19 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             //заполняем поля
             InitFDControls();
 
+        }
+
+        /// <summary>
+        /// A failed load is shown on the label and the worker is released so ShowData can retry.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null)
+                return;
+            this.init_worker.Dispose();
+            this.init_worker = null;
+            this.labelProcessInfo.Text = e.Error.Message;
+            this.labelProcessInfo.Visible = true;
         }
 
         /// <summary>
