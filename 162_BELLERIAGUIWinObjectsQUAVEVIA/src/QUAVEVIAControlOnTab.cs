@@ -32,6 +32,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		public QUAVEVIAControlOnTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl) : base(guiObjectManager)
 		{
 			documentControl_ = documentControl;
+			InitializeComponent();
 			# region Create control(s)
 			// The mode-specific row editor is built only at run time with a manager. The designer
 			// gets only InitializeComponent.
@@ -87,7 +88,6 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 			}
 			# endregion
 			
-			InitializeComponent();
 		}
 		private void rowControl_OnLanguageChanged(object sender, LanguageChangedArgument e)
 		{
@@ -144,6 +144,7 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 				{
 					init_worker = new System.ComponentModel.BackgroundWorker();
 					init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -162,6 +163,15 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				labelProcessInfo.Text = e.Error.Message;
+				init_worker = null;
+			}
 		}
 
 		public delegate void OnEndHandler();
