@@ -127,10 +127,11 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		/// <param name="synchronized">Признак загрузки в синхронном режиме</param>
 		public void ShowData(bool synchronized)
 		{
-			// Once loading has finished, further calls do nothing.
+			// Once loading has finished, further calls do nothing. While a worker is loading,
+			// a synchronous call leaves the loading to it.
 			if (loaded_)
 				return;
-			if (synchronized)
+			if (synchronized && (init_worker == null || !init_worker.IsBusy))
 				InitFDControls();
 			else
 			{
