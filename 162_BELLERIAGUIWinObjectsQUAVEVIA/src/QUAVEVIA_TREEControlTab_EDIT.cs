@@ -88,14 +88,25 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
             }
             else
             {
-                // At most one worker is ever started. Later unsynchronized calls do nothing while
-                // the field is set, and completion is signalled through OnEnd_Loading.
+                // At most one worker runs at a time. Later unsynchronized calls do nothing while
+                // the field is set, and completion is signalled through OnEnd_Loading. A failed
+                // load clears the field so that a later call can start again.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
+            }
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                System.Windows.Forms.Application.OnThreadException(e.Error);
             }
         }
 
