@@ -104,13 +104,13 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
         void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // The worker thread does not take the UI thread's culture, so the interface culture is
-            // applied here before InitFDControls. The Localize call there reads
-            // Application.CurrentCulture, and resources load in the thread's UI culture.
+            // applied here. InitFDControls itself is marshalled to the UI thread when the control
+            // has a handle there, because it changes controls owned by that thread.
             System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         private void OnEnd_Loading()
@@ -145,7 +145,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeat
         }
 
         /// <summary>
-        /// This runs on either thread, depending on ShowData. It dereferences documentControl_ and
+        /// This runs on the UI thread once the control has a handle, whichever way ShowData is called. It dereferences documentControl_ and
         /// manager_, so a control built with a null manager or document control throws here.
         /// </summary>
         private void InitFDControls()
