@@ -118,7 +118,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
 
     private void OnEnd_Loading()
