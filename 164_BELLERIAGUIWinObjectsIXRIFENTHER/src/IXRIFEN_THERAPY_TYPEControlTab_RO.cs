@@ -131,6 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -144,12 +145,21 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
         /// <param name="e"></param>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread gets the interface culture before building controls, so resources
-            // load in the user's language.
+            // The worker thread gets the interface culture; the controls themselves are built on
+            // the UI thread when the worker completes.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
 
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // Raised on the UI thread, so controls are created and filled there and errors surface.
+            if (e.Error != null)
+            {
+                Application.OnThreadException(e.Error);
+                return;
+            }
             InitFDControls();
         }
         /// <summary>
