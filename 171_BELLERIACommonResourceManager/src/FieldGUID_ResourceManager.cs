@@ -15,7 +15,7 @@ namespace BELLERIA.Common.ResourceManager
             string res = string.Empty;
             try
             {
-                res = BELLERIA.Common.ResourceManager.BLL.FD.BLL.Fields.FieldDateTime.Resource.ResourceManager.GetString(key);
+                res = BELLERIA.Common.ResourceManager.BLL.FD.BLL.Fields.FieldGUID.Resource.ResourceManager.GetString(key);
             }
             catch
             {
