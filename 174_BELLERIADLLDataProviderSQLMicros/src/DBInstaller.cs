@@ -25,7 +25,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
                 //ポートが指定されない場合はデフォルトポート
                 string dbPort = (string.IsNullOrWhiteSpace(Port)) ? "5432" : Port;
                 SqlConnectionStringBuilder s = new();
-                s.DataSource = Server;
+                s.DataSource = (string.IsNullOrWhiteSpace(Port)) ? Server : Server + "," + dbPort;
                 s.UserID = "sa";
                 s.Password = saPassword;
                 s.InitialCatalog = "master";
