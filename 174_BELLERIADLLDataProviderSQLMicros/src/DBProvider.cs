@@ -2441,7 +2441,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
             if (datetime == DateTime.MinValue)
                 return "NULL";
             else
-                return string.Format("{0,4}-{1,2}-{2,2} {3,2}:{4,2}:{5,2}",
+                return string.Format(CultureInfo.InvariantCulture, "{0:0000}-{1:00}-{2:00} {3:00}:{4:00}:{5:00}",
                     datetime.Year, datetime.Month, datetime.Day, datetime.Hour, datetime.Minute,
                     datetime.Second);
         }
