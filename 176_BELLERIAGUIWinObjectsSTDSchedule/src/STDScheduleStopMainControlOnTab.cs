@@ -97,15 +97,22 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
 			else
 			{
 				// The worker is created once and never cleared, so background loading starts at
-				// most once per instance. There is no completion handler; the end of loading is
-				// signalled only by OnEnd_Loading.
+				// most once per instance. The completion handler only reports a failed load; the
+				// end of loading is signalled only by OnEnd_Loading.
 				if (this.init_worker == null)
 				{
 					this.init_worker = new BackgroundWorker();
 					this.init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					this.init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					this.init_worker.RunWorkerAsync();
 				}
 			}
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+				labelProcessInfo.Text = e.Error.Message;
 		}
 
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
