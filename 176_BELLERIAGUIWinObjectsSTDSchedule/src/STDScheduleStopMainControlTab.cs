@@ -122,8 +122,8 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
         }
 
         /// <summary>
-        /// The worker thread gets the interface culture so resources loaded during InitFDControls
-        /// come in the interface language.
+        /// The worker thread gets the interface culture; InitFDControls itself runs on the UI
+        /// thread, which owns the controls, once the control has a handle there.
         /// </summary>
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -131,7 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleStop
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         /// <summary>
