@@ -79,7 +79,7 @@ namespace BELLERIA.GUI.Win.Fields
                     dateTimePickerValue.ShowCheckBox = false;
                 }
 
-                dateTimePickerValue.Enabled = true;
+                dateTimePickerValue.Enabled = !IsFieldReadOnly;
                 DateTime dt = DateTime.MinValue;
                 object o1 = Value.Value;
                 // Convert.ToDateTime returns DateTime.MinValue for null, so null and MinValue are
