@@ -125,8 +125,10 @@ namespace BELLERIA.GUI.Win.Fields
             if (decimal_sep_pos > 0)
             {
                 string decimalDigits = inValue.Substring(decimal_sep_pos + 1);
-                if (decimalDigits.Length > System.Windows.Forms.Application.CurrentCulture.NumberFormat.CurrencyDecimalDigits)
-                    inValue = inValue.Substring(0, decimal_sep_pos + System.Windows.Forms.Application.CurrentCulture.NumberFormat.CurrencyDecimalDigits + 1);
+                int digitCount = 0;
+                while (digitCount < decimalDigits.Length && char.IsDigit(decimalDigits[digitCount])) digitCount++;
+                if (digitCount > System.Windows.Forms.Application.CurrentCulture.NumberFormat.CurrencyDecimalDigits)
+                    inValue = inValue.Substring(0, decimal_sep_pos + System.Windows.Forms.Application.CurrentCulture.NumberFormat.CurrencyDecimalDigits + 1) + decimalDigits.Substring(digitCount);
             }
             if (decimal.TryParse(inValue, NumberStyles.Currency, System.Windows.Forms.Application.CurrentCulture, out tmpDecimal))
             {
@@ -166,7 +168,7 @@ namespace BELLERIA.GUI.Win.Fields
                         && (last_keycode == System.Windows.Forms.Keys.Delete || last_keycode == System.Windows.Forms.Keys.Back)
                         )
                     {
-                        if (last_keycode == System.Windows.Forms.Keys.Delete)
+                        if (last_keycode == System.Windows.Forms.Keys.Delete && selectionStart < textBoxValue.Text.Length)
                         {
                             textBoxValue.Text = textBoxValue.Text.Substring(0, selectionStart) +
                                 System.Windows.Forms.Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator +
@@ -178,7 +180,7 @@ namespace BELLERIA.GUI.Win.Fields
                             this.textBoxValue_TextChanged(sender, e);
                             return;
                         }
-                        else if (last_keycode == System.Windows.Forms.Keys.Back)
+                        else if (last_keycode == System.Windows.Forms.Keys.Back && selectionStart > 0)
                         {
                             textBoxValue.Text = textBoxValue.Text.Substring(0, selectionStart - 1) +
                                 System.Windows.Forms.Application.CurrentCulture.NumberFormat.CurrencyDecimalSeparator +
