@@ -129,8 +129,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
 			// A copy always gets a new Guid key, so it never collides with the source in
 			// DeleteByKey.
 			fdc.key_ = Guid.NewGuid().ToString();
-			// ReadOnly is carried over from the source as it is.
-			fdc.readOnly_ = readOnly_;
+			// The copy is always editable, even when the source is read-only.
+			fdc.readOnly_ = false;
 			// For example, a filter named "Мой" is copied as "Мой1".
 			fdc.name_ = name_ + "1";
 			// The copy starts inactive even when the source is active.
