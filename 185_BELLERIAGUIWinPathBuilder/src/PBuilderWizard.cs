@@ -135,7 +135,7 @@ namespace BELLERIA.GUI.Win.PathBuilder
 
                         // The child part option is offered only when the document has at least one
                         // "PART" piece.
-                        if ((step.Document as BELLERIA.BLL.Document.IPieceCollection).PieceByKey("PART").Count > 0)
+                        if ((step.Document as BELLERIA.BLL.Document.IPieceCollection).PieceByKey("PART") != null && (step.Document as BELLERIA.BLL.Document.IPieceCollection).PieceByKey("PART").Count > 0)
                         {
                             radioButtonChildPart.Enabled = true;
                             buttonChildPart.Visible = true;
