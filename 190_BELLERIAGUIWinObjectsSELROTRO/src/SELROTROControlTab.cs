@@ -44,6 +44,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO {
         FDInitializeComponents();
       } else {
         InitializeComponent();
+        this.components_created = true;
       }
     }
 
@@ -103,6 +104,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO {
         if (init_worker == null) {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs args) { InitFDControls(); };
           init_worker.RunWorkerAsync();
         }
       }
@@ -110,12 +112,11 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO {
     
     private void init_worker_DoWork(object sender, DoWorkEventArgs e) {
       // A worker thread does not take the UI thread's culture, so the interface culture is set
-      // first. Otherwise resources loaded during init would use the wrong language.
+      // first. The controls themselves are initialized when the worker completes, on the thread
+      // that started it.
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      
-      InitFDControls();
     }
 
     private void OnEnd_Loading() {
