@@ -116,7 +116,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
 
       private void dataGridViewColorSelect_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
       {
-         if (dataGridViewColorSelect.CurrentCell.OwningColumn.Name == "Combo")
+         if (dataGridViewColorSelect.CurrentCell.OwningColumn.Name == VALUE_COLUMNNAME)
          {
             ComboBox comboBox = e.Control as ComboBox;
             if (comboBox != null)
@@ -210,7 +210,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
                {
                   KeyValuePair<string, List<string>> kvp = new KeyValuePair<string, List<string>>(column, column_distinct_values[column]);
                   cell.Items.Clear();
-                  cell.Items.AddRange(column_distinct_values[column]);
+                  cell.Items.AddRange(column_distinct_values[column].ToArray());
                   cell.Tag = kvp;
                }
                else
@@ -240,7 +240,9 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
          List<string> ret = new List<string>();
          foreach (DataGridViewRow row in source_grid.Rows)
          {
-            string v = row.Cells[c_name].Value.ToString();
+            string v = row.Cells[c_name].Value?.ToString();
+            if (v == null)
+               continue;
             if (!ret.Contains(v))
                ret.Add(v);
          }
@@ -250,7 +252,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
       private void dataGridViewColorSelect_CellClick(object sender, DataGridViewCellEventArgs e)
       {
          // A column index of -1 means the row header was clicked.
-         if (onLoad_ || e.ColumnIndex < 0)
+         if (onLoad_ || e.ColumnIndex < 0 || e.RowIndex < 0)
             return;
          if (dataGridViewColorSelect.Columns[e.ColumnIndex].Name == COLOR_COLUMNNAME)
          {
