@@ -76,7 +76,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
         }
 
         /// <summary>
-        /// DrawGroups runs on every paint, so buttons are created or repositioned lazily here.
+        /// DrawGroups runs on every paint, so labels are created or repositioned lazily here.
         /// </summary>
         protected override void OnPaint(PaintEventArgs e)
         {
@@ -85,8 +85,8 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
         }
 
         /// <summary>
-        /// Creates a button per group the first time its key is seen and reuses it afterwards.
-        /// Positions are recomputed on every call. Example: two buttons of width 95 land at Left 5,
+        /// Creates a label per group the first time its key is seen and reuses it afterwards.
+        /// Positions are recomputed on every call. Example: two labels of width 95 land at Left 5,
         /// Top 5 and at Left 110, Top 7.
         /// </summary>
         private void DrawGroups()
@@ -115,13 +115,13 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
                 }
                 else
                 {
-                    Button label = new Button();
+                    Label label = new Label();
                     c = label;
 
                     label.Name = "label_" + d.Key.ToString();
                     label.Top = left;
                     label.Left = top;
-                    // fdgrid must already be set when a new button is created, because its height
+                    // fdgrid must already be set when a new label is created, because its height
                     // comes from the grid's row template.
                     label.Height = fdgrid.RowTemplate.Height;
                     label.Width = width-5;             
@@ -133,12 +133,12 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
                     label.DragLeave += new EventHandler(gr_label_DragLeave);
                     label.QueryContinueDrag += new QueryContinueDragEventHandler(gr_label_QueryContinueDrag);
                     // Tag carries the FDGroup so the drag handlers can recover the group name from
-                    // the button.
+                    // the label.
                     label.Tag = d.Value;
                     label.Text = ((FDGroup)d.Value).GroupCaption;
                     label.TextAlign = ContentAlignment.MiddleCenter;
 
-                    // A caption wider than the default 95 pixels widens the button to its
+                    // A caption wider than the default 95 pixels widens the label to its
                     // preferred width plus 10.
                     if (label.PreferredSize.Width > label.Width)
                     {
@@ -156,7 +156,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
         #region labelEvents
 
         /// <summary>
-        /// If the mouse is released outside the strip while a button is dragged, that group is
+        /// If the mouse is released outside the strip while a label is dragged, that group is
         /// taken out of both maps, out of the strip and out of the grid, and the strip is redrawn.
         /// </summary>
         void gr_label_QueryContinueDrag(object sender, QueryContinueDragEventArgs e)
@@ -199,7 +199,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
         }
 
         /// <summary>
-        /// Dragging starts only between MouseDown and MouseUp on a button. DoDragDrop does not
+        /// Dragging starts only between MouseDown and MouseUp on a label. DoDragDrop does not
         /// return until the drag ends.
         /// </summary>
         void gr_label_MouseMove(object sender, MouseEventArgs e)
@@ -220,7 +220,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
         }
 
         /// <summary>
-        /// Records the pressed button as the drag source. The base call raises the strip's own
+        /// Records the pressed label as the drag source. The base call raises the strip's own
         /// MouseDown.
         /// </summary>
         void gr_label_MouseDown(object sender, MouseEventArgs e)
@@ -297,8 +297,8 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
             }
             else if (e.Data.GetDataPresent(typeof(Label)))
             {
-                // Reorder: the buttons are scanned left to right. The drop slot is the gap between
-                // the previous button's Right and the next button's Left. Dropping right beside
+                // Reorder: the labels are scanned left to right. The drop slot is the gap between
+                // the previous label's Right and the next label's Left. Dropping right beside
                 // the dragged group's own position changes nothing.
                 ddControl = null;
 
@@ -338,7 +338,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
                     last = (FDGroup)d.Value;
                 }
 
-                // A drop past the right edge of the last button appends the dragged group at the
+                // A drop past the right edge of the last label appends the dragged group at the
                 // end.
                 lastlabelpos = false;
                 if (!pos)
@@ -391,7 +391,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
                     group_list_.Clear();
                     group_list_ = null;
                     group_list_ = temp_list;
-                    // Buttons are discarded and recreated so their positions follow the new order.
+                    // Labels are discarded and recreated so their positions follow the new order.
                     // After that the grid receives the reordered collection.
                     clearRowGroupsControls();
                     DrawGroups();
@@ -409,7 +409,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
         }
 
         /// <summary>
-        /// Removes the group buttons from the strip and forgets them, so the next DrawGroups builds
+        /// Removes the group labels from the strip and forgets them, so the next DrawGroups builds
         /// fresh ones.
         /// </summary>
         private void clearRowGroupsControls()
