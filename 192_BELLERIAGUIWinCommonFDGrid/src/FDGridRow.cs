@@ -229,6 +229,7 @@ namespace BELLERIA.GUI.Win.Common.FDGrid
             }
             catch (Exception)
             {
+                VSEnabledNormaly = false;
             }
         }
 
