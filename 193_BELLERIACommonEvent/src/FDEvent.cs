@@ -249,6 +249,7 @@ namespace BELLERIA.Common.Event
             }
 
             this.eventSource_ = event_eventSource;
+            this.stackFrame_ = stackFrame;
             // The procedure name is stored as the source detail, not as SourceProcedureName.
             this.sourceDetail_ = procedureName;
 
@@ -303,7 +304,7 @@ namespace BELLERIA.Common.Event
                 this.exception_,
                 this.eventSource_,
                 this.stackFrame_,
-                this.sourceProcedureName_,
+                this.sourceDetail_,
                 this.eventDate_);
 
             return event_;
