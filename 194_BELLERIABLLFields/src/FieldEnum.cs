@@ -13,8 +13,8 @@ namespace BELLERIA.BLL.Fields
     public class FieldEnum: FieldBase, IField
     {
         /// <summary>
-        /// May stay null. ValueText and ToString then find no caption, but IsEmpty still reads its
-        /// rows when the stored value is an int.
+        /// May stay null. ValueText and ToString then find no caption, and IsEmpty then does not
+        /// read its rows.
         /// </summary>
         public DataTable DataTable = null;
 
@@ -105,8 +105,8 @@ namespace BELLERIA.BLL.Fields
         }
 
         /// <summary>
-        /// A stored int counts as set only if some row's code matches it, so a code missing from
-        /// the table reads as empty.
+        /// When a table is set, a stored int counts as set only if some row's code matches it, so
+        /// a code missing from the table reads as empty.
         /// </summary>
         public override bool IsEmpty
         {
@@ -114,7 +114,7 @@ namespace BELLERIA.BLL.Fields
             {
                 if (fieldValue_ == null)
                     return true;
-                else if (fieldValue_ is int)
+                else if (fieldValue_ is int && DataTable != null)
                 {
                     int val = (int)fieldValue_;
                     foreach (DataRow dr in DataTable.Rows)
