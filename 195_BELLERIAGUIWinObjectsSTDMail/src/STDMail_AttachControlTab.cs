@@ -234,7 +234,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 				{
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
 					{
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
 
                         // Rights can only make the control stricter: a control that is already
                         // read-only never becomes editable here.
