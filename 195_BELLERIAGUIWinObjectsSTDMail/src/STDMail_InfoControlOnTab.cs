@@ -184,7 +184,8 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
          
         private void InitializeComponent()
         {
-            rowControlSTDMail_Info = new STDMail_InfoRowControl(base.GUIObjectManager);
+            if (rowControlSTDMail_Info == null)
+                rowControlSTDMail_Info = new STDMail_InfoRowControl(base.GUIObjectManager);
             this.labelProcessInfo = new System.Windows.Forms.Label();
             this.SuspendLayout();
             // 
