@@ -91,12 +91,13 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 			}
 			else
 			{
-				// The worker is created once and never reset, so the background path starts at
-				// most one load per instance.
+				// The worker is reset only when a load fails, so the background path runs at most
+				// one load at a time and a failed load can be started again.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += init_worker_DoWork;
+					init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -116,6 +117,17 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 			Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+		#endregion
+
+		#region init_worker_RunWorkerCompleted
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.MessageBox.Show(e.Error.Message);
+			}
 		}
 		#endregion
 
