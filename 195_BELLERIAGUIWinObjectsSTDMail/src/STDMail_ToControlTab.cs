@@ -102,7 +102,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if (InvokeRequired) Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
 		}
 
 		private void OnEnd_Loading()
