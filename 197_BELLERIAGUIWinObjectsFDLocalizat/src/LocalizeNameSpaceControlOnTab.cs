@@ -88,7 +88,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
         }
 
         /// <summary>
-        /// Does nothing once loaded. If synchronized is true, initialization runs on the calling
+        /// Does nothing once loaded or while the worker is still loading. If synchronized is true, initialization runs on the calling
         /// thread. Otherwise a single BackgroundWorker is created and started. A second call while
         /// it is still running finds the worker already set and returns without starting another.
         /// No completion handler is attached: the end of loading is signalled by InitFDControls
@@ -96,7 +96,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
         /// </summary>
         public void ShowData(bool synchronized)
         {
-            if (this.loaded_) return;
+            if (this.loaded_ || (this.init_worker != null && this.init_worker.IsBusy)) return;
 
             if (synchronized)
             {
