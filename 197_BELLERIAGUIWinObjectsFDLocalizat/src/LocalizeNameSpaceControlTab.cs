@@ -103,9 +103,9 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             }
         }
         /// <summary>
-        /// Runs on a thread-pool thread, so the interface culture is copied onto that thread before
-        /// InitFDControls; without it resources loaded there would follow the thread's default
-        /// culture.
+        /// Runs on a thread-pool thread, so the interface culture is copied onto that thread, and
+        /// InitFDControls is passed to the UI thread through Invoke, once the control has a window
+        /// handle, because it creates and initialises controls.
         /// </summary>
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -113,7 +113,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLocalization
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
         /// <summary>
         /// May be reached from the background worker, so it re-enters itself on the UI thread
