@@ -82,7 +82,7 @@ namespace BELLERIA.GUI.Win.Common
         {
             // The dialog is owned by the control's form; FindForm returns null for a control not
             // yet on a form, and the box then shows without an owner.
-            return ShowQuestionUndo(owner.FindForm());
+            return ShowQuestionUndo((IWin32Window)owner.FindForm());
         }
 
         /// <summary>
