@@ -276,7 +276,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             // Инициализация - вывод на дисплей
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         #endregion
