@@ -109,8 +109,8 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
 
         /// <summary>
         /// Runs on a BackgroundWorker thread, which does not take the UI thread's culture. The
-        /// interface culture is set here first so that resource lookups and formatting during
-        /// InitFDControls use the interface language.
+        /// interface culture is set here first. InitFDControls is then run on the UI thread, which
+        /// owns the controls, once the control has a window handle.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -122,7 +122,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
                 base.Manager.InterfaceCultureInfo;
 
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
