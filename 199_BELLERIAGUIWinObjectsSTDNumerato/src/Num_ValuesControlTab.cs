@@ -134,13 +134,14 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
 
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// InitFDControls builds and localizes controls on this thread, so its culture is set
-			// to the interface culture first.
+			// InitFDControls builds and localizes controls, so it is marshalled onto the control's
+			// own thread once it has a window handle; this thread's culture is still set to the
+			// interface culture first.
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-			InitFDControls();
+			if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 
