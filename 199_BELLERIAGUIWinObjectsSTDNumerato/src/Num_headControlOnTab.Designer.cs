@@ -49,6 +49,8 @@ using BELLERIA.Resources.FD.GUI.Win.Objects;
         {
             documentControl_ = documentControl;
 
+            InitializeComponent();
+
             if (!DesignMode)
             {
                 if (guiObjectManager != null)
@@ -76,8 +78,6 @@ using BELLERIA.Resources.FD.GUI.Win.Objects;
                     rowControlNum_head.OnLanguageChanged += rowControl_OnLanguageChanged;
                 }
             }
-
-            InitializeComponent();
         }
 
         #endregion
@@ -137,6 +137,7 @@ using BELLERIA.Resources.FD.GUI.Win.Objects;
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += init_worker_DoWork;
+                    init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -156,7 +157,13 @@ using BELLERIA.Resources.FD.GUI.Win.Objects;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+                Application.OnThreadException(e.Error);
         }
 
         #endregion
