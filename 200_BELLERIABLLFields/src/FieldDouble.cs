@@ -37,9 +37,9 @@ namespace BELLERIA.BLL.Fields
                 if (FieldValue == null) return 0;
                 if (FieldValue is double) return (double)FieldValue;
                 result = 0;
-                // The cast only unboxes an exact double, so a boxed int, float, decimal or string
-                // throws and is swallowed, giving 0 instead of a converted value.
-                try { result = (double)FieldValue; } catch { }
+                // Other numeric or string values are converted; a value that cannot be converted
+                // throws and is swallowed, giving 0.
+                try { result = Convert.ToDouble(FieldValue); } catch { }
                 return result;
             }
             set
