@@ -219,7 +219,10 @@ namespace BELLERIA.GUI.Win
         {
             // Keeps at most one editor in panelRight, which the Controls.Count == 1 checks in
             // AfterSelect rely on.
+            var oldControls = new List<Control>();
+            foreach (Control old in panelRight.Controls) oldControls.Add(old);
             panelRight.Controls.Clear();
+            foreach (Control old in oldControls) old.Dispose();
             RowCollectionControl ctl = new RowCollectionControl();
             ctl.Init(this.GUIManager, rows, false);
             ctl.Name = rows.TypeName;
