@@ -257,8 +257,8 @@ public IDocumentControl ShowDocument(Guid documentGuid, string documentTypeName,
 				df.FormClosed += new FormClosedEventHandler(Df_FormClosed);
 				df.Show(this.dockPanelJournal);
 
-				// With NewForm, several tabs can share a key. Only the first is recorded, and
-				// closing any of them removes the entry.
+				// With NewForm, several tabs can share a key. Only one is recorded; when it
+				// closes, another open tab with that key takes its place.
 				if (!OpenedNavigatorForms.ContainsKey(Key))
 				{
 					OpenedNavigatorForms.Add(Key, df);
@@ -289,9 +289,18 @@ private void Df_OnClose(object sender, DocumentArgs e)
 private void Df_FormClosed(object sender, FormClosedEventArgs e)
 {
 	string Key = (sender as Form).Tag.ToString();
-	if (OpenedNavigatorForms.ContainsKey(Key))
+	if (OpenedNavigatorForms.ContainsKey(Key) && OpenedNavigatorForms[Key] == sender)
 	{
 		OpenedNavigatorForms.Remove(Key);
+		foreach (IDockContent content in this.dockPanelJournal.Contents)
+		{
+			Form other = content as Form;
+			if (other != null && other != sender && !other.IsDisposed && Key.Equals(other.Tag))
+			{
+				OpenedNavigatorForms.Add(Key, other);
+				break;
+			}
+		}
 	}
 	// The window closes only after both the journal tab and every document tab are closed.
 	if (JournalClosed && (OpenedNavigatorForms.Count == 0))
