@@ -327,7 +327,7 @@ namespace BELLERIA.Common
             return null;
         }
         /// <summary>
-        /// Translates each ToolStrip in the collection by its Name, then recurses into its Items.
+        /// Translates each item in the collection by its Name, then recurses into its drop-down items.
         /// All four arguments must be non-null; otherwise nothing happens. A blank translated text
         /// keeps the existing Text.
         /// </summary>
@@ -337,7 +337,7 @@ namespace BELLERIA.Common
             {
                 var toolTip = GetToolTipControl(form_);
 
-                foreach (ToolStrip menuItems_ in menuCollection_)
+                foreach (ToolStripItem menuItems_ in menuCollection_)
                 {
 
                     string name_ = string.Empty;
@@ -357,7 +357,10 @@ namespace BELLERIA.Common
                     {
                         SetToolTip(toolTip, menuItems_, resourceManager_, cultureInfo);
                     }
-                    TranslateMenu(form_, menuItems_.Items, resourceManager_, cultureInfo);
+                    if (menuItems_ is ToolStripDropDownItem)
+                    {
+                        TranslateMenu(form_, ((ToolStripDropDownItem)menuItems_).DropDownItems, resourceManager_, cultureInfo);
+                    }
                 }
             }
         }
@@ -393,11 +396,17 @@ namespace BELLERIA.Common
                         catch
                         {
                         }
-                        // This fallback lookup is outside the try block, so a type mismatch in the
-                        // resource here is not swallowed the way the dotted lookup's is.
+                        // This fallback lookup's exceptions are swallowed the same way as the
+                        // dotted lookup's.
                         if (string.IsNullOrWhiteSpace(name_))
                         {
-                            name_ = (string)resourceManager_.GetObject(fieldInfo_.Name + "_" + property.Name, cultureInfo);
+                            try
+                            {
+                                name_ = (string)resourceManager_.GetObject(fieldInfo_.Name + "_" + property.Name, cultureInfo);
+                            }
+                            catch
+                            {
+                            }
                         }
 
                         object oft_ = fieldInfo_.GetValue(form);
@@ -406,8 +415,8 @@ namespace BELLERIA.Common
                             var items_ = ((MenuStrip)fieldInfo_.GetValue(form)).Items;
                             // Items are matched to fields by reference because a menu item's Name
                             // may not match its field name. The resource key is the field name.
-                            // The foreach casts every item to ToolStripMenuItem.
-                            foreach (ToolStripMenuItem menuItem in items_)
+                            // The foreach visits every item as a ToolStripItem.
+                            foreach (ToolStripItem menuItem in items_)
                             {
                                 foreach (var field in fields_)
                                 {
@@ -439,7 +448,7 @@ namespace BELLERIA.Common
                         else if (oft_ is ContextMenuStrip)
                         {
                             var items_ = ((ContextMenuStrip)fieldInfo_.GetValue(form)).Items;
-                            foreach (ToolStripMenuItem menuItem in items_)
+                            foreach (ToolStripItem menuItem in items_)
                             {
                                 foreach (var field in fields_)
                                 {
