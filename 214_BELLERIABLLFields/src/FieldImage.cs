@@ -279,6 +279,7 @@ namespace BELLERIA.BLL.Fields
     {
       imagedata = null;
       image_changed = true;
+      image_loaded = true;
 
       return true;
     }
@@ -377,7 +378,7 @@ namespace BELLERIA.BLL.Fields
     /// </summary>
     public override FieldBase Copy()
     {
-      object[] objs = new object[] { partname, FieldValue, parentRow_ };
+      object[] objs = new object[] { FieldValue, partname, parentRow_ };
 
       FieldImage field = new FieldImage(Name, objs, ServiceField);
 
