@@ -181,13 +181,13 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX{
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// A worker thread does not take the interface culture from the UI thread. It is set
-			// here before InitFDControls so that resources and formatting load in the interface
-			// language.
+			// here for the worker thread. InitFDControls itself runs on the UI thread once the
+			// control has a window handle, because it creates, fills and localizes controls.
 			System.Windows.Forms.Application.CurrentCulture =  Manager.InterfaceCultureInfo; 
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             
-			InitFDControls();
+			if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		public delegate void OnEndHandler();
@@ -242,8 +242,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX{
 			// Local events are hooked and localization applied before the list is filled.
 			LORRANIA_REPORT_TABLEControl.ShowData();
 
-			// OnEnd_Loading runs under a lock on this instance. On the worker path the lock is
-			// still held while the call waits for the UI thread.
+			// OnEnd_Loading runs under a lock on this instance. On the worker path this also
+			// runs on the UI thread once the control has a window handle.
 			lock(this)
 			{
 				OnEnd_Loading();
