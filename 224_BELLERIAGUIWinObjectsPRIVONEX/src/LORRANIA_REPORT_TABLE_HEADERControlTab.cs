@@ -102,8 +102,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
     /// <summary>
     /// Once loaded, this only switches back to the list. Otherwise synchronized loads on the
-    /// caller's thread. An asynchronous load starts a worker only the first time, because
-    /// init_worker is never reset.
+    /// caller's thread. An asynchronous load starts a worker only the first time; init_worker is
+    /// reset only when that load fails, so a later call can start it again.
     /// </summary>
     public void ShowData(bool synchronized)
     {
@@ -123,8 +123,18 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         {
           init_worker = new System.ComponentModel.BackgroundWorker();
           init_worker.DoWork += init_worker_DoWork;
+          init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
           init_worker.RunWorkerAsync();
         }
+      }
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        Debug.WriteLine("LORRANIA_REPORT_TABLE_HEADERControlTab - loading failed: " + e.Error);
+        init_worker = null;
       }
     }
 
