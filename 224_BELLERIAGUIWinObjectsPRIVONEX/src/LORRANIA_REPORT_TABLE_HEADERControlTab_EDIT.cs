@@ -173,11 +173,12 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// These lines run on the worker thread, which would otherwise not use the interface
-			// language, so they set its culture before controls and resources are loaded.
+			// language, so they set its culture. The controls are then loaded on the UI thread
+			// once the control has a window handle.
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		/// <summary>
