@@ -109,7 +109,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      // The controls themselves are created and changed on the UI thread once this control has
+      // a window handle.
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
 
     public delegate void OnEndHandler();
