@@ -125,6 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -141,6 +142,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load leaves no worker behind, so a later ShowData call can start again.
+            if (e.Error != null)
+            {
+                Debug.WriteLine("RALDEVIK_TABLE_DEPENDEDControlTab_EDIT - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
         #endregion
     
