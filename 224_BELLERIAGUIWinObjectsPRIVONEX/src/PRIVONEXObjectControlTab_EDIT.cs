@@ -365,6 +365,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
                     if (this.FindForm() != null)
                         this.FindForm().Close();
+                    return;
                 }
                 // Regist Form events
                 
