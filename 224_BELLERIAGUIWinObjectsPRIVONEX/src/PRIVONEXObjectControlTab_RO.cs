@@ -316,6 +316,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                         Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document_));
                         if (FindForm() != null)
                             FindForm().Close();
+                        return;
                     }
                     // The form events are hooked only if the control already sits on a form at
                     // this point. A control placed on a form after Init gets no FormClosing veto
@@ -917,6 +918,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
 			// Selecting a collection forgets the selected row, so a later row selection is treated
 			// as a new row type.
+			if (last_row != null)
+				clearToolTip();
 			last_row = null;
 			last_row_collection = row_collection_control.RowCollection;
 			last_row_collection_control = row_collection_control;
@@ -1119,8 +1122,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				if (!String.IsNullOrWhiteSpace(_ev.Reason))
 				{
 					MessageBox.Show(_ev.Reason);
-					return;
 				}
+				return;
 			}
 
 			if (document_.Save())
@@ -1143,8 +1146,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				if (!String.IsNullOrWhiteSpace(_ev.Reason))
 				{
 					MessageBox.Show(_ev.Reason);
-					return;
 				}
+				return;
 			}
 
 			if (MessageBox.Show(String.Format(BELLERIA.Resources.FD.GUI.Win.Objects.Resource.MESSAGE_DELETE, document_.Summary), BELLERIA.Resources.FD.GUI.Win.Objects.Resource.CAPTION_DELETE, MessageBoxButtons.YesNo) == DialogResult.No)
@@ -1169,8 +1172,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				if (!String.IsNullOrWhiteSpace(_ev.Reason))
 				{
 					MessageBox.Show(_ev.Reason);
-					return;
 				}
+				return;
 			}
 
 			Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document_));
