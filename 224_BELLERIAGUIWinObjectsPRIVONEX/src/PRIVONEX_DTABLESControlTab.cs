@@ -164,14 +164,24 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             }
             else
             {
-                // The background path runs InitFDControls off the UI thread; OnEnd_Loading
-                // marshals its final step back with Invoke.
+                // The background path starts from a worker thread, which hands InitFDControls
+                // back to the UI thread with Invoke once the control has a window handle.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += init_worker_DoWork;
+                    init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
                     init_worker.RunWorkerAsync();
                 }
+            }
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                System.Diagnostics.Debug.WriteLine("PRIVONEX_DTABLESControlTab - loading failed: " + e.Error);
+                init_worker = null;
             }
         }
 
@@ -183,7 +193,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX {
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired)
+                Invoke(new MethodInvoker(InitFDControls));
+            else
+                InitFDControls();
         }
         /// <summary>
         /// Delegate type, that used by OnEnd_Loading method
