@@ -132,14 +132,17 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // The worker thread does not take the UI culture, so it is set to the interface
-            // culture before any resources are loaded.
+            // culture; the controls themselves are filled on the UI thread.
             Application.CurrentCulture =
                 this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture =
                 this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture =
                 this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }
 
         // выполняется в рабочем потоке
@@ -163,7 +166,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
 
         // вызов фактического заполнения контрола. 
-        // выполняется в рабочем потоке
+        // выполняется в потоке интерфейса (пока у контрола нет окна - в рабочем потоке)
         // вызывает OnEnd_Loading();
         private void InitFDControls()
         {
