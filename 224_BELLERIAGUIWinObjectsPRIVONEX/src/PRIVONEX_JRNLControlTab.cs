@@ -122,6 +122,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -140,6 +141,17 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Thread.CurrentThread.CurrentUICulture =
                 this.Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        // A failed background load is reported and the worker is released, so a later
+        // request can start loading again.
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                Debug.WriteLine("PRIVONEX_JRNLControlTab - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
         // выполняется в рабочем потоке
