@@ -131,12 +131,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         //Асинхронная инициализация
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread does not take the interface culture by itself. It is set here so
-            // resources and formatting during initialisation use the interface language.
+            // The worker thread does not take the interface culture by itself, so it is set here.
+            // The controls themselves are initialised on the UI thread once they have a handle.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }
         
          //Обработчик событий для передачи потоку
