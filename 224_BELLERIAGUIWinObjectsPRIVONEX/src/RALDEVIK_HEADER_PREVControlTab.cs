@@ -149,7 +149,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 			if (this.InvokeRequired)
 			{
 				OnEndHandler onEndLoadingDelegate = new OnEndHandler(OnEnd_Loading);
-				Invoke(onEndLoadingDelegate);
+				BeginInvoke(onEndLoadingDelegate);
 			}
 			else
 			{
