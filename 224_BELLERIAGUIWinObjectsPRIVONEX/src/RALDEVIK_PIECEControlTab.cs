@@ -115,6 +115,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();                    
                 }
             }
@@ -130,6 +131,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;             
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load releases the worker so a later ShowData call can start again.
+            if (e.Error != null)
+            {
+                Debug.WriteLine("RALDEVIK_PIECEControlTab - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
         private void OnEnd_Loading()
