@@ -248,6 +248,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             {
                 init_worker = new BackgroundWorker();
                 init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);               
+                init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                 init_worker.RunWorkerAsync();
             }
         }
@@ -261,6 +262,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load is reported and releases the worker, so a later asynchronous
+            // ShowData may start a new load.
+            if (e.Error != null)
+            {
+                Debug.WriteLine("RALDEVIK_PIECEControlTab_RO - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
         private void OnEnd_Loading()
         {
