@@ -127,13 +127,16 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // A BackgroundWorker thread does not take on the interface culture, so it is set here
-            // first. Otherwise the Localize calls inside InitFDControls would pick up the thread's
-            // default culture.
+            // first. InitFDControls itself sets up controls, so it runs on the UI thread once the
+            // control has a handle.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired)
+                this.Invoke(new OnEndHandler(InitFDControls));
+            else
+                InitFDControls();
         }
         /// <summary>
         /// This can be reached from the init worker's thread, so the body is re-entered on the UI
