@@ -89,7 +89,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         /// <summary>
         /// With synchronized false, the list is loaded on a worker thread the first time; later
-        /// calls before loading ends start no second worker because init_worker stays set. Once
+        /// calls before loading ends start no second worker because init_worker stays set, unless
+        /// loading failed, in which case a later call starts a new worker. Once
         /// loaded, a call only brings the list back in front of the edit tab.
         /// </summary>
         public void ShowData(bool synchronized)
@@ -109,6 +110,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             {
                 init_worker = new BackgroundWorker();
                 init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                 init_worker.RunWorkerAsync();
             }
         }
@@ -125,6 +127,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                System.Diagnostics.Debug.WriteLine("RALDEVIK_ROW_PREVControlTab_EDIT - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
         /// <summary>
