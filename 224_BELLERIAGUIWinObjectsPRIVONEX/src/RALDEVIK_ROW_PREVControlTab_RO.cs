@@ -129,7 +129,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             {
                 // active if start InitFDControl not from main thread
                 OnEndHandler oo = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(oo, (System.Object[])null);
+                this.BeginInvoke(oo, (System.Object[])null);
             }
             else
             {
@@ -175,9 +175,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                         
             RALDEVIK_ROW_PREVControl.ShowData();
 
-            // OnEnd_Loading may run on the background worker thread, where it marshals itself to
-            // the UI thread with a blocking Invoke, so the UI thread must not wait on this same
-            // lock.
+            // OnEnd_Loading may run on the background worker thread, where it posts itself to
+            // the UI thread with BeginInvoke, so the worker never waits on the UI thread while
+            // holding this lock.
             lock (this)
             {
                 OnEnd_Loading();
