@@ -182,9 +182,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 
             RALDEVIK_TABLE_DEPENDEDControl.ShowData();
-            // Locks on this instance while loading is finished; the UI part itself runs on the UI
-            // thread through Invoke.
-            lock (this)
+            // On the UI thread, locks on this instance while loading is finished; from the worker
+            // the UI part runs on the UI thread through Invoke without holding the lock.
+            if (InvokeRequired) OnEnd_Loading();
+            else lock (this)
             {
                 OnEnd_Loading();
             }
