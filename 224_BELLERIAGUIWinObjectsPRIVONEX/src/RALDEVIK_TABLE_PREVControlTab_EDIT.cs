@@ -211,6 +211,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += init_worker_DoWork;
+                    init_worker.RunWorkerCompleted += init_worker_RunWorkerCompleted;
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -218,8 +219,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
         
         /// <summary>
-        /// Runs InitFDControls on a worker thread. Its UI work is marshalled back only through
-        /// OnEnd_Loading.
+        /// Prepares the worker thread's culture. InitFDControls runs afterwards on the UI thread
+        /// from init_worker_RunWorkerCompleted.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -228,6 +229,11 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+            return;
+        }
+        
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             InitFDControls();
             return;
         }
