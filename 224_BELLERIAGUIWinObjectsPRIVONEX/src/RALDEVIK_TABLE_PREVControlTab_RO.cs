@@ -84,7 +84,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (!components_created)
             {
                 System.Diagnostics.Debug.WriteLine("RALDEVIK_TABLE_PREVControlTab_RO - controls created");
-                InitializeComponent();
+                if (tabControlMain == null)
+                    InitializeComponent();
                 // Applies any localization that was requested before the controls existed, then
                 // localizes again for the current culture.
                 if (localizeParameters_in != null)
@@ -408,7 +409,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
                         if (!readOnly_)
                         {
                             readOnly_ = !(currentAllows.AllowEdit);
