@@ -765,7 +765,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDRolesActivity__GENERATED
         private void Df_FormClosed(object sender, FormClosedEventArgs e)
         {
             string SenderKey = (sender as Form).Tag.ToString();
-            if (this.OpenedNavigatorForms.ContainsKey(SenderKey))
+            if (this.OpenedNavigatorForms.ContainsKey(SenderKey)
+                && object.ReferenceEquals(this.OpenedNavigatorForms[SenderKey], sender))
             {
                 this.OpenedNavigatorForms.Remove(SenderKey);
             }
