@@ -599,6 +599,7 @@ namespace BELLERIA.BLL {
 
 		public bool Logged(string Site)
 		{
+			if (session == null) return false;
 			return session.UserLogged;  // Nebudu dal kontrolovat na právě připojený server. Kdo se zablokuje na login na control a otevře "NoLogin" kontrol může se připojit na jiný server než je původně otevřený
 		}
 		public bool Logged()
@@ -687,7 +688,7 @@ namespace BELLERIA.BLL {
 
 				if (result == null)
 				{
-					ExecutionResult bres = new ExecutionResult(false);
+					ExecutionResult bres = new ExecutionResult(fdusers != null);
 					if (fdusers == null)
 					{
 						fdusers = dictionaryByTypeName("FDUsers", true, out bres, true);
@@ -814,6 +815,7 @@ namespace BELLERIA.BLL {
 			get
 			{
 				if (deputyList != null) return deputyList;
+				if (CurrentAccountRowInfo == null) return new List<IRowInfo>();
 
 				deputyList = new List<IRowInfo>();
 
@@ -871,9 +873,9 @@ namespace BELLERIA.BLL {
 		{
 			bool result = true;
 
-			// This check runs first because reading CurrentLoggedAccountRowInfo fills
+			// This check runs first because reading CurrentAccountRowInfo fills
 			// currentaccount_rowinfo, which is read just below.
-			if (CurrentLoggedAccountRowInfo == null) result = false;
+			if (CurrentAccountRowInfo == null) return false;
 
 			// Activating the account that is already current succeeds without contacting the
 			// server.
