@@ -581,8 +581,8 @@ namespace BELLERIA.BLL
     #region SessionTouch
     /// <summary>
     /// The keep-alive starts only for a logged-in user. The thread waits on a mutex that this
-    /// thread owns from creation; releasing it in _sessionTouchStop wakes the wait and ends the
-    /// loop.
+    /// thread owns from creation; _sessionTouchStop releases it when it can and sets Stopped,
+    /// which ends the loop.
     /// </summary>
     private void _sessionTouchStart(ISession session_touch)
     {
@@ -613,7 +613,7 @@ namespace BELLERIA.BLL
     }
     /// <summary>
     /// ReleaseMutex throws unless called on the thread that created the mutex; that exception is
-    /// swallowed and the entry is still removed.
+    /// swallowed, Stopped is set so the touch thread still ends, and the entry is removed.
     /// </summary>
     private void _sessionTouchStop(string SiteKey)
     {
@@ -627,6 +627,7 @@ namespace BELLERIA.BLL
         catch
         {
         }
+        threadInfo.Stopped = true;
         session_touch_threads.Remove(SiteKey);
       }
     }
@@ -644,7 +645,7 @@ namespace BELLERIA.BLL
       }
     }
     /// <summary>
-    /// Loops every SESSIONTOUCH_INTERVAL until the stop mutex can be acquired. While the link is up
+    /// Loops every SESSIONTOUCH_INTERVAL until the stop mutex can be acquired or Stopped is set. While the link is up
     /// it touches the session. On the first failed touch it raises the loss on another thread and
     /// starts a single reconnect thread, then polls Connected until it can raise the restore.
     /// </summary>
@@ -655,7 +656,7 @@ namespace BELLERIA.BLL
       Thread session_touch_reconnect_thread = null;
       try
       {
-        while (!session_info.Mutex.WaitOne(SESSIONTOUCH_INTERVAL))
+        while (!session_info.Mutex.WaitOne(SESSIONTOUCH_INTERVAL) && !session_info.Stopped)
         {
           if (is_connection_lost)
           {
@@ -699,6 +700,9 @@ namespace BELLERIA.BLL
         {
           session_info.ReconnectMutex.ReleaseMutex();
         }
+        if (session_touch_reconnect_thread != null)
+          session_touch_reconnect_thread.Join();
+        session_info.Mutex.Dispose();
       }
       catch (Exception e)
       {
@@ -707,7 +711,7 @@ namespace BELLERIA.BLL
     }
     /// <summary>
     /// Tries Reconnect every SESSIONTOUCH_RECONNECT_INTERVAL until it succeeds, the session reports
-    /// Connected, or the session's stop mutex is acquired.
+    /// Connected, the session's stop mutex is acquired, or Stopped is set.
     /// </summary>
     private void _sessionTouch_recconect_thread(Object session)
     {
@@ -729,7 +733,7 @@ namespace BELLERIA.BLL
           {
             break;
           }
-        } while (!session_info.Mutex.WaitOne(SESSIONTOUCH_RECONNECT_INTERVAL)); ;
+        } while (!session_info.Mutex.WaitOne(SESSIONTOUCH_RECONNECT_INTERVAL) && !session_info.Stopped); ;
       }
       catch (Exception e)
       {
@@ -741,7 +745,7 @@ namespace BELLERIA.BLL
   }
   /// <summary>
   /// Per-session keep-alive state: the touch thread, its session, the stop mutex owned by the touch
-  /// thread, and the reconnect mutex, which is set only while a reconnect is running.
+  /// thread, the stop flag, and the reconnect mutex, which is set only while a reconnect is running.
   /// </summary>
   internal class SessionThreadInfo
   {
@@ -749,6 +753,7 @@ namespace BELLERIA.BLL
     public ISession Session { get; set; }
     public Mutex Mutex { get; set; }
     public Mutex ReconnectMutex { get; set; }
+    public bool Stopped { get; set; }
   }
   /// <summary>
   /// Информация о режимах загрузке
