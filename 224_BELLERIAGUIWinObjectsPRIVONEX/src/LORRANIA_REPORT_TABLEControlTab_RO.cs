@@ -150,9 +150,10 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         }
 
         /// <summary>
-        /// This runs on a worker thread, so the interface culture is set here before any control or
-        /// resource is built. Without it, text loaded by InitFDControls would follow the worker
-        /// thread's culture rather than Manager.InterfaceCultureInfo.
+        /// This runs on a worker thread, so the interface culture is set here. InitFDControls runs on
+        /// the UI thread once this control has a window handle; before that it runs here, and
+        /// without the culture its text would follow the worker thread's culture rather than
+        /// Manager.InterfaceCultureInfo.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -160,7 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         /// <summary>
