@@ -140,7 +140,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
     /// <summary>
     /// The worker runs on a pool thread that does not take the UI thread's culture, so the
-    /// interface culture is set here before the controls load their resources.
+    /// interface culture is set here. The controls load on the UI thread once this control has a
+    /// window handle.
     /// </summary>
     void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
@@ -148,7 +149,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-      InitFDControls();
+      if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
 
     public delegate void OnEndHandler();
