@@ -155,15 +155,25 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				}
 				else
 				{
-                    // Only one worker is ever started. Later unsynchronized calls do nothing until
-                    // OnEnd_Loading sets loaded_.
+                    // Only one worker runs at a time. Later unsynchronized calls do nothing until
+                    // OnEnd_Loading sets loaded_, unless the load failed and cleared the worker.
                     if (init_worker == null)
 					{
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
 					}
 				}
+			}
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				Debug.WriteLine("LORRANIA_REPORT_TABLE_HEADERControlTab_EDIT - loading failed: " + e.Error);
+				init_worker = null;
 			}
 		}
 
