@@ -90,15 +90,25 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
         else
         {
           // Only the first asynchronous call starts a worker, so repeated calls during loading do
-          // not build the controls twice. The worker is never cleared, and after loading the
-          // loaded_ branch above handles every call.
+          // not build the controls twice. The worker is cleared only when its load fails, and
+          // after loading the loaded_ branch above handles every call.
           if (init_worker == null)
           {
             init_worker = new BackgroundWorker();
             init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+            init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
             init_worker.RunWorkerAsync();
           }
         }
+      }
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        Debug.WriteLine("LORRANIA_REPORT_TABLE_HEADERControlTab_RO - loading failed: " + e.Error);
+        init_worker = null;
       }
     }
 
