@@ -67,5 +67,34 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(document, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// The head editor's Cancel asks whether to undo the edits (the undo question with a control as its
+        /// owner called itself until the stack overflowed); answered No, the editor stays as it was.
+        /// </summary>
+        [Fact]
+        public void CancellingTheHeadEditAsksBeforeUndoing()
+        {
+            var manager = LogIn();
+            var document = (STDNumerator.Document)manager.DocumentById("STDNumerator", SeededNumerator(), false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            Application.DoEvents();
+            Control editor = Ui.FindType(form, "Num_headRowControl");
+            Assert.NotNull(editor);
+            bool asked = false;
+            var answer = new Timer { Interval = 500 };
+            answer.Tick += (s, e) => asked |= Ui.AnswerNo();
+            answer.Start();
+            Ui.Call(editor, "buttonClose_Click");
+            answer.Dispose();
+            Assert.True(asked);
+            Assert.False(editor.IsDisposed);
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
     }
 }
