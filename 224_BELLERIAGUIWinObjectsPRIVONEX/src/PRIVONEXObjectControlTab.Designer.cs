@@ -943,6 +943,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 else
                     return;
             #endregion
+            if (last_row != null)
+                clearToolTip();
             last_row = null;
             last_row_collection = row_collection_control.RowCollection;
             last_row_collection_control = row_collection_control;
@@ -1101,8 +1103,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (!string.IsNullOrWhiteSpace(arg.Reason))
                 {
                     MessageBox.Show(arg.Reason);
-                    return;
                 }
+                return;
             }
 
             if (document_.SaveDocumentDefinition())
@@ -1121,8 +1123,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (!string.IsNullOrWhiteSpace(arg.Reason))
                 {
                     MessageBox.Show(arg.Reason);
-                    return;
                 }
+                return;
             }
 
             if (DialogResult.No == MessageBox.Show(
@@ -1143,8 +1145,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 if (!string.IsNullOrWhiteSpace(arg.Reason))
                 {
                     MessageBox.Show(arg.Reason);
-                    return;
                 }
+                return;
             }
 
             Rise_OnClose(new DocumentArgs(document_));
