@@ -1381,6 +1381,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                         
             // Selecting a collection clears the selected row. The next SetRow sees no previous
             // type and builds its buttons again.
+            if (this.last_row != null)
+                clearToolTip();
             this.last_row = null;
 
             this.last_row_collection = row_collection_control.RowCollection;
