@@ -76,8 +76,9 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
 				// Controls are built only once; components_created guards every later call from
 				// InitFDControls and InitTabControls, which would otherwise duplicate controls and
-				// event subscriptions.
-				InitializeComponent();
+				// event subscriptions. The parameterless path has built the layout already.
+				if (tabControlMain == null)
+					InitializeComponent();
 
                 // A doLocalize call that arrived before the controls existed was only stored; it
                 // is applied here now that there is something to localize.
@@ -381,7 +382,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(this.typeName_))
                     {
-                        currentAllows = (GUIRowCollectionAccess)documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = (GUIRowCollectionAccess)documentControl_.AllowedCollections[this.typeName_];
                         if (!this.readOnly_)
                         {
                             readOnly_ = !currentAllows.AllowEdit;
