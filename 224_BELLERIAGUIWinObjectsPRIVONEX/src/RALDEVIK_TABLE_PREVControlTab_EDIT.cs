@@ -139,7 +139,8 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (!components_created)
             {
                 System.Diagnostics.Debug.WriteLine("RALDEVIK_TABLE_PREVControlTab_EDIT - controls created");
-                InitializeComponent();
+                if (tabControlMain == null)
+                    InitializeComponent();
                 // Applies a localization request that came in before the components existed. It
                 // has to run after InitializeComponent, because laterDoLocalize dereferences the
                 // child controls.
@@ -423,7 +424,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
                     // KeyNotFoundException.
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
                         // Can only turn readOnly_ on; a collection that allows editing never
                         // clears a read-only setting passed in.
                         if (!readOnly_)
