@@ -216,7 +216,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 				{
 					if (documentControl_.AllowedCollections.ContainsKey(this.typeName_))
 					{
-						currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
+						currentAllows = documentControl_.AllowedCollections[this.typeName_];
 						if (!readOnly_)
 						{
 							readOnly_ = !currentAllows.AllowEdit;
