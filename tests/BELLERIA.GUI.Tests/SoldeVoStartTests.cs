@@ -95,6 +95,43 @@ namespace BELLERIA.GUI.Tests
             Assert.True(running);
         }
 
+        /// <summary>
+        /// A form definition (МЭО-1) whose closing a handler vetoes without giving a reason stays open: its Close
+        /// button raises no close.
+        /// </summary>
+        [Fact]
+        public void FormDefinitionStaysOpenWhenItsCloseIsVetoedWithoutAReason()
+        {
+            BELLERIA.GUI.Win.IDocumentControl control = null;
+            bool veto = true;
+            int closed = -1;
+
+            Ui.Run(() => new SoldeVo.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main =>
+                    {
+                        var mdi = (ZalveVel.MainMDI)main;
+                        if (mdi.Manager == null || !mdi.Manager.Connected) return false;
+                        Guid meo1 = mdi.Manager.DocumentsList("PRIVONEX").First(d => mdi.Manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID;
+                        control = mdi.ShowDocument(meo1, "PRIVONEX", null, false, false);
+                        control.OnBeforeClose += (s, e) => e.Cancel = veto;
+                        closed = 0;
+                        control.OnClose += (s, e) => closed++;
+                        return true;
+                    },
+                    main =>
+                    {
+                        Ui.Call((Control)control, "toolStripButtonClose_Click");
+                        veto = false;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(0, closed);
+        }
+
         /// <summary>Logs in to SoldeVo as admin and opens «Тип структурного подразделения МО» (DRAVOBEX) through its menu item.</summary>
         static readonly Func<Form, bool>[] OpenDravobex =
         {
