@@ -38,8 +38,7 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
         }
 		
         /// <summary>
-        /// Text longer than 250 characters is cut to its first 250. Null, empty and whitespace are
-        /// stored as given and are not trimmed.
+        /// Stored whole, as given: the localized field has no length limit.
         /// </summary>
         public string Caption
         {
@@ -49,14 +48,7 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
             }
              set
             {
-				if (string.IsNullOrWhiteSpace(value))
-				{
-					Caption_.Value = value;
-				}
-				else
-				{
-					Caption_.Value = value.Length > 250 ? value.Substring(0, 250) : value;
-				}
+				Caption_.Value = value;
             }
         }
 		
@@ -77,8 +69,8 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
         }
 		
         /// <summary>
-        /// Same 250-character cut as Caption, which matches Code_.MaxLength. Blank input is stored
-        /// as is, even though Code_ disallows DB null.
+        /// Text longer than 250 characters is cut to its first 250, which matches Code_.MaxLength.
+        /// Blank input is stored as is, even though Code_ disallows DB null.
         /// </summary>
         public string Code
         {
@@ -196,8 +188,7 @@ namespace  BELLERIA.BLL.Objects.FDTypeList
 			{
 			object[] constructorParams = {String.Empty};
 			Caption_ = new FieldStringLocalized(F_N_Caption,  constructorParams);
-			// MaxLength 0 leaves the localized caption without a field-level limit. The 250 cut
-			// exists only in the Caption setter.
+			// MaxLength 0 leaves the localized caption without a field-level limit.
 			Caption_.MaxLength = 0;
 			Caption_.CodeName = "MultiLanguageString";
 			Caption_.AllowDBNull =  true;

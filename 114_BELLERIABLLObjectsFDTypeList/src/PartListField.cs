@@ -48,13 +48,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			get { return Caption_.Value; }
 			set
 			{
-				// Null, empty or whitespace values are stored unchanged, without trimming. Only
-				// non-blank values are cut to the first 250 characters, so a 300-character caption
-				// keeps characters 0 to 249.
-				if (String.IsNullOrWhiteSpace(value))
-					Caption_.Value = value;
-				else
-					Caption_.Value = value.Length > 250 ? value.Substring(0, 250) : value;
+				// Values are stored whole, because the localized field has no length limit.
+				Caption_.Value = value;
 			}
 		}
 		/// <summary>
@@ -83,8 +78,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			get { return Name_.Value; }
 			set
 			{
-				// Same rule as Caption, with a limit of 255. A 256-character name loses its last
-				// character, and a value of "   " is stored as is.
+				// Blank values are stored as given; others are cut to 255 characters. A 256-character
+				// name loses its last character, and a value of "   " is stored as is.
 				if (String.IsNullOrWhiteSpace(value))
 					Name_.Value = value;
 				else
@@ -260,8 +255,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			onload = true;
 			summary_template_ = "";
 			Caption_ = new FieldStringLocalized(F_N_Caption, String.Empty);
-			// MaxLength 0 on the localized caption is left to the field type to interpret. The
-			// Caption setter still cuts values to 250 characters on its own.
+			// MaxLength 0 on the localized caption is left to the field type to interpret.
 			Caption_.MaxLength = 0;
 			Caption_.CodeName = "MultiLanguageString";
 			Caption_.AllowDBNull = true;

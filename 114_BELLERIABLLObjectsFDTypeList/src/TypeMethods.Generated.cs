@@ -51,10 +51,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			get { return Caption_.Value; }
 			set 
 			{
-				// Null, empty and whitespace values are stored as given; only non-blank text is
-				// cut to 250 characters, so a 300-character caption keeps characters 0..249.
-				if (string.IsNullOrWhiteSpace(value)) { Caption_.Value = value; } 
-				else { Caption_.Value = value.Length > 250 ? value.Substring(0, 250) : value; }
+				// Values are stored whole, because the localized field has no length limit.
+				Caption_.Value = value;
 			}
 		}
 		/// <summary>
@@ -85,8 +83,8 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			get { return Code_.Value; }
 			set 
 			{
-				// Same rule as Caption: blank input passes through unchanged, longer text is
-				// truncated to 250 characters, which matches Code_.MaxLength.
+				// Blank input passes through unchanged; longer text is truncated to 250
+				// characters, which matches Code_.MaxLength.
 				if (string.IsNullOrWhiteSpace(value)) { Code_.Value = value; } 
 				else { Code_.Value = value.Length > 250 ? value.Substring(0, 250) : value; }
 			}
@@ -264,8 +262,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			summary_template_ = "";
 
 			Caption_ = new BELLERIA.BLL.Fields.FieldStringLocalized(F_N_Caption, string.Empty);
-			// MaxLength 0 leaves the localized caption without a field-level limit; the property
-			// setter still truncates to 250.
+			// MaxLength 0 leaves the localized caption without a field-level limit.
 			Caption_.MaxLength = 0;
 			Caption_.CodeName = "MultiLanguageString";
 			Caption_.AllowDBNull = true;
