@@ -431,7 +431,7 @@ namespace IXRIFEN.ReportPartExtender {
                             var CR = new CellRepresent();
                             CR.RowSpan = 1;
                             CR.ColSpan = 1;
-                            CR.Text = SecurityElement.Escape(itemname);
+                            CR.Text = itemname;
                             cr.Add(CR);
 
                             SetCRHeaderSizes(CR, 0, null, null);
@@ -1467,6 +1467,7 @@ namespace IXRIFEN.ReportPartExtender {
                 Application.DoEvents();
                 In_Resize = false;
             } catch {
+                In_Resize = false;
             }
 
         }
