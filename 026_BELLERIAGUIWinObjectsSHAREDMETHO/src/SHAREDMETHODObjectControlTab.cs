@@ -531,6 +531,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 	  	    }
 			    else return;
         }
+        if (this.last_row != null) clearToolTip();
         this.last_row = null;
         this.last_row_collection = row_collection_control.RowCollection;
         this.last_row_collection_control=row_collection_control;

@@ -548,6 +548,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
                 }
                 // A collection selection forgets the last row. The next row selection then always
                 // counts as a change of type and adds its buttons.
+                if (last_row != null) clearToolTip();
                 last_row = null;
                 last_row_collection = row_collection_control.RowCollection;
                 last_row_collection_control = row_collection_control;

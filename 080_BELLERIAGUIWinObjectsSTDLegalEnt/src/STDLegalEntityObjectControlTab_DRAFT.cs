@@ -502,6 +502,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
           }
           else return;
         }
+        if (last_row != null) clearToolTip();
         last_row = null;
         last_row_collection = row_collection_control.RowCollection;
         last_row_collection_control = row_collection_control;

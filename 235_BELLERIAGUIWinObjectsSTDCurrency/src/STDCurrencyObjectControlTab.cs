@@ -490,6 +490,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCurrency
 
 			// Row and collection modes exclude each other: entering collection mode forgets the
 			// last row so that a later row selection rebuilds its buttons.
+			if (last_row != null) this.clearToolTip();
 			last_row = null;
 			this.last_row_collection = row_collection_control.RowCollection;
 			this.last_row_collection_control = row_collection_control;

@@ -460,6 +460,7 @@ public partial class STDAccountObjectControlTab : BELLERIA.GUI.Win.DocumentContr
         else
           return;
       }
+      if (last_row != null) clearToolTip();
       last_row = null;
       last_row_collection = row_collection_control.RowCollection;
       last_row_collection_control = row_collection_control;

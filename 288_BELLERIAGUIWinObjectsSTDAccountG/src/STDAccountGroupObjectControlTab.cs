@@ -460,6 +460,7 @@ public partial class STDAccountGroupObjectControlTab : BELLERIA.GUI.Win.Document
         else
           return;
       }
+      if (last_row != null) clearToolTip();
       last_row = null;
       last_row_collection = row_collection_control.RowCollection;
       last_row_collection_control = row_collection_control;

@@ -529,6 +529,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 					}
 					else return;
 				}
+				if (last_row != null) clearToolTip();
 				last_row = null;
 
 				last_row_collection = row_collection_control.RowCollection;
