@@ -22,7 +22,8 @@ namespace BELLERIA.GUI.Tests
             (PRIVONEX.Document)manager.DocumentById("PRIVONEX", manager.DocumentsList("PRIVONEX").First(d => manager.DocumentById("PRIVONEX", d.ID).Name == "МЭО-1").ID);
 
         /// <summary>A stored report of the form for March 2024 of the organisation, with R2 C3 = c3; gives its info row.</summary>
-        static List<IRowInfo> SaveReport(IDocumentManager manager, PRIVONEX.Document template, IDocumentInfo organisation, int c3)
+        static List<IRowInfo> SaveReport(IDocumentManager manager, PRIVONEX.Document template, IDocumentInfo organisation, int c3,
+            Action<JsonableElement> changeData = null)
         {
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
             var info = report.RALDEVIK_INFOCollection.NewRow();
@@ -35,6 +36,7 @@ namespace BELLERIA.GUI.Tests
             new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
                 .CreateReportJSONs(template, template.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement json);
             ((JsonableElement)JSONHelper.FindElement(json, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C3"].Value = c3;
+            changeData?.Invoke(json);
             var dataRow = report.RALDEVIK_DATACollection.NewRow();
             dataRow.ReportJSONData = json.GetJSON();
             dataRow.JSONStruct = structure.GetJSON();
@@ -229,6 +231,70 @@ namespace BELLERIA.GUI.Tests
 
             Assert.Contains(organisations[0].Brief + " : 30", history);
             Assert.Contains(organisations[1].Brief + " : 12", history);
+        }
+
+        /// <summary>
+        /// A report whose stored data lacks its form's row R2: a value typed in a cell of that row on «Отчёт»
+        /// ends its edit without an error (the grid keeps no data for it).
+        /// </summary>
+        [Fact]
+        public void CellOfARowWithoutDataEndsItsEdit()
+        {
+            bool edited = false;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        var template = Meo1(manager);
+                        var report = SaveReport(manager, template, manager.DocumentsList("QUAVEVIA")[0], 30, json =>
+                        {
+                            var r2 = (JsonableElement)JSONHelper.FindElement(json, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2");
+                            Assert.True(RowsHolding(json, r2).RemoveItem(r2));
+                        });
+                        ((ZalveVel.MainMDI)main).ShowDocument(report[0].DocumentID, "RALDEVIK", "EDIT", false, false);
+                        return true;
+                    },
+                    main => Ui.ShowTabOf("RaldeVikGrid"),
+                    main =>
+                    {
+                        Control grid = Ui.FindType("RaldeVikGrid");
+                        DataGridViewCell cell = Ui.FindAll<DataGridView>(grid).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                            .Where(r => r.Tag is JsonableElement && ((JsonableElement)r.Tag).PropertiesDictionary["Code"].Value?.ToString() == "R2")
+                            .SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                            .FirstOrDefault(c => !c.ReadOnly && c.Tag == null);
+                        if (cell == null) return false;
+                        DataGridView view = cell.DataGridView;
+                        view.CurrentCell = cell;
+                        view.BeginEdit(true);
+                        view.EditingControl.Text = "7";
+                        view.EndEdit();
+                        edited = true;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.True(edited);
+        }
+
+        /// <summary>The collection of table rows in the report data that holds the given row.</summary>
+        static JsonableCollection RowsHolding(IFDJsonable node, JsonableElement row)
+        {
+            if (node is JsonableElement element)
+                foreach (IFDJsonableCollection collection in element.CollectionsDictionary.Values)
+                {
+                    if (collection.Items.Contains(row)) return (JsonableCollection)collection;
+                    foreach (IFDJsonableElement item in collection.Items)
+                    {
+                        JsonableCollection found = RowsHolding(item, row);
+                        if (found != null) return found;
+                    }
+                }
+            return null;
         }
 
         /// <summary>
