@@ -537,9 +537,10 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		public void ShowData(bool synchronized)
 		{
 			// Does nothing once loaded, and the asynchronous path starts at most one worker.
+			// While that worker is loading, a synchronous call leaves the loading to it.
 			if (loaded_)
 				return;
-			if (synchronized)
+			if (synchronized && (init_worker == null || !init_worker.IsBusy))
 				InitFDControls();
 			else
 			{
@@ -925,9 +926,10 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
 		public void ShowData(bool synchronized)
 		{
 			// Does nothing once loaded, and the asynchronous path starts at most one worker.
+			// While that worker is loading, a synchronous call leaves the loading to it.
 			if (loaded_)
 				return;
-			if (synchronized)
+			if (synchronized && (init_worker == null || !init_worker.IsBusy))
 				InitFDControls();
 			else
 			{
