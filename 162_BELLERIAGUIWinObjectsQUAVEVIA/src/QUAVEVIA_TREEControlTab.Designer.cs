@@ -111,8 +111,19 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
+            }
+        }
+
+        // A failed load is reported and the worker released, so a later call can load again.
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                System.Windows.Forms.Application.OnThreadException(e.Error);
             }
         }
 

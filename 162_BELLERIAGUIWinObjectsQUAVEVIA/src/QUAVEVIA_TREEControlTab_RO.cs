@@ -134,15 +134,26 @@ namespace BELLERIA.GUI.Win.Objects.QUAVEVIA
                 }
                 else
                 {
-                    // Only one worker is ever created and the field is never cleared, so further
-                    // asynchronous calls before loading finishes start nothing new.
+                    // Only one worker runs at a time; the field is cleared only after a failed
+                    // load, so further asynchronous calls before loading finishes start nothing new.
                     if (init_worker == null)
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
+            }
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // A failed load is reported and the worker released, so a later call can load again.
+            if (e.Error != null)
+            {
+                init_worker = null;
+                System.Windows.Forms.Application.OnThreadException(e.Error);
             }
         }
 
