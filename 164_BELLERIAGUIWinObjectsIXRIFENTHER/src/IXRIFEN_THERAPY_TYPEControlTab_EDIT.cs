@@ -190,7 +190,8 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            // The controls belong to the UI thread, so they are initialized there.
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         /// <summary>
