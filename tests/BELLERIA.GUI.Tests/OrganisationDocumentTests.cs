@@ -101,6 +101,27 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// An organisation (QUAVEVIA) opened in the EDIT mode shows its record in that mode's row editor, which its
+        /// tab picks from the document control's mode; no plain editor takes its place.
+        /// </summary>
+        [Fact]
+        public void AnOrganisationOpensInTheRowEditorOfItsMode()
+        {
+            var manager = LogIn();
+            var document = manager.DocumentById("QUAVEVIA", manager.DocumentsList("QUAVEVIA").First().ID);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, "EDIT", false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            var editors = ((Control)control).Controls.Find("rowControlQUAVEVIA", true).Select(c => c.GetType().Name + (c.Visible ? "" : " (hidden)")).ToArray();
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+            Assert.Equal("QUAVEVIAObjectControlTab_EDIT", control.GetType().Name);
+            Assert.Equal(new[] { "QUAVEVIARowControl_EDIT" }, editors);
+        }
+
+        /// <summary>
         /// A handler that vetoes closing the countries without giving a reason keeps them open: the close button
         /// of the countries' GUI object raises no close.
         /// </summary>
