@@ -74,7 +74,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
       ShowData(true);
     }
     /// <summary>
-    /// Once loaded, this does nothing. At most one worker is ever started, and repeated calls while
+    /// Once loaded, this does nothing. At most one worker is started, and repeated calls while
     /// it runs are ignored.
     /// </summary>
     public void ShowData(bool synchronized) {
@@ -87,6 +87,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
         if (init_worker == null) {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -99,6 +100,14 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
       if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+
+    void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+      // A failed load leaves the panel unloaded; a later call may start a new worker.
+      if (e.Error != null) {
+        System.Diagnostics.Debug.WriteLine("GALNEVOControlTab_EDIT - loading failed: " + e.Error);
+        init_worker = null;
+      }
     }
     private void OnEnd_Loading() {
       // The loaded flag, Refresh and the selection event run on the control's thread. Invoke
