@@ -86,6 +86,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
         if (init_worker == null) {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -98,6 +99,14 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
       if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+
+    void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+      // A failed load leaves the panel unloaded; a later call may start a new worker.
+      if (e.Error != null) {
+        System.Diagnostics.Debug.WriteLine("GALNEVOControlTab_RO - loading failed: " + e.Error);
+        init_worker = null;
+      }
     }
     private void OnEnd_Loading() {
       // The loaded flag, Refresh and the selection event must run on the control's thread. Invoke
