@@ -122,12 +122,13 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             }
             else
             {
-                // Only one worker is ever created. A later asynchronous call, during loading or
-                // after a finished load, starts nothing.
+                // Only one worker is created, unless a load fails. A later asynchronous call,
+                // during loading or after a finished load, starts nothing.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -143,6 +144,15 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         public delegate void OnEndHandler();
