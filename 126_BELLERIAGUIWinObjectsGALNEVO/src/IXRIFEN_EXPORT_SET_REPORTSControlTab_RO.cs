@@ -124,11 +124,12 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
 			} else if (synchronized) {
 				InitFDControls();
 			} else {
-				// Only one worker is ever created. A second asynchronous call while it exists
-				// starts nothing.
+				// Only one worker is created, unless a load fails. A second asynchronous call while
+				// it exists starts nothing.
 				if (init_worker == null) {
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -146,6 +147,13 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO {
 			System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
+			if (e.Error != null) {
+				init_worker = null;
+				Application.OnThreadException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading() {
