@@ -122,13 +122,13 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 		{
 			// Ustanowienie rodowiska lokalizacii w naszym przypadku
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
-			// Culture is per thread, so the worker must take the interface culture before it
-			// builds and localizes controls.
+			// Culture is per thread, so the worker takes the interface culture. The controls are
+			// built and localized on the control's thread once it has a handle.
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
 			// Inicjacja kontrolek
-			InitFDControls();
+			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		public delegate void OnEndHandler();
