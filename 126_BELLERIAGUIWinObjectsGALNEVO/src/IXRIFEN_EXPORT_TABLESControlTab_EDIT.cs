@@ -137,7 +137,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
 			Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		/// <summary>
