@@ -211,7 +211,19 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERAT
         {
             String Tag = (sender as Form).Tag.ToString();
             if (OpenedNavigatorForms.ContainsKey(Tag))
+            {
                 OpenedNavigatorForms.Remove(Tag);
+                // Another open tab with the same key takes the closed one's place.
+                foreach (IDockContent content in dockPanelJournal.Contents)
+                {
+                    Form other = content as Form;
+                    if ((other != null) && (other != sender) && !other.IsDisposed && (other.Tag != null) && Tag.Equals(other.Tag.ToString()))
+                    {
+                        OpenedNavigatorForms.Add(Tag, other);
+                        break;
+                    }
+                }
+            }
 
             if (JournalClosed && OpenedNavigatorForms.Count == 0)
                 this.Close();
