@@ -234,6 +234,61 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// A report whose stored cell colours name the same table, column and row under two sections (another
+        /// section's and its own P1), opened on «Отчёт»: the grid loads and its cell R2 C3 shows the colour stored
+        /// for P1.
+        /// </summary>
+        [Fact]
+        public void CellColouredUnderTwoSectionsShowsItsOwnSectionsColour()
+        {
+            System.Drawing.Color? shown = null;
+            int tries = 0;
+
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        var report = (RALDEVIK.Document)manager.DocumentById("RALDEVIK", SaveReport(manager, Meo1(manager), manager.DocumentsList("QUAVEVIA")[0], 30)[0].DocumentID);
+                        foreach (var (piece, colour) in new[] { ("P0", System.Drawing.Color.Blue), ("P1", System.Drawing.Color.Red) })
+                        {
+                            var row = report.RALDEVIK_COLORSCollection.NewRow();
+                            row.PieceCode = piece;
+                            row.TableCode = "T1";
+                            row.HeaderCode = "C3";
+                            row.RowCode = "R2";
+                            row.ColorCode = colour.ToArgb().ToString();
+                            Assert.True(row.Save());
+                        }
+                        Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+                        ((ZalveVel.MainMDI)main).ShowDocument(report.DocumentID, "RALDEVIK", "EDIT", false, false);
+                        return true;
+                    },
+                    main => Ui.ShowTabOf("RaldeVikGrid"),
+                    main =>
+                    {
+                        Control grid = Ui.FindType("RaldeVikGrid");
+                        DataGridViewCell cell = grid == null ? null : Ui.FindAll<DataGridView>(grid).SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                            .SelectMany(r => r.Cells.Cast<DataGridViewCell>())
+                            .FirstOrDefault(c => c.Tag != null && c.Tag.GetType().Name == "JCellTag"
+                                && ((dynamic)c.Tag).RowCode == "R2" && ((dynamic)c.Tag).HeaderCode == "C3");
+                        if (cell == null)
+                        {
+                            if (++tries > 60) throw new Exception("the report's grid shows no cell R2 C3");
+                            return false;
+                        }
+                        shown = cell.Style.BackColor;
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), shown?.ToArgb());
+        }
+
+        /// <summary>
         /// A report whose stored data lacks its form's row R2: a value typed in a cell of that row on «Отчёт»
         /// ends its edit without an error (the grid keeps no data for it).
         /// </summary>
