@@ -247,7 +247,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSELTAREN__GENERATED
                     df.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Df_FormClosed);
                     df.Show(this.dockPanelJournal);
                     // With NewForm, a second tab for an existing key is not tracked but carries
-                    // the same Tag, so closing either tab removes the entry.
+                    // the same Tag; when the tracked tab closes, the other takes its place.
                     if (!OpenedNavigatorForms.ContainsKey(keyString))
                     {
                         OpenedNavigatorForms.Add(keyString, df);
@@ -281,6 +281,16 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSELTAREN__GENERATED
             if (OpenedNavigatorForms.ContainsKey(keyString))
             {
                 OpenedNavigatorForms.Remove(keyString);
+                // Another open tab with the same key takes the closed one's place.
+                foreach (IDockContent content in dockPanelJournal.Contents)
+                {
+                    Form other = content as Form;
+                    if ((other != null) && (other != sender) && !other.IsDisposed && (other.Tag != null) && keyString.Equals(other.Tag.ToString()))
+                    {
+                        OpenedNavigatorForms.Add(keyString, other);
+                        break;
+                    }
+                }
             }
             // The window closes only when the journal tab was closed first and this was the last
             // document tab.

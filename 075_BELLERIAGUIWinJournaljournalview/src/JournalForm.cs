@@ -296,6 +296,16 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTD_SMTPServerMain__GENERATED
             if (OpenedNavigatorForms.ContainsKey(IndexName))
             {
                 OpenedNavigatorForms.Remove(IndexName);
+                // Another open tab with the same key takes the closed one's place.
+                foreach (IDockContent content in dockPanelJournal.Contents)
+                {
+                    Form other = content as Form;
+                    if ((other != null) && (other != sender) && !other.IsDisposed && (other.Tag != null) && IndexName.Equals(other.Tag.ToString()))
+                    {
+                        OpenedNavigatorForms.Add(IndexName, other);
+                        break;
+                    }
+                }
             }
             // Closes the host once the journal tab is gone and the last document tab has closed.
             if (this.JournalClosed && OpenedNavigatorForms.Count == 0)

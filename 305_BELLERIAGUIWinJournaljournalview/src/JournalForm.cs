@@ -329,6 +329,16 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDMail_Info__GENERATED
             if (OpenedNavigatorForms.ContainsKey(formKey))
             {
                 OpenedNavigatorForms.Remove(formKey);
+                // Another open tab with the same key takes the closed one's place.
+                foreach (WeifenLuo.WinFormsUI.Docking.IDockContent content in dockPanelJournal.Contents)
+                {
+                    Form other = content as Form;
+                    if ((other != null) && (other != sender) && !other.IsDisposed && (other.Tag != null) && formKey.Equals(other.Tag.ToString()))
+                    {
+                        OpenedNavigatorForms.Add(formKey, other);
+                        break;
+                    }
+                }
             }
 
             // The window closes only after both the journal tab and every document tab are closed.

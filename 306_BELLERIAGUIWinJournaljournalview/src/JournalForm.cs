@@ -307,6 +307,16 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
 			if (OpenedNavigatorForms.ContainsKey(mode))
 			{	
 				OpenedNavigatorForms.Remove(mode);
+				// Another open tab with the same key takes the closed one's place.
+				foreach (IDockContent content in dockPanelJournal.Contents)
+				{
+					Form other = content as Form;
+					if ((other != null) && (other != sender) && !other.IsDisposed && (other.Tag != null) && mode.Equals(other.Tag.ToString()))
+					{
+						OpenedNavigatorForms.Add(mode, other);
+						break;
+					}
+				}
 			}
 
 			// The form closes here only after the journal tab is gone and this was the last
