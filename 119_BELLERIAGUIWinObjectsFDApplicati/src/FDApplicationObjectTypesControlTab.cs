@@ -23,6 +23,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         /// run only once, whichever path comes first.
         /// </summary>
         private bool components_created = false;
+        private bool layout_built_ = false;
         /// <summary>
         /// Holds the last requested localization until the controls exist, because doLocalize can
         /// be called before they are built.
@@ -57,7 +58,10 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             if(!DesignMode && GUIObjectManager_!=null)
                 FDInitializeComponents();
             else
+            {
                 InitializeComponent();
+                layout_built_ = true;
+            }
         }
 
         /// <summary>
@@ -69,7 +73,8 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             {
                 System.Diagnostics.Debug.WriteLine("FDApplicationObjectTypesControlTab - controls created");
 
-                InitializeComponent();
+                if (!layout_built_)
+                    InitializeComponent();
                 if (localizeParameters_in != null)
                     laterDoLocalize();
 
@@ -121,7 +126,11 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             }
             else if (synchronized)
             {
-                InitFDControls();
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        System.Windows.Forms.Application.DoEvents();
             }
             else
             {
@@ -145,7 +154,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
 
