@@ -30,6 +30,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         BELLERIA.BLL.Document.IRow last_row = null;
 
         bool components_created = false;
+        bool layout_built_ = false;
 
         LocalizeParameters localizeParameters_in = null;
 
@@ -60,6 +61,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             else
             {
                 InitializeComponent();
+                layout_built_ = true;
             }
         }
 
@@ -73,7 +75,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
                 System.Diagnostics.Debug.WriteLine("FDApplicationWorkplacesControlTab - controls created");
 
-                InitializeComponent();
+                if (!layout_built_) InitializeComponent();
 
                 // A doLocalize call that arrived before the controls existed only saved its
                 // parameters; they are applied here once the controls are present.
@@ -119,7 +121,11 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             }
             else if (synchronized)
             {
-                InitFDControls();
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        System.Windows.Forms.Application.DoEvents();
             }
             else
             {
@@ -144,7 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
@@ -229,7 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                 {
                     if (documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
-                        currentAllows = documentControl_.AllowedCollections[this.rowCollection_.TypeName];
+                        currentAllows = documentControl_.AllowedCollections[typeName_];
 
                         // Access rules can only make the panel read-only; an editor that is
                         // already read-only stays that way whatever the rules allow.
