@@ -136,8 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
-                    // InitFDControls then runs on a pool thread; OnEnd_Loading marshals the final
-                    // step back to the UI thread.
+                    // The worker invokes InitFDControls on the UI thread.
                     init_worker.RunWorkerAsync();
                 }
 
@@ -154,7 +153,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
 
@@ -243,11 +242,10 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             {
                 if (documentControl_ != null)
                 {
-                    // The key checked is typeName_, but the value read uses
-                    // rowCollection_.TypeName; the two must match, or the indexer throws.
+                    // The value is read under the same key, typeName_, that is checked.
                     if (documentControl_.AllowedCollections.ContainsKey(this.typeName_))
                     {
-                        currentAllows = this.documentControl_.AllowedCollections[this.rowCollection_.TypeName];
+                        currentAllows = this.documentControl_.AllowedCollections[this.typeName_];
                         // Rights can only make the tab read-only, never editable again. The result
                         // is cached, so later changes to the rights are not seen.
                         if (!readOnly_)
