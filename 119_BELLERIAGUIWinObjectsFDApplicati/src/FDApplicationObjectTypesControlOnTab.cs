@@ -112,13 +112,12 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread does not inherit the interface culture, so it is set here before
-            // any control is built; otherwise localized text would follow the thread's default
-            // culture.
+            // The worker thread does not inherit the interface culture, so it is set here; the
+            // controls are then built on the UI thread.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            try { InitFDControls(); }
+            try { if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls(); }
             finally { in_load = false; }
         }
 
@@ -190,8 +189,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             journalControlFDApplicationObjectTypes.IJournal.OnAfterNewBeforeShowJournalRow += new DocumentCancelEventHandler(IJournal_OnAfterNewBeforeShowJournalRow);
             //localize
             Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
-            // The end-of-load call is serialized on this instance; because OnEnd_Loading uses
-            // Invoke, the worker waits inside the lock until the UI thread has finished.
+            // The end-of-load call is serialized on this instance.
             lock (this)
             {
                 OnEnd_Loading();
