@@ -97,6 +97,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             {
                 if (init_worker == null)
                 {
+                    in_load = true;
                     init_worker = new System.ComponentModel.BackgroundWorker();
 
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
@@ -116,7 +117,8 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            if (InvokeRequired) Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
+            try { if (InvokeRequired) Invoke(new MethodInvoker(InitFDControls)); else InitFDControls(); }
+            finally { in_load = false; }
         }
 
         public delegate void OnEndHandler();
