@@ -96,8 +96,8 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
         }
 
         /// <summary>
-        /// Unlike the object-types tab there is no in-load flag, so a synchronous call made while
-        /// the worker is still running loads the data a second time.
+        /// A synchronous call made while the worker is still running does nothing; the worker's
+        /// load shows the data.
         /// </summary>
         public void ShowData(bool synchronized)
         {
@@ -105,7 +105,8 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                 return;
             if (synchronized)
             {
-                InitFDControls();
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
             }
             else
             {
@@ -125,7 +126,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
