@@ -210,6 +210,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
           initialized_ = false;
           Rise_OnClose(new DocumentArgs(document_));
           if (FindForm() != null) FindForm().Close();
+          return;
         }
         // The close handlers are hooked only if the control already sits in a form during Init.
         // Otherwise closing the window raises neither OnBeforeClose nor OnClose from here.
