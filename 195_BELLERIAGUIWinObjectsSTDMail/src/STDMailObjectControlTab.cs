@@ -509,6 +509,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			}
 			// Selecting a collection ends the row context. last_row is reset even when no
 			// collection actions are registered.
+			if(last_row != null) clearToolTip();
 			last_row = null;
 			last_row_collection = row_collection_control.RowCollection;
 			last_row_collection_control = row_collection_control;
