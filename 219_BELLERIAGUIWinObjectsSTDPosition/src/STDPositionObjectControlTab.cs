@@ -244,7 +244,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPosition
             if (current_wp_allows != null && !current_wp_allows.AllowRead)
             {
                 Rise_OnClose(new DocumentArgs(document));
-                this.Parent.Controls.Remove(this);
+                this.Parent?.Controls.Remove(this);
                 return;
             }
             // Missing write rights force read-only mode whatever the caller passed.
