@@ -183,7 +183,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity {
       // before base.Init, so no section is bound and no subscriptions are made.
       if (current_wp_allows != null && !current_wp_allows.AllowRead) {
         Rise_OnClose(new DocumentArgs(document));
-        this.Parent.Controls.Remove(this);
+        this.Parent?.Controls.Remove(this);
         return;
       }
 
