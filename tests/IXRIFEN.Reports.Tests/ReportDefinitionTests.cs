@@ -157,5 +157,37 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(form, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// A table made the cumulative-total copy of another (its NITTableFor set, then the field action that the form's
+        /// UI events run on that change, in the table's row panel): the copy's name marks the leading table number only,
+        /// not the same digits later in the name.
+        /// </summary>
+        [Fact]
+        public void NITCopyOfATableMarksOnlyItsLeadingNumber()
+        {
+            var manager = SiteFile.LogIn();
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            var form = NewForm(manager, NewCode());
+            var piece = form.RALDEVIK_PIECECollection[0, true];
+            var source = piece.LORRANIA_REPORT_TABLECollection[0, true];
+            source.Name = "(12) Выручка за 2012 год";
+            Assert.True(source.Save(), form.LastError?.Message);
+            var copy = piece.LORRANIA_REPORT_TABLECollection.NewRow();
+            copy.Sequence = 2; copy.Name = "Copy"; copy.DBCode = "TB2"; copy.IsActive = PRIVONEX.enumBoolean.Yes;
+            copy.NITTableFor = source;
+
+            var panel = (BELLERIA.GUI.Win.IRowControl)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Objects.PRIVONEX", "BELLERIA.GUI.Win.Objects.PRIVONEX.LORRANIA_REPORT_TABLERowControl");
+            panel.Init(null, copy, piece.LORRANIA_REPORT_TABLECollection, null, false);
+            var action = (BELLERIA.GUI.Win.IGUIFieldAction)SystemUtils.GetAssembly("IXRIFEN.GUI.Helper", "MEIGUIAction_NITChanged");
+            var edited = (PRIVONEX.LORRANIA_REPORT_TABLE)panel.Row; // the panel edits its own copy of the row
+            action.Init(null, manager, edited.FIELD_NITTableFor, panel, false);
+            action.RunAction();
+
+            Assert.Equal("(12NIT) Выручка за 2012 год", edited.Name);
+            Assert.Equal("TB1NIT", edited.DBCode);
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
     }
 }
