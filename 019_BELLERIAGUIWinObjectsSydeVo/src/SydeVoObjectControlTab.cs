@@ -210,12 +210,12 @@ namespace BELLERIA.GUI.Win.Objects.SydeVo
 				current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 
 			// Without read permission the control raises close and takes itself off its parent
-			// without initializing, so Parent must be set by then. A null permission object places
+			// without initializing. A null permission object places
 			// no restriction.
 			if ((current_wp_allows != null) && !current_wp_allows.AllowRead)
 			{
 				Rise_OnClose(new DocumentArgs(document));
-				Parent.Controls.Remove(this);
+				Parent?.Controls.Remove(this);
 			}
 			else
 			{

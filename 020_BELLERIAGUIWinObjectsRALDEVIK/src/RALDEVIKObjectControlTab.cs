@@ -188,11 +188,11 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 
 
 			// Without read permission, nothing is initialized. The control raises OnClose and
-			// takes itself out of its parent, which must be non-null here.
+			// takes itself out of its parent, if it has one.
 			if ((current_wp_allows != null) && (!current_wp_allows.AllowRead))
 			{
 				Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document));
-				Parent.Controls.Remove(this);
+				Parent?.Controls.Remove(this);
 			}
 			else
 			{

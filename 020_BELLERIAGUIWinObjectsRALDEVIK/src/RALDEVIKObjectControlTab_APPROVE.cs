@@ -197,9 +197,8 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK {
                 current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
             if (current_wp_allows != null && !current_wp_allows.AllowRead) {
                 Rise_OnClose(new DocumentArgs(document));
-                // Requires the control to have a parent at this point. It removes itself from that
-                // parent.
-                Parent.Controls.Remove(this);
+                // It removes itself from its parent, if it has one.
+                Parent?.Controls.Remove(this);
                 return;
             }
             if (current_wp_allows != null && !current_wp_allows.AllowWrite) {

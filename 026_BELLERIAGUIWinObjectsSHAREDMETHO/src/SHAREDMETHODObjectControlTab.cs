@@ -207,11 +207,11 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
       if(guiManager.WorkPlace!=null)
         current_wp_allows=guiManager.WorkPlace.GetDocumentAllows(document);
       // Without read rights the tab reports a close and takes itself out of its parent without
-      // binding the document. This assumes Parent is already set at this point.
+      // binding the document.
       if(current_wp_allows != null && ! current_wp_allows.AllowRead)
       {
           Rise_OnClose(new DocumentArgs(document));
-          this.Parent.Controls.Remove(this);
+          this.Parent?.Controls.Remove(this);
       }
       else
       {

@@ -263,12 +263,12 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 
 			// Without read access the document is reported closed and this control removes itself
-			// from its parent before anything else is initialized. Parent must be set by this
-			// point or the removal throws.
+			// from its parent before anything else is initialized. The control may have
+			// no parent yet.
 			if (current_wp_allows != null && !current_wp_allows.AllowRead)
 			{
 				Rise_OnClose(new DocumentArgs(document));
-				Parent.Controls.Remove(this);
+				Parent?.Controls.Remove(this);
 				return;
 			}
 

@@ -202,12 +202,11 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             if (guiManager.WorkPlace != null)
                 current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 
-            // Without read rights the control closes and takes itself out of its parent. Parent
-            // must be set at this point. A null current_wp_allows means no restriction.
+            // Without read rights the control closes and takes itself out of its parent. A null current_wp_allows means no restriction.
             if (current_wp_allows != null && !current_wp_allows.AllowRead)
             {
                 Rise_OnClose(new DocumentArgs(document));
-                Parent.Controls.Remove(this);
+                Parent?.Controls.Remove(this);
             }
             else
             {

@@ -167,7 +167,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCountry
 			if (current_wp_allows != null && !current_wp_allows.AllowRead)
 			{
 				Rise_OnClose(new DocumentArgs(document));
-				this.Parent.Controls.Remove(this);
+				this.Parent?.Controls.Remove(this);
 				return;
 			}
 

@@ -141,11 +141,11 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
             current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 
         // Without read permission the control closes itself at once and removes itself from its
-        // parent before any child control is initialised; this assumes Parent is not null.
+        // parent before any child control is initialised.
         if (current_wp_allows != null && !current_wp_allows.AllowRead)
         {
             Rise_OnClose(new DocumentArgs(document));
-            this.Parent.Controls.Remove(this);
+            this.Parent?.Controls.Remove(this);
             return;
         }
 

@@ -251,7 +251,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail {
 			if(guiManager.WorkPlace != null) current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 			if(current_wp_allows != null && !current_wp_allows.AllowRead) {
 				Rise_OnClose(new DocumentArgs(document));
-				Parent.Controls.Remove(this);
+				Parent?.Controls.Remove(this);
 				return;
 			}
 

@@ -305,7 +305,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if ((current_wp_allows != null) && (!current_wp_allows.AllowRead))
             {
                 base.Rise_OnClose(new DocumentArgs(document));
-                base.Parent.Controls.Remove(this);
+                base.Parent?.Controls.Remove(this);
                 return;
             }
             else

@@ -273,7 +273,7 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
             if (current_wp_allows != null && !current_wp_allows.AllowRead)
             {
                 Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document));
-                Parent.Controls.Remove(this);
+                Parent?.Controls.Remove(this);
             }
             else
             {

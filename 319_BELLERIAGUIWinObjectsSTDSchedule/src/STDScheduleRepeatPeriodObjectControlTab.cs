@@ -205,7 +205,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
             // Base initialization never runs in that case.
             if (current_wp_allows != null && !current_wp_allows.AllowRead) {
                 this.Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document));
-                Parent.Controls.Remove(this);
+                Parent?.Controls.Remove(this);
             }
             else {
                 // Только чтение ?

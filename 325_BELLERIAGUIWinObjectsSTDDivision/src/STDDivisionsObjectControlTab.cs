@@ -159,7 +159,7 @@ public partial class STDDivisionsObjectControlTab : BELLERIA.GUI.Win.DocumentCon
       if (!current_wp_allows.AllowRead)
       {
         Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document));
-        Parent.Controls.Remove(this);
+        Parent?.Controls.Remove(this);
         return;
       }
     if (current_wp_allows != null)
