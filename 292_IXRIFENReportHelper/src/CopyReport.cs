@@ -185,9 +185,9 @@ namespace IXRIFEN.Report.Helper
                     var destination_ITEM = create_rules.BRARELOR_ITEMCollection.NewRow();
                     destination_ITEM.Sequence = x.Sequence;
                     destination_ITEM.Name = x.Name;
-                    destination_ITEM.FIELD_TableRef.AssignValue(GetChangedRowRef(x.FIELD_TableRef, Rows2ChangeIDs, create_rules.DocumentID));
-                    destination_ITEM.FIELD_RowRef.AssignValue(GetChangedRowRef(x.FIELD_RowRef, Rows2ChangeIDs, create_rules.DocumentID));
-                    destination_ITEM.FIELD_HeaderRef.AssignValue(GetChangedRowRef(x.FIELD_HeaderRef, Rows2ChangeIDs, create_rules.DocumentID));
+                    destination_ITEM.FIELD_TableRef.AssignValue(GetChangedRowRef(x.FIELD_TableRef, Rows2ChangeIDs, newReport.DocumentID));
+                    destination_ITEM.FIELD_RowRef.AssignValue(GetChangedRowRef(x.FIELD_RowRef, Rows2ChangeIDs, newReport.DocumentID));
+                    destination_ITEM.FIELD_HeaderRef.AssignValue(GetChangedRowRef(x.FIELD_HeaderRef, Rows2ChangeIDs, newReport.DocumentID));
                     destination_ITEM.IsSummary = x.IsSummary;
                     destination_ITEM.IsActive = x.IsActive;
 
@@ -213,9 +213,9 @@ namespace IXRIFEN.Report.Helper
                     destination_NORM.IsActive = x.IsActive;
                     destination_NORM.Sequence = x.Sequence;
                     destination_NORM.FIELD_TheNormaRef.Assign(x.FIELD_TheNormaRef);
-                    destination_NORM.FIELD_TableRef.AssignValue(GetChangedRowRef(x.FIELD_TableRef, Rows2ChangeIDs, create_rules.DocumentID));
-                    destination_NORM.FIELD_RowRef.AssignValue(GetChangedRowRef(x.FIELD_RowRef, Rows2ChangeIDs, create_rules.DocumentID));
-                    destination_NORM.FIELD_HeaderRef.AssignValue(GetChangedRowRef(x.FIELD_HeaderRef, Rows2ChangeIDs, create_rules.DocumentID));
+                    destination_NORM.FIELD_TableRef.AssignValue(GetChangedRowRef(x.FIELD_TableRef, Rows2ChangeIDs, newReport.DocumentID));
+                    destination_NORM.FIELD_RowRef.AssignValue(GetChangedRowRef(x.FIELD_RowRef, Rows2ChangeIDs, newReport.DocumentID));
+                    destination_NORM.FIELD_HeaderRef.AssignValue(GetChangedRowRef(x.FIELD_HeaderRef, Rows2ChangeIDs, newReport.DocumentID));
                     destination_NORM.Save();
                 }
 
@@ -259,9 +259,9 @@ namespace IXRIFEN.Report.Helper
 
                     destination_row.IsActive = row.IsActive;
                     destination_row.Sequence = row.Sequence;
-                    destination_row.FIELD_TableRef.AssignValue(GetChangedRowRef(row.FIELD_TableRef, Rows2ChangeIDs, create_rules.DocumentID));
-                    destination_row.FIELD_RowRef.AssignValue(GetChangedRowRef(row.FIELD_RowRef, Rows2ChangeIDs, create_rules.DocumentID));
-                    destination_row.FIELD_HeaderRef.AssignValue(GetChangedRowRef(row.FIELD_HeaderRef, Rows2ChangeIDs, create_rules.DocumentID));
+                    destination_row.FIELD_TableRef.AssignValue(GetChangedRowRef(row.FIELD_TableRef, Rows2ChangeIDs, newReport.DocumentID));
+                    destination_row.FIELD_RowRef.AssignValue(GetChangedRowRef(row.FIELD_RowRef, Rows2ChangeIDs, newReport.DocumentID));
+                    destination_row.FIELD_HeaderRef.AssignValue(GetChangedRowRef(row.FIELD_HeaderRef, Rows2ChangeIDs, newReport.DocumentID));
                     if (IsNewNameAndOT)
                     {
                         destination_row.Name = StaticHelpers.ChangeFormulaReportID(row.Name, oldOT, NewOT.Trim());
