@@ -131,6 +131,34 @@ namespace BELLERIA.Core.Tests
         }
 
         /// <summary>
+        /// A zone deleted while the zones are filtered down to none of their rows is gone from the numerator
+        /// (the delete checked the filtered count, found it empty and reported success without deleting).
+        /// </summary>
+        [Fact]
+        public void ZoneDeletedWhileAFilterHidesItIsGone()
+        {
+            var manager = SiteFile.LogIn();
+            var numerator = OpenNumerator(manager);
+            Assert.NotEmpty(numerator.Num_zonesCollection.Rows);
+            var added = numerator.Num_zonesCollection.NewRow();
+            added.ZoneMask = "2028";
+            Assert.True(added.Save(), numerator.LastError?.Message);
+            Guid addedId = added.ID;
+            ((IPieceCollection)numerator).GetFilteredPiece("Num_zones", "ID IS NULL");
+            Assert.Equal(0, numerator.Num_zonesCollection.Count);
+            Assert.True(added.Delete(), numerator.LastError?.Message);
+            Assert.True(manager.DocumentSave(numerator), numerator.LastError?.Message);
+            manager.DocumentClose(numerator, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            numerator = OpenNumerator(manager);
+            Assert.DoesNotContain(numerator.Num_zonesCollection.Rows.Cast<STDNumerator.Num_zones>(), z => z.ID == addedId);
+            manager.DocumentClose(numerator, true);
+            manager.Logout();
+        }
+
+        /// <summary>
         /// Two rows added in turn to a part take their numbers from the numerator the part names
         /// (DocumentManager.NumeratorGetNewNumber, the numerator document made on first use); the numbers
         /// read back as that numerator document's values, each owned by its row.
