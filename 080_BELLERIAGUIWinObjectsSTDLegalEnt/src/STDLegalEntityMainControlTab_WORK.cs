@@ -32,8 +32,8 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 		{ }
 
 		/// <summary>
-		/// Created on the first background ShowData call and never replaced, so each instance
-		/// starts at most one background load.
+		/// Created on the first background ShowData call and cleared only when that load fails,
+		/// so each instance runs at most one background load at a time.
 		/// </summary>
 		System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -147,6 +147,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 					// The worker marshals the load back to the UI thread, which owns the controls, once it has a handle.
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -170,6 +171,15 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			else
 				InitFDControls();
 
+		}
+
+		void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				Debug.WriteLine("STDLegalEntityMainControlTab_WORK - loading failed: " + e.Error.Message);
+				init_worker = null;
+			}
 		}
 
 		public delegate void OnEndHandler();
