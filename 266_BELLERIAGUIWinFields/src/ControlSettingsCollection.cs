@@ -127,6 +127,9 @@ namespace BELLERIA.GUI.Win.Fields
             {
                 ControlSettingsCollection controlSettingsCollectionInterno = controlSettingsCollection.ControlsCollection[i];
                 Control ControlToWrite_ = null;
+                // Entries with no name are skipped, since they cannot be matched to a control.
+                if (string.IsNullOrEmpty(controlSettingsCollectionInterno.Name))
+                    continue;
                 Control[] Ctrls = sourcePanel.Controls.Find(controlSettingsCollectionInterno.Name, false);
 
                 // When no existing child matches, a control is created only for the group-panel
