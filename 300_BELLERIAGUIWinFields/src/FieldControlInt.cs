@@ -216,7 +216,7 @@ namespace BELLERIA.GUI.Win.Fields
                     }
                     else
                     {
-                        textBoxValue.Text = val.ToString();
+                        textBoxValue.Text = Value.Value.ToString();
                     }
                 }
             }
