@@ -162,6 +162,49 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// A new filter group's number box, cleared after a number was typed, brings the number back
+        /// rather than 0, and the group is saved and read back with that number.
+        /// </summary>
+        [Fact]
+        public void AFilterGroupsNumberBoxClearedKeepsTheNumber()
+        {
+            int number = new Random().Next(100, 100000);
+            string shown = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        Control entryPoint = OpenEntryPoint(main);
+                        Ui.SelectPage(entryPoint, "tabPageWP2_FILTERGROUP");
+                        Ui.Call(entryPoint, "tabPageWP2_FILTERGROUP_Enter");
+                        Ui.Call(Ui.FindType(Ui.FindType("WP2_FILTERGROUPControlOnTab"), "RowCollectionControl"), "buttonAdd_Click");
+                        return true;
+                    },
+                    main =>
+                    {
+                        Control group = Ui.FindType("WP2_FILTERGROUPRowControl");
+                        TextBox box = Ui.Find<TextBox>(Ui.Find<Control>(group, "fieldControlSequence"), "textBoxValue");
+                        box.Text = number.ToString();
+                        box.Text = string.Empty;
+                        shown = box.Text;
+                        Ui.Call(group, "okButtons_Save_Click");
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+            Assert.Equal(number.ToString(), shown);
+
+            var manager = LogIn();
+            var wp = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, false);
+            Assert.Single(EntryPoints(wp).SelectMany(e => e.WP2_FILTERGROUPCollection.Rows.Cast<FDWorkPlace.WP2_FILTERGROUP>()),
+                g => (int)g.FIELD_sequence.Value == number);
+            manager.DocumentClose(wp, true);
+            manager.Logout();
+        }
+
+        /// <summary>
         /// An entry point of ZalveVel's workplace takes an extender on its extenders' tab (Add, a name
         /// typed, «save and close»): the list shows its name, and a new session reads it back.
         /// </summary>
