@@ -213,7 +213,8 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 			this.setIcons(guiManager);
 			if (guiManager.WorkPlace != null) current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 			// A workplace without read rights never gets a built control: listeners get OnClose,
-			// the control removes itself from its parent and returns before base.Init. A null allows object means no restriction is applied.
+			// the control removes itself from its parent and returns before base.Init. A null allows
+			// object means no restriction is applied.
 			if (current_wp_allows != null && !current_wp_allows.AllowRead)
 			{
 				Rise_OnClose(new DocumentArgs(document));

@@ -202,7 +202,8 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             if (guiManager.WorkPlace != null)
                 current_wp_allows = guiManager.WorkPlace.GetDocumentAllows(document);
 
-            // Without read rights the control closes and takes itself out of its parent. A null current_wp_allows means no restriction.
+            // Without read rights the control closes and takes itself out of its parent. A null
+            // current_wp_allows means no restriction.
             if (current_wp_allows != null && !current_wp_allows.AllowRead)
             {
                 Rise_OnClose(new DocumentArgs(document));
