@@ -708,7 +708,8 @@ namespace BELLERIA.BLL {
             // receives events raised through the shared static event.
             if(UseManagerFastSink){
                 ManagerFastSink managerFastSink = new ManagerFastSink(new CompactJsonFormatter());
-                // The handler is added each time a configuration is prepared.
+                // The handler is added once per manager, however often a configuration is prepared.
+                DocumentManager.OnLogEventStatic -= Logger_DocumentManager_OnLogEventStatic;
                 DocumentManager.OnLogEventStatic += Logger_DocumentManager_OnLogEventStatic;
                 managerFastSink.OnEvent += Logger_Manager_sink_OnEvent;
                 loggerConfiguration.WriteTo.Sink(managerFastSink, LogEventLevel.Verbose);
@@ -838,11 +839,12 @@ namespace BELLERIA.BLL {
                     actualSite = session.Key;
                     result = true;
                 }
-                execResult = new ExecutionResult(true);
+                if (result)
+                    execResult = new ExecutionResult(true);
             } else {
-                Error(FDLoggerMessage.CreateLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, Resource.ERROR_MANAGER_UNKNOWN));
-                
-                execResult = new ExecutionResult(false, ERROR_MANAGER_UNKNOWN_CODE, Resource.ERROR_MANAGER_UNKNOWN);
+                actualSite = session.Key;
+                result = true;
+                execResult = new ExecutionResult(true);
             }
             return result;
         }
@@ -855,6 +857,7 @@ namespace BELLERIA.BLL {
             releaseSystemDocuments();
             SessionsClose();
             Information(Resource.MESSAGE_DOCUMENTMANAGERSTOP);
+            DocumentManager.OnLogEventStatic -= Logger_DocumentManager_OnLogEventStatic;
             Log.CloseAndFlush();
         }
 
