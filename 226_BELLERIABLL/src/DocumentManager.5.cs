@@ -753,31 +753,31 @@ namespace BELLERIA.BLL
 
             
             // ACLID, OBJECTID and USERID are passed as they are, even when they equal Guid.Empty.
-            parameters.Add(new FDParameter("ACLID", DbType.Guid, permissions.ACLID, ParameterDirection.Output));
-            parameters.Add(new FDParameter("OBJECTID", DbType.Guid, permissions.SecuredID, ParameterDirection.Output));
-            parameters.Add(new FDParameter("USERID", DbType.Guid, permissions.UserID, ParameterDirection.Output));
+            parameters.Add(new FDParameter("ACLID", DbType.Guid, permissions.ACLID, ParameterDirection.InputOutput));
+            parameters.Add(new FDParameter("OBJECTID", DbType.Guid, permissions.SecuredID, ParameterDirection.InputOutput));
+            parameters.Add(new FDParameter("USERID", DbType.Guid, permissions.UserID, ParameterDirection.InputOutput));
             if (permissions.RoleID == Guid.Empty)
             {
                 // Guid.Empty becomes a null value so that an unset role is stored as no role.
                 // fdparams2IACLItem turns null back into Guid.Empty.
-                parameters.Add(new FDParameter("ROLEID", DbType.Guid, null, ParameterDirection.Output));
+                parameters.Add(new FDParameter("ROLEID", DbType.Guid, null, ParameterDirection.InputOutput));
             }
             else
             {
-                parameters.Add(new FDParameter("ROLEID", DbType.Guid, permissions.RoleID, ParameterDirection.Output));
+                parameters.Add(new FDParameter("ROLEID", DbType.Guid, permissions.RoleID, ParameterDirection.InputOutput));
             }
             if (permissions.StateID == Guid.Empty)
             {
-                parameters.Add(new FDParameter("STATEID", DbType.Guid, null, ParameterDirection.Output));
+                parameters.Add(new FDParameter("STATEID", DbType.Guid, null, ParameterDirection.InputOutput));
             }
             else
             {
-                parameters.Add(new FDParameter("STATEID", DbType.Guid, permissions.StateID, ParameterDirection.Output));
+                parameters.Add(new FDParameter("STATEID", DbType.Guid, permissions.StateID, ParameterDirection.InputOutput));
             }
 
             if (permissions.GroupID == Guid.Empty)
             {
-                parameters.Add(new FDParameter("GROUPID", DbType.Guid, null, ParameterDirection.Output));
+                parameters.Add(new FDParameter("GROUPID", DbType.Guid, null, ParameterDirection.InputOutput));
             }
             else
             {
