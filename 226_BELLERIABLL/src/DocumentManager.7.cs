@@ -613,12 +613,13 @@ namespace BELLERIA.BLL
             if (size != ActualSize)
             {
                 this.Error(string.Format(BELLERIA.Resources.FD.BLL.DocumentManager.Resource.ERROR_PARTIAL_SIZE_NOT_EQUAL, field.Caption));
+                execResult = new ExecutionResult(false);
                 if (!notTry)
                 {
                     // Up to 10 reloads are made with notTry set to true, so a reload never starts
                     // its own retry loop and the recursion is at most one level deep. The first
-                    // successful reload returns true. If every reload fails, control falls through
-                    // to the final return true, and execResult keeps the last reload's result.
+                    // successful reload returns true. If every reload fails, the method returns
+                    // false, and execResult keeps the last reload's result.
                     for (int tryCount = 0; tryCount < 10; tryCount++)
                     {
                         // Each reload resets FieldValue and calls PartialData_SetSize again before
@@ -628,6 +629,7 @@ namespace BELLERIA.BLL
                             return load;
                     }
                 }
+                return false;
             }
             return true;
         }
