@@ -197,6 +197,7 @@ namespace BELLERIA.BLL
                             IRowCollection childs = parent.PieceByKey(row["GETROW_TYPENAME"].ToString());
                             if (childs == null)
                             {
+                                restoreRawFilters(laststoredrows, rawfilters);
                                 Error(FDLoggerMessage.CreateLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, Resource.ERROR_MANAGER_UNKNOWN));
                                 execResult = new ExecutionResult(false, ERROR_MANAGER_UNKNOWN_CODE, Resource.ERROR_MANAGER_UNKNOWN);
                                 return null;
@@ -238,6 +239,7 @@ namespace BELLERIA.BLL
                             // cannot be reached. The walk stops with an unknown error.
                             if (currentrow == null)
                             {
+                                restoreRawFilters(laststoredrows, rawfilters);
                                 Error(FDLoggerMessage.CreateLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, Resource.ERROR_MANAGER_UNKNOWN));
                                 execResult = new ExecutionResult(false, ERROR_MANAGER_UNKNOWN_CODE, Resource.ERROR_MANAGER_UNKNOWN);
                                 return null;
@@ -527,6 +529,17 @@ namespace BELLERIA.BLL
                 if (output.Success && output.Result.Count > 0) return output.Result[0];
             }
             return null;
+        }
+
+        /// <summary>
+        /// Puts back the raw filters of the collections in reverse order of clearing.
+        /// </summary>
+        private static void restoreRawFilters(ArrayList laststoredrows, ArrayList rawfilters)
+        {
+            for (int r = laststoredrows.Count; r > 0; r--)
+            {
+                ((IRowCollection)laststoredrows[r - 1]).RawFilter = (string)rawfilters[r - 1];
+            }
         }
 
         /// <summary>
