@@ -553,7 +553,7 @@ namespace BELLERIA.BLL
 
             // The first row of the view must carry a parsable DocumentID, because the effective
             // ACL is looked up by that ID before the document object is created.
-            if (!Guid.TryParse(document_view[0]["DocumentID"].ToString(), out DocumentID))
+            if (document_view == null || document_view.Count == 0 || !Guid.TryParse(document_view[0]["DocumentID"].ToString(), out DocumentID))
             {     
             Error(new FDLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, Resource.ERROR_BAD_DOCUMENTVIEW_DESCRIPTION).AddParameter("document_TypeName", document_TypeName));
             execResult = new ExecutionResult(false, ERROR_BAD_DOCUMENTVIEW_CODE, String.Format(Resource.ERROR_BAD_DOCUMENTVIEW_DESCRIPTION, document_TypeName));
@@ -679,10 +679,12 @@ namespace BELLERIA.BLL
                     }
                     else
                     {
-                        // When Load fails, new_document is still non-null, so the final block
-                        // overwrites this failure with success. Only the log entry remains.
+                        // When Load fails, the new object is disposed and null is returned
+                        // with the failure result.
                         execResult = new ExecutionResult(false, ERROR_OBJECT_LOAD_CODE, string.Format(Resource.MESSAGE_OBJECT_LOAD, document_TypeName));
                         Error(new FDLoggerMessage(MethodBase.GetCurrentMethod().DeclaringType.FullName, MethodBase.GetCurrentMethod().Name, string.Format(Resource.MESSAGE_OBJECT_LOAD, document_TypeName)).AddParameter("document_TypeName", document_TypeName));                        
+                        (new_document as IDisposable).Dispose();
+                        return null;
                     }
                 }
                 else
