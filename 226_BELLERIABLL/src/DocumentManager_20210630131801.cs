@@ -744,8 +744,8 @@ namespace BELLERIA.BLL
         private bool backReferenceAdd(Guid DocumentID, string TypeName, string Part, string Field, bool AddNew, bool Save, object backref_value)
         {
             ExecutionResult er = new ExecutionResult(true);
-            // Opens the target document for writing. Any failure in er is dropped and the method
-            // still reports true.
+            // Opens the target document for writing. A failure leaves document null and the
+            // method reports false.
             IDocument document = documentByID(TypeName, DocumentID, false, out er);
             if (document != null)
             {
@@ -779,10 +779,11 @@ namespace BELLERIA.BLL
                     // The document is closed only when a row was written. In the branch where no
                     // row was chosen, the opened document stays open.
                     DocumentClose(document);
+                    return true;
                 }
             }
-            // Always returns true, whatever happened above.
-            return true;
+            // Reached when the document could not be opened or no row was chosen.
+            return false;
         }
 
         /// <summary>
