@@ -145,9 +145,9 @@ namespace BELLERIA.BLL.Fields
         /// <returns>Копия объекта</returns>
         public override FieldBase Copy()
         {
-            // The constructor takes an object array, so the unboxed amount is wrapped as its
-            // single element.
-            Object[] ooo = new object[1] { (Decimal)FieldValue };
+            // The constructor takes an object array, so the amount (as Decimal, or null when empty)
+            // is wrapped as its single element.
+            Object[] ooo = new object[1] { FieldValue == null ? null : (object)Convert.ToDecimal(FieldValue) };
             FieldMoney copyField = new FieldMoney(Name, ooo, ServiceField);
             // CopyTo runs after construction so the remaining properties are carried over onto the
             // copy.
@@ -179,7 +179,7 @@ namespace BELLERIA.BLL.Fields
             {
                 // This writes fieldValue_ directly rather than going through the Value setter.
                 if (AllowDBNull) fieldValue_ = null;
-                else fieldValue_ = 0;
+                else fieldValue_ = 0m;
                 return;
             }
             // Both this conversion and Value.ToString use the current culture, so XML written
