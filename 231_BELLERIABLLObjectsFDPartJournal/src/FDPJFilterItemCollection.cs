@@ -380,7 +380,8 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 		{
 			get
 			{
-				return Rows.Cast<FDPJFilterItem>()?.AsQueryable();
+				if (isTemplate_) return null;
+				return Rows?.Cast<FDPJFilterItem>().AsQueryable();
 			}
 		}
 	}
