@@ -58,7 +58,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       if (!components_created)
       {
         System.Diagnostics.Debug.WriteLine("WP2_2DocTypesControlTab - controls created");
-        InitializeComponent();
+        if (WP2_2DocTypesControl == null) InitializeComponent();
         // Localization requested before the controls existed was only stored by doLocalize; it is
         // applied here, once the child controls are there to receive it.
         if (localizeParameters_in != null) laterDoLocalize();
