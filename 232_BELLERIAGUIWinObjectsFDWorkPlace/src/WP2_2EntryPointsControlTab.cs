@@ -140,7 +140,12 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			else
 			if(synchronized)
 			{
-				InitFDControls();
+				// A background load that is still running is waited for rather than run twice.
+				if (init_worker == null || !init_worker.IsBusy)
+					InitFDControls();
+				else
+					while (!loaded_ && init_worker.IsBusy)
+						System.Windows.Forms.Application.DoEvents();
 			}
 			else
 			{
@@ -156,8 +161,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 		}
 
 		/// <summary>
-		/// Runs on a thread-pool thread, so the interface culture is set on this thread before
-		/// InitFDControls, or resources loaded here would follow the thread's default culture.
+		/// Runs on a thread-pool thread, so the interface culture is set on this thread;
+		/// InitFDControls touches the controls, so it runs on the UI thread through Invoke.
 		/// </summary>
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
@@ -165,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		/// <summary>
@@ -220,8 +225,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 			Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
 			WP2_2EntryPointsControl.ShowData();
-			// OnEnd_Loading may be reached from the worker thread and the UI thread; the lock
-			// keeps two calls from running it at the same time.
+			// The worker runs this method on the UI thread through Invoke, so the lock is never
+			// held by a thread that waits for the UI thread.
 			lock (this) 
 			{
 				OnEnd_Loading();
