@@ -115,12 +115,13 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			}
 			else
                 		{
-				// The worker is created only once. Repeated unsynchronized calls before loading
-				// finishes do not start a second initialisation.
+				// The worker is created once, and again only after a failed load. Repeated
+				// unsynchronized calls before loading finishes do not start a second initialisation.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -129,13 +130,24 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
 			// This handler runs on a worker thread, which does not inherit the interface culture.
-			// The culture is set first so that resources loaded during initialisation use the
-			// interface language.
+			// The culture is set first; the controls are initialised on the control's thread
+			// through Invoke.
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-			InitFDControls();
+			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls));
+			else InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			// A failed load is reported and the worker released, so a later call can load again.
+			if (e.Error != null)
+			{
+				init_worker = null;
+				Application.OnThreadException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading()
