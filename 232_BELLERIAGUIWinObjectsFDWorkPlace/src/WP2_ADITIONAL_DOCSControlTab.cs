@@ -106,7 +106,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;  // newly created thread loads colture of first one - frozen :-((
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls));
+      else InitFDControls();
     }
 
     private void OnEnd_Loading()
