@@ -84,12 +84,13 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             else if (synchronized) InitFDControls();
             else
             {
-                // The worker is created once and never reset, so a second asynchronous ShowData
+                // The worker is reset only after a failed load, so a second asynchronous ShowData
                 // call before loading ends starts no second load.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
 
                 }
@@ -107,6 +108,15 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
             InitFDControls();
+        }
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            // A failed load is reported and the worker released, so a later call can load again.
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
         public delegate void OnEndHandler();
         void OnEnd_Loading()
