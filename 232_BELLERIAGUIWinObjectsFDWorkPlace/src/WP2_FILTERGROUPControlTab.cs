@@ -126,8 +126,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 		/// <summary>
 		/// Runs on a worker thread, which does not inherit the interface culture, so the culture is
-		/// set first; otherwise captions and formats loaded during InitFDControls would use the
-		/// thread's default culture.
+		/// set first; InitFDControls touches controls, so it is run on the UI thread through Invoke.
 		/// </summary>
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
@@ -135,7 +134,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-			InitFDControls();
+			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls));
+			else InitFDControls();
 		}
 
 		public delegate void OnEndHandler();
@@ -260,7 +260,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			{
 				if ( documentControl_ != null )
 				{
-					if ( documentControl_.AllowedCollections.ContainsKey(typeName_) )
+					if ( documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName) )
 					{
 						currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
 						if ( ! readOnly_ )
