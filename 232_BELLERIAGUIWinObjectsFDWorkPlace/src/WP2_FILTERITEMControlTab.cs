@@ -206,8 +206,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
     private void init_worker_DoWork(object sender, DoWorkEventArgs e)
     {
-      // The worker thread does not take the UI thread's culture, so it is set here before
-      // InitFDControls loads resources and localizes the list in the interface language.
+      // The worker thread does not take the UI thread's culture, so it is set here; InitFDControls
+      // then loads resources and localizes the list on the UI thread.
       System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
@@ -222,7 +222,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
     private void OnEnd_Loading()
     {
      
-      // This can be reached from the background worker. Invoke runs the rest synchronously on the
+      // This may be called off the UI thread. Invoke runs the rest synchronously on the
       // UI thread, so loaded_ and the controls' visibility change only there.
       if (InvokeRequired)
       {
@@ -244,6 +244,11 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
     private void InitFDControls()
     {
+      if (InvokeRequired)
+      {
+        this.Invoke(new OnEndHandler(InitFDControls));
+        return;
+      }
       FDInitializeComponents();
       checkAllows();
       // For example, a PathLayouts of "Layouts" gives
@@ -258,8 +263,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       WP2_FILTERITEMControl.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(WP2_FILTERITEMControl_OnExternalStartView);
       Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, true, true, false, false));
       WP2_FILTERITEMControl.ShowData();
-      // The lock is held on the worker thread while Invoke blocks, waiting for the UI thread to
-      // finish OnEnd_Loading.
+      // The lock is held while OnEnd_Loading runs on the UI thread.
       lock (this)
       {
         OnEnd_Loading();
