@@ -141,7 +141,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			BELLERIA.BLL.Document.IRow row = null;
 			if (rowCollection_.Count == 0) row = rowCollection_.NewRow();
 			else row = rowCollection_[0];
-			InitTabControls(row);
+			if (this.InvokeRequired) this.Invoke(new MethodInvoker(delegate { InitTabControls(row); }));
+			else InitTabControls(row);
 		}
 
 		private void OnEnd_Loading()
@@ -340,8 +341,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 		public override void ChangeRowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection)
 		{
-			// last_row is taken from the previous collection, before the row control is switched
-			// to the new one.
+			// The stored collection is switched first, so last_row is taken from the new one.
+			base.ChangeRowCollection(rowCollection);
 			if (rowCollection_.Count > 0) last_row = rowCollection_[0];
 			if (rowCollection.Count > 0) this.WorkPlace2_2RowControl_onTab.ChangeRow(rowCollection[0], this.ReadOnly);
 			else this.WorkPlace2_2RowControl_onTab.ChangeRow(null, this.ReadOnly);
