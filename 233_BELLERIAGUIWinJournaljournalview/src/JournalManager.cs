@@ -575,8 +575,8 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
                     return null;
 
                 JournalUserControl frm = new JournalUserControl();
-                // BLLJournalManager is null here unless JournalParametersContainer has been read
-                // before.
+                // Reading JournalParametersContainer first makes sure BLLJournalManager is set.
+                IFDJournalParametersContainer container = this.JournalParametersContainer;
                 frm.Init(this, BLLJournalManager);
                 return frm;
             }
