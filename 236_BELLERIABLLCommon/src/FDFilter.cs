@@ -61,7 +61,7 @@ namespace BELLERIA.BLL.Common
         }
         /// <summary>
         /// Each item yields a header parameter whose name ends in the item id in "B" format (braced
-        /// Guid) and whose value is the parent id, followed by left value and right side.
+        /// Guid) and whose value is the parent id, followed by left value, operand and right side.
         /// </summary>
         private void filter2FDParameters_filterItemsParse(List<FDParameter> flt_list, List<IFDFilterItem> items)
         {
@@ -74,6 +74,8 @@ namespace BELLERIA.BLL.Common
                 flt_list.Add(filter_item);
                 FDParameter filter_item_left = new FDParameter("FDFILTER_ITEM_LEFT" + fltrItem.internalID.ToString("B"), DbType.String, fltrItem.Left_value, ParameterDirection.Input);
                 flt_list.Add(filter_item_left);
+                FDParameter filter_item_operand = new FDParameter("FDFILTER_ITEM_OPERAND" + fltrItem.internalID.ToString("B"), DbType.Int32, (int)fltrItem.Operand, ParameterDirection.Input);
+                flt_list.Add(filter_item_operand);
                 filter2FDParameters_filterItems_getRightValue(flt_list, fltrItem);
             }
         }
@@ -91,7 +93,7 @@ namespace BELLERIA.BLL.Common
                 flt_list.Add(p21);
                 FDParameter p22 = new FDParameter("FILTER_ELEMENT_VL_RIGHT_SELECTFIELD" + item.internalID.ToString("B"), DbType.String , item.Rigth_values.SelectField, ParameterDirection.Input);
                 flt_list.Add(p22);
-                FDParameter p3 = filter2FDParameters_fdparamtypedset("FILTER_ELEMENT_VL_RIGHT_VALUE" + item.internalID.ToString("B"), item.Rigth_values.Value);
+                FDParameter p3 = filter2FDParameters_fdparamtypedset("FILTER_ELEMENT_VL_RIGHT_MULTIVALUE" + item.internalID.ToString("B"), item.Rigth_values.Value);
                 flt_list.Add(p3); 
             }
             else
@@ -149,7 +151,9 @@ namespace BELLERIA.BLL.Common
         private void filter2FDParameters_groupParse(List<FDParameter> flt_list, IFDFilterGroup group)
         {
             FDParameter root_parameter = new FDParameter("FDFILTER_GROUP_" + group.internalID.ToString("B"), DbType.Guid, group.parentID, ParameterDirection.Input);
+            flt_list.Add(root_parameter);
             FDParameter flt_root_param = new FDParameter("FDFILTER_GROUP_OPERAND", DbType.Int32, (int)group.Operand, ParameterDirection.Input);
+            flt_list.Add(flt_root_param);
             filter2FDParameters_filterItemsParse(flt_list, group.Filters);
             foreach (IFDFilterGroup fdf in group.ChildGroups)
             {
@@ -164,8 +168,8 @@ namespace BELLERIA.BLL.Common
         public bool FDParameters2Filter(FDParameterCollection parameters)
         {
             bool ret = true;
-            // List<T>.Enumerator is a struct, so each helper that receives it by value advances
-            // its own copy, not this one.
+            // List<T>.Enumerator is a struct, so it is handed to each helper by ref and all of them
+            // advance this one.
             List<FDParameter>.Enumerator enumerator = parameters.GetEnumerator();
             while (enumerator.MoveNext())
             {
@@ -174,20 +178,20 @@ namespace BELLERIA.BLL.Common
                 {
                     internalID = (Guid)currentParameter.Value;
                     // Operand must follow the root; without it parsing stops with false.
-                    if (!this.moveWhileNotEqual(enumerator, "FDFILTER_GROUP_OPERAND")) return false;
+                    if (!this.moveWhileNotEqual(ref enumerator, "FDFILTER_GROUP_OPERAND")) return false;
                     Operand = (FDFilterGroup_operand)enumerator.Current.Value; 
                     type_of_element current_param = type_of_element.TYPE_END;
-                    current_param = this._getTypeOfNextElement(enumerator);
+                    current_param = this._getTypeOfNextElement(ref enumerator);
                     while (current_param != type_of_element.TYPE_END)
                     {
                         parse_result parse_res = parse_result.ok;
                         switch (current_param)
                         {
-                            case type_of_element.TYPE_FILTER_ROOT:
-                                _fdparameters2filter_loadfilterItem(enumerator, this);
+                            case type_of_element.TYPE_FILTER_ELEMENT_ROOT:
+                                _fdparameters2filter_loadfilterItem(ref enumerator, this);
                                 break;
                             case type_of_element.TYPE_FILTER_GROUP_ROOT:
-                                parse_res = _fdparameters2filter_loadgroup(enumerator, this);
+                                parse_res = _fdparameters2filter_loadgroup(ref enumerator, this);
                                 break;
                             case type_of_element.TYPE_END:
                                 return true;
@@ -197,7 +201,7 @@ namespace BELLERIA.BLL.Common
                         // on.
                         if (parse_res != parse_result.use_current_fro_next)
                         {
-                            current_param = _getTypeOfNextElement(enumerator);
+                            current_param = _getTypeOfNextElement(ref enumerator);
                         }
                         else current_param = type_of_element.TYPE_FILTER_GROUP_ROOT;
                     }
@@ -211,30 +215,34 @@ namespace BELLERIA.BLL.Common
         /// internal id), then its operand, then its items and nested groups until the stream ends
         /// or a group with another parent appears.
         /// </summary>
-        private parse_result _fdparameters2filter_loadgroup(List<FDParameter>.Enumerator enumerator,FDFilterGroup parent_group)
+        private parse_result _fdparameters2filter_loadgroup(ref List<FDParameter>.Enumerator enumerator,FDFilterGroup parent_group)
         {
             FDFilterGroup group = new FDFilterGroup(FDFilterGroup_operand.AND);
             group.parentID = (Guid)enumerator.Current.Value;
             // Name suffix is the "B" formatted Guid, e.g. FDFILTER_GROUP_{...} gives back the Guid
             // inside the braces.
             group.internalID = new Guid(enumerator.Current.ParameterName.Substring("FDFILTER_GROUP_".Length));
-            if (_getTypeOfNextElement(enumerator) == type_of_element.TYPE_FILTER_GROUP_OPERAND)
+            if (_getTypeOfNextElement(ref enumerator) == type_of_element.TYPE_FILTER_GROUP_OPERAND)
             {
                 group.Operand = (FDFilterGroup_operand)enumerator.Current.Value;
             }else return parse_result.failed;
-            type_of_element parametr_type = _getTypeOfNextElement(enumerator);
-            for (; parametr_type != type_of_element.TYPE_END; parametr_type = _getTypeOfNextElement(enumerator) ){
+            ((IFDFilterGroup)parent_group).ChildGroups.Add(group);
+            parse_result child_res = parse_result.ok;
+            type_of_element parametr_type = _getTypeOfNextElement(ref enumerator);
+            for (; parametr_type != type_of_element.TYPE_END; parametr_type = child_res == parse_result.use_current_fro_next ? type_of_element.TYPE_FILTER_GROUP_ROOT : _getTypeOfNextElement(ref enumerator) ){
+                child_res = parse_result.ok;
                 switch (parametr_type)
                 {
-                    case type_of_element.TYPE_FILTER_ROOT:
-                        _fdparameters2filter_loadfilterItem(enumerator, this);
+                    case type_of_element.TYPE_FILTER_ELEMENT_ROOT:
+                        _fdparameters2filter_loadfilterItem(ref enumerator, group);
                         break;
                     case type_of_element.TYPE_FILTER_GROUP_ROOT:
                         Guid pgroup_guid = (Guid)enumerator.Current.Value;
-                        // A following group whose value equals this group's parent is a sibling;
+                        // A following group whose value equals this group's id is nested in it;
                         // any other parent ends this group and is handed back to the caller.
-                        if (pgroup_guid == group.parentID) _fdparameters2filter_loadgroup(enumerator, this);
+                        if (pgroup_guid == group.internalID) child_res = _fdparameters2filter_loadgroup(ref enumerator, group);
                         else return parse_result.use_current_fro_next;
+                        if (child_res == parse_result.failed) return parse_result.failed;
                         break;
                     case type_of_element.TYPE_END:
                         return parse_result.ok;
@@ -246,22 +254,22 @@ namespace BELLERIA.BLL.Common
         /// Expects the fixed sequence header, LEFT, OPERAND, then either RIGHT or the PART,
         /// FILTERFIELD, SELECTFIELD, MULTIVALUE run; any other order gives failed.
         /// </summary>
-        private parse_result _fdparameters2filter_loadfilterItem(List<FDParameter>.Enumerator enumerator, FDFilterGroup group)
+        private parse_result _fdparameters2filter_loadfilterItem(ref List<FDParameter>.Enumerator enumerator, FDFilterGroup group)
         {
             FDFilterItem item = new FDFilterItem();
             item.parentID = (Guid)enumerator.Current.Value;
             // Suffix after FDFILTER_ITEM_ is the braced item Guid written by the serializer.
             item.internalID = new Guid(enumerator.Current.ParameterName.Substring("FDFILTER_ITEM_".Length));
-            type_of_element parametr_type = _getTypeOfNextElement(enumerator);
+            type_of_element parametr_type = _getTypeOfNextElement(ref enumerator);
             if (parametr_type == type_of_element.TYPE_FILTER_ELEMENT_LEFT){
                 item.Left_value = enumerator.Current.Value.ToString();
             }else return parse_result.failed;
-            if (_getTypeOfNextElement(enumerator) == type_of_element.TYPE_FILTER_ELEMENT_OPERAND)
+            if (_getTypeOfNextElement(ref enumerator) == type_of_element.TYPE_FILTER_ELEMENT_OPERAND)
             {
                 item.Operand = (FDFilter_operand)enumerator.Current.Value;
 
             }else return parse_result.failed;
-            parametr_type = _getTypeOfNextElement(enumerator);
+            parametr_type = _getTypeOfNextElement(ref enumerator);
             if (parametr_type == type_of_element.TYPE_FILTER_ELEMENT_RIGHT)
             {
                     item.Rigth_value = enumerator.Current.Value;
@@ -272,39 +280,32 @@ namespace BELLERIA.BLL.Common
                     item.Rigth_values = new FDFilterItemValuesList();
                 }
                 item.Rigth_values.Part = enumerator.Current.Value.ToString();
-                parametr_type = _getTypeOfNextElement(enumerator);
+                parametr_type = _getTypeOfNextElement(ref enumerator);
                 if (parametr_type != type_of_element.TYPE_FILTER_ELEMENT_MULTI_FIELD) return parse_result.failed;
                 item.Rigth_values.Field = enumerator.Current.Value.ToString();
-                parametr_type = _getTypeOfNextElement(enumerator);
+                parametr_type = _getTypeOfNextElement(ref enumerator);
                 if (parametr_type != type_of_element.TYPE_FILTER_ELEMENT_MULTI_SELECTFIELD) return parse_result.failed;
                 item.Rigth_values.SelectField = enumerator.Current.Value.ToString();
-                parametr_type = _getTypeOfNextElement(enumerator);
+                parametr_type = _getTypeOfNextElement(ref enumerator);
                 if (parametr_type != type_of_element.TYPE_FILTER_ELEMENT_MULTI_VALUE) return parse_result.failed;
                 item.Rigth_values.Value = enumerator.Current.Value;
             }
             else return parse_result.failed;
+            ((IFDFilterGroup)group).Filters.Add(item);
             return parse_result.ok;
         }
         /// <summary>
         /// Advances to the next parameter whose name matches a known prefix and classifies it;
         /// unknown names are skipped. TYPE_END means the list is used up.
         /// </summary>
-        private type_of_element _getTypeOfNextElement(List<FDParameter>.Enumerator enumerator)
+        private type_of_element _getTypeOfNextElement(ref List<FDParameter>.Enumerator enumerator)
         {
             while (enumerator.MoveNext())
             {
                 string param_name = enumerator.Current.ParameterName;
-                // The first matching prefix wins, so a name starting with FDFILTER_GROUP_OPERAND
-                // is classified here as a group root.
-                if (param_name.StartsWith("FDFILTER_GROUP_"))
-                {
-                    return type_of_element.TYPE_FILTER_GROUP_ROOT;
-                }
-                else if (param_name.StartsWith("FDFILTER_ITEM_"))
-                {
-                    return type_of_element.TYPE_FILTER_ELEMENT_ROOT;
-                }
-                else if(param_name.StartsWith("FDFILTER_ROOT_"))
+                // The first matching prefix wins, so the longer names are tested before the
+                // FDFILTER_GROUP_ and FDFILTER_ITEM_ prefixes they start with.
+                if(param_name.StartsWith("FDFILTER_ROOT_"))
                 {
                     return type_of_element.TYPE_FILTER_ROOT;
                 }else if(param_name.StartsWith("FDFILTER_ITEM_LEFT"))
@@ -333,13 +334,21 @@ namespace BELLERIA.BLL.Common
                 {
                     return type_of_element.TYPE_FILTER_GROUP_OPERAND;
                 }
+                else if (param_name.StartsWith("FDFILTER_GROUP_"))
+                {
+                    return type_of_element.TYPE_FILTER_GROUP_ROOT;
+                }
+                else if (param_name.StartsWith("FDFILTER_ITEM_"))
+                {
+                    return type_of_element.TYPE_FILTER_ELEMENT_ROOT;
+                }
             }
             return type_of_element.TYPE_END;
         }
         /// <summary>
         /// Advances until a name starts with the given prefix; false when the list ends first.
         /// </summary>
-        protected bool moveWhileNotEqual(List<FDParameter>.Enumerator enumerator,string param_startwith)
+        protected bool moveWhileNotEqual(ref List<FDParameter>.Enumerator enumerator,string param_startwith)
         {
             while (enumerator.MoveNext())
             {
