@@ -44,11 +44,11 @@ namespace BELLERIA.BLL.Common
 
             for (int i = 0; i < one.Filters.Count; i++)
             {
-                // These use the != operator on the declared types, so for values typed as object
-                // this is a reference comparison, not a value comparison.
+                // These use the != operator on the declared types; the object-typed values are
+                // compared with object.Equals so boxed values compare by value.
                 if (one.Filters[i].Left_value != two.Filters[i].Left_value) return false;
                 if (one.Filters[i].Operand != two.Filters[i].Operand) return false;
-                if (one.Filters[i].Rigth_value != two.Filters[i].Rigth_value) return false;
+                if (!object.Equals(one.Filters[i].Rigth_value, two.Filters[i].Rigth_value)) return false;
                 // Both value lists must be absent or both present; only then are their fields
                 // compared.
                 if (one.Filters[i].Rigth_values == null && two.Filters[i].Rigth_values != null || one.Filters[i].Rigth_values != null && two.Filters[i].Rigth_values == null) return false;
@@ -58,7 +58,7 @@ namespace BELLERIA.BLL.Common
                     if (one.Filters[i].Rigth_values.Operand != two.Filters[i].Rigth_values.Operand) return false;
                     if (one.Filters[i].Rigth_values.Part != two.Filters[i].Rigth_values.Part) return false;
                     if (one.Filters[i].Rigth_values.SelectField != two.Filters[i].Rigth_values.SelectField) return false;
-                    if (one.Filters[i].Rigth_values.Value != two.Filters[i].Rigth_values.Value) return false;
+                    if (!object.Equals(one.Filters[i].Rigth_values.Value, two.Filters[i].Rigth_values.Value)) return false;
                 }
             }
 
