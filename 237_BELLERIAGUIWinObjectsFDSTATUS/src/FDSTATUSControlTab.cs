@@ -127,11 +127,11 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         {
             // InitFDControls can finish on the background worker. Showing the row control, setting
             // loaded_ and refreshing must happen on the UI thread, so the call marshals itself
-            // back through Invoke.
+            // back through BeginInvoke.
             if (this.InvokeRequired)
             {
                 OnEndHandler oend = new OnEndHandler(OnEnd_Loading);
-                Invoke(oend);
+                BeginInvoke(oend);
             }
             else
             {
