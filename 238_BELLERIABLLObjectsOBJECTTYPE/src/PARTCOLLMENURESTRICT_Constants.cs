@@ -37,7 +37,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 
 		public static System.String PARTCOLLMENURESTRICT_Caption(CultureInfo Culture)
 		{
-			ResourceManager resManager = Resources.Document.ResourceManager;
+			ResourceManager resManager = new ResourceManager(typeof(Resources.PARTCOLLMENURESTRICT_DefView));
 			return resManager.GetString("Caption", Culture);
 		}
 
