@@ -260,7 +260,7 @@ namespace BELLERIA.GUI.Win.Actions.ModeBuilder
                     {
                         // Field restrictions are matched to fields by ID, so a field keeps one
                         // restriction row across repeated saves.
-                        if (SR_.FIELDRESTRICTIONCollection[i].TheField.ID.Equals(F.F.ID))
+                        if (SR_.FIELDRESTRICTIONCollection[i].TheField != null && SR_.FIELDRESTRICTIONCollection[i].TheField.ID.Equals(F.F.ID))
                         {
                             FR = SR_.FIELDRESTRICTIONCollection[i];
                             break;
