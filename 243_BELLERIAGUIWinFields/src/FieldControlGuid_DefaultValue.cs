@@ -27,7 +27,7 @@ namespace BELLERIA.GUI.Win.Fields
             {
                 if (FieldControl.FieldValue.FieldValue == null)
                 {
-                    FieldControl.FieldValue.FieldValue = DateTime.Now;
+                    FieldControl.FieldValue.FieldValue = Guid.NewGuid();
                 }
             }
         }
