@@ -115,8 +115,9 @@ namespace BELLERIA.GUI.Win.Journal
             foreach (DataRowView drow in datasource_)
             {
                 
-                // These are direct casts. A DBNull in either date column throws
-                // InvalidCastException and ends the loop partway, after Items was cleared.
+                // These are direct casts. Rows with a DBNull in either date column are skipped.
+                if (drow[this.AgendaSettings.StartDateField] is DBNull || drow[this.AgendaSettings.EndDateField] is DBNull)
+                    continue;
                 DateTime startdate = (DateTime)drow[this.AgendaSettings.StartDateField];
                 DateTime enddate = (DateTime)drow[this.AgendaSettings.EndDateField];
                                         
