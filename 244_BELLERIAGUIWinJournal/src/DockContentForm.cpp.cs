@@ -30,6 +30,8 @@ namespace BELLERIA.GUI.Win.Journal
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
+		private Control m_watchedParent = null;
+
 		#region Constructor
 		public DockContentForm()
         {          
@@ -57,7 +59,8 @@ namespace BELLERIA.GUI.Win.Journal
 			if (ParentHasBeenDetected) return;
 			if (Parent != null)
 			{
-				Parent.Resize += new EventHandler(Parent_Resize);
+				m_watchedParent = Parent;
+				m_watchedParent.Resize += new EventHandler(Parent_Resize);
 				ParentHasBeenDetected = true;
 			}
 		}
@@ -163,6 +166,11 @@ namespace BELLERIA.GUI.Win.Journal
 			if (disposing && (components != null))
 			{
 				components.Dispose();
+			}
+			if (disposing && (m_watchedParent != null))
+			{
+				m_watchedParent.Resize -= new EventHandler(Parent_Resize);
+				m_watchedParent = null;
 			}
 			base.Dispose(disposing);
 		}
