@@ -136,12 +136,12 @@ namespace BELLERIA.Tools.DocumentLoader
             foreach (string file in filesToLoad)
             {
                 // &= keeps looping after a failure. Example: results true, false, true give false.
-                ok &= processFile(parameters, file, types_inbd);
+                ok &= processFile(parameters, file, types_inbd, langs);
             }
             return ok;
         }
 
-        private static bool processFile(DocumentLoader_Parameters parameters, string file, List<string> types_inbd)
+        private static bool processFile(DocumentLoader_Parameters parameters, string file, List<string> types_inbd, List<string> langs)
         {
             bool ok = false;
 
@@ -149,9 +149,9 @@ namespace BELLERIA.Tools.DocumentLoader
             if (File.Exists(file))
             {
 				Log.logInfo("Load from [] "+ file +" start");
-				// The type filter and forced languages are always disabled here, with an empty
-				// type and an empty list.
-				ok  = LoadXMLFile(file, String.Empty, new List<string>(), parameters.AppendMode, types_inbd);
+				// The type filter comes from the parameters; languages are forced only when
+				// ExtendOnAllLanguages is set (Load then passes the language list, else it is empty).
+				ok  = LoadXMLFile(file, parameters.DocumentType, langs, parameters.AppendMode, types_inbd);
 				Log.logInfo("Load from [] "+ file +" end");
             }
             return ok;
@@ -190,7 +190,15 @@ namespace BELLERIA.Tools.DocumentLoader
 				return false;
 			}
 
-			doc.Load(file);
+			try
+			{
+				doc.Load(file);
+			}
+			catch (XmlException e)
+			{
+				Log.logError("-> invalid XML in file: [" + file + "]", e);
+				return false;
+			}
 
 			// Read root elements
 			string RootElem = "FDDocument";
@@ -231,11 +239,11 @@ namespace BELLERIA.Tools.DocumentLoader
 
 			// Create document type instance
 			IDocument item = DocumentLoader_DocumentManager.DocumentManager.GetDocumentAssembly(typename);
-			// A missing library is logged as an error but still returns true.
+			// A missing library is logged as an error and returns false.
 			if (item == null)
 			{
 				Log.logError("-> can't load library for the type \"" + typename + "\"");
-				return ok;
+				return false;
 			}
 
 			// Read document from XML file
