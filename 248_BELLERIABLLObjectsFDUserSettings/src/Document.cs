@@ -285,8 +285,8 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
 
     /// <summary>
     /// A new or unset document is moved to the first start status before content loads. With no
-    /// statuses defined, as here, this step never changes anything. The method reports success
-    /// whatever the base loader does.
+    /// statuses defined, as here, this step never changes anything. The method returns the result
+    /// of the base loader.
     /// </summary>
     protected override bool LoadDocumentContent()
     {
@@ -295,8 +295,7 @@ namespace BELLERIA.BLL.Objects.FDUserSettings
         DocumentStatus.ChangeStatus(DocumentStatus.GetFirstStatuses()[0].StatusID);
       }
       
-      base.LoadDocumentContent();
-      return true;
+      return base.LoadDocumentContent();
     }
 
     public override string TypeName
