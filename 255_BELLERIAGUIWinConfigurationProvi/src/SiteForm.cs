@@ -173,6 +173,15 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             if (currentSite != null)
             {
                 currentSite.Name = TextBoxName.Text;
+                int listIndex = ListBoxRecords.Items.IndexOf(SiteName);
+                SiteName = currentSite.Name;
+                if (listIndex >= 0)
+                {
+                    bool wasLoading = InLoadProgress;
+                    InLoadProgress = true;
+                    ListBoxRecords.Items[listIndex] = SiteName;
+                    InLoadProgress = wasLoading;
+                }
                 currentSite.Crypted = CheckBoxCrypted.Checked;
                 currentSite.NameProvider = TextBoxDBprovider.Text;
 
@@ -199,9 +208,13 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
 
         private void Button3_Click(object sender, EventArgs e)
         {
+            saveSite();
             SiteDescription newSiteDescription = new SiteDescription();
-            // The new name comes from the record count, so with 3 records it is "record3".
-            newSiteDescription.Name = "record" + configurationProvider.AllSites.Count.ToString();
+            // The new name starts from the record count, so with 3 records it is "record3",
+            // and the number is raised while that name is already taken.
+            int number = configurationProvider.AllSites.Count;
+            while (ListBoxRecords.Items.Contains("record" + number.ToString())) number++;
+            newSiteDescription.Name = "record" + number.ToString();
             newSiteDescription.PathImage = PathSelectPic.Path;
             newSiteDescription.PathLayouts = PathSelectLayouts.Path;
             newSiteDescription.PathTemp = PathSelectTemp.Path;
