@@ -100,10 +100,10 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             // Shown before the try so the finally always closes it. DoEvents then lets it paint
             // before the blocking login.
             SplashForm.ShowSplashScreen(Cursor.Position.X, Cursor.Position.Y);
+            Cursor OldCursor = null;
             try
             {
                 System.Windows.Forms.Application.DoEvents();
-                Cursor OldCursor = null;
                 if (ParentForm is FormBase)
                 {
                     OldCursor = (ParentForm as FormBase).SetCursor(Cursors.WaitCursor);
@@ -160,6 +160,12 @@ namespace BELLERIA.GUI.Win.ConfigurationProviderXML
             catch (Exception ex)
             {
                 System.Diagnostics.Debug.WriteLine(ex.Message);
+                if (ParentForm is FormBase)
+                {
+                    (ParentForm as FormBase).SetCursor(OldCursor);
+                }
+                Enabled = true;
+                BELLERIA.GUI.Win.Common.MessageBox.ShowError(ex.Message);
             }
             finally
             {
