@@ -1053,11 +1053,15 @@ public string GetBaseTypesCodes()
 	// link itself.
 	if (this.BasedOnField != null)
 	{
+		List<IRow> visited = new List<IRow>();
+		visited.Add(this);
 		do
 		{
-			if (t.BasedOnField != null && ((Document)t.BasedOnField).FIELDTYPECollection.Count > 0)
+			if (t.BasedOnField != null && ((Document)t.BasedOnField).FIELDTYPECollection.Count > 0
+				&& !visited.Exists(r => r.ID.Equals(((Document)t.BasedOnField).FIELDTYPECollection[0].ID)))
 			{
 				t = ((Document)t.BasedOnField).FIELDTYPECollection[0];
+				visited.Add(t);
 				result = result + ";" + t.Code;
 			}
 			else
@@ -1103,11 +1107,12 @@ public List<IRow> GetBaseTypes()
     t = this;
     result.Add(this);
 
-	// Follows only the first FIELDTYPE row of each referenced document. There is no visited set,
-	// so a chain that loops back to an earlier type never ends.
+	// Follows only the first FIELDTYPE row of each referenced document. The walk stops when the
+	// chain loops back to a type already in the list.
 	do
 	{
-		if (t.BasedOnField != null && ((Document)t.BasedOnField).FIELDTYPECollection.Count > 0)
+		if (t.BasedOnField != null && ((Document)t.BasedOnField).FIELDTYPECollection.Count > 0
+			&& !result.Exists(r => r.ID.Equals(((Document)t.BasedOnField).FIELDTYPECollection[0].ID)))
 		{
 			t = ((Document)t.BasedOnField).FIELDTYPECollection[0];
 			result.Add(t);
