@@ -95,6 +95,7 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl {
                 // When buttons are wanted and already visible, the method returns here and the
                 // type list visibility is left as it is.
                 if (okButtons1.Visible == true) return;
+                okButtons1.Visible = true;
             } else {
                 okButtons1.Visible = false;
             }
@@ -269,13 +270,14 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl {
                 if (!dgvDocumentView.Columns.Contains("Select")) {
                     Cancel_Fire();
                     this.Hide();
+                    return;
                 }
                 foreach (DataGridViewRow Row in dgvDocumentView.Rows) {
 
                     DataRowView drv = (DataRowView)Row.DataBoundItem;
-                    // An unticked or never-touched cell is null or false; only an explicit true
-                    // counts.
-                    if ((Row.Cells["Select"].Value != null) && (bool)Row.Cells["Select"].Value == true) {
+                    // An unticked or never-touched cell is null, DBNull or false; only an explicit
+                    // true counts.
+                    if ((Row.Cells["Select"].Value is bool) && (bool)Row.Cells["Select"].Value == true) {
 
                         // Each ticked row is tagged with the control's own type name, not a
                         // per-row type.
@@ -365,8 +367,8 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl {
             object valueclick = dgvDocumentView[e.ColumnIndex, e.RowIndex];
             if (valueclick is DataGridViewCheckBoxCell) {
                 DataGridViewCheckBoxCell chk = (DataGridViewCheckBoxCell)valueclick;
-                // A null cell counts as unticked, so the first click sets it to true.
-                if (chk.Value == null) {
+                // A null or DBNull cell counts as unticked, so the first click sets it to true.
+                if (!(chk.Value is bool)) {
                     chk.Value = true;
                 } else {
                     if ((bool)chk.Value) {
