@@ -204,6 +204,7 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl
             {
                 if (okButtons1.Visible)
                     return;
+                okButtons1.Visible = true;
             }
             else
             {
@@ -479,9 +480,10 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl
                 foreach (DataGridViewRow dgvr in dgvDocumentView.Rows)
                 {
                     DataRowView el = (DataRowView)dgvr.DataBoundItem;
-                    // A tick cell that was never clicked holds null, not false, so the null check
-                    // must come before the cast.
-                    if (dgvr.Cells["Select"].Value != null)
+                    // A tick cell that was never clicked holds null (DBNull in the Select column
+                    // of the type list's table), not false, so those checks must come before the
+                    // cast.
+                    if (dgvr.Cells["Select"].Value != null && !(dgvr.Cells["Select"].Value is DBNull))
                     {
                         if ((bool)dgvr.Cells["Select"].Value)
                         {
@@ -624,8 +626,8 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl
             if( cell is DataGridViewCheckBoxCell)
             {
                 DataGridViewCheckBoxCell chb = (DataGridViewCheckBoxCell)cell;
-                // A null cell counts as unticked, so the first click sets it to true.
-                if (chb.Value == null)
+                // A null or DBNull cell counts as unticked, so the first click sets it to true.
+                if (chb.Value == null || chb.Value is DBNull)
                     chb.Value = true;
                 else
                 {
@@ -714,9 +716,9 @@ namespace BELLERIA.GUI.Win.DocumentReferenceControl
                     }
                 }
             }
-            // The found flag only records that scanning started. A wrap happens only when the scan
-            // began mid-grid, and the restart then has lastRow null, which makes it the last pass.
-            if(found && !firstcall)
+            // The found flag only records that scanning started. A wrap happens whenever the scan
+            // did not begin at the top, and the restart then has lastRow null, which makes it the last pass.
+            if((found || lastRow != null) && !firstcall)
             {
                 lastRow = null;
                 SearchNextInDataGridView(text);        
