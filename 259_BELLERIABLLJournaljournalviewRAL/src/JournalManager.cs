@@ -501,6 +501,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 		{
 			var result = false;
 			DataView combined_view = null;
+			var previous_read = lastDataRead_;
 			if (!initialized_) Init();
 			if (!initialized_) return false;
 			// Without force, an already loaded journal is reloaded only when the database reports
@@ -586,8 +587,9 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Otkaz_GENERATED
 			catch (Exception ex)
 			{
 				// Any failure is only written to debug output. The method returns false and
-				// dataSource_ keeps its previous value, but lastDataRead_ has already moved
-				// forward.
+				// dataSource_ keeps its previous value, and lastDataRead_ is put back to the
+				// previous read time so the next refresh still sees the pending change.
+				lastDataRead_ = previous_read;
 				System.Diagnostics.Debug.WriteLine(ex.Message);
 			}
 			return result;
