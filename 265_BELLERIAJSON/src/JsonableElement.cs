@@ -179,9 +179,8 @@ namespace BELLERIA.JSON
                 // is unique within a parent's item dictionary.
                 if ((propertiesDict_ != null) && propertiesDict_.ContainsKey(CodePropertyName))
                 {
-                    // Throws if the code property exists but its value is null, because ToString
-                    // is called on it directly.
-                    string s = propertiesDict_[CodePropertyName].Value.ToString();
+                    // A null value falls through to the fallback key, the same as a blank one.
+                    string s = propertiesDict_[CodePropertyName].Value?.ToString();
                     if (!string.IsNullOrWhiteSpace(s))
                         return s;
                 }
@@ -191,7 +190,7 @@ namespace BELLERIA.JSON
             {
                 if ((propertiesDict_ != null) && propertiesDict_.ContainsKey(CodePropertyName))
                 {
-                    string oldCode = propertiesDict_[CodePropertyName].Value.ToString();
+                    string oldCode = propertiesDict_[CodePropertyName].Value?.ToString();
                     propertiesDict_[CodePropertyName].Value = value;
                     //Старое значение может быть не равно нынешнему коду коллекции... если в свойство пишеться то что остания от старой коллекции
                     if (OnCodeValueChanged != null)
