@@ -112,27 +112,28 @@ namespace BELLERIA.GUI.Win.Actions.FDFDJournalAddSource
 				if(row == null) return;
                 BLL.Objects.OBJECTTYPE.PART part = (BLL.Objects.OBJECTTYPE.PART)manager_.GetRow(row.ID, row.TypeName);
                 BLL.Objects.OBJECTTYPE.PARTVIEW partView = null;
-                // With more than one view the user picks one; cancelling that dialog leaves
-                // partView null and the append below still runs with it.
+                // With more than one view the user picks one; cancelling that dialog aborts
+                // the action without appending.
                 if (part.PARTVIEWCollection.UnfilteredCount > 1)
                 {
                     IRowInfo partViewRow = guimanager_.ShowRowReferenceDialog("OBJECTTYPE", "PARTVIEW", BLL.Common.FilterHelper.CreateSimpleFilter("Row_ParentRowID", BLL.FDFilter_operand.equal, part.ID));
-                    if (partViewRow != null)
-                        partView = (BLL.Objects.OBJECTTYPE.PARTVIEW)manager_.GetRow(partViewRow.ID, partViewRow.TypeName);
+                    if (partViewRow == null) return;
+                    partView = (BLL.Objects.OBJECTTYPE.PARTVIEW)manager_.GetRow(partViewRow.ID, partViewRow.TypeName);
                 }
                 else partView = part.PARTVIEWCollection[0, true];
-				// The wait cursor is cleared only on success; if the append throws, the empty
-				// catch leaves it set.
+				// The wait cursor is cleared on success, and by the catch if the append throws.
 				if (form_ != null) 	form_.UseWaitCursor = true;
                 BLL.Common.JournalHelper.AppendJournalSource(manager_, (BLL.Objects.FDJournal.Document)document_, partView, null);
 				if (form_ != null) 	form_.UseWaitCursor = false;
 			}
-			catch
+			catch (Exception ex)
 			{
-
+				if (form_ != null) 	form_.UseWaitCursor = false;
+				MessageBox.Show(ex.Message, Caption);
+				return;
 			}
-			// OnOK fires after any exception too, but not when the user cancels the object or part
-			// dialog, since those returns skip it.
+			// OnOK fires only on success; it does not fire after an exception or when the user
+			// cancels a dialog, since those returns skip it.
 			if (OnOK != null) OnOK(this,new EventArgs());
 
 		}
