@@ -95,14 +95,14 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             // list. loaded_ is set only in OnEnd_Loading.
             if(loaded_) return;
 
-            if(synchronized)
+            if(synchronized && (init_worker == null || !init_worker.IsBusy))
             {
                 InitFDControls();
             }
             else
             {
-                // Only one background worker is ever created. Further asynchronous calls made
-                // while it is still loading do nothing.
+                // Only one background worker is ever created. Further calls made while it is
+                // still loading do nothing; a synchronous one leaves the loading to it.
                 if(init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
@@ -208,11 +208,8 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
             #endregion
 
-            // OnEnd_Loading is run under a lock on this control.
-            lock(this)
-            {
-                OnEnd_Loading();
-            }
+            // OnEnd_Loading is run without holding a lock on this control.
+            OnEnd_Loading();
         }
         private void Piece_OnItemSelect(object sender, BELLERIA.GUI.GUIEvents.ActiveItemArgument e)
         {
