@@ -316,7 +316,7 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
                     if (this.documentControl_.AllowedCollections.ContainsKey(typeName_))
                     {
                         this.currentAllows = (BELLERIA.GUI.Win.GUIRowCollectionAccess)
-                            ((IDocumentControl)this.documentControl_).AllowedCollections[this.rowCollection_.TypeName];
+                            ((IDocumentControl)this.documentControl_).AllowedCollections[typeName_];
                         if (!readOnly_)
                         {
                             readOnly_ = !this.currentAllows.AllowEdit;
