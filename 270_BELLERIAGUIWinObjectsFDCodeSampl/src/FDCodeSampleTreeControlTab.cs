@@ -148,21 +148,24 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     // The worker is created only once, so later unsynchronized calls while it is
-                    // still loading do nothing. Completion is reported through OnEnd_Loading,
-                    // which marshals back to the UI thread.
+                    // still loading do nothing. Its completion handler builds the controls on the
+                    // UI thread.
                     init_worker.RunWorkerAsync();
                 }
             }
         }
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A worker thread does not take the interface culture from the UI thread. It is set
-            // here before InitFDControls reads localized resources, or texts would come out in the
-            // default language.
+            // A worker thread does not take the interface culture from the UI thread, so it is set
+            // here for the worker. The controls are built on the UI thread when the worker completes.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo; 
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
+        }
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
             // Init Controls
             // Отображение свойств
             InitFDControls();
@@ -173,9 +176,8 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
         public delegate void OnEndHandler();
         private void OnEnd_Loading()
         {
-            // This method is reached from the background worker as well as from the UI thread.
             // Setting Visible, Refresh and focus checks must run on the thread that owns the
-            // control, so the call is re-posted through Invoke.
+            // control, so a call from any other thread is re-posted through Invoke.
             if (this.InvokeRequired)
             {
                 OnEndHandler d = new OnEndHandler(OnEnd_Loading);
