@@ -141,6 +141,10 @@ namespace BELLERIA.Common
                 int attcount = node.ChildNodes.Count;
                 foreach (XmlNode n in node.ChildNodes)
                 {
+                    if (n.NodeType != XmlNodeType.Element)
+                    {
+                        continue;
+                    }
                     string Key = n.Name;
                     string Value = XMLHelper.NodeValue(n);
                     ICustomAttribute att = new CustomAttribute();
@@ -200,7 +204,7 @@ namespace BELLERIA.Common
             }
 
 
-            if (xmldocument == null)
+            if (xmldocument == null || xmldocument[CustomAttributeConstants.ATTRIBUTES_NODE_KEY] == null)
             {
                 CreateXmlDocument();
             }
