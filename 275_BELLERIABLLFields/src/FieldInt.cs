@@ -127,7 +127,7 @@ namespace BELLERIA.BLL.Fields
 
         public override FieldBase Copy()
         {
-            object[] arrObj = new object[] { (int)this.FieldValue};
+            object[] arrObj = new object[] { this.Value};
             FieldInt tempField = new FieldInt(this.Name, arrObj, this.ServiceField);
             this.CopyTo(tempField);
             return tempField;
