@@ -95,6 +95,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
                     
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -102,13 +103,22 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
 
         void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A worker thread does not take on the UI thread's culture. These culture settings
-            // must be made before InitFDControls, because the Localize call there reads
-            // Application.CurrentCulture.
+            // A worker thread does not take on the UI thread's culture. The grid controls belong
+            // to the UI thread, so once the control has a handle InitFDControls is marshalled there
+            // and localizes with the UI thread's Application.CurrentCulture.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                labelProcessInfo.Text = e.Error.Message;
+                labelProcessInfo.Visible = true;
+            }
         }
 
         private void OnEnd_Loading()
