@@ -136,6 +136,7 @@ namespace BELLERIA.GUI.Win.Objects.SOLMERA
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork +=new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += delegate(object s, RunWorkerCompletedEventArgs args) { InitFDControls(); };
                     init_worker.RunWorkerAsync();
                 }
                 return;
@@ -145,13 +146,11 @@ namespace BELLERIA.GUI.Win.Objects.SOLMERA
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // The worker thread's own culture is replaced, so resources loaded while building
-            // controls here follow the interface language.
+            // The worker thread's own culture is replaced. The controls are built on the UI
+            // thread when the worker completes.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-
-            InitFDControls();
         }
 
         private void OnEnd_Loading()
