@@ -94,9 +94,9 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
 
         public void ShowData(bool synchronized)
         {
-            // Loading runs at most once. The flag is set only when loading ends, so calls made
-            // before that still get through.
-            if (loaded_) return;
+            // Loading runs at most once. The flag is set only when loading ends, so a call made
+            // while the background load runs is skipped.
+            if (loaded_ || (this.init_worker != null && this.init_worker.IsBusy)) return;
 
             if (synchronized)
             {
@@ -104,12 +104,13 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             }
             else
             {
-                // The worker is created only once, so repeated background requests while loading
+                // The worker is kept unless loading fails, so repeated background requests while loading
                 // is under way start no second load.
                 if (this.init_worker == null)
                 {
                     this.init_worker = new System.ComponentModel.BackgroundWorker();
                     this.init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.init_worker_DoWork);
+                    this.init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.init_worker_RunWorkerCompleted);
                     this.init_worker.RunWorkerAsync();
                 }
             }
@@ -124,7 +125,16 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new MethodInvoker(InitFDControls)); else InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                this.init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         public delegate void OnEndHandler();
@@ -157,8 +167,8 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
         }
 
         /// <summary>
-        /// Builds the grid's settings and event wiring. It runs on the UI thread or on the worker
-        /// thread, depending on how it was started.
+        /// Builds the grid's settings and event wiring. The worker runs it on the UI thread once
+        /// the control has a handle.
         /// </summary>
         private void InitFDControls()
         {
@@ -195,14 +205,16 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             this.rowCollectionControlSTDAccountGroup.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlSTDAccountGroup_OnExternalCancelView);
             this.rowCollectionControlSTDAccountGroup.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlSTDAccountGroup_OnExternalStartView);
             this.rowCollectionControlSTDAccountGroup.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlSTDAccountGroup_OnAfterRowCollectionSelection);
+            this.rowCollectionControlSTDAccountGroup.OnItemSelect -= new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
             this.rowCollectionControlSTDAccountGroup.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlSTDAccountGroup_OnItemSelect);
+            this.rowCollectionControlSTDAccountGroup.OnLanguageChanged -= new BELLERIA.GUI.GUIEvents.LanguageChanged(this.rowControl_OnLanguageChanged);
             this.rowCollectionControlSTDAccountGroup.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(this.rowCollectionControlSTDAccountGroup_OnLanguageChanged);
 
             
             ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
             
-            // The end of loading runs under a lock on this instance. While it waits on Invoke, the
-            // lock stays held by the worker.
+            // The end of loading runs under a lock on this instance. While it waits on any Invoke, the
+            // lock stays held by the caller.
             lock (this)
             {
                 OnEnd_Loading();
