@@ -140,14 +140,24 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             }
             else
             {
-                // Only one worker is ever started. Further unsynchronized calls made while it is
+                // Only one worker runs at a time. Further unsynchronized calls made while it is
                 // still loading do nothing.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
+            }
+        }
+
+        void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                System.Windows.Forms.Application.OnThreadException(e.Error);
             }
         }
 
