@@ -99,10 +99,19 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
                     init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
 
                 }
             }
+        }
+
+        // init_worker_RunWorkerCompleted
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            // Raised on the thread that started the worker, the UI thread.
+            if (e.Error != null)
+                labelProcessInfo.Text = e.Error.Message;
         }
 
         // init_worker_DoWork
