@@ -42,7 +42,7 @@ namespace BELLERIA.BLL.Fields
                 // show it.
                 if (string.IsNullOrWhiteSpace(summary) && Guid.Empty.Equals(document_id) == false && document == null)
                 {
-                    var info = Manager.DocumentInfoById(document_typename, document_id);
+                    var info = Manager != null ? Manager.DocumentInfoById(document_typename, document_id) : null;
                     if (info != null)
                     {
                         summary = info.Brief;
@@ -285,8 +285,8 @@ namespace BELLERIA.BLL.Fields
             get
             {
                 // A loaded document supplies the manager first; otherwise the parent row's manager
-                // is used. With neither, this returns null, and callers such as Summary and
-                // LoadDocument then fail when they use it.
+                // is used. With neither, this returns null, and callers such as LoadDocument then
+                // fail when they use it.
                 if (document != null)
                     return document.Manager;
                 else if (parentRow_ != null)
@@ -392,8 +392,9 @@ namespace BELLERIA.BLL.Fields
                     if (id_changed != true)
                         return;
                     // A new id invalidates the loaded document. It is released here and loaded
-                    // again lazily from the new id. The summary is left unchanged.
+                    // again lazily from the new id. The summary is cleared so it is fetched again.
                     documentRelease();
+                    summary = string.Empty;
                     document_id = (Guid)value;
                     fieldValue_ = value;
                     if (onLoad_ == false)
@@ -467,6 +468,7 @@ namespace BELLERIA.BLL.Fields
                     documentRelease();
                     document = value;
                     document_id = document.DocumentID;
+                    fieldValue_ = document_id;
                     document_typename = document.TypeName;
                     // This setter takes Description for the summary, while the Document setter and
                     // AssignValue(IDocument) take Summary.
@@ -1013,6 +1015,9 @@ namespace BELLERIA.BLL.Fields
                 documentRelease();
                 document_id = Guid.Empty;
                 summary = string.Empty;
+                changed_ = true;
+                if (onLoad_ == false && old.Equals(Guid.Empty) == false)
+                    Rise_OnChange(this, new FieldArgs(parentRow_, this));
             }
             else
             {
@@ -1036,7 +1041,8 @@ namespace BELLERIA.BLL.Fields
                     if (string.IsNullOrWhiteSpace(TypeName) == false)
                     {
                         BLL.Document.IDocumentInfo doc_info = Manager.DocumentInfoById(TypeName, (Guid)value);
-                        AssignValue(doc_info);
+                        if (doc_info != null)
+                            AssignValue(doc_info);
                     }
                 }
                 else
@@ -1359,6 +1365,9 @@ namespace BELLERIA.BLL.Fields
                     }
                 }
             }
+            // A loaded document of another id is released, so Value loads the new one.
+            if (document != null && document.DocumentID.Equals(document_id) == false)
+                documentRelease();
         }
         #endregion
 
