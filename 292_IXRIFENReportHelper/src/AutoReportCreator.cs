@@ -643,8 +643,8 @@ namespace IXRIFEN.Report.Helper
             bool IsOk = true;
             foreach (BELLERIA.BLL.Objects.QUAVEVIA.Document drarolio in active_drarolio)
             {
-                // The existence check uses DateTime.MinValue rather than DateOn, so week periods
-                // are checked only by year, quarter and month.
+                // The existence check uses DateOn as well, so week periods are checked by their
+                // date and not only by year, quarter and month.
                 bool IsExists = StaticHelpers.IsReportExists(
                         manager_,
                         stat_report_info.TheIntervalStyle,
@@ -653,7 +653,7 @@ namespace IXRIFEN.Report.Helper
                         Year,
                         Quarter,
                         Month,
-                        DateTime.MinValue,
+                        DateOn,
                         false,
                         IsYearSummary,
                         false);
@@ -665,7 +665,7 @@ namespace IXRIFEN.Report.Helper
 
                     //Нужно создавать отчет
                     CreateReport(stat_report, stat_report_info, drarolio, IsYearSummary,
-                        Year, Quarter, Month, DateTime.MinValue);
+                        Year, Quarter, Month, DateOn);
                 }
                 else
                 {
