@@ -2,6 +2,7 @@
 
 using System;
 using System.Data;
+using System.Globalization;
 using IXRIFEN.Report.Helper.RulesProcessor;
 #endregion
 
@@ -84,9 +85,9 @@ namespace IXRIFEN.Report.Helper
                         else
                         {
                             decimal fres = 0;
-                            // Commas are turned into points before parsing, so a value like "1,5"
-                            // reads as 1.5 under a point-decimal culture.
-                            if (decimal.TryParse(obj.ToString().Replace(',', '.'), out fres))
+                            // Commas are turned into points and the text is parsed with the
+                            // invariant culture, so a value like "1,5" reads as 1.5 in any culture.
+                            if (decimal.TryParse(obj.ToString().Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out fres))
                             {
                                 n = fres;
                             }
@@ -266,11 +267,10 @@ namespace IXRIFEN.Report.Helper
             string str = string.Empty;
 
             decimal iRes = 0;
-            // The last argument before the Stop token is the divisor. Replacing '.' with ',' means
-            // "2.5" parses as 25 under the invariant culture, so the result depends on the current
-            // culture. If the divisor does not parse, the whole MOD call is dropped from the
-            // formula.
-            if (!decimal.TryParse(excelFormula[endIndex - 1].Value.Replace('.', ','), out iRes)) return string.Empty;
+            // The last argument before the Stop token is the divisor. It is parsed with the
+            // invariant culture, since the formula text uses '.' as the decimal separator. If the
+            // divisor does not parse, the whole MOD call is dropped from the formula.
+            if (!decimal.TryParse(excelFormula[endIndex - 1].Value, NumberStyles.Number, CultureInfo.InvariantCulture, out iRes)) return string.Empty;
 
             // When the token before the divisor is a function Stop, the dividend range also ends
             // one token earlier, skipping that token and the argument separator.
@@ -378,17 +378,17 @@ namespace IXRIFEN.Report.Helper
             }
             else
             {
-                // Without nested functions, only Operand tokens are kept, so operators inside an
-                // argument are lost. For example, SUM(1+2,3) becomes (1+2+3), which happens to
-                // match here, but SUM(5-2) gives (5+2).
+                // Without nested functions, the argument tokens are copied as they are and the
+                // argument separators become '+'. For example, SUM(5-2,3) becomes (5-2+3). An '='
+                // separates arguments too: it stands for ';' and joins the cells of a range.
                 for (int i = index + 1; i < endIndex; i++)
                 {
-                    if (excelFormula[i].Type == ExcelFormulaTokenType.Operand)
-                    {
-                        if (str.Length != 0) str += '+';
-                        else str += "(";
-                        str += excelFormula[i].Value;
-                    }
+                    if (str.Length == 0) str += "(";
+                    if (excelFormula[i].Type == ExcelFormulaTokenType.Argument
+                        || (excelFormula[i].Type == ExcelFormulaTokenType.OperatorInfix && excelFormula[i].Value == "=")) str += '+';
+                    else if (excelFormula[i].Type == ExcelFormulaTokenType.Subexpression)
+                        str += excelFormula[i].Subtype == ExcelFormulaTokenSubtype.Start ? "(" : ")";
+                    else str += excelFormula[i].Value;
                 }
             }
             // A SUM with no operands yields ")" alone, so Compute fails and the result becomes
@@ -414,9 +414,8 @@ namespace IXRIFEN.Report.Helper
             else str = excelFormula.Formula.Substring(excelFormula[index + 1].PosStart, excelFormula[endIndex - 2].PosStart - excelFormula[index + 1].PosStart);
 
             decimal? iRes2 = CalculateSimple(str, ConverNullTo0);
-            // Math.Round uses banker's rounding by default. For example, ROUND(2.5,0) gives 2, not
-            // 3 as in a spreadsheet.
-            if (iRes2 != null) str = Math.Round(iRes2.Value, iRes).ToString();
+            // Midpoints are rounded away from zero, so ROUND(2.5,0) gives 3 as in a spreadsheet.
+            if (iRes2 != null) str = Math.Round(iRes2.Value, iRes, MidpointRounding.AwayFromZero).ToString();
             else
             {
                 if (ConverNullTo0) str = "0";
