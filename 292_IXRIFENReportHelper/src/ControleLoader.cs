@@ -674,14 +674,16 @@ namespace IXRIFEN.Report.Helper
 							Failed_Formulas.Add(calc_more_details + Environment.NewLine + " => " + error_message + ".");
 						else
 							Failed_Formulas.Add(calc_more_details);
-						// calc_type and formula_code are not reread here; the loop condition uses
-						// the values of the failed row together with the new table code.
+						if (stop_processing) return false;
+						// calc_type and formula_code are reread here so the loop condition uses
+						// the values of the next row together with the new table code.
 						row_index++;
 						s_table_code = excel_worker.GetCellValueString(current_sheet, 1, row_index);
+						calc_type = excel_worker.GetCellValueString(current_sheet, 6, row_index);
+						formula_code = excel_worker.GetCellValueString(current_sheet, 7, row_index);
 						continue;
 					}
-					// Unreachable for a stop requested above because the error branch already
-					// continued; the next rows keep being processed.
+					// A stop requested above has already returned in the error branch.
 					if (stop_processing) return false;
 
 					List<string> formulas = null;
@@ -716,15 +718,15 @@ namespace IXRIFEN.Report.Helper
 						else
 							Failed_Formulas.Add(calc_more_details);
 					}
-					// A parse exception leaves formulas null, which ends the whole load even when
-					// the user chose to continue.
-					if (formulas == null)
+					// A parse exception leaves formulas null and the row is skipped below; a
+					// stopped parse ends the whole load.
+					if (formulas == null && !have_errors)
 					{
 						return false;
 					}
 					// Only one formula is allowed per calculated cell; a range that expanded to
 					// several formulas is rejected.
-					if (formulas.Count > 1)
+					if (formulas != null && formulas.Count > 1)
 					{
 						if (!IgnoreErrors)
 							if (MessageBox.Show("Ошибка обработки: " + "Несколько методик в одной ячейке." + Environment.NewLine + "Продолжить?", "", MessageBoxButtons.YesNo) == DialogResult.No)
@@ -744,6 +746,8 @@ namespace IXRIFEN.Report.Helper
 					{
 						row_index++;
 						s_table_code = excel_worker.GetCellValueString(current_sheet, 1, row_index);
+						calc_type = excel_worker.GetCellValueString(current_sheet, 6, row_index);
+						formula_code = excel_worker.GetCellValueString(current_sheet, 7, row_index);
 						continue;
 					}
 
@@ -970,6 +974,7 @@ namespace IXRIFEN.Report.Helper
 								Failed_Formulas.Add(formula_details + Environment.NewLine + " => " + error_message + ".");
 							else
 								Failed_Formulas.Add(formula_details);
+							if (stop_processing) return false;
 							row_index++;
 							s_table_code = excel_worker.GetCellValueString(current_sheet, 1, row_index)?.Replace(" ", "");
 							continue;
@@ -1235,8 +1240,7 @@ namespace IXRIFEN.Report.Helper
 				else if (current_type == Formula_part_type.report)
 				{
 					// Whitespace and commas between the form and the table word are skipped; any
-					// other character is not advanced, so text without a table word after a form
-					// repeats this step forever.
+					// other character that does not start the table word is passed over as well.
 					if (string.IsNullOrWhiteSpace(c.ToString().Replace(",", "")))
 					{
 						index++;
@@ -1251,6 +1255,10 @@ namespace IXRIFEN.Report.Helper
 							// as a side effect here.
 							table_code = current_report.GetTableCode(text.Substring(index), out form_lenght, out current_table, out end_postfix);
 							break;
+						}
+						else
+						{
+							index++;
 						}
 					}
 				}
@@ -1402,6 +1410,10 @@ namespace IXRIFEN.Report.Helper
 							index += form_lenght;
 							current_type = Formula_part_type.table;
 							///...переходим к поиску строки...
+						}
+						else
+						{
+							index++;
 						}
 					}
 				}
@@ -2284,8 +2296,6 @@ namespace IXRIFEN.Report.Helper
 										new_numbers = StringSearchHelper.readDigitWithPoint(text.Substring(old_index), out new_original_length);
 									old_index += new_original_length;
 
-									elements.Add(row_number_string);
-
 									if (current == Formula_part_type.graph)
 									{
 										current_table.FillHeadersDiapasone(row_number_string, new_numbers, ref elements);
@@ -2401,7 +2411,7 @@ namespace IXRIFEN.Report.Helper
 												current_table = replace_table_stub;
 											}
 											else if (!string.IsNullOrWhiteSpace(add_postfix))
-												str_temp_string = StringSearchHelper.ReplaceEndOfString(temp_string, current_table.TableCode + ";", add_postfix + ";");
+												str_temp_string = StringSearchHelper.ReplaceEndOfString(str_temp_string, current_table.TableCode + ";", add_postfix + ";");
 											it.Formulas[dd] = str_temp_string + other_row + postfix;
 										}
 										else
