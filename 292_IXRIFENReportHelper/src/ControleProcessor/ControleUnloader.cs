@@ -120,24 +120,24 @@ namespace IXRIFEN.Report.Helper.ControleProcessor
                             if (szCheck.Contains("{"))
                             {
                                 string szMeth = szCheck.Substring(szCheck.IndexOf('{') + 1);
-                                // Drops the last two characters after '{', which includes the
-                                // closing brace. For "DOC{a; b;}" the text after '{' is "a; b;}"
+                                // Drops the closing brace and any trailing ';' after '{'.
+                                // For "DOC{a; b;}" the text after '{' is "a; b;}"
                                 // and this leaves "a; b".
-                                szMeth = szMeth.Substring(0, szMeth.Length - 2);
+                                szMeth = szMeth.Substring(0, szMeth.Length - 1).TrimEnd().TrimEnd(';');
                                 string szDocType = szCheck.Substring(0, szCheck.IndexOf('{'));
 
                                 if (szMeth.Length > 0)
                                 {
                                     string szStrippedMeth;
                                     // Each ';'-separated piece is trimmed and rejoined with ';'.
-                                    // The final Substring then drops two characters. For "a; b"
-                                    // this gives "a;b;" and then "a;".
+                                    // The final Substring then drops the last ';'. For "a; b"
+                                    // this gives "a;b;" and then "a;b".
                                     string[] Parts = szMeth.Split(';');
                                     szStrippedMeth = string.Empty;
                                     for (int i = 0; i < Parts.Length; i++)
                                         szStrippedMeth += Parts[i].Trim() + ";";
                                     if (szStrippedMeth.Length > 1)
-                                        szStrippedMeth = szStrippedMeth.Substring(0, szStrippedMeth.Length - 2);
+                                        szStrippedMeth = szStrippedMeth.Substring(0, szStrippedMeth.Length - 1);
 
                                     bApply = true;
                                     NPOIExcelXLSXHelper.SetCellValue1Based(Sheet, CurRow, 6, szStrippedMeth, sh_content);
