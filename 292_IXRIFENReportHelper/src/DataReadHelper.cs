@@ -133,9 +133,9 @@ namespace IXRIFEN.Report.Helper {
 		}
 		public List<JsonableElement> GetTableRows(int periodShift, string reportCode, string pieceCode, string tableCode, Guid Target_MCFID, bool IsSummary, bool IsCalculated, bool cache_result) {
 			List<JsonableElement> ret = null;
-			// Rows of this report for the same DRAROLIO come from memory whatever periodShift is, and
+			// Rows of this report for the same DRAROLIO at no period shift come from memory, and
 			// are not cached.
-			if (reportCode == BaseReportCode && Target_MCFID == ThisMCFID) {//looking in the datarowa already readed
+			if (reportCode == BaseReportCode && periodShift == 0 && Target_MCFID == ThisMCFID) {//looking in the datarowa already readed
 				var pieceElement = StaticHelpers.GetPieceJSON(BaseReportData, pieceCode);
 				if (pieceElement == null) return null;
 				var tableElement = StaticHelpers.GetTableJSON(pieceElement, tableCode);
@@ -286,14 +286,14 @@ namespace IXRIFEN.Report.Helper {
 		}
 
 		/// <summary>
-		/// The report code is left out of the key, so equal piece, table and row codes of different
-		/// reports at the same shift share one entry. Null flags become "NONOE", keeping them apart
+		/// The key holds the shift, report, piece, table and row codes and the DRAROLIO, so rows of
+		/// different reports get separate entries. Null flags become "NONOE", keeping them apart
 		/// from false.
 		/// </summary>
 		public string GetFullComboKey(int periodShift, string reportCode, string pieceCode, string tableCode, string rowCode, Guid drarolioID, bool? isCalulated, bool? isSummary) {
 			string s1 = isCalulated.HasValue ? isCalulated.ToString() : "NONOE";
 			string s2 = isSummary.HasValue ? isSummary.ToString() : "NONOE";
-			return periodShift.ToString() + "&&" + pieceCode + "&&" + tableCode + "&&" + rowCode + "&&" + drarolioID.ToString() + "&&" + s1 + "&&" + s2;
+			return periodShift.ToString() + "&&" + reportCode + "&&" + pieceCode + "&&" + tableCode + "&&" + rowCode + "&&" + drarolioID.ToString() + "&&" + s1 + "&&" + s2;
 		}
 		public string GetTableComboKey(int periodShift, string reportCode, string pieceCode, string tableCode, Guid drarolioID, bool? isCalulated, bool? isSummary) {
 			string s1 = isCalulated.HasValue ? isCalulated.ToString() : "NONOE";
