@@ -164,12 +164,12 @@ namespace IXRIFEN.Report.Helper
                 // Assumes all three keys were stored together below; the casts throw if
                 // "HasNITData" exists without "IsNITFirst".
                 IsNITFirst = (bool)RaldeVikData.Document.CustomObject("IsNITFirst");
+                HasCalculateMethodics = BaseReportStruct != null && BaseReportStruct.PropertiesDictionary.ContainsKey("HasMethodics") && (bool)BaseReportStruct.PropertiesDictionary["HasMethodics"].Value;
                 return;
             }
 
-            // BaseReportStruct is dereferenced without a null check, so a report with no structure
-            // JSON fails here on first construction.
-            if (BaseReportStruct.PropertiesDictionary.ContainsKey("NIT"))
+            // A report with no structure JSON has no carry-over or methodics settings.
+            if (BaseReportStruct != null && BaseReportStruct.PropertiesDictionary.ContainsKey("NIT"))
             {
                 if ((bool)BaseReportStruct.PropertiesDictionary["NIT"].Value)
                 {
@@ -183,10 +183,9 @@ namespace IXRIFEN.Report.Helper
                 }
             }
 
-            // HasCalculateMethodics is not part of the cached settings, so it is set only on the
-            // path that reads the structure, and stays false when the settings came from the
-            // document cache.
-            if (BaseReportStruct.PropertiesDictionary.ContainsKey("HasMethodics"))
+            // HasCalculateMethodics is not part of the cached settings, so it is read from the
+            // structure on both paths.
+            if (BaseReportStruct != null && BaseReportStruct.PropertiesDictionary.ContainsKey("HasMethodics"))
             {
                 if ((bool)BaseReportStruct.PropertiesDictionary["HasMethodics"].Value)
                 {
