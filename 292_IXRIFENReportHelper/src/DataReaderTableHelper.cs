@@ -95,9 +95,8 @@ namespace IXRIFEN.Report.Helper {
 			string[] ad = unparsed_address.Split(';');
 			switch (ad.Length) {
 				case 2:
-					// The looked-up value is discarded and null is returned for the two-part form.
-					GetCellValue(0, BaseReportCode, BasePieceCode, BaseTableCode, ad[0], ad[1], MCFID, IsSummary, IsCalculated);
-					return null;
+					// The two-part form reads this piece and table of the current report.
+					return GetCellValue(0, BaseReportCode, BasePieceCode, BaseTableCode, ad[0], ad[1], MCFID, IsSummary, IsCalculated);
 				case 4:
 					//this is same report different piece
 					return GetCellValue(0, BaseReportCode, ad[0], ad[1], ad[2], ad[3], MCFID, IsSummary, IsCalculated);
