@@ -338,10 +338,11 @@ namespace IXRIFEN.Report.Helper
                                         first_header_idx = 100;
                                     }
 
+                                    value = null;
                                     try
                                     {
                                         // A data row without a property for this header leaves
-                                        // value unchanged, because the missing key is swallowed.
+                                        // value null, because the missing key is swallowed.
                                         value = jele_piece_data.PropertiesDictionary[theader_col.DBCode].Value;
                                     }
                                     catch
@@ -586,7 +587,7 @@ namespace IXRIFEN.Report.Helper
 
             try
             {
-                FileStream file = new FileStream(path, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream file = new FileStream(path, FileMode.Create, FileAccess.Write);
                 book.Write(file);
                 // This closes the in-memory template copy once the workbook has been serialized.
                 stream.Close();
