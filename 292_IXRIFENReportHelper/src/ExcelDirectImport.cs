@@ -69,6 +69,7 @@ namespace IXRIFEN.Report.Helper
                         break;
                     }
                 }
+                if (reportPiece_source == null) continue;
                 // ExcelSheet 1 becomes index 0. A value of 0 or less is skipped.
                 int sheetIndex = reportPiece.ExcelSheet - 1;
                 if (sheetIndex < 0) continue;
@@ -100,6 +101,7 @@ namespace IXRIFEN.Report.Helper
                             break;
                         }
                     }
+                    if (tb_data == null) continue;
                     bool isAppendRow = false;
 
                     // A table whose first row is not GENERAL is always read as appended rows. A
