@@ -395,6 +395,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
             } // for по страницам
 
             result = true;
+            Rise_OnDone();
             return result;
         }
 
@@ -516,6 +517,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                             start = true;
 
                             // Попробуем захватить ()
+                            if (order > (splitcode.Count() - 1))
+                                break;
                             prevorder_codes = new string[order + 1];
                             for(int index = 0;index <= order; index++)
                             {
