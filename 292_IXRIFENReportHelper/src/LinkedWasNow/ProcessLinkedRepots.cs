@@ -191,7 +191,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                     }
                     // делаем изменения в шапках
 
-                    DataView dv_headers = Report.Manager.RowDefView("RALDEVIK_HEADER_PREV", flt);
+                    DataView dv_headers = Report.Manager.RowDefView("RALDEVIK_HEADER_PREV", flt_rows);
 
                     if (dv_headers != null && dv_headers.Count > 0)
                     {
@@ -224,7 +224,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                             {
                                 // The closing "}" ends the key after the column code, so column
                                 // code "1" does not also match "10".
-                                string hd_rw_code_prev_003 = processcode_prev_003_tb + headerrow.DBCode + ";" + hd_code_old + "}";
+                                string hd_rw_code_prev_003 = processcode_prev_tb + headerrow.DBCode + ";" + hd_code_old + "}";
                                 string hd_rw_code_prev = processcode_prev_tb + headerrow.DBCode + ";" + hd_code + "}";
 
                                 bool will_be_deleted_hd = ((int)header["IsPrevDeleted_ID"] == -1);
