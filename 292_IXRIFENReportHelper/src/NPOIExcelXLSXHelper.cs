@@ -29,22 +29,17 @@ namespace IXRIFEN.Report.Helper
             // FileMode.Create truncates an existing file before the workbook is written, so the
             // old contents are gone even if writing fails.
             FileStream sw = new FileStream(FileName, FileMode.Create, FileAccess.Write);
-			bool isError = false;
 			try
 			{
-				// If Write throws, the catch only sets a flag and the same stream is written a
-				// second time below; an exception from that second attempt propagates to the
-				// caller.
+				// If Write throws, the catch closes the stream and the exception propagates to
+				// the caller.
 				wb.Write(sw);
 			}
 			catch
 			{
-				isError = true;
+				sw.Close();
+				throw;
 			}
-			if (isError)
-				wb.Write(sw);
-			// The stream is closed only on the paths shown here; if the second Write throws, Close
-			// is never reached.
 			sw.Close();
 		}
 
@@ -236,9 +231,9 @@ namespace IXRIFEN.Report.Helper
 
 				stream = (Stream)new MemoryStream();
 					
-					// OpenOrCreate with ReadWrite is used here although the file is only read, and
-					// the file must already exist to reach this line.
-					using (FileStream file = new FileStream(FileName, FileMode.OpenOrCreate, FileAccess.ReadWrite))
+					// The file is opened for reading only, and it must already exist to reach
+					// this line.
+					using (FileStream file = new FileStream(FileName, FileMode.Open, FileAccess.Read))
 					{
 						file.CopyTo(stream);
 						stream.Seek(0L, SeekOrigin.Begin);
