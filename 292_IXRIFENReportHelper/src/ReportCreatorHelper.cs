@@ -251,6 +251,7 @@ namespace IXRIFEN.Report.Helper
                 // Only the first unbroken run of ReportSummaryRule rules is collected. Reading
                 // stops at the first other rule after a summary rule has been found.
                 bool IsSummaryRule = true;
+                if (rules_row_pair != null)
                 foreach (JsonableElement rule in rules_row_pair.CollectionsDictionary["LORRANIA_REPORT_RULE"].Items)
                 {
                   if (rule.PropertiesDictionary["Name"].Value.ToString() == "ReportSummaryRule")
@@ -461,6 +462,10 @@ namespace IXRIFEN.Report.Helper
           double value_to_real = (double)value_to;
           value_to_real += (double)value_from;
           value_to = value_to_real;
+        }
+        else if (IsNumeric(value_to) && IsNumeric(value_from))
+        {
+          value_to = (decimal)GetDecimalValueIfNumber(value_to) + (decimal)GetDecimalValueIfNumber(value_from);
         }
       }
       else value_to = value_from;
