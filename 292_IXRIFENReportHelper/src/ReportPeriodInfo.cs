@@ -442,7 +442,7 @@ namespace IXRIFEN.Report.Helper
             if (!(obj is ReportPeriodInfo))
                 return 0;
             ReportPeriodInfo gr = obj as ReportPeriodInfo;
-            if (Year > 0)
+            if (Year > 0 && gr.Year > 0)
             {
                 DateTime dx1 = this.GetActualDate(false);
                 DateTime dx2 = gr.GetActualDate(false);
