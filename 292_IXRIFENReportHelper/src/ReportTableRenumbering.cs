@@ -24,8 +24,8 @@ namespace IXRIFEN.Report.Helper
 		/// <returns>Возвращает False если не удалось перенумеровать таблицу</returns>
 		public bool RenumberTable(BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE table)
 		{
-			// res is never set true here, so the method returns false even when every row and
-			// column is renumbered.
+			// res is set true at the end only when neither rows nor columns ended with duplicate
+			// codes.
 			bool res = false;
 			bool err = false;
 			bool errheader = false;
@@ -244,11 +244,12 @@ namespace IXRIFEN.Report.Helper
 					Rise_OnCounterTick(0, "Ошибка автонумерации строк! Возврат старых значений... ");
 
 					// The rollback renumbers by position (_R1, _R2…) in Sequence order; these
-					// values are set but not saved here.
+					// values are set and saved here.
 					for (int i = 0; i < ((BELLERIA.BLL.Document.RowCollection)table.LORRANIA_REPORT_TABLE_ROWCollection).UnfilteredCount; i++)
 					{
 						BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_ROW row = table.LORRANIA_REPORT_TABLE_ROWCollection[i, true];
 						row.DBCode = todaycodeBase + (i + 1).ToString();
+						row.Save();
 					}
 				}
 			}
@@ -425,10 +426,13 @@ namespace IXRIFEN.Report.Helper
 					{
 					    BELLERIA.BLL.Objects.PRIVONEX.LORRANIA_REPORT_TABLE_HEADER row = table.LORRANIA_REPORT_TABLE_HEADERCollection[i, true];
 						row.DBCode = todaycodeBase + (i + 1).ToString();
+						row.Save();
 					}
 				}
 			}
 			
+			res = !err && !errheader;
+
 			if (err)
 			{
 				Rise_OnCounterTick(0, "В обработке обнаружена ошибка автонумерации строк! проверьте исходный шаблон!");
