@@ -195,7 +195,8 @@ namespace IXRIFEN.Report.Helper
 			}
 
 			// Each detail pair is (name, code), looked up by ID in the selected table. The
-			// DetailsType field of the result is not set here.
+			// DetailsType field of the result records whether the codes are rows or headers.
+			prepared_SpravkaCodes.DetailsType = DetailsType;
 			if (DetailsType == init_details.header)
 			{
 				prepared_SpravkaCodes.DetailCodes = new List<Tuple<string, string>>();
