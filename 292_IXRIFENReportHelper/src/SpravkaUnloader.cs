@@ -195,6 +195,7 @@ namespace IXRIFEN.Report.Helper
 
             full_summ_rows_indexes = new List<int>();
             drarolio_full_count = 0;
+            drarolio_list.Clear();
             if (sumSubRegions)
             {
                 List<suDistrictSet> datasets = new List<suDistrictSet>();
