@@ -510,6 +510,9 @@ namespace IXRIFEN.Report.Helper
                             table_cache = report_cache.GetTable(base_report.Manager, BaseTableCode);
                     }
 
+                    if (table_cache == null)
+                        return error_prefix + new_address_cell.ReportCode;
+
                     // A description is produced only when both the row and the header resolve.
                     // Otherwise control falls through to the error text.
                     row_desc = table_cache.GetRow(base_report.Manager, new_address_cell.RowCode);
@@ -579,6 +582,8 @@ namespace IXRIFEN.Report.Helper
                     else
                     {
                         table_cache = report_cache.GetTable(base_report.Manager, new_address_cell.TableCode);
+                        if (table_cache == null)
+                            return error_prefix + new_address_cell.ReportCode;
                         row_desc = table_cache.GetRow(base_report.Manager, new_address_cell.RowCode);
                         header_desc = table_cache.GetHeader(base_report.Manager, new_address_cell.HeaderCode);
 
