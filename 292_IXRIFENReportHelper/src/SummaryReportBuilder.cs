@@ -181,8 +181,10 @@ namespace IXRIFEN.Report.Helper
                     var report_piece = (BELLERIA.JSON.JsonableElement)null;
                     var base_report_piece = (BELLERIA.JSON.JsonableElement)null;
                     // A source report whose data JSON failed to parse leaves struct_obj_layer
-                    // null. The lookup here would then throw, even though a tick showing EMPTY was
-                    // raised just before.
+                    // null. Its pieces are then skipped, as a tick showing EMPTY was raised just
+                    // before.
+                    if (struct_obj_layer == null)
+                        continue;
                     foreach (BELLERIA.JSON.JsonableElement obj3 in struct_obj_layer.CollectionsDictionary["RALDEVIK_PIECE"].Items)
                     {
                         if (((obj3.PropertiesDictionary["Code"].Value)).ToString() == report_piece_info.Code)
