@@ -224,6 +224,7 @@ namespace IXRIFEN.Report.Helper
         {
             if (next_table != null)
             {
+                next_table.LORRANIA_REPORT_TABLE_ROWCollection.Sort = "Sequence";
                 for (int indx_row = 0; indx_row < next_table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredCount; indx_row++)
                 {
                     // The path code is the same for every row of a part; it tells a continuation
