@@ -29,14 +29,15 @@ namespace IXRIFEN.Report.Helper
       #region IComparable Members
 
       /// <summary>
-      /// Compares Name with obj.ToString(), so obj need not be a suDistrictSet; suDistrictSet does
-      /// not override ToString, so it sorts by type name. A null obj throws NullReferenceException.
+      /// Compares Name with the Name of another suDistrictSet, or with obj.ToString() when obj is
+      /// not a suDistrictSet. A null obj throws NullReferenceException.
       /// </summary>
       public Int32 CompareTo(Object obj)
       {
          // Uses culture-sensitive string comparison of the current culture, so the sort order of
          // district names depends on the thread culture.
-         return this.Name.CompareTo(obj.ToString());
+         suDistrictSet other = obj as suDistrictSet;
+         return this.Name.CompareTo(other != null ? other.Name : obj.ToString());
       }
       #endregion
    }
