@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 namespace BELLERIA.Common.XMLPack
 {
@@ -36,10 +38,39 @@ namespace BELLERIA.Common.XMLPack
                 MemoryStream memo = new MemoryStream(_byte);
                 memo.Position = 0;
                 BinaryFormatter bf = new BinaryFormatter();
+                bf.Binder = new PackBinder(GetType().Assembly);
                 ret = (StringPack)bf.Deserialize(memo);
             }
             catch { }
             return ret;
+        }
+
+        private sealed class PackBinder : SerializationBinder
+        {
+            private readonly Assembly _own;
+            public PackBinder(Assembly own) { _own = own; }
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, false);
+                if (type == null || !IsAllowed(type))
+                    throw new SerializationException("Type not allowed: " + typeName);
+                return type;
+            }
+            private bool IsAllowed(Type type)
+            {
+                if (type.IsArray) return IsAllowed(type.GetElementType());
+                if (type.IsGenericType)
+                {
+                    foreach (Type arg in type.GetGenericArguments())
+                        if (!IsAllowed(arg)) return false;
+                    type = type.GetGenericTypeDefinition();
+                }
+                if (type.Assembly == typeof(StringPack).Assembly || type.Assembly == _own) return true;
+                if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+                    || type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid) || type == typeof(Nullable<>))
+                    return true;
+                return type.Assembly == typeof(object).Assembly && type.Namespace == "System.Collections.Generic";
+            }
         }
     }
 }
