@@ -45,6 +45,14 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 				isFilterActive_ = value;
 			}
 		}
+		private static XmlSerializer serializer_ = null;
+		private static XmlSerializer GetSerializer( XmlRootAttribute rootAttrib )
+		{
+			// One serializer is kept for the process, since each new one with a root attribute
+			// builds an assembly that is never unloaded.
+			if( serializer_ == null ) serializer_ = new XmlSerializer( typeof( FilterDataContainerList ), rootAttrib );
+			return serializer_;
+		}
 		/// <summary>
 		/// Десериализация настроек фильтров
 		/// </summary>
@@ -56,7 +64,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
                 // The root element name must be the same here and in GetSettings, or saved filter
                 // sets will not load back.
                 rootAttrib.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer( typeof( FilterDataContainerList ), rootAttrib );
+                XmlSerializer serializer = GetSerializer( rootAttrib );
 				StringReader sr = new StringReader( settings );
 			    FilterDataContainerList wfdcl = (FilterDataContainerList)serializer.Deserialize( sr );
 			    return wfdcl;
@@ -78,7 +86,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Sozdana_GENERATED
 			{
                 XmlRootAttribute rootAttrib = new XmlRootAttribute();
                 rootAttrib.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer( typeof( FilterDataContainerList ), rootAttrib );
+                XmlSerializer serializer = GetSerializer( rootAttrib );
                 StringWriter sw = new StringWriter();
 				serializer.Serialize( sw, this );
 				return sw.ToString();
