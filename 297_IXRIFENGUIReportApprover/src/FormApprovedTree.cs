@@ -262,11 +262,18 @@ namespace IXRIFEN.GUI.Report.Approver
                 this.treeViewReports.Visible = false;
 
                 this.okButtons1.ButtonOKEnabled = false;
+
+                // The OK button carries DialogResult.OK, which would close the dialog after this
+                // handler; the form stays open so that the log can be read.
+                this.DialogResult = DialogResult.None;
             }
 
             this.ClearResources();
 
-            this.Close();
+            if (!this.ErrorWas)
+            {
+                this.Close();
+            }
         }
 
         private void Mib_OnExtraInfo(object sender, EventArgumentString e)
