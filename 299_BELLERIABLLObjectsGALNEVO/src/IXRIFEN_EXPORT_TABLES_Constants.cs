@@ -90,7 +90,7 @@ namespace BELLERIA.BLL.Objects.GALNEVO
             /// </summary>
             public static String IXRIFEN_EXPORT_TABLES_Caption(CultureInfo Culture)
             {
-                ResourceManager res_man = BELLERIA.BLL.Objects.GALNEVO.Resources.Document.ResourceManager;
+                ResourceManager res_man = BELLERIA.BLL.Objects.GALNEVO.Resources.IXRIFEN_EXPORT_TABLES.ResourceManager;
 			    return res_man.GetString("Caption", Culture);
             }
 
