@@ -39,9 +39,9 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
 
         public void ShowData(bool synchronized)
         {
-            // Once the list has been shown, later calls do nothing, so the data is built only
-            // once.
-            if (loaded_) return;
+            // Once the list has been shown, or while the background load runs, later calls do
+            // nothing, so the data is built only once.
+            if (loaded_ || (init_worker != null && init_worker.IsBusy)) return;
 
             if (synchronized)
             {
@@ -49,12 +49,13 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
             }
             else
             {
-                // The worker is created once, so repeated asynchronous calls during loading do not
-                // start a second load.
+                // The worker is kept unless loading fails, so repeated asynchronous calls during
+                // loading do not start a second load.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -71,6 +72,15 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
             // This runs on the worker thread. The UI changes at the end are moved to the UI thread
             // by OnEnd_Loading.
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         private void OnEnd_Loading()
