@@ -124,8 +124,7 @@ namespace BELLERIA.BLL.Objects.STDAppSrvTask {
 			{
 				DocumentStatus.ChangeStatus(DocumentStatus.GetFirstStatuses()[0].StatusID);
 			}
-			base.LoadDocumentContent();
-			return true;
+			return base.LoadDocumentContent();
 		}
 		
 		#endregion
