@@ -120,7 +120,7 @@ namespace BELLERIA.BLL.Fields
 
 		public override FieldBase Copy()
 		{
-			object[] o = new object[] { (decimal)FieldValue };
+			object[] o = new object[] { FieldValue == null ? null : (object)Convert.ToDecimal(FieldValue) };
 			var result = new FieldDecimal(Name, o, ServiceField);
 			CopyTo(result);
 			return result;
