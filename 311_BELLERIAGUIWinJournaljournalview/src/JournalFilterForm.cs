@@ -109,7 +109,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
                 if (journalParametersContainer_.GUIManager != null)
                     if (journalParametersContainer_.GUIManager.WorkPlace != null)
                         AllIconList = journalParametersContainer_.GUIManager.WorkPlace.ActiveIcons;
-            settingsFileName_ = journalParametersContainer.SettingsFilterFile;
+            settingsFileName_ = journalParametersContainer_ != null ? journalParametersContainer_.SettingsFilterFile : String.Empty;
             journalFilterUserControl1.Init(journalParametersContainer_);
             InitFilterSettingsCombobox();
         }
@@ -318,7 +318,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
             // Only a parse failure is caught. A read error from ReadAllText still propagates. A
             // file that fails to parse is treated as missing, and the next SaveXML overwrites it
             // with the new default list.
-            if (File.Exists(journalParametersContainer_.SettingsFilterDataFile))
+            if (journalParametersContainer_ != null && File.Exists(journalParametersContainer_.SettingsFilterDataFile))
             {
                 string settings_data = File.ReadAllText(journalParametersContainer_.SettingsFilterDataFile);
                 try
