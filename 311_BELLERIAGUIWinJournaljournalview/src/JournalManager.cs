@@ -170,6 +170,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
 
         // Email
 
+        columnDisplayName = "Contact email";
         try { 
           // A missing or blank resource string falls back to the English header text.
           columnDisplayName = resources.GetString("journal_viewD_Contact__GENERATED_Email.HeaderText");
@@ -178,9 +179,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
         }
         catch{}
 
-        ((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Email", "Contact email", ColumnSortType.None, true, false, "");
+        ((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("Email", columnDisplayName, ColumnSortType.None, true, false, "");
         // AccountRef
 
+        columnDisplayName = "Account";
         try { 
           columnDisplayName = resources.GetString("journal_viewD_Contact__GENERATED_AccountRef.HeaderText");
           if(String.IsNullOrWhiteSpace(columnDisplayName))
@@ -188,9 +190,10 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
         }
         catch{}
 
-        ((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("AccountRef", "Account", ColumnSortType.None, true, false, "");
+        ((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("AccountRef", columnDisplayName, ColumnSortType.None, true, false, "");
         // CRM_ID
 
+        columnDisplayName = "Integration CRM Contact ID";
         try { 
           columnDisplayName = resources.GetString("journal_viewD_Contact__GENERATED_CRM_ID.HeaderText");
           if(String.IsNullOrWhiteSpace(columnDisplayName))
@@ -198,7 +201,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
         }
         catch{}
 
-        ((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CRM_ID", "Integration CRM Contact ID", ColumnSortType.None, true, false, "");
+        ((IFDBLLJournalParametersContainer)journalParametersContainer_).AddJournalColumn("CRM_ID", columnDisplayName, ColumnSortType.None, true, false, "");
         
 		// Sources and view columns
 
