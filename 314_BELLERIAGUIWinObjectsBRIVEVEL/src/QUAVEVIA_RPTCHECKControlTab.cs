@@ -292,9 +292,8 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
       // true when editing is not allowed.
       checkAllows();
 
-      // Only a row already in the collection becomes last_row, which the parts tab later binds to.
-      if (rowCollection_.Count > 0)
-        last_row = rowCollection_[0];
+      // The row shown in the row control becomes last_row, which the parts tab later binds to.
+      last_row = row;
 
       // The row control reads its texts from this control's resources.
       QUAVEVIA_RPTCHECKRowControl_onTab.InterfaceResourceSet = new System.ComponentModel.ComponentResourceManager(typeof(QUAVEVIA_RPTCHECKControlTab));
@@ -541,7 +540,8 @@ namespace BELLERIA.GUI.Win.Objects.BRIVEVEL
     /// <param name="rowCollection">Новая строковая коллекция</param>
     public override void ChangeRowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection)
     {
-      // last_row is taken from rowCollection_, which this method does not replace.
+      // rowCollection_ is replaced first, so last_row is taken from the new collection.
+      rowCollection_ = rowCollection;
       if (rowCollection_.Count > 0)
         last_row = rowCollection_[0];
 
