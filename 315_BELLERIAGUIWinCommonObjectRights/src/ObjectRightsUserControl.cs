@@ -448,6 +448,10 @@ namespace BELLERIA.GUI.Win.Common.ObjectRights
                 else {
                     res = manager_.ACLWrite(targetDoc_.DocumentID, item.ACL.Permissions);
                 }
+                if (res)
+                {
+                    item.isNew = false;
+                }
             }
         }
 
