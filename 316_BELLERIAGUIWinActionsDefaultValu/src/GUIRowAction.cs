@@ -64,7 +64,7 @@ namespace BELLERIA.GUI.Win.Actions.DefaultValue
 
 				// Follows BasedOnType to the root type, whose Code names the field class; the
 				// displayed Code is kept separately for enum lookup.
-				while (rowTmp.FieldByName("BasedOnType") != null)
+				while (rowTmp.FieldByName("BasedOnType") != null && rowTmp.FieldByName("BasedOnType").TypedValue is BELLERIA.BLL.Document.IRow)
 				{
 					rowTmp = (BELLERIA.BLL.Document.IRow)rowTmp.FieldByName("BasedOnType").TypedValue;
 				}
