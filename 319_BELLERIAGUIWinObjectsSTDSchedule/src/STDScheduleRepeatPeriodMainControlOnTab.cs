@@ -171,8 +171,6 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 			this.rowCollectionControlSTDScheduleRepeatPeriodMain.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(rowCollectionControlSTDScheduleRepeatPeriodMain_OnExternalCancelView);
 			this.rowCollectionControlSTDScheduleRepeatPeriodMain.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(rowCollectionControlSTDScheduleRepeatPeriodMain_OnExternalStartView);
 			this.rowCollectionControlSTDScheduleRepeatPeriodMain.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(rowCollectionControlSTDScheduleRepeatPeriodMain_OnAfterRowCollectionSelection);
-			this.rowCollectionControlSTDScheduleRepeatPeriodMain.OnItemSelect += new ActiveItemHandler(rowCollectionControlSTDScheduleRepeatPeriodMain_OnItemSelect);
-			this.rowCollectionControlSTDScheduleRepeatPeriodMain.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlSTDScheduleRepeatPeriodMain_OnLanguageChanged);
 
 			// Localiza
 			Localize( new LocalizeParameters( Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System ) );
