@@ -154,9 +154,9 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       // Init is called before the events are hooked, so anything the grid raises during Init does
       // not reach the host.
       rowCollectionControlGENERATOR_TARGET.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
-      // OnItemSelect is hooked twice, here and again further down, so every item-select event
-      // reaches the host twice.
-      rowCollectionControlGENERATOR_TARGET.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
+      // OnItemSelect reaches the host once, through the handler hooked further down; this
+      // handler is kept off the event.
+      rowCollectionControlGENERATOR_TARGET.OnItemSelect -= new ActiveItemHandler(Piece_OnItemSelect);
       rowCollectionControlGENERATOR_TARGET.OnAfterSelection += new RowEventHandler(this.rowCollectionControlGENERATOR_TARGET_OnAfterSelection);
       rowCollectionControlGENERATOR_TARGET.OnAfterAdd += new RowEventHandler(this.rowCollectionControlGENERATOR_TARGET_OnAfterAdd);
       rowCollectionControlGENERATOR_TARGET.OnAfterDelete += new RowCollectionRowInfoEventHandler(this.rowCollectionControlGENERATOR_TARGET_OnAfterDelete);
