@@ -99,11 +99,12 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 				else
 				{
 					// A second asynchronous request while the worker exists starts nothing. The
-					// background load runs at most once per control.
+					// background load runs again only after a failed attempt.
 					if(init_worker==null)
 					{
 						init_worker = new BackgroundWorker();
 						init_worker.DoWork +=new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+						init_worker.RunWorkerCompleted +=new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 						init_worker.RunWorkerAsync();
 					}
 				}
@@ -118,6 +119,15 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
 			Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+		{
+			if(e.Error!=null)
+			{
+				init_worker = null;
+				System.Windows.Forms.Application.OnThreadException(e.Error);
+			}
 		}
 
 		public	delegate void OnEndHandler();
