@@ -73,7 +73,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         }
 
         /// <summary>
-        /// With synchronized false, the controls are built on a BackgroundWorker and the call
+        /// With synchronized false, the build is started from a BackgroundWorker and the call
         /// returns at once. Loaded stays false until OnEnd_Loading runs. A second call while the
         /// worker runs does nothing, because init_worker is already set.
         /// </summary>
@@ -85,6 +85,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 if (this.init_worker == null) {
                     this.init_worker = new BackgroundWorker();
                     this.init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    this.init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     this.init_worker.RunWorkerAsync();
                 }
             }
@@ -92,9 +93,9 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
 
         /// <summary>
-        /// Runs on a pool thread. Culture is per thread, so both cultures must be set to the
-        /// interface culture before InitFDControls. Otherwise resources would be loaded in the pool
-        /// thread's default language.
+        /// Runs on a pool thread and sets its cultures to the interface culture. InitFDControls
+        /// touches controls, so once the control has a handle it is run on the UI thread through
+        /// Invoke.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -103,7 +104,16 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
             // init controls
-            this.InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(this.InitFDControls)); else this.InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null) {
+                this.init_worker.Dispose();
+                this.init_worker = null;
+                this.labelProcessInfo.Text = e.Error.Message;
+            }
         }
 
 		/// <summary>
@@ -175,8 +185,8 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             // manager is available. The constructor call leaves it out.
             this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, this.manager_.MultiLanguage_System));
 
-            // The lock on this serialises the end of loading. Because OnEnd_Loading uses a
-            // blocking Invoke, the worker waits here until the UI thread has finished.
+            // The lock on this serialises the end of loading. The worker waits in its blocking
+            // Invoke until the UI thread has finished.
             lock (this) {
                 this.OnEnd_Loading();
             }
