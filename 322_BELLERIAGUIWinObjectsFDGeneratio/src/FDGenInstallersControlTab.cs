@@ -123,12 +123,14 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			}
 			else
 			{
-				// Only one worker is ever created, so repeated asynchronous calls while loading do
-				// nothing. Completion is reported through OnEnd_Loading, not a completed event.
+				// Only one worker is created per attempt, so repeated asynchronous calls while loading
+				// do nothing. Completion is reported through OnEnd_Loading; a failure is reported from
+				// the completed event and allows a new attempt.
 				if (init_worker == null)
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -142,6 +144,15 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.Application.OnThreadException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading()
