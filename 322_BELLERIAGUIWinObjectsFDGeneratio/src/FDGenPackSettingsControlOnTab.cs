@@ -29,13 +29,14 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             : base(guiObjectManager)
         {
             documentControl_ = documentControl;
+            InitializeComponent();
             if (!DesignMode)
             {
                 if (guiObjectManager != null)
                 {
                     // The designer-made row control is replaced with one bound to the manager.
-                    // InitializeComponent then runs afterwards, so the field is overwritten once
-                    // more and the control added here stays in Controls.
+                    // InitializeComponent has already run, so the designer-made control is removed
+                    // here before its replacement is added.
                     Controls.Remove(rowControlFDGenPackSettings);
                     if (documentControl_ == null)
                     {
@@ -63,7 +64,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                 }
             }
 
-            InitializeComponent();
         }
 
         private void rowControl_OnLanguageChanged(object sender, BELLERIA.GUI.GUIEvents.LanguageChangedArgument e)
@@ -98,6 +98,8 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork +=
                         new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted +=
+                        new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -111,6 +113,15 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+        //===========================================================================
+        void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         //===========================================================================
