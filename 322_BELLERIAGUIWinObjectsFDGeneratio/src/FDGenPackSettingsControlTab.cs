@@ -138,7 +138,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             }
             else row = rowCollection_[0];
 
-            InitTabControls(row);
+            if (this.InvokeRequired) this.Invoke(new MethodInvoker(delegate { InitTabControls(row); })); else InitTabControls(row);
         }
 
         //===========================================================================
@@ -361,8 +361,9 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
         public override void ChangeRowCollection(BELLERIA.BLL.Document.IRowCollection rowCollection)
         {
-            // last_row is set from the previous collection, not the incoming one, so the
-            // generators tab keeps pointing at the old first row.
+            // The incoming collection replaces the current one, and last_row follows its first
+            // row so the generators tab shows the new record.
+            base.ChangeRowCollection(rowCollection);
             if (rowCollection_.Count > 0)
                 last_row = rowCollection_[0];
             if (rowCollection.Count > 0)
