@@ -120,10 +120,8 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
 		///     Локализованное имя
 		/// </returns>
 		public static string IXRIFEN_RPORT_EXTRA_CELLS_Caption(CultureInfo Culture) {
-			// The caption is read from the shared document resources under the key "Caption", not
-			// from this row type's own resource set, so every row type using this helper gets the
-			// same text for a culture.
-			ResourceManager resks = Resources.Document.ResourceManager;
+			// The caption is read from this row type's own resource set under the key "Caption".
+			ResourceManager resks = Resources.IXRIFEN_RPORT_EXTRA_CELLS.ResourceManager;
 			string str = resks.GetString("Caption", Culture);
 			return str;
 		}
