@@ -56,9 +56,9 @@ namespace BELLERIA.BLL.Objects.PRIVONEX {
 		///     Локализованное имя
 		/// </returns>
 		public static string IXRIFEN_STATREPORT_MASK_Caption(CultureInfo Culture) {
-			// Reads the shared "Caption" key from the document resources, so the text is not
+			// Reads the "Caption" key from the mask row's own resources, so the text is
 			// specific to the mask row type.
-			ResourceManager resks = Resources.Document.ResourceManager;
+			ResourceManager resks = Resources.IXRIFEN_STATREPORT_MASK.ResourceManager;
 			string str = resks.GetString("Caption", Culture);
 			return str;
 		}
