@@ -192,12 +192,12 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
 
 		/// <summary>
-		/// The caption is read from the shared Document resources under the key "Caption", in the
+		/// The caption is read from this row type's own resources under the key "Caption", in the
 		/// culture that was asked for.
 		/// </summary>
 		public static string LORRANIA_REPORT_TABLE_Caption(CultureInfo Culture)
 		{
-			ResourceManager res = Resources.Document.ResourceManager;
+			ResourceManager res = Resources.LORRANIA_REPORT_TABLE.ResourceManager;
             return res.GetString("Caption", Culture);
 		}
 
