@@ -663,7 +663,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
     	
     	public static string PRIVONEX_DTABLES_Caption(System.Globalization.CultureInfo Culture) 
     	{
-    		System.Resources.ResourceManager rm = Resources.Document.ResourceManager;
+    		System.Resources.ResourceManager rm = BELLERIA.BLL.Objects.PRIVONEX.Resources.PRIVONEX_DTABLES.ResourceManager;
     		return rm.GetString("Caption", Culture);
     	}   
     	
