@@ -160,9 +160,8 @@ namespace BELLERIA.BLL.Fields
         {
             get
             {
-                // This throws NullReferenceException when the value is null. ToString handles null
-                // by returning an empty string instead.
-                return fieldValue_.ToString();
+                // A null value is shown as an empty string, the same as ToString.
+                return fieldValue_ == null ? string.Empty : fieldValue_.ToString();
             }
         }
 
@@ -807,9 +806,9 @@ namespace BELLERIA.BLL.Fields
         /// <returns></returns>
         public virtual bool IsValueEqual(object value)
         {
-            // This is a reference comparison of the boxed objects. Two equal boxed numbers, or two
-            // equal strings that are not the same instance, compare as different.
-            return (this.fieldValue_ == value);
+            // Values are compared with Equals, so two equal boxed numbers, or two equal strings
+            // that are not the same instance, compare as equal.
+            return object.Equals(this.fieldValue_, value);
         }
 
         public virtual bool PartialData_SetSize(long NewSize)
