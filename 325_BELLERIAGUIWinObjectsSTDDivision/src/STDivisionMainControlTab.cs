@@ -169,11 +169,11 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
         private void OnEnd_Loading()
         {
             // When called from the worker, this re-enters itself on the UI thread through a
-            // blocking Invoke.
+            // non-blocking BeginInvoke.
             if (InvokeRequired)
             {
                 OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(d, new object[] { });
+                this.BeginInvoke(d, new object[] { });
             }
             else
             {
