@@ -714,7 +714,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 // The timestamp is taken before the views are read. A change committed while the
                 // read is running then has a Changed value later than this stamp, and the next
                 // IsNeedRefresh reports it instead of losing it.
-                lastDataRead_ = System.DateTime.Now;
+                System.DateTime l_readStart = System.DateTime.Now;
 
                 foreach (var js in journalParametersContainer_.Sources)
                 {
@@ -787,6 +787,7 @@ namespace BELLERIA.BLL.Journal.journal_viewPRIVONEX__GENERATED
                 }
 
                 dataSource_ = l_res;
+                lastDataRead_ = l_readStart;
                 l_result = true;
             }
             catch (System.Exception e)
