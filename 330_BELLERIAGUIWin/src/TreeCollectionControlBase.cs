@@ -119,7 +119,7 @@ namespace BELLERIA.GUI.Win
         {
             if (this.currentAllows == null)
             {
-                if (this.documentControl_.AllowedCollections != null)
+                if (this.documentControl_ != null && this.documentControl_.AllowedCollections != null)
                 {
                     // When the collection's TypeName is missing from AllowedCollections, no
                     // permissions are cached, and AlignButtons falls back to the readOnly_ flag.
@@ -1007,7 +1007,7 @@ namespace BELLERIA.GUI.Win
                 }
 
                 IRowCollection insertToMe = null;
-                IRow selectedRow = this.SelectedRow;
+                IRow selectedRow = node.Tag as IRow;
 
                 if (selectedRow == null)
                 {
@@ -1015,8 +1015,8 @@ namespace BELLERIA.GUI.Win
                 }
                 else
                 {
-                    // Inside a selected row the copy goes into that row's own piece of the same
-                    // TypeName, so it becomes a child of the selected row.
+                    // Inside a target row the copy goes into that row's own piece of the same
+                    // TypeName, so it becomes a child of the target row.
                     insertToMe = (selectedRow as IPieceCollection).PieceByKey(selectedRow.TypeName);
                 }
 
@@ -1037,6 +1037,7 @@ namespace BELLERIA.GUI.Win
                         // before.
                         string backup_lang_code = manager_.LanguageSystemCode;
                         string currentLang = manager_.Language;
+                        TreeNode newNodeSys = SearchNodeByTag(node.Nodes, newRowSys);
                         foreach (string lang in manager_.Languages())
                         {
                             System.Windows.Forms.Application.CurrentCulture = new System.Globalization.CultureInfo(lang);
@@ -1045,7 +1046,7 @@ namespace BELLERIA.GUI.Win
                             // IsChanged is forced so that the form treats the localized copy as
                             // needing a save, even when the user changes nothing.
                             newRowExtra.IsChanged = true;
-                            this.EditRow(node, newRowExtra, false);
+                            this.EditRow(newNodeSys, newRowExtra, false);
                         }
                         manager_.LanguageChange(backup_lang_code);
                         System.Windows.Forms.Application.CurrentCulture = new System.Globalization.CultureInfo(currentLang);
@@ -1171,7 +1172,7 @@ namespace BELLERIA.GUI.Win
                 }
 
                 if (targetNode != null) Debug.WriteLine(targetNode.Text);
-                if (targetNode == sourceNode || targetNode == null)
+                if (targetNode == sourceNode || targetNode == null || isDescendantOf(targetNode, sourceNode))
                 {
                     e.Effect = DragDropEffects.None;
                 }
@@ -1211,6 +1212,7 @@ namespace BELLERIA.GUI.Win
                     // cancelled dialog can put the row back under its old tree parent.
                     IRow oldtreeRow = ((src_row as Row).ParentTreeRow);
                     bool aChanged = src_row.IsChanged;
+                    bool aNew = src_row.IsNew;
                     (src_row as Row).ParentTreeRow = dest_collection.ParentTreeRow;
                     src_row.IsChanged = true;
                     // IsNew is set to true, so the move is saved through the row form as if the
@@ -1237,8 +1239,8 @@ namespace BELLERIA.GUI.Win
                     else
                     {
                         (src_row as Row).ParentTreeRow = oldtreeRow;
-                        src_row.IsChanged = false;
-                        src_row.IsNew = false;
+                        src_row.IsChanged = aChanged;
+                        src_row.IsNew = aNew;
                     }
 
                 }
@@ -1283,6 +1285,15 @@ namespace BELLERIA.GUI.Win
             return changed;
         }
 
+        private static bool isDescendantOf(TreeNode node, TreeNode ancestor)
+        {
+            for (TreeNode p = node.Parent; p != null; p = p.Parent)
+            {
+                if (p == ancestor) return true;
+            }
+            return false;
+        }
+
         /// <summary>
         /// The effect is worked out again on every move, so the cursor follows the node under the
         /// pointer.
@@ -1318,7 +1329,7 @@ namespace BELLERIA.GUI.Win
                 {
                     // A drop onto the node's current parent is refused, since the row would be
                     // moved to where it already is.
-                    if (sourceNode.Parent == targetNode) e.Effect = DragDropEffects.None;
+                    if (sourceNode.Parent == targetNode || isDescendantOf(targetNode, sourceNode)) e.Effect = DragDropEffects.None;
                     else e.Effect = DragDropEffects.Move;
                 }
                 else e.Effect = DragDropEffects.None;
