@@ -117,15 +117,25 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         }
         else
         {
-          // Only one background load is started; repeated calls while it runs, or after it failed
-          // to finish, do nothing until loaded_ becomes true.
+          // Only one background load is started; repeated calls while it runs do nothing, and a
+          // failed load lets the next call start it again.
           if (init_worker == null)
           {
             init_worker = new BackgroundWorker();
             init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+            init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
             init_worker.RunWorkerAsync();
           }
         }
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        System.Diagnostics.Debug.WriteLine("FDJournalAccessDataControlTab - loading failed: " + e.Error);
+        init_worker = null;
+      }
     }
 
     void init_worker_DoWork(object sender, DoWorkEventArgs e)
