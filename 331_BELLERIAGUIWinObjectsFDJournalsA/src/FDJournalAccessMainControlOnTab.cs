@@ -34,6 +34,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         public FDJournalAccessMainControlOnTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            InitializeComponent();
             documentControl_ = documentControl;
             #region Создание контролов
             if (!DesignMode)
@@ -41,9 +42,9 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 #region Создание дочерних контролов
                 if (guiObjectManager != null)
                 {
-                    // The constructor builds the row editor here, but InitializeComponent runs
-                    // afterwards and assigns a new instance to the same field, so the instance
-                    // left on screen and used by later calls is the one created there.
+                    // InitializeComponent has already created a default row editor in the same
+                    // field; it is removed and replaced by the instance built here, which stays
+                    // on screen and is used by later calls.
                     this.Controls.Remove(rowControlFDJournalAccessMain);
 
                     #region Корневой контрол
@@ -77,7 +78,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                     #endregion
 
                     // This subscription is attached to the instance created in the constructor,
-                    // which InitializeComponent then replaces.
+                    // which is the one shown.
                     rowControlFDJournalAccessMain.OnLanguageChanged +=
                         new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
 
@@ -86,8 +87,6 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 #endregion
             }
             #endregion
-
-            InitializeComponent();
         }
 
         private void rowControl_OnLanguageChanged(object sender, LanguageChangedArgument e)
@@ -130,19 +129,19 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 
         void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A worker thread does not take the interface culture by itself, so it is set here
-            // before the controls are initialised and localised on that thread.
+            // The interface culture is set on the worker thread; the controls themselves are
+            // initialised and localised on the UI thread through Invoke.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            Invoke(new OnEndHandler(InitFDControls));
         }
         public delegate void OnEndHandler();
 
         /// <summary>
-        /// May be called from the worker thread, so it re-enters through Invoke to change
-        /// visibility and state on the UI thread.
+        /// Changes visibility and state on the UI thread; a call from another thread re-enters
+        /// through Invoke.
         /// </summary>
         private void OnEnd_Loading()
         {
@@ -180,8 +179,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
 
             (this as IControlLocalizable).Localize(
                   new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
-            // The lock covers the end-of-load step, which hands over to the UI thread through
-            // Invoke when called from the worker.
+            // The lock covers the end-of-load step, which always runs on the UI thread.
             lock (this)
             {
                 OnEnd_Loading();
