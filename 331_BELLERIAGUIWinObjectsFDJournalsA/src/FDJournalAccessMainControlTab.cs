@@ -179,9 +179,16 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
             Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
             // показать контролы;
             FDJournalAccessMainControl.ShowData();
-            lock (this)
+            if (this.InvokeRequired)
             {
                 OnEnd_Loading();
+            }
+            else
+            {
+                lock (this)
+                {
+                    OnEnd_Loading();
+                }
             }
         }
 
