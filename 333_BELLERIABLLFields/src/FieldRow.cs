@@ -82,8 +82,7 @@ namespace BELLERIA.BLL.Fields
 
       /// <summary>
       /// Takes its state from the given row info and the parent row's manager. parent_row must not
-      /// be null, since its Manager is read at once. rowID is not set here, so IsEmpty stays true
-      /// until rowID is assigned, even though fieldValue_ carries the info's id.
+      /// be null, since its Manager is read at once. rowID and fieldValue_ both take the info's id.
       /// </summary>
       void Init2(string fname, IRow parent_row, IRowInfo RowInfo, bool isServiceField)
       {
@@ -91,6 +90,7 @@ namespace BELLERIA.BLL.Fields
          parentRow_=parent_row;
          manager=parent_row.Manager;
          fieldValue_=RowInfo.ID;
+         rowID=RowInfo.ID;
          RefTypeName_=RowInfo.TypeName;
          documentBrief      =RowInfo.DocumentBrief;
          documentID         =RowInfo.DocumentID;
@@ -172,9 +172,8 @@ namespace BELLERIA.BLL.Fields
             }
 
 
-            // Slot 2 is indexed whenever the length is at least 2, so a two-element array throws
-            // IndexOutOfRangeException here.
-            if( fvalue[2] is string )
+            // Slot 2 is read only when the array has a third element.
+            if( fvalue.GetLength(0)>2 && fvalue[2] is string )
             {
                RefTypeName_=(string)fvalue[2];
                if(RefTypeName_=="GETPROPERTY returns Null")
@@ -502,6 +501,9 @@ namespace BELLERIA.BLL.Fields
                   }
                }
 
+               if(row!=null && row.ID!=((Guid)value))
+                  rowRelease();
+
                rowID     = (Guid)value;
                fieldValue_=rowID;
                if(!onLoad_)
@@ -630,9 +632,11 @@ namespace BELLERIA.BLL.Fields
 
             else
             {
-               // The new row is not locked here and the previous one is not released, unlike the
-               // FieldValue setter.
+               // The previous row is released and the new one is locked, as in the FieldValue
+               // setter.
+               rowRelease();
                InitFromRow(value);
+               rowLock();
 
                if(!onLoad_)
                   Rise_OnChange(this, new Events.FieldArgs( null, this) );
@@ -906,15 +910,15 @@ namespace BELLERIA.BLL.Fields
          }
 
          // A Guid is resolved to row info through the manager. When no type name or manager is
-         // known, the value is dropped silently. A null info from the manager reaches
-         // AssignValue(IRowInfo), which reads its ID.
+         // known, or the manager finds no info, the value is dropped silently.
          if(value is Guid) //это guid 
          {
             if(!string.IsNullOrWhiteSpace(RefTypeName_))
                   if(manager!=null)
             {
                IRowInfo ri = manager.GetRowInfo((Guid)value, RefTypeName_);
-               AssignValue(ri);
+               if(ri!=null)
+                  AssignValue(ri);
 
             }
             
@@ -975,6 +979,8 @@ namespace BELLERIA.BLL.Fields
          {
             row=(value as FieldRow).row;
             rowID=(value as FieldRow).rowID;
+            RefTypeName_=(value as FieldRow).RefTypeName_;
+            fieldValue_=(value as FieldRow).fieldValue_;
             documentBrief = (value as FieldRow).documentBrief;
             documentID = (value as FieldRow).documentID;
             documentTypeName = (value as FieldRow).documentTypeName;
@@ -1022,6 +1028,8 @@ namespace BELLERIA.BLL.Fields
             summary    = string.Empty;
             documentID = Guid.Empty;
             documentBrief = string.Empty;
+            changed_ = true;
+            Rise_OnChange(this, new Events.FieldArgs(parentRow_ , this) );
          }
          else
          {
@@ -1204,6 +1212,14 @@ namespace BELLERIA.BLL.Fields
                documentID=Guid.Empty;
             }
 
+            if(row!=null && row.ID!=rowID)
+               rowRelease();
+
+            if(rowID.Equals(Guid.Empty) )
+               fieldValue_=null;
+            else
+               fieldValue_=rowID;
+
 
          }
          else
@@ -1246,6 +1262,9 @@ namespace BELLERIA.BLL.Fields
                rtn   =value.Substring(n4+"{DocumentType:}".Length);
                documentTypeName=rtn;
             }
+
+            if(row!=null && row.ID!=rowID)
+               rowRelease();
 
             if(rowID.Equals(Guid.Empty) )
             {
@@ -1330,7 +1349,9 @@ namespace BELLERIA.BLL.Fields
          {
             if (parent.PropertiesDictionary.ContainsKey(Name))
             {
-               FieldFromXML(parent.PropertiesDictionary[Name].Value as string);
+               string jsonValue = parent.PropertiesDictionary[Name].Value as string;
+               if (jsonValue != null)
+                  FieldFromXML(jsonValue);
             }
          }
          return true;
