@@ -134,6 +134,10 @@ namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
                 // This starting value is never reassigned in the loop, so the skip test below only
                 // compares against it.
                 PathBuilder.Step.enumStepType oldStepType = PathBuilder.Step.enumStepType.StepTypeDocument;
+                // The steps go under an XSteps element, as FilterBuilder writes them into the same
+                // OtherXML field.
+                System.Xml.XmlElement rootElement = xmlDoc.CreateElement("XSteps");
+                xmlDoc.AppendChild(rootElement);
 
                 foreach (PathBuilder.Step step in builder.Steps)
                 {
@@ -142,6 +146,7 @@ namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
                         continue;
 
                     System.Xml.XmlElement stepElement = xmlDoc.CreateElement("XStep");
+                    rootElement.AppendChild(stepElement);
                     stepElement.SetAttribute("StepType", ((int)step.StepType).ToString());
                     stepElement.SetAttribute("StepDimension", ((int)step.StepDimension).ToString());
                     // The type name comes from the first OBJECTTYPE piece; an empty piece list
