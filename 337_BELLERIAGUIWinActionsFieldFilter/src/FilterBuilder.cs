@@ -173,6 +173,7 @@ namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
                     }
 
                     saveStepElement = stepElement;
+                    oldStepType = step.StepType;
                 }
 
                 // Because saveStep is always true by now, the last held element is always written
