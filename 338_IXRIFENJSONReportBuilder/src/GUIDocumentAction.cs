@@ -144,12 +144,13 @@ namespace IXRIFEN.JSONReportBuilder
         {
             // Does nothing until Init has supplied a document.
             if (document_ == null) return;
+            // The document must be a PRIVONEX Document; any other type is not opened.
+            var template = document_ as BELLERIA.BLL.Objects.PRIVONEX.Document;
+            if (template == null) return;
             var fnp = new FormNewReports();
             fnp.Manager = manager_;
             fnp.GUIManager = GUIManager;
-            // The document must be a PRIVONEX Document; any other type throws
-            // InvalidCastException here.
-            fnp.Template = (BELLERIA.BLL.Objects.PRIVONEX.Document)document_;
+            fnp.Template = template;
             // Modal: returns only after the user closes the form.
             fnp.ShowDialog();
         }
