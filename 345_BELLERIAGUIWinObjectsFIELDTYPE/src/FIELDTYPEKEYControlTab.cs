@@ -180,11 +180,15 @@ namespace BELLERIA.GUI.Win.Objects.FIELDTYPE
 
 			((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, true, true, false, false));
 			FIELDTYPEKEYControl.ShowData();
-			// Serializes the end of loading when the synchronous and background paths overlap.
-			lock(this)
-			{
+			// Serializes the end of loading when the synchronous and background paths overlap;
+			// the background path is serialized by marshalling to the UI thread.
+			if(this.InvokeRequired)
 				OnEnd_Loading();
-			}
+			else
+				lock(this)
+				{
+					OnEnd_Loading();
+				}
 		}
 
 		/// <summary>
