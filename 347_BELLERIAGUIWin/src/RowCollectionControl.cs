@@ -268,8 +268,8 @@ namespace BELLERIA.GUI.Win
 
         /// <summary>
         /// Uses the document's own row control for this type when there is one, otherwise the
-        /// built-in default panel; the OnItemSelect and OnAfterSave handlers are attached on every
-        /// call.
+        /// built-in default panel; the OnItemSelect and OnAfterSave handlers are attached only once
+        /// per row control.
         /// </summary>
         protected void ControlInit(string rowCaption)
         {
@@ -290,6 +290,7 @@ namespace BELLERIA.GUI.Win
                 {
                     splitContainerRowCollection.Panel2.Controls.Add((Control)rowControlRow);
                     rowControlRowDefault.Visible = false;
+                    rowControlRow.OnItemSelect -= RowCollectionControl_OnItemSelect;
                     rowControlRow.OnItemSelect += RowCollectionControl_OnItemSelect;
                 }
             }
@@ -297,12 +298,14 @@ namespace BELLERIA.GUI.Win
             if (rowControlRow == null)
             {
                 rowControlRow = rowControlRowDefault;
+                rowControlRow.OnItemSelect -= RowCollectionControl_OnItemSelect;
                 rowControlRow.OnItemSelect += RowCollectionControl_OnItemSelect;
             }
             ((Control)rowControlRow).Dock = DockStyle.Fill;
             ((Control)rowControlRow).Visible = true;
             rowControlRow.ShowClose = false;
             rowControlRow.ShowSave = true;
+            rowControlRow.OnAfterSave-=rowControlRow_OnAfterSave;
             rowControlRow.OnAfterSave+=rowControlRow_OnAfterSave;
             
             
@@ -625,6 +628,8 @@ namespace BELLERIA.GUI.Win
             {
                 Rise_OnAfterAdd(new RowEventArgument(e.Row));
                 Rise_OnAfterEdit(new RowEventArgument(e.Row));
+                onAdd = false;
+                onEdit = true;
                 UpdateRowInView(e.Row, true);
                 CheckAll();
 
