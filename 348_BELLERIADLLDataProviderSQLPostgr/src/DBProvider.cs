@@ -431,7 +431,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                     {
                         if (item.ParameterDirection == ParameterDirection.InputOutput || item.ParameterDirection == ParameterDirection.Output || item.ParameterDirection == ParameterDirection.ReturnValue)
                         {
-                            item.Value = cmd.Parameters["param_" + item.ParameterName.ToLower()].Value;
+                            item.Value = cmd.Parameters[outParamName(item.ParameterName)].Value;
                         }
                     }
 
@@ -1242,21 +1242,21 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
             {
                 if (Name == "FDPartialDataSize_String")
                 {
-                    if (cmd.Parameters.Contains("param_" + ("SIZE").ToLower()))
+                    if (cmd.Parameters.Contains(outParamName("SIZE")))
                     {
                         if (ParametersCollection.Exists("SIZE"))
                         {
-                            if (cmd.Parameters["param_" + ("SIZE").ToLower()].Value is long)
+                            if (cmd.Parameters[outParamName("SIZE")].Value is long)
                             {
                                 FDParameter sizeParam = ParametersCollection.Find("SIZE");
-                                sizeParam.Value = cmd.Parameters["param_" + ("SIZE").ToLower()].Value;
+                                sizeParam.Value = cmd.Parameters[outParamName("SIZE")].Value;
                                 if ((long)sizeParam.Value > 1)
                                     sizeParam.Value = (long)sizeParam.Value / 2;
                             }
                             else
                             {
                                 FDParameter sizeParam = ParametersCollection.Find("SIZE");
-                                sizeParam.Value = cmd.Parameters["param_" + ("SIZE").ToLower()].Value;
+                                sizeParam.Value = cmd.Parameters[outParamName("SIZE")].Value;
                             }
                         }
                     }
@@ -1274,7 +1274,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                                     || item.ParameterDirection == ParameterDirection.ReturnValue)
                                 {
                                     if (cmd != null)
-                                        item.Value = cmd.Parameters["param_" + item.ParameterName.ToLower()].Value;
+                                        item.Value = cmd.Parameters[outParamName(item.ParameterName)].Value;
                                 }
                             }
 
@@ -1292,7 +1292,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
 
                 if (Name == "FDLogin")
                 {
-                    ParametersCollection.Add(new FDParameter(CURSESSION, DbType.Guid, cmd.Parameters["param_the_session"].Value));
+                    ParametersCollection.Add(new FDParameter(CURSESSION, DbType.Guid, cmd.Parameters[outParamName("the_SESSION")].Value));
                 }
 
                 switch (Name)
@@ -3015,6 +3015,12 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                 if (item.Value == null)
                     item.Value = DBNull.Value;
             }
+        }
+
+        private string outParamName(string name)
+        {
+            if (version <= 0) return name;
+            return PARAM_PREFIX + name.ToLower();
         }
 
         private NpgsqlCommand FDGetRoles(Guid SessionID, string Name, FDParameterCollection ParametersCollection)
