@@ -206,14 +206,13 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                 }
 
                 /// Установка переменных окружения
-                processStartInfo.EnvironmentVariables.Add("PGDATA", pgDataDirectory);
-                // Add throws if a key already exists; ProcessStartInfo copies the parent
-                // environment, so an inherited PGDATA or similar variable leads to the catch block
-                // and a false result.
-                processStartInfo.EnvironmentVariables.Add("PGDATABASE", "postgres");
-                processStartInfo.EnvironmentVariables.Add("PGUSER", "postgres");
-                processStartInfo.EnvironmentVariables.Add("PGPORT", pgPort);
-                processStartInfo.EnvironmentVariables.Add("PGLOCALEDIR", pgLocaleDirectory);
+                processStartInfo.EnvironmentVariables["PGDATA"] = pgDataDirectory;
+                // ProcessStartInfo copies the parent environment, so the indexer replaces an
+                // inherited PGDATA or similar variable.
+                processStartInfo.EnvironmentVariables["PGDATABASE"] = "postgres";
+                processStartInfo.EnvironmentVariables["PGUSER"] = "postgres";
+                processStartInfo.EnvironmentVariables["PGPORT"] = pgPort;
+                processStartInfo.EnvironmentVariables["PGLOCALEDIR"] = pgLocaleDirectory;
                 if (processStartInfo.EnvironmentVariables.ContainsKey("PATH"))
                     processStartInfo.EnvironmentVariables["PATH"] = pgPath;
                 else
@@ -264,6 +263,9 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                     process.BeginErrorReadLine();
                 }
 
+                if (process.ExitCode != 0)
+                    return StartResult;
+
                 /// Фиксация начала
                 PGCTLProcess = process;
 
@@ -295,13 +297,13 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
 
                 /// Добавление аргументов
                 /// Установка переменных окружения
-                processStartInfo.EnvironmentVariables.Add("PGDATA", pgDataDirectory);
+                processStartInfo.EnvironmentVariables["PGDATA"] = pgDataDirectory;
                 // Same environment as the pg_ctl start so that initdb targets the same data folder
                 // and locale.
-                processStartInfo.EnvironmentVariables.Add("PGDATABASE", "postgres");
-                processStartInfo.EnvironmentVariables.Add("PGUSER", "postgres");
-                processStartInfo.EnvironmentVariables.Add("PGPORT", pgPort);
-                processStartInfo.EnvironmentVariables.Add("PGLOCALEDIR", pgLocaleDirectory);
+                processStartInfo.EnvironmentVariables["PGDATABASE"] = "postgres";
+                processStartInfo.EnvironmentVariables["PGUSER"] = "postgres";
+                processStartInfo.EnvironmentVariables["PGPORT"] = pgPort;
+                processStartInfo.EnvironmentVariables["PGLOCALEDIR"] = pgLocaleDirectory;
                 if (processStartInfo.EnvironmentVariables.ContainsKey("PATH"))
                     processStartInfo.EnvironmentVariables["PATH"] = pgPath;
                 else
@@ -442,11 +444,11 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
 
                 /// Добавление аргументов
                 /// Установка переменных окружения
-                processStartInfo.EnvironmentVariables.Add("PGDATA", pgDataDirectory);
-                processStartInfo.EnvironmentVariables.Add("PGDATABASE", "postgres");
-                processStartInfo.EnvironmentVariables.Add("PGUSER", "postgres");
-                processStartInfo.EnvironmentVariables.Add("PGPORT", pgPort);
-                processStartInfo.EnvironmentVariables.Add("PGLOCALEDIR", pgLocaleDirectory);
+                processStartInfo.EnvironmentVariables["PGDATA"] = pgDataDirectory;
+                processStartInfo.EnvironmentVariables["PGDATABASE"] = "postgres";
+                processStartInfo.EnvironmentVariables["PGUSER"] = "postgres";
+                processStartInfo.EnvironmentVariables["PGPORT"] = pgPort;
+                processStartInfo.EnvironmentVariables["PGLOCALEDIR"] = pgLocaleDirectory;
                 // pgPath stays empty on an instance that has not called StartServer, so after
                 // ForceStopServer the child PATH is set to an empty string.
                 if (processStartInfo.EnvironmentVariables.ContainsKey("PATH"))
