@@ -84,7 +84,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
         /// <param name="passwordStyle">Признак параметра, отображаемого как пароль</param>
         public SiteDescriptionAttribute(bool system, string default_value, bool mandatory, string name, bool nullable, BELLERIA.BLL.ConfigurationProvider.SiteDescriptionAttributeType valueType, bool readOnly, bool passwordStyle)
         {
-            // Same assignments as the seven-argument constructor, in the same order.
+            // Same assignments as the seven-argument constructor, in the same order, apart from PasswordStyle.
             Value = null;
             Default = default_value;
             Mandatory = mandatory;
@@ -93,9 +93,8 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
             ValueType = valueType;
             this.System = system;
             ReadOnly = readOnly;
-            // PasswordStyle is set to false whatever passwordStyle was passed, so both
-            // constructors give the same result for this flag.
-            PasswordStyle = false;
+            // PasswordStyle is taken from the passwordStyle argument.
+            PasswordStyle = passwordStyle;
         }
     }
 }
