@@ -55,7 +55,7 @@ namespace IXRIFEN.GUI.StatReportTree
 
             int maxItems = 0;
             List<hItem> hTree = new List<hItem>();
-            Table.RALDEVIK_TREEHEADERCollection.Sort = "Sequence";
+            Table.LORRANIA_REPORT_TABLE_HEADERCollection.Sort = "Sequence";
             foreach (LORRANIA_REPORT_TABLE_HEADER Header in Table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows)
             {
                 // The name must be split before the replace below, because the replace removes the
