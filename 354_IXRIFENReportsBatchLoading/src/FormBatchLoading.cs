@@ -297,7 +297,8 @@ namespace IXRIFEN.Reports.BatchLoading
                         // in the combo is not used.
                         Month = filesMonth;
 
-                        string[] xlsV_2 = System.IO.Directory.GetFiles(s, "*.xls");
+                        string[] xlsV_2 = System.IO.Directory.GetFiles(s, "*.xls")
+                            .Where(f => f.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)).ToArray();
                         string[] xlsV_4 = System.IO.Directory.GetFiles(s, "*.xlsx");
 
                         List<string> files = new List<string>();
@@ -311,7 +312,8 @@ namespace IXRIFEN.Reports.BatchLoading
             }
             else
             {
-                string[] xlsV_2 = System.IO.Directory.GetFiles(path, "*.xls");
+                string[] xlsV_2 = System.IO.Directory.GetFiles(path, "*.xls")
+                    .Where(f => f.EndsWith(".xls", StringComparison.OrdinalIgnoreCase)).ToArray();
                 string[] xlsV_4 = System.IO.Directory.GetFiles(path, "*.xlsx");
 
                 List<string> files = new List<string>();
@@ -485,7 +487,7 @@ namespace IXRIFEN.Reports.BatchLoading
                 jr = null;
             }
 
-            if (CreateApproved)
+            if (CreateApproved && rpt != null)
             {
                 // Approvers are removed before the status change. ApproverRef is also cleared
                 // after the import.
