@@ -131,8 +131,8 @@ namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
             if (builder.DoPath(manager_, guimanager_, row_.ParentRow))
             {
                 System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
-                // This starting value is never reassigned in the loop, so the skip test below only
-                // compares against it.
+                // Each written step becomes the previous step type, so a document step that follows
+                // a table detail or table object step is skipped.
                 PathBuilder.Step.enumStepType oldStepType = PathBuilder.Step.enumStepType.StepTypeDocument;
                 // The steps go under an XSteps element, as FilterBuilder writes them into the same
                 // OtherXML field.
@@ -169,7 +169,7 @@ namespace BELLERIA.GUI.Win.Actions.FieldFilterBuilder
                         stepElement.SetAttribute("Field", (step.Field.FieldByName("Name").ViewValue).ToString());
                     else
                         stepElement.SetAttribute("Field", string.Empty);
-                    
+                    oldStepType = step.StepType;
                 }
 
                 // If the row has no OtherXML field, nothing is stored, but OnOK is still raised
