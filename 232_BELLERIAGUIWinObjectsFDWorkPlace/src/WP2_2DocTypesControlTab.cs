@@ -94,16 +94,24 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       }
       else
       {
-        if (synchronized) InitFDControls();
+        if (synchronized)
+        {
+          // A background load that is still running is waited for rather than run twice.
+          if (init_worker == null || !init_worker.IsBusy) InitFDControls();
+          else
+            while (!loaded_ && init_worker.IsBusy) Application.DoEvents();
+        }
         else
         {
-          // Only one background load is started; repeated calls while it runs, or after it failed,
-          // do nothing more.
+          // Only one background load is started; repeated calls while it runs do nothing more,
+          // and one that failed is reported and can be started again.
           if (init_worker == null)
           {
             init_worker = new BackgroundWorker();
             init_worker.DoWork +=
               new DoWorkEventHandler(init_worker_DoWork);
+            init_worker.RunWorkerCompleted +=
+              new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
             init_worker.RunWorkerAsync();
           }
         }
@@ -112,12 +120,22 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
     private void init_worker_DoWork(object sender, DoWorkEventArgs e)
     {
-      // A BackgroundWorker thread does not inherit the interface culture, so it is set here before
-      // the controls are built and localized on this thread.
+      // A BackgroundWorker thread does not inherit the interface culture, so it is set here; the
+      // controls are built and localized on the UI thread through Invoke.
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+
+    private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      // A failed load is reported and the worker released, so a later call can load again.
+      if (e.Error != null)
+      {
+        init_worker = null;
+        Application.OnThreadException(e.Error);
+      }
     }
 
     public delegate void OnEndHandler();
@@ -169,8 +187,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture,
          true, true, false, false));
       WP2_2DocTypesControl.ShowData();
-      // OnEnd_Loading may marshal to the UI thread with Invoke while this lock is held, so the UI
-      // thread must not wait for the same lock.
+      // The worker runs this method on the UI thread through Invoke, so the lock is never held by
+      // a thread that waits for the UI thread.
       lock (this)
       {
         OnEnd_Loading();
@@ -276,10 +294,10 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       {
         if (documentControl_ != null)
         {
-          // The key is checked with typeName_ but the value is read with rowCollection_.TypeName,
-          // so both must name the same collection. Rights are looked up once and cached; without
-          // an entry the control keeps its current read-only state.
-          if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+          // The rights are read under the key that is checked, the collection's type name. Rights
+          // are looked up once and cached; without an entry the control keeps its current
+          // read-only state.
+          if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
           {
             currentAllows =
               documentControl_.AllowedCollections[rowCollection_.TypeName];
