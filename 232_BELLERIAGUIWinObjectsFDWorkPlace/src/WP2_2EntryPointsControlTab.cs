@@ -84,7 +84,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			if(!components_created)
 			{
 				System.Diagnostics.Debug.WriteLine("WP2_2EntryPointsControlTab - controls created");
-				InitializeComponent();
+				// The constructor without a manager has already built them.
+				if (WP2_2EntryPointsControl == null) InitializeComponent();
 				// A Localize that arrived before the controls existed was only stored in
 				// localizeParameters_in; it is applied now.
 				if (localizeParameters_in!=null) laterDoLocalize();
@@ -149,12 +150,13 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			}
 			else
 			{
-				// The worker is created once and never cleared, so an asynchronous load runs at
-				// most once per instance.
+				// The worker is cleared only after a failed load, so an asynchronous load runs at
+				// most once at a time.
 				if(init_worker==null)
 				{
 					init_worker = new System.ComponentModel.BackgroundWorker();
 					init_worker.DoWork+= new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -171,6 +173,18 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+		}
+
+		/// <summary>
+		/// A failed load is reported and the worker released, so a later call can load again.
+		/// </summary>
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.Application.OnThreadException(e.Error);
+			}
 		}
 
 		/// <summary>
@@ -358,7 +372,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 		{
 			if(currentAllows==null)
 			if(documentControl_ != null)
-				if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+				if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
 				{
 					currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
 					if(!readOnly_)
