@@ -64,7 +64,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             {
                 System.Diagnostics.Debug.WriteLine("WP2_2LibsControlTab - controls created");
                 
-                InitializeComponent();
+                // The constructor without a manager has already built them.
+                if (WP2_2LibsControl == null) InitializeComponent();
 
                 // Localization can be requested before the child controls exist. doLocalize then
                 // only stores the parameters, and they are replayed here once the children are
@@ -111,7 +112,12 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			}
 			else if(synchronized)
 			{
-				InitFDControls();
+				// A background load that is still running is waited for rather than run twice.
+				if (init_worker == null || !init_worker.IsBusy)
+					InitFDControls();
+				else
+					while (!loaded_ && init_worker.IsBusy)
+						Application.DoEvents();
 			}
 			else
                 		{
@@ -257,7 +263,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             {
                 if (documentControl_ != null)
                 {
-                    if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+                    if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
                     {
                         currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
 
