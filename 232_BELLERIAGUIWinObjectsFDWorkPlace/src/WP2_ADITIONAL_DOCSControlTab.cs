@@ -48,7 +48,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       if (!components_created)
       {
         System.Diagnostics.Debug.WriteLine("WP2_ADITIONAL_DOCSControlTab - controls created");
-        InitializeComponent();
+        // The constructor without a manager has already built them.
+        if (WP2_ADITIONAL_DOCSControl == null) InitializeComponent();
 
         // Localization requested before the controls existed is stored in localizeParameters_in
         // and applied now.
@@ -86,7 +87,14 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         tabControlMain.Visible = false;
       }
       else if (synchronized)
-        InitFDControls();
+      {
+        // A background load that is still running is waited for rather than run twice.
+        if (init_worker == null || !init_worker.IsBusy)
+          InitFDControls();
+        else
+          while (!loaded_ && init_worker.IsBusy)
+            System.Windows.Forms.Application.DoEvents();
+      }
       else
       {
         // Only one background load is started; repeated calls while it runs do nothing.
@@ -94,6 +102,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         {
           init_worker = new System.ComponentModel.BackgroundWorker();
           init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -108,6 +117,16 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
       if (InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls));
       else InitFDControls();
+    }
+
+    void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      // A failed load is reported and the worker released, so a later call can load again.
+      if (e.Error != null)
+      {
+        init_worker = null;
+        System.Windows.Forms.Application.OnThreadException(e.Error);
+      }
     }
 
     private void OnEnd_Loading()
@@ -195,10 +214,9 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       {
         if (documentControl_ != null)
         {
-          if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+          if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
           {
-            // The key is checked with typeName_ but read with rowCollection_.TypeName, so the two
-            // must hold the same name or the indexer throws.
+            // The rights are read under the key that is checked.
             currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
             // Rights can only make the control more restrictive: an already read-only control
             // stays read-only even if editing is allowed.
