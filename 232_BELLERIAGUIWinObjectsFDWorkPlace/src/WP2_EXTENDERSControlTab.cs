@@ -41,7 +41,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             if (!components_created)
             {
                 System.Diagnostics.Debug.WriteLine("WP2_EXTENDERSControlTab - controls created");
-                InitializeComponent();
+                // The constructor without a manager has already built them.
+                if (WP2_EXTENDERSControl == null) InitializeComponent();
                 // A language can arrive through doLocalize before the child controls exist. It is
                 // stored in localizeParameters_in and applied here once InitializeComponent has
                 // run.
@@ -81,7 +82,13 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
                 WP2_EXTENDERSControl.Visible = true;
                 tabControlMain.Visible = false;
             }
-            else if (synchronized) InitFDControls();
+            else if (synchronized)
+            {
+                // A background load that is still running is waited for rather than run twice.
+                if (init_worker == null || !init_worker.IsBusy) InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy) Application.DoEvents();
+            }
             else
             {
                 // The worker is reset only after a failed load, so a second asynchronous ShowData
@@ -97,9 +104,9 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             }
         }
         /// <summary>
-        /// Runs on a thread-pool thread, which does not inherit the interface culture. The culture
-        /// is set here first so resources and formatting inside InitFDControls follow the chosen
-        /// language.
+        /// Runs on a thread-pool thread, which does not inherit the interface culture, so the culture
+        /// is set here first. InitFDControls touches the controls, so it runs on the UI thread
+        /// through Invoke.
         /// </summary>
         void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
@@ -107,7 +114,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
         private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
@@ -212,10 +219,9 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             {
                 if (documentControl_ != null)
                 {
-                    if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+                    if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
                     {
-                        // The key check uses typeName_ but the read uses rowCollection_.TypeName.
-                        // Both must name the same collection for the lookup to succeed.
+                        // The rights are read under the key that is checked.
                         currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
                         if (!readOnly_)
                         {
