@@ -64,7 +64,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			if( !components_created )
 			{
 				Debug.WriteLine("WP2_FILTERGROUPControlTab - controls created");
-				InitializeComponent();
+				// The constructor without a manager has already built them.
+				if (WP2_FILTERGROUPControl == null) InitializeComponent();
 				// A localization request that arrived before the controls existed was only stored
 				// by doLocalize; it is applied here, once the child controls it touches have been
 				// created.
@@ -109,16 +110,22 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			}
 			else if( synchronized )
 			{
-				InitFDControls();
+				// A background load that is still running is waited for rather than run twice.
+				if ( init_worker == null || !init_worker.IsBusy )
+					InitFDControls();
+				else
+					while ( !loaded_ && init_worker.IsBusy )
+						System.Windows.Forms.Application.DoEvents();
 			}
 			else
 			{
-				// Only one worker is ever started; later unsynchronized calls while it runs, or
-				// after it finishes, do nothing here.
+				// Only one worker is started at a time, and again only after a failed load; later
+				// unsynchronized calls while it runs, or after it finishes, do nothing here.
 				if ( init_worker == null )
 				{
 					init_worker = new System.ComponentModel.BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -136,6 +143,18 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls));
 			else InitFDControls();
+		}
+
+		/// <summary>
+		/// A failed load is reported and the worker released, so a later call can load again.
+		/// </summary>
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if ( e.Error != null )
+			{
+				init_worker = null;
+				System.Windows.Forms.Application.OnThreadException(e.Error);
+			}
 		}
 
 		public delegate void OnEndHandler();
