@@ -55,8 +55,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
     #region Variables inicialization
 
     /// <summary>
-    /// Created once and never reset, so while a background load is running, further asynchronous
-    /// ShowData calls start nothing new.
+    /// Created once and reset only after a failed load, so while a background load is running,
+    /// further asynchronous ShowData calls start nothing new.
     /// </summary>
     private System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -139,7 +139,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       if (!components_created)
       {
         System.Diagnostics.Debug.WriteLine("WP2_FILTERITEMControlTab - controls created");
-        InitializeComponent();
+        // The constructor without a manager has already built them.
+        if (WP2_FILTERITEMControl == null) InitializeComponent();
         // если контролы создались позже устнановки языка
         if (localizeParameters_in != null) laterDoLocalize();
         this.Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false));
@@ -190,7 +191,12 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       {
         if (synchronized)
         {
-          InitFDControls();
+          // A background load that is still running is waited for rather than run twice.
+          if (init_worker == null || !init_worker.IsBusy)
+            InitFDControls();
+          else
+            while (!loaded_ && init_worker.IsBusy)
+              System.Windows.Forms.Application.DoEvents();
         }
         else
         {
@@ -198,6 +204,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
           {
             init_worker = new System.ComponentModel.BackgroundWorker();
             init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+            init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
             init_worker.RunWorkerAsync();
           }
         }
@@ -212,6 +219,18 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
       InitFDControls(); 
+    }
+
+    /// <summary>
+    /// A failed load is reported and the worker released, so a later call can load again.
+    /// </summary>
+    private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+    {
+      if (e.Error != null)
+      {
+        init_worker = null;
+        System.Windows.Forms.Application.OnThreadException(e.Error);
+      }
     }
 
 
@@ -313,7 +332,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       {
         if (documentControl_ != null)
         {
-          if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+          if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
           {
             currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
             if (!readOnly_)
