@@ -68,7 +68,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			if (!components_created)
 			{
 				Debug.WriteLine("WorkPlace2_2ControlTab - controls created");
-				this.InitializeComponent();
+				// The constructor without a manager has already built them.
+				if (this.tabControlMain == null) this.InitializeComponent();
 				// Localisation requested before the controls existed was only stored; it is
 				// applied now that they are present.
 				if (localizeParameters_in != null) laterDoLocalize();
@@ -101,7 +102,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
 		/// <summary>
 		/// Does nothing once loaded. The synchronous path builds the tabs on the calling thread;
-		/// the asynchronous one starts at most one worker.
+		/// the asynchronous one starts one worker at a time.
 		/// </summary>
 		public void ShowData(bool synchronized)
 		{
@@ -111,6 +112,12 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			}
 			else if (synchronized)
 			{
+				// A background load that is still running is waited for rather than run twice.
+				if (init_worker != null && init_worker.IsBusy)
+				{
+					while (!loaded_ && init_worker.IsBusy) System.Windows.Forms.Application.DoEvents();
+					return;
+				}
 				BELLERIA.BLL.Document.IRow row = null;
 				// An empty collection gets a new row so the editor always has a row to show.
 				if (rowCollection_.Count == 0) row = rowCollection_.NewRow();
@@ -123,6 +130,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -143,6 +151,18 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			else row = rowCollection_[0];
 			if (this.InvokeRequired) this.Invoke(new MethodInvoker(delegate { InitTabControls(row); }));
 			else InitTabControls(row);
+		}
+
+		/// <summary>
+		/// A failed load is reported and the worker released, so a later call can load again.
+		/// </summary>
+		void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if (e.Error != null)
+			{
+				init_worker = null;
+				System.Windows.Forms.Application.OnThreadException(e.Error);
+			}
 		}
 
 		private void OnEnd_Loading()
@@ -249,7 +269,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 			if (currentAllows == null)
 			if (this.documentControl_ != null)
 			{
-				if (this.documentControl_.AllowedCollections.ContainsKey(this.typeName_))
+				if (this.documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
 				{
 					currentAllows = this.documentControl_.AllowedCollections[rowCollection_.TypeName];
 					if (!this.readOnly_)
