@@ -68,7 +68,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
                     if (!components_created)
       {
         System.Diagnostics.Debug.WriteLine("WP2_2ImplementationControlTab - controls created");
-        InitializeComponent();
+        // The constructor without a manager has already built them.
+        if (WP2_2ImplementationControl == null) InitializeComponent();
                         // A localize request that arrived before the child controls existed was
                         // only stored by doLocalize. It is replayed here now that the controls
                         // exist.
@@ -94,8 +95,8 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
     }
     /// <summary>
     /// Once loaded, this only switches back to the list view. Before that, it loads either on the
-    /// calling thread or on a single background worker. Later calls while that worker exists do
-    /// nothing.
+    /// calling thread or on a single background worker. Later asynchronous calls while that worker
+    /// exists do nothing; a synchronous one waits for it.
     /// </summary>
     public void ShowData(bool synchronized)
     {
@@ -107,7 +108,11 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       else
       if (synchronized)
       {
-        InitFDControls();
+        if (init_worker == null || !init_worker.IsBusy)
+          InitFDControls();
+        else
+          while (!loaded_ && init_worker.IsBusy)
+            Application.DoEvents();
       }
       else
       {
@@ -115,6 +120,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         {
           init_worker = new BackgroundWorker();
           init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+          init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
           init_worker.RunWorkerAsync();
         }
       }
@@ -122,13 +128,22 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 
     private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
     {
-      // A worker thread does not take the interface culture from the UI thread. It is set here so
-      // that controls built and localized during init use the interface language.
+      // A worker thread does not take the interface culture from the UI thread, so it is set here.
+      // The controls are built and localized on the UI thread through Invoke.
       Application.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
       System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+    }
+    private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+    {
+      // A failed load is reported and the worker released, so a later call can load again.
+      if (e.Error != null)
+      {
+        init_worker = null;
+        Application.OnThreadException(e.Error);
+      }
     }
     public delegate void OnEndHandler();
     private void OnEnd_Loading()
@@ -249,7 +264,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
       {
         if (documentControl_ != null)
         {
-          if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+          if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
           {
             currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
             if (!readOnly_)
