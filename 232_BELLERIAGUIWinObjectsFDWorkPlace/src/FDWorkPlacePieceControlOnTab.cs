@@ -61,18 +61,26 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
         }
 
         /// <summary>
-        /// With synchronized false the grid is filled on a background worker.
+        /// With synchronized false the grid is filled from a background worker, on the UI thread;
+        /// a synchronous call waits for a running one.
         /// </summary>
         public void ShowData(bool synchronized)
         {
             if (loaded_)
                 return;
             if (synchronized)
-                InitFDControls();
+            {
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        Application.DoEvents();
+            }
             else if (init_worker == null)
             {
                 init_worker = new BackgroundWorker();
                 init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                 init_worker.RunWorkerAsync();
             }
         }
@@ -82,7 +90,19 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        /// <summary>
+        /// A failed load is reported and the worker released, so a later call can load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         private void OnEnd_Loading()
