@@ -52,7 +52,8 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             if (!components_created)
             {
                 System.Diagnostics.Debug.WriteLine("FiltersControlTab - controls created");
-                InitializeComponent();
+                // The constructor without a manager has already built them.
+                if (FiltersControl == null) InitializeComponent();
                 // A localisation request that arrived before the controls existed was stored by
                 // doLocalize and is applied now.
                 if (localizeParameters_in != null)
@@ -81,12 +82,16 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
         {
             // Once loading has finished, repeated calls do nothing. In the background path, the
             // null check on init_worker also stops a second worker while the first is still
-            // running.
+            // running; a synchronous call waits for it.
             if (loaded_)
                 return;
             if (synchronized)
             {
-                InitFDControls();
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        Application.DoEvents();
             }
             else
             {
@@ -94,6 +99,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -102,13 +108,25 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
 
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // The worker thread does not inherit the interface culture, so it is set here before
-            // any resources are loaded during initialisation.
+            // The worker thread does not inherit the interface culture, so it is set here; the
+            // controls are initialised on the UI thread through Invoke.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        /// <summary>
+        /// A failed load is reported and the worker released, so a later call can load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         private void OnEnd_Loading()
@@ -192,7 +210,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             {
                 if (documentControl_ != null)
                 {
-                    if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+                    if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
                     {
                         currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
 
@@ -381,7 +399,12 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 return;
             if (synchronized)
             {
-                InitFDControls();
+                // A background load that is still running is waited for rather than run twice.
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        Application.DoEvents();
             }
             else
             {
@@ -389,6 +412,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -401,7 +425,20 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             
-            InitFDControls();
+            // The row editor is initialised on the UI thread.
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        /// <summary>
+        /// A failed load is reported and the worker released, so a later call can load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         private void OnEnd_Loading()
