@@ -57,7 +57,8 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             if (!components_created)
             {
                 System.Diagnostics.Debug.WriteLine("FilterFieldControlTab - controls created");
-                InitializeComponent();
+                // The constructor without a manager has already built them.
+                if (FilterFieldControl == null) InitializeComponent();
                 // Applies a localization request that arrived through doLocalize before the
                 // controls existed.
                 if (localizeParameters_in != null) laterDoLocalize();
@@ -95,15 +96,22 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             }
             else
             {
-                if (synchronized) InitFDControls();
+                if (synchronized)
+                {
+                    // A background load that is still running is waited for rather than run twice.
+                    if (init_worker == null || !init_worker.IsBusy) InitFDControls();
+                    else
+                        while (!loaded_ && init_worker.IsBusy) Application.DoEvents();
+                }
                 else
                 {
-                    // Only one background load is ever started; later asynchronous calls while
-                    // loading do nothing.
+                    // Only one background load is started at a time, and again only after a failed
+                    // one; later asynchronous calls while loading do nothing.
                     if (init_worker == null)
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -112,12 +120,24 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A BackgroundWorker thread does not inherit the UI culture, so it is set here before
-            // any resources are loaded on it.
+            // A BackgroundWorker thread does not inherit the UI culture, so it is set here; the
+            // controls are initialised on the UI thread through Invoke.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        /// <summary>
+        /// A failed load is reported and the worker released, so a later call can load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         /// <summary>
@@ -200,9 +220,8 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             {
                 if (documentControl_ != null)
                 {
-                    // The key is checked with typeName_ but read with rowCollection_.TypeName, so
-                    // both must name the same collection.
-                    if (documentControl_.AllowedCollections.ContainsKey(this.typeName_))
+                    // The rights are read under the key that is checked.
+                    if (documentControl_.AllowedCollections.ContainsKey(this.rowCollection_.TypeName))
                     {
                         currentAllows = documentControl_.AllowedCollections[this.rowCollection_.TypeName];
                         if (!readOnly_)
