@@ -60,7 +60,8 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             if (!components_created)
             {
                 System.Diagnostics.Debug.WriteLine("FilterFieldGroupControlTab - controls created");
-                InitializeComponent();
+                // The constructor without a manager has already built them.
+                if (FilterFieldGroupControl == null) InitializeComponent();
 
                 // A Localize call that arrived before the controls existed was only stored by
                 // doLocalize. It is applied here once the child controls can accept it.
@@ -97,7 +98,8 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
         /// <summary>
         /// Once loaded, this only switches back to the group list. Otherwise it builds the
         /// controls, either on the calling thread or on a background worker. The worker is created
-        /// at most once, so repeated unsynchronized calls do not start a second load.
+        /// once, and again only after a failed load, so repeated unsynchronized calls do not start
+        /// a second load; a synchronous call waits for a running one.
         /// </summary>
         public void ShowData(bool synchronized)
         {
@@ -111,7 +113,11 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             {
                 if (synchronized)
                 {
-                    InitFDControls();
+                    if (init_worker == null || !init_worker.IsBusy)
+                        InitFDControls();
+                    else
+                        while (!loaded_ && init_worker.IsBusy)
+                            Application.DoEvents();
                 }
                 else
                 {
@@ -119,6 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
                     {
                         init_worker = new BackgroundWorker();
                         init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -127,15 +134,26 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A BackgroundWorker thread does not take the UI thread's culture. Setting both
-            // cultures here makes resources and formatting during loading use the interface
-            // language.
+            // A BackgroundWorker thread does not take the UI thread's culture, so both cultures are
+            // set here; the controls are built on the UI thread through Invoke.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
 
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        /// <summary>
+        /// A failed load is reported and the worker released, so a later call can load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         /// <summary>
@@ -293,7 +311,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             {
                 if (documentControl_ != null)
                 {
-                    if (documentControl_.AllowedCollections.ContainsKey(typeName_))
+                    if (documentControl_.AllowedCollections.ContainsKey(rowCollection_.TypeName))
                     {
                         currentAllows = documentControl_.AllowedCollections[rowCollection_.TypeName];
 
