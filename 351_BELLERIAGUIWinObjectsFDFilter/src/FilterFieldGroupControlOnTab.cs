@@ -81,15 +81,24 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             if (loaded_)
                 return;
             if (synchronized)
-                InitFDControls();
+            {
+                // A background load that is still running is waited for rather than run twice.
+                if (init_worker == null || !init_worker.IsBusy)
+                    InitFDControls();
+                else
+                    while (!loaded_ && init_worker.IsBusy)
+                        Application.DoEvents();
+            }
             else
             {
-                // Only one worker is ever created. Later asynchronous calls made while it is still
-                // running do nothing, because loaded_ becomes true only when loading ends.
+                // One worker runs at a time; it is created again only after a failed load. Later
+                // asynchronous calls made while it is still running do nothing, because loaded_
+                // becomes true only when loading ends.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -98,13 +107,25 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // A BackgroundWorker thread does not take the interface culture, so it is set here
-            // first. Resources and Localize inside InitFDControls then resolve in the user's
-            // language, not the machine default.
+            // first. InitFDControls touches the controls, so it runs on the UI thread through
+            // Invoke.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 
+        }
+
+        /// <summary>
+        /// A failed load is reported and the worker released, so a later call can load again.
+        /// </summary>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                Application.OnThreadException(e.Error);
+            }
         }
 
         /// <summary>
