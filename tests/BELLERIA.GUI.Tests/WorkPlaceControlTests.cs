@@ -245,6 +245,38 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// ZalveVel's workplace page, given SoldeVo's workplace rows (ChangeRowCollection), shows
+        /// SoldeVo's entry points on its entry points' page.
+        /// </summary>
+        [Fact]
+        public void TheWorkplacePageGivenAnotherWorkplacesRowsShowsItsEntryPoints()
+        {
+            string[] shown = null, expected = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                new Func<Form, bool>[]
+                {
+                    main => Ui.LogIn("admin", "admin"),
+                    main => Ui.OpenForm("NavigatorForm") != null,
+                    main =>
+                    {
+                        var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(ZalveVelWorkPlace, "FDWorkPlace", string.Empty, true, false);
+                        Ui.SelectPage(control, "tabPageWorkPlace2_2");
+                        var manager = ((ZalveVel.MainMDI)main).Manager;
+                        var soldeVo = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", SoldeVoWorkPlace, true);
+                        expected = soldeVo.WorkPlace2_2Collection.Rows.Cast<FDWorkPlace.WorkPlace2_2>().Single()
+                            .WP2_2EntryPointsCollection.Rows.Cast<FDWorkPlace.WP2_2EntryPoints>().Select(e => e.Name).Distinct().OrderBy(n => n).ToArray();
+                        ((BELLERIA.GUI.Win.RowCollectionControlBase)Ui.FindType(control, "WorkPlace2_2ControlTab")).ChangeRowCollection(soldeVo.WorkPlace2_2Collection);
+                        shown = Ui.Cells(Ui.SelectPage(control, "tabPageWP2_2EntryPoints"), "Name").Distinct().OrderBy(n => n).ToArray();
+                        return true;
+                    }
+                }.Concat(Ui.CloseDiscarding()).ToArray());
+            Assert.NotEmpty(expected);
+            Assert.Equal(expected, shown);
+        }
+
+        static readonly Guid SoldeVoWorkPlace = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"); // 355 WorkPlace.cs WORKPLACEID
+
         /// <summary>Opens ZalveVel's workplace and its first entry point from the entry points' page with its Edit button.</summary>
         static Control OpenEntryPoint(Form main)
         {
