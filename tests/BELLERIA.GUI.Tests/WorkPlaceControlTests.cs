@@ -275,6 +275,34 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(expected, shown);
         }
 
+        /// <summary>
+        /// The document types' tab made with its constructor without arguments (the designer's),
+        /// then given ZalveVel's document types and shown, holds one list of them.
+        /// </summary>
+        [Fact]
+        public void TheDocumentTypesTabMadeWithoutArgumentsHoldsOneList()
+        {
+            var manager = LogIn();
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            var wp = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, true);
+            var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
+            var control = (Control)guiManager.DocumentTypedControl(wp, true, false);
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.FDWorkPlace.WP2_2DocTypesControlTab");
+            var tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Activator.CreateInstance(type);
+            form.Controls.Add(tab);
+            tab.Init(guiManager, wp.WP2_2DocTypesCollection, (BELLERIA.GUI.Win.IDocumentControl)control, true, true);
+            type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { true });
+            int lists = tab.Controls.Cast<Control>().Count(c => c.GetType().Name == "WP2_2DocTypesControlOnTab");
+            form.Close();
+            manager.DocumentClose(wp, true);
+            manager.Logout();
+            Assert.Equal(1, lists);
+        }
+
         static readonly Guid SoldeVoWorkPlace = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"); // 355 WorkPlace.cs WORKPLACEID
 
         /// <summary>Opens ZalveVel's workplace and its first entry point from the entry points' page with its Edit button.</summary>
