@@ -55,6 +55,14 @@ namespace BELLERIA.Core.Tests
         }
 
         [Fact]
+        public void ADataSourceErrorIsNotReportedAsASuccess()
+        {
+            var manager = Connect(SiteFile.Write(provider: "BELLERIA.DLL.DataProvider.SQL.NoSuchEngine"));
+            Assert.Equal(LoginResult.DataSource_Error, manager.Login("local", "admin", "admin", false, out ExecutionResult result));
+            Assert.False(result.Success);
+        }
+
+        [Fact]
         public void EncryptedSiteFileIsReadThroughTheCryptoProvider()
         {
             var plain = new ConfigurationProviderXML(SiteFile.Write());
