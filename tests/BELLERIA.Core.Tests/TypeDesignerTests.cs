@@ -102,5 +102,15 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(journal, true);
             manager.Logout();
         }
+
+        [Fact]
+        public void ABackReferenceToAPartJournalThatIsNotThereIsNotReportedWritten()
+        {
+            var manager = SiteFile.LogIn();
+            var type = (OT.Document)manager.DocumentById("OBJECTTYPE", SolmeraType, true);
+            Assert.False(manager.BackReferenceAdd(Guid.NewGuid(), "FDPartJournal", "FDPartJournal", "PART", true, false, (IRow)SolmeraPart(type)));
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
     }
 }
