@@ -192,9 +192,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccount
             rowCollectionControlSTDAcc_Account.OnExternalCancelView += new RowEventHandler(rowCollectionControlSTDAcc_Account_OnExternalCancelView);
             rowCollectionControlSTDAcc_Account.OnExternalStartView += new RowEventHandler(rowCollectionControlSTDAcc_Account_OnExternalStartView);
             rowCollectionControlSTDAcc_Account.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlSTDAcc_Account_OnAfterRowCollectionSelection);
-            rowCollectionControlSTDAcc_Account.OnItemSelect += new ActiveItemHandler(rowCollectionControlSTDAcc_Account_OnItemSelect);
             
-            rowCollectionControlSTDAcc_Account.OnLanguageChanged += new GUI.GUIEvents.LanguageChanged(rowCollectionControlSTDAcc_Account_OnLanguageChanged);
             
 			((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture,false,true,false,manager_.MultiLanguage_System));
 
