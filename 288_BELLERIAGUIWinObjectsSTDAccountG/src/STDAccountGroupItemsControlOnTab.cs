@@ -201,8 +201,6 @@ rowCollectionControlSTDAccountGroupItems.OnExternalStartAdd += new BELLERIA.GUI.
 rowCollectionControlSTDAccountGroupItems.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlSTDAccountGroupItems_OnExternalCancelView);
 rowCollectionControlSTDAccountGroupItems.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlSTDAccountGroupItems_OnExternalStartView);
 rowCollectionControlSTDAccountGroupItems.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlSTDAccountGroupItems_OnAfterRowCollectionSelection);
-rowCollectionControlSTDAccountGroupItems.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlSTDAccountGroupItems_OnItemSelect);
-rowCollectionControlSTDAccountGroupItems.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(this.rowCollectionControlSTDAccountGroupItems_OnLanguageChanged);
     
             // Переводим 
 this.Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
