@@ -190,9 +190,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
             rowCollectionControlUsers.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(rowCollectionControlUsers_OnExternalStartView);
             rowCollectionControlUsers.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlUsers_OnAfterRowCollectionSelection);
 
-            rowCollectionControlUsers.OnItemSelect += new ActiveItemHandler(rowCollectionControlUsers_OnItemSelect);
 
-            rowCollectionControlUsers.OnLanguageChanged += new LanguageChanged(rowCollectionControlUsers_OnLanguageChanged);
 
             ((IControlLocalizable)this).Localize(new LocalizeParameters(Application.CurrentCulture, false,
                    true, false, manager_.MultiLanguage_System));
