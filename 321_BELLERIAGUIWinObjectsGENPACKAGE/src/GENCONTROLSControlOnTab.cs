@@ -154,8 +154,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       // Init is called before the events are hooked, so anything the grid raises during Init does
       // not reach the host.
       rowCollectionControlGENCONTROLS.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
-      // OnItemSelect is hooked twice, here and again further down, so every item-select event
-      // reaches the host twice.
       rowCollectionControlGENCONTROLS.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
       rowCollectionControlGENCONTROLS.OnAfterSelection += new RowEventHandler(this.rowCollectionControlGENCONTROLS_OnAfterSelection);
       rowCollectionControlGENCONTROLS.OnAfterAdd += new RowEventHandler(this.rowCollectionControlGENCONTROLS_OnAfterAdd);
@@ -174,8 +172,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       rowCollectionControlGENCONTROLS.OnExternalCancelView += new RowEventHandler(this.rowCollectionControlGENCONTROLS_OnExternalCancelView);
       rowCollectionControlGENCONTROLS.OnExternalStartView += new RowEventHandler(this.rowCollectionControlGENCONTROLS_OnExternalStartView);
       rowCollectionControlGENCONTROLS.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlGENCONTROLS_OnAfterRowCollectionSelection);
-      rowCollectionControlGENCONTROLS.OnItemSelect += new ActiveItemHandler(rowCollectionControlGENCONTROLS_OnItemSelect);
-      rowCollectionControlGENCONTROLS.OnLanguageChanged += new LanguageChanged(this.rowCollectionControlGENCONTROLS_OnLanguageChanged);
       // Passes false where the constructor passes true, then hands the result to the grid; the
       // loading label is localized only when the interface flag is set.
       Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
