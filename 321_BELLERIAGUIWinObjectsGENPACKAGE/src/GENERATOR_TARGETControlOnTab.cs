@@ -175,7 +175,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       rowCollectionControlGENERATOR_TARGET.OnExternalStartView += new RowEventHandler(this.rowCollectionControlGENERATOR_TARGET_OnExternalStartView);
       rowCollectionControlGENERATOR_TARGET.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlGENERATOR_TARGET_OnAfterRowCollectionSelection);
       rowCollectionControlGENERATOR_TARGET.OnItemSelect += new ActiveItemHandler(rowCollectionControlGENERATOR_TARGET_OnItemSelect);
-      rowCollectionControlGENERATOR_TARGET.OnLanguageChanged += new LanguageChanged(this.rowCollectionControlGENERATOR_TARGET_OnLanguageChanged);
       // Passes false where the constructor passes true, then hands the result to the grid; the
       // loading label is localized only when the interface flag is set.
       Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
