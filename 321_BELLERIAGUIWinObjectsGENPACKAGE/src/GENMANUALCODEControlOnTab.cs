@@ -154,8 +154,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       // Init is called before the events are hooked, so anything the grid raises during Init does
       // not reach the host.
       rowCollectionControlGENMANUALCODE.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
-      // OnItemSelect is hooked twice, here and again further down, so every item-select event
-      // reaches the host twice.
       rowCollectionControlGENMANUALCODE.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
       rowCollectionControlGENMANUALCODE.OnAfterSelection += new RowEventHandler(this.rowCollectionControlGENMANUALCODE_OnAfterSelection);
       rowCollectionControlGENMANUALCODE.OnAfterAdd += new RowEventHandler(this.rowCollectionControlGENMANUALCODE_OnAfterAdd);
@@ -174,8 +172,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       rowCollectionControlGENMANUALCODE.OnExternalCancelView += new RowEventHandler(this.rowCollectionControlGENMANUALCODE_OnExternalCancelView);
       rowCollectionControlGENMANUALCODE.OnExternalStartView += new RowEventHandler(this.rowCollectionControlGENMANUALCODE_OnExternalStartView);
       rowCollectionControlGENMANUALCODE.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlGENMANUALCODE_OnAfterRowCollectionSelection);
-      rowCollectionControlGENMANUALCODE.OnItemSelect += new ActiveItemHandler(rowCollectionControlGENMANUALCODE_OnItemSelect);
-      rowCollectionControlGENMANUALCODE.OnLanguageChanged += new LanguageChanged(this.rowCollectionControlGENMANUALCODE_OnLanguageChanged);
       // Passes false where the constructor passes true, then hands the result to the grid; the
       // loading label is localized only when the interface flag is set.
       Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
