@@ -154,8 +154,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       // Init is called before the events are hooked, so anything the grid raises during Init does
       // not reach the host.
       rowCollectionControlGENPACKAGE.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
-      // OnItemSelect is hooked twice, here and again further down, so every item-select event
-      // reaches the host twice.
       rowCollectionControlGENPACKAGE.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
       rowCollectionControlGENPACKAGE.OnAfterSelection += new RowEventHandler(this.rowCollectionControlGENPACKAGE_OnAfterSelection);
       rowCollectionControlGENPACKAGE.OnAfterAdd += new RowEventHandler(this.rowCollectionControlGENPACKAGE_OnAfterAdd);
@@ -174,8 +172,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       rowCollectionControlGENPACKAGE.OnExternalCancelView += new RowEventHandler(this.rowCollectionControlGENPACKAGE_OnExternalCancelView);
       rowCollectionControlGENPACKAGE.OnExternalStartView += new RowEventHandler(this.rowCollectionControlGENPACKAGE_OnExternalStartView);
       rowCollectionControlGENPACKAGE.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlGENPACKAGE_OnAfterRowCollectionSelection);
-      rowCollectionControlGENPACKAGE.OnItemSelect += new ActiveItemHandler(rowCollectionControlGENPACKAGE_OnItemSelect);
-      rowCollectionControlGENPACKAGE.OnLanguageChanged += new LanguageChanged(this.rowCollectionControlGENPACKAGE_OnLanguageChanged);
       // Passes false where the constructor passes true, then hands the result to the grid; the
       // loading label is localized only when the interface flag is set.
       Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
