@@ -154,8 +154,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       // Init is called before the events are hooked, so anything the grid raises during Init does
       // not reach the host.
       rowCollectionControlGENREFERENCE.Init(guiManager_, rowCollection_, documentControl_, readOnly_, immediatelySave_);
-      // OnItemSelect is hooked twice, here and again further down, so every item-select event
-      // reaches the host twice.
       rowCollectionControlGENREFERENCE.OnItemSelect += new ActiveItemHandler(Piece_OnItemSelect);
       rowCollectionControlGENREFERENCE.OnAfterSelection += new RowEventHandler(this.rowCollectionControlGENREFERENCE_OnAfterSelection);
       rowCollectionControlGENREFERENCE.OnAfterAdd += new RowEventHandler(this.rowCollectionControlGENREFERENCE_OnAfterAdd);
@@ -174,8 +172,6 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
       rowCollectionControlGENREFERENCE.OnExternalCancelView += new RowEventHandler(this.rowCollectionControlGENREFERENCE_OnExternalCancelView);
       rowCollectionControlGENREFERENCE.OnExternalStartView += new RowEventHandler(this.rowCollectionControlGENREFERENCE_OnExternalStartView);
       rowCollectionControlGENREFERENCE.OnAfterRowCollectionSelection += new RowCollectionEventHandler(rowCollectionControlGENREFERENCE_OnAfterRowCollectionSelection);
-      rowCollectionControlGENREFERENCE.OnItemSelect += new ActiveItemHandler(rowCollectionControlGENREFERENCE_OnItemSelect);
-      rowCollectionControlGENREFERENCE.OnLanguageChanged += new LanguageChanged(this.rowCollectionControlGENREFERENCE_OnLanguageChanged);
       // Passes false where the constructor passes true, then hands the result to the grid; the
       // loading label is localized only when the interface flag is set.
       Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
