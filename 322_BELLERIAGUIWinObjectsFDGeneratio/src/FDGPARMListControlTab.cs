@@ -148,8 +148,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGPARMListControlTab));
             
             this.rowCollectionControlFDGPARMList.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, this.immediatelySave_); 
-            // OnItemSelect is subscribed twice, here and below, so each item selection from the
-            // grid is re-raised twice.
             this.rowCollectionControlFDGPARMList.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
 			this.rowCollectionControlFDGPARMList.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGPARMList_OnAfterSelection);
 			this.rowCollectionControlFDGPARMList.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGPARMList_OnAfterAdd);
@@ -168,8 +166,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			this.rowCollectionControlFDGPARMList.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGPARMList_OnExternalCancelView);
 			this.rowCollectionControlFDGPARMList.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGPARMList_OnExternalStartView);
 			this.rowCollectionControlFDGPARMList.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDGPARMList_OnAfterRowCollectionSelection);
-			this.rowCollectionControlFDGPARMList.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDGPARMList_OnItemSelect);
-			this.rowCollectionControlFDGPARMList.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlFDGPARMList_OnLanguageChanged);
 
             // This second Localize passes the multi-language flag, which is known only after the
             // manager is available. The constructor call leaves it out.
