@@ -158,8 +158,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenDocToDBControlOnTab));
             
             this.rowCollectionControlFDGenDocToDB.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, this.immediatelySave_); 
-            // OnItemSelect is subscribed twice, here and below, so each item selection from the
-            // grid is re-raised twice.
             this.rowCollectionControlFDGenDocToDB.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
 			this.rowCollectionControlFDGenDocToDB.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterSelection);
 			this.rowCollectionControlFDGenDocToDB.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterAdd);
@@ -178,8 +176,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			this.rowCollectionControlFDGenDocToDB.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalCancelView);
 			this.rowCollectionControlFDGenDocToDB.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenDocToDB_OnExternalStartView);
 			this.rowCollectionControlFDGenDocToDB.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDGenDocToDB_OnAfterRowCollectionSelection);
-			this.rowCollectionControlFDGenDocToDB.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDGenDocToDB_OnItemSelect);
-			this.rowCollectionControlFDGenDocToDB.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlFDGenDocToDB_OnLanguageChanged);
 
             // This second Localize passes the multi-language flag, which is known only after the
             // manager is available. The constructor call leaves it out.
