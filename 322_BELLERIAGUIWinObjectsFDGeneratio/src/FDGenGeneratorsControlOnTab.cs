@@ -148,8 +148,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenGeneratorsControlOnTab));
             
             this.rowCollectionControlFDGenGenerators.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, this.immediatelySave_); 
-            // OnItemSelect is subscribed twice, here and below, so each item selection from the
-            // grid is re-raised twice.
             this.rowCollectionControlFDGenGenerators.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
 			this.rowCollectionControlFDGenGenerators.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenGenerators_OnAfterSelection);
 			this.rowCollectionControlFDGenGenerators.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenGenerators_OnAfterAdd);
@@ -168,8 +166,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			this.rowCollectionControlFDGenGenerators.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenGenerators_OnExternalCancelView);
 			this.rowCollectionControlFDGenGenerators.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenGenerators_OnExternalStartView);
 			this.rowCollectionControlFDGenGenerators.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDGenGenerators_OnAfterRowCollectionSelection);
-			this.rowCollectionControlFDGenGenerators.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDGenGenerators_OnItemSelect);
-			this.rowCollectionControlFDGenGenerators.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlFDGenGenerators_OnLanguageChanged);
 
             // This second Localize passes the multi-language flag, which is known only after the
             // manager is available. The constructor call leaves it out.
