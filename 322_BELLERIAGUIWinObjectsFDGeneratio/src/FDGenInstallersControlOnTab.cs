@@ -148,8 +148,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenInstallersControlOnTab));
             
             this.rowCollectionControlFDGenInstallers.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, this.immediatelySave_); 
-            // OnItemSelect is subscribed twice, here and below, so each item selection from the
-            // grid is re-raised twice.
             this.rowCollectionControlFDGenInstallers.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
 			this.rowCollectionControlFDGenInstallers.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenInstallers_OnAfterSelection);
 			this.rowCollectionControlFDGenInstallers.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenInstallers_OnAfterAdd);
@@ -168,8 +166,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			this.rowCollectionControlFDGenInstallers.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenInstallers_OnExternalCancelView);
 			this.rowCollectionControlFDGenInstallers.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenInstallers_OnExternalStartView);
 			this.rowCollectionControlFDGenInstallers.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDGenInstallers_OnAfterRowCollectionSelection);
-			this.rowCollectionControlFDGenInstallers.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDGenInstallers_OnItemSelect);
-			this.rowCollectionControlFDGenInstallers.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlFDGenInstallers_OnLanguageChanged);
 
             // This second Localize passes the multi-language flag, which is known only after the
             // manager is available. The constructor call leaves it out.
