@@ -148,8 +148,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FDGenPackDocControlOnTab));
             
             this.rowCollectionControlFDGenPackDoc.Init(this.guiManager_, this.rowCollection_, this.documentControl_, this.readOnly_, this.immediatelySave_); 
-            // OnItemSelect is subscribed twice, here and below, so each item selection from the
-            // grid is re-raised twice.
             this.rowCollectionControlFDGenPackDoc.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.Piece_OnItemSelect);
 			this.rowCollectionControlFDGenPackDoc.OnAfterSelection += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenPackDoc_OnAfterSelection);
 			this.rowCollectionControlFDGenPackDoc.OnAfterAdd += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenPackDoc_OnAfterAdd);
@@ -168,8 +166,6 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 			this.rowCollectionControlFDGenPackDoc.OnExternalCancelView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenPackDoc_OnExternalCancelView);
 			this.rowCollectionControlFDGenPackDoc.OnExternalStartView += new BELLERIA.GUI.GUIEvents.RowEventHandler(this.rowCollectionControlFDGenPackDoc_OnExternalStartView);
 			this.rowCollectionControlFDGenPackDoc.OnAfterRowCollectionSelection += new BELLERIA.GUI.GUIEvents.RowCollectionEventHandler(this.rowCollectionControlFDGenPackDoc_OnAfterRowCollectionSelection);
-			this.rowCollectionControlFDGenPackDoc.OnItemSelect += new BELLERIA.GUI.GUIEvents.ActiveItemHandler(this.rowCollectionControlFDGenPackDoc_OnItemSelect);
-			this.rowCollectionControlFDGenPackDoc.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowCollectionControlFDGenPackDoc_OnLanguageChanged);
 
             // This second Localize passes the multi-language flag, which is known only after the
             // manager is available. The constructor call leaves it out.
