@@ -590,8 +590,8 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 				if (!string.IsNullOrWhiteSpace(dca.Reason))
 				{
 					MessageBox.Show(dca.Reason);
-					return;
 				}
+				return;
 			}
 			// OnSave is raised only when SaveDocumentDefinition returns true.
 			if (document_.SaveDocumentDefinition())
@@ -614,8 +614,8 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 				if (!string.IsNullOrWhiteSpace(dca.Reason))
 				{
 					MessageBox.Show(dca.Reason);
-					return;
 				}
+				return;
 			}
 
             // Answering No stops before anything is deleted.
@@ -646,8 +646,8 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 				if (!string.IsNullOrWhiteSpace(dca.Reason))
 				{
 					MessageBox.Show(dca.Reason);
-					return;
 				}
+				return;
 			}
 			this.Rise_OnClose(new BELLERIA.BLL.Document.Events.DocumentArgs(document_));
 		}
