@@ -50,6 +50,29 @@ namespace BELLERIA.GUI.Tests
         public void AccountsOpenInTheirGuiObject() =>
             OpensInItsGuiObject<BELLERIA.BLL.Objects.STDAccount.Document>("STDAccount", "STDAccountObjectControlTab", d => d.STDAcc_AccountCollection);
 
+        /// <summary>
+        /// Entering the account groups' grid (opened in their GUI object on a form) tells the host once that it
+        /// is the active item.
+        /// </summary>
+        [Fact]
+        public void AccountGroupsGridReportsItsSelectionOnce()
+        {
+            var manager = LogIn();
+            var document = manager.DictionaryByTypeName("STDAccountGroup", false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            var tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Ui.FindType((Control)control, "STDAccountGroupControlOnTab");
+            int selected = 0;
+            tab.OnItemSelect += (s, e) => selected++;
+            Ui.Call(Ui.FindType(tab, "RowCollectionControl"), "splitContainerRowCollection_Panel1_Enter");
+            Assert.Equal(1, selected);
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
         static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
