@@ -100,6 +100,31 @@ namespace BELLERIA.GUI.Tests
             NewAndDelete("STDScheduleRepeatPeriod", "STDScheduleRepeatPeriodMain", "PeriodName", "Каждые 10 минут");
         }
 
+        /// <summary>
+        /// A handler that vetoes closing the repeat periods without giving a reason keeps them open: the close
+        /// button of their GUI object raises no close.
+        /// </summary>
+        [Fact]
+        public void RepeatPeriodsStayOpenWhenTheirCloseIsVetoedWithoutAReason()
+        {
+            var manager = LogIn();
+            IDocument document = manager.DocumentById("STDScheduleRepeatPeriod", manager.DocumentsList("STDScheduleRepeatPeriod").First().ID, false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            bool veto = true;
+            int closed = 0;
+            control.OnBeforeClose += (s, e) => e.Cancel = veto;
+            control.OnClose += (s, e) => closed++;
+            Ui.Find<ToolStrip>((Control)control, "toolStrip1").Items["toolStripButtonClose"].PerformClick();
+            Assert.Equal(0, closed);
+            veto = false;
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
         /// <summary>The repeats open in their control and take a new number of seconds.</summary>
         [Fact]
         public void RepeatOpensTakesAnEditAndDeletes()
