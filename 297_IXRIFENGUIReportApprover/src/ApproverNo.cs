@@ -37,6 +37,12 @@ namespace IXRIFEN.GUI.Report.Approver
 
             BELLERIA.BLL.Document.Events.DocumentCancelArgs documentCancelArgs = new BELLERIA.BLL.Document.Events.DocumentCancelArgs(document_);
             documentControl_.Rise_OnBeforeClose(documentCancelArgs);
+            // A Cancel set by before-close handlers stops the action and keeps the document open.
+            if (documentCancelArgs.Cancel)
+            {
+                CloseEvent_ = false;
+                return;
+            }
 
             // Only StatusID_Utverzhdenie is handled. In any other status RunAction changes nothing
             // and leaves CloseEvent_ as it was.
