@@ -37,6 +37,8 @@ namespace IXRIFEN.GUI.Report.Approver
 
             BELLERIA.BLL.Document.Events.DocumentCancelArgs documentCancelArgs = new BELLERIA.BLL.Document.Events.DocumentCancelArgs(document_);
             documentControl_.Rise_OnBeforeClose(documentCancelArgs);
+            if (documentCancelArgs.Cancel)
+                return;
 
             FormApprovedTree frm = new FormApprovedTree();
             frm.Approve = true;
