@@ -1861,10 +1861,12 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
                 if (real_refered_ft != null) doc = real_refered_ft.Document;
                 else
                     doc = (this.FieldType.FieldByName("BasedOnField") as GalbeTec).Document;
-				// The walk ends when a document has no FIELDTYPE row or no BasedOnField document.
-				// It does not guard against a chain that loops back on itself.
-				while (doc != null)
+				// The walk ends when a document has no FIELDTYPE row or no BasedOnField document,
+				// or when the chain loops back to a document already walked.
+				List<Guid> walked = new List<Guid>();
+				while (doc != null && !walked.Contains(doc.DocumentID))
                 {
+				    walked.Add(doc.DocumentID);
 				    IRow ft_row = (doc as BELLERIA.BLL.Document.PieceCollection).PieceByKey("FIELDTYPE")[0, true];
 				
 				    if (ft_row == null)
