@@ -112,5 +112,37 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(type, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// Two field types based on each other: the walk up their base types ends, and lists each type once.
+        /// </summary>
+        [Fact]
+        public void BaseTypesOfAChainThatLoopsBackEnd()
+        {
+            var manager = SiteFile.LogIn();
+            var x = (FT.Document)manager.DocumentNew(Guid.NewGuid(), "FIELDTYPE", "LoopX");
+            var y = (FT.Document)manager.DocumentNew(Guid.NewGuid(), "FIELDTYPE", "LoopY");
+            var rx = x.FIELDTYPECollection.NewRow();
+            var ry = y.FIELDTYPECollection.NewRow();
+            rx.Code = "LoopX";
+            ry.Code = "LoopY";
+            rx.TypeStyle = FT.enumTypeStyle.Int;
+            ry.TypeStyle = FT.enumTypeStyle.Int;
+            rx.BasedOnField = y;
+            ry.BasedOnField = x;
+            string codes = null;
+            Guid[] types = null;
+            var walk = System.Threading.Tasks.Task.Run(() =>
+            {
+                codes = rx.GetBaseTypesCodes();
+                types = rx.GetBaseTypes().Select(t => t.ID).ToArray();
+            });
+            Assert.True(walk.Wait(TimeSpan.FromSeconds(30)), "the walk up the base types did not end");
+            Assert.Equal("LoopX;LoopY;Base", codes);
+            Assert.Equal(new[] { rx.ID, ry.ID }, types);
+            manager.DocumentClose(x, true);
+            manager.DocumentClose(y, true);
+            manager.Logout();
+        }
     }
 }
