@@ -181,6 +181,52 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// «Отклонить отчёт по подведомственным организациям» on a report whose close a before-close handler
+        /// refuses (as the unsaved-data question's Cancel does): no sub-report tree is shown and the report stays.
+        /// </summary>
+        [Fact]
+        public void SubReportRefusalStopsWhenTheReportsCloseIsRefused()
+        {
+            RALDEVIK.Document main_report = null;
+            bool veto = true, returned = false, shown = false, stayed = false;
+
+            Func<Form, bool>[] press = PressOnReportWithSubReport("ApproverNoSubReports", (report, sub) => main_report = report, () => returned = true);
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                press.Take(press.Length - 1).Concat(new Func<Form, bool>[]
+                {
+                    main =>
+                    {
+                        var control = (BELLERIA.GUI.Win.IDocumentControl)Ui.FindType("RALDEVIKObjectControlTab_ADMIN");
+                        if (control == null) return false;
+                        control.OnBeforeClose += (s, e) => e.Cancel = e.Cancel || veto;
+                        return true;
+                    },
+                    press.Last(),
+                    main =>
+                    {
+                        Form tree = Ui.OpenForm("FormApprovedTree");
+                        if (tree != null)
+                        {
+                            shown = true;
+                            Ui.Find<Button>(tree, "buttonCancel").PerformClick();
+                            return true;
+                        }
+                        return returned;
+                    },
+                    main =>
+                    {
+                        if (!returned) return false;
+                        stayed = Ui.FindType("RALDEVIKObjectControlTab_ADMIN") != null && !main_report.FDDisposable.IsDisposed;
+                        veto = false;
+                        return true;
+                    }
+                }).Concat(Ui.CloseDiscarding()).ToArray());
+
+            Assert.False(shown);
+            Assert.True(stayed);
+        }
+
+        /// <summary>
         /// «История» on a cell of a summary report of МЭО-1 (opened as the journal opens it) lists each
         /// source report's organisation with its value of that cell.
         /// </summary>
