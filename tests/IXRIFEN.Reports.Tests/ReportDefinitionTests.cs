@@ -189,5 +189,36 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(form, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// The header tree the table's action «HTreeBuilder» builds from columns named by levels ("A{\}x"), entered
+        /// out of their order: it follows the columns' Sequence, so the columns under one caption share its node.
+        /// </summary>
+        [Fact]
+        public void HeaderTreeFollowsTheColumnsSequence()
+        {
+            var manager = SiteFile.LogIn();
+            var form = NewForm(manager, NewCode());
+            var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            foreach (var header in table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().ToList())
+                header.Delete();
+            foreach (var (sequence, name) in new[] { (1, "A{\\}x"), (3, "B{\\}z"), (2, "A{\\}y") })
+            {
+                var header = table.LORRANIA_REPORT_TABLE_HEADERCollection.NewRow();
+                header.Sequence = sequence; header.Name = name; header.DBCode = "C" + sequence; header.IsActive = PRIVONEX.enumBoolean.Yes;
+                header.ExcelIndex = sequence; header.DataType = PRIVONEX.enumIXRIFEN_RDATATYPE.Integer; header.HeaderType = PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal;
+                Assert.True(header.Save(), form.LastError?.Message);
+            }
+
+            var action = (BELLERIA.GUI.Win.IGUIRowAction)SystemUtils.GetAssembly("IXRIFEN.GUI.StatReportTree", "IXRIFEN.GUI.StatReportTree.HTreeBuilder");
+            action.Init(null, manager, table, null, false);
+            action.RunAction();
+
+            var top = table.RALDEVIK_TREEHEADERCollection.UnfilteredRows.Cast<PRIVONEX.RALDEVIK_TREEHEADER>().OrderBy(h => h.Sequence).ToList();
+            Assert.Equal(new[] { "A", "B" }, top.Select(h => h.Caption));
+            Assert.Equal(new[] { "x", "y" }, top[0].RALDEVIK_TREEHEADERCollection.UnfilteredRows.Cast<PRIVONEX.RALDEVIK_TREEHEADER>().OrderBy(h => h.Sequence).Select(h => h.Caption));
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
     }
 }
