@@ -35,6 +35,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         public FDJournalAccessDataControlOnTab(IGUIObjectManager guiObjectManager, IDocumentControl documentControl)
             : base(guiObjectManager)
         {
+            InitializeComponent();
             documentControl_ = documentControl;
             #region Создание контролов
             if (!DesignMode)
@@ -42,9 +43,9 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 #region Создание дочерних контролов
                 if (guiObjectManager != null)
                 {
-                    // The constructor builds the row editor here, but InitializeComponent runs
-                    // afterwards and assigns a new instance to the same field, so the instance
-                    // left on screen and used by later calls is the one created there.
+                    // InitializeComponent has already created a default row editor in the same
+                    // field; it is removed and replaced by the instance built here, which stays
+                    // on screen and is used by later calls.
                     this.Controls.Remove(rowControlFDJournalAccessData);
 
                     #region Корневой контрол
@@ -78,7 +79,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                     #endregion
 
                     // This subscription is attached to the instance created in the constructor,
-                    // which InitializeComponent then replaces.
+                    // which is the one shown.
                     rowControlFDJournalAccessData.OnLanguageChanged +=
                         new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
 
@@ -87,8 +88,6 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
                 #endregion
             }
             #endregion
-
-            InitializeComponent();
         }
 
         private void rowControl_OnLanguageChanged(object sender, LanguageChangedArgument e)
