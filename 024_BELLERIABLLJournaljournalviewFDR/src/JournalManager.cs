@@ -326,7 +326,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
                 // The read time is taken before the rows are loaded. A change made while the load
                 // runs gets a later Changed stamp, so IsNeedRefresh reports it on the next call
                 // and it is not lost.
-                this.lastDataRead_ = DateTime.Now; 
+                DateTime readStart = DateTime.Now;
 
                  foreach (var item in journalParametersContainer_.Sources)
                  {
@@ -410,6 +410,7 @@ namespace BELLERIA.BLL.Journal.journal_viewFDRolesActivity__GENERATED
                  }
                  
                  dataSource_ = result_data_source;
+                 this.lastDataRead_ = readStart;
                 
                 result = true;
             }
