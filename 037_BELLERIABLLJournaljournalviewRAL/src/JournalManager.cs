@@ -555,7 +555,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 					return true;
 			try
 			{
-				lastDataRead_ = System.DateTime.Now;
+				System.DateTime readStart = System.DateTime.Now;
 
 				foreach(KeyValuePair<string, IFDJournalParameterSource> kvp_source in journalParametersContainer_.Sources)
 				{
@@ -619,6 +619,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdenie_GENERATED
 				}
 
 				dataSource_ = view_journal_data_source;
+				lastDataRead_ = readStart;
 				result = true;
 			}
 			catch(Exception ex)
