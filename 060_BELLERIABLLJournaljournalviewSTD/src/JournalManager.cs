@@ -339,7 +339,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
         IFDFilter copied = null;
         // The read time is taken before the queries run. A change made while they run therefore
         // has a later time and triggers the next refresh.
-        lastDataRead_ = DateTime.Now;
+        DateTime readStart = DateTime.Now;
 
         foreach (KeyValuePair<string, IFDJournalParameterSource> item in journalParametersContainer_.Sources)
         {
@@ -406,6 +406,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDivisionMain__GENERATED
         }
 
         dataSource_ = data_view;
+        lastDataRead_ = readStart;
 
         result = true;
       }
