@@ -194,7 +194,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 			{				
 				// The read time is taken before the views are queried, so a change made during the
 				// load has a later time than this read and IsNeedRefresh reports it.
-				lastDataRead_ = System.DateTime.Now;
+				System.DateTime readStart = System.DateTime.Now;
 
 				foreach (System.Collections.Generic.KeyValuePair<string, IFDJournalParameterSource> s in journalParametersContainer_.Sources)
 				{					
@@ -274,6 +274,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 				}
 				
 				dataSource_ = ret_source;
+				lastDataRead_ = readStart;
 
 				ret = true; 
 			}
