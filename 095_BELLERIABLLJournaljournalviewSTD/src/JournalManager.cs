@@ -402,7 +402,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
             {
                 // The read time is taken before querying. A change made while the load is running
                 // therefore counts as newer, and the next check reloads.
-                lastDataRead_ = DateTime.Now;
+                DateTime readStart = DateTime.Now;
 
                 // Пройтись по всем источникам
                 foreach (KeyValuePair<string, IFDJournalParameterSource> pair in journalParametersContainer_.Sources)
@@ -483,12 +483,13 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDPersonMain__GENERATED
 
                 // Передать источник данных
                 dataSource_ = dtv;
+                lastDataRead_ = readStart;
                 retval = true;
             }
             catch (Exception ex)
             {
                 // Any failure is only written to debug output. The method returns false,
-                // dataSource_ keeps its previous view, and lastDataRead_ stays at the new time.
+                // dataSource_ keeps its previous view, and lastDataRead_ keeps the previous read time.
                 System.Diagnostics.Debug.WriteLine(ex.Message);
             }
 
