@@ -226,7 +226,7 @@ public class JournalManager : IBLLJournalManager
 			// The read time is stamped before the queries run. A change that lands while the data
 			// is being read is therefore newer than this stamp, and the next IsNeedRefresh reports
 			// it.
-			lastDataRead_ = DateTime.Now;
+			DateTime readStart = DateTime.Now;
 			// Перечитываем данные
 			foreach (KeyValuePair<string, IFDJournalParameterSource> keyValue in journalParametersContainer_.Sources)
 			{
@@ -312,12 +312,13 @@ public class JournalManager : IBLLJournalManager
 			}
 
 			dataSource_ = dataView;
+			lastDataRead_ = readStart;
 			result = true;
 		}
 		catch (Exception e)
 		{
 			// Any failure is only written to debug output. The method returns false, and
-			// dataSource_ keeps the previous data, but lastDataRead_ already holds the new time.
+			// dataSource_ keeps the previous data, and lastDataRead_ keeps the previous read time.
 			System.Diagnostics.Debug.WriteLine(e.Message);
 		}
 
