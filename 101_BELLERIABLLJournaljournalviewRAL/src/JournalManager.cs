@@ -388,7 +388,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO__GENERATED
 			{
 				// The read time is recorded before fetching. A change made during the fetch
 				// therefore has a later Changed value and triggers the next refresh.
-				lastDataRead_ = DateTime.Now;
+				DateTime readStart = DateTime.Now;
 
 				foreach (var source in journalParametersContainer_.Sources)
 				{
@@ -459,6 +459,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO__GENERATED
 				// The cached view is replaced only after every source has loaded. If any step
 				// throws, the previous view is kept and false is returned.
 				dataSource_ = ds;
+				lastDataRead_ = readStart;
 
 				result = true;
 			}
