@@ -512,10 +512,11 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
             try 
 	        {
-                // lastDataRead_ is stamped before the views are read, not after. IsNeedRefresh
-                // compares the view's Changed time against this value, so a change made during the
-                // read still triggers the next refresh.
-                lastDataRead_ = DateTime.Now;
+                // The read time is taken before the views are read, not after, and kept in
+                // lastDataRead_ once they have loaded. IsNeedRefresh compares the view's Changed
+                // time against that value, so a change made during the read still triggers the
+                // next refresh.
+                DateTime readStart = DateTime.Now;
 
                 // Each source gets its own filter, built from that source's mandatory filter and
                 // its own filter, then the manager-level mandatory filter and then the current
@@ -596,6 +597,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_CHERNOVIK_GENERATED
 
                 }
                 dataSource_ = rds;
+                lastDataRead_ = readStart;
                 result = true;
 	        }
 	        catch (Exception ex)
