@@ -636,7 +636,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                 // The read time is stamped before the views are fetched, so a change the server
                 // records while this loop runs is dated later than lastDataRead_ and triggers
                 // another reload on the next check instead of being lost.
-                lastDataRead_ = System.DateTime.Now;
+                System.DateTime readStart = System.DateTime.Now;
                 foreach (KeyValuePair<string, IFDJournalParameterSource> _source in journalParametersContainer_.Sources)
                 {
                     // обрабатываем источник
@@ -711,6 +711,7 @@ namespace BELLERIA.BLL.Journal.journal_viewOBJECTTYPE
                 }
 
                 dataSource_ = _data_source;
+                lastDataRead_ = readStart;
 
                 _result = true;
             }
