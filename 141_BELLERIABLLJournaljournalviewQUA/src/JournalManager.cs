@@ -525,7 +525,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
             {
                 // The timestamp is taken before any query runs. A change committed while the data
                 // is being read is therefore newer than this stamp and triggers the next refresh.
-                lastDataRead_ = System.DateTime.Now;
+                System.DateTime readStart = System.DateTime.Now;
                 foreach (System.Collections.Generic.KeyValuePair<string, IFDJournalParameterSource> source in journalParametersContainer_.Sources)
                 {
                     BELLERIA.IFDFilter filter = null;
@@ -588,6 +588,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED
                     }
                 }
                 dataSource_ = view;
+                lastDataRead_ = readStart;
                 result = true;
             }
             catch (System.Exception ex)
