@@ -213,7 +213,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                 // The read time is stamped before the views are queried, so a change saved while
                 // the query runs carries a later Changed value and IsNeedRefresh will still report
                 // it next time.
-                lastDataRead_ = DateTime.Now;
+                DateTime readStart = DateTime.Now;
 
                 
 		foreach (KeyValuePair<string, IFDJournalParameterSource> journal_source in journalParametersContainer_.Sources)
@@ -303,6 +303,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO_Utverzhdyon_GENERATED
                 }
 
                 dataSource_ = _dataSource;
+                lastDataRead_ = readStart;
                 result = true;
             }
             catch (Exception exc)
