@@ -301,7 +301,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
 				// The read time is stamped before the views are fetched. A change made while the
 				// fetch runs therefore carries a later Changed value, and the next IsNeedRefresh
 				// check reloads it.
-				lastDataRead_ = DateTime.Now;
+				DateTime readStart = DateTime.Now;
 
 				IFDFilter copied;
 				foreach( var source_j in journalParametersContainer_.Sources )
@@ -372,6 +372,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSELTAREN__GENERATED
 				}
 
 				dataSource_ = ds_user_max;
+				lastDataRead_ = readStart;
 
 				refreshed = true;
 
