@@ -403,7 +403,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 // The read time is stamped before the views are fetched, so a change committed
                 // while the load is running still compares as newer than lastDataRead_ and
                 // triggers the next refresh instead of being missed.
-                this.lastDataRead_ = DateTime.Now;
+                DateTime readStart = DateTime.Now;
                 foreach (KeyValuePair<string, IFDJournalParameterSource> kvp in this.journalParametersContainer_.Sources)
                 {
                     IFDFilter filter = null;
@@ -483,6 +483,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDLegalEntityMain__GENERATED
                 // dataSource_ is replaced only when every source has loaded, so a failure part way
                 // leaves the previous view in place.
                 this.dataSource_ = returned_result;
+                this.lastDataRead_ = readStart;
                 result = true;
             }
             catch (Exception ex)
