@@ -338,7 +338,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
             {
                 // The read time is stamped before loading starts, so a change made during the load
                 // still counts as newer than the read.
-                lastDataRead_ = System.DateTime.Now;
+                System.DateTime readStart = System.DateTime.Now;
                 foreach (KeyValuePair<string, IFDJournalParameterSource> pair in journalParametersContainer_.Sources)
                 {
                     IFDFilter summa_filter = null;
@@ -405,6 +405,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDMail_Info__GENERATED
                     }
                 }
                 dataSource_ = dataSource;
+                lastDataRead_ = readStart;
 
                 ret = true;
             }
