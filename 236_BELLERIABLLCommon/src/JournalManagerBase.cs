@@ -162,7 +162,7 @@ namespace BELLERIA.BLL.Common
                 return true;
             try
             {
-                lastDataRead_ = DateTime.Now;
+                DateTime readStart = DateTime.Now;
                 DataView rds = null;
                 foreach (KeyValuePair<string, IFDJournalParameterSource> js in JournalParametersContainer.Sources)
                 {
@@ -175,6 +175,7 @@ namespace BELLERIA.BLL.Common
                         rds.Table.Merge(js.Value.DataSource.Table, false, MissingSchemaAction.Add);
                 }
                 dataSource_ = rds;
+                lastDataRead_ = readStart;
                 return true;
             }
             catch (Exception ex)
