@@ -130,7 +130,7 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                 // The read time is taken before any view is fetched. A change made while the fetch
                 // runs is therefore later than lastDataRead_ and triggers a reload on the next
                 // check instead of being missed.
-                lastDataRead_ = DateTime.Now;
+                DateTime readStart = DateTime.Now;
                 foreach (KeyValuePair<string, IFDJournalParameterSource> item in this.journalParametersContainer_.Sources)
                 {
                     BELLERIA.IFDFilter filter = null;
@@ -219,6 +219,7 @@ namespace BELLERIA.BLL.Journal.journal_viewIXRIFEN_REPORT_RULE__GENERATED
                 }
 
                 this.dataSource_ = dataSource__;
+                lastDataRead_ = readStart;
                 result = true;
             }
             catch (Exception error)
