@@ -505,7 +505,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 			{
 				// The read time is taken before the views are fetched, so IsNeedRefresh compares
 				// the status Changed time against the start of this read.
-				lastDataRead_ = DateTime.Now;
+				DateTime readStart = DateTime.Now;
 				
 				// Each pass replaces the source's DataSource with a fresh view; only_null_view is
 				// computed but never consulted, so an existing view is always overwritten.
@@ -600,6 +600,7 @@ namespace BELLERIA.BLL.Journal.journal_viewWP2_FDApplication
 				}
 
 				dataSource_ = first_view;
+				lastDataRead_ = readStart;
 				result = true;
 			}
 			catch (Exception ex)
