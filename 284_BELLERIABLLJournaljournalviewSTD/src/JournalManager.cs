@@ -375,7 +375,7 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
                 {
                 // The read time is taken before loading, so a change made during the load counts
                 // as newer and triggers the next refresh.
-                this.lastDataRead_ = System.DateTime.Now;
+                System.DateTime readStart = System.DateTime.Now;
 
                 foreach (System.Collections.Generic.KeyValuePair<string, BELLERIA.BLL.IFDJournalParameterSource> pair in this.journalParametersContainer_.Sources)
                     {
@@ -449,6 +449,7 @@ this.journalParametersContainer_.AddViewColumn("IsSSL", "viewSTD_SMTPServerMain"
                     } // not 1
 
                 this.dataSource_ = newData;
+                this.lastDataRead_ = readStart;
                 retvalue = true;
                 }
             catch (System.Exception exep)
