@@ -464,7 +464,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 
 				// The read time is taken before the views are fetched, so a change made during the
 				// read is newer than lastDataRead_ and triggers the next refresh.
-				lastDataRead_ = DateTime.Now;
+				DateTime readStart = DateTime.Now;
 
 				BELLERIA.IFDFilter filter;
 
@@ -546,6 +546,7 @@ namespace BELLERIA.BLL.Journal.journal_viewSTDScheduleMain__GENERATED
 				}
 
 				dataSource_ = dv;
+				lastDataRead_ = readStart;
 
 				result = true;
 			}
