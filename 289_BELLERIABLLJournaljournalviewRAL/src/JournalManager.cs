@@ -588,7 +588,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 // The read time is stamped before the views are fetched, so a change that lands
                 // while they are loading carries a later Changed value and triggers the next
                 // refresh instead of being missed.
-                lastDataRead_ = DateTime.Now;
+                DateTime readStart = DateTime.Now;
 
                 foreach (var ss in journalParametersContainer_.Sources)
                 {
@@ -665,6 +665,7 @@ namespace BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO
                 }
 
                 dataSource_ = totalDataSource;
+                lastDataRead_ = readStart;
 
                 result = true;
             }
