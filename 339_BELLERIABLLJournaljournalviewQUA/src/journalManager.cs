@@ -507,7 +507,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                 // The read time is stamped before the views are queried. A change made while the
                 // read is running then counts as newer, and the next check asks for another
                 // refresh.
-                lastDataRead_ = System.DateTime.Now;
+                System.DateTime readStart = System.DateTime.Now;
                 
                 foreach(KeyValuePair<string, IFDJournalParameterSource> view_source in journalParametersContainer_.Sources)
                 {
@@ -577,6 +577,7 @@ namespace BELLERIA.BLL.Journal.journal_viewQUAVEVIA_RPTCHECK__GENERATED
                 
                 // установить источник данных журнала
                 dataSource_ = dataView;
+                lastDataRead_ = readStart;
 
 				
                 result = true;
