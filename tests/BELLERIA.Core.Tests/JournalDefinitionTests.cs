@@ -77,6 +77,31 @@ namespace BELLERIA.Core.Tests
         public void JournalAccessOpensTakesAnEditAndReadsItBack() =>
             EditSaveAndReadBack("FDJournalsAccess", Seeded("FDJournalsAccess"), "FDJournalsAccessObjectControlTab",
                 d => ((FDJournalsAccess.Document)d).FDJournalAccessDataCollection[0], "AccessRowID", Guid.NewGuid());
+
+        static System.Collections.Generic.IEnumerable<System.Windows.Forms.Control> All(System.Windows.Forms.Control control) =>
+            new[] { control }.Concat(control.Controls.Cast<System.Windows.Forms.Control>().SelectMany(All));
+
+        /// <summary>
+        /// Each list tab of the journal access document holds one row editor, the one it shows and whose
+        /// language changes it passes on.
+        /// </summary>
+        [Fact]
+        public void JournalAccessListTabsHoldTheOneRowEditorTheyShow()
+        {
+            var manager = SiteFile.LogIn();
+            IDocument document = manager.DocumentById("FDJournalsAccess", Seeded("FDJournalsAccess"), false);
+            var control = (System.Windows.Forms.Control)new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, true);
+            var tabs = All(control).Where(c => c is BELLERIA.GUI.Win.Objects.FDJournalsAccess.FDJournalAccessMainControlOnTab
+                                            || c is BELLERIA.GUI.Win.Objects.FDJournalsAccess.FDJournalAccessDataControlOnTab).ToList();
+            Assert.Equal(2, tabs.Count);
+            foreach (var tab in tabs)
+                Assert.Single(tab.Controls.Cast<System.Windows.Forms.Control>(),
+                    c => c is BELLERIA.GUI.Win.Objects.FDJournalsAccess.FDJournalAccessMainRowControl
+                      || c is BELLERIA.GUI.Win.Objects.FDJournalsAccess.FDJournalAccessDataRowControl);
+            control.Dispose();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
     
 
         /// <summary>
