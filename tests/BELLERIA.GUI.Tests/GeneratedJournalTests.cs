@@ -11,6 +11,9 @@ namespace BELLERIA.GUI.Tests
         static DataGridView Grid(Control control) =>
             control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
 
+        static System.Collections.Generic.IEnumerable<Control> All(Control control) =>
+            new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
+
         /// <summary>
         /// A journal of a document type this code base does not hold opens by its alias through the
         /// workplace's journal loader, with its columns over its (empty) source.
@@ -61,6 +64,35 @@ namespace BELLERIA.GUI.Tests
             Assert.DoesNotContain("Password", headers);
             Assert.DoesNotContain("Google Auth ID", headers);
             Assert.DoesNotContain("Linkedin Auth ID", headers);
+        }
+
+        /// <summary>
+        /// The journal's calendar view skips a row without an end date and still shows the rows after it.
+        /// </summary>
+        [Fact]
+        public void TheCalendarViewSkipsARowWithoutAnEndDate()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("DocumentID", typeof(Guid));
+            table.Columns.Add("Document_TypeName", typeof(string));
+            table.Columns.Add("Document_Description", typeof(string));
+            table.Columns.Add("Row_Description", typeof(string));
+            table.Columns.Add("StartDate", typeof(DateTime));
+            table.Columns.Add("EndDate", typeof(DateTime));
+            DateTime today = DateTime.Now.Date;
+            table.Rows.Add(Guid.NewGuid(), "SoftTaskMain", "open", "open", today.AddHours(9), DBNull.Value);
+            table.Rows.Add(Guid.NewGuid(), "SoftTaskMain", "done", "done", today.AddHours(10), today.AddHours(11));
+
+            using (var agenda = new BELLERIA.GUI.Win.Journal.AgendaJournal())
+            {
+                agenda.Init(null);
+                agenda.AgendaSettings.StartDateField = "StartDate";
+                agenda.AgendaSettings.EndDateField = "EndDate";
+                agenda.DataSource = table.DefaultView;
+                agenda.RefreshData();
+                var calendar = All(agenda).OfType<BELLERIA.GUI.Win.Common.Agenda.Calendar>().Single();
+                Assert.Equal(new[] { "done" }, calendar.Items.Cast<BELLERIA.GUI.Win.Common.Agenda.CalendarItem>().Select(i => i.Text).ToArray());
+            }
         }
     }
 }
