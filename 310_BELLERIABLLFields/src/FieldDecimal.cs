@@ -141,7 +141,7 @@ namespace BELLERIA.BLL.Fields
 				if (AllowDBNull)
 					fieldValue_ = null;
 				else
-					fieldValue_ = 0;
+					fieldValue_ = 0m;
 			}
 			else
 				Value = Convert.ToDecimal(value);
