@@ -15,6 +15,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
    [XmlInclude(typeof(FilterDataContainerList))]
    public class FilterDataContainerList
    {
+      // One serializer is kept for the process: each new one with a root attribute builds an
+      // assembly that is never unloaded.
+      private static XmlSerializer serializer_ = null;
       protected List<FilterDataContainer> filterList_ = null;
       private bool isFilterActive_ = false;
 
@@ -61,7 +64,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
          {
             XmlRootAttribute xmlRoot = new XmlRootAttribute();
             xmlRoot.ElementName = "CustomRoot";
-            XmlSerializer xmlColSettingsLoader = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+            XmlSerializer xmlColSettingsLoader = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
             StringReader sr = new StringReader(settings);
             return (FilterDataContainerList)xmlColSettingsLoader.Deserialize(sr);
          }
@@ -79,7 +82,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_EndWarranty_GENERA
          {
             XmlRootAttribute xmlRoot = new XmlRootAttribute();
             xmlRoot.ElementName = "CustomRoot";
-            XmlSerializer xmlColSettingsSaver = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+            XmlSerializer xmlColSettingsSaver = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
             StringWriter sw = new StringWriter();
             xmlColSettingsSaver.Serialize(sw, this);
             return sw.ToString();
