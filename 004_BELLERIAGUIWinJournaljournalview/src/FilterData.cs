@@ -14,6 +14,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         /// <summary>
         /// List
         /// </summary>
@@ -57,7 +60,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
                 // cannot be read by the other.
                 xmlRootAttribute.ElementName = "CustomRoot";
 
-                XmlSerializer mySerializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRootAttribute);
+                XmlSerializer mySerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRootAttribute));
 
                 System.IO.StringReader sr = new System.IO.StringReader(settings);
                 // Any error, including null input or text in an older layout, yields null rather
@@ -85,7 +88,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Company__GENERATED
                 System.Xml.Serialization.XmlRootAttribute xmlRootAttribute = new System.Xml.Serialization.XmlRootAttribute();
                 xmlRootAttribute.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRootAttribute);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRootAttribute));
                 System.IO.StringWriter sw = new System.IO.StringWriter();
                 // Serialize this instance of the FilterDataContainerList class.
                 serializer.Serialize(sw, this);
