@@ -14,6 +14,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         protected List<FilterDataContainer> filterList_ = null;
         public List<FilterDataContainer> FilterList 
         { 
@@ -42,7 +45,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
             {
                 XmlRootAttribute xmlRoot = new XmlRootAttribute();
                 xmlRoot.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
                 StringReader reader = new StringReader(settings);
 
                 return (FilterDataContainerList)serializer.Deserialize(reader);
@@ -64,7 +67,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FCancel_GENERATED
             {
                 XmlRootAttribute xmlRoot = new XmlRootAttribute();
                 xmlRoot.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
                 StringWriter writer = new StringWriter();
                 serializer.Serialize(writer, this);
 
