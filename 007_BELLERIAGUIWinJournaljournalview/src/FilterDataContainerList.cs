@@ -13,6 +13,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         /// <summary>
         /// Stored filter presets for this journal. The list is created on first read, so callers
         /// never get null from FilterList.
@@ -45,7 +48,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
             {
                 XmlRootAttribute xmlRoot = new XmlRootAttribute();
                 xmlRoot.ElementName = "CustomRoot";
-                XmlSerializer XML_Serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+                XmlSerializer XML_Serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
                 System.IO.StringReader rdr = new System.IO.StringReader(settings);
                 return (FilterDataContainerList)XML_Serializer.Deserialize(rdr);
             }
@@ -67,7 +70,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FSuccess_GENERATED
 
                 XmlRootAttribute xmlRoot = new XmlRootAttribute();
                 xmlRoot.ElementName = "CustomRoot";
-                XmlSerializer XML_Serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+                XmlSerializer XML_Serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
                 System.IO.StringWriter wtr 
                     = new System.IO.StringWriter();
                 XML_Serializer.Serialize(wtr, this);
