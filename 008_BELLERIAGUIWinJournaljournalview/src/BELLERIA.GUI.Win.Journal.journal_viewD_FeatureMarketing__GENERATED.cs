@@ -428,6 +428,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         protected List<FilterDataContainer> filterList_ = null;
         private bool isFilterActive_ = false;
 
@@ -470,7 +473,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
             {
                 XmlRootAttribute xRootC = new XmlRootAttribute();
                 xRootC.ElementName = "CustomRoot";
-                XmlSerializer xSerialC = new XmlSerializer(typeof(FilterDataContainerList), xRootC);
+                XmlSerializer xSerialC = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRootC));
 
                 StringReader tw = new StringReader(settings);
                 return (FilterDataContainerList)xSerialC.Deserialize(tw);
@@ -493,7 +496,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_FeatureMarketing__GENERATED
                 //Создаем объект сериалайзера XML
                 XmlRootAttribute xRootC = new XmlRootAttribute();
                 xRootC.ElementName = "CustomRoot";
-                XmlSerializer xSerialC = new XmlSerializer(typeof(FilterDataContainerList), xRootC);
+                XmlSerializer xSerialC = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRootC));
                 StringWriter tw = new StringWriter();
 
                 xSerialC.Serialize(tw, this);
