@@ -11,6 +11,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         protected List<FilterDataContainer> filterList_ = null;
         private bool isFilterActive_ = false;
 
@@ -48,7 +51,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 XmlRootAttribute customRoot = new XmlRootAttribute();
                 customRoot.ElementName = "CustomRoot";
 
-                XmlSerializer deserializer = new XmlSerializer(typeof(FilterDataContainerList), customRoot);
+                XmlSerializer deserializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), customRoot));
 
                 StringReader rdr = new StringReader(settings);
                 return (FilterDataContainerList)deserializer.Deserialize(rdr);
@@ -70,7 +73,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_NPS__GENERATED
                 XmlRootAttribute customRoot = new XmlRootAttribute();
                 customRoot.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), customRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), customRoot));
                 StringWriter wrt = new StringWriter();
                 serializer.Serialize(wrt, this);
                 return wrt.ToString();
