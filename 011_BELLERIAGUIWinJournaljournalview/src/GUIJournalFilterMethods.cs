@@ -8,6 +8,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
 {
     public partial class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         /// <summary>
         /// Returns null for malformed XML, a null string or a root element other than CustomRoot,
         /// so callers must check for null.
@@ -21,7 +24,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 // back.
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 StringReader reader = new StringReader(settings);
                 return (FilterDataContainerList)serializer.Deserialize(reader);
@@ -42,7 +45,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_User__GENERATED
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 StringWriter writer = new StringWriter();
 
