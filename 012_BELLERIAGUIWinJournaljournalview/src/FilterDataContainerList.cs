@@ -18,6 +18,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
     [System.Xml.Serialization.XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         /// <summary>
         /// Список фильтров
         /// </summary>
@@ -70,7 +73,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
                 // stop loading.
                 xRoot.ElementName = @"CustomRoot";
 
-                XmlSerializer x = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer x = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 StringReader sr = new StringReader(settings);
 
@@ -105,7 +108,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Assigned_GENER
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = @"CustomRoot";
 
-                XmlSerializer x = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer x = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 // The result is plain XML text that LoadSettings accepts back.
                 StringWriter sw = new StringWriter();
