@@ -388,6 +388,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE
 		[XmlInclude(typeof(FilterDataContainerList))]
 		public class FilterDataContainerList
 			{
+				// One serializer is kept for the process: each new one with a root attribute builds an
+				// assembly that is never unloaded.
+				private static XmlSerializer serializer_ = null;
 				#region Properties
 				/// <summary>
 				/// Never returns null: the getter creates an empty list on first read. Code inside
@@ -438,7 +441,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE
 								XmlRootAttribute xRoot = new XmlRootAttribute();
 								xRoot.ElementName = "CustomRoot";
 
-								XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+								XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
 								StringReader srSettings = new StringReader(settings);
 								return (FilterDataContainerList)serializer.Deserialize(srSettings);
@@ -456,7 +459,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE
 								XmlRootAttribute xRoot = new XmlRootAttribute();
 								xRoot.ElementName = "CustomRoot";
 
-								XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+								XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
 								// If serialization fails, the exception message goes to debug
 								// output and an empty string is returned, which LoadSettings would
