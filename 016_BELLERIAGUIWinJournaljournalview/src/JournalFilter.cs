@@ -15,6 +15,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         #region FilterList
         protected List<FilterDataContainer> filterList_ = null;
         public List<FilterDataContainer> FilterList
@@ -54,7 +57,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
                 xRoot.ElementName = "CustomRoot";
                 // The root name must match the one used in GetSettings, or saved settings cannot
                 // be loaded back.
-                XmlSerializer xSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer xSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringReader strRead = new StringReader(settings);
                 return (FilterDataContainerList)xSerializer.Deserialize(strRead);
             }
@@ -70,7 +73,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewQ_Document
             {
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer xSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer xSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringWriter strWrite = new StringWriter();
                 xSerializer.Serialize(strWrite, this);
                 return strWrite.ToString();
