@@ -12,6 +12,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         public List<FilterDataContainer> FilterList
         {
             get
@@ -48,7 +51,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
                 // The root name must match the one used in GetSettings. Otherwise saved presets
                 // will not load.
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer ser = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer ser = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringReader reader = new StringReader(settings);
                 return (FilterDataContainerList)ser.Deserialize(reader);
             }
@@ -66,7 +69,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Vrabote_GENERATED
          {
             XmlRootAttribute xRoot = new XmlRootAttribute();
             xRoot.ElementName = "CustomRoot";
-            XmlSerializer ser = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+            XmlSerializer ser = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
             StringWriter writer = new StringWriter();
             ser.Serialize(writer, this);
             return writer.ToString();
