@@ -15,6 +15,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		/// <summary>
 		/// List
 		/// </summary>
@@ -65,7 +68,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 				XmlRootAttribute xmlRoot = new XmlRootAttribute();
 				xmlRoot.ElementName = "CustomRoot";
 
-				XmlSerializer ser = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+				XmlSerializer ser = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
 
 				StringReader stringReader = new StringReader(settings);
 				return (FilterDataContainerList)ser.Deserialize(stringReader);
@@ -89,7 +92,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Idea__GENERATED
 				XmlRootAttribute xmlRoot = new XmlRootAttribute();
 				xmlRoot.ElementName = "CustomRoot";
 
-				XmlSerializer ser = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+				XmlSerializer ser = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
 
 				StringWriter stringWriter = new StringWriter();
 
