@@ -16,6 +16,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         protected List<FilterDataContainer> filterList_ = null;
         private bool isFilterActive_ = false;
 
@@ -58,7 +61,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
             {
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer xmlSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringReader textReader = new StringReader(settings);
                 return (FilterDataContainerList)xmlSerializer.Deserialize(textReader);
             }
@@ -76,7 +79,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain__GENERATED
             {
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer xmlSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringWriter textWriter = new StringWriter();
                 xmlSerializer.Serialize(textWriter, this);
                 return textWriter.ToString();
