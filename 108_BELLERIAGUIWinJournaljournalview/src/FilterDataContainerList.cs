@@ -15,6 +15,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
   [System.Xml.Serialization.XmlInclude(typeof(FilterDataContainerList))]
   public class FilterDataContainerList
   {
+    // One serializer is kept for the process: each new one with a root attribute builds an
+    // assembly that is never unloaded.
+    private static XmlSerializer serializer_ = null;
     #region Protected members
     protected List<FilterDataContainer> filterList_ = null;
     #endregion Protected members
@@ -63,7 +66,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
 
         xmlRoot.ElementName = "CustomRoot";
 
-        XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+        XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
 
         StringReader reader = new StringReader(settings);
 
@@ -87,7 +90,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs__GENERATED
 
         xmlRoot.ElementName = "CustomRoot";
 
-        XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+        XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
 
         StringWriter writer = new StringWriter();
 
