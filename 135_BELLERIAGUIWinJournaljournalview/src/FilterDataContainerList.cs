@@ -23,6 +23,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
 
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
 
         #region Protected members
 
@@ -70,7 +73,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
                 XmlRootAttribute attrs = new XmlRootAttribute();
                 // The root name must match the one in GetSettings, or saved settings fail to load.
                 attrs.ElementName = "CustomRoot";
-                XmlSerializer deserializer = new XmlSerializer(typeof(FilterDataContainerList), attrs);
+                XmlSerializer deserializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), attrs));
                 TextReader reader = new StringReader(settings);
                 return (FilterDataContainerList)deserializer.Deserialize(reader);
             }
@@ -92,7 +95,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint__GENERATED
             {
                 XmlRootAttribute attrs = new XmlRootAttribute();
                 attrs.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), attrs);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), attrs));
                 StringWriter strWriter = new StringWriter();
                 serializer.Serialize(strWriter, this);
                 return strWriter.ToString();
