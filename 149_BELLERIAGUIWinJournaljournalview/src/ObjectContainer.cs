@@ -20,6 +20,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Account__GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {   // ***********************************************************************************
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         #region Properties 
         /// <summary>
         /// List of Filter data states (if asked)
@@ -63,7 +66,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Account__GENERATED
                 // The root name must match the one in GetSettings; otherwise previously stored
                 // settings no longer load.
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringReader reader = new StringReader(settings);
                 return (FilterDataContainerList)serializer.Deserialize(reader);
             }
@@ -81,7 +84,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Account__GENERATED
             {
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 StringWriter writer = new StringWriter();
                 serializer.Serialize(writer, this);
                 return writer.ToString();
