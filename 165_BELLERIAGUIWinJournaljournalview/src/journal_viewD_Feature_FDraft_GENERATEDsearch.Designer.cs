@@ -29,6 +29,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
     XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         public List<FilterDataContainer> FilterList
         {
             get
@@ -57,7 +60,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
             {
                 XmlRootAttribute xroot = new XmlRootAttribute();
                 xroot.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xroot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xroot));
                 StringReader textReader = new StringReader(settings);
                 FilterDataContainerList ret = (FilterDataContainerList)serializer.Deserialize(textReader);
                 return ret;
@@ -74,7 +77,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FDraft_GENERATED
             {
                 XmlRootAttribute xroot = new XmlRootAttribute();
                 xroot.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xroot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xroot));
 
                 StringWriter textWriter = new StringWriter();
                 serializer.Serialize(textWriter, this);
