@@ -17,6 +17,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
     [XmlInclude(typeof(FilterDataFieldContainer)), XmlInclude(typeof(FilterDataContainer)), XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         protected List<FilterDataContainer> filterList_ = null;
         private bool isFilterActive_ = false;
 
@@ -49,7 +52,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
                 // text saved by one cannot be read by the other.
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer s = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer s = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 System.IO.StringReader reader = new System.IO.StringReader(settings);
                 return (FilterDataContainerList)s.Deserialize(reader);
             }
@@ -67,7 +70,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_New_GENERATED
             {
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer s = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer s = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 System.IO.StringWriter writer = new System.IO.StringWriter();
                 s.Serialize(writer, this);
                 return writer.ToString();
