@@ -279,6 +279,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 [XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		public bool Changed = false;
 		protected List<FilterDataContainer> filterList_ = null;
 
@@ -312,7 +315,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 				XmlRootAttribute attribute = new XmlRootAttribute();
 				// Must match the root name used in GetSettings, or saved settings will not load.
 				attribute.ElementName = "CustomRoot";
-				XmlSerializer xmlSerializer = new XmlSerializer(typeof(FilterDataContainerList), attribute);
+				XmlSerializer xmlSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), attribute));
 
 				// load settings from string
 				System.IO.StringReader reader = new System.IO.StringReader(settings);
@@ -335,7 +338,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewProduct__GENERATED
 				// create serializer
 				XmlRootAttribute attribute = new XmlRootAttribute();
 				attribute.ElementName = "CustomRoot";
-				XmlSerializer xmlSerializer = new XmlSerializer(typeof(FilterDataContainerList), attribute);
+				XmlSerializer xmlSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), attribute));
 
 				// save settings into string
 				System.IO.StringWriter writer = new System.IO.StringWriter();
