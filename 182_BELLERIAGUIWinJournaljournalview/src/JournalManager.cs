@@ -425,6 +425,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
     [System.Xml.Serialization.XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         /// <summary>
         /// Never returns null. A null assigned through the setter is replaced by an empty list on
         /// the next read.
@@ -457,7 +460,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
             {
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
-                XmlSerializer deserializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer deserializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 System.IO.StringReader reader = new System.IO.StringReader(settings);
                 return (FilterDataContainerList)deserializer.Deserialize(reader);
@@ -483,7 +486,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Zakrita_GENERATED
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
                 System.IO.StringWriter writer = new System.IO.StringWriter();
                 serializer.Serialize(writer, this);
 
