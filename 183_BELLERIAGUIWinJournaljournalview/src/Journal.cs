@@ -19,6 +19,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         #region Поля
 
         /// <summary>
@@ -74,7 +77,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
                 // load back.
                 XmlRootAttribute root = new XmlRootAttribute();
                 root.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), root);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), root));
                 // A null, empty or malformed string makes Deserialize throw, so the method returns
                 // null; callers must check for it.
                 StringReader stringReader = new StringReader(settings);
@@ -98,7 +101,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFD_DEV_BUGLISTBugs_Closed_GENERAT
             {
                 XmlRootAttribute root = new XmlRootAttribute();
                 root.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), root);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), root));
                 StringWriter stringWriter = new StringWriter();
                 serializer.Serialize(stringWriter, this);
                 string retString = stringWriter.ToString();
