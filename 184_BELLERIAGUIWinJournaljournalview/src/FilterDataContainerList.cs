@@ -14,6 +14,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
 	XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		#region Детерминанты класса
 
 		/// <summary>
@@ -71,7 +74,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
 				// written with another root fails to deserialize and yields null.
 				var root = new XmlRootAttribute();
 				root.ElementName = "CustomRoot";
-				XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), root);
+				XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), root));
 				StringReader reader = new StringReader(settings);
 				return (FilterDataContainerList)serializer.Deserialize(reader);
 			}
@@ -93,7 +96,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSoftTaskMain_Ready_GENERATED
 			{
 				var root = new XmlRootAttribute();
 				root.ElementName = "CustomRoot";
-				XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), root);
+				XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), root));
 				StringWriter writer = new StringWriter();
 				serializer.Serialize(writer, this);
 				return writer.ToString();
