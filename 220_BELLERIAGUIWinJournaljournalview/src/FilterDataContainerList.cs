@@ -14,6 +14,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+// One serializer is kept for the process: each new one with a root attribute builds an
+// assembly that is never unloaded.
+private static XmlSerializer serializer_ = null;
 //protected
         protected List<FilterDataContainer> filterList_ = null;
 
@@ -62,7 +65,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer xmlSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 StringReader stReader = new System.IO.StringReader(settings);
 
@@ -83,7 +86,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature_FInWork_GENERATED
                 XmlRootAttribute xRoot = new XmlRootAttribute();
                 xRoot.ElementName = "CustomRoot";
 
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+                XmlSerializer xmlSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
                 System.IO.StringWriter stW = new System.IO.StringWriter();
 
