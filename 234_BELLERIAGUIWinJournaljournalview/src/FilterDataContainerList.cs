@@ -17,6 +17,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList //клас-контейнер для хранения пользовательских настроек фильтра
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		//весь список фильтров
 		public List<FilterDataContainer> FilterList
 		{
@@ -38,7 +41,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 			{
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				xRoot.ElementName = "CustomRoot";
-				XmlSerializer xSerializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer xSerializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				System.IO.StringReader sr = new System.IO.StringReader(settings);
 				return (FilterDataContainerList)xSerializer.Deserialize(sr);
 			}
@@ -55,7 +58,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Decline_GENERATED
 			{
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				xRoot.ElementName = "CustomRoot";
-				XmlSerializer x = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer x = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				System.IO.StringWriter output = new System.IO.StringWriter();
 				x.Serialize(output, this);
 				return output.ToString();
