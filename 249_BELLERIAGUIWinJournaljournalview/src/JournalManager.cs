@@ -573,6 +573,9 @@ state = "Feature";
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		#region Свойства
 
 		/// <summary>
@@ -622,7 +625,7 @@ state = "Feature";
 				// The root name "CustomRoot" must be the same as in GetSettings, or text saved by
 				// one cannot be read by the other.
 				xRoot.ElementName = "CustomRoot";
-				XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				// A null or malformed string, or any deserialization error, ends in the catch
 				// block, so callers must treat null as "no saved filters".
 				StringReader reader = new StringReader(settings);
@@ -647,7 +650,7 @@ state = "Feature";
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				// This must match the root name used in LoadSettings.
 				xRoot.ElementName = "CustomRoot";
-				XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				StringWriter writer = new StringWriter();
 				serializer.Serialize(writer, this);
 
