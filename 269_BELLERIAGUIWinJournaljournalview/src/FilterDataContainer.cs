@@ -13,6 +13,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDApplication__GENERATED
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+    // One serializer is kept for the process: each new one with a root attribute builds an
+    // assembly that is never unloaded.
+    private static XmlSerializer serializer_ = null;
     protected List<FilterDataContainer> filterList_ = null;
 		public List<FilterDataContainer> FilterList
 		{
@@ -47,7 +50,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDApplication__GENERATED
 				// stored settings no longer deserialise.
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				xRoot.ElementName = "CustomRoot";
-        XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				// Null, empty or malformed settings all end in the catch, so callers get null
 				// rather than an exception.
 				StringReader reader = new StringReader(settings);
@@ -69,7 +72,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewFDApplication__GENERATED
 			{
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				xRoot.ElementName = "CustomRoot";
-        XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				StringWriter sw = new StringWriter();
 				serializer.Serialize(sw, this);
 				return sw.ToString();
