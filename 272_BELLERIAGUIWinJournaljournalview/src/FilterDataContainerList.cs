@@ -14,6 +14,9 @@
 		[XmlInclude(typeof(FilterDataContainerList))]
 		public class FilterDataContainerList
 		{
+			// One serializer is kept for the process: each new one with a root attribute builds an
+			// assembly that is never unloaded.
+			private static XmlSerializer serializer_ = null;
 			public List<FilterDataContainer> FilterList 
 			{
 				get
@@ -50,7 +53,7 @@
 					// The root element name must be the same in LoadSettings and GetSettings;
 					// otherwise saved XML fails to load.
 					xRoot.ElementName = "CustomRoot";
-					XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+					XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 					StringReader sr = new StringReader(settings);
 					return (FilterDataContainerList)serializer.Deserialize(sr);
 				}
@@ -67,7 +70,7 @@
 				{
 					XmlRootAttribute xRoot = new XmlRootAttribute();
 					xRoot.ElementName = "CustomRoot";
-					XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+					XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 					StringWriter sw = new StringWriter();
 					serializer.Serialize(sw, this);
 					return sw.ToString();
