@@ -38,6 +38,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		protected List<FilterDataContainer> filterList_ = null;
 
 		public List<FilterDataContainer> FilterList
@@ -73,7 +76,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				xRoot.ElementName = "CustomRoot";
 
-				XmlSerializer xmlSerializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer xmlSerializer_ = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				StringReader sr = new StringReader(settings);
 				
 				return (FilterDataContainerList)xmlSerializer_.Deserialize(sr);	
@@ -95,7 +98,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Sprint_Success_GENERATED
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 				xRoot.ElementName = "CustomRoot";
 
-				XmlSerializer xmlSerializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer xmlSerializer_ = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 				StringWriter sw = new StringWriter();
 				
 				xmlSerializer_.Serialize(sw, this);
