@@ -13,6 +13,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
   [XmlInclude(typeof(FilterDataFieldContainer))]
   public class FilterDataContainerList
   {
+    // One serializer is kept for the process: each new one with a root attribute builds an
+    // assembly that is never unloaded.
+    private static XmlSerializer serializer_ = null;
     private const string ROOT_NAME = "CustomRoot";
 
     protected List<FilterDataContainer> filterList_ = null;
@@ -35,7 +38,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
     /// </summary>
     public static FilterDataContainerList LoadSettings(string settings)
     {
-      XmlSerializer xs = new XmlSerializer(typeof(FilterDataContainerList), new XmlRootAttribute(ROOT_NAME));
+      XmlSerializer xs = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), new XmlRootAttribute(ROOT_NAME)));
       using (StringReader sr_ = new StringReader(settings))
       {
         return (FilterDataContainerList)xs.Deserialize(sr_);
@@ -49,7 +52,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewSTDLegalEntityMain__GENERATED
     {
       try
       {
-        XmlSerializer xs = new XmlSerializer(typeof(FilterDataContainerList), new XmlRootAttribute(ROOT_NAME));
+        XmlSerializer xs = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), new XmlRootAttribute(ROOT_NAME)));
         using (StringWriter sw_ = new StringWriter())
         {
           xs.Serialize(sw_, this);
