@@ -18,6 +18,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
   [XmlInclude(typeof(FilterDataContainerList))]
   public class FilterDataContainerList
   {
+    // One serializer is kept for the process: each new one with a root attribute builds an
+    // assembly that is never unloaded.
+    private static XmlSerializer serializer_ = null;
     #region data definition
     /// <summary>
     /// List of filters
@@ -71,7 +74,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
         // load. Any failure, including null, empty or malformed text, returns null.
         XmlRootAttribute xRoot = new XmlRootAttribute();
         xRoot.ElementName = "CustomRoot";
-        XmlSerializer ser = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        XmlSerializer ser = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
         StringReader sr = new StringReader(settings);
         return (FilterDataContainerList)ser.Deserialize(sr) as FilterDataContainerList;
       }
@@ -89,7 +92,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Contact__GENERATED
         // LoadSettings then turns into null.
         XmlRootAttribute xRoot = new XmlRootAttribute();
         xRoot.ElementName = "CustomRoot";
-        XmlSerializer ser = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+        XmlSerializer ser = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
         StringWriter sw = new StringWriter();
         ser.Serialize(sw, this);
         return sw.ToString();
