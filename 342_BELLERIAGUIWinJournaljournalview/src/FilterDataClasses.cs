@@ -12,6 +12,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		////////////////////////////////////////
 		#region private vars
 
@@ -74,7 +77,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 				// The root element is named "CustomRoot". LoadSettings and GetSettings must use
 				// the same name, or text saved by one cannot be read back by the other.
 				xRoot.ElementName = "CustomRoot";
-				XmlSerializer s = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer s = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
 				StringReader sr = new StringReader(settings);
 				return (FilterDataContainerList)s.Deserialize(sr);
@@ -98,7 +101,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewD_Feature__GENERATED
 				XmlRootAttribute xRoot = new XmlRootAttribute();
 
 				xRoot.ElementName = "CustomRoot";
-				XmlSerializer s = new XmlSerializer(typeof(FilterDataContainerList), xRoot);
+				XmlSerializer s = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xRoot));
 
 				StringWriter sw = new StringWriter();
 
