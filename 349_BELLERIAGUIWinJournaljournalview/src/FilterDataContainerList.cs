@@ -25,6 +25,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 	[XmlInclude(typeof(FilterDataContainerList))]
 	public class FilterDataContainerList
 	{
+		// One serializer is kept for the process: each new one with a root attribute builds an
+		// assembly that is never unloaded.
+		private static XmlSerializer serializer_ = null;
 		/// <summary>
 		/// Public parameterless constructor required by XmlSerializer.
 		/// </summary>
@@ -73,7 +76,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				XmlRootAttribute xmlRoot = new XmlRootAttribute();
 				xmlRoot.ElementName = "CustomRoot";
 
-				XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+				XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
 				StringReader reader = new StringReader(settings);
 
 				return (FilterDataContainerList)serializer.Deserialize(reader);
@@ -96,7 +99,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewPOwner_POBanned_GENERATED
 				XmlRootAttribute xmlRoot = new XmlRootAttribute();
 				xmlRoot.ElementName = "CustomRoot";
 
-				XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot);
+				XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), xmlRoot));
 				StringWriter backServerLayoutWrite = new StringWriter();
 				serializer.Serialize(backServerLayoutWrite, this);
 				return backServerLayoutWrite.ToString();
