@@ -17,6 +17,9 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
     [XmlInclude(typeof(FilterDataContainerList))]
     public class FilterDataContainerList
     {
+        // One serializer is kept for the process: each new one with a root attribute builds an
+        // assembly that is never unloaded.
+        private static XmlSerializer serializer_ = null;
         private bool isFilterActive_ = false;
         public List<FilterDataContainer> FilterList 
         { 
@@ -49,7 +52,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
                 XmlRootAttribute rootAttr = new XmlRootAttribute();
                 rootAttr.ElementName = "CustomRoot";
 
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), rootAttr);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), rootAttr));
                 StringReader sr = new StringReader(settings);
                 return (FilterDataContainerList)serializer.Deserialize(sr);
             }
@@ -68,7 +71,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewVALNEMEX_GOODS_OnWarranty_GENERAT
             {
                 XmlRootAttribute rootAttr = new XmlRootAttribute();
                 rootAttr.ElementName = "CustomRoot";
-                XmlSerializer serializer = new XmlSerializer(typeof(FilterDataContainerList), rootAttr);
+                XmlSerializer serializer = serializer_ ?? (serializer_ = new XmlSerializer(typeof(FilterDataContainerList), rootAttr));
                 StringWriter sw = new StringWriter();
                 serializer.Serialize(sw, this);
                 return sw.ToString();
