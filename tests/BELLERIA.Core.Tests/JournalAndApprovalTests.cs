@@ -137,5 +137,30 @@ namespace BELLERIA.Core.Tests
             m1.Logout();
             m2.Logout();
         }
+
+        /// <summary>A journal filter with an item and a group, written out as parameters, reads back with its operands, items and group.</summary>
+        [Fact]
+        public void AFilterWrittenToParametersReadsBackWithItsItemsAndGroup()
+        {
+            var filter = new FDFilter(FDFilterGroup_operand.OR);
+            filter.AddFilter("Year", FDFilter_operand.greater, 2023);
+            filter.AddFilterGroup(FDFilterGroup_operand.AND, 0, string.Empty, "Code", FDFilter_operand.contains, "MEO");
+            var parameters = new FDParameterCollection();
+            parameters.AddRange(filter.Filter2FDParameters());
+
+            var read = new FDFilter();
+            Assert.True(read.FDParameters2Filter(parameters));
+            Assert.Equal(FDFilterGroup_operand.OR, read.Operand);
+            var item = Assert.Single(read.Filters);
+            Assert.Equal("Year", item.Left_value);
+            Assert.Equal(FDFilter_operand.greater, item.Operand);
+            Assert.Equal(2023, item.Rigth_value);
+            var group = Assert.Single(read.ChildGroups);
+            Assert.Equal(FDFilterGroup_operand.AND, group.Operand);
+            var groupItem = Assert.Single(group.Filters);
+            Assert.Equal("Code", groupItem.Left_value);
+            Assert.Equal(FDFilter_operand.contains, groupItem.Operand);
+            Assert.Equal("MEO", groupItem.Rigth_value);
+        }
     }
 }
