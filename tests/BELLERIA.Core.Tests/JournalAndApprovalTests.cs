@@ -162,5 +162,14 @@ namespace BELLERIA.Core.Tests
             Assert.Equal(FDFilter_operand.contains, groupItem.Operand);
             Assert.Equal("MEO", groupItem.Rigth_value);
         }
+
+        /// <summary>Two journal filters built alike with the same year are the same filter.</summary>
+        [Fact]
+        public void TwoFiltersBuiltAlikeWithTheSameYearAreEqual()
+        {
+            Assert.True(FilterHelper.IsFiltersEqual(
+                FilterHelper.CreateSimpleFilter("Year", FDFilter_operand.equal, 2024),
+                FilterHelper.CreateSimpleFilter("Year", FDFilter_operand.equal, 2024)));
+        }
     }
 }
