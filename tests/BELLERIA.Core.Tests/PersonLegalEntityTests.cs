@@ -132,5 +132,27 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(divisions, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// The seeded legal entity's division reference, emptied and then given the divisions'
+        /// document, is cleared again by setting it to null.
+        /// </summary>
+        [Fact]
+        public void DivisionReferenceGivenADocumentIsClearedByNull()
+        {
+            var manager = SiteFile.LogIn();
+            var entity = (STDLegalEntity.Document)manager.DocumentById("STDLegalEntity", Seeded("STDLegalEntity"), false);
+            var main = entity.STDLegalEntityMainCollection.Rows.Cast<STDLegalEntity.STDLegalEntityMain>().Single();
+            var divisions = manager.DocumentById("STDDivisions", main.FIELD_EntityDivision.DocumentID, false);
+            main.FIELD_EntityDivision.AssignValue((object)null);
+            main.EntityDivision = divisions;
+            Assert.Equal(divisions.DocumentID, main.FIELD_EntityDivision.DocumentID);
+            main.EntityDivision = null;
+            Assert.Equal(Guid.Empty, main.FIELD_EntityDivision.DocumentID);
+            Assert.Null(main.EntityDivision);
+            manager.DocumentClose(entity, true);
+            manager.DocumentClose(divisions, true);
+            manager.Logout();
+        }
     }
 }
