@@ -99,5 +99,20 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(settings, true);
             manager.Logout();
         }
+
+        /// <summary>The seeded user's settings: their login reference given the id of no login keeps the login it had.</summary>
+        [Fact]
+        public void TheSeededUsersLoginReferenceGivenAnUnknownIdKeepsItsLogin()
+        {
+            var manager = SiteFile.LogIn();
+            var settings = (FDUserSettings.Document)manager.DocumentById("FDUserSettings", Seeded("FDUserSettings", "admin"), false);
+            var user = settings.FDUserSettingsCollection.Rows.Cast<FDUserSettings.FDUserSettings>().Single();
+            Guid login = user.FIELD_FDLoginRef.RowID;
+            user.FIELD_FDLoginRef.AssignValue((object)Guid.NewGuid());
+            Assert.Equal(login, user.FIELD_FDLoginRef.RowID);
+            Assert.Equal("admin", user.FIELD_FDLoginRef.ViewValue?.ToString());
+            manager.DocumentClose(settings, true);
+            manager.Logout();
+        }
     }
 }
