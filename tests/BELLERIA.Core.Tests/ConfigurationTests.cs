@@ -68,5 +68,18 @@ namespace BELLERIA.Core.Tests
             Assert.Null(SystemUtils.GetAssembly("BELLERIA.NoSuchPlugin", "ConfigurationProviderXML"));
             Assert.Null(SystemUtils.GetAssembly("BELLERIA.BLL.ConfigurationProvider", "NoSuchClass"));
         }
+
+        /// <summary>A custom attributes file with a comment among its settings loads its settings.</summary>
+        [Fact]
+        public void CustomAttributesFileWithACommentLoadsItsSettings()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "attributes-" + System.Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(path, "<?xml version=\"1.0\"?>\n<attributes>\n  <!-- colour of the report header -->\n"
+                + "  <HeaderColor caption=\"Header colour\" order=\"0\">red</HeaderColor>\n</attributes>\n");
+            var collection = new CustomAttributeCollection();
+            string error = string.Empty;
+            Assert.True(collection.Load(path, ref error), error);
+            Assert.Equal("red", collection.Find("HeaderColor")?.Value);
+        }
     }
 }
