@@ -108,15 +108,15 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             if (loaded_)
                 return;
 
-            if (synchronized)
+            if (synchronized && (init_worker == null || !init_worker.IsBusy))
             {
                 InitFDControls();
             }
             else
             {
-                // The worker is created and started only once; later asynchronous calls made
-                // before loading finishes do nothing, and a finished worker is never started
-                // again.
+                // The worker is created and started only once; later calls made before loading
+                // finishes do nothing (a synchronous one leaves the loading to it), and a finished
+                // worker is never started again.
                 if (init_worker == null)
                 {
                     init_worker = new System.ComponentModel.BackgroundWorker();
@@ -244,12 +244,9 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
             ((IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture,
                 false, true, false, manager_.MultiLanguage_System));
 
-            // Ends the loading under a lock on this control; OnEnd_Loading may marshal itself to
-            // the UI thread and block there until that call returns.
-            lock (this)
-            {
-                OnEnd_Loading();
-            }
+            // Ends the loading without holding a lock on this control; OnEnd_Loading may marshal
+            // itself to the UI thread and block there until that call returns.
+            OnEnd_Loading();
         }
 
         private void Piece_OnItemSelect(object sender, ActiveItemArgument e)
