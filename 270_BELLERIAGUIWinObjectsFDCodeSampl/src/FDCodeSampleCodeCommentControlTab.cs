@@ -187,12 +187,13 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 
         void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // A worker thread does not take the UI culture. It is set to the interface culture
-            // first so resources load in the user's language.
+            // A worker thread does not take the UI culture, so it is set to the interface culture
+            // here for the worker. The controls are built on the UI thread once this control has
+            // a window handle.
             System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
         private GUIRowCollectionAccess currentAllows = null;
         private void OnEnd_Loading()
