@@ -145,13 +145,13 @@ namespace BELLERIA.GUI.Win.Objects.FDCodeSample
 
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on a worker thread. Culture is thread-local, so it must be set here before
-            // InitFDControls localizes anything, or captions would use the thread's default
-            // culture.
+            // This runs on a worker thread. Culture is thread-local, so it is set here for the
+            // worker; the controls are built on the UI thread once this control has a window
+            // handle.
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            this.InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else this.InitFDControls();
         }
 
         /// <summary>
