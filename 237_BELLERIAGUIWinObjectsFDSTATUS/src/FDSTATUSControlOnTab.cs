@@ -88,6 +88,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
                 {
                     this.init_worker = new BackgroundWorker();
                     this.init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    this.init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     this.init_worker.RunWorkerAsync();
                 }
             }
@@ -104,6 +105,16 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                if (!this.loaded_)
+                    this.init_worker = null;
+                System.Windows.Forms.Application.OnThreadException(e.Error);
+            }
         }
 
         /// <summary>
@@ -183,11 +194,18 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
 
             ((IControlLocalizable)this).Localize(new LocalizeParameters(System.Windows.Forms.Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
-            // OnEnd_Loading runs with this control's monitor held. When called from the worker,
-            // that lock is held across the blocking Invoke.
-            lock (this)
+            // On the UI thread, OnEnd_Loading runs with this control's monitor held. When called
+            // from the worker, it is marshaled without holding that lock across the blocking Invoke.
+            if (this.InvokeRequired)
             {
                 OnEnd_Loading();
+            }
+            else
+            {
+                lock (this)
+                {
+                    OnEnd_Loading();
+                }
             }
         }
 
