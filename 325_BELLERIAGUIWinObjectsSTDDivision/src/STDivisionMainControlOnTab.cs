@@ -157,12 +157,12 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
         /// </summary>
         private void OnEnd_Loading()
         {
-            // When loading ran on the worker, this re-enters on the UI thread through Invoke.
-            // Invoke blocks the worker until the label and the list have been switched.
+            // When loading ran on the worker, this re-enters on the UI thread through a
+            // non-blocking BeginInvoke.
             if (this.InvokeRequired)
             {
                 OnEndHandler everyDayHandler = new OnEndHandler(OnEnd_Loading);
-                Invoke(everyDayHandler);
+                BeginInvoke(everyDayHandler);
                 return;
             }
 
@@ -233,7 +233,7 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
             Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
             // OnEnd_Loading is entered under a lock on this instance. On the background path that
-            // lock stays held until the Invoke above returns.
+            // lock is released once the BeginInvoke above has posted the call.
             lock (this)
             {
                 OnEnd_Loading();
