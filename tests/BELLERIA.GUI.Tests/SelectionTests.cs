@@ -72,5 +72,71 @@ namespace BELLERIA.GUI.Tests
             Assert.True(manager.DocumentDelete(selection));
             manager.Logout();
         }
+
+        /// <summary>
+        /// The document-reference dialog that lets the user pick the type from its list, in multi-select: a click on a
+        /// row's still untouched tick box ticks it, and OK gives that document.
+        /// </summary>
+        [Fact]
+        public void MultiSelectFromTheTypeListTicksAnUntouchedRowAndGivesIt()
+        {
+            var manager = LogIn();
+            var selection = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "SELTAREN");
+            IRow head = selection.PieceByKey("SELTAREN").NewRow();
+            head.FieldByName("Name").AssignValue("Sel " + selection.DocumentID.ToString("N").Substring(0, 8));
+            Assert.True(head.Save());
+
+            var grid = new DocumentReferenceFDGrid();
+            var form = new Form();
+            form.Controls.Add(grid);
+            form.Show();
+            grid.AllowMultiSelect = true;
+            grid.ShowTypeList = true;
+            grid.Init(null, manager, string.Empty);
+            var types = (ComboBox)typeof(DocumentReferenceFDGrid).GetField("cbxTypeList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            types.Text = "SELTAREN";
+            typeof(DocumentReferenceFDGrid).GetMethod("cbxTypeList_SelectedValueChanged", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { types, EventArgs.Empty });
+            var rows = (DataGridView)typeof(DocumentReferenceFDGrid).GetField("dgvDocumentView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            DataGridViewRow row = rows.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["DocumentID"].Equals(selection.DocumentID));
+            typeof(DocumentReferenceFDGrid).GetMethod("dgvDocumentView_CellClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { rows,
+                new DataGridViewCellEventArgs(rows.Columns["Select"].Index, row.Index) });
+            typeof(DocumentReferenceFDGrid).GetMethod("cmdChoose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { grid, EventArgs.Empty });
+            form.Close();
+
+            Assert.Equal(new[] { selection.DocumentID }, grid.SelectedDocuments.Select(d => d.ID).ToArray());
+            Assert.True(manager.DocumentDelete(selection));
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// The reference dialog's search goes on from its previous hit and starts again from the top when it reaches
+        /// the end: after a hit on the last row it finds the document again.
+        /// </summary>
+        [Fact]
+        public void SearchAfterAHitOnTheLastRowStartsAgainFromTheTop()
+        {
+            var manager = LogIn();
+            var selection = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "SELTAREN");
+            string name = "Sel " + selection.DocumentID.ToString("N").Substring(0, 8);
+            IRow head = selection.PieceByKey("SELTAREN").NewRow();
+            head.FieldByName("Name").AssignValue(name);
+            Assert.True(head.Save());
+
+            var grid = new DocumentReferenceFDGrid();
+            var form = new Form();
+            form.Controls.Add(grid);
+            form.Show();
+            grid.Init(null, manager, "SELTAREN");
+            var rows = (DataGridView)typeof(DocumentReferenceFDGrid).GetField("dgvDocumentView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            typeof(DocumentReferenceFDGrid).GetField("lastRow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(grid, rows.Rows[rows.Rows.Count - 1]);
+            rows.ClearSelection();
+            typeof(DocumentReferenceFDGrid).GetMethod("SearchNextInDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { name });
+            Guid found = rows.SelectedRows.Count == 1 ? (Guid)((DataRowView)rows.SelectedRows[0].DataBoundItem)["DocumentID"] : Guid.Empty;
+            form.Close();
+
+            Assert.Equal(selection.DocumentID, found);
+            Assert.True(manager.DocumentDelete(selection));
+            manager.Logout();
+        }
     }
 }
