@@ -33,6 +33,32 @@ namespace BELLERIA.GUI.Tests
             Assert.Contains(code, listed);
         }
 
+        /// <summary>
+        /// A value added on the values page and saved in the list's row editor, then edited there and saved again,
+        /// is reported as added once: the second save is an edit.
+        /// </summary>
+        [Fact]
+        public void AValueSavedAgainInTheRowEditorIsNotReportedAsAddedAgain()
+        {
+            string code = "V" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            int added = 0, edited = 0;
+            Values(page =>
+            {
+                var list = Ui.FindAll<RowCollectionControl>(page).First();
+                list.OnAfterAdd += (s, e) => added++;
+                list.OnAfterEdit += (s, e) => edited++;
+                Ui.FindAll<Button>(page).First(b => b.Name == "buttonAdd").PerformClick();
+                Ui.FindAll<TextBox>(page).First(t => t.Name == "textBoxValue").Text = code;
+                Ui.FindAll<TextBox>(page).First(t => "NameInCode".Equals(t.Tag)).Text = code;
+                Ui.FindAll<TextBox>(page).First(t => "NameValue".Equals(t.Tag)).Text = "5";
+                Ui.FindAll<Button>(page).First(b => b.Name == "buttonSave").PerformClick();
+                Ui.FindAll<TextBox>(page).First(t => "NameValue".Equals(t.Tag)).Text = "6";
+                Ui.FindAll<Button>(page).First(b => b.Name == "buttonSave").PerformClick();
+            });
+            Assert.Equal(1, added);
+            Assert.Equal(2, edited);
+        }
+
         /// <summary>Opens the field type String in its control as the program joins it, selects its values page and hands it to <paramref name="use"/>.</summary>
         static void Values(Action<TabPage> use)
         {
