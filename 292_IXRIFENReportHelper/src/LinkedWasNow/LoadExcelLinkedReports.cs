@@ -599,8 +599,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
         private void ShiftHeaders(Document report, Document previouseReport, RALDEVIK_HEADER_PREV prev_header_inf, int order, bool insert, LELRLoadedAction action)
         {
             // Same walk as ShiftRows, applied to the headers of the old table. The same
-            // preconditions hold: the link must point at an old header, and its code must have at
-            // least order+1 parts.
+            // precondition holds: the link must point at an old header. When its code has fewer
+            // than order+1 parts, nothing is shifted.
             if (previouseReport != null)
             {
                 var old_row = prev_header_inf.OldHeader as LORRANIA_REPORT_TABLE_HEADER;
@@ -630,6 +630,8 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                             start = true;
 
                             // Попробуем захватить ()
+                            if (order > (splitcode.Count() - 1))
+                                break;
                             prevorder_codes = new string[order + 1];
                             for (int index = 0; index <= order; index++)
                             {
