@@ -1013,12 +1013,13 @@ namespace IXRIFEN.Report.Helper
 							else
 								Failed_Formulas.Add(formula_details);
 						}
-						// A parse exception leaves formulas null, which ends the whole load.
-						if (formulas == null)
+						// A parse exception leaves formulas null and the row is skipped below; a
+						// stopped parse ends the whole load.
+						if (formulas == null && !have_errors)
 						{
 							return false;
 						}
-						if (formulas.Count > 1)
+						if (formulas != null && formulas.Count > 1)
 						{
 							if (!IgnoreErrors)
 								if (MessageBox.Show("Ошибка обработки: " + "Несколько методик в одной ячейке." + Environment.NewLine + "Продолжить?", "", MessageBoxButtons.YesNo) == DialogResult.No)
