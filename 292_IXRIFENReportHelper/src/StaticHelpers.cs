@@ -534,6 +534,8 @@ namespace IXRIFEN.Report.Helper
                     {
                         report_cache = ReportCache[new_address_cell.ReportCode];
                         table_cache = report_cache.GetTable(base_report.Manager, new_address_cell.TableCode);
+                        if (table_cache == null)
+                            return error_prefix + new_address_cell.ReportCode;
                         row_desc = table_cache.GetRow(base_report.Manager, new_address_cell.RowCode);
                         header_desc = table_cache.GetHeader(base_report.Manager, new_address_cell.HeaderCode);
 
