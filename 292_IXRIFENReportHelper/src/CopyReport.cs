@@ -145,14 +145,14 @@ namespace IXRIFEN.Report.Helper
 
             var newReport = (BELLERIA.BLL.Objects.PRIVONEX.Document)Manager.DocumentNew(Guid.NewGuid(), "PRIVONEX", NewName);
 
-            // done holds only the result of the last piece, because each iteration overwrites it.
-            // A failure in an earlier piece does not reach the final check.
-            bool done = false;
+            // done stays true only when every piece is copied successfully. A failure in any
+            // piece reaches the final check.
+            bool done = true;
             foreach (string key in StatReport.PieceKeys)
             {
                 IRowCollection source_rows = StatReport.PieceByKey(key);
                 IRowCollection destination_rows = newReport.PieceByKey(key);
-                done = CopyRowCollection(source_rows, destination_rows, create_options, false, Rows2ChangeIDs, forceNO2Create);
+                done = CopyRowCollection(source_rows, destination_rows, create_options, false, Rows2ChangeIDs, forceNO2Create) && done;
             }
 
 
