@@ -364,13 +364,13 @@ namespace IXRIFEN.GUI.Helper {
             PrepareLocalRefs(StatReport, rows2ChangeIDs, FinalPieces2ChangeIDs);
 
             BELLERIA.BLL.Objects.PRIVONEX.Document dest_rpt = (BELLERIA.BLL.Objects.PRIVONEX.Document)Manager.DocumentNew(Guid.NewGuid(), "PRIVONEX", textBoxNameNew.Text);
-            bool retVal = false;
+            bool retVal = true;
             // The piece layout of the new document is taken from the source's piece keys, so both
             // must share the same schema.
             foreach (string piece_key in StatReport.PieceKeys) {
                 IRowCollection rows_source = StatReport.PieceByKey(piece_key);
                 IRowCollection rows_dest = dest_rpt.PieceByKey(piece_key);
-                retVal = this.CopyRowCollection(rows_source, rows_dest, replace_dict, false, rows2ChangeIDs);
+                retVal = this.CopyRowCollection(rows_source, rows_dest, replace_dict, false, rows2ChangeIDs) && retVal;
             }
             // СОЗДАНИЕ РАВИЛ 
             BELLERIA.BLL.Objects.BRARELOR.Document Rules_prev = IXRIFEN.Report.Helper.StaticHelpers.GetReportRules(Manager, StatReport.DocumentID, false);
