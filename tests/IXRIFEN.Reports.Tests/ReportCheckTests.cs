@@ -49,5 +49,45 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(report, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// A SUM of a formula keeps the operators inside its arguments: SUM(5-2,3) is 6. The cells
+        /// of a range, which a rule lists with ';', are still added up.
+        /// </summary>
+        [Fact]
+        public void SumOfAFormulaKeepsTheOperatorsOfItsArguments()
+        {
+            Assert.Equal(6m, CommonCalculator.CalculateDataWithFormulas("SUM(5-2,3)", false));
+            Assert.Equal(7m, CommonCalculator.CalculateDataWithFormulas("SUM(1;2;4)", false));
+        }
+
+        /// <summary>ROUND of a midpoint rounds away from zero, as a spreadsheet does: ROUND(2.5,0) is 3.</summary>
+        [Fact]
+        public void RoundOfAMidpointGoesAwayFromZero()
+        {
+            Assert.Equal(3m, CommonCalculator.CalculateDataWithFormulas("ROUND(2.5,0)", false));
+        }
+
+        /// <summary>
+        /// A rule of a table reads a cell of its own table by row and header alone ({R2;C3}), as the
+        /// rules of a report's table are written.
+        /// </summary>
+        [Fact]
+        public void ARuleReadsACellOfItsOwnTableByRowAndHeader()
+        {
+            var manager = SiteFile.LogIn();
+            var template = SummaryTests.Template(manager);
+            var templateInfo = template.PRIVONEXCollection[0, true];
+            var period = new ReportPeriodInfo { Year = 2024, Month = 5 };
+            new JSONReportBuilder(manager, period, false)
+                .CreateReportJSONs(template, templateInfo, out JsonableElement structure, out JsonableElement data);
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C3"].Value = 42;
+
+            var reportHelper = new DataReadHelper(manager, period, data, false, false, false, false, Guid.NewGuid());
+            var tableHelper = new DataReaderTableHelper(reportHelper, StaticHelpers.GetTableJSON(data, "P1", "T1"), false, "P1", "T1");
+            Assert.Equal(42, Convert.ToInt32(tableHelper.GetCellValue("{R2;C3}")));
+            Assert.Equal(43m, CommonCalculator.CalculateUnparsed("{R2;C3}+1", tableHelper));
+            manager.Logout();
+        }
     }
 }

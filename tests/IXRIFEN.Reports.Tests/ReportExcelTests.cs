@@ -65,6 +65,90 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A form's workbook stored without compression is larger than the filled workbook that the
+        /// export writes over it at the path: none of its bytes are left behind the workbook.
+        /// </summary>
+        [Fact]
+        public void ExportOverALargerTemplateLeavesNoneOfItsBytes()
+        {
+            byte[] template;
+            using (var book = new XSSFWorkbook())
+            {
+                var sheet = book.CreateSheet("P1");
+                for (int r = 5; r < 45; r++)
+                    sheet.CreateRow(r).CreateCell(0).SetCellValue(new string('x', 25000));
+                using (var packed = new MemoryStream())
+                {
+                    book.Write(packed, true);
+                    packed.Position = 0;
+                    using (var stored = new MemoryStream())
+                    {
+                        using (var input = new ICSharpCode.SharpZipLib.Zip.ZipInputStream(packed))
+                        using (var output = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(stored))
+                        {
+                            output.SetLevel(0);
+                            for (var entry = input.GetNextEntry(); entry != null; entry = input.GetNextEntry())
+                            {
+                                output.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(entry.Name));
+                                input.CopyTo(output);
+                            }
+                        }
+                        template = stored.ToArray();
+                    }
+                }
+            }
+
+            var manager = SiteFile.LogIn();
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            var formInfo = form.PRIVONEXCollection[0, true];
+            var piece = form.RALDEVIK_PIECECollection[0, true];
+            piece.ExcelSheet = 1;
+            Assert.True(piece.Save(), form.LastError?.Message);
+            formInfo.FIELD_ExcelFile.Value = template;
+            Assert.True(formInfo.Save(), form.LastError?.Message);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            // The form is read again, so its workbook comes from the database, as a stored form's does.
+            manager.DocumentClose(form, true);
+            form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", form.DocumentID, true);
+            formInfo = form.PRIVONEXCollection[0, true];
+
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", form.Name);
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = form;
+            info.Code = formInfo.ObjectTypeName;
+            info.Year = 2024;
+            info.Month = RALDEVIK.enumMonths.March;
+            Assert.True(info.Save());
+            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
+                .CreateReportJSONs(form, formInfo, out JsonableElement structure, out JsonableElement data);
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 7;
+            var dataRow = report.RALDEVIK_DATACollection.NewRow();
+            dataRow.ReportJSONData = data.GetJSON();
+            dataRow.JSONStruct = structure.GetJSON();
+            Assert.True(dataRow.Save(), report.LastError?.Message);
+            string path = TempFile(".xlsx");
+
+            Assert.True(new ExcelDirectExport().UnloadReport(report, path));
+
+            byte[] written = File.ReadAllBytes(path);
+            Assert.True(written.Length < template.Length, "the file keeps " + written.Length + " of the template's " + template.Length + " bytes");
+            // A workbook is a zip file: it ends with the end record of its central directory (PK 5 6
+            // and 18 more bytes, as it has no comment).
+            Assert.Equal(new byte[] { 0x50, 0x4b, 0x05, 0x06 }, written.Skip(written.Length - 22).Take(4).ToArray());
+            using (var stream = new MemoryStream(written))
+            {
+                var sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                // R1 has ExcelIndex 2 and C1 ExcelIndex 1 (1-based).
+                Assert.Equal(7d, sheet.GetRow(1).GetCell(0).NumericCellValue);
+                Assert.Equal(25000, sheet.GetRow(44).GetCell(0).StringCellValue.Length);
+            }
+            File.Delete(path);
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
+
         [Fact]
         public void ChangedValueOfAWorkbookIsImportedIntoTheReport()
         {
