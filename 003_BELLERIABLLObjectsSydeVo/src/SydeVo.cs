@@ -1,679 +1,346 @@
 using System;
-using System.Data;
-using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Fields;
+using BELLERIA.BLL.Objects.SydeVo;
 using BELLERIA.Common;
 using BELLERIA.Constants;
 
 namespace BELLERIA.BLL.Objects.SydeVo
 {
-  /// <summary>Документ <br /><br />
-  /// <table border="0">
-  /// <tr><td><b>Код:</b></td><td>SydeVo</td></tr>
-  /// </table>
+
+  /// <summary>
+  /// Row that holds one required string field, TypeEx.
   /// </summary>
-  public class Document : BELLERIA.BLL.Document.Document, IObjectSubscriber, IDocument, IEventable, BELLERIA.IFDCustomObjects
+  public class SydeVo : Row, IRow, IRowEvents
   {
-    /// <summary>
-    /// Template collection and row for the "SydeVo" part, registered through
-    /// addRowCollectionTemplate and addRowTemplate; only SydeVoCollection_ holds live rows.
-    /// </summary>
-    public IRowCollection SydeVoCollectionTemplate;
-    public IRow SydeVoTemplate;
-    /// <summary>Шаблон набора строк "Object Log" </summary>
-    public IRowCollection SydeVo_LOGCollectionTemplate;
-    /// <summary>Шаблон строки "Object Log" </summary>
-    public IRow SydeVo_LOGTemplate;
-
-    /// <summary>
-    /// Part key used to register the collection in PieceCollection_ and checked against
-    /// row.TypeName in SydeVoEvents; PieceByKey and CreateRowContainer match its lowercase form
-    /// instead.
-    /// </summary>
-    public const string SydeVoKey = "SydeVo";
-    /// <summary>
-    /// Must stay equal to SydeVoKey.ToLower(), because PieceByKey and CreateRowContainer lower the
-    /// incoming key and switch on this constant.
-    /// </summary>
-    public const string SydeVoKey_Universal = "sydevo";
-
-    /// <summary>Object Log </summary>
-    public const string SydeVo_LOGKey = "SydeVo_LOG";
-    /// <summary>Object Log (мультиязычный идентификатор) <br /><b>Изменять нельзя!</b></summary>
-    public const string SydeVo_LOGKey_Universal = "sydevo_log";
-
-    /// <summary>Object Log </summary>
-    public const string SydeVo_LOGCaption = "Object Log";
-
-    #region Предопределенная вкладка оформления документа
-    /// <summary>
-    /// Caption of the document type, kept as a Base64 string and decoded on every read.
-    /// </summary>
-    public string SydeVoCaption
-    {
-      get { return BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQuNC/INC80LXQtNC40YbQuNC90YHQutC+0Lkg0L7RgNCz0LDQvdC40LfQsNGG0LjQuA=="); }
-    }
-    #endregion
+    protected IRow rowtemplate;
+    public const string F_N_TypeEx = "TypeEx";
     
-    /// <summary>
-    /// Assigned in initDocument and again in loadCollectionBack, so the property may return a
-    /// different instance after the document is cloned.
-    /// </summary>
-    public SydeVoCollection SydeVoCollection_ = null;
-    public SydeVoCollection SydeVoCollection
+    private FieldString TypeEx_ = null;
+    public FieldString FIELD_TypeEx
     {
-      get { return SydeVoCollection_; }
+      get { return TypeEx_;  }
     }
-    /// <summary>Object Log </summary>
-    public SydeVo_LOGCollection SydeVo_LOGCollection_ = null;
-    /// <summary>Object Log </summary>
-    public SydeVo_LOGCollection SydeVo_LOGCollection
+    public string TypeEx_Summary
     {
-      get { return SydeVo_LOGCollection_; }
+      // ViewValue may be null, and in that case this returns an empty string.
+      get { return FIELD_TypeEx.ViewValue == null ? string.Empty : FIELD_TypeEx.ViewValue.ToString(); }
     }
-
-    /// <summary>
-    /// Fixed document structure version of 1 reported to the base document.
-    /// </summary>
-    public override int Version
+    public string TypeEx
     {
-      get { return 1; }
+      get { return TypeEx_.Value; }
+      set 
+      {
+        // A null, empty or blank value is stored unchanged; any other value is cut to 250
+        // characters to match MaxLength, for example a 300-character value keeps only its first
+        // 250 characters.
+        if (string.IsNullOrWhiteSpace(value))
+        {
+          TypeEx_.Value = value;
+        }
+        else
+        {
+          TypeEx_.Value = value.Length > 250 ? value.Substring(0, 250) : value;
+        }
+      }
     }
     
     /// <summary>
-    /// Created at field initialisation so that initDocument can use it from the constructor;
-    /// CleanResources disposes it and sets it to null.
+    /// Builds a new row: onload is set around the ID assignment, which marks it as a load-time
+    /// write.
     /// </summary>
-    protected SydeVoEvents event_processor = new SydeVoEvents();
+    public SydeVo(IRowCollection parent, IRow parentRow,
+        System.Guid IDnew):base(parent, parentRow)
+    {
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      isNew = true;
+      initRow(parent, parentRow);
+      onload = true;
+      FieldByName("ID").FieldValue = IDnew;
+      onload = false;
+      AfterConstructor_ManualCode();
+    }
+    
+    public SydeVo(IRowCollection parent, IRow parentRow)
+        :base(parent, parentRow)
+    {
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      initRow(parent, parentRow);
+      AfterConstructor_ManualCode();
+    }
 
-    /// <summary>
-    /// All templates and collections are built inside the constructor, so a document is complete as
-    /// soon as it is constructed.
-    /// </summary>
-    public Document(IDocumentManager manager, string sessionKey, string typeName, bool readOnly, bool isNew):
-      base(manager, sessionKey, typeName, readOnly, isNew)
+    public SydeVo(IRowCollection parent, IRow parentRow, IRow parentTreeRow)
+        : base(parent, parentRow, parentTreeRow)
     {
-      initDocument();
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      initRow(parent, parentRow);
+      AfterConstructor_ManualCode();
     }
     
-    
-    /// <summary>
-    /// Init must run before any row is created, since the row constructors call back into
-    /// SubScribe_Row and reach the event processor. Each template is registered before its live
-    /// collection, matching the order for the "SydeVo" part and the "SydeVo_LOG" part.
-    /// </summary>
-    private void initDocument()
+    public SydeVo(IDocument document, IRowCollection parent, IRow parentRow, IRow parentTreeRow, bool template): base(document, parent, parentRow, parentTreeRow, template)
     {
-      event_processor.Init(manager_, this);
-      event_processor.SubScribe_Document(this);
-      SydeVoCollectionTemplate = new SydeVoCollection(SydeVoKey, this, null, true);
-      base.addRowCollectionTemplate(SydeVoCollectionTemplate);
-      // Template rows are created with template = true, so their Save skips the base save and
-      // their PieceByKey returns null.
-      SydeVoTemplate = new SydeVo(manager_, this, null, null, null, true, SydeVoKey);
-      base.addRowTemplate(SydeVoTemplate);
-      SydeVoCollection_ = new SydeVoCollection(SydeVoKey, this, null);
-      base.PieceCollectionAdd(SydeVoKey, SydeVoCollection_);
-      SydeVo_LOGCollectionTemplate = new SydeVo_LOGCollection(SydeVo_LOGKey, this, null, true);
-      base.addRowCollectionTemplate(SydeVo_LOGCollectionTemplate);
-      SydeVo_LOGTemplate = new SydeVo_LOG(manager_, this, null, null, null, true, SydeVo_LOGKey);
-      base.addRowTemplate(SydeVo_LOGTemplate);
-      SydeVo_LOGCollection_ = new SydeVo_LOGCollection(SydeVo_LOGKey, this, null);
-      base.PieceCollectionAdd(SydeVo_LOGKey, SydeVo_LOGCollection_);
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      initRow(parent, parentRow);
+      AfterConstructor_ManualCode();
+    }
+    
+    public SydeVo(IDocument document, IRowCollection parent, IRow parentRow, bool template): base(document, parent, parentRow, template)
+    {
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      initRow(parent, parentRow);
+      AfterConstructor_ManualCode();
+    }
+    
+    public SydeVo(IDocumentManager manager, IDocument document, IRowCollection parent, IRow parentRow, IRow parentTreeRow, bool template, string typeName): base(manager, document, parent, parentRow, parentTreeRow, template, typeName)
+    {
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      initRow(parent, parentRow);
+      AfterConstructor_ManualCode();
+    }
+    
+    public SydeVo(IDocumentManager manager, IDocument document, IRowCollection parent, IRow parentRow, bool template, string typeName):
+        base(manager, document, parent, parentRow, template, typeName)
+    {
+      BeforeConstructor_ManualCode();
+      typeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      documentTypeName_ = BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey;
+      initRow(parent, parentRow);
+      AfterConstructor_ManualCode();
     }
     
     /// <summary>
-    /// This type defines no statuses, so both overloads return a new empty dictionary.
+    /// ParentRowID is removed before any fields are added. Fields are declared while onload is
+    /// true, and the document is notified last, once TypeEx exists, because SubScribe_Row walks
+    /// row.Fields.
     /// </summary>
-    public override System.Collections.Generic.Dictionary<Guid, string> GetStatusesList(IDocumentManager manager)
+    private void initRow(IRowCollection parent, IRow parentRow)
     {
-      System.Collections.Generic.Dictionary<Guid, string> res = new System.Collections.Generic.Dictionary<Guid, string>();
+      rowDataType_ = RowDataType.Collection;
+      current_caption_ = BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQuNC/INC80LXQtNC40YbQuNC90YHQutC+0Lkg0L7RgNCz0LDQvdC40LfQsNGG0LjQuA==");
+      // Only non-template rows attached to a document get the row template.
+      if (document_ != null && !isTemplate_)  rowtemplate = Document.GetRowTemplate("SydeVo");
+      // Удаление системного поля ParentRowID, необходимого только в некоторых типах строк
+      fieldRemove("ParentRowID");
+      onload = true;
+      
+      #region Объявление полей строки
+      summary_template_ = "";
+      // Starts out as an empty string with nulls not allowed.
+      TypeEx_ = new FieldString(F_N_TypeEx, new object[] {string.Empty});
+      TypeEx_.MaxLength = 250;
+      TypeEx_.CodeName = "String";
+      TypeEx_.AllowDBNull = false;
+      TypeEx_.Caption = BELLERIA.Common.SystemUtils.StringFromBase64String("0KLQuNC/");
+      TypeEx_.ParentRow = this;
+      fieldAdd(F_N_TypeEx, TypeEx_);
+      #endregion
+
+      if (parent != null && !isTemplate_)
+      {
+        #region Объявление коллекций строк
+        #endregion
+      }
+
+      #region Установка ссылки на себя
+      // When the row has a ParentTreeRowID field, it is set to Guid.Empty if there is no tree
+      // parent.
+      if (FieldByName("ParentTreeRowID") != null)
+      {
+        FieldByName("ParentTreeRowID").FieldValue = ParentTreeRow == null ? System.Guid.Empty : ParentTreeRow.ID;
+      }
+      #endregion
+      #region Уведомление документа о создании строки
+      if (Document is IObjectSubscriber)  ((IObjectSubscriber)Document).SubScribe_Row(this);
+      #endregion
+      onload = false;
+    }
+    
+    /// <summary>
+    /// Template rows are never written; the manual hooks still run around the save, and the result
+    /// stays true.
+    /// </summary>
+    public override bool Save(bool recursive)
+    {
+      bool res = true;
+      BeforeSave_ManualCode();
+      if (!isTemplate_)
+      {
+        res = base.Save(recursive);
+      }
+      AfterSave_ManualCode(recursive);
+      return res;
+    }
+
+    public override bool Save()
+    {
+      bool res = true;
+      BeforeSave_ManualCode();
+      if (!isTemplate_)
+      {
+        res = base.Save();
+      }
+      AfterSave_ManualCode(false);
       return res;
     }
     
-    public override System.Collections.Generic.Dictionary<Guid, string> GetStatusesList(IDocumentManager manager, string Culture)
-    {
-      System.Collections.Generic.Dictionary<Guid, string> res = new System.Collections.Generic.Dictionary<Guid, string>();
-      return res;
-    }
-
-    /// <summary>
-    /// Explicit interface members that forward to the public overrides, so callers through
-    /// IDocument get the same empty result.
-    /// </summary>
-    System.Collections.Generic.Dictionary<Guid, string> IDocument.GetStatusesList(IDocumentManager manager, string Culture)
-    {
-      return GetStatusesList(manager, Culture);
-    }
-    
-    System.Collections.Generic.Dictionary<Guid, string> IDocument.GetStatusesList(IDocumentManager manager)
-    {
-      return GetStatusesList(manager);
-    }
-    
-    /// <summary>
-    /// Lookup ignores case; a null, empty or blank key and any unknown key give null.
-    /// </summary>
     public override IRowCollection PieceByKey(string Key)
     {
-      if (string.IsNullOrWhiteSpace(Key))  return null;
-      switch (Key.ToLower())
+      if (isTemplate_)  return null;
+      if (string.IsNullOrWhiteSpace(Key))
       {
-        case SydeVoKey_Universal:
-          return SydeVoCollection_;
-        case SydeVo_LOGKey_Universal:
-          return SydeVo_LOGCollection_;
+        return null;
+      }
+      switch (Key)
+      {
         default:
           return null;
+      }
+    }
+    string IRow.Summary
+    { 
+      get { return Summary; }
+    }
+    
+    
+    /// <summary>Краткое описание документа</summary>
+    public override string Summary
+    {
+      get
+      {
+        
+        // Order: a template row gives its type name, then a non-blank result from
+        // summary_template_, then the text of TypeEx followed by a trailing space, then the Name
+        // field, and last TypeEx cut to 511 characters.
+        if (isTemplate_) return base.TypeName;
+        string result = string.Empty;
+        if (!string.IsNullOrWhiteSpace(summary_template_))
+        {
+          result = CalculatedSummary(summary_template_);
+          if (!string.IsNullOrWhiteSpace(result))
+          {
+            return result;
+          }
+        }
+        result = string.Empty
+        + (FIELD_TypeEx.IsEmpty ? string.Empty : TypeEx_Summary + " ")
+        + string.Empty;
+        if (string.IsNullOrWhiteSpace(result))
+        {
+          if(FieldKeys.Count > 0)
+          {
+            IField f = FieldByName("Name");
+            if (f != null && f.FieldValue != null)
+            {
+              result = f.FieldValue.ToString();
+            }
+            else
+            {
+              // This branch runs only when the TypeEx summary is blank, so the value it returns is
+              // blank too.
+              if(TypeEx_Summary != null)
+              if(TypeEx_Summary.Length < 512)
+                result = TypeEx_Summary;
+              else
+                result = TypeEx_Summary.Substring(0, 511);
+            }
+          }
+        }
+        result = GetSummary_ManualCode(result);
+        return result;
       }
     }
 
-    /// <summary>
-    /// Builds a throwaway row only to read its CreateContainer table; an empty, blank or unknown
-    /// key gives null. The row constructors used here call SubScribe_Row on the document.
-    /// </summary>
-    public override DataTable CreateRowContainer(string Key)
+    public override IRow Copy()
     {
-      if (string.IsNullOrWhiteSpace(Key))  return null;
-      switch (Key.ToLower())
-      {
-        case SydeVoKey_Universal:
-          return ((IRow)new BELLERIA.BLL.Objects.SydeVo.SydeVo(SydeVoCollection, null)).CreateContainer;
-        case SydeVo_LOGKey_Universal:
-          return ((IRow)new BELLERIA.BLL.Objects.SydeVo.SydeVo_LOG(SydeVo_LOGCollection, null)).CreateContainer;
-        default:
-          return null;
-      }
+      // Copies are always created as non-templates with isCopy_ set, and then CopyTo fills in the
+      // field values.
+      IRow res = (IRow)new SydeVo(manager_, document_, parent_, base.ParentRow, base.ParentTreeRow, false, base.TypeName);
+      ((SydeVo)res).isCopy_ = true;
+      CopyTo(res);
+      return res;
+    }
+    
+    public override void CopyTo(IRow row)
+    {
+      base.CopyTo(row);
     }
     
     /// <summary>
-    /// Загрузка всех строк набора и установка статусов
+    /// After cloning, TypeEx_ must point back to the clone's own field object, otherwise the setter
+    /// would write to the source row.
     /// </summary>
-    protected override bool LoadDocumentContent()
+    protected override void loadFieldsBack()
     {
-      // A new document with no status gets the first initial status; with an empty status list
-      // nothing changes. This runs before the base content load.
-      if (DocumentStatus.GetFirstStatuses().Count > 0 && DocumentStatus.StatusID == System.Guid.Empty)
-      {
-        DocumentStatus.ChangeStatus(DocumentStatus.GetFirstStatuses()[0].StatusID);
-      }
-      base.LoadDocumentContent();
-      return true;
+      #region Сохранение ссылок на поля после клонирования в строке
+      TypeEx_ = (FieldString)fieldcollection[F_N_TypeEx];
+      #endregion
+      base.loadFieldsBack();
     }
     
-    public override string TypeName
+    protected override void loadCollectionBack()
+    {
+      #region Сохранение ссылок на коллекции строк после клонирования в документе
+      #endregion
+      base.loadCollectionBack();
+    }
+    
+    public override bool IsHaveMultilanguageData
     {
       get
       {
-        return SydeVoKey;
+        return false;
       }
     }
     
-    public override BELLERIA.BLL.Document.IDocument IDocument
-    {
-      get
-      {
-        return this;
-      }
-    }
-    
-    /// <summary>
-    /// Each read builds a new, writable, new-state document, so repeated reads never return the
-    /// same instance.
-    /// </summary>
-    public override IDocument Template
-    {
-      get
-      {
-        return new Document(manager_, sessionKey_, TypeName, false, true);
-      }
-    }
-    
-    /// <summary>
-    /// Document-level logging is on, while the SydeVo row itself reports IsLoggable as false.
-    /// </summary>
     public override bool IsLoggable
     {
       get
       {
-        return true;
-      }
-    }
-
-    
-    /// <summary>
-    /// After cloning, the typed fields must point back to the collections held in PieceCollection_,
-    /// or they would keep referring to the source document. The casts throw if a key is missing or
-    /// holds another type.
-    /// </summary>
-    protected override void loadCollectionBack()
-    {
-      SydeVoCollection_ = (SydeVoCollection) PieceCollection_[SydeVoKey];
-      SydeVo_LOGCollection_ = (SydeVo_LOGCollection) PieceCollection_[SydeVo_LOGKey];
-      base.loadCollectionBack();
-    }
-
-    
-    /// <summary>
-    /// Also unsubscribes automatically once the document is disposed. The "as" cast gives null, and
-    /// so a NullReferenceException, if the object does not implement IFDDisposable.
-    /// </summary>
-    public void SubScribe_Document(IDocument document)
-    {
-      event_processor.SubScribe_Document(document);
-      (document as BELLERIA.IFDDisposable).OnDispose += Document_OnDispose;
-    }
-    
-    public void SubScribe_Field(IRow row, IField field)
-    {
-      event_processor.SubScribe_Field(row, field);
-      (field as BELLERIA.IFDDisposable).OnDispose += Document_Field_OnDispose;
-    }
-    /// <summary>
-    /// Passes row save, delete and information events up to the document, and subscribes every
-    /// field of the row. Unsubscribing is attached to OnBeforeDispose, so it runs while the row's
-    /// fields can still be reached.
-    /// </summary>
-    public void SubScribe_Row(IRow row)
-    {
-      event_processor.SubScribe_Row(row);
-      ((IRowEvents)row).OnInformation += new InfoEvent(Document_OnInformationRow);
-      ((IRowEvents)row).OnBeforeDelete += new RowCancelEvent(Document_Row_OnBeforeDelete);
-      ((IRowEvents)row).OnDelete += new RowEvent(Document_Row_OnDelete);
-      ((IRowEvents)row).OnBeforeSave += new RowCancelEvent(Document_Row_OnBeforeSave);
-      ((IRowEvents)row).OnSave += new RowEvent(Document_Row_OnSave);
-      (row as BELLERIA.IFDDisposable).OnBeforeDispose += Document_Row_OnDispose;
-      // Unlike UnSubScribe_Row, this loop has no null check on row.Fields.
-      foreach (IField item in row.Fields)
-      {
-        event_processor.SubScribe_Field(row, item);
-      }
-    }
-    public void SubScribe_RowCollection(IRowCollection rowCollection)
-    {
-      event_processor.SubScribe_RowCollection(rowCollection);
-      ((IRowCollectionEvents)rowCollection).OnInformation += new InfoEvent(Document_OnInformationRowCollection);
-      (rowCollection as BELLERIA.IFDDisposable).OnDispose += Document_RowCollection_OnDispose;
-    }
-
-    /// <summary>
-    /// The sender type is checked before unsubscribing, so dispose events from other sender types
-    /// are ignored.
-    /// </summary>
-    private void Document_OnDispose(object sender, EventArgs e)
-    {
-      if (sender is BELLERIA.BLL.Document.IDocument)
-      {
-        UnSubScribe_Document(sender as BELLERIA.BLL.Document.IDocument);
+        return false;
       }
     }
     
-    private void Document_RowCollection_OnDispose(object sender, EventArgs e)
+    protected override void setCollectionInCopy(Row row_in)
     {
-      if (sender is BELLERIA.BLL.Document.IRowCollection)
-      {
-        UnSubScribe_RowCollection(sender as IRowCollection);
-      }
+      base.setCollectionInCopy(row_in);
     }
     
-    private void Document_Row_OnDispose(object sender, EventArgs e)
-    {
-      if (sender is BELLERIA.BLL.Document.IRow)
-      {
-        UnSubScribe_Row(sender as IRow);
-      }
-    }
-    
-    private void Document_Field_OnDispose(object sender, EventArgs e)
-    {
-      if (sender is BELLERIA.BLL.Document.IField)
-      {
-        UnSubScribe_Field((sender as IField).ParentRow, sender as IField);
-      }
-    }
-    
-    /// <summary>
-    /// Each of these handlers forwards a row-level event as the matching document-level event and
-    /// passes the same args, so cancellation set by document listeners reaches the row.
-    /// </summary>
-    private void Document_Row_OnSave(object sender, RowArgs e)
-    {
-      Rise_OnSaveRow(e);
-    }
-    
-    private void Document_Row_OnBeforeSave(object sender, RowCancelArgs e)
-    {
-      Rise_OnBeforeSaveRow(e);
-    }
-    private void Document_Row_OnDelete(object sender, RowArgs e)
-    {
-      Rise_OnDeleteRow(e);
-    }
-    private void Document_Row_OnBeforeDelete(object sender, RowCancelArgs e)
-    {
-      Rise_OnBeforeDeleteRow(e);
-    }
-    private void Document_OnInformationRow(object sender, InfoEventArg e)
-    {
-      Rise_OnInformation(e);
-    }
-    private void Document_OnInformationRowCollection(object sender, InfoEventArg e)
-    {
-      Rise_OnInformation(e);
-    }
-    public void UnSubScribe_Document(IDocument document)
-    {
-      // Returns early after CleanResources has set event_processor to null, since dispose events
-      // can still arrive later.
-      if (event_processor == null)  return;
-      event_processor.UnSubScribe_Document(document);
-    }
-    
-    public void UnSubScribe_Field(IRow row, IField field)
-    {
-      if (event_processor == null)  return;
-      event_processor.UnSubScribe_Field(row, field);
-    }
-    
-    /// <summary>
-    /// Removes exactly the handlers added in SubScribe_Row. The dispose handler is not removed
-    /// here.
-    /// </summary>
-    public void UnSubScribe_Row(IRow row)
-    {
-      if (event_processor == null)  return;
-      event_processor.UnSubScribe_Row(row);
-      ((IRowEvents)row).OnInformation -= Document_OnInformationRow;
-      ((IRowEvents)row).OnBeforeDelete -= Document_Row_OnBeforeDelete;
-      ((IRowEvents)row).OnDelete -= Document_Row_OnDelete;
-      ((IRowEvents)row).OnBeforeSave -= Document_Row_OnBeforeSave;
-      ((IRowEvents)row).OnSave -= Document_Row_OnSave;
-      // Fields may already be gone by the time the row is being torn down.
-      if (row.Fields != null)
-      {
-        foreach (IField item in row.Fields)
-        {
-          event_processor.UnSubScribe_Field(row, item);
-        }
-      }
-    }
-    
-    public void UnSubScribe_RowCollection(IRowCollection rowCollection)
-    {
-      if (event_processor == null)  return;
-      event_processor.UnSubScribe_RowCollection(rowCollection);
-      ((IRowCollectionEvents)rowCollection).OnInformation -= Document_OnInformationRowCollection;
-    }
-    
-    /// <summary>
-    /// The base cleanup runs first, while the processor is still available to any unsubscribe calls
-    /// it triggers.
-    /// </summary>
-    protected override void CleanResources(bool force)
-    {
-      base.CleanResources(force);
-      if (event_processor != null)
-      {
-        event_processor.Dispose();
-        event_processor = null;
-      }
-    }
-  }
-
-  /// <summary>Обработчик событий </summary>
-  public class SydeVoEvents : IObjectSubscriber, IDisposable
-  {
-    /// <summary>Объект, вызвавший события </summary>
-    public IDocument Document = null;
-    
-    /// <summary>Менеджер документов </summary>
-    public IDocumentManager Manager = null;
-    
-    /// <summary>
-    /// Action lists keyed by "part_field", "part_Row", "part_RowCollection" and the document event
-    /// name.
-    /// </summary>
-    protected System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLFieldAction>> actions_field = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLFieldAction>>();
-    protected System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLRowAction>> actions_row = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLRowAction>>();
-    protected System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLRowCollectionAction>> actions_rowcollection = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLRowCollectionAction>>();
-    protected System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLDocumentAction>> actions_document = new System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<IBLLDocumentAction>>();
-    /// <summary>
-    /// Disposes every action that implements IDisposable, then empties all lists and dictionaries.
-    /// A second call does no harm because the dictionaries are left empty.
-    /// </summary>
-    public void Dispose()
-    {
-      this.Document = null;
-      Manager = null;
-      if (actions_field != null)
-      {
-        foreach (var item in actions_field)
-        {
-          for (int i = 0; i < item.Value.Count; i++)
-          {
-            var a = item.Value[i];
-            if (a is IDisposable) (a as IDisposable).Dispose();
-            a = null;
-          }
-          item.Value.Clear();
-        }
-        actions_field.Clear();
-      }
-      if (actions_row != null)
-      {
-        foreach (var item in actions_row)
-        {
-          for (int i = 0; i < item.Value.Count; i++)
-          {
-            var a = item.Value[i];
-            if (a is IDisposable) (a as IDisposable).Dispose();
-            a = null;
-          }
-          item.Value.Clear();
-        }
-        actions_row.Clear();
-      }
-      if (actions_rowcollection != null)
-      {
-        foreach (var item in actions_rowcollection)
-        {
-          for (int i = 0; i < item.Value.Count; i++)
-          {
-            var a = item.Value[i];
-            if (a is IDisposable) (a as IDisposable).Dispose();
-            a = null;
-          }
-          item.Value.Clear();
-        }
-        actions_rowcollection.Clear();
-      }
-      if (actions_document != null)
-      {
-        foreach (var item in actions_document)
-        {
-          for (int i = 0; i < item.Value.Count; i++)
-          {
-            var a = item.Value[i];
-            if (a is IDisposable) (a as IDisposable).Dispose();
-            a = null;
-          }
-          item.Value.Clear();
-        }
-        actions_document.Clear();
-      }
-    }
-
-    /// <summary>Инициализация</summary>
-    public void Init(IDocumentManager manager, IDocument document)
-    {
-      Manager = manager;
-      this.Document = document;
-      RegisterFieldBLLActions();
-      RegisterRowBLLActions();
-      RegisterRowCollectionBLLActions();
-      RegisterDocumentBLLActions();
-    }
-    
-    /// <summary>
-    /// Returns the list for the key, adding an empty one on first use, so a later lookup never
-    /// misses.
-    /// </summary>
-    private System.Collections.Generic.List<IBLLFieldAction> GetFieldActionList(string partname, string fieldname)
-    {
-      if (actions_field.ContainsKey(partname + "_" + fieldname))
-      {
-        return actions_field[partname + "_" + fieldname];
-      }
-      else
-      {
-        System.Collections.Generic.List<IBLLFieldAction> res = new System.Collections.Generic.List<IBLLFieldAction>();
-        actions_field.Add(partname + "_" + fieldname, res);
-        return res;
-      }
-    }
-    
-    private System.Collections.Generic.List<IBLLRowAction> GetRowActionList(string partname)
-    {
-      if (actions_row.ContainsKey(partname + "_Row"))
-      {
-        return actions_row[partname + "_Row"];
-      }
-      else
-      {
-        System.Collections.Generic.List<IBLLRowAction> res = new System.Collections.Generic.List<IBLLRowAction>();
-        actions_row.Add(partname + "_Row", res);
-        return res;
-      }
-    }
-    
-    private System.Collections.Generic.List<IBLLRowCollectionAction> GetRowCollectionActionList(string partname)
-    {
-      if (actions_rowcollection.ContainsKey(partname + "_RowCollection"))
-      {
-        return actions_rowcollection[partname + "_RowCollection"];
-      }
-      else
-      {
-        System.Collections.Generic.List<IBLLRowCollectionAction> res = new System.Collections.Generic.List<IBLLRowCollectionAction>();
-        actions_rowcollection.Add(partname + "_RowCollection", res);
-        return res;
-      }
-    }
-    
-    private System.Collections.Generic.List<IBLLDocumentAction> GetDocumentActionList(string docevent)
-    {
-      if (actions_document.ContainsKey(docevent))
-      {
-        return actions_document[docevent];
-      }
-      else
-      {
-        System.Collections.Generic.List<IBLLDocumentAction> res = new System.Collections.Generic.List<IBLLDocumentAction>();
-        actions_document.Add(docevent, res);
-        return res;
-      }
-    }
-    /// <summary>
-    /// No actions of any kind are registered for this type, so all the action dictionaries stay
-    /// empty.
-    /// </summary>
-    private void RegisterFieldBLLActions()
-    {
-      IBLLFieldAction a = null;
-    }
-    private void RegisterRowBLLActions()
-    {
-      IBLLRowAction a = null;
-    }
-    private void RegisterRowCollectionBLLActions()
-    {
-      IBLLRowCollectionAction a = null;
-    }
-    private void RegisterDocumentBLLActions()
-    {
-      IBLLDocumentAction a = null;
-    }
-    
-    /// <summary>
-    /// Only rows whose TypeName is SydeVoKey are sent on to field subscription; log rows and other
-    /// row types are ignored.
-    /// </summary>
-    public void SubScribe_Field(IRow row, IField field)
-    {
-      switch (row.TypeName)
-      {
-        case BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey:
-          SubScribe_SydeVo_Field(row, field);
-          break;
-      }
-    }
-      
-    public void UnSubScribe_Field(IRow row, IField field)
-    {
-      switch (row.TypeName)
-      {
-        case BELLERIA.BLL.Objects.SydeVo.Document.SydeVoKey:
-          UnSubScribe_SydeVo_Field(row, field);
-          break;
-      }
-    }
-    /// <summary>
-    /// No row, collection or document handlers are defined for this type, so these switches do
-    /// nothing.
-    /// </summary>
-    public void SubScribe_Row(IRow row)
-    {
-      switch (row.TypeName)
-      {
-      }
-    }
-    public void UnSubScribe_Row(IRow row)
-    {
-      switch (row.TypeName)
-      {
-      }
-    }
-    
-    public void SubScribe_RowCollection(IRowCollection rowCollection)
-    {
-      switch (rowCollection.TypeName)
-      {
-      }
-    }
-    
-    public void UnSubScribe_RowCollection(IRowCollection rowCollection)
-    {
-      switch (rowCollection.TypeName)
-      {
-      }
-    }
-    
-    
-    
-    private void SubScribe_SydeVo_Field(IRow row, IField field)
-    {
-      switch (field.Name)
-      {
-      }
-    }
-    
-    private void UnSubScribe_SydeVo_Field(IRow row, IField field)
-    {
-      switch (field.Name)
-      {
-      }
-    }
-    
-    public void SubScribe_Document(IDocument document)
+    #region ------------------------------Нижняя часть документа(создание, запись, и удаление строки документа, и документа)-------------------------
+    #region Ручная секция контроля конструктора
+    protected void BeforeConstructor_ManualCode()
     {
     }
-    
-    public void UnSubScribe_Document(IDocument document)
+    protected void AfterConstructor_ManualCode()
     {
     }
-
-    public SydeVoEvents(){}
+    #endregion
+    #region Ручная секция GetSummary
+    protected string GetSummary_ManualCode(string result)
+    {
+      return result;
+    }
+    #endregion
+    #region Ручная секция контроля сохранения
+    protected void BeforeSave_ManualCode()
+    {
+    }
+    protected void AfterSave_ManualCode(bool result)
+    {
+    }
+    #endregion
+    #endregion
   }
 }
