@@ -1,110 +1,165 @@
-using BELLERIA.GUI.Win;
 using System;
-using System.ComponentModel;
 using System.Windows.Forms;
-using System.Runtime.CompilerServices;
+using BELLERIA.GUI.Win;
 using BELLERIA.BLL;
+using System.Drawing;
 using System.Globalization;
 
 namespace BELLERIA.GUI.Win
 {
-    /// <summary>
-    /// Базовый класс всех контроллов.
-    /// Контроллы используются на формах, и работают с объектами, получаемыми из БД
-    /// с помощью IDocumentManager.
-    /// </summary>
-    public partial class ControlBase : System.Windows.Forms.UserControl, System.IDisposable, IControlLocalizable
-    {
-        public IGUIObjectManager GUIObjectManager
-        {
-            get { return guiObjectManager_; }
-        }
-        IGUIObjectManager guiObjectManager_ = null;
+	public class ControlBase
+		: UserControl, IDisposable, IControlLocalizable
+	{
+		public IGUIObjectManager GUIObjectManager
+		{
+			get
+			{
+				return guiObjectManager_;
+			}
+		}
 
-        public ControlBase() : this(null) { }
-        public ControlBase(IGUIObjectManager guiObjectManager)
-        {
-            guiObjectManager_ = guiObjectManager;
-            InitializeComponent();
-        }
+		private IGUIObjectManager guiObjectManager_ = null;
+		private IGUIManager guiManager = null;
+		private IDocumentManager manager = null;
 
-        /// <summary>
-        /// Hidden so the designer never serializes this runtime reference.
-        /// </summary>
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]		
-        [Browsable(false)]
-        public IGUIManager GUIManager
-        {
-            get { return guiManager; }
-        }        
+		/// <summary>
+		/// Default constructor
+		/// </summary>
+		public ControlBase() : this(null)
+		{
+		}
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]		
-        [Browsable(false)]
-        public IDocumentManager Manager
-        {
-            get { return manager; }
-        }
+		/// <summary>
+		/// Constructor for using GUIObject mechanism
+		/// (see BELLERIA.GUI.Win.GUIObjectManager)
+		/// </summary>
+		public ControlBase(IGUIObjectManager guiObjectManager)
+			: base()
+		{
+			guiObjectManager_ = guiObjectManager;
+			InitializeComponent();
+		}
 
-        IGUIManager guiManager = null;
-       IDocumentManager manager = null;
+		System.ComponentModel.IContainer components = null;
+		protected override void Dispose(bool disposing)
+		{
+			// InitializeComponent creates no container, so components stays null unless a derived
+			// class sets it.
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
 
-        /// <summary>
-        /// Always passes false for ReadOnly. The three-argument overload is not virtual, so calling
-        /// it directly skips any override of this one.
-        /// </summary>
-        public virtual void Init(IGUIManager guiManager, IDocumentManager manager)
-        {
-            Init(guiManager, manager, false);
-        }
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// IControl
+			// 
+			this.Name = "IControl";
+			this.Size = new System.Drawing.Size(226, 102);
+			this.ResumeLayout(false);
 
-        public void Init(IGUIManager guiManager, IDocumentManager manager, bool ReadOnly)
-        {
-            this.manager = manager;
-            this.guiManager = guiManager;
-            // ReadOnly is set only here, so it stays false until Init runs.
-            readOnly_ = ReadOnly;
-        }
+		}
 
-        public bool ReadOnly
-        {
-            get { return readOnly_; }
-        }
-        bool readOnly_ = false;
+		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Hidden),
+		System.ComponentModel.Browsable(false)]
+		public IGUIManager GUIManager
+		{
+			get
+			{
+				return guiManager;
+			}
+		}
 
-        /// <summary>
-        /// Because the class re-lists IDisposable, a call through an IDisposable reference runs
-        /// this method, which clears the two references and then disposes the control.
-        /// </summary>
-        void System.IDisposable.Dispose()
-        {
-            this.guiManager = null;
-            this.manager  = null;
-            this.Dispose();
-        }
+		[System.ComponentModel.DesignerSerializationVisibility(System.ComponentModel.DesignerSerializationVisibility.Hidden),
+		System.ComponentModel.Browsable(false)]
+		public IDocumentManager Manager
+		{
+			get
+			{
+				return manager;
+			}
+		}
 
-        #region IControlLocalizable Members
-        public void Localize(LocalizeParameters localizeParameters)
-        {
-            doLocalize(localizeParameters);
-        }
+		private bool readOnly_ = false;
 
-        /// <summary>
-        /// Empty by default; derived screens override it to adapt their texts.
-        /// </summary>
-        protected virtual void doLocalize(LocalizeParameters localizeParameters)
-        {
+		public virtual void Init(IGUIManager guiManager, IDocumentManager manager)
+		{
+			// Only this overload is virtual, so an override here is bypassed when callers use the
+			// three-argument Init directly.
+			Init(guiManager, manager, false);
+		}
 
-        }
+		/// <summary>
+		/// Calling this again replaces both managers and the read-only flag.
+		/// </summary>
+		public void Init(IGUIManager guiManager, IDocumentManager manager, bool ReadOnly)
+		{
+			this.manager = manager;
+			this.guiManager = guiManager;
+			readOnly_ = ReadOnly;
+		}
 
-        CultureInfo IControlLocalizable.CurrentDataBaseCulture
-        {
-            get { return currentDataBaseCulture_; }
-        }
+		public bool ReadOnly
+		{
+			get
+			{
+				return readOnly_;
+			}
+		}
 
-        CultureInfo IControlLocalizable.CurrentInterfaceCulture
-        {
-            get { return currentInterfaceCulture_; }
-        }
-        #endregion
-    }
+		/// <summary>
+		/// Runs only when called through an IDisposable reference; it clears the managers set by
+		/// Init but keeps guiObjectManager_.
+		/// </summary>
+		void IDisposable.Dispose()
+		{
+			guiManager = null;
+			manager = null;
+			Dispose();
+		}
+
+		internal static bool DesignTimeMode { get; set; }
+
+		// Локализация
+		protected CultureInfo currentDataBaseCulture_;
+		protected CultureInfo currentInterfaceCulture_;
+
+		// Открытый метод локализации - проксирует вызов защищенному методу doLocalize
+		public void Localize(LocalizeParameters localizeParameters)
+		{
+			doLocalize(localizeParameters);
+		}
+
+		/// <summary>
+		/// Empty by default, so derived controls override it only when they have text to localize.
+		/// </summary>
+		protected virtual void doLocalize(LocalizeParameters localizeParameters)
+		{
+			// По умолчанию ничего не выполняется - избавит overrid'ы в методах потомках 
+		}
+
+		#region IControlLocalizable Members
+
+		/// <summary>
+		/// Both cultures stay null until a derived class assigns them.
+		/// </summary>
+		CultureInfo IControlLocalizable.CurrentDataBaseCulture
+		{
+			get { return currentDataBaseCulture_; }
+		}
+
+		CultureInfo IControlLocalizable.CurrentInterfaceCulture
+		{
+			get
+			{
+				return currentInterfaceCulture_;
+			}
+		}
+
+		#endregion
+	}
 }
