@@ -11,7 +11,7 @@ namespace BELLERIA.BLL.Objects.STDDivisions
     /// Document type "STDDivisions" (the staff schedule of a legal entity): its main part
     /// STDivisionMain, the tree of divisions STDDivision and, under each division, its employees
     /// STDDivisonEmployees. Written from its callers (the rows and collections beside it, its GUI
-    /// object and journal 060), as the documents of the other types are.
+    /// object and journal journal_viewSTDivisionMain__GENERATED), as the documents of the other types are.
     /// </summary>
     public class Document : BELLERIA.BLL.Document.Document, IObjectSubscriber, IDocument, IEventable, IFDCustomObjects
     {

@@ -133,7 +133,7 @@ namespace BELLERIA.GUI.Win
             Document_typename = typeName_;
         }
 
-        /// <summary>The documents of one type that pass the filter (DocumentsSelectForm of part 216).</summary>
+        /// <summary>The documents of one type that pass the filter (DocumentsSelectForm of BELLERIA.GUI.Win.FieldControlDocument).</summary>
         public void Init(IGUIManager guiManager, IDocumentManager manager, string typeName, IFDFilter filter)
         {
             typeName_ = typeName ?? string.Empty;

@@ -24,7 +24,7 @@ namespace BELLERIA.GUI.Win.PathBuilder {
             Document_ID_from_DocRef = 11,
             Document_ID_from_RowRef = 12,
             Row_ID_from_RowRef = 13,
-            // The step kinds that the field filter builder (part 337) tells apart; this builder
+            // The step kinds that the field filter builder (BELLERIA.GUI.Win.Actions.FieldFilterBuilder) tells apart; this builder
             // makes the document step under its short name and none of the other four.
             StepTypeDocument = Document,
             StepTypeTableDetail = 14,

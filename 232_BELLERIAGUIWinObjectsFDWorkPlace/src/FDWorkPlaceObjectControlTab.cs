@@ -14,7 +14,7 @@ namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
     /// <summary>
     /// The workplace document on tabs: its header, the workplace with its entry points (WorkPlace2_2),
     /// its document types, additional documents, applications, implementations and libraries, each in
-    /// the part's own control (after FDUserSettingsObjectControlTab of 118).
+    /// the part's own control (after FDUserSettingsObjectControlTab of BELLERIA.GUI.Win.Objects.FDUserSettings).
     /// </summary>
     public class FDWorkPlaceObjectControlTab : DocumentControlBase
     {

@@ -10,7 +10,7 @@ using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
 namespace BELLERIA.GUI.Win.Objects.FDWorkPlace
 {
     /// <summary>
-    /// List of the rows of one FDWorkPlace part on a tab (as FDUserSettingsPieceControlOnTab of 118): shows "Loading..." until ShowData has run,
+    /// List of the rows of one FDWorkPlace part on a tab (as FDUserSettingsPieceControlOnTab of BELLERIA.GUI.Win.Objects.FDUserSettings): shows "Loading..." until ShowData has run,
     /// then the grid, and re-raises the grid's row events as its own. Rows are edited outside the
     /// grid (ExternalRowEditor) by the tab that holds this control.
     /// </summary>

@@ -7,7 +7,7 @@ namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
 {
     /// <summary>
     /// A menu description of workplaces (the document a workplace's AWPActionsRef names): its entry
-    /// points, each with its sub-items. The workplace builder (063) copies them into the workplace.
+    /// points, each with its sub-items. The workplace builder (FDWorkplaceBuilder) copies them into the workplace.
     /// </summary>
     public class Document : BELLERIA.BLL.Document.Document, BELLERIA.BLL.Document.IDocument
     {

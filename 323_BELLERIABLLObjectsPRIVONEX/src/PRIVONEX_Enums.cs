@@ -36,7 +36,7 @@ namespace BELLERIA.BLL.Objects.PRIVONEX
 
     /// <summary>
     /// Enumeration "IXRIFEN_RDATATYPE": the kind of value a report cell holds. The values are the
-    /// ones the report grid casts a column's DataType to (JCellTag_enum_ValueType of 111): Decimal 0,
+    /// ones the report grid casts a column's DataType to (JCellTag_enum_ValueType of IXRIFEN.ReportPartExtender): Decimal 0,
     /// DateTime 1, Percent 3, String 4, Date 5, Time 6; Integer takes the gap, General follows.
     /// </summary>
     public enum enumIXRIFEN_RDATATYPE : int
