@@ -12,7 +12,7 @@ using FDCodeSample = BELLERIA.BLL.Objects.FDCodeSample;
 
 namespace BELLERIA.Core.Tests
 {
-    /// <summary>The administration document types of issue 24, opened by id as the program opens a document.</summary>
+    /// <summary>The administration document types, opened by id as the program opens a document.</summary>
     [Collection("database")]
     public class AdministrationDocumentTests
     {

@@ -10,7 +10,7 @@ using STDLegalEntity = BELLERIA.BLL.Objects.STDLegalEntity;
 namespace BELLERIA.Core.Tests
 {
     /// <summary>
-    /// The currencies and numerators (issue 19) through DocumentManager as the program joins it: the seeded
+    /// The currencies and numerators through DocumentManager as the program joins it: the seeded
     /// document takes an edit that a new session reads back, refuses an empty required field, and a row added
     /// to it is saved and deleted again.
     /// </summary>

@@ -8,7 +8,7 @@ using FDInstall = BELLERIA.BLL.Objects.FDInstall;
 
 namespace BELLERIA.Core.Tests
 {
-    /// <summary>The libraries and installation documents of issue 24, opened by id as the program opens a document.</summary>
+    /// <summary>The libraries and installation documents, opened by id as the program opens a document.</summary>
     [Collection("database")]
     public class LibraryInstallTests
     {

@@ -11,7 +11,7 @@ using STDAccount = BELLERIA.BLL.Objects.STDAccount;
 namespace BELLERIA.Core.Tests
 {
     /// <summary>
-    /// The organisation dictionaries (issue 19) through DocumentManager as the program joins it: the
+    /// The organisation dictionaries through DocumentManager as the program joins it: the
     /// seeded document opens, takes an edit that a new session reads back, and the type's own code
     /// refuses an empty required field.
     /// </summary>

@@ -10,7 +10,7 @@ using STDDivisions = BELLERIA.BLL.Objects.STDDivisions;
 namespace BELLERIA.Core.Tests
 {
     /// <summary>
-    /// Persons, legal entities and their divisions (issue 19), each a document of its own, through DocumentManager as
+    /// Persons, legal entities and their divisions, each a document of its own, through DocumentManager as
     /// the program joins it: the seeded document opens, takes an edit that a new session reads
     /// back, and the type's own code refuses an empty required field.
     /// </summary>

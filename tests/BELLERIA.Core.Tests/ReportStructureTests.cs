@@ -10,7 +10,7 @@ namespace BELLERIA.Core.Tests
     [Collection("database")]
     public class ReportStructureTests
     {
-        // The report grid (111) unboxes a column's DataType and HeaderType read back from the stored
+        // The report grid (IXRIFEN.ReportPartExtender) unboxes a column's DataType and HeaderType read back from the stored
         // structure as int, and takes DataType as its own cell type (0 is a number cell).
         [Fact]
         public void StoredStructureGivesTheReportGridIntsAndItsCellTypes()

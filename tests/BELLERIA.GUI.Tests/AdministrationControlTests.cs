@@ -7,7 +7,7 @@ using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>The administration document types of issue 24 open in their own controls through the program's ShowDocument.</summary>
+    /// <summary>The administration document types open in their own controls through the program's ShowDocument.</summary>
     public class AdministrationControlTests
     {
         static Guid Seeded(string typeName)

@@ -9,7 +9,7 @@ using STDCurrency = BELLERIA.BLL.Objects.STDCurrency;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// The currencies (issue 19) in their GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
+    /// The currencies in their GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
     /// document through GUIManager.DocumentTypedControl (BELLERIA.GUI.Win.Objects.STDCurrency.dll), shown on a
     /// form, takes an edit of its row that a new session reads back.
     /// </summary>

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>The default-value actions of part 316 (GUIRowAction, GUIRowActionOld) on a FIELD row of the seeded object type.</summary>
+    /// <summary>The default-value actions of BELLERIA.GUI.Win.Actions.DefaultValue (GUIRowAction, GUIRowActionOld) on a FIELD row of the seeded object type.</summary>
     public class DefaultValueActionTests
     {
         /// <summary>

@@ -11,7 +11,7 @@ using FDGenerationPack = BELLERIA.BLL.Objects.FDGenerationPack;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// The generation pack of issue 24 in its GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
+    /// The generation pack in its GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
     /// document through DocumentManager.DocumentById and GUIManager.DocumentTypedControl
     /// (BELLERIA.GUI.Win.Objects.FDGenerationPack.dll), shown on a form, edited, saved and reopened in a new session.
     /// </summary>

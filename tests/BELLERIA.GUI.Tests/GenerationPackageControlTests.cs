@@ -12,7 +12,7 @@ using SHAREDMETHOD = BELLERIA.BLL.Objects.SHAREDMETHOD;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// The code-generation document types of issue 24 in their GUI objects, loaded as MainMDI.ShowDocument
+    /// The code-generation document types in their GUI objects, loaded as MainMDI.ShowDocument
     /// loads them: the seeded document through DocumentManager.DocumentById and
     /// GUIManager.DocumentTypedControl (BELLERIA.GUI.Win.Objects.&lt;Type&gt;.dll), shown on a form, edited,
     /// saved and reopened in a new session.

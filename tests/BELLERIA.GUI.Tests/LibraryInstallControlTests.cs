@@ -7,7 +7,7 @@ using FDInstall = BELLERIA.BLL.Objects.FDInstall;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>The libraries and installation documents of issue 24 open in their own controls through the program's
+    /// <summary>The libraries and installation documents open in their own controls through the program's
     /// ShowDocument, take an edit, save and reopen with it.</summary>
     public class LibraryInstallControlTests
     {

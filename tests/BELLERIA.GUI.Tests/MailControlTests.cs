@@ -9,7 +9,7 @@ using Xunit;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// The messaging types whose GUI parts are 195, 053, 239 and 028 (mail, message, message types,
+    /// The messaging types STDMail, STDMessage, STDMessageDict and STDCryptoProvider (mail, message, message types,
     /// crypto provider): the seeded document opens in its GUI control through the loaders MainMDI joins
     /// (DocumentManager, then GUIManager.DocumentTypedControl), takes an edit, saves, reopens with it in a
     /// new session, and refuses an empty required field; a new document of the type is saved and deleted.

@@ -9,7 +9,7 @@ using STDNumerator = BELLERIA.BLL.Objects.STDNumerator;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// The numerators (issue 19) in their GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
+    /// The numerators in their GUI object, loaded as MainMDI.ShowDocument loads it: the seeded
     /// document through GUIManager.DocumentTypedControl (BELLERIA.GUI.Win.Objects.STDNumerator.dll), shown on a
     /// form with its zones tab opened, takes an edit of its head that a new session reads back.
     /// </summary>

@@ -9,7 +9,7 @@ using STDAccount = BELLERIA.BLL.Objects.STDAccount;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// The organisation dictionaries (issue 19) in their GUI objects, loaded as MainMDI.ShowDocument
+    /// The organisation dictionaries in their GUI objects, loaded as MainMDI.ShowDocument
     /// loads them: the seeded document through GUIManager.DocumentTypedControl
     /// (BELLERIA.GUI.Win.Objects.&lt;Type&gt;.dll), shown on a form.
     /// </summary>

@@ -10,7 +10,7 @@ using Xunit;
 namespace BELLERIA.GUI.Tests
 {
     /// <summary>
-    /// Persons, legal entities and divisions (issue 19) as the program opens them: the journals by their
+    /// Persons, legal entities and divisions as the program opens them: the journals by their
     /// aliases through MainMDI.ShowJournal, listing the seeded rows, and a seeded document in its
     /// GUI object through GUIManager.DocumentTypedControl (BELLERIA.GUI.Win.Objects.&lt;Type&gt;.dll).
     /// </summary>

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace BELLERIA.GUI.Tests
 {
-    /// <summary>FDUsers' collection control of part 301 (BELLERIA.GUI.Win.Objects.FDUsers.dll).</summary>
+    /// <summary>FDUsers' collection control (BELLERIA.GUI.Win.Objects.FDUsers.dll).</summary>
     public class UsersControlTests
     {
         /// <summary>

@@ -303,7 +303,7 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(1, lists);
         }
 
-        static readonly Guid SoldeVoWorkPlace = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"); // 355 WorkPlace.cs WORKPLACEID
+        static readonly Guid SoldeVoWorkPlace = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"); // SoldeVo's WorkPlace.cs WORKPLACEID
 
         /// <summary>Opens ZalveVel's workplace and its first entry point from the entry points' page with its Edit button.</summary>
         static Control OpenEntryPoint(Form main)

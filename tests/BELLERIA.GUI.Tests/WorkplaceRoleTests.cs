@@ -427,7 +427,7 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void ARightOnSoldeVosWorkplaceIsReadBySoldeVo()
         {
-            Guid soldeVo = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"), about = new Guid("e387c297-9ade-4c08-b64e-933d50cd6dbb"); // 355 WorkPlace.cs WORKPLACEID, About
+            Guid soldeVo = new Guid("5faf6e2a-9a79-419f-9545-b5df98a2ba22"), about = new Guid("e387c297-9ade-4c08-b64e-933d50cd6dbb"); // SoldeVo's WorkPlace.cs WORKPLACEID, About
             var manager = LogIn();
             var role = (FDRoles.Document)manager.DocumentNew(Guid.NewGuid(), "FDRoles", "FDRoles");
             role.Name = "SoldeVoAboutHidden";
