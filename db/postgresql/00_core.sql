@@ -1,6 +1,6 @@
 -- ZalveVel: core PostgreSQL schema.
 -- Tables and stored functions the client calls from login to an open workplace, written from
--- what the PostgreSQL data provider (348 DBProvider.cs, Npgsql 4.1, CommandType.StoredProcedure)
+-- what the PostgreSQL data provider (DBProvider.cs, Npgsql 4.1, CommandType.StoredProcedure)
 -- sends:
 --  * Npgsql calls  SELECT * FROM <name>("param_x" := $1, ...)  : the function name is folded to
 --    lower case, every argument is passed by name, and the provider renames each parameter to
@@ -453,7 +453,7 @@ BEGIN
 END $$;
 
 -- An enumeration is the FIELDTYPE document (73_objecttype.sql) whose field type has that Code and
--- TypeStyle 2 (the style 238 FIELD.gen__IsEnumHas takes for an enumeration); its values are the
+-- TypeStyle 2 (the style OBJECTTYPE's FIELD.gen__IsEnumHas takes for an enumeration); its values are the
 -- document's ENUMITEM rows (Name, NameValue). Seeded through fd_enum_add.
 CREATE FUNCTION getenumrows(param_cursession uuid, param_enumname text)
 RETURNS TABLE ("Name" text, "Value" integer)

@@ -1,7 +1,7 @@
 -- ZalveVel: what the BLL objects read when the manager loads them on the login path.
 -- FDDBSettings (DocumentManager.dbSettingsInit right after login) is read through
 -- FDDBSettingsID_DefView, FDDBSettingsID_GetData, FDDBSettingsID_CheckRights and DBSettings_GetRows
--- (00_core.sql). Its DefLanguageRef field (a FieldRow, 333 FieldRow.Read) also reads
+-- (00_core.sql). Its DefLanguageRef field (a FieldRow, FieldRow.Read) also reads
 -- "<Name>_Summary" (the text shown for the reference) and "<Name>_DTN" (the referenced document
 -- type) from the row; the view gains those two columns at its end, so DBSettings_GetRows returns them.
 

@@ -1,4 +1,4 @@
--- ZalveVel: the platform-wide functions the PostgreSQL data provider (348 DBProvider.cs) calls for
+-- ZalveVel: the platform-wide functions the PostgreSQL data provider (DBProvider.cs) calls for
 -- every document type: the partial data of memo, file and image fields, the encoded (password)
 -- fields and the document of an account row (STDAcc_Account_GetDoc).
 -- Same conventions as 00_core.sql: functions called by lower-case name with every argument by name

@@ -1,6 +1,6 @@
 -- ZalveVel: the report template (form) document type PRIVONEX
--- (BELLERIA.BLL.Objects.PRIVONEX, 323): its parts and the functions the PostgreSQL data
--- provider (348 DBProvider.cs) calls for them. Nesting (ParentRowID): RALDEVIK_PIECE >
+-- (BELLERIA.BLL.Objects.PRIVONEX): its parts and the functions the PostgreSQL data
+-- provider (DBProvider.cs) calls for them. Nesting (ParentRowID): RALDEVIK_PIECE >
 -- LORRANIA_REPORT_TABLE > the table parts (LORRANIA_REPORT_TABLE_ROW, _HEADER,
 -- RALDEVIK_TREEHEADER and RALDEVIK_TREEROWS (trees: ParentTreeRowID), IXRIFEN_RPORT_EXTRA_CELLS,
 -- RALDEVIK_CELL_COMMENT, RALDEVIK_TABLE_PREV) > RALDEVIK_ROW_PREV, RALDEVIK_HEADER_PREV,

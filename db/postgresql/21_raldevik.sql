@@ -1,6 +1,6 @@
 -- ZalveVel: the medico-economic report document type RALDEVIK
--- (BELLERIA.BLL.Objects.RALDEVIK, 033): its parts (all at the top of the document) and the functions
--- the PostgreSQL data provider (348 DBProvider.cs) calls for them. The fd_rpt_* helpers are in
+-- (BELLERIA.BLL.Objects.RALDEVIK): its parts (all at the top of the document) and the functions
+-- the PostgreSQL data provider (DBProvider.cs) calls for them. The fd_rpt_* helpers are in
 -- 20_privonex.sql; the statuses and the role's rights per status are seeded in 90_seed.sql.
 -- Same conventions as 00_core.sql: functions called by lower-case name with every argument by
 -- name as param_<lower name> (CURSESSION first), OUT parameters read back by name, errors

@@ -3,7 +3,7 @@
 -- and the plain viewRALDEVIK_INFO journal). Every BLL journal of them
 -- (BELLERIA.BLL.Journal.journal_viewRALDEVIK_INFO*) reads the one source viewRALDEVIK_INFO, the
 -- Черновик/Утверждение/Доработка/Утверждён/Отказ journals with a Document_StatusID filter.
--- The PostgreSQL data provider (348 DBProvider.cs) calls
+-- The PostgreSQL data provider (DBProvider.cs) calls
 --   FDGetView:     viewraldevik_info(param_cursession, param_filter)       -> the rows
 --   FDGetViewInfo: viewraldevik_info_info(param_cursession, param_filter)  -> "Count", "Changed"
 -- where param_filter is the WHERE text the client builds (parseFilters): the journal columns
@@ -24,7 +24,7 @@ SELECT r.id AS rowid, 'RALDEVIK_INFO'::text AS row_typename,
        r.created, r.changed,
        d.documentid, d.typename AS document_typename, d.name AS document_name,
        d.description AS document_description, d.statusid AS document_statusid,
-       -- the statuses of the RALDEVIK document (033 Document.cs GetStatusesList)
+       -- the statuses of the RALDEVIK document (RALDEVIK's Document.cs GetStatusesList)
        CASE d.statusid
             WHEN '5ee359a6-8cc4-496a-a2e3-8eb708260949' THEN 'Черновик'
             WHEN '672f159b-8939-4247-99db-bec5f0afa266' THEN 'Утверждение'
@@ -67,7 +67,7 @@ SELECT r.id AS rowid, 'RALDEVIK_INFO'::text AS row_typename,
        r.iscalculated AS iscalculated_id,
        r.weeknumber::bigint AS weeknumber,
        -- the form again, under the name the «Отчётность» filter of the all-reports journal filters
-       -- (050 WorkPlace.MainMenu.cs: the forms of MEI_STAT_REPORT_DefView, 70_mei_stat_report.sql)
+       -- (ZalveVel's WorkPlace.MainMenu.cs: the forms of MEI_STAT_REPORT_DefView, 70_mei_stat_report.sql)
        r.privonexref AS meistatreportref_id
   FROM raldevik_info r
   JOIN fd_document d ON d.documentid = r.documentid

@@ -1,4 +1,4 @@
--- ZalveVel: what the console tools DocumentLoader (245) and DocumentSaver (303) need for the
+-- ZalveVel: what the console tools DocumentLoader and DocumentSaver need for the
 -- document type FDDBSettings (part DBSettings), beside the reads in 00_core.sql:
 --  * FDDBSettingsID_DELETE  : the loader replaces a stored document (DocumentDelete) before saving
 --                             the one read from XML;

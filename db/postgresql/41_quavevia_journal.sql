@@ -1,7 +1,7 @@
 -- ZalveVel: the view of the journal of medical organisations (SoldeVo menu "Справочники" ->
 -- "Медицинские организации"): BELLERIA.BLL.Journal.journal_viewQUAVEVIA__GENERATED reads the
 -- one source viewQUAVEVIA, one line per QUAVEVIA row (the organisation of a QUAVEVIA document).
--- The PostgreSQL data provider (348 DBProvider.cs) calls
+-- The PostgreSQL data provider (DBProvider.cs) calls
 --   FDGetView:     viewquavevia(param_cursession, param_filter)       -> the rows
 --   FDGetViewInfo: viewquavevia_info(param_cursession, param_filter)  -> "Count", "Changed"
 -- where param_filter is the WHERE text the client builds from the journal columns named without

@@ -1,5 +1,5 @@
--- ZalveVel: the medical organisation document QUAVEVIA ("МО, РГ"; BELLERIA.BLL.Objects.QUAVEVIA, 025;
--- GUI 162), written from what its BLL object sends and reads. A report's organisation
+-- ZalveVel: the medical organisation document QUAVEVIA ("МО, РГ"; BELLERIA.BLL.Objects.QUAVEVIA;
+-- GUI BELLERIA.GUI.Win.Objects.QUAVEVIA), written from what its BLL object sends and reads. A report's organisation
 -- (RALDEVIK_INFO.QUAVEVIA_Ref) is a QUAVEVIA document; its e-mail address (part QUAVEVIA, field
 -- email) is where the status mails of the report go. The journal view viewQUAVEVIA is in
 -- 41_quavevia_journal.sql; the seed in 97_seed_quavevia.sql.

@@ -1,4 +1,4 @@
--- ZalveVel: the dictionary SELROTRO (BELLERIA.BLL.Objects.SELROTRO, BLL part 157, GUI part 190),
+-- ZalveVel: the dictionary SELROTRO (BELLERIA.BLL.Objects.SELROTRO, GUI BELLERIA.GUI.Win.Objects.SELROTRO),
 -- menu "Справочники": the periods of calculation. Part SELROTRO (Sequence, Name, TheNote,
 -- LowValue, HighValue, IsSummary) and, under each of its rows, part SELROTRO_PERIOD (Sequence,
 -- TheInterval, LowValue, HighValue, TheNote).

@@ -1,5 +1,5 @@
--- ZalveVel: the export to MedStat, GALNEVO (BELLERIA.BLL.Objects.GALNEVO, BLL part 299, GUI part
--- 126), menu "Экспорт в МедСтат": one document whose parts describe how report values go out.
+-- ZalveVel: the export to MedStat, GALNEVO (BELLERIA.BLL.Objects.GALNEVO, GUI
+-- BELLERIA.GUI.Win.Objects.GALNEVO), menu "Экспорт в МедСтат": one document whose parts describe how report values go out.
 --   GALNEVO (top): MCode, MFile (the export template file);
 --   IXRIFEN_EXPORT_REPORTS (top): MCode, ReportRef (a PRIVONEX report definition);
 --     IXRIFEN_EXPORT_TABLES (under a report): Sequence, MCode, TableRef (a LORRANIA_REPORT_TABLE

@@ -2,7 +2,7 @@
 -- loads the first FDUsers document (FDUsersID_DefView) and takes the login's Users row from it;
 -- a row reference to a user (BRARELOR.CreatedByAcc, the author of a rule set) is that row.
 -- These are the read calls of that load, the save of one login (the users' document control,
--- part 301) and the document's save and delete (a saved document loaded back), with the
+-- BELLERIA.GUI.Win.Objects.FDUsers) and the document's save and delete (a saved document loaded back), with the
 -- conventions of 40_dictionaries.sql; the logins themselves are the table users of 00_core.sql.
 -- The password hash is not handed out (the column is sent empty): it is written
 -- only through FDSaveEncodedField (12_partial_data.sql) and checked only by fdlogin.

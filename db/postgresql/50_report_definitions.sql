@@ -1,6 +1,6 @@
 -- ZalveVel: the report definitions edited in SoldeVo (Описание форм отчётности): the report rules
--- document type BRARELOR (BELLERIA.BLL.Objects.BRARELOR, 128) and the check data document type
--- BRIVEVEL (BELLERIA.BLL.Objects.BRIVEVEL, 173), with the views of their journals and of the
+-- document type BRARELOR (BELLERIA.BLL.Objects.BRARELOR) and the check data document type
+-- BRIVEVEL (BELLERIA.BLL.Objects.BRIVEVEL), with the views of their journals and of the
 -- report form journal (the PRIVONEX parts are in 20_privonex.sql).
 -- Same conventions as 00_core.sql and 20_privonex.sql: functions called by lower-case name with
 -- every argument by name as param_<lower name> (CURSESSION first), OUT parameters read back by
@@ -1614,10 +1614,10 @@ END $$;
 -- referenced document, account or login) and its id in <Name>_ID; an enumeration column holds
 -- the name of the value (fd_enum_name) and the value in <Name>_ID. None of these types has statuses.
 -- Only the documents the session may read are returned (fd_rights).
---   viewPRIVONEX          journal_viewPRIVONEX__GENERATED (329): the report forms
---   viewBRARELOR          journal_viewIXRIFEN_REPORT_RULE__GENERATED (256), which the GUI
+--   viewPRIVONEX          journal_viewPRIVONEX__GENERATED: the report forms
+--   viewBRARELOR          journal_viewIXRIFEN_REPORT_RULE__GENERATED, which the GUI
 --                         journals of journal_viewBRARELOR__GENERATED also use: the report rules
---   viewQUAVEVIA_RPTCHECK journal_viewQUAVEVIA_RPTCHECK__GENERATED (339): the check data of the
+--   viewQUAVEVIA_RPTCHECK journal_viewQUAVEVIA_RPTCHECK__GENERATED: the check data of the
 --                         reports (BRIVEVEL documents)
 
 -- The row and document columns of a journal row; p is the part row, d its document.

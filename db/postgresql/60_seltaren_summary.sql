@@ -1,11 +1,11 @@
 -- ZalveVel: the selections of medical organisations (document SELTAREN, SoldeVo menu "Сводные
 -- отчёты" -> "Выборка медицинских организаций") and the view of their journal.
--- Parts (161 BELLERIA.BLL.Objects.SELTAREN):
+-- Parts (BELLERIA.BLL.Objects.SELTAREN):
 --   SELTAREN       the selection: Name, AuthorRef (row STDAcc_Account of STDAccount), TheShortName,
 --                  Note (memo, written as partial data), Code;
 --   SELTAREN_LIST  the organisations of the selection: DRAROLIORef (a QUAVEVIA document).
 -- The summary report takes only the reports of the organisations of a chosen selection: the client
--- (122 FormReportSettings) adds to the filter of viewRALDEVIK_INFO / RALDEVIK_INFO_DefView
+-- (IXRIFEN.GUI.Helper's FormReportSettings) adds to the filter of viewRALDEVIK_INFO / RALDEVIK_INFO_DefView
 --   quavevia_ref_id IN (SELECT DRAROLIORef FROM SELTAREN_LIST WHERE DocumentID = '<selection>')
 -- and the reference picker of DRAROLIORef leaves out the organisations already in the list the same
 -- way, so the list is the table seltaren_list with the columns drarolioref and documentid.

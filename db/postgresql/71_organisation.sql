@@ -1,4 +1,4 @@
--- ZalveVel: the organisation dictionaries (issue 19), each a document type with a BLL object of
+-- ZalveVel: the organisation dictionaries, each a document type with a BLL object of
 -- its own (BELLERIA.BLL.Objects.<Type>) and a GUI object (BELLERIA.GUI.Win.Objects.<Type>), opened
 -- through the program's loader (MainMDI.ShowDocument, GUIManager.DocumentTypedControl).
 -- Per type, with the conventions and shared helpers of 40_dictionaries.sql:

@@ -1,8 +1,8 @@
 -- ZalveVel: the platform's type designer: the document types OBJECTTYPE (the description of a
 -- document type: its parts, fields, views, statuses, modes, methods and events;
--- BELLERIA.BLL.Objects.OBJECTTYPE, part 238), FIELDTYPE (field types and the items of their
--- enumerations; 257) and FDPartJournal (the journal that shows a part's rows; 231), and the view
--- of the OBJECTTYPE journal (BELLERIA.BLL.Journal.journal_viewOBJECTTYPE, 131).
+-- BELLERIA.BLL.Objects.OBJECTTYPE), FIELDTYPE (field types and the items of their
+-- enumerations; BELLERIA.BLL.Objects.FIELDTYPE) and FDPartJournal (the journal that shows a part's rows; BELLERIA.BLL.Objects.FDPartJournal), and the view
+-- of the OBJECTTYPE journal (BELLERIA.BLL.Journal.journal_viewOBJECTTYPE).
 -- As 40_dictionaries.sql, reusing its fd_dict_document_save and fd_dict_acl_entry and the rights
 -- and lock functions of 20_privonex.sql:
 --   per type <Type>ID_DefView, _GetData, _CheckRights, _GetRights, _Save, _DELETE, _LOCK,
@@ -907,7 +907,7 @@ BEGIN
     RETURN true;
 END $$;
 
--- The documents that a DOCSTATUS row's StatusRef chooses from (FDSTATUS, part 066).
+-- The documents that a DOCSTATUS row's StatusRef chooses from (FDSTATUS).
 CREATE FUNCTION fdstatusid_defview(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS SETOF v_fd_document
 LANGUAGE sql AS $$

@@ -1,4 +1,4 @@
--- ZalveVel: the document types that define journals and their filters (issue 22): FDTypeList (its parts beside
+-- ZalveVel: the document types that define journals and their filters: FDTypeList (its parts beside
 -- the tables typelist, partlist and registeredprocedureslist of 00_core.sql), FDJournal (a journal: Journal, its
 -- sources JournalSrc, its columns JournalColumn with their sources JColumnSource), FDFilter (Filters, the field
 -- groups FilterFieldGroup with their fields FilterField) and FDJournalsAccess (the journal FDJournalAccessMain,

@@ -1,12 +1,12 @@
--- ZalveVel: the documents that define the workplaces and who may use them (issue 23):
---   FDRoles        (BELLERIA.BLL.Objects.FDRoles, 352; GUI 150): one document per role, over the very
+-- ZalveVel: the documents that define the workplaces and who may use them:
+--   FDRoles        (BELLERIA.BLL.Objects.FDRoles; GUI BELLERIA.GUI.Win.Objects.FDRoles): one document per role, over the very
 --                  tables the login's role functions read (00_core.sql fdgetroles, fdgetrolesex,
 --                  fdgetroledocumentspermissions, fdgetrolejournalspermissions,
 --                  fdgetroleworkplacepermissions): a right changed here is what a workplace reads at
 --                  the next login;
---   FDApplication  (344; GUI 119) and FDUserSettings (248; GUI 118): further below, then the view of
---                  the journal journal_viewFDRolesActivity__GENERATED (024/225).
--- FDWorkPlace (045) has no functions here yet: its BLL object does not build; the roles name the
+--   FDApplication and FDUserSettings: further below, then the view of
+--                  the journal journal_viewFDRolesActivity__GENERATED.
+-- FDWorkPlace has no functions here yet: its BLL object does not build; the roles name the
 -- workplaces by their document ids (99_z23_workplaces_roles.sql seeds the two documents).
 -- Conventions of 40_dictionaries.sql and 42_quavevia.sql: per type <Type>ID_DefView, _GetData,
 -- _CheckRights, _GetRights, _ISLOCKED, _LOCK, _UNLOCK, _DELETE, _Save (the header through
@@ -18,7 +18,7 @@
 -- Description, LOG_NOTE, SAVEACTION and SAVE_PARTCAPTION are taken and not stored.
 
 ------------------------------------------------------------------------------------------------
--- FDRoles (BELLERIA.BLL.Objects.FDRoles, 352): the roles the login reads
+-- FDRoles (BELLERIA.BLL.Objects.FDRoles): the roles the login reads
 ------------------------------------------------------------------------------------------------
 
 
@@ -699,7 +699,7 @@ BEGIN
     RETURN true;
 END $$;
 ------------------------------------------------------------------------------------------------
--- FDApplication (BELLERIA.BLL.Objects.FDApplication, 344): an application and its versions; the
+-- FDApplication (BELLERIA.BLL.Objects.FDApplication): an application and its versions; the
 -- parts FDApplicationObjectTypes and FDApplicationWorkplaces are journals (no fields of their own)
 ------------------------------------------------------------------------------------------------
 
@@ -1089,7 +1089,7 @@ BEGIN
 END $$;
 
 ------------------------------------------------------------------------------------------------
--- FDUserSettings (BELLERIA.BLL.Objects.FDUserSettings, 248): the settings of one login per workplace
+-- FDUserSettings (BELLERIA.BLL.Objects.FDUserSettings): the settings of one login per workplace
 ------------------------------------------------------------------------------------------------
 
 
@@ -1590,7 +1590,7 @@ BEGIN
     RETURN true;
 END $$;
 ------------------------------------------------------------------------------------------------
--- Journal journal_viewFDRolesActivity__GENERATED (BLL 024, GUI 225): its one source
+-- Journal journal_viewFDRolesActivity__GENERATED: its one source
 -- viewFDRolesActivity, one line per FDRolesActivity row of the roles the session may read. As in
 -- 41_quavevia_journal.sql: FDGetView viewfdrolesactivity(param_cursession, param_filter), FDGetViewInfo
 -- viewfdrolesactivity_info; the filter names the lower-case columns; an enumeration column holds

@@ -1,4 +1,4 @@
--- ZalveVel: the code samples FDCodeSample (BLL 143) in the plainest form of 40_dictionaries.sql:
+-- ZalveVel: the code samples FDCodeSample in the plainest form of 40_dictionaries.sql:
 -- its header functions and its parts FDCodeSampleTree (a tree of topics: ParentTreeRowID is the
 -- parent topic), FDCodeSampleCode (the samples of a topic, child rows) and FDCodeSampleCodeComment
 -- (the comments of a sample, child rows). The localised fields are read and written by the

@@ -1,4 +1,4 @@
--- ZalveVel: the database configuration FDDataBaseConfig (BLL 021, GUI 107) in the plainest form of
+-- ZalveVel: the database configuration FDDataBaseConfig in the plainest form of
 -- 40_dictionaries.sql: its header functions; its parts FDDataBaseConfig (the configuration's name
 -- and note), FDDBCWorkPlaces (the workplaces' installers, table of 00_core.sql) and FDDBCHostedTypes
 -- (the types a workplace hosts, child rows of a workplace). The installer file of a workplace

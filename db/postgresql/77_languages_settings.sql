@@ -1,4 +1,4 @@
--- ZalveVel: the administration document types of issue 24, in the plainest form of
+-- ZalveVel: the administration document types FDLanguages and FDDBSettings, in the plainest form of
 -- 40_dictionaries.sql (same conventions: arguments by name as param_<lower name>, the session
 -- checked first, errors "<text>:<code>", the FILTER fragment applied by fd_filter_sql):
 --   FDLanguages (part FDLanguage): the languages that the login lists (fdgetlanguages, 00_core.sql)

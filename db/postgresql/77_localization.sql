@@ -1,4 +1,4 @@
--- ZalveVel: the localisation FDLocalization (BLL 138, GUI 197) in the plainest form of
+-- ZalveVel: the localisation FDLocalization in the plainest form of
 -- 40_dictionaries.sql: its header functions and its parts FDLocalizationInfo (name, code and the
 -- application it localises, a document reference x, x_dtn, x_summary), LocalizeNameSpace (the
 -- resource name spaces) and FDLocalizationRow (the entries of a name space, child rows). RowValue

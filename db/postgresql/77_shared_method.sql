@@ -1,4 +1,4 @@
--- ZalveVel: the shared method SHAREDMETHOD (BLL 073) in the plainest form of 40_dictionaries.sql:
+-- ZalveVel: the shared method SHAREDMETHOD in the plainest form of 40_dictionaries.sql:
 -- its header functions and its parts SCRIPT (a script, Target a row reference to a generator
 -- target of GENPACKAGE; Code a memo, read and written by the partial-data calls of
 -- 12_partial_data.sql) and PARAMETERS (the parameters of a script, child rows). A row reference

@@ -1,4 +1,4 @@
--- ZalveVel: the dictionary IXRIFEN_THERAPY_TYPE (GUI 164), which the therapy districts of QUAVEVIA
+-- ZalveVel: the dictionary IXRIFEN_THERAPY_TYPE (GUI BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE), which the therapy districts of QUAVEVIA
 -- name (IXRIFEN_THERAP_DISTRICT.THType). No BLL object of its own exists, so the client opens it
 -- through the universal document (BELLERIA.BLL.UniObject), as the SoldeVo dictionaries of
 -- 40_dictionaries.sql: one part named as the type (Name, Code), written as SOLMERA's is there.

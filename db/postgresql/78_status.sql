@@ -1,4 +1,4 @@
--- ZalveVel: the sets of document states FDSTATUS (BLL 066), which a type's «Состояния документа»
+-- ZalveVel: the sets of document states FDSTATUS, which a type's «Состояния документа»
 -- row (OBJECTTYPE's DOCSTATUS, StatusRef) chooses, in the plainest form of 40_dictionaries.sql: its
 -- header functions (its FDSTATUSID_DefView, which that chooser reads, is in 73_objecttype.sql) and
 -- its parts FDSTATUS (the states: Sequence, StatusName, IsStartup, IsEnd, CodeName; a state's id is

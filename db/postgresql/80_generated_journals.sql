@@ -29,7 +29,7 @@ LANGUAGE sql IMMUTABLE AS $$
            WHERE v.document_typename = $2 AND x.r AND NOT x.dr) t', p_filter)
 $$;
 
--- SoftTaskMain (journal_viewSoftTaskMain_Vipolnena_GENERATED, part 001).
+-- SoftTaskMain (journal_viewSoftTaskMain_Vipolnena_GENERATED).
 CREATE FUNCTION viewsofttaskmain(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -60,8 +60,8 @@ BEGIN
         USING param_cursession, 'SoftTaskMain';
 END $$;
 
--- VALNEMEX_GOODS (journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED, part 002,
--- journal_viewVALNEMEX_GOODS_OnRepair_GENERATED, part 015).
+-- VALNEMEX_GOODS (journal_viewVALNEMEX_GOODS_EndWarranty_GENERATED,
+-- journal_viewVALNEMEX_GOODS_OnRepair_GENERATED).
 CREATE FUNCTION viewvalnemex_goods(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -90,7 +90,7 @@ BEGIN
         USING param_cursession, 'VALNEMEX_GOODS';
 END $$;
 
--- D_Company (journal_viewD_Company__GENERATED, part 004).
+-- D_Company (journal_viewD_Company__GENERATED).
 CREATE FUNCTION viewd_company(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -118,7 +118,7 @@ BEGIN
         USING param_cursession, 'D_Company';
 END $$;
 
--- D_Customer (journal_viewD_Customer__GENERATED, part 005).
+-- D_Customer (journal_viewD_Customer__GENERATED).
 CREATE FUNCTION viewd_customer(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -145,10 +145,10 @@ BEGIN
         USING param_cursession, 'D_Customer';
 END $$;
 
--- D_Feature (journal_viewD_Feature_FCancel_GENERATED, part 006,
--- journal_viewD_Feature_FSuccess_GENERATED, part 007, journal_viewD_Feature_FDraft_GENERATED, part
--- 165, journal_viewD_Feature_FInWork_GENERATED, part 220, journal_viewD_Feature_FFail_GENERATED,
--- part 249, journal_viewD_Feature__GENERATED, part 342).
+-- D_Feature (journal_viewD_Feature_FCancel_GENERATED,
+-- journal_viewD_Feature_FSuccess_GENERATED, journal_viewD_Feature_FDraft_GENERATED,
+-- journal_viewD_Feature_FInWork_GENERATED, journal_viewD_Feature_FFail_GENERATED,
+-- journal_viewD_Feature__GENERATED).
 CREATE FUNCTION viewd_feature(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -184,7 +184,7 @@ BEGIN
         USING param_cursession, 'D_Feature';
 END $$;
 
--- D_FeatureMarketing (journal_viewD_FeatureMarketing__GENERATED, part 008).
+-- D_FeatureMarketing (journal_viewD_FeatureMarketing__GENERATED).
 CREATE FUNCTION viewd_featuremarketing(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -211,7 +211,7 @@ BEGIN
         USING param_cursession, 'D_FeatureMarketing';
 END $$;
 
--- D_NPS (journal_viewD_NPS__GENERATED, part 009).
+-- D_NPS (journal_viewD_NPS__GENERATED).
 CREATE FUNCTION viewd_nps(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -238,9 +238,8 @@ BEGIN
         USING param_cursession, 'D_NPS';
 END $$;
 
--- D_Sprint (journal_viewD_Sprint_Fail_GENERATED, part 010, journal_viewD_Sprint__GENERATED, part
--- 135, journal_viewD_Sprint_Decline_GENERATED, part 234, journal_viewD_Sprint_Success_GENERATED,
--- part 279).
+-- D_Sprint (journal_viewD_Sprint_Fail_GENERATED, journal_viewD_Sprint__GENERATED,
+-- journal_viewD_Sprint_Decline_GENERATED, journal_viewD_Sprint_Success_GENERATED).
 CREATE FUNCTION viewd_sprint(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -269,7 +268,7 @@ BEGIN
         USING param_cursession, 'D_Sprint';
 END $$;
 
--- D_User (journal_viewD_User__GENERATED, part 011).
+-- D_User (journal_viewD_User__GENERATED).
 CREATE FUNCTION viewd_user(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -298,11 +297,11 @@ BEGIN
         USING param_cursession, 'D_User';
 END $$;
 
--- FD_DEV_BUGLISTBugs (journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED, part 012,
--- journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATED, part 086,
--- journal_viewFD_DEV_BUGLISTBugs__GENERATED, part 108,
--- journal_viewFD_DEV_BUGLISTBugs_New_GENERATED, part 170,
--- journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED, part 183).
+-- FD_DEV_BUGLISTBugs (journal_viewFD_DEV_BUGLISTBugs_Assigned_GENERATED,
+-- journal_viewFD_DEV_BUGLISTBugs_Fixed_GENERATED,
+-- journal_viewFD_DEV_BUGLISTBugs__GENERATED,
+-- journal_viewFD_DEV_BUGLISTBugs_New_GENERATED,
+-- journal_viewFD_DEV_BUGLISTBugs_Closed_GENERATED).
 CREATE FUNCTION viewfd_dev_buglistbugs(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -334,7 +333,7 @@ BEGIN
         USING param_cursession, 'FD_DEV_BUGLISTBugs';
 END $$;
 
--- Q_Document (journal_viewQ_Document, part 016, journal_viewQ_Document__GENERATED, part 272).
+-- Q_Document (journal_viewQ_Document, journal_viewQ_Document__GENERATED).
 CREATE FUNCTION viewq_document(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -363,7 +362,7 @@ BEGIN
         USING param_cursession, 'Q_Document';
 END $$;
 
--- D_Idea (journal_viewD_Idea__GENERATED, part 035).
+-- D_Idea (journal_viewD_Idea__GENERATED).
 CREATE FUNCTION viewd_idea(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -390,7 +389,7 @@ BEGIN
         USING param_cursession, 'D_Idea';
 END $$;
 
--- D_Account (journal_viewD_Account__GENERATED, part 149).
+-- D_Account (journal_viewD_Account__GENERATED).
 CREATE FUNCTION viewd_account(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,

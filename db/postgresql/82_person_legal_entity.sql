@@ -1,5 +1,5 @@
 -- ZalveVel: persons (STDPerson), legal entities (STDLegalEntity) and their divisions
--- (STDDivisions), document types of issue 19 with a BLL object (BELLERIA.BLL.Objects.<Type>) and a
+-- (STDDivisions), document types with a BLL object (BELLERIA.BLL.Objects.<Type>) and a
 -- GUI object (BELLERIA.GUI.Win.Objects.<Type>), each person, legal entity or staff schedule a
 -- document of its own. Conventions and shared helpers as in
 -- 40_dictionaries.sql and 71_organisation.sql:

@@ -1,4 +1,4 @@
--- ZalveVel: the currencies' dictionary STDCurrency and the numerators STDNumerator (issue 19), each a
+-- ZalveVel: the currencies' dictionary STDCurrency and the numerators STDNumerator, each a
 -- document type with a BLL object of its own (BELLERIA.BLL.Objects.<Type>) and a GUI object
 -- (BELLERIA.GUI.Win.Objects.<Type>), opened through the program's loader. As 71_organisation.sql, with
 -- the conventions and shared helpers of 40_dictionaries.sql: per type <Type>ID_DefView, _GetData,

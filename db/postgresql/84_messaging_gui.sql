@@ -1,11 +1,11 @@
--- ZalveVel: what the messaging GUIs of issue 20 read besides 72_messaging.sql, in the shape of
+-- ZalveVel: what the messaging GUIs read besides 72_messaging.sql, in the shape of
 -- 40_dictionaries.sql and with its shared helpers (fd_dict_document_save, fd_dict_acl_entry; fd_rpt_*):
--- * STDCryptoProvider (BLL 054, GUI 028): the default crypto provider, one row of its part
+-- * STDCryptoProvider: the default crypto provider, one row of its part
 --   STDCryptoProvider (Name, LibRef: a row of FDLIBs, Note);
--- * STDMessageDict (its BLL object beside part 239, GUI 239): the message types, part STDMessageDictType
+-- * STDMessageDict (its BLL object written beside its GUI object BELLERIA.GUI.Win.Objects.STDMessageDict): the message types, part STDMessageDictType
 --   (Sequence, Name);
--- * the sources of the GUI journals of the mails (journal_viewSTDMail_Info__GENERATED, parts 189/305)
---   and of the SMTP servers (journal_viewSTD_SMTPServerMain__GENERATED, parts 284/075): the data
+-- * the sources of the GUI journals of the mails (journal_viewSTDMail_Info__GENERATED)
+--   and of the SMTP servers (journal_viewSTD_SMTPServerMain__GENERATED): the data
 --   provider calls FDGetView <source>(param_cursession, param_filter) and FDGetViewInfo
 --   <source>_info(param_cursession, param_filter), as for viewRALDEVIK_INFO (22_raldevik_journals.sql).
 -- A row reference is stored as <name>, _rtn, _documentid, _dtn, _summary, as the BLL fields send and

@@ -1,12 +1,12 @@
 -- ZalveVel: the schedules' journal and the application server's tasks, in the shape of 72_messaging.sql
 -- and with the shared helpers of 40_dictionaries.sql and 20_privonex.sql.
--- * Journal journal_viewSTDScheduleMain__GENERATED (BLL 286, GUI 140): its one source viewSTDScheduleMain,
+-- * Journal journal_viewSTDScheduleMain__GENERATED: its one source viewSTDScheduleMain,
 --   one line per schedule of the documents the session may read. As in 41_quavevia_journal.sql:
 --   FDGetView viewstdschedulemain(param_cursession, param_filter), FDGetViewInfo viewstdschedulemain_info;
 --   the filter names the lower-case columns; a reference column holds the text shown for the
 --   reference and its row in <Name>_ID; an enumeration column the name of the value (fd_enum_name YesNo)
 --   and the value in <Name>_ID.
--- * STDAppSrvTask (BLL 302, GUI 281): <Type>ID_DefView, _GetData, _CheckRights, _GetRights, _Save,
+-- * STDAppSrvTask: <Type>ID_DefView, _GetData, _CheckRights, _GetRights, _Save,
 --   _DELETE, _LOCK, _ISLOCKED, _UNLOCK; per part (STDAppSrvTaskMain, STDAppSrvTaskLOG) a table,
 --   <Part>_GetRows, <Part>_Save, <Part>_DELETE, <Part>_DefView. A row reference is stored as <name>,
 --   _rtn, _documentid, _dtn, _summary, a document reference (the task's schedule) as <name>, _dtn,

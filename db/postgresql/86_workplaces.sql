@@ -1,6 +1,6 @@
--- ZalveVel: the workplace document FDWorkPlace (BELLERIA.BLL.Objects.FDWorkPlace, 045; GUI 232) and
--- the sources of the journals journal_viewWP2_FDApplication (274/042: the workplaces of an
--- application) and journal_viewFDApplication__GENERATED (269: the applications), issue 23.
+-- ZalveVel: the workplace document FDWorkPlace (BELLERIA.BLL.Objects.FDWorkPlace; GUI BELLERIA.GUI.Win.Objects.FDWorkPlace) and
+-- the sources of the journals journal_viewWP2_FDApplication (the workplaces of an
+-- application) and journal_viewFDApplication__GENERATED (the applications).
 -- Same conventions as 73_objecttype.sql: the header through fd_dict_document_save; per part one table
 -- named as the part (at the top of the document or under the row of its parent part in
 -- ParentRowID), <Part>_GetRows, _GetData, _Save, _DELETE, _DefView (the row view v_<part>). Columns
@@ -1258,7 +1258,7 @@ BEGIN
 END $$;
 
 ------------------------------------------------------------------------------------------------
--- viewWP2_FDApplication (journal journal_viewWP2_FDApplication, 274/042): one row per application
+-- viewWP2_FDApplication (journal journal_viewWP2_FDApplication): one row per application
 -- row of a workplace (WP2_FDApplication), with the workplace's own columns (WorkPlace2_2); the
 -- application document lists its workplaces through it (FDApplicationRef).
 ------------------------------------------------------------------------------------------------
@@ -1324,7 +1324,7 @@ BEGIN
 END $$;
 
 ------------------------------------------------------------------------------------------------
--- viewFDApplication (journal journal_viewFDApplication__GENERATED, 269): the applications
+-- viewFDApplication (journal journal_viewFDApplication__GENERATED): the applications
 -- (FDApplication documents) with their Name and ApplicationCaption (fdapplication, 76).
 ------------------------------------------------------------------------------------------------
 

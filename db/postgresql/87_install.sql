@@ -1,4 +1,4 @@
--- ZalveVel: the installation packages FDInstall (BLL 116, GUI 104) in the
+-- ZalveVel: the installation packages FDInstall in the
 -- plainest form of 40_dictionaries.sql: its header functions and its parts FD_Inst_Build (the builds)
 -- with FD_Inst_Build_Sec (the sections of a build, child rows), FD_Inst_Section (the sections) with
 -- FD_Inst_Sec_Files (the files of a section, child rows) and FD_Inst_Common (the scripts). Row

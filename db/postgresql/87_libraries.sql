@@ -1,4 +1,4 @@
--- ZalveVel: the libraries FDLIBs (BLL 081, GUI 079) in the plainest form of 40_dictionaries.sql:
+-- ZalveVel: the libraries FDLIBs in the plainest form of 40_dictionaries.sql:
 -- its header functions and its parts FDLIBs (the libraries: a sequence, a system name, a localised
 -- caption, the assembly and class, the type LIBTypeRef, a row of STDAppSrvRef) and FDLIBs_Platforms
 -- (the platforms of a library, child rows: the target Target, a row of GENPACKAGE, the assembly and

@@ -1,9 +1,9 @@
--- ZalveVel: the sources of the generated journals of parts 013, 017, 055, 172, 311 and 349, whose
+-- ZalveVel: the sources of the generated journals below, whose
 -- document types this code base does not hold, as in 80_generated_journals.sql (its
 -- fd_generated_journal_sql): the documents of the type name that the session may read, with the
 -- journal's own columns empty.
 
--- FDGeneratorTaskMain (journal_viewFDGeneratorTaskMain__GENERATED, part 013).
+-- FDGeneratorTaskMain (journal_viewFDGeneratorTaskMain__GENERATED).
 CREATE FUNCTION viewfdgeneratortaskmain(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -30,7 +30,7 @@ BEGIN
         USING param_cursession, 'FDGeneratorTaskMain';
 END $$;
 
--- Q_Project (journal_viewQ_Project_Draft_GENERATED, part 055).
+-- Q_Project (journal_viewQ_Project_Draft_GENERATED).
 CREATE FUNCTION viewq_project(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -60,7 +60,7 @@ BEGIN
         USING param_cursession, 'Q_Project';
 END $$;
 
--- Q_Project (journal_viewQ_Project_DOCS, part 017).
+-- Q_Project (journal_viewQ_Project_DOCS).
 CREATE FUNCTION viewq_project_docs(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -92,7 +92,7 @@ BEGIN
         USING param_cursession, 'Q_Project';
 END $$;
 
--- Product (journal_viewProduct__GENERATED, part 172).
+-- Product (journal_viewProduct__GENERATED).
 CREATE FUNCTION viewproduct(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -119,7 +119,7 @@ BEGIN
         USING param_cursession, 'Product';
 END $$;
 
--- D_Contact (journal_viewD_Contact__GENERATED, part 311).
+-- D_Contact (journal_viewD_Contact__GENERATED).
 CREATE FUNCTION viewd_contact(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,
@@ -146,7 +146,7 @@ BEGIN
         USING param_cursession, 'D_Contact';
 END $$;
 
--- POwner (journal_viewPOwner_POBanned_GENERATED, part 349).
+-- POwner (journal_viewPOwner_POBanned_GENERATED).
 CREATE FUNCTION viewpowner(param_cursession uuid, param_filter text DEFAULT NULL)
 RETURNS TABLE ("RowID" uuid, "Row_TypeName" text, "Row_Description" text,
                "Created" timestamp, "Changed" timestamp,

@@ -1,4 +1,4 @@
--- ZalveVel: the generation package GENPACKAGE (BLL 317) in the plainest form of 40_dictionaries.sql:
+-- ZalveVel: the generation package GENPACKAGE in the plainest form of 40_dictionaries.sql:
 -- its header functions and its parts GENPACKAGE (the header row, no fields of its own),
 -- GENERATOR_TARGET (the generator targets; TargetType, GeneratorStyle and TheDevelopmentEnv are
 -- enumerations) and the rows of a target: GENREFERENCE, GENCONTROLS and GENMANUALCODE (its Code

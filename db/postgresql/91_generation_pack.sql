@@ -1,4 +1,4 @@
--- ZalveVel: the generation pack FDGenerationPack (BLL 210, GUI 322) in the plainest form of
+-- ZalveVel: the generation pack FDGenerationPack in the plainest form of
 -- 73_objecttype.sql: its header functions and per part (one table each, named as the part; a
 -- sub-part under the row of its parent part in ParentRowID: FDGenGenerators under FDGenPackSettings,
 -- FDGPARMList under FDGenInstallers) <Part>_GetRows, _GetData, _Save, _DELETE.

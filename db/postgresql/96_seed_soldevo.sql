@@ -1,9 +1,9 @@
--- SoldeVo: seed of the second workplace (part 355) for the role ZalveVel (90_seed.sql).
--- * The role also holds the SoldeVo workplace: its own id (355 WorkPlace.cs WORKPLACEID), which
+-- SoldeVo: seed of the second workplace (SoldeVo) for the role ZalveVel (90_seed.sql).
+-- * The role also holds the SoldeVo workplace: its own id (SoldeVo's WorkPlace.cs WORKPLACEID), which
 --   the roles are asked for. ZalveVel asks the roles of its own id only, so the seeded user still
 --   has one role there and ZalveVel takes it without the role choice.
 -- * The entry points: SoldeVo's WorkPlaceController asks them under the same workplace; every
---   item of the SoldeVo menu (the Tag of each item in 355 WorkPlace.cs LoadMenu) is added under
+--   item of the SoldeVo menu (the Tag of each item in SoldeVo's WorkPlace.cs LoadMenu) is added under
 --   that row. No Tag is shared with the ZalveVel menu.
 -- * The journals the menu opens (the journal id each click handler passes), each only when the
 --   role has no row for it yet: the controllers add them to a dictionary that takes no duplicate.
@@ -13,7 +13,7 @@
 
 DO $$
 DECLARE
-    SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- 355 WorkPlace.cs WORKPLACEID
+    SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- SoldeVo's WorkPlace.cs WORKPLACEID
     doc_role uuid; wp_ep uuid; t uuid;
 BEGIN
     SELECT documentid INTO doc_role FROM fd_document WHERE typename = 'FDRoles' AND name = 'ZalveVel';

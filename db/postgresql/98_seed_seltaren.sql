@@ -1,9 +1,9 @@
--- Seed of the selections of medical organisations and of the batch loading (issue 13):
+-- Seed of the selections of medical organisations and of the batch loading:
 -- * the type SELTAREN with its parts in the type list, and the role ZalveVel (90_seed.sql) reads,
 --   writes and deletes it (96_seed_soldevo.sql grants only the types already listed);
 -- * the role also holds the workplace of the batch loading, which SoldeVo's Утилиты -> Пакетная
---   загрузка starts only for an account with a role there (355 WorkPlaceController.ExecuteMenuInfo,
---   Menu_Info key ee3a945e-... in 355 WorkPlace.cs);
+--   загрузка starts only for an account with a role there (SoldeVo's WorkPlaceController.ExecuteMenuInfo,
+--   Menu_Info key ee3a945e-... in SoldeVo's WorkPlace.cs);
 -- * an active rule set (BRARELOR) of the seeded template МЭО-1 (91_seed_reports.sql) with no rules
 --   and no controls yet: a report built from the template (JSONReportBuilder.CreateReport, used by
 --   the summary and calculated reports and the batch loading) takes the rules and controls JSON of
@@ -13,7 +13,7 @@
 
 DO $$
 DECLARE
-    BATCH_WP constant uuid := 'ee3a945e-97d7-42ac-901f-8db63fd824e6'; -- 355 WorkPlace.cs mnuPackLoader
+    BATCH_WP constant uuid := 'ee3a945e-97d7-42ac-901f-8db63fd824e6'; -- SoldeVo's WorkPlace.cs mnuPackLoader
     doc_types uuid; doc_role uuid; doc_rules uuid;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;

@@ -1,12 +1,12 @@
--- ZalveVel: seed of issue 23 (76_workplaces_roles.sql): the types in the type list with their parts,
+-- ZalveVel: seed of the workplaces and roles (76_workplaces_roles.sql): the types in the type list with their parts,
 -- the rights of the seeded role ZalveVel (90_seed.sql) on them, the workplaces under the ids their
 -- code names them, their application, and the settings of the seeded user admin.
 
 DO $$
 DECLARE
-    ZALVEVEL_WP    constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- 050 WorkPlace.MainMenu.cs WORKPLACEID
-    SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- 355 WorkPlace.cs WORKPLACEID
-    BATCH_WP       constant uuid := 'ee3a945e-97d7-42ac-901f-8db63fd824e6'; -- 355 WorkPlace.cs mnuPackLoader
+    ZALVEVEL_WP    constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- ZalveVel's WorkPlace.MainMenu.cs WORKPLACEID
+    SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- SoldeVo's WorkPlace.cs WORKPLACEID
+    BATCH_WP       constant uuid := 'ee3a945e-97d7-42ac-901f-8db63fd824e6'; -- SoldeVo's WorkPlace.cs mnuPackLoader
     doc_types uuid; doc_role uuid; doc_app uuid; doc_us uuid; user_admin uuid; usw uuid;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;

@@ -1,12 +1,12 @@
--- ZalveVel: seed of the workplace documents (86_workplaces.sql, issue 23): the parts of FDWorkPlace in
+-- ZalveVel: seed of the workplace documents (86_workplaces.sql): the parts of FDWorkPlace in
 -- the type list, and for the two workplace documents of 99_z23_workplaces_roles.sql (ZalveVel's and
 -- SoldeVo's, under the ids their code names them) their workplace row, their application IXRIFEN,
--- and every item of their menus as entry points (ids = the Tags of the menu items in 050
--- WorkPlace.MainMenu.cs and 355 WorkPlace.cs LoadMenu, as the role's entry point rights in
+-- and every item of their menus as entry points (ids = the Tags of the menu items in ZalveVel's
+-- WorkPlace.MainMenu.cs and SoldeVo's WorkPlace.cs LoadMenu, as the role's entry point rights in
 -- 90_seed.sql and 96_seed_soldevo.sql name them; in menu order, flat under the workplace row, as
 -- the document's list shows one level; the description, which the chooser shows, is the caption),
 -- and the enumeration of an entry point's required action type (MenuActionType, the values of
--- enumMenuActionType of 045).
+-- enumMenuActionType of BELLERIA.BLL.Objects.FDWorkPlace).
 
 SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
     ('MenuActionType', 'Функция',                0, 1),
@@ -18,8 +18,8 @@ SELECT fd_enum_add(v.enumname, v.name, v.value) FROM (VALUES
 
 DO $$
 DECLARE
-    ZALVEVEL_WP    constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- 050 WorkPlace.MainMenu.cs WORKPLACEID
-    SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- 355 WorkPlace.cs WORKPLACEID
+    ZALVEVEL_WP    constant uuid := 'bfe820b3-f1e7-469e-bdd1-f93bf5ab2930'; -- ZalveVel's WorkPlace.MainMenu.cs WORKPLACEID
+    SOLDEVO_WP     constant uuid := '5faf6e2a-9a79-419f-9545-b5df98a2ba22'; -- SoldeVo's WorkPlace.cs WORKPLACEID
     doc_types uuid; doc_app uuid;
 BEGIN
     SELECT documentid INTO doc_types FROM fd_document WHERE typename = 'FDTypeList' ORDER BY created LIMIT 1;

@@ -1,4 +1,4 @@
--- ZalveVel: seed of issue 24 (77_languages_settings.sql, 77_database_config.sql). The languages and
+-- ZalveVel: seed of the administration documents (77_languages_settings.sql, 77_database_config.sql). The languages and
 -- database settings of 90_seed.sql are already one FDLanguages and one FDDBSettings document; the
 -- ZalveVel role (90_seed.sql) reads, writes and deletes FDLanguages as it does FDDBSettings.
 INSERT INTO fdroledocuments (documentid, thedocument, allowread, allowwrite, allowdelete,

@@ -1,4 +1,4 @@
--- ZalveVel: seed of issue 24 (code generation): the generation package GENPACKAGE
+-- ZalveVel: seed of the code generation: the generation package GENPACKAGE
 -- (90_genpackage.sql): the type and its parts, the role's rights, the enumerations of a
 -- generator target's platform type and variant, and one document with its header row and one
 -- generator target.

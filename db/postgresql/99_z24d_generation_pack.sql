@@ -1,4 +1,4 @@
--- ZalveVel: seed of issue 24 (91_generation_pack.sql): the generation pack FDGenerationPack, its
+-- ZalveVel: seed of the generation pack (91_generation_pack.sql): the generation pack FDGenerationPack, its
 -- parts, the role's rights and one pack with its settings row and one installer.
 -- The enumeration FDGenerator that a generator row (FDGenGenerators.Generator) chooses from: the
 -- code generators whose texts the code holds (BELLERIA.Common.ResourceManager GeneratorGUIWin_ and

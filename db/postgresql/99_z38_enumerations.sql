@@ -1,11 +1,11 @@
 -- ZalveVel: values of the enumerations that the code reads with EnumeratorToDataTable and that had
--- none (issue 38), as the first commit's code names them; the name is the display text the code
+-- none, as the first commit's code names them; the name is the display text the code
 -- gives, else the member's identifier. Where they come from:
 --   FilterOperator, StandardRowFields, StandardDocumentFields, EnvironmentVariables: the enums
 --     enumFilterOperator, enumStandardRowFields, enumStandardDocumentFields and
---     enumEnvironmentVariables of 231 Enums.cs (their summaries; 238's are empty);
---   FD_AWP_MENU_TYPE, AWPTemplateMenuMission: the members 063 AWPBuildProcessor.cs compares with,
---     sets and switches on (the texts of its comments), numbered as 045's and 252's enums.
+--     enumEnvironmentVariables of FDPartJournal's Enums.cs (their summaries; OBJECTTYPE's are empty);
+--   FD_AWP_MENU_TYPE, AWPTemplateMenuMission: the members FDWorkplaceBuilder's AWPBuildProcessor.cs compares with,
+--     sets and switches on (the texts of its comments), numbered as FDWorkPlace's and ActionsAWPBuilder's enums.
 -- The code names no value of BLLDocumentEvents, BLLRowEvents, BLLRowCollectionEvents,
 -- BLLFieldEvents, GUIDocumentEvents, GUIRowControlEvents, GUIRowCollectionEvents,
 -- GUIFieldControlEvents, FieldConstrainTtype, JournalLinkType, PartAddBehaivor, FDUSType,
