@@ -191,8 +191,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
       get
       {
         // A fresh detached row on each read; it is never added to the collection.
-        WP2_EXTENDERS row = new WP2_EXTENDERS(this, base.ParentRow, base.ParentTreeRow);
-        return row;
+        return new WP2_EXTENDERS(this, base.ParentRow, base.ParentTreeRow);
       }
     }
     #endregion

@@ -24,8 +24,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         {
             IFDJournalParameterColumn column = null;
             System.Resources.ResourceManager resManager = BELLERIA.BLL.Objects.FDWorkPlace.Resources.Document.ResourceManager;
-            List<IFDJournalParameterColumn> list = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
-            return list;
+            return RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
         }
     }
 
@@ -47,8 +46,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         {
             IFDJournalParameterColumn column = null;
             System.Resources.ResourceManager resManager = BELLERIA.BLL.Objects.FDWorkPlace.Resources.Document.ResourceManager;
-            List<IFDJournalParameterColumn> list = RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
-            return list;
+            return RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
         }
     }
 

@@ -213,8 +213,7 @@ public override int Version {
             get
             {
                 // Each read builds a new, non-template row object; the result is not cached.
-                FDPosition r = new FDPosition(this, ParentRow, ParentTreeRow);
-                return r;
+                return new FDPosition(this, ParentRow, ParentTreeRow);
             }
         }
         #endregion

@@ -82,16 +82,12 @@ namespace BELLERIA.BLL.Objects.FDLIBs
         
         public override Dictionary<Guid, String> GetStatusesList(IDocumentManager manager)
         {
-            Dictionary<Guid, String> result = new Dictionary<Guid, String>();
-            
-            return result;
+            return new Dictionary<Guid, String>();
         }
         
         public override Dictionary<Guid, String> GetStatusesList(IDocumentManager manager, String Culture)
         {
-            Dictionary<Guid, String> result = new Dictionary<Guid, String>();
-            
-            return result;
+            return new Dictionary<Guid, String>();
         }
         
         System.Collections.Generic.Dictionary<System.Guid, string> BLL.Document.IDocument.GetStatusesList(IDocumentManager manager, string Culture)

@@ -212,8 +212,7 @@ public override int Version {
             get
             {
                 // Each read builds a new, non-template row object; the result is not cached.
-                STDCurrencyMain r = new STDCurrencyMain(this, ParentRow, ParentTreeRow);
-                return r;
+                return new STDCurrencyMain(this, ParentRow, ParentTreeRow);
             }
         }
         #endregion

@@ -190,8 +190,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
         {
             get
             {
-                FD_Inst_Common templateRow = new FD_Inst_Common((IRowCollection)this, ParentRow, ParentTreeRow);
-                return templateRow;
+                return new FD_Inst_Common((IRowCollection)this, ParentRow, ParentTreeRow);
             }
         }
 

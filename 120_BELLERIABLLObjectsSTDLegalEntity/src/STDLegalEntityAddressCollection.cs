@@ -225,9 +225,7 @@ namespace BELLERIA.BLL.Objects.STDLegalEntity
         public override BELLERIA.BLL.Document.IRow getTemplateRow
         {
             get {
-                STDLegalEntityAddress newSTDLegalEntityAddressRow = new STDLegalEntityAddress(this, ParentRow, ParentTreeRow);
-                
-                return newSTDLegalEntityAddressRow;
+                return new STDLegalEntityAddress(this, ParentRow, ParentTreeRow);
             }
         }
         

@@ -372,9 +372,7 @@ public CountryCollection CountryCollection_ = null;
 				}
 			}
         	
-            bool loaded = base.LoadDocumentContent();
-
-			return loaded;
+			return base.LoadDocumentContent();
 		}
 		#endregion
 

@@ -14,8 +14,7 @@ namespace BELLERIA.GUI.Win.Objects.FDRoles
             {
                 // A new empty collection is built on every read, so no extra modes are offered and
                 // changes made by a caller are not kept.
-                StringCollection ModeListResult = new StringCollection();
-                return ModeListResult;
+                return new StringCollection();
             }
         }
 

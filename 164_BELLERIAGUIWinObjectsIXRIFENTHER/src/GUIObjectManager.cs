@@ -19,9 +19,7 @@ namespace BELLERIA.GUI.Win.Objects.IXRIFEN_THERAPY_TYPE
 			get
 			{
 				// The list is always empty, so every mode falls through to the default tab.
-				StringCollection Result = new StringCollection(); 
-
-            return Result;
+            return new StringCollection();
 			}
 		}
 

@@ -222,8 +222,7 @@ public class FDGenGeneratorsCollection : RowCollection, IRowCollection
       /// </summary>
       public override IRow getTemplateRow {
           get {
-              FDGenGenerators result = new FDGenGenerators(this, ParentRow, ParentTreeRow);
-              return result;
+              return new FDGenGenerators(this, ParentRow, ParentTreeRow);
           }
       }
       #endregion

@@ -1108,8 +1108,7 @@ namespace BELLERIA.GUI.Win.Common
 		{
 			get
 			{
-				Panel panel = null;
-				return panel;
+				return null;
 			}
 		}
 		#endregion

@@ -190,8 +190,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			{ 
 				// Each read builds a new row through the XML-style constructor; no instance is
 				// cached.
-				FDPJFilterGroup tr = new FDPJFilterGroup(this, ParentRow, ParentTreeRow);
-				return tr;
+				return new FDPJFilterGroup(this, ParentRow, ParentTreeRow);
 			}
 		}
 		
@@ -301,9 +300,7 @@ namespace BELLERIA.BLL.Objects.FDPartJournal
 			{
 				// Cast is deferred; a row that is not FDPJFilterGroup throws InvalidCastException only
 				// when the query is enumerated.
-				IEnumerable<FDPJFilterGroup> es = Rows.Cast<FDPJFilterGroup>();
-				IQueryable<FDPJFilterGroup> q = es?.AsQueryable();
-				return q;
+				return Rows.Cast<FDPJFilterGroup>()?.AsQueryable();
 			}
 		}
 

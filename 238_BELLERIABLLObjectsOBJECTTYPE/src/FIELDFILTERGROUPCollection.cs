@@ -156,8 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		/// </summary>
 		public override IRow getTemplateRow {
 			get { 
-				FIELDFILTERGROUP result = new FIELDFILTERGROUP(this, this.ParentRow, this.ParentTreeRow);
-				return result;
+				return new FIELDFILTERGROUP(this, this.ParentRow, this.ParentTreeRow);
 			}
 		}
 

@@ -156,8 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		/// </summary>
 		public override IRow getTemplateRow {
 			get { 
-				FIELDFILTERITEM result = new FIELDFILTERITEM(this, this.ParentRow, this.ParentTreeRow);
-				return result;
+				return new FIELDFILTERITEM(this, this.ParentRow, this.ParentTreeRow);
 			}
 		}
 

@@ -156,8 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		/// </summary>
 		public override IRow getTemplateRow {
 			get { 
-				FIELDRESTRICTION result = new FIELDRESTRICTION(this, this.ParentRow, this.ParentTreeRow);
-				return result;
+				return new FIELDRESTRICTION(this, this.ParentRow, this.ParentTreeRow);
 			}
 		}
 

@@ -156,8 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		/// </summary>
 		public override IRow getTemplateRow {
 			get { 
-				FIELDSRCDEF result = new FIELDSRCDEF(this, this.ParentRow, this.ParentTreeRow);
-				return result;
+				return new FIELDSRCDEF(this, this.ParentRow, this.ParentTreeRow);
 			}
 		}
 

@@ -156,8 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		/// </summary>
 		public override IRow getTemplateRow {
 			get { 
-				PARTCOLLMENURESTRICT result = new PARTCOLLMENURESTRICT(this, this.ParentRow, this.ParentTreeRow);
-				return result;
+				return new PARTCOLLMENURESTRICT(this, this.ParentRow, this.ParentTreeRow);
 			}
 		}
 

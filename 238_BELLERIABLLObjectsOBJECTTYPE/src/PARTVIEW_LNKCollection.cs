@@ -156,8 +156,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 		/// </summary>
 		public override IRow getTemplateRow {
 			get { 
-				PARTVIEW_LNK result = new PARTVIEW_LNK(this, this.ParentRow, this.ParentTreeRow);
-				return result;
+				return new PARTVIEW_LNK(this, this.ParentRow, this.ParentTreeRow);
 			}
 		}
 

@@ -191,8 +191,7 @@ namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
       get
       {
         // A fresh detached row on each read; it is never added to the collection.
-        ActionsAWPBEntryPoint row = new ActionsAWPBEntryPoint(this, base.ParentRow, base.ParentTreeRow);
-        return row;
+        return new ActionsAWPBEntryPoint(this, base.ParentRow, base.ParentTreeRow);
       }
     }
     #endregion

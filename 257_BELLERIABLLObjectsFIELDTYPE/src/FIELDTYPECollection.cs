@@ -199,8 +199,7 @@ namespace BELLERIA.BLL.Objects.FIELDTYPE
         {
             get
             {
-                var row = new FIELDTYPE(this, ParentRow, ParentTreeRow);
-                return row;
+                return new FIELDTYPE(this, ParentRow, ParentTreeRow);
             }
         }
 

@@ -211,8 +211,7 @@ namespace BELLERIA.BLL.Objects.FDJournalsAccess
 		{
 			get 
 			{
-				FDJournalAccessMain row =new FDJournalAccessMain(this, base.ParentRow, base.ParentTreeRow);
-				return row;
+				return new FDJournalAccessMain(this, base.ParentRow, base.ParentTreeRow);
 			}
 		}
 
@@ -498,8 +497,7 @@ namespace BELLERIA.BLL.Objects.FDJournalsAccess
 		{
 			get 
 			{
-				FDJournalAccessData row =new FDJournalAccessData(this, base.ParentRow, base.ParentTreeRow);
-				return row;
+				return new FDJournalAccessData(this, base.ParentRow, base.ParentTreeRow);
 			}
 		}
 

@@ -20,8 +20,7 @@ namespace BELLERIA.GUI.Win.Objects.FDUsers
             {
                 //в этом случае этот лист пустой, потому что для создания объекта для типа
                 //нет нужно использовать дополнительный параметр
-                StringCollection pModeList = new StringCollection();
-                return pModeList;
+                return new StringCollection();
             }
         }
 

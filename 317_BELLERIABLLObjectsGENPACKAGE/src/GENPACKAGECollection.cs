@@ -188,8 +188,7 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
         {
             get
             {
-                GENPACKAGE row = new GENPACKAGE(this, ParentRow, ParentTreeRow);
-                return row;
+                return new GENPACKAGE(this, ParentRow, ParentTreeRow);
             }
         }
 

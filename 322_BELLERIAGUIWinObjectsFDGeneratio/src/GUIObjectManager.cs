@@ -11,8 +11,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         {
             get 
             {
-                StringCollection lModeList = new StringCollection();
-                return lModeList;
+                return new StringCollection();
             } 
         }
 

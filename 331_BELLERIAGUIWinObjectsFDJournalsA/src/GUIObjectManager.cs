@@ -16,9 +16,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         {
             get
             {
-                StringCollection c = new System.Collections.Specialized.StringCollection();
-
-                return c;
+                return new System.Collections.Specialized.StringCollection();
             }
         }
 

@@ -44,13 +44,11 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeat
         }
         public override Dictionary<Guid, string> GetStatusesList(IDocumentManager manager)
         {
-            Dictionary<Guid, string> dict = new Dictionary<Guid, string>();
-            return dict;
+            return new Dictionary<Guid, string>();
         }
         public override Dictionary<Guid, string> GetStatusesList(IDocumentManager manager, string Culture)
         {
-            Dictionary<Guid, string> dict = new Dictionary<Guid, string>();
-            return dict;
+            return new Dictionary<Guid, string>();
         }
         Dictionary<Guid, string> IDocument.GetStatusesList(IDocumentManager manager, string Culture)
         {

@@ -26,8 +26,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeat
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
             IFDJournalParameterColumn c = null;
-            List<IFDJournalParameterColumn> resColumns = GetViewColumns_viewSTDScheduleRepeatMain(culture);
-            return resColumns;
+            return GetViewColumns_viewSTDScheduleRepeatMain(culture);
         }
 
         public static List<IFDJournalParameterColumn> GetViewColumns_viewSTDScheduleRepeatMain(System.Globalization.CultureInfo culture)

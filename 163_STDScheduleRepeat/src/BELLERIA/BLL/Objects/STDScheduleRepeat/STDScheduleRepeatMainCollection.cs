@@ -219,8 +219,7 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeat
         {
             get
             {
-                IRow NewRow = new STDScheduleRepeatMain(this, ParentRow, ParentTreeRow);
-                return NewRow;
+                return new STDScheduleRepeatMain(this, ParentRow, ParentTreeRow);
             }
         }
         
