@@ -21,12 +21,12 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
     #endregion
 
     #region Constructors
-    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow) : base(name, (IDocument)document, parentRow)
+    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow) : base(name, document, parentRow)
     {
       initRowCollection();
     }
 
-    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow, IRow parentTreeRow) : base(name, (IDocument)document, parentRow, parentTreeRow)
+    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow, IRow parentTreeRow) : base(name, document, parentRow, parentTreeRow)
     {
       initRowCollection();
     }
@@ -41,12 +41,12 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
       initRowCollection();
     }
 
-    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow, bool template) : base(name, (IDocument)document, parentRow, template)
+    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow, bool template) : base(name, document, parentRow, template)
     {
       initRowCollection();
     }
 
-    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, (IDocument)document, parentRow, parentTreeRow, template)
+    public WP2_FILTERGROUPCollection(string name, Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, document, parentRow, parentTreeRow, template)
     {
       initRowCollection();
     }

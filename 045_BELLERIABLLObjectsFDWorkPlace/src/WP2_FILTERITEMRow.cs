@@ -282,19 +282,19 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             fieldAdd(F_N_JColumnRef, JColumnRef_);
 
             StdLinkFields_ = new FieldEnum(F_N_StdLinkFields, -1);
-            if (Manager != null) StdLinkFields_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("StandardViewFields", false);
+            if (Manager != null) StdLinkFields_.DataTable = Manager.EnumeratorToDataTable("StandardViewFields", false);
             StdLinkFields_.AllowDBNull = true;
             StdLinkFields_.ParentRow = this;
             fieldAdd(F_N_StdLinkFields, StdLinkFields_);
 
             Condition_ = new FieldEnum(F_N_Condition, -1);
-            if (Manager != null) Condition_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("FilterOperator", false);
+            if (Manager != null) Condition_.DataTable = Manager.EnumeratorToDataTable("FilterOperator", false);
             Condition_.AllowDBNull = true;
             Condition_.ParentRow = this;
             fieldAdd(F_N_Condition, Condition_);
 
             EnvVariable_ = new FieldEnum(F_N_EnvVariable, -1);
-            if (Manager != null) EnvVariable_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("EnvironmentVariables", false);
+            if (Manager != null) EnvVariable_.DataTable = Manager.EnumeratorToDataTable("EnvironmentVariables", false);
             EnvVariable_.AllowDBNull = true;
             EnvVariable_.ParentRow = this;
             fieldAdd(F_N_EnvVariable, EnvVariable_);

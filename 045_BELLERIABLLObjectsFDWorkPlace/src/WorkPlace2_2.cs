@@ -373,7 +373,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
             fieldAdd(F_N_BaseNameSpace, BaseNameSpace_);
 
             IsSystemApplication_ = new FieldEnum(F_N_IsSystemApplication, -1);
-            if (Manager != null) IsSystemApplication_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("Boolean", false);
+            if (Manager != null) IsSystemApplication_.DataTable = Manager.EnumeratorToDataTable("Boolean", false);
             IsSystemApplication_.AllowDBNull = true;
             IsSystemApplication_.Caption = Resources.WorkPlace2_2.FIELD_IsSystemApplication_Caption;
             IsSystemApplication_.ParentRow = this;

@@ -383,7 +383,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 				return;
 			// Entering the panel reports this row control as the active item. This is suppressed
 			// in the designer, where there is no live owner.
-			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, (object)this));
+			Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
 		}
 
     protected override System.Windows.Forms.Panel PanelMain

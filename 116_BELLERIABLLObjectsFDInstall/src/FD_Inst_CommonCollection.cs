@@ -14,13 +14,13 @@ namespace BELLERIA.BLL.Objects.FDInstall
         private bool registered = false;
 
         public FD_Inst_CommonCollection(string name, Document document, IRow parentRow)
-          : base(name, (IDocument)document, parentRow)
+          : base(name, document, parentRow)
         {
             initRowCollection();
         }
 
         public FD_Inst_CommonCollection(string name, Document document, IRow parentRow, IRow parentTreeRow)
-          : base(name, (IDocument)document, parentRow, parentTreeRow)
+          : base(name, document, parentRow, parentTreeRow)
         {
             initRowCollection();
         }
@@ -38,13 +38,13 @@ namespace BELLERIA.BLL.Objects.FDInstall
         }
 
         public FD_Inst_CommonCollection(string name, Document document, IRow parentRow, bool template)
-          : base(name, (IDocument)document, parentRow, template)
+          : base(name, document, parentRow, template)
         {
             initRowCollection();
         }
 
         public FD_Inst_CommonCollection(string name, Document document, IRow parentRow, IRow parentTreeRow, bool template)
-          : base(name, (IDocument)document, parentRow, parentTreeRow, template)
+          : base(name, document, parentRow, parentTreeRow, template)
         {
             initRowCollection();
         }
@@ -151,7 +151,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
             }
             // The row is built before the cancelable event so that handlers can inspect it. This
             // is why it has to be disposed when the event is canceled.
-            FD_Inst_Common result = new FD_Inst_Common((IRowCollection)this, ParentRow, rowID);
+            FD_Inst_Common result = new FD_Inst_Common(this, ParentRow, rowID);
 
             if (fireEvent)
             {
@@ -190,7 +190,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
         {
             get
             {
-                return new FD_Inst_Common((IRowCollection)this, ParentRow, ParentTreeRow);
+                return new FD_Inst_Common(this, ParentRow, ParentTreeRow);
             }
         }
 

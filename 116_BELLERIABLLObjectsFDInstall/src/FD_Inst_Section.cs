@@ -258,7 +258,7 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			fieldAdd(F_N_TheName, TheName_);
 
 			IsVisible_ = new FieldEnum(F_N_IsVisible, -1);
-			if (base.Manager != null) IsVisible_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("YesNo", false);
+			if (base.Manager != null) IsVisible_.DataTable = Manager.EnumeratorToDataTable("YesNo", false);
 			IsVisible_.CodeName = "YesNo";
 			IsVisible_.AllowDBNull = true;
 			IsVisible_.ParentRow = this;
@@ -272,21 +272,21 @@ namespace BELLERIA.BLL.Objects.FDInstall
 			fieldAdd(F_N_TheDescription, TheDescription_);
 
 			IsNotDeletable_ = new FieldEnum(F_N_IsNotDeletable, -1);
-			if (base.Manager != null) IsNotDeletable_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("YesNo", false);
+			if (base.Manager != null) IsNotDeletable_.DataTable = Manager.EnumeratorToDataTable("YesNo", false);
 			IsNotDeletable_.CodeName = "YesNo";
 			IsNotDeletable_.AllowDBNull = true;
 			IsNotDeletable_.ParentRow = this;
 			fieldAdd(F_N_IsNotDeletable, IsNotDeletable_);
 
 			TheTargetPlatform_ = new FieldEnum(F_N_TheTargetPlatform, -1);
-			if (base.Manager != null) TheTargetPlatform_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("DevelopmentBase", false);
+			if (base.Manager != null) TheTargetPlatform_.DataTable = Manager.EnumeratorToDataTable("DevelopmentBase", false);
 			TheTargetPlatform_.CodeName = "DevelopmentBase";
 			TheTargetPlatform_.AllowDBNull = true;
 			TheTargetPlatform_.ParentRow = this;
 			fieldAdd(F_N_TheTargetPlatform, TheTargetPlatform_);
 
 			IsCustomSection_ = new FieldEnum(F_N_IsCustomSection, -1);
-			if (base.Manager != null) IsCustomSection_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("YesNo", false);
+			if (base.Manager != null) IsCustomSection_.DataTable = Manager.EnumeratorToDataTable("YesNo", false);
 			IsCustomSection_.CodeName = "YesNo";
 			IsCustomSection_.AllowDBNull = true;
 			IsCustomSection_.ParentRow = this;

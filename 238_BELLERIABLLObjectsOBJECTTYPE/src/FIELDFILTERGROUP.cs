@@ -118,7 +118,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE
 			if (FieldByName("ParentTreeRowID") != null)
 				FieldByName("ParentTreeRowID").FieldValue = (ParentTreeRow == null ? Guid.Empty : ParentTreeRow.ID);
 			if (Document != null && Document is IObjectSubscriber)
-				((IObjectSubscriber)Document).SubScribe_Row((IRow)this);
+				((IObjectSubscriber)Document).SubScribe_Row(this);
 			onload = false;
 		}
 

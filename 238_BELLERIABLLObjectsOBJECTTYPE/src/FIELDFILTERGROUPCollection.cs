@@ -64,7 +64,7 @@ namespace BELLERIA.BLL.Objects.OBJECTTYPE {
 			// The registered flag keeps the document subscription to a single call.
 			if(this.registered) return;
 			if(this.document != null && this.document is IObjectSubscriber) {
-				((IObjectSubscriber)this.document).SubScribe_RowCollection((IRowCollection)this);
+				((IObjectSubscriber)this.document).SubScribe_RowCollection(this);
 			}
 			this.registered = true;
 		}

@@ -277,7 +277,7 @@ namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
             fieldAdd(F_N_TheComment, TheComment_);
 
             ActionType_ = new FieldEnum(F_N_ActionType, -1);
-            if (Manager != null) ActionType_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("MenuActionType", false);
+            if (Manager != null) ActionType_.DataTable = Manager.EnumeratorToDataTable("MenuActionType", false);
             ActionType_.AllowDBNull = true;
             ActionType_.ParentRow = this;
             fieldAdd(F_N_ActionType, ActionType_);
@@ -288,7 +288,7 @@ namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
             fieldAdd(F_N_Code, Code_);
 
             MenuMission_ = new FieldEnum(F_N_MenuMission, -1);
-            if (Manager != null) MenuMission_.DataTable = ((IRow)this).Manager.EnumeratorToDataTable("AWPTemplateMenuMission", false);
+            if (Manager != null) MenuMission_.DataTable = Manager.EnumeratorToDataTable("AWPTemplateMenuMission", false);
             MenuMission_.AllowDBNull = true;
             MenuMission_.ParentRow = this;
             fieldAdd(F_N_MenuMission, MenuMission_);

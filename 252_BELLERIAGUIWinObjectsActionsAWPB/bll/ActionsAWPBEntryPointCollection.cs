@@ -21,12 +21,12 @@ namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
     #endregion
 
     #region Constructors
-    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow) : base(name, (IDocument)document, parentRow)
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow) : base(name, document, parentRow)
     {
       initRowCollection();
     }
 
-    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, IRow parentTreeRow) : base(name, (IDocument)document, parentRow, parentTreeRow)
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, IRow parentTreeRow) : base(name, document, parentRow, parentTreeRow)
     {
       initRowCollection();
     }
@@ -41,12 +41,12 @@ namespace BELLERIA.BLL.Objects.ActionsAWPBuilder
       initRowCollection();
     }
 
-    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, bool template) : base(name, (IDocument)document, parentRow, template)
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, bool template) : base(name, document, parentRow, template)
     {
       initRowCollection();
     }
 
-    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, (IDocument)document, parentRow, parentTreeRow, template)
+    public ActionsAWPBEntryPointCollection(string name, Document document, IRow parentRow, IRow parentTreeRow, bool template) : base(name, document, parentRow, parentTreeRow, template)
     {
       initRowCollection();
     }

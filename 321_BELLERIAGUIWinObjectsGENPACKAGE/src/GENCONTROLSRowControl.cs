@@ -280,7 +280,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
             if (DesignMode)
                 return;
 
-            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, (object)this));
+            Rise_OnItemSelect(new ActiveItemArgument(ActiveItemArgument.ActiveItemType.IRowControl, this));
         }
 
         protected override System.Windows.Forms.Panel PanelMain
