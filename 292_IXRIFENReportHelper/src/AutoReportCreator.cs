@@ -226,7 +226,7 @@ namespace IXRIFEN.Report.Helper
                                     //Так как год кончается, то создадим еще отчет с признаком "Конец года"
                                     if (Month == 12)
                                     {
-                                        if ((int)stat_report_info.IsYearSummary == -1)
+                                        if (stat_report_info.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes)
                                         {
                                             //Создадим обычные отчеты
                                             CheckReports4UniversalDRAROLIO(
@@ -276,7 +276,7 @@ namespace IXRIFEN.Report.Helper
                                     // produces the year summary when that flag is on.
                                     if (Quarter == 4)
                                     {
-                                        if ((int)stat_report_info.IsYearSummary == -1)
+                                        if (stat_report_info.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes)
                                         {
                                             CheckReports4UniversalDRAROLIO(
                                                 stat_report,
@@ -322,7 +322,7 @@ namespace IXRIFEN.Report.Helper
 
                                     if (Quarter == 4)
                                     {
-                                        if ((int)stat_report_info.IsYearSummary == -1)
+                                        if (stat_report_info.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes)
                                         {
                                             CheckReports4UniversalDRAROLIO(
                                                 stat_report,
@@ -373,7 +373,7 @@ namespace IXRIFEN.Report.Helper
 
                                     if (Quarter == 4)
                                     {
-                                        if ((int)stat_report_info.IsYearSummary == -1)
+                                        if (stat_report_info.IsYearSummary == BELLERIA.BLL.Objects.PRIVONEX.enumBoolean.Yes)
                                         {
                                             CheckReports4UniversalDRAROLIO(
                                                 stat_report,
