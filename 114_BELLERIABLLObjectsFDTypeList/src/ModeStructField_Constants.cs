@@ -60,11 +60,11 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 			ResourceManager resmgr = Resources.ModeStructField_DefView.ResourceManager;
 
 			// Sequence is an int field, but it is shown as an Int64 column.
-			column = new FDJournalParameterColumn("Sequence", resmgr.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture == null ? (string)null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			column = new FDJournalParameterColumn("Sequence", resmgr.GetString("Sequence", culture), ColumnSortType.AsNumeric, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 
 				defViewColumns.Add(column);	
 			
-			column = new FDJournalParameterColumn("TheField", resmgr.GetString("TheField", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+			column = new FDJournalParameterColumn("TheField", resmgr.GetString("TheField", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			// These attributes tell the column which document and row type TheField points to,
 			// matching the PartListField target set in the row.
 			column.CustomAttributeSet("DocumentTypeName", "FDTypeList");
@@ -72,12 +72,12 @@ namespace BELLERIA.BLL.Objects.FDTypeList
 
 				defViewColumns.Add(column);	
 			
-			column = new FDJournalParameterColumn("AllowRead", resmgr.GetString("AllowRead", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			column = new FDJournalParameterColumn("AllowRead", resmgr.GetString("AllowRead", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 
 				defViewColumns.Add(column);	
 			
-			column = new FDJournalParameterColumn("AllowModify", resmgr.GetString("AllowModify", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			column = new FDJournalParameterColumn("AllowModify", resmgr.GetString("AllowModify", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			column.CustomAttributeSet("EnumName", "Boolean");
 
 				defViewColumns.Add(column);	

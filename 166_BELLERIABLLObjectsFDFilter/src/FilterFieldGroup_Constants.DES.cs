@@ -108,18 +108,18 @@ namespace BELLERIA.BLL.Objects.FDFilter
 
 			// Sequence sorts descending and the text columns ascending; the column order here is
 			// the default display order.
-			col = new FDJournalParameterColumn(Sequence, rm.GetString("Sequence", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn(Sequence, rm.GetString("Sequence", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(Name, rm.GetString("Name", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			col = new FDJournalParameterColumn(Name, rm.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(Caption, rm.GetString("Caption", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+			col = new FDJournalParameterColumn(Caption, rm.GetString("Caption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			viewColumns.Add(col);
 
 			// AllowIgnore is shown as text through the Boolean enumerator, matching the int the
 			// row stores.
-			col = new FDJournalParameterColumn(AllowIgnore, rm.GetString("AllowIgnore", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			col = new FDJournalParameterColumn(AllowIgnore, rm.GetString("AllowIgnore", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName", "Boolean");
 			viewColumns.Add(col);
 

@@ -209,56 +209,56 @@ namespace BELLERIA.BLL.Objects.FDFilter
 
 			// Culture name is passed as null when no culture is given, so column captions and the
 			// culture tag stay consistent with the resource fallback.
-			col = new FDJournalParameterColumn(Sequence, rm.GetString("Sequence", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn(Sequence, rm.GetString("Sequence", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(Name, rm.GetString("Name", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldString));
+			col = new FDJournalParameterColumn(Name, rm.GetString("Name", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldString));
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(Caption, rm.GetString("Caption", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
+			col = new FDJournalParameterColumn(Caption, rm.GetString("Caption", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldStringLocalized));
 			viewColumns.Add(col);
 
 			// A document-reference column needs both DocumentTypeName and RowTypeName attributes
 			// set, otherwise the journal cannot resolve what the stored value points to.
-			col = new FDJournalParameterColumn(FieldType, rm.GetString("FieldType", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
+			col = new FDJournalParameterColumn(FieldType, rm.GetString("FieldType", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(GalbeTec));
 			col.CustomAttributeSet("DocumentTypeName", "FIELDTYPE");
 			col.CustomAttributeSet("RowTypeName", "FIELDTYPE");
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(FieldSize, rm.GetString("FieldSize", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
+			col = new FDJournalParameterColumn(FieldSize, rm.GetString("FieldSize", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.Int64, typeof(FieldInt));
 			viewColumns.Add(col);
 
 			// Enum columns store the value as a string and need EnumName to map it to a caption;
 			// changing the enum name here breaks that mapping.
-			col = new FDJournalParameterColumn(RefType, rm.GetString("RefType", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			col = new FDJournalParameterColumn(RefType, rm.GetString("RefType", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName", "ReferenceType");
 			viewColumns.Add(col);
 
 			// RefToType and RefToPart share the same document type and differ only in RowTypeName,
 			// which selects which row kind the reference resolves to.
-			col = new FDJournalParameterColumn(RefToType, rm.GetString("RefToType", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+			col = new FDJournalParameterColumn(RefToType, rm.GetString("RefToType", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			col.CustomAttributeSet("RowTypeName", "OBJECTTYPE");
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(RefToPart, rm.GetString("RefToPart", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldRow));
+			col = new FDJournalParameterColumn(RefToPart, rm.GetString("RefToPart", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			col.CustomAttributeSet("DocumentTypeName", "OBJECTTYPE");
 			col.CustomAttributeSet("RowTypeName", "PART");
 			viewColumns.Add(col);
 
 			// TheIntervalStyle and ValueArray are yes/no flags shown through the Boolean
 			// enumerator rather than as plain booleans.
-			col = new FDJournalParameterColumn(TheIntervalStyle, rm.GetString("TheIntervalStyle", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			col = new FDJournalParameterColumn(TheIntervalStyle, rm.GetString("TheIntervalStyle", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName", "Boolean");
 			viewColumns.Add(col);
 
-			col = new FDJournalParameterColumn(ValueArray, rm.GetString("ValueArray", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			col = new FDJournalParameterColumn(ValueArray, rm.GetString("ValueArray", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName", "Boolean");
 			viewColumns.Add(col);
 
 			// Unlike the other enum columns, this one maps through its own StandardViewFields
 			// enumerator.
-			col = new FDJournalParameterColumn(StandardViewFields, rm.GetString("StandardViewFields", culture), ColumnSortType.AsString, culture == null ? (string)null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
+			col = new FDJournalParameterColumn(StandardViewFields, rm.GetString("StandardViewFields", culture), ColumnSortType.AsString, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldEnum));
 			col.CustomAttributeSet("EnumName", "StandardViewFields");
 			viewColumns.Add(col);
 
