@@ -22,7 +22,7 @@ namespace BELLERIA.Core.Tests
             new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
                 .CreateReportJSONs(template, template.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement data);
             var header = (JsonableElement)JSONHelper.FindElement(JSONHelper.ParseJSON(structure.GetJSON(), "Code"), "LORRANIA_REPORT_TABLE_HEADER_STRUCT", "Code", "C3");
-            Assert.Equal(0, (int)header.PropertiesDictionary["DataType"].Value);
+            Assert.Equal((int)PRIVONEX.enumIXRIFEN_RDATATYPE.Decimal, (int)header.PropertiesDictionary["DataType"].Value);
             Assert.Equal((int)PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal, (int)header.PropertiesDictionary["HeaderType"].Value);
             manager.Logout();
         }
