@@ -119,8 +119,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournal
 			// the UI thread has run them.
 			if (InvokeRequired)
 			{
-				OnEndHandler oeh = new OnEndHandler(OnEnd_Loading);
-				Invoke(oeh, new object[0]);
+				Invoke(new OnEndHandler(OnEnd_Loading), new object[0]);
 			} else  {
 				labelProcessInfo.Visible = false;
 				rowCollectionControlJColumnSource.Visible = true;

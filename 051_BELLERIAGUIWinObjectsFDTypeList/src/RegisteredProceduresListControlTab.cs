@@ -150,8 +150,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             // and Invoke blocks the worker until it finishes there.
             if (InvokeRequired)
             {
-                OnEndHandler f = new OnEndHandler(OnEnd_Loading);
-                Invoke(f);
+                Invoke(new OnEndHandler(OnEnd_Loading));
             }
             else
             {

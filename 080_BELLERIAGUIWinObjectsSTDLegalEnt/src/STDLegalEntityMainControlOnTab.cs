@@ -128,8 +128,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
 			// controls.
 			if(this.InvokeRequired)
 			{
-				OnEndHandler _gh = new OnEndHandler(OnEnd_Loading);
-				this.Invoke(_gh, new object[]{});
+				this.Invoke(new OnEndHandler(OnEnd_Loading), new object[]{});
 			}
 			else
 			{

@@ -161,8 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
             // Invoke blocks the worker until the label and the list have been switched.
             if (this.InvokeRequired)
             {
-                OnEndHandler everyDayHandler = new OnEndHandler(OnEnd_Loading);
-                Invoke(everyDayHandler);
+                Invoke(new OnEndHandler(OnEnd_Loading));
                 return;
             }
 

@@ -131,8 +131,7 @@ namespace BELLERIA.GUI.Win.Objects.STDLegalEntity
         {
             if (this.InvokeRequired)
             {
-                OnEndHandler del = new OnEndHandler(OnEnd_Loading);
-                this.Invoke((Delegate)del, new object[] { });
+                this.Invoke((Delegate)new OnEndHandler(OnEnd_Loading), new object[] { });
             }
             else
             {

@@ -160,8 +160,7 @@ namespace BELLERIA.GUI.Win.Objects.FDLanguages
             // changed on the UI thread.
             if (InvokeRequired)
             {
-                OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                Invoke(d);
+                Invoke(new OnEndHandler(OnEnd_Loading));
             }
             else
             {

@@ -133,8 +133,7 @@ namespace BELLERIA.GUI.Win.Objects.FDInstall
     {
       if (InvokeRequired)
       {
-        OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-        Invoke(d, new object[] {});
+        Invoke(new OnEndHandler(OnEnd_Loading), new object[] {});
       }
       else
       {

@@ -174,8 +174,7 @@ namespace BELLERIA.GUI.Win.Objects.GALNEVO
             // changed on the UI thread.
             if (InvokeRequired)
             {
-                OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                Invoke(d);
+                Invoke(new OnEndHandler(OnEnd_Loading));
             }
             else
             {

@@ -166,8 +166,7 @@ namespace BELLERIA.GUI.Win.Objects.SELROTRO
             // changed on the UI thread.
             if (InvokeRequired)
             {
-                OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                Invoke(d);
+                Invoke(new OnEndHandler(OnEnd_Loading));
             }
             else
             {

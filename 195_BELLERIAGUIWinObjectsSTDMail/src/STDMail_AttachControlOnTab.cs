@@ -128,8 +128,7 @@ namespace BELLERIA.GUI.Win.Objects.STDMail
 			// the worker waits until the UI thread has swapped the note for the grid.
 			if (InvokeRequired)
 			{
-				OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-				base.Invoke(d, new object[] { });
+				base.Invoke(new OnEndHandler(OnEnd_Loading), new object[] { });
 			}
 			else
 			{

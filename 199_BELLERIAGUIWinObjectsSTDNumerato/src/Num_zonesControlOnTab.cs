@@ -135,8 +135,7 @@ namespace BELLERIA.GUI.Win.Objects.STDNumerator
         {
             if (this.InvokeRequired)
             {
-                OnEndHandler onEnd = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(onEnd, new object[] { });
+                this.Invoke(new OnEndHandler(OnEnd_Loading), new object[] { });
                 return;
             }
 

@@ -121,8 +121,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCurrency
             // worker until the UI has been switched over.
             if (this.InvokeRequired)
             {
-                OnEndHandler e = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(e);
+                this.Invoke(new OnEndHandler(OnEnd_Loading));
             }
             else
             {

@@ -125,8 +125,7 @@ namespace BELLERIA.GUI.Win.Objects.FDSTATUS
         {
             if (this.InvokeRequired)
             {
-                OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                this.Invoke(d, new object[] { });
+                this.Invoke(new OnEndHandler(OnEnd_Loading), new object[] { });
             }
             else
             {

@@ -119,8 +119,7 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
     {
       if (InvokeRequired)
       {
-        OnEndHandler d = new OnEndHandler(this.OnEnd_Loading);
-        this.Invoke(d, new object[] { });
+        this.Invoke(new OnEndHandler(this.OnEnd_Loading), new object[] { });
       }
       else
       {

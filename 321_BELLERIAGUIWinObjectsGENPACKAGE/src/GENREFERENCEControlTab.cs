@@ -150,8 +150,7 @@ using RowEventArgument = BELLERIA.GUI.GUIEvents.RowEventArgument;
       // must run on the thread that owns the control, so the call is sent back through Invoke.
       if (this.InvokeRequired)
       {
-        OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-        this.Invoke(d, new object[] { });
+        this.Invoke(new OnEndHandler(OnEnd_Loading), new object[] { });
       }
       else
       {

@@ -113,8 +113,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 		private void OnEnd_Loading() {
             if (this.InvokeRequired)
             {
-                OnEndHandler cl = new OnEndHandler(this.OnEnd_Loading);
-                this.Invoke(cl);
+                this.Invoke(new OnEndHandler(this.OnEnd_Loading));
             }
             else
             {

@@ -161,8 +161,7 @@ namespace BELLERIA.GUI.Win.Objects.STDDivisions
             // non-blocking BeginInvoke.
             if (this.InvokeRequired)
             {
-                OnEndHandler everyDayHandler = new OnEndHandler(OnEnd_Loading);
-                BeginInvoke(everyDayHandler);
+                BeginInvoke(new OnEndHandler(OnEnd_Loading));
                 return;
             }
 

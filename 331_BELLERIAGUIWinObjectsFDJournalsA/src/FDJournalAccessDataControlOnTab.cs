@@ -148,8 +148,7 @@ namespace BELLERIA.GUI.Win.Objects.FDJournalsAccess
         {
             if (InvokeRequired)
             {
-                OnEndHandler eh = new OnEndHandler(OnEnd_Loading);
-                Invoke(eh, new object[] { });
+                Invoke(new OnEndHandler(OnEnd_Loading), new object[] { });
             }
             else
             {

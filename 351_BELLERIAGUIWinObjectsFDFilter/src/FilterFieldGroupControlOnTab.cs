@@ -139,8 +139,7 @@ namespace BELLERIA.GUI.Win.Objects.FDFilter
             // the UI thread has swapped the label for the list.
             if (InvokeRequired)
             {
-                OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-                Invoke(d, new object[] { });
+                Invoke(new OnEndHandler(OnEnd_Loading), new object[] { });
             }
             else
             {
