@@ -8,7 +8,6 @@ using BELLERIA.Common;
 using BELLERIA.JSON;
 using BELLERIA.BLL.Document.Events;
 using BELLERIA.BLL.Common;
-using WINT = System.Int32; //WORNING_INTEGER
 
 
 namespace BELLERIA.BLL.Document
@@ -2467,7 +2466,7 @@ namespace BELLERIA.BLL.Document
                 {
                     if (ByIndex)
                     {
-                        for (WINT row_index = StartIndex; row_index <= EndIndex; ++row_index)
+                        for (int row_index = StartIndex; row_index <= EndIndex; ++row_index)
                         {
                             Row row = (Row)this[row_index, true];
                             if (row != null)
@@ -2493,7 +2492,7 @@ namespace BELLERIA.BLL.Document
                 {
                     if (ByIndex)
                     {
-                        for (WINT row_index = StartIndex; row_index <= EndIndex; ++row_index)
+                        for (int row_index = StartIndex; row_index <= EndIndex; ++row_index)
                         {
                             Row row = this[row_index, false] as Row;
                             if (row != null)
