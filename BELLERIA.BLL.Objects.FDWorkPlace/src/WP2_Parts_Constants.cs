@@ -22,8 +22,6 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
-            IFDJournalParameterColumn column = null;
-            System.Resources.ResourceManager resManager = BELLERIA.BLL.Objects.FDWorkPlace.Resources.Document.ResourceManager;
             return RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
         }
     }
@@ -44,8 +42,6 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
 
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
-            IFDJournalParameterColumn column = null;
-            System.Resources.ResourceManager resManager = BELLERIA.BLL.Objects.FDWorkPlace.Resources.Document.ResourceManager;
             return RowViewHelper.DefaultSystemRowViewColumns(culture, true, false);
         }
     }

@@ -25,7 +25,6 @@ namespace BELLERIA.BLL.Objects.STDScheduleRepeat
         }
         public static List<IFDJournalParameterColumn> GetDefaultViewColumns(System.Globalization.CultureInfo culture)
         {
-            IFDJournalParameterColumn c = null;
             return GetViewColumns_viewSTDScheduleRepeatMain(culture);
         }
 
