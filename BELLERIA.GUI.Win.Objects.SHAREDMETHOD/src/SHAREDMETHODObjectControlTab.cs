@@ -606,8 +606,8 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         if(!string.IsNullOrWhiteSpace(cancel_arg.Reason))
         {
           MessageBox.Show(cancel_arg.Reason);
-          return;
         }
+        return;
 			}
 
 			if(MessageBox.Show(string.Format(BELLERIA.Resources.FD.GUI.Win.Objects.Resource.MESSAGE_DELETE,document_.Summary),BELLERIA.Resources.FD.GUI.Win.Objects.Resource.CAPTION_DELETE,MessageBoxButtons.YesNo)==DialogResult.No) return;

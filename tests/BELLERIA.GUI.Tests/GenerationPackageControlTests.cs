@@ -114,5 +114,31 @@ namespace BELLERIA.GUI.Tests
                     Assert.Equal(caption, script.PARAMETERSCollection.Rows.Cast<SHAREDMETHOD.PARAMETERS>().Single().Caption);
                 });
         }
+
+        /// <summary>A delete that a subscriber refuses without a reason stops there: the user is not asked to confirm it.</summary>
+        [Fact]
+        public void SharedMethodDeleteRefusedWithoutAReasonIsNotAsked()
+        {
+            Guid id = Seeded("SHAREDMETHOD");
+            var manager = LogIn();
+            var document = manager.DocumentById("SHAREDMETHOD", id, false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            Application.DoEvents();
+            control.OnBeforeDelete += (sender, e) => e.Cancel = true;
+            bool asked = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) => asked |= Ui.AnswerNo();
+            timer.Start();
+            Ui.Call((Control)control, "toolStripButtonDelete_Click");
+            timer.Stop();
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.False(asked);
+        }
     }
 }
