@@ -576,7 +576,7 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
 
 		private void documentControlMain_OnSave(object sender, CancelEventArgs e)
 		{
-			// A veto with a reason shows the message and stops. Only changes made on the document
+			// A veto stops, showing its reason if it gives one. Only changes made on the document
 			// tab are saved here, and OnSave fires only if that save reports success.
 			DocumentCancelArgs cancel_arg=new DocumentCancelArgs(document_);
       Rise_OnBeforeSave(cancel_arg);
@@ -585,8 +585,8 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         if(!string.IsNullOrWhiteSpace(cancel_arg.Reason))
         {
           MessageBox.Show(cancel_arg.Reason);
-          return;
         }
+        return;
 			  }
 
       // Здесь сохраняются изменения, которые можно сделать на вкладке документа (например состояние)
@@ -627,8 +627,8 @@ namespace BELLERIA.GUI.Win.Objects.SHAREDMETHOD
         if(!string.IsNullOrWhiteSpace(cancel_arg.Reason))
         {
           MessageBox.Show(cancel_arg.Reason);
-          return;
         }
+        return;
 			}
 			Rise_OnClose(new DocumentArgs(document_));
 			}

@@ -115,9 +115,10 @@ namespace BELLERIA.GUI.Tests
                 });
         }
 
-        /// <summary>A delete that a subscriber refuses without a reason stops there: the user is not asked to confirm it.</summary>
+        /// <summary>A delete, save or close that a subscriber refuses without a reason stops there: the user is not asked
+        /// to confirm the delete, and the save and the close are not reported.</summary>
         [Fact]
-        public void SharedMethodDeleteRefusedWithoutAReasonIsNotAsked()
+        public void SharedMethodStepsRefusedWithoutAReasonStop()
         {
             Guid id = Seeded("SHAREDMETHOD");
             var manager = LogIn();
@@ -127,18 +128,30 @@ namespace BELLERIA.GUI.Tests
             form.Controls.Add((Control)control);
             form.Show();
             Application.DoEvents();
-            control.OnBeforeDelete += (sender, e) => e.Cancel = true;
+            bool refuse = true;
+            control.OnBeforeDelete += (sender, e) => e.Cancel = refuse;
             bool asked = false;
             var timer = new System.Windows.Forms.Timer { Interval = 200 };
             timer.Tick += (sender, e) => asked |= Ui.AnswerNo();
             timer.Start();
             Ui.Call((Control)control, "toolStripButtonDelete_Click");
             timer.Stop();
+            bool reported = false;
+            control.OnBeforeSave += (sender, e) => e.Cancel = refuse;
+            control.OnSave += (sender, e) => reported = true;
+            control.GetType().GetMethod("documentControlMain_OnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { control, new System.ComponentModel.CancelEventArgs() });
+            control.OnBeforeClose += (sender, e) => e.Cancel = refuse;
+            control.OnClose += (sender, e) => reported = true;
+            Ui.Call((Control)control, "toolStripButtonClose_Click");
+            bool stopped = !reported;
+            refuse = false;
             form.Close();
             manager.DocumentClose(document, true);
             manager.Logout();
 
             Assert.False(asked);
+            Assert.True(stopped);
         }
     }
 }
