@@ -316,7 +316,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
         private void LibRef_OnFieldFilter(object sender, FieldFilterArgs e)
         {
 
-            // The filter allows only library rows whose RowID is in the list of LibRef values held
+            // The filter allows only library rows whose RowID is not in the list of LibRef values held
             // by WP2_2Libs rows with this row's DocumentID. The group and child group are
             // addressed by fixed keys, so changing these strings addresses different groups.
             var gr = e.GetGroup("fb6a1e3c2aae4e6f9158c9d352854c24", FDFilterGroup_operand.AND, true);
@@ -329,7 +329,7 @@ namespace BELLERIA.BLL.Objects.FDWorkPlace
                 var gchild = gr.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "cb6bd5bf504c46579bab85c0678600d9");
                 // The list is built from the LibRef column of WP2_2Libs rows, matched on
                 // DocumentID equal to this row's document.
-                gchild.AddFilter("RowID", FDFilter_operand.in_block, null).AddFilterValuesList("WP2_2Libs", F_N_LibRef, "DocumentID", FDFilter_operand.equal, DocumentID);
+                gchild.AddFilter("RowID", FDFilter_operand.not_in_block, null).AddFilterValuesList("WP2_2Libs", F_N_LibRef, "DocumentID", FDFilter_operand.equal, DocumentID);
             }
         }
 

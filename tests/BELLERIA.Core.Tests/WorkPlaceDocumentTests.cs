@@ -43,5 +43,19 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(wp, true);
             manager.Logout();
         }
+
+        /// <summary>A new library row of the workplace is offered the libraries the workplace does not have yet.</summary>
+        [Fact]
+        public void ANewLibraryRowIsOfferedTheLibrariesNotYetAttached()
+        {
+            var manager = SiteFile.LogIn();
+            var wp = (FDWorkPlace.Document)manager.DocumentById("FDWorkPlace", ZalveVelWorkPlace, false);
+            var filter = wp.WP2_2LibsCollection.NewRow().FIELD_LibRef.Filter;
+            var item = filter.ChildGroups.SelectMany(g => g.ChildGroups).SelectMany(g => g.Filters).Single(f => f.Left_value == "RowID");
+            manager.DocumentClose(wp, true);
+            manager.Logout();
+
+            Assert.Equal(FDFilter_operand.not_in_block, item.Operand);
+        }
     }
 }
