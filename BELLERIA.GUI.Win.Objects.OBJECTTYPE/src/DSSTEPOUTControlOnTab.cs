@@ -24,7 +24,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     public class DSSTEPOUTControlOnTab : RowCollectionControlBase
     {
         /// <summary>
-        /// Used only to marshal OnEnd_Loading back to the UI thread with Invoke.
+        /// Used to marshal InitFDControls and OnEnd_Loading onto the UI thread.
         /// </summary>
         public delegate void OnEndHandler();
 
@@ -125,16 +125,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
         private void OnEnd_Loading()
         {
-            // When the call comes from the worker, Invoke re-enters this method on the UI thread
-            // and blocks the worker until it returns. The controls and loaded_ are therefore only
-            // changed on the UI thread.
+            // When the call comes from the worker, BeginInvoke posts this method to the UI thread
+            // without blocking the worker, so the lock it holds is released. The controls and
+            // loaded_ are therefore only changed on the UI thread.
             if (InvokeRequired)
             {
                 OnEndHandler onEndHandler = delegate
                 {
                     OnEnd_Loading();
                 };
-                Invoke(onEndHandler);
+                BeginInvoke(onEndHandler);
             }
             else
             {
