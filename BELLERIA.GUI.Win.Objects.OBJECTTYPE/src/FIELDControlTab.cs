@@ -182,10 +182,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         {
             if (InvokeRequired)
             {
-                // Invoke is synchronous: the worker waits until the visibility change and the
-                // loaded_ flag are set on the UI thread.
+                // BeginInvoke does not wait: the worker releases the lock while the visibility
+                // change and the loaded_ flag are set on the UI thread.
                 OnEndHandler delg = new OnEndHandler(OnEnd_Loading);
-                Invoke(delg);
+                BeginInvoke(delg);
 
             }
             else
@@ -244,8 +244,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             // from the first display is missed.
             FIELDControl.ShowData();
 
-            // OnEnd_Loading may call Invoke. Holding this lock while waiting on the UI thread
-            // blocks any other code that locks this control.
+            // OnEnd_Loading may call BeginInvoke, which does not wait on the UI thread, so this
+            // lock is not held while the UI thread is needed.
             lock (this)
             {
                 OnEnd_Loading();
