@@ -106,14 +106,16 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{	
 			// The worker thread does not inherit the UI thread's culture, so the interface culture
-			// is set here before InitFDControls, whose localization reads
+			// is set here for InitFDControls when it runs on this thread; its localization reads
 			// Application.CurrentCulture.
 			System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 
 			Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-			InitFDControls();
+			// Once the control has a handle, the grid is initialised on the UI thread; ShowData
+			// returns at once if a synchronous call has already loaded it.
+			if (this.InvokeRequired) this.Invoke(new OnEndHandler(ShowData)); else InitFDControls();
 		}
 
 		// Shows the load error on the label and lets a later ShowData start a new load.
