@@ -136,10 +136,10 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 			if (this.InvokeRequired)
 			{
 				OnEndHandler d = new OnEndHandler(OnEnd_Loading);
-				// Invoke blocks the worker thread until the UI thread has run this method, so
-				// loaded_ is set before the worker's DoWork returns. Controls may only be touched
-				// on the thread that created them.
-				this.Invoke(d, new object[] { });
+				// BeginInvoke posts this method to the UI thread without blocking the worker, so
+				// the lock it holds is released. Controls may only be touched on the thread that
+				// created them.
+				this.BeginInvoke(d, new object[] { });
 			}
 			else
 			{		
