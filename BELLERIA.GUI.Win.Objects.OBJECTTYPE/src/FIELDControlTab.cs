@@ -158,7 +158,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         }
 
         /// <summary>
-        /// Runs on a thread-pool thread, not the UI thread.
+        /// Runs on a thread-pool thread, not the UI thread. Once the control has a handle, the
+        /// controls are built on the UI thread, unless a synchronous ShowData has loaded them.
         /// </summary>
         void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -169,7 +170,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(delegate { if (!loaded_) InitFDControls(); })); else InitFDControls();
         }
 
         bool loaded_ = false;
