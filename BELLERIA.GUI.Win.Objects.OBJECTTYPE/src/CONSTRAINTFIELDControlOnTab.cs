@@ -105,8 +105,9 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         private BackgroundWorker init_worker = null;
         /// <summary>
         /// A BackgroundWorker thread does not take the UI culture, so the interface culture is set
-        /// on it before InitFDControls; resources applied during loading would otherwise follow the
-        /// machine culture.
+        /// on it for an InitFDControls on this thread; resources applied during loading would
+        /// otherwise follow the machine culture. Once the control has a handle, InitFDControls
+        /// runs on the UI thread.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -115,7 +116,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             System.Threading.Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
         private void OnEnd_Loading()
         {
