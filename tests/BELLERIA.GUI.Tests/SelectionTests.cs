@@ -138,5 +138,38 @@ namespace BELLERIA.GUI.Tests
             Assert.True(manager.DocumentDelete(selection));
             manager.Logout();
         }
+
+        /// <summary>
+        /// The row reference dialog's search, likewise: after a hit on the last row it starts again from the top and
+        /// finds the selection's row again.
+        /// </summary>
+        [Fact]
+        public void RowSearchAfterAHitOnTheLastRowStartsAgainFromTheTop()
+        {
+            var manager = LogIn();
+            var selection = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "SELTAREN");
+            string name = "Sel " + selection.DocumentID.ToString("N").Substring(0, 8);
+            IRow head = selection.PieceByKey("SELTAREN").NewRow();
+            head.FieldByName("Name").AssignValue(name);
+            Assert.True(head.Save());
+            Guid expected = head.ID;
+
+            var grid = new BELLERIA.GUI.Win.RowReferenceControl.RowReferenceFDGrid();
+            var form = new Form();
+            form.Controls.Add(grid);
+            form.Show();
+            grid.Init(null, manager, "SELTAREN", null);
+            var type = typeof(BELLERIA.GUI.Win.RowReferenceControl.RowReferenceFDGrid);
+            var rows = (DataGridView)type.GetField("dgvRowView", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(grid);
+            type.GetField("lastRow", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(grid, rows.Rows[rows.Rows.Count - 1]);
+            rows.ClearSelection();
+            type.GetMethod("SearchNextInDataGridView", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { name });
+            Guid found = rows.SelectedRows.Count == 1 ? (Guid)((DataRowView)rows.SelectedRows[0].DataBoundItem)["RowID"] : Guid.Empty;
+            form.Close();
+            Assert.True(manager.DocumentDelete(selection));
+            manager.Logout();
+
+            Assert.Equal(expected, found);
+        }
     }
 }

@@ -768,7 +768,7 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
             }
 
             // Rows up to and including lastRow are skipped. If lastRow is no longer among the
-            // grid's rows, nothing is searched on this pass.
+            // grid's rows, nothing is searched on this pass and the search starts again from the top.
             foreach (DataGridViewRow r in dgvRowView.Rows)
             {
                 if (!startSearch)
@@ -782,7 +782,7 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
                 if (startSearch)
                 {
                     // found means at least one row after lastRow was examined, whether or not it
-                    // matched. It allows the search to wrap around.
+                    // matched.
                     found = true;
                     foreach (DataGridViewCell c in r.Cells)
                     {
@@ -811,7 +811,7 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
             // Wrap around: after a search that began past a previous match and found nothing, the
             // search runs once from the top. searchFromStart stops a second recursion when the
             // whole grid holds no match.
-            if (found && !searchFromStart)
+            if ((found || lastRow != null) && !searchFromStart)
             {
                 lastRow = null;
                 SearchNextInDataGridView(text);
