@@ -20,8 +20,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
     public class PARTRowControl : PieceRowControlBase, IRowControl, IActiveItem, IControlLocalizator
     {
         /// <summary>
-        /// Hosts every field control. doControlCollectionClear removes controls from this panel by
-        /// reference.
+        /// Hosts every field control. doControlCollectionClear leaves the controls on this panel.
         /// </summary>
         private System.Windows.Forms.Panel OBJECTTYPERowPanelMain;
         /// <summary>
@@ -531,17 +530,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             bool result = true;
             try
             {
-                // Every registered control is unsubscribed from ctl_OnDataChanged, detached from
-                // the panel and disposed. This lets a later ControlCollectionInit rebuild the set
-                // without stale handlers firing into this control.
+                // Every registered control is unsubscribed from ctl_OnDataChanged and
+                // fieldControl_OnSetError; the controls stay on the panel. This lets a later
+                // ControlCollectionInit rebuild the set without stale handlers firing into this
+                // control.
                 foreach (DictionaryEntry en in FieldControls)
                 {
                     BELLERIA.GUI.Win.Fields.FieldControlBase fc = (BELLERIA.GUI.Win.Fields.FieldControlBase)en.Value;
                     fc.OnDataChanged -= new BELLERIA.GUI.GUIEvents.FieldEventHandler(this.ctl_OnDataChanged);
-                    // The control is removed from the panel before Dispose. A disposed control
-                    // left in the Controls collection would still be laid out and painted.
-                    this.OBJECTTYPERowPanelMain.Controls.Remove(fc);
-                    fc.Dispose();
+                    fc.OnSetError -= new EventHandler(this.fieldControl_OnSetError);
                 }
                 // Clear runs only if every control was released. Without it, the next
                 // ControlCollectionInit would add the same field names again.
@@ -550,7 +547,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             catch
             {
                 // Any exception stops the loop and reports false. Controls already processed stay
-                // disposed, while the rest and the FieldControls entries remain.
+                // unsubscribed, while the rest and the FieldControls entries remain.
                 result = false;
             }
             return result;
@@ -601,7 +598,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         /// <summary>
         /// The base reaches the field container only through this property.
-        /// doControlCollectionClear and InitializeComponent both use this same panel.
+        /// InitializeComponent puts the field controls on this same panel.
         /// </summary>
         protected override Panel PanelMain { get { return this.OBJECTTYPERowPanelMain; } }
 
@@ -622,8 +619,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             if (this.Row != null)
                 this.Row.SummaryTemplate = resources.GetString("SummaryTemplate");
             // Each control is null-checked because doLocalize can run through the base at times
-            // when InitializeComponent has not created the controls, or after they were disposed
-            // by doControlCollectionClear.
+            // when InitializeComponent has not created the controls.
             if (this.fieldControlSequence != null)
             {
                 this.fieldControlSequence.InterfaceResourceSet = resources;
@@ -716,8 +712,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
         protected override void Dispose(bool disposing)
         {
             // components is never assigned in this class, so this branch only matters if a
-            // designer adds container-owned components. Field controls are released by the base
-            // and by doControlCollectionClear.
+            // designer adds container-owned components. Field controls are released by the base.
             if (disposing && (components != null))
             {
                 components.Dispose();
