@@ -506,15 +506,14 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
     {
         DocumentCancelArgs dca = new DocumentCancelArgs(this.document_);
         base.Rise_OnBeforeSave(dca);
-        // A cancel that has no reason text does not stop the save; only a cancel with a reason
-        // shows a message and returns.
+        // A cancel stops the save; a cancel with a reason text shows it first.
         if (dca.Cancel)
         {
             if (!String.IsNullOrWhiteSpace(dca.Reason))
             {
                 MessageBox.Show(dca.Reason);
-                return;
             }
+            return;
         }
 
         if (document_.SaveDocumentDefinition())
@@ -525,15 +524,15 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
         {
         DocumentCancelArgs dca = new DocumentCancelArgs( this.document_ );
         base.Rise_OnBeforeDelete( dca );
-        // As with saving, a veto stops deletion only when it gives a reason; the user is still
-        // asked to confirm afterwards.
+        // As with saving, a veto stops deletion before the user is asked to confirm, showing its
+        // reason if it gives one.
         if( dca.Cancel )
             {
             if( !String.IsNullOrWhiteSpace( dca.Reason ) )
                 {
                 MessageBox.Show( dca.Reason );
-                return;
                 }
+            return;
             }
 
         if( MessageBox.Show( string.Format( BELLERIA.Resources.FD.GUI.Win.Objects.Resource.MESSAGE_DELETE, this.document_.Summary ), BELLERIA.Resources.FD.GUI.Win.Objects.Resource.CAPTION_DELETE, MessageBoxButtons.YesNo ) == DialogResult.No)
@@ -548,14 +547,14 @@ public partial class FDInstallObjectControlTab: DocumentControlBase, IObjectUISu
     {
         DocumentCancelArgs dca = new DocumentCancelArgs(this.document_);
         Rise_OnBeforeClose(dca);
-        // A cancel without a reason still lets the close go ahead.
+        // A cancel keeps the view open, with or without a reason.
         if (dca.Cancel)
         {
             if (!String.IsNullOrWhiteSpace(dca.Reason))
             {
                 MessageBox.Show(dca.Reason);
-                return;
             }
+            return;
         }
 
         Rise_OnClose(new DocumentArgs(this.document_));

@@ -1053,15 +1053,14 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			DocumentCancelArgs argCancel = new DocumentCancelArgs(document_);
 			Rise_OnBeforeSave(argCancel);
-			// Only a veto with a non-empty Reason stops the save; a veto without a reason still
-			// saves.
+			// A veto stops the save; a non-empty Reason is shown.
 			if (argCancel.Cancel)
 			{
 				if (!string.IsNullOrWhiteSpace(argCancel.Reason))
 				{
 					MessageBox.Show(argCancel.Reason);
-					return;
 				}
+				return;
 			}
 
 			// OnSave is raised only when Save reports success.
@@ -1075,15 +1074,14 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			DocumentCancelArgs argCancel = new DocumentCancelArgs(document_);
 			Rise_OnBeforeDelete(argCancel);
-			// Only a veto with a non-empty Reason stops the delete; a veto without a reason falls
-			// through to the confirmation prompt.
+			// A veto stops the delete before the confirmation prompt; a non-empty Reason is shown.
 			if (argCancel.Cancel)
 			{
 				if (!string.IsNullOrWhiteSpace(argCancel.Reason))
 				{
 					MessageBox.Show(argCancel.Reason);
-					return;
 				}
+				return;
 			}
 			// The confirmation names the document by its Summary; answering No aborts without any
 			// event.
@@ -1101,15 +1099,14 @@ namespace BELLERIA.GUI.Win.Objects.RALDEVIK
 		{
 			DocumentCancelArgs argsCancel = new DocumentCancelArgs( document_ );
 			Rise_OnBeforeClose( argsCancel );
-			// Only a veto with a non-empty Reason keeps the view open; a veto without a reason
-			// still closes.
+			// A veto keeps the view open; a non-empty Reason is shown.
 			if ( argsCancel.Cancel )
 			{
 				if (!string.IsNullOrWhiteSpace(argsCancel.Reason))
 				{
 					MessageBox.Show( argsCancel.Reason );
-					return;
 				}
+				return;
 			}
 			
 			Rise_OnClose( new DocumentArgs( document_ ) );
