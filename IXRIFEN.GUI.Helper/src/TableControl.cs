@@ -675,8 +675,8 @@ namespace IXRIFEN.GUI.Helper
 
                             col++;
                         }
+                        break;
                     }
-                    break;
                 }
             }
 

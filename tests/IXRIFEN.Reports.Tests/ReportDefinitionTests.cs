@@ -220,5 +220,31 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(form, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// The preview of the seeded form МЭО-1 (ReportControl over its structure and data, as the form's preview
+        /// shows it): every row of its table gets its cells, so a cell of the second row is highlighted when chosen.
+        /// </summary>
+        [Fact]
+        public void PreviewHighlightsACellOfTheSecondRow()
+        {
+            var manager = SiteFile.LogIn();
+            var template = SummaryTests.Template(manager);
+            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
+                .CreateReportJSONs(template, template.PRIVONEXCollection[0, true], out JsonableElement structure, out JsonableElement data);
+            using (var preview = new IXRIFEN.GUI.Helper.ReportControl { Manager = manager, SelectMode = true })
+            {
+                preview.Init(structure, data, null);
+                preview.SelectCell("", "P1", "T1", "R2", "C3");
+
+                var grid = Controls(preview).OfType<DataGridView>().Single();
+                var row = grid.Rows.Cast<DataGridViewRow>().Single(r => ((JsonableElement)r.Tag).PropertiesDictionary["Code"].Value.ToString() == "R2");
+                Assert.Equal(System.Drawing.Color.LightGreen, row.Cells[2].Style.BackColor);
+            }
+            manager.Logout();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
     }
 }
