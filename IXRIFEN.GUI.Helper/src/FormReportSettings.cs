@@ -433,7 +433,10 @@ namespace IXRIFEN.GUI.Helper
                 {
                     this.DialogResult = DialogResult.Cancel;
                 }
-                this.DialogResult = DialogResult.OK;
+                else
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
             }
             else
             {

@@ -114,6 +114,25 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// OK (buttonSet) in the summary's settings form for a year that has no reports of the form: the form closes
+        /// as cancelled, so the summary creator makes no summary of nothing.
+        /// </summary>
+        [Fact]
+        public void SummarySettingsOfAPeriodWithoutReportsAreCancelled()
+        {
+            var manager = SiteFile.LogIn();
+            var form = new IXRIFEN.GUI.Helper.FormReportSettings { manager_ = manager, rpt_info = Template(manager).PRIVONEXCollection[0, true], IsSummary = true };
+            Invoke(form, "FormReportSettings_Load");
+            ((NumericUpDown)Field(form, "numericUpDownYear")).Value = 2000;
+            ((CheckBox)Field(form, "checkBoxOnlyCompleted")).Checked = false;
+            Invoke(form, "buttonSet_Click");
+
+            Assert.Empty(form.SelectedRows);
+            Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            manager.Logout();
+        }
+
         [Fact]
         public void BatchLoadingReadsAFolderOfReportFilesIntoReports()
         {
