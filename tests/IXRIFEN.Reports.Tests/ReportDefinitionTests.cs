@@ -191,6 +191,56 @@ namespace IXRIFEN.Reports.Tests
         }
 
         /// <summary>
+        /// A January report of a form whose second table is the cumulative-total copy of the first, recalculated
+        /// as its approval does when it was not opened in the report grid: the copy takes the first table's value.
+        /// </summary>
+        [Fact]
+        public void NITRecalculationOfAReportNotOpenedInTheGridFillsTheCopyTable()
+        {
+            var manager = SiteFile.LogIn();
+            var form = NewForm(manager, NewCode());
+            var piece = form.RALDEVIK_PIECECollection[0, true];
+            var copy = piece.LORRANIA_REPORT_TABLECollection.NewRow();
+            copy.Sequence = 2; copy.Name = "Copy"; copy.DBCode = "TB2"; copy.IsActive = PRIVONEX.enumBoolean.Yes;
+            copy.IsAutoNIT = PRIVONEX.enumBoolean.Yes; copy.NITTableFor = piece.LORRANIA_REPORT_TABLECollection[0, true];
+            Assert.True(copy.Save(), form.LastError?.Message);
+            for (int i = 1; i <= 2; i++)
+            {
+                var header = copy.LORRANIA_REPORT_TABLE_HEADERCollection.NewRow();
+                header.Sequence = i; header.Name = "Column " + i; header.DBCode = "C" + i; header.IsActive = PRIVONEX.enumBoolean.Yes;
+                header.ExcelIndex = i; header.DataType = PRIVONEX.enumIXRIFEN_RDATATYPE.Integer; header.HeaderType = PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal;
+                Assert.True(header.Save(), form.LastError?.Message);
+                var row = copy.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
+                row.Sequence = i; row.Name = "Row " + i; row.DBCode = "R" + i; row.IsActive = PRIVONEX.enumBoolean.Yes;
+                row.ExcelIndex = i + 5; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+                Assert.True(row.Save(), form.LastError?.Message);
+            }
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            var formInfo = form.PRIVONEXCollection[0, true];
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", form.Name);
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = form;
+            info.Code = formInfo.ObjectTypeName;
+            info.Year = 2024;
+            info.Month = RALDEVIK.enumMonths.January;
+            Assert.True(info.Save());
+            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 1 }, false)
+                .CreateReportJSONs(form, formInfo, out JsonableElement structure, out JsonableElement data);
+            ((JsonableElement)JSONHelper.FindElement(StaticHelpers.GetTableJSON(data, "P1", "TB1"), "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 5;
+            var dataRow = report.RALDEVIK_DATACollection.NewRow();
+            dataRow.ReportJSONData = data.GetJSON();
+            dataRow.JSONStruct = structure.GetJSON();
+            Assert.True(dataRow.Save(), report.LastError?.Message);
+
+            Assert.True(IXRIFEN.GUI.Helper.Actions.NIT.GUINITUpdate.RecalculateNIT(report, out JsonableElement recalculated));
+            var copied = (JsonableElement)JSONHelper.FindElement(StaticHelpers.GetTableJSON(recalculated, "P1", "TB2"), "LORRANIA_REPORT_TABLE_ROW", "Code", "R1");
+            Assert.Equal(5, Convert.ToInt32(copied.GetPropertyValue("C1")));
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
+
+        /// <summary>
         /// The header tree the table's action «HTreeBuilder» builds from columns named by levels ("A{\}x"), entered
         /// out of their order: it follows the columns' Sequence, so the columns under one caption share its node.
         /// </summary>

@@ -41,9 +41,8 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
                 {
                     if ((bool)struct_root.PropertiesDictionary["NIT"].Value)
                     {
-                        // Setting the marker true here leaves DataReadHelper non-null, so the
-                        // recalculation branch below is skipped for this path; the return is then
-                        // false.
+                        // Setting the marker true here sends this path into the recalculation
+                        // below, with the objects built here instead of the cached ones.
                         ob = true;
                         data_root = (JsonableElement)JSONHelper.ParseJSON(data.ReportJSONData, "Code");
                         var info = report.RALDEVIK_INFOCollection[0, true];
@@ -71,18 +70,18 @@ namespace IXRIFEN.GUI.Helper.Actions.NIT
                         rules_root = (JsonableElement)report.CustomObject("JSON_Rules");
                         PreviouseNITReport = (IDocumentInfo)report.CustomObject("PreviouseNITReport");
                         IsFirst = (bool)report.CustomObject("IsNITFirst");
-                        // Without a previous report, recalculation is possible only for the first
-                        // report in the chain.
-                        if ((PreviouseNITReport == null) && (!IsFirst))
-                            return false;
-                        // Automatic recalculation is locked while NIT values are rebuilt and
-                        // released before the rules pass, which then sees the completed NIT data.
-                        DataReadHelper.IsLockRecalculation = true;
-                        UpdateNITGUI(DataReadHelper, data_root, struct_root, IsFirst, PreviouseNITReport);
-                        DataReadHelper.IsLockRecalculation = false;
-                        UpdateRulesGUI(DataReadHelper,data_root,struct_root,rules_root);
-                        flag = true;
                     }
+                    // Without a previous report, recalculation is possible only for the first
+                    // report in the chain.
+                    if ((PreviouseNITReport == null) && (!IsFirst))
+                        return false;
+                    // Automatic recalculation is locked while NIT values are rebuilt and
+                    // released before the rules pass, which then sees the completed NIT data.
+                    DataReadHelper.IsLockRecalculation = true;
+                    UpdateNITGUI(DataReadHelper, data_root, struct_root, IsFirst, PreviouseNITReport);
+                    DataReadHelper.IsLockRecalculation = false;
+                    UpdateRulesGUI(DataReadHelper,data_root,struct_root,rules_root);
+                    flag = true;
                 }
             }
             return flag;
