@@ -238,13 +238,14 @@ namespace TelleMex
                         if (format != null)
                         {
                             CellMask = format.ToString();
-                            // The checks run in order and the first match wins. "0.00%" is
-                            // Percent, and "dd.mm.yyyy" is DateTime because "mm" is tested before
-                            // "dd". "#,##0" is Integer. A format matching none of them is String and
-                            // keeps the format as its mask.
+                            // The checks run in order and the first match wins, as in the table
+                            // readers that set the column's type. "0.00%" is Percent, "dd.mm.yyyy" is
+                            // Date because "dd" is tested before "mm", and "hh:mm" is Time. "#,##0" is
+                            // Integer. A format matching none of them is String and keeps the format
+                            // as its mask.
                             if (CellMask.Contains('%')) CheckedDataType = enumIXRIFEN_RDATATYPE.Percent;
-                            else if (CellMask.Contains("[$-F400]") || CellMask.Contains("[$-409]") || CellMask.Contains("мм") || CellMask.Contains("mm")) CheckedDataType = enumIXRIFEN_RDATATYPE.DateTime;
                             else if (CellMask.Contains("[$-F800]") || CellMask.Contains("[$-809]") || CellMask.Contains("ДД") || CellMask.Contains("dd")) CheckedDataType = enumIXRIFEN_RDATATYPE.Date;
+                            else if (CellMask.Contains("[$-F400]") || CellMask.Contains("[$-409]") || CellMask.Contains("мм") || CellMask.Contains("mm")) CheckedDataType = enumIXRIFEN_RDATATYPE.Time;
                             else if (CellMask.Contains('0')) CheckedDataType = enumIXRIFEN_RDATATYPE.Integer;
                             else if (CellMask == "General" || CellMask == "Основной")
                             {

@@ -159,6 +159,68 @@ namespace IXRIFEN.Reports.Tests
         }
 
         /// <summary>
+        /// A column of dates ("dd.mm.yyyy") and one of times ("hh:mm") read through the wizard, then the mask check
+        /// of «Подготовить предустановленные значения» (FormExtraCellLoader, filled cells left unlocked) over the same
+        /// workbook: their cells have the format and type of their columns, so none of them is written as an extra cell.
+        /// </summary>
+        [Fact]
+        public void MaskCheckLeavesDateAndTimeCellsOfTheirColumnsAlone()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "form-" + Guid.NewGuid().ToString("N") + ".xlsx"), again = path + ".xlsx";
+            using (var book = new XSSFWorkbook())
+            {
+                var sheet = book.CreateSheet("P1");
+                var dateStyle = book.CreateCellStyle();
+                dateStyle.DataFormat = book.CreateDataFormat().GetFormat("dd.mm.yyyy");
+                var timeStyle = book.CreateCellStyle();
+                timeStyle.DataFormat = book.CreateDataFormat().GetFormat("hh:mm");
+                var header = sheet.CreateRow(0);
+                header.CreateCell(0).SetCellValue("Строка");
+                header.CreateCell(1).SetCellValue("Дата");
+                header.CreateCell(2).SetCellValue("Время");
+                for (int r = 1; r <= 2; r++)
+                {
+                    var row = sheet.CreateRow(r);
+                    row.CreateCell(0).SetCellValue("Строка " + r);
+                    var cell = row.CreateCell(1);
+                    cell.SetCellValue(new DateTime(2026, 1, r));
+                    cell.CellStyle = dateStyle;
+                    cell = row.CreateCell(2);
+                    cell.SetCellValue(new DateTime(1899, 12, 31, 8 + r, 30, 0));
+                    cell.CellStyle = timeStyle;
+                }
+                using (var file = File.Create(path))
+                    book.Write(file);
+            }
+            File.Copy(path, again);
+            var manager = SiteFile.LogIn();
+            var form = NewForm(manager, NewCode());
+            var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            ReadWithTheWizard(table, path, "C");
+
+            var excel = new Microsoft.Office.Interop.Excel.ApplicationClass();
+            excel.Workbooks.Open(again);
+            using (var loader = new TelleMex.FormExtraCellLoader { Table = table })
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                typeof(TelleMex.FormExtraCellLoader).GetField("excelApp", flags).SetValue(loader, excel);
+                ((CheckBox)typeof(TelleMex.FormExtraCellLoader).GetField("checkBoxLockFilled", flags).GetValue(loader)).Checked = false;
+                ((CheckBox)typeof(TelleMex.FormExtraCellLoader).GetField("checkBoxColoredDisable", flags).GetValue(loader)).Checked = true;
+                ((CheckBox)typeof(TelleMex.FormExtraCellLoader).GetField("checkBoxCheckMask", flags).GetValue(loader)).Checked = true;
+                typeof(TelleMex.FormExtraCellLoader).GetMethod("buttonDo_Click", flags).Invoke(loader, new object[] { loader, EventArgs.Empty });
+            }
+            excel.Quit();
+            File.Delete(again);
+
+            var headers = table.LORRANIA_REPORT_TABLE_HEADERCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_HEADER>().Where(h => h.Name == "Дата" || h.Name == "Время").ToList();
+            Assert.Equal(new[] { PRIVONEX.enumIXRIFEN_RDATATYPE.Date, PRIVONEX.enumIXRIFEN_RDATATYPE.Time }, headers.OrderBy(h => h.ExcelIndex).Select(h => h.DataType).ToArray());
+            Assert.Empty(table.IXRIFEN_RPORT_EXTRA_CELLSCollection.UnfilteredRows.Cast<PRIVONEX.IXRIFEN_RPORT_EXTRA_CELLS>()
+                .Where(c => headers.Any(h => h.ID == c.FIELD_HeaderRef.RowID)).Select(c => c.DataType));
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
+
+        /// <summary>
         /// A table made the cumulative-total copy of another (its NITTableFor set, then the field action that the form's
         /// UI events run on that change, in the table's row panel): the copy's name marks the leading table number only,
         /// not the same digits later in the name.
