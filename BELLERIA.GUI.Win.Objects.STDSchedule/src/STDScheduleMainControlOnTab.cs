@@ -41,6 +41,8 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
         {
             documentControl_ = documentControl;
 
+            InitializeComponent();
+
             if (!DesignMode)
             {
                 if (guiObjectManager != null)
@@ -74,9 +76,6 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
                         new LanguageChanged(rowControl_OnLanguageChanged);
                 }
             }
-            // Runs after the branch above. It creates the loading label and assigns
-            // rowControlSTDScheduleMain again, so later calls use the row control it creates.
-            InitializeComponent();
         }
 
         /// <summary>

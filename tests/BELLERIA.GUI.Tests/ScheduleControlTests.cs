@@ -178,6 +178,31 @@ namespace BELLERIA.GUI.Tests
             NewAndDelete("STDAppSrvTask", "STDAppSrvTaskMain", "Name", "Очистка журнала");
         }
 
+        /// <summary>
+        /// The seeded schedule opens in its control with one row panel on its main tab, and a language change
+        /// of that panel reaches the tab.
+        /// </summary>
+        [Fact]
+        public void ScheduleTabHasOneRowPanelWhoseLanguageChangeReachesIt()
+        {
+            var manager = LogIn();
+            IDocument document = manager.DocumentById("STDSchedule", manager.DocumentsList("STDSchedule").First().ID, false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            var tab = (RowCollectionControlBase)Ui.FindType((Control)control, "STDScheduleMainControlOnTab");
+            var panels = tab.Controls.Cast<Control>().Where(c => c.GetType().Name == "STDScheduleMainRowControl").ToList();
+            Assert.Single(panels);
+            int changed = 0;
+            tab.OnLanguageChanged += (s, e) => changed++;
+            ((IControlLocalizator)panels[0]).Rise_OnLanguageChanged(panels[0], new GUIEvents.LanguageChangedArgument(null));
+            Assert.Equal(1, changed);
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
         static DataGridView Grid(Control control) =>
             control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
 
