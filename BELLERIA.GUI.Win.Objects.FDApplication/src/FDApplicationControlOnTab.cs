@@ -38,9 +38,11 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             : base(guiObjectManager)
         {
             documentControl_ = documentControl;
+
+            InitializeComponent();
+
             // At run time the designer's row control is replaced with one built for the real
-            // manager and set up the same way. It is added before InitializeComponent, which then
-            // creates another instance in the same field.
+            // manager and set up the same way.
             if (!DesignMode)
             {
                 if (guiObjectManager != null)
@@ -73,9 +75,6 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
                     rowControlFDApplication.OnLanguageChanged += new BELLERIA.GUI.GUIEvents.LanguageChanged(rowControl_OnLanguageChanged);
                 }
             }
-
-            InitializeComponent();
-
         }
 
         private void rowControl_OnLanguageChanged(object sender, LanguageChangedArgument e)

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using BELLERIA.BLL;
+using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using Xunit;
@@ -63,6 +64,31 @@ namespace BELLERIA.GUI.Tests
             var back = (OT.Document)manager.DocumentById("OBJECTTYPE", typeId, false);
             Assert.Equal(appId, back.OBJECTTYPECollection.Rows.Cast<OT.OBJECTTYPE>().Single().Package.DocumentID);
             Assert.True(manager.DocumentDelete(back), back.LastError?.Message);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// The seeded application opens in its control with one row panel on its application tab, and a language
+        /// change of that panel reaches the tab.
+        /// </summary>
+        [Fact]
+        public void ApplicationTabHasOneRowPanelWhoseLanguageChangeReachesIt()
+        {
+            var manager = LogIn();
+            IDocument document = manager.DocumentById("FDApplication", manager.DocumentsList("FDApplication").Single().ID, false);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            var tab = (RowCollectionControlBase)Ui.FindType((Control)control, "FDApplicationControlOnTab");
+            var panels = tab.Controls.Cast<Control>().Where(c => c.GetType().Name == "FDApplicationRowControl").ToList();
+            Assert.Single(panels);
+            int changed = 0;
+            tab.OnLanguageChanged += (s, e) => changed++;
+            ((IControlLocalizator)panels[0]).Rise_OnLanguageChanged(panels[0], new GUIEvents.LanguageChangedArgument(null));
+            Assert.Equal(1, changed);
+            form.Close();
+            manager.DocumentClose(document, true);
             manager.Logout();
         }
 
