@@ -232,6 +232,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             // The group is looked up by this instance's fixed id and created only if it is
             // missing, so repeated calls reuse the same outer group.
             IFDFilterGroup extendedFilters = journalControlFDApplicationObjectTypes.MandatoryFilter.GetGroup(active_extended_filter_id, FDFilterGroup_operand.AND, true);
+            extendedFilters.ChildGroups.Clear();
 
             IFDFilterGroup activeFilter =
                extendedFilters.AddFilterGroup(FDFilterGroup_operand.AND, 1, string.Empty, "bb47fc59c7d6430e9eec4eede3452dea");
