@@ -246,6 +246,7 @@ namespace BELLERIA.GUI.Win.Objects.FDApplication
             }
 
             IFDFilterGroup extended_filter = journalControlFDApplicationWorkplaces.MandatoryFilter.GetGroup(active_extended_filter_id, FDFilterGroup_operand.AND, true);
+            extended_filter.ChildGroups.Clear();
 
             IFDFilterGroup systemFilter = null;
 

@@ -7,6 +7,7 @@ using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using Xunit;
 using OT = BELLERIA.BLL.Objects.OBJECTTYPE;
+using FDApp = BELLERIA.BLL.Objects.FDApplication;
 
 namespace BELLERIA.GUI.Tests
 {
@@ -64,6 +65,56 @@ namespace BELLERIA.GUI.Tests
             var back = (OT.Document)manager.DocumentById("OBJECTTYPE", typeId, false);
             Assert.Equal(appId, back.OBJECTTYPECollection.Rows.Cast<OT.OBJECTTYPE>().Single().Package.DocumentID);
             Assert.True(manager.DocumentDelete(back), back.LastError?.Message);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// The object types and workplaces pages of the seeded application, bound to a new application and then back
+        /// to the seeded one, list the seeded application's rows again.
+        /// </summary>
+        [Fact]
+        public void PagesBoundToAnotherApplicationAndBackListTheApplicationsRowsAgain()
+        {
+            string name = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            var manager = LogIn();
+            Guid appId = manager.DocumentsList("FDApplication").Single().ID;
+            var type = (OT.Document)manager.DocumentNew(Guid.NewGuid(), "OBJECTTYPE", "OBJECTTYPE");
+            var typeRow = (OT.OBJECTTYPE)type.OBJECTTYPECollection.NewRow();
+            typeRow.Name = name;
+            typeRow.Caption = name;
+            typeRow.FieldByName("Package").AssignValue(manager.DocumentById("FDApplication", appId, false));
+            Assert.True(typeRow.Save() && manager.DocumentSave(type), type.LastError?.Message);
+            manager.Logout();
+            string[] types = null, workplaces = null, typesAgain = null, workplacesAgain = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main => Ui.OpenForm("NavigatorForm") != null,
+                main =>
+                {
+                    var control = (Control)((ZalveVel.MainMDI)main).ShowDocument(appId, "FDApplication", string.Empty, true, false);
+                    types = Ui.Cells(Ui.SelectPage(control, "tabPageFDApplicationObjectTypes"), "Name");
+                    workplaces = Ui.Cells(Ui.SelectPage(control, "tabPageFDApplicationWorkplaces"), "Name");
+                    var app = (FDApp.Document)((IDocumentControl)control).Document;
+                    var other = (FDApp.Document)app.Manager.DocumentNew(Guid.NewGuid(), "FDApplication", "FDApplication");
+                    var typesTab = (RowCollectionControlBase)Ui.FindType(control, "FDApplicationObjectTypesControlOnTab");
+                    var workplacesTab = (RowCollectionControlBase)Ui.FindType(control, "FDApplicationWorkplacesControlOnTab");
+                    typesTab.ChangeRowCollection(other.FDApplicationObjectTypesCollection);
+                    workplacesTab.ChangeRowCollection(other.FDApplicationWorkplacesCollection);
+                    typesTab.ChangeRowCollection(app.FDApplicationObjectTypesCollection);
+                    workplacesTab.ChangeRowCollection(app.FDApplicationWorkplacesCollection);
+                    typesAgain = Ui.Cells(Ui.SelectPage(control, "tabPageFDApplicationObjectTypes"), "Name");
+                    workplacesAgain = Ui.Cells(Ui.SelectPage(control, "tabPageFDApplicationWorkplaces"), "Name");
+                    Assert.True(app.Manager.DocumentDelete(other), other.LastError?.Message);
+                    return true;
+                },
+                main => { main.Close(); return true; });
+            Assert.Contains(name, types);
+            Assert.Equal(types, typesAgain);
+            Assert.Equal(workplaces, workplacesAgain);
+            Assert.Equal(new[] { "SoldeVo", "ZalveVel" }, workplacesAgain.OrderBy(w => w));
+
+            manager = LogIn();
+            Assert.True(manager.DocumentDelete(manager.DocumentById("OBJECTTYPE", type.DocumentID, false)));
             manager.Logout();
         }
 
