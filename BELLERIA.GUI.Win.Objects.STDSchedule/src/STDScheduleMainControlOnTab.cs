@@ -143,12 +143,12 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
         /// <param name="e">Аргументы</param>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // A worker thread does not take the interface culture, so it is set here before
-            // InitFDControls localizes anything.
+            // A worker thread does not take the interface culture, so it is set here; InitFDControls
+            // then runs on the UI thread.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         /// <summary>

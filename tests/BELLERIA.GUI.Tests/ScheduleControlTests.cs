@@ -204,11 +204,13 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
-        /// The schedule's main tab, shown in the background as ShowData(false) does, sets its row panel up on the
-        /// window's thread: the panel's before-edit check runs there.
+        /// The schedule's main tab and the control on it, shown in the background as ShowData(false) does, set their
+        /// row panel up on the window's thread: the panel's before-edit check runs there.
         /// </summary>
-        [Fact]
-        public void ScheduleTabShownInTheBackgroundSetsItsPanelUpOnTheWindowsThread()
+        [Theory]
+        [InlineData("STDScheduleMainControlTab")]
+        [InlineData("STDScheduleMainControlOnTab")]
+        public void ScheduleTabShownInTheBackgroundSetsItsPanelUpOnTheWindowsThread(string tabType)
         {
             var manager = LogIn();
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
@@ -222,7 +224,7 @@ namespace BELLERIA.GUI.Tests
                     var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
                     var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
                     form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDSchedule.STDScheduleMainControlTab");
+                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDSchedule." + tabType);
                     tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
                     form.Controls.Add(tab);
                     ((BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(tab, "STDScheduleMainRowControl")).OnBeforeEdit +=
