@@ -3172,10 +3172,10 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                     _first += " " + field + " ";
                     break;
                 case FDFilter_operand.in_block:
-                    _first += " " + field + " IN (" + value.ToString() + ") ";
+                    _first += " " + field + " IN (" + safeGetFilterValues(value) + ") ";
                     break;
                 case FDFilter_operand.not_in_block:
-                    _first += " " + field + " NOT IN (" + value.ToString() + ") ";
+                    _first += " " + field + " NOT IN (" + safeGetFilterValues(value) + ") ";
                     break;
             }
             return _first;
@@ -3289,6 +3289,16 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
                 _result += elem_value.ToString();
             }
             return _result;
+        }
+
+        private string safeGetFilterValues(object elem_values)
+        {
+            if (elem_values is System.String || !(elem_values is System.Collections.IEnumerable))
+                return safeGetFilterValue(elem_values);
+            List<string> _result = new List<string>();
+            foreach (object elem_value in (System.Collections.IEnumerable)elem_values)
+                _result.Add(safeGetFilterValue(elem_value));
+            return String.Join(",", _result);
         }
 
         #endregion Запросы к СУБД

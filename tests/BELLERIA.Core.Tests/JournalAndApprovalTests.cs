@@ -50,6 +50,14 @@ namespace BELLERIA.Core.Tests
             Assert.True(journal.RefreshData(true));
             Assert.True(Lists(journal.DataSource, id));
 
+            journal.CurrentFilter = FilterHelper.CreateSimpleFilter("DocumentID", FDFilter_operand.in_block, new[] { Guid.NewGuid(), id });
+            Assert.True(journal.RefreshData(true));
+            Assert.True(Lists(journal.DataSource, id));
+
+            journal.CurrentFilter = FilterHelper.CreateSimpleFilter("PrivoNexRef", FDFilter_operand.not_in_block, "O'Neil");
+            Assert.True(journal.RefreshData(true));
+            Assert.True(Lists(journal.DataSource, id));
+
             Assert.True(manager.DocumentDelete("RALDEVIK", id));
             manager.Logout();
         }
