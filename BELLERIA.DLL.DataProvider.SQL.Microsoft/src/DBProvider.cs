@@ -3177,10 +3177,10 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
 
                     break;
                 case BLL.FDFilter_operand.in_block:
-                    part_filter = part_filter + " [" + field + "] IN (" + value.ToString() + ") ";
+                    part_filter = part_filter + " [" + field + "] IN (" + safeGetFilterValues(value) + ") ";
                     break;
                 case BLL.FDFilter_operand.not_in_block:
-                    part_filter = part_filter + " [" + field + "] NOT IN (" + value.ToString() + ") ";
+                    part_filter = part_filter + " [" + field + "] NOT IN (" + safeGetFilterValues(value) + ") ";
                     break;
             }
             return part_filter;
@@ -3312,6 +3312,16 @@ namespace BELLERIA.DLL.DataProvider.SQL.Microsoft
 				ret = ret + elem_value.ToString();
 			}
             return ret;
+        }
+
+        private string safeGetFilterValues(object elem_values)
+        {
+            if (elem_values is string || !(elem_values is System.Collections.IEnumerable))
+                return safeGetFilterValue(elem_values);
+            List<string> ret = new List<string>();
+            foreach (object elem_value in (System.Collections.IEnumerable)elem_values)
+                ret.Add(safeGetFilterValue(elem_value));
+            return string.Join(",", ret);
         }
 	}
 }
