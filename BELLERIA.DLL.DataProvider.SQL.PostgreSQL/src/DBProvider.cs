@@ -3274,7 +3274,7 @@ namespace BELLERIA.DLL.DataProvider.SQL.PostgreSQL
             }
             else if ((elem_value is System.Int32) || (elem_value is System.Int64) || (elem_value is System.Double) || (elem_value is System.Decimal))
             {
-                _result += elem_value.ToString();
+                _result += Convert.ToString(elem_value, System.Globalization.CultureInfo.InvariantCulture);
             }
             else if (elem_value is System.Guid)
             {

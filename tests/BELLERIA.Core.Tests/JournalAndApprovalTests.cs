@@ -58,6 +58,15 @@ namespace BELLERIA.Core.Tests
             Assert.True(journal.RefreshData(true));
             Assert.True(Lists(journal.DataSource, id));
 
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+            journal.CurrentFilter = FilterHelper.CreateSimpleFilter("Year", FDFilter_operand.less, 2024.5m);
+            bool refreshed = journal.RefreshData(true);
+            DataView view = journal.DataSource;
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            Assert.True(refreshed);
+            Assert.True(Lists(view, id));
+
             Assert.True(manager.DocumentDelete("RALDEVIK", id));
             manager.Logout();
         }
