@@ -32,6 +32,14 @@ namespace IXRIFEN.Reports.Tests
             var table = piece.LORRANIA_REPORT_TABLECollection.NewRow();
             table.Sequence = 1; table.Name = "Table"; table.DBCode = "TB1"; table.IsActive = PRIVONEX.enumBoolean.Yes;
             Assert.True(table.Save(), form.LastError?.Message);
+            AddColumnsAndRows(form, table, 1);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            return form;
+        }
+
+        /// <summary>Integer columns C1, C2 and rows R1, R2 (the first on Excel row firstRow + 1) added to a table.</summary>
+        static void AddColumnsAndRows(PRIVONEX.Document form, PRIVONEX.LORRANIA_REPORT_TABLE table, int firstRow)
+        {
             for (int i = 1; i <= 2; i++)
             {
                 var header = table.LORRANIA_REPORT_TABLE_HEADERCollection.NewRow();
@@ -40,11 +48,9 @@ namespace IXRIFEN.Reports.Tests
                 Assert.True(header.Save(), form.LastError?.Message);
                 var row = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
                 row.Sequence = i; row.Name = "Row " + i; row.DBCode = "R" + i; row.IsActive = PRIVONEX.enumBoolean.Yes;
-                row.ExcelIndex = i + 1; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+                row.ExcelIndex = i + firstRow; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
                 Assert.True(row.Save(), form.LastError?.Message);
             }
-            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
-            return form;
         }
 
         internal static string NewCode() => "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
@@ -266,17 +272,7 @@ namespace IXRIFEN.Reports.Tests
             copy.Sequence = 2; copy.Name = "Copy"; copy.DBCode = "TB2"; copy.IsActive = PRIVONEX.enumBoolean.Yes;
             copy.IsAutoNIT = PRIVONEX.enumBoolean.Yes; copy.NITTableFor = piece.LORRANIA_REPORT_TABLECollection[0, true];
             Assert.True(copy.Save(), form.LastError?.Message);
-            for (int i = 1; i <= 2; i++)
-            {
-                var header = copy.LORRANIA_REPORT_TABLE_HEADERCollection.NewRow();
-                header.Sequence = i; header.Name = "Column " + i; header.DBCode = "C" + i; header.IsActive = PRIVONEX.enumBoolean.Yes;
-                header.ExcelIndex = i; header.DataType = PRIVONEX.enumIXRIFEN_RDATATYPE.Integer; header.HeaderType = PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal;
-                Assert.True(header.Save(), form.LastError?.Message);
-                var row = copy.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
-                row.Sequence = i; row.Name = "Row " + i; row.DBCode = "R" + i; row.IsActive = PRIVONEX.enumBoolean.Yes;
-                row.ExcelIndex = i + 5; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
-                Assert.True(row.Save(), form.LastError?.Message);
-            }
+            AddColumnsAndRows(form, copy, 5);
             Assert.True(manager.DocumentSave(form), form.LastError?.Message);
             var formInfo = form.PRIVONEXCollection[0, true];
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", form.Name);
