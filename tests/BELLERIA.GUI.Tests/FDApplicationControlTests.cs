@@ -127,20 +127,7 @@ namespace BELLERIA.GUI.Tests
         {
             var manager = LogIn();
             IDocument document = manager.DocumentById("FDApplication", manager.DocumentsList("FDApplication").Single().ID, false);
-            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
-            var form = new Form();
-            form.Controls.Add((Control)control);
-            form.Show();
-            var tab = (RowCollectionControlBase)Ui.FindType((Control)control, "FDApplicationControlOnTab");
-            var panels = tab.Controls.Cast<Control>().Where(c => c.GetType().Name == "FDApplicationRowControl").ToList();
-            Assert.Single(panels);
-            int changed = 0;
-            tab.OnLanguageChanged += (s, e) => changed++;
-            ((IControlLocalizator)panels[0]).Rise_OnLanguageChanged(panels[0], new GUIEvents.LanguageChangedArgument(null));
-            Assert.Equal(1, changed);
-            form.Close();
-            manager.DocumentClose(document, true);
-            manager.Logout();
+            Ui.AssertOneRowPanelReachingItsTab(manager, document, "FDApplicationControlOnTab", "FDApplicationRowControl");
         }
 
         /// <summary>

@@ -187,20 +187,7 @@ namespace BELLERIA.GUI.Tests
         {
             var manager = LogIn();
             IDocument document = manager.DocumentById("STDSchedule", manager.DocumentsList("STDSchedule").First().ID, false);
-            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
-            var form = new Form();
-            form.Controls.Add((Control)control);
-            form.Show();
-            var tab = (RowCollectionControlBase)Ui.FindType((Control)control, "STDScheduleMainControlOnTab");
-            var panels = tab.Controls.Cast<Control>().Where(c => c.GetType().Name == "STDScheduleMainRowControl").ToList();
-            Assert.Single(panels);
-            int changed = 0;
-            tab.OnLanguageChanged += (s, e) => changed++;
-            ((IControlLocalizator)panels[0]).Rise_OnLanguageChanged(panels[0], new GUIEvents.LanguageChangedArgument(null));
-            Assert.Equal(1, changed);
-            form.Close();
-            manager.DocumentClose(document, true);
-            manager.Logout();
+            Ui.AssertOneRowPanelReachingItsTab(manager, document, "STDScheduleMainControlOnTab", "STDScheduleMainRowControl");
         }
 
         /// <summary>

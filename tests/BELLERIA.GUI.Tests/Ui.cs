@@ -73,6 +73,26 @@ namespace BELLERIA.GUI.Tests
             parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
         /// <summary>Calls a control's (or its base class's) event handler, as its button or tab does.</summary>
+        /// <summary>Shows the document's control in a form: its tab of type tabType holds one row panel of type panelType,
+        /// and a language change of that panel reaches the tab. Closes the document and logs out.</summary>
+        public static void AssertOneRowPanelReachingItsTab(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string panelType)
+        {
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            var tab = (BELLERIA.GUI.Win.RowCollectionControlBase)FindType((Control)control, tabType);
+            var panels = tab.Controls.Cast<Control>().Where(c => c.GetType().Name == panelType).ToList();
+            Xunit.Assert.Single(panels);
+            int changed = 0;
+            tab.OnLanguageChanged += (s, e) => changed++;
+            ((BELLERIA.GUI.Win.IControlLocalizator)panels[0]).Rise_OnLanguageChanged(panels[0], new BELLERIA.GUI.GUIEvents.LanguageChangedArgument(null));
+            Xunit.Assert.Equal(1, changed);
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
         public static void Call(Control control, string method)
         {
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
