@@ -93,8 +93,8 @@ namespace BELLERIA.BLL.Objects.STDPerson {
 			column = new FDJournalParameterColumn(AddressCountry, manager.GetString( AddressCountry , culture), ColumnSortType.None, culture == null ? null : culture.Name, false, true, DbType.String, typeof(FieldRow));
 			// These attributes name the document and row type a row-reference column resolves
 			// against.
-			column.CustomAttributeSet( "DocumentTypeName", "STDPerson" );
-			column.CustomAttributeSet( "RowTypeName", "STDPersonEMails" );
+			column.CustomAttributeSet( "DocumentTypeName", "STDCountry" );
+			column.CustomAttributeSet( "RowTypeName", "Country" );
 			columns.Add(column);
 
             

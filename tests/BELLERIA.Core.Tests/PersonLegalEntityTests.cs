@@ -53,6 +53,19 @@ namespace BELLERIA.Core.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// The default view of a person's registrations: its AddressCountry reference column names the
+        /// countries (Country rows of STDCountry), the rows a country value is looked up in.
+        /// </summary>
+        [Fact]
+        public void RegistrationCountryColumnRefersToCountries()
+        {
+            var column = STDPerson.STDPersonPassportRegistration_Constants.GetDefaultViewColumns(null)
+                .Single(c => c.Name == STDPerson.STDPersonPassportRegistration_Constants.AddressCountry);
+            Assert.Equal("STDCountry", column.CustomAttributeGet("DocumentTypeName"));
+            Assert.Equal("Country", column.CustomAttributeGet("RowTypeName"));
+        }
+
         /// <summary>A legal entity: the seeded one takes a new INN and an empty full name is refused.</summary>
         [Fact]
         public void LegalEntityTakesAnEditAndRefusesAnEmptyFullName()
