@@ -24,7 +24,7 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
             static public string FDGenPackDoc_Caption(CultureInfo Culture)
             {
                 // The caption comes from the shared Document resource set and not from a per-row
-                // resource. So FDGenPackLibs_Caption returns the same string for the same culture.
+                // resource.
                 var resources = BELLERIA.BLL.Objects.FDGenerationPack.Resources.Document.ResourceManager;
                 return resources.GetString("Caption", Culture);
             }

@@ -22,9 +22,9 @@ namespace BELLERIA.BLL.Objects.FDGenerationPack
 
         static public string FDGenPackLibs_Caption(CultureInfo Culture)
         {
-            // It reads "Caption" from the same Document resource set as FDGenPackDoc_Caption, so
-            // both return the same string for a given culture.
-            var resources = BELLERIA.BLL.Objects.FDGenerationPack.Resources.Document.ResourceManager;
+            // It reads "Caption" from this row type's own resource set, not from the Document
+            // resource set that FDGenPackDoc_Caption reads.
+            var resources = BELLERIA.BLL.Objects.FDGenerationPack.Resources.FDGenPackLibs_DefView.ResourceManager;
             return resources.GetString("Caption", Culture);
         }
         public const string FDGenPackLibs_TypeName = "FDGenPackLibs";
