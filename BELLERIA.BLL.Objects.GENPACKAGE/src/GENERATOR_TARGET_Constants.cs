@@ -67,12 +67,12 @@ namespace BELLERIA.BLL.Objects.GENPACKAGE
 						public const string TheDevelopmentEnv_Filter = "TheDevelopmentEnv_ID";
 
 		/// <summary>
-		/// Caption comes from the shared Document resources, not from the per-view resources. A
-		/// missing key yields null from ResourceManager.
+		/// Caption comes from this row type's own resources, not from the shared Document
+		/// resources. A missing key yields null from ResourceManager.
 		/// </summary>
 		public static string GENERATOR_TARGET_Caption(System.Globalization.CultureInfo Culture)
 		{
-			ResourceManager rm = Resources.Document.ResourceManager;
+			ResourceManager rm = GENERATOR_TARGET_DefView.ResourceManager;
 			return rm.GetString("Caption", Culture);
 		}
 
