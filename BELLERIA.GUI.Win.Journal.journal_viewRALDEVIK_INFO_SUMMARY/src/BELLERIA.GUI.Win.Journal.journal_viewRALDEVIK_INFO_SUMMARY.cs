@@ -284,7 +284,7 @@ namespace BELLERIA.GUI.Win.Journal.journal_viewRALDEVIK_INFO_SUMMARY
 			BELLERIA.BLL.Fields.FieldRow field_29 = null;
 			
 			
-		field_29 = new BELLERIA.BLL.Fields.FieldRow("ReportTypeRef", Guid.Empty, dm, "GETPROPERTY returns Null", string.Empty, null);
+		field_29 = new BELLERIA.BLL.Fields.FieldRow("ReportTypeRef", Guid.Empty, dm, "SELTARA", string.Empty, null);
 			field_29.Caption = rm.GetString("fieldControlReportTypeRef.FieldCaption");
 			field_29.ParentRow = null;
 			fieldControlReportTypeRef.ControlInit(journalParametersContainer_.GUIManager, null, field_29, false, journalParametersContainer_.DocumentManager, true, field_29.Caption, null, string.Empty, string.Empty);

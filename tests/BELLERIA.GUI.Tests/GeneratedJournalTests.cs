@@ -67,6 +67,33 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// The report type field of the summary reports' filter lists the report types when its list is opened.
+        /// </summary>
+        [Fact]
+        public void TheSummaryReportsFilterListsTheReportTypes()
+        {
+            string[] items = null;
+            Ui.Run(() => new ZalveVel.MainMDI(),
+                main => Ui.LogIn("admin", "admin"),
+                main =>
+                {
+                    if (Ui.OpenForm("NavigatorForm") == null) return false;
+                    IJournalUserControl journal = ((ZalveVel.MainMDI)main).ShowJournal(Guid.NewGuid(), Guid.NewGuid(),
+                        "journal_viewRALDEVIK_INFO_SUMMARY", "Сводные отчёты", "RALDEVIK", false, false);
+                    Assert.NotNull(journal);
+                    var filter = (Control)journal.JournalParametersContainer.FilterForm.DirectFilterForm;
+                    Control field = Ui.Find<Control>(filter, "fieldControlReportTypeRef");
+                    Ui.Call(field, "comboBoxValue_Click");
+                    ComboBox list = Ui.Find<ComboBox>(field, "comboBoxValue");
+                    items = list.Items.Cast<object>().Select(list.GetItemText).ToArray();
+                    return true;
+                },
+                main => { main.Close(); return true; });
+
+            Assert.Contains("Квартальный", items);
+        }
+
+        /// <summary>
         /// The journal's calendar view skips a row without an end date and still shows the rows after it.
         /// </summary>
         [Fact]
