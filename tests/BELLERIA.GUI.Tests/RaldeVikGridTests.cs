@@ -604,5 +604,46 @@ namespace BELLERIA.GUI.Tests
             Assert.False(asked);
             Assert.Equal(new[] { chosen.ID }, links);
         }
+
+        /// <summary>
+        /// A save, delete or close of the report form МЭО-1 in its tab that a subscriber refuses without a reason
+        /// stops there: the user is not asked to confirm the delete, and the save and the close are not reported.
+        /// </summary>
+        [Fact]
+        public void ReportFormStepsRefusedWithoutAReasonStop()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out BELLERIA.Common.ExecutionResult result));
+            PRIVONEX.Document document = Meo1(manager);
+            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, string.Empty, false, false);
+            Assert.Equal("PRIVONEXObjectControlTab", control.GetType().Name);
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            Application.DoEvents();
+            bool refuse = true, asked = false, reported = false;
+            control.OnBeforeDelete += (sender, e) => e.Cancel = refuse;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) => asked |= Ui.AnswerNo();
+            timer.Start();
+            Ui.Call((Control)control, "toolStripButtonDelete_Click");
+            timer.Stop();
+            control.OnBeforeSave += (sender, e) => e.Cancel = refuse;
+            control.OnSave += (sender, e) => reported = true;
+            control.GetType().GetMethod("documentControlMain_OnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { control, new System.ComponentModel.CancelEventArgs() });
+            control.OnBeforeClose += (sender, e) => e.Cancel = refuse;
+            control.OnClose += (sender, e) => reported = true;
+            Ui.Call((Control)control, "toolStripButtonClose_Click");
+            bool stopped = !reported;
+            refuse = false;
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Assert.False(asked);
+            Assert.True(stopped);
+        }
     }
 }
