@@ -90,8 +90,8 @@ namespace IXRIFEN.GUI.ExcelExport
                      else
                      {
                          ExcelDirectExport excelUnloader = new ExcelDirectExport();
-                         excelUnloader.UnloadReport((BELLERIA.BLL.Objects.RALDEVIK.Document)document_, saveFileDialog1.FileName);
                          excelUnloader.OnCancel += Report_unloader_OnCancel;
+                         excelUnloader.UnloadReport((BELLERIA.BLL.Objects.RALDEVIK.Document)document_, saveFileDialog1.FileName);
                      }
                  }
                  catch (Exception ex)

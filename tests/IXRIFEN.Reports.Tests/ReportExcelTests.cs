@@ -1,8 +1,11 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.Common;
+using BELLERIA.GUI.Win;
 using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
 using NPOI.SS.UserModel;
@@ -194,6 +197,52 @@ namespace IXRIFEN.Reports.Tests
             Assert.Contains("RALDEVIK_INFO", xml);
             Assert.Contains(templateInfo.ObjectTypeName, xml);
             Assert.Contains("2024", xml);
+            File.Delete(path);
+            manager.DocumentClose(report, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// The report's export action (ExportReport), on a report of the form that has no data yet: the file is
+        /// chosen in its save dialog, and the user is told why nothing was exported.
+        /// </summary>
+        [Fact]
+        public void ExportActionOnAReportWithoutDataTellsTheUserWhy()
+        {
+            var manager = SiteFile.LogIn();
+            var template = SummaryTests.Template(manager);
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", template.Name);
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = template;
+            Assert.True(info.Save());
+            string path = TempFile(".xlsx"), shown = null;
+            const BindingFlags hidden = BindingFlags.Instance | BindingFlags.NonPublic;
+
+            var action = (IGUIDocumentAction)SystemUtils.GetAssembly("IXRIFEN.GUI.ExcelExport", "IXRIFEN.GUI.ExcelExport.ExportReport");
+            action.Init(null, manager, report, null, false);
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                var open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+                var dialog = open.FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                var box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (dialog != null)
+                {
+                    var save = (FileDialog)dialog.GetType().GetField("owner", hidden).GetValue(dialog);
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", hidden).GetValue(save)).Text = path;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", hidden).GetValue(save)).PerformClick();
+                }
+                else if (box != null)
+                {
+                    shown = (string)box.GetType().GetField("msgbox_text", hidden).GetValue(box);
+                    box.DialogResult = DialogResult.OK;
+                }
+            };
+            timer.Start();
+            action.RunAction();
+            timer.Dispose();
+
+            Assert.Equal("Ошибка: " + IXRIFEN.Resources.IXRIFEN.Strings.Resource.ERROR_NO_DATA_RALDEVIK_DATA, shown);
             File.Delete(path);
             manager.DocumentClose(report, true);
             manager.Logout();
