@@ -113,8 +113,8 @@ namespace IXRIFEN.Report.Helper.FDWorkers
                         et = EventLogEntryType.Error;
                         break;
                     case IFDWorkerLogLevel.warning:
-                        // Info is written as an event log Warning, because WriteSyslog filters
-                        // Warning by the Info threshold.
+                        // Warning is written as an event log Warning, which WriteSyslog filters
+                        // by the Warning threshold.
                         et = EventLogEntryType.Warning;
                         break;
                 }
@@ -150,9 +150,9 @@ namespace IXRIFEN.Report.Helper.FDWorkers
             if (this.IFDWorkerLogLevel == IFDWorkerLogLevel.none) return;
 
             int wwvl = (int)this.IFDWorkerLogLevel;
-            // write starts as true and is only ever set to true, so every entry that passes the
-            // None check is written.
-            bool write = true;
+            // write starts as false: errors are always written, and warnings and information only
+            // when the configured level reaches them.
+            bool write = false;
 
             switch (eetype)
             {
@@ -161,12 +161,12 @@ namespace IXRIFEN.Report.Helper.FDWorkers
                     write = true;
                     break;
                 case EventLogEntryType.Warning:
-                    if (wwvl <= (int)IFDWorkerLogLevel.warning) write = true;
+                    if (wwvl >= (int)IFDWorkerLogLevel.warning) write = true;
                     break;
                 case EventLogEntryType.Information:
 
                 case EventLogEntryType.SuccessAudit:
-                    if (wwvl <= (int)IFDWorkerLogLevel.info) write = true;
+                    if (wwvl >= (int)IFDWorkerLogLevel.info) write = true;
                     break;
             }
 
