@@ -450,7 +450,8 @@ namespace IXRIFEN.Report.Helper
 											{
 												// The replacement struct collection is seeded once,
 												// with the rows that precede the first repeating
-												// row. Generated rows are then appended after them.
+												// row. Generated rows, and the rows after them, are
+												// then appended in turn.
 												if (new_rows_collection == null)
 												{
 													new_rows_collection = new BELLERIA.JSON.JsonableCollection("LORRANIA_REPORT_TABLE_ROW_STRUCT", j_table, "Code");
@@ -496,6 +497,8 @@ namespace IXRIFEN.Report.Helper
 												struct_data_changed = true;
 												RebuildRowsIndexes(new_rows_collection);
 											}
+											else if (new_rows_collection != null)
+												new_rows_collection.AddRow(row);
 										}
 
 										// The old row struct and row tree are dropped together,
