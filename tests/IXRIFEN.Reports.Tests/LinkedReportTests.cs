@@ -1,10 +1,13 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using BELLERIA.Common;
 using BELLERIA.GUI.Win;
 using IXRIFEN.Report.Helper;
+using IXRIFEN.Report.Helper.LinkedWasNow;
+using NPOI.XSSF.UserModel;
 using Xunit;
 using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
 using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
@@ -115,6 +118,59 @@ namespace IXRIFEN.Reports.Tests
             manager = SiteFile.LogIn();
             rules = StaticHelpers.GetReportRules(manager, formB.DocumentID, false);
             Assert.Equal("{" + codeA + ";P1;TB1;R3;C1}+1", rules.BRARELOR_ITEMCollection[0, true].RuleCode);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// A change list line of the form's workbook renumbers row 1.2 of table T1 to 1.3 at order 1 (the second
+        /// part of the dotted code): the row is linked, and the previous edition's row 1.3 after it is linked to 1.4.
+        /// </summary>
+        [Fact]
+        public void ARenumberedDottedRowShiftsTheRowsAfterIt()
+        {
+            var manager = SiteFile.LogIn();
+            PRIVONEX.Document Form(int rows)
+            {
+                var document = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+                var table = document.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+                table.ControlCode = "T1";
+                Assert.True(table.Save(), document.LastError?.Message);
+                for (int i = 3; i <= rows; i++)
+                {
+                    var added = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
+                    added.Sequence = i; added.Name = "Row " + i; added.DBCode = "R" + i; added.IsActive = PRIVONEX.enumBoolean.Yes;
+                    added.ExcelIndex = i + 1; added.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+                    Assert.True(added.Save(), document.LastError?.Message);
+                }
+                foreach (PRIVONEX.LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
+                {
+                    row.ControlCodeLocal = "1." + row.DBCode.Substring(1);
+                    Assert.True(row.Save(), document.LastError?.Message);
+                }
+                Assert.True(manager.DocumentSave(document), document.LastError?.Message);
+                return document;
+            }
+            var previous = Form(3);
+            var form = Form(4);
+            form.PRIVONEXCollection[0, true].PreviouseStatReport = previous;
+            Assert.True(form.PRIVONEXCollection[0, true].Save(), form.LastError?.Message);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+
+            string path = Path.Combine(Path.GetTempPath(), "changes-" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var book = new XSSFWorkbook())
+            {
+                var line = book.CreateSheet("Changes").CreateRow(1);
+                string[] cells = { "renumber", "T1", "T1", "", "1.2", "1.3", "1" };
+                for (int i = 0; i < cells.Length; i++) line.CreateCell(i).SetCellValue(cells[i]);
+                using (var stream = File.Create(path)) book.Write(stream);
+            }
+            Assert.True(new LoadExcelLinkedReports().LoadLinkedReportsExcel(path, form));
+            File.Delete(path);
+
+            var links = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true].RALDEVIK_TABLE_PREVCollection[0, true]
+                .RALDEVIK_ROW_PREVCollection.UnfilteredRows.Cast<PRIVONEX.RALDEVIK_ROW_PREV>();
+            Assert.Equal(new[] { "1.2 R2 > 1.3 R3", "1.3 R3 > 1.4 R4" },
+                links.Select(l => l.OldControleCode + " " + l.OldCode + " > " + l.NewControleCode + " " + l.NewCode).OrderBy(l => l));
             manager.Logout();
         }
     }

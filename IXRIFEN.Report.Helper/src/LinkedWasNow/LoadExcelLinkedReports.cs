@@ -371,7 +371,7 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
                                     if (order != -1)
                                     {
                                         // The shift direction for rows comes from the same
-                                        // comparison. For example, "2 4" renumbered to "2 5"
+                                        // comparison. For example, "2.4" renumbered to "2.5"
                                         // shifts the following rows up.
                                         var cmp_res = CompareControleCodeIsInsert(coderow, codenew);
                                         if (cmp_res.HasValue && cmp_res.HasValue)
@@ -430,16 +430,16 @@ namespace IXRIFEN.Report.Helper.LinkedWasNow
         /// <returns></returns>
         private bool? CompareControleCodeIsInsert(string code_was, string code_new)
         {
-            // The codes are split on whitespace, not on dots, so a dotted code such as "2.4" stays
-            // one token and fails int.TryParse, which returns null and means no shift is made.
-            // Only space-separated numeric parts are compared, left to right, and the first
-            // unequal pair decides. For example, "2 4" against "2 5" gives true (insert), "2 5"
-            // against "2 4" gives false (delete), and "2 4" against "2 4" gives null.
-            var split_was = code_was.Split(Array.Empty<char>());
-            var split_new = code_new.Split(Array.Empty<char>());
+            // The codes are split on dots, as the shifts split them. A part that is not a number
+            // returns null, which means no shift is made. The numeric parts are compared, left to
+            // right, and the first unequal pair decides. For example, "2.4" against "2.5" gives
+            // true (insert), "2.5" against "2.4" gives false (delete), and "2.4" against "2.4"
+            // gives null.
+            var split_was = code_was.Split('.');
+            var split_new = code_new.Split('.');
 
             // Only as many parts as the shorter code has are compared. When one code is a prefix
-            // of the other, for example "2" against "2 1", the result is null.
+            // of the other, for example "2" against "2.1", the result is null.
             for (int index = 0; index < split_was.Length; index++)
             {
                 // выход за пределы
