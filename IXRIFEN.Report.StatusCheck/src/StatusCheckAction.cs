@@ -88,9 +88,9 @@ namespace IXRIFEN.Report.StatusCheck
                         doc.RALDEVIK_ApproverCollection.Sort = "Sequence";
                         foreach (RALDEVIK_Approver approve in doc.RALDEVIK_ApproverCollection.UnfilteredRows)
                         {
-                            if (approve.FIELD_ApproverRef.RowID == manager_.CurrentAccountRowInfo.ID ||
-                                (approve.FIELD_ApproverRef.RowID == manager_.CurrentLoggedAccountRowInfo.ID &&
-                                approve.IsApproved == enumBoolean.No))
+                            if ((approve.FIELD_ApproverRef.RowID == manager_.CurrentAccountRowInfo.ID ||
+                                approve.FIELD_ApproverRef.RowID == manager_.CurrentLoggedAccountRowInfo.ID) &&
+                                approve.IsApproved == enumBoolean.No)
                             {
                                 approve.IsApproved = enumBoolean.Yes;
                                 approve.LastApprove = DateTime.Now;

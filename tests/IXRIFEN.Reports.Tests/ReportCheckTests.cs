@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using BELLERIA.BLL;
 using BELLERIA.Common;
@@ -6,6 +7,8 @@ using BELLERIA.JSON;
 using IXRIFEN.Report.Helper;
 using Xunit;
 using BRARELOR = BELLERIA.BLL.Objects.BRARELOR;
+using PRIVONEX = BELLERIA.BLL.Objects.PRIVONEX;
+using QUAVEVIA = BELLERIA.BLL.Objects.QUAVEVIA;
 using RALDEVIK = BELLERIA.BLL.Objects.RALDEVIK;
 
 namespace IXRIFEN.Reports.Tests
@@ -88,6 +91,117 @@ namespace IXRIFEN.Reports.Tests
             Assert.Equal(42, Convert.ToInt32(tableHelper.GetCellValue("{R2;C3}")));
             Assert.Equal(43m, CommonCalculator.CalculateUnparsed("{R2;C3}+1", tableHelper));
             manager.Logout();
+        }
+
+        /// <summary>
+        /// A form whose table has a repeating row R2 between ordinary rows R1 and R3, made into a report for an
+        /// organisation with one therapeutic district: R2 gives way to the district's row, and R3 stays in the
+        /// table's structure as it stays in its data.
+        /// </summary>
+        [Fact]
+        public void ARowAfterTheRepeatingRowStaysInTheReportsStructure()
+        {
+            var manager = SiteFile.LogIn();
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
+            var rows = table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().ToList();
+            rows.Single(r => r.DBCode == "R2").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm;
+            var last = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
+            last.Sequence = 3; last.Name = "Row 3"; last.DBCode = "R3"; last.IsActive = PRIVONEX.enumBoolean.Yes;
+            last.ExcelIndex = 4; last.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+            Assert.True(last.Save(), form.LastError?.Message);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+
+            var organisation = (QUAVEVIA.Document)manager.DocumentNew(Guid.NewGuid(), "QUAVEVIA", "МО с участком");
+            var main = organisation.QUAVEVIACollection.NewRow();
+            main.Name = "МО с участком";
+            Assert.True(main.Save(), organisation.LastError?.Message);
+            var department = organisation.QUAVEVIA_DEPARTMENTSCollection.NewRow();
+            department.Name = "Отделение";
+            Assert.True(department.Save(), organisation.LastError?.Message);
+            var district = organisation.IXRIFEN_THERAP_DISTRICTCollection.NewRow();
+            district.ThDRAROLIO = department; district.IsActive = QUAVEVIA.enumBoolean.Yes; district.Code = "1";
+            Assert.True(district.Save(), organisation.LastError?.Message);
+
+            var report = (RALDEVIK.Document)new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 5 }, false)
+                .CreateReport(form, organisation, StaticHelpers.GetReportRules(manager, form.DocumentID));
+            var reportData = report.RALDEVIK_DATACollection[0, true];
+            var data = (JsonableElement)JSONHelper.ParseJSON(reportData.ReportJSONData, "Code");
+            var structure = (JsonableElement)JSONHelper.ParseJSON(reportData.JSONStruct, "Code");
+            string[] Codes(JsonableElement root, string pieces, string rows) =>
+                ((JsonableElement)((JsonableElement)root.CollectionsDictionary[pieces].Items.Single()).CollectionsDictionary["LORRANIA_REPORT_TABLE"].Items.Single())
+                    .CollectionsDictionary[rows].Items.Cast<JsonableElement>().Select(r => r.Code).ToArray();
+            Assert.Equal(new[] { "R1", "R2_2", "R3" }, Codes(data, "RALDEVIK_PIECE", "LORRANIA_REPORT_TABLE_ROW"));
+            Assert.Equal(new[] { "R1", "R2_2", "R3" }, Codes(structure, "RALDEVIK_PIECE_STRUCT", "LORRANIA_REPORT_TABLE_ROW_STRUCT"));
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(organisation, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// An approver who holds two rows of the report's approval chain approves it twice: the first approval
+        /// hands the report on to the second row, the second approval takes that row and approves the report.
+        /// </summary>
+        [Fact]
+        public void AnApproverOnTwoRowsOfTheChainApprovesTheReportTheSecondTime()
+        {
+            Guid utverzhdenie = new Guid("672f159b-8939-4247-99db-bec5f0afa266"), utverzhdyon = new Guid("d01e3cc9-fe39-45ad-b454-b29351063e9f");
+            var manager = SiteFile.LogIn();
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", "approval chain test");
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.FIELD_ApproverRef.AssignValue(manager.CurrentAccountRowInfo);
+            Assert.True(info.Save());
+            for (int sequence = 1; sequence <= 2; sequence++)
+            {
+                var approver = report.RALDEVIK_ApproverCollection.NewRow();
+                approver.Sequence = sequence;
+                approver.FIELD_ApproverRef.AssignValue(manager.CurrentAccountRowInfo);
+                approver.IsApproved = RALDEVIK.enumBoolean.No;
+                Assert.True(approver.Save());
+            }
+            Assert.True(manager.DocumentSave(report), report.LastError?.Message);
+
+            Assert.True(report.DocumentStatus.ChangeStatus(utverzhdenie));
+            Assert.False(report.DocumentStatus.ChangeStatus(utverzhdyon));
+            Assert.True(report.DocumentStatus.ChangeStatus(utverzhdyon));
+            Assert.Equal(utverzhdyon, report.DocumentStatus.StatusID);
+            Assert.All(report.RALDEVIK_ApproverCollection.UnfilteredRows.Cast<RALDEVIK.RALDEVIK_Approver>(), a => Assert.Equal(RALDEVIK.enumBoolean.Yes, a.IsApproved));
+            manager.DocumentClose(report);
+            Assert.True(manager.DocumentDelete("RALDEVIK", report.DocumentID));
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// A report worker that logs to the event log at level Error writes its errors there, and nothing of a
+        /// lower level (Mono keeps the event log in files of the folder that MONO_EVENTLOG_TYPE names).
+        /// </summary>
+        [Fact]
+        public void AWorkerLoggingErrorsToTheEventLogLeavesItsInfoOut()
+        {
+            string store = Path.Combine(Path.GetTempPath(), "eventlog-" + Guid.NewGuid().ToString("N"));
+            string type = Environment.GetEnvironmentVariable("MONO_EVENTLOG_TYPE");
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + store);
+            try
+            {
+                var manager = SiteFile.LogIn();
+                var worker = new IXRIFEN.Report.Helper.FDWorkers.IXRIFENWorkerBase();
+                Assert.True(worker.Init(manager, IFDWorkerLogLevel.error, true));
+                worker.WriteLog("info message", IFDWorkerLogLevel.info);
+                worker.WriteLog("warning message", IFDWorkerLogLevel.warning);
+                worker.WriteLog("error message", IFDWorkerLogLevel.error);
+                manager.Logout();
+                using (var log = new System.Diagnostics.EventLog("Application"))
+                {
+                    var entry = Assert.Single(log.Entries.Cast<System.Diagnostics.EventLogEntry>());
+                    Assert.Equal(System.Diagnostics.EventLogEntryType.Error, entry.EntryType);
+                    Assert.EndsWith("error message", entry.Message);
+                }
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", type);
+                if (Directory.Exists(store)) Directory.Delete(store, true);
+            }
         }
     }
 }
