@@ -609,7 +609,7 @@ namespace FDXMLLoader
                     IRow localized = row.GetLocalized(language_from,false,false,false);
                     if (localized != null)
                     {
-                        res = res && manager.RowSave(row, force_system_language, save_default, out execResult);
+                        res = res && manager.RowSave(localized, force_system_language, save_default, out execResult);
                         if (!execResult.Success)
                         {
                             this.AddLog(execResult.Message);
