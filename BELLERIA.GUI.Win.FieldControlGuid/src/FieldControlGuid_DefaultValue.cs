@@ -37,7 +37,7 @@ namespace BELLERIA.GUI.Win.Fields
             // A hidden editor or a missing FieldDefault leaves the stored default untouched.
             if (FieldDefault != null && FieldControl.Visible)
             {
-                FieldDefault.Value = Convert.ToDateTime(FieldControl.FieldValue.FieldValue).Ticks;
+                FieldDefault.Value = FieldControl.FieldValue.FieldValue;
             }
         }
 

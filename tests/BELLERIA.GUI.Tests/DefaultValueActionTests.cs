@@ -89,5 +89,32 @@ namespace BELLERIA.GUI.Tests
                 manager.Logout();
             }
         }
+
+        /// <summary>
+        /// The default-value editor of a GUID field, made by its type name as the default-value form makes it: switched
+        /// on while shown, it gives its GUID as the default's value, so the default's code holds that GUID.
+        /// </summary>
+        [Fact]
+        public void GuidDefaultValueEditorGivesItsGuid()
+        {
+            Guid value = Guid.NewGuid();
+            var field = new BELLERIA.BLL.Fields.FieldGuid("ID", new object[] { value });
+            var fieldDefault = new BELLERIA.BLL.Fields.FieldDefault("GUID", true, "new Guid(\"{0}\")");
+            var control = (BELLERIA.GUI.Win.Fields.FieldControlBase_DefaultValue)SystemUtils.GetAssembly("BELLERIA.GUI.Win.FieldControlGuid.dll", "BELLERIA.GUI.Win.Fields.FieldControlGuid_DefaultValue");
+            control.FieldTypeName = "Guid";
+            control.Init(field, fieldDefault, null, null, field, false, null, false, fieldDefault.Caption);
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            try
+            {
+                control.DefaultValueSwitchON();
+                Assert.Equal("new Guid(\"" + value + "\")", fieldDefault.Code);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }
