@@ -368,17 +368,17 @@ namespace BELLERIA.GUI.Win.Fields
                         BLL.Document.Document doc = (Row.Document as BLL.Document.Document);
                         if (!string.IsNullOrWhiteSpace(documentReferenceName))
                         {
-                            // A missing setting means the row's own document is used. Otherwise
-                            // the referenced GalbeTec value replaces it. The -= before +=
-                            // keeps exactly one OnChange handler, although this runs again on
-                            // every reference change.
+                            // A missing setting, or one that names no GalbeTec field of the row,
+                            // means the row's own document is used. Otherwise the referenced
+                            // GalbeTec value replaces it. The -= before += keeps exactly one
+                            // OnChange handler, although this runs again on every reference change.
                             BLL.Document.IField field_ref = (Row.FieldByName(documentReferenceName) as BLL.Document.IField);
                             if (field_ref != null && field_ref is GalbeTec)
                             {
                                 doc = (BLL.Document.Document)(field_ref as GalbeTec).Value;
+                                (field_ref as GalbeTec).OnChange -= FieldControlChildExField_OnChange_DocumentReference;
+                                (field_ref as GalbeTec).OnChange += FieldControlChildExField_OnChange_DocumentReference;
                             }
-                            (field_ref as GalbeTec).OnChange -= FieldControlChildExField_OnChange_DocumentReference;
-                            (field_ref as GalbeTec).OnChange += FieldControlChildExField_OnChange_DocumentReference;
                         }
                         if (!string.IsNullOrWhiteSpace(pieceName) && doc != null )
                         {
