@@ -59,6 +59,32 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(2, edited);
         }
 
+        /// <summary>
+        /// A child field control whose document reference setting names no reference field of its row takes the
+        /// child value from the row's own document, as when the setting is empty.
+        /// </summary>
+        [Fact]
+        public void AChildFieldWhoseReferenceNamesNoReferenceFieldReadsItsOwnDocument()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            IDocument type = manager.DocumentById("FIELDTYPE", new Guid("3897a307-dedf-4018-8538-c90a9686f7f9"), true);
+            IRow row = ((IPieceCollection)type).PieceByKey("FIELDTYPE")[0];
+            IField field = row.FieldByName("Maximum");
+            var control = new BELLERIA.GUI.Win.Fields.FieldControlChildExField(null);
+            control.XmlValue = "<ChildField><DocumentReference>NoSuchField</DocumentReference><PieceName>FIELDTYPE</PieceName><FieldName>Code</FieldName></ChildField>";
+            control.ExternalControlName = "BELLERIA.GUI.Win.Fields.FieldControlString";
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            control.ControlInit(null, row, field, false, manager, true, "Max", null, "", "");
+            form.Close();
+            Assert.Equal(row.FieldByName("Code").FieldValue, field.FieldValue);
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
+
         /// <summary>Opens the field type String in its control as the program joins it, selects its values page and hands it to <paramref name="use"/>.</summary>
         static void Values(Action<TabPage> use)
         {
