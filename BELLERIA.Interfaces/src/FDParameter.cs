@@ -274,11 +274,11 @@ namespace BELLERIA
 		private FDParameter findParameter( String ParameterName )
 		{
 			// Returns null at once when the remembered index is already the last one or beyond.
-			// With Count 4, a StartFrom of 3 or more finds nothing.
+			// With Count 4, a StartFrom of 4 or more finds nothing.
 			if( !( lastoccurence_ < Count - 1 ) ) return null;
 			
 			// Searching starts at 0 after a reset (-1), otherwise one past the remembered index.
-			// Find(name, 2) therefore begins at index 3, not 2.
+			// Find(name, 2) remembers index 1, so it begins at index 2.
 			for( int i = lastoccurence_ == -1 ? 0 : lastoccurence_ + 1; i < Count; i++ )
 			{
 				if( this[ i ].ParameterName == ParameterName )
@@ -301,7 +301,7 @@ namespace BELLERIA
 
 		public FDParameter Find( String ParameterName, Int32 StartFrom ) 
 		{
-			lastoccurence_ = StartFrom;
+			lastoccurence_ = StartFrom - 1;
 			return findParameter( ParameterName );
 		}
 

@@ -164,6 +164,7 @@ namespace BELLERIA.Core.Tests
             filter.AddFilterGroup(FDFilterGroup_operand.AND, 0, string.Empty, "Code", FDFilter_operand.contains, "MEO");
             var parameters = new FDParameterCollection();
             parameters.AddRange(filter.Filter2FDParameters());
+            Assert.Same(parameters[0], parameters.Find("FDFILTER_ROOT_", 0));
 
             var read = new FDFilter();
             Assert.True(read.FDParameters2Filter(parameters));
