@@ -104,7 +104,7 @@ namespace BELLERIA.BLL.Common
         }
         /// <summary>
         /// Maps the runtime type to a DbType; any other type falls back to its ToString text as
-        /// DbType.String. A null value reaches the last branch and throws on ToString.
+        /// DbType.String. A null value (an equal_null item) is written as a null string.
         /// </summary>
         private FDParameter filter2FDParameters_fdparamtypedset(string name, object value)
         {
@@ -140,7 +140,7 @@ namespace BELLERIA.BLL.Common
             }
             else
             {
-                ret = new FDParameter(name, DbType.String, (string)value.ToString(), ParameterDirection.Input);
+                ret = new FDParameter(name, DbType.String, (string)value?.ToString(), ParameterDirection.Input);
             }
             return ret;
         }

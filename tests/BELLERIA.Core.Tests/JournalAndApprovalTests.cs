@@ -181,6 +181,22 @@ namespace BELLERIA.Core.Tests
             Assert.Equal("MEO", groupItem.Rigth_value);
         }
 
+        /// <summary>A filter on an empty reference (equal_null with no right value), written out as parameters, reads back.</summary>
+        [Fact]
+        public void AFilterOnAnEmptyReferenceWrittenToParametersReadsBack()
+        {
+            var filter = new FDFilter();
+            filter.AddFilter("AuthorRef_ID", FDFilter_operand.equal_null, null);
+            var parameters = new FDParameterCollection();
+            parameters.AddRange(filter.Filter2FDParameters());
+
+            var read = new FDFilter();
+            Assert.True(read.FDParameters2Filter(parameters));
+            var item = Assert.Single(read.Filters);
+            Assert.Equal(FDFilter_operand.equal_null, item.Operand);
+            Assert.Null(item.Rigth_value);
+        }
+
         /// <summary>Two journal filters built alike with the same year are the same filter.</summary>
         [Fact]
         public void TwoFiltersBuiltAlikeWithTheSameYearAreEqual()
