@@ -445,6 +445,13 @@ namespace BELLERIA.BLL.Fields
 					return returnValue;
 				}
 
+				// 4. File in memory
+				if (filedata != null)
+				{
+					File.WriteAllBytes(path, filedata);
+					return true;
+				}
+
 				return false;
 			}
 			catch
@@ -609,6 +616,9 @@ namespace BELLERIA.BLL.Fields
 				{
 					// if it file in bytearray
 					filedata = (byte[])value;
+					file_loaded = true;
+					file_inbd = false;
+					file_ondisk = false;
 
 					file_changed = true;
 					if (!onLoad_)

@@ -100,6 +100,27 @@ namespace BELLERIA.Core.Tests
             Assert.Equal(bytes, workplace.FIELD_InstallFile.GetBytes());
             manager.DocumentClose(config, true);
             manager.Logout();
+
+            // New bytes given to the stored file before it is read are its value: written out and saved.
+            manager = SiteFile.LogIn();
+            config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
+            workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
+            var edited = new byte[] { 1, 2, 3 };
+            workplace.FIELD_InstallFile.Value = edited;
+            Assert.Equal(edited, workplace.FIELD_InstallFile.GetBytes());
+            Assert.True(workplace.FIELD_InstallFile.SaveFile(path, true));
+            Assert.Equal(edited, File.ReadAllBytes(path));
+            Assert.True(workplace.Save(), config.LastError?.Message);
+            Assert.True(manager.DocumentSave(config), config.LastError?.Message);
+            manager.DocumentClose(config, true);
+            manager.Logout();
+
+            manager = SiteFile.LogIn();
+            config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
+            workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
+            Assert.Equal(edited, workplace.FIELD_InstallFile.GetBytes());
+            manager.DocumentClose(config, true);
+            manager.Logout();
             File.Delete(path);
         }
 
