@@ -149,8 +149,8 @@ namespace BELLERIA.BLL.Objects.GALSANIA
 
         protected override void loadCollectionBack()
 		{
-			// After base restores PieceCollection_, the typed reference is re-pointed at the
-			// restored entry. Without this, GALSANIACollection would keep the old collection.
+			// The caller has already restored PieceCollection_, so the typed reference is re-pointed
+			// at the restored entry. Without this, GALSANIACollection would keep the old collection.
 			GALSANIACollection_ = (GALSANIACollection)PieceCollection_[GALSANIAKey];
 			base.loadCollectionBack();
 		}
