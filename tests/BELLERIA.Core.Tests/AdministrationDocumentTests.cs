@@ -84,43 +84,39 @@ namespace BELLERIA.Core.Tests
             string path = Path.Combine(Path.GetTempPath(), "installer-" + Guid.NewGuid().ToString("N") + ".bin");
             File.WriteAllBytes(path, bytes);
 
-            var manager = SiteFile.LogIn();
-            var config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
-            var workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
-            workplace.FIELD_InstallFile.Value = path;
-            Assert.True(workplace.Save(), config.LastError?.Message);
-            Assert.True(manager.DocumentSave(config), config.LastError?.Message);
-            manager.DocumentClose(config, true);
-            manager.Logout();
+            // Opens the workplace row in a session of its own, hands it to use and, when asked, saves it.
+            void InWorkplace(Action<FDDataBaseConfig.FDDBCWorkPlaces> use, bool save)
+            {
+                var manager = SiteFile.LogIn();
+                var config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
+                var workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
+                use(workplace);
+                if (save)
+                {
+                    Assert.True(workplace.Save(), config.LastError?.Message);
+                    Assert.True(manager.DocumentSave(config), config.LastError?.Message);
+                }
+                manager.DocumentClose(config, true);
+                manager.Logout();
+            }
 
-            manager = SiteFile.LogIn();
-            config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
-            workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
-            Assert.Equal(Path.GetFileName(path), workplace.FIELD_InstallFile.FileName);
-            Assert.Equal(bytes, workplace.FIELD_InstallFile.GetBytes());
-            manager.DocumentClose(config, true);
-            manager.Logout();
+            InWorkplace(workplace => workplace.FIELD_InstallFile.Value = path, true);
+            InWorkplace(workplace =>
+            {
+                Assert.Equal(Path.GetFileName(path), workplace.FIELD_InstallFile.FileName);
+                Assert.Equal(bytes, workplace.FIELD_InstallFile.GetBytes());
+            }, false);
 
             // New bytes given to the stored file before it is read are its value: written out and saved.
-            manager = SiteFile.LogIn();
-            config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
-            workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
             var edited = new byte[] { 1, 2, 3 };
-            workplace.FIELD_InstallFile.Value = edited;
-            Assert.Equal(edited, workplace.FIELD_InstallFile.GetBytes());
-            Assert.True(workplace.FIELD_InstallFile.SaveFile(path, true));
-            Assert.Equal(edited, File.ReadAllBytes(path));
-            Assert.True(workplace.Save(), config.LastError?.Message);
-            Assert.True(manager.DocumentSave(config), config.LastError?.Message);
-            manager.DocumentClose(config, true);
-            manager.Logout();
-
-            manager = SiteFile.LogIn();
-            config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", id, false);
-            workplace = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single();
-            Assert.Equal(edited, workplace.FIELD_InstallFile.GetBytes());
-            manager.DocumentClose(config, true);
-            manager.Logout();
+            InWorkplace(workplace =>
+            {
+                workplace.FIELD_InstallFile.Value = edited;
+                Assert.Equal(edited, workplace.FIELD_InstallFile.GetBytes());
+                Assert.True(workplace.FIELD_InstallFile.SaveFile(path, true));
+                Assert.Equal(edited, File.ReadAllBytes(path));
+            }, true);
+            InWorkplace(workplace => Assert.Equal(edited, workplace.FIELD_InstallFile.GetBytes()), false);
             File.Delete(path);
         }
 

@@ -124,34 +124,7 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             var document = manager.DocumentById("SHAREDMETHOD", id, false);
             var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
-            var form = new Form();
-            form.Controls.Add((Control)control);
-            form.Show();
-            Application.DoEvents();
-            bool refuse = true;
-            control.OnBeforeDelete += (sender, e) => e.Cancel = refuse;
-            bool asked = false;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (sender, e) => asked |= Ui.AnswerNo();
-            timer.Start();
-            Ui.Call((Control)control, "toolStripButtonDelete_Click");
-            timer.Stop();
-            bool reported = false;
-            control.OnBeforeSave += (sender, e) => e.Cancel = refuse;
-            control.OnSave += (sender, e) => reported = true;
-            control.GetType().GetMethod("documentControlMain_OnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(control, new object[] { control, new System.ComponentModel.CancelEventArgs() });
-            control.OnBeforeClose += (sender, e) => e.Cancel = refuse;
-            control.OnClose += (sender, e) => reported = true;
-            Ui.Call((Control)control, "toolStripButtonClose_Click");
-            bool stopped = !reported;
-            refuse = false;
-            form.Close();
-            manager.DocumentClose(document, true);
-            manager.Logout();
-
-            Assert.False(asked);
-            Assert.True(stopped);
+            Ui.AssertStepsRefusedWithoutAReasonStop(manager, document, control);
         }
     }
 }

@@ -618,32 +618,7 @@ namespace BELLERIA.GUI.Tests
             PRIVONEX.Document document = Meo1(manager);
             var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, string.Empty, false, false);
             Assert.Equal("PRIVONEXObjectControlTab", control.GetType().Name);
-            var form = new Form();
-            form.Controls.Add((Control)control);
-            form.Show();
-            Application.DoEvents();
-            bool refuse = true, asked = false, reported = false;
-            control.OnBeforeDelete += (sender, e) => e.Cancel = refuse;
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (sender, e) => asked |= Ui.AnswerNo();
-            timer.Start();
-            Ui.Call((Control)control, "toolStripButtonDelete_Click");
-            timer.Stop();
-            control.OnBeforeSave += (sender, e) => e.Cancel = refuse;
-            control.OnSave += (sender, e) => reported = true;
-            control.GetType().GetMethod("documentControlMain_OnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(control, new object[] { control, new System.ComponentModel.CancelEventArgs() });
-            control.OnBeforeClose += (sender, e) => e.Cancel = refuse;
-            control.OnClose += (sender, e) => reported = true;
-            Ui.Call((Control)control, "toolStripButtonClose_Click");
-            bool stopped = !reported;
-            refuse = false;
-            form.Close();
-            manager.DocumentClose(document, true);
-            manager.Logout();
-
-            Assert.False(asked);
-            Assert.True(stopped);
+            Ui.AssertStepsRefusedWithoutAReasonStop(manager, document, control);
         }
     }
 }

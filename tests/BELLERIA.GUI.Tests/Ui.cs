@@ -72,7 +72,6 @@ namespace BELLERIA.GUI.Tests
         public static System.Collections.Generic.IEnumerable<T> FindAll<T>(Control parent) where T : Control =>
             parent.Controls.Cast<Control>().SelectMany(c => (c is T t ? new[] { t } : new T[0]).Concat(FindAll<T>(c)));
 
-        /// <summary>Calls a control's (or its base class's) event handler, as its button or tab does.</summary>
         /// <summary>Shows the document's control in a form: its tab of type tabType holds one row panel of type panelType,
         /// and a language change of that panel reaches the tab. Closes the document and logs out.</summary>
         public static void AssertOneRowPanelReachingItsTab(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string panelType)
@@ -93,6 +92,40 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>Shows the document's control in a form and refuses its delete, save and close without a reason, as a
+        /// subscriber would: the user is not asked to confirm the delete, and the save and the close are not reported.
+        /// Closes the document and logs out.</summary>
+        public static void AssertStepsRefusedWithoutAReasonStop(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, BELLERIA.GUI.Win.IDocumentControl control)
+        {
+            var form = new Form();
+            form.Controls.Add((Control)control);
+            form.Show();
+            Application.DoEvents();
+            bool refuse = true, asked = false, reported = false;
+            control.OnBeforeDelete += (sender, e) => e.Cancel = refuse;
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (sender, e) => asked |= AnswerNo();
+            timer.Start();
+            Call((Control)control, "toolStripButtonDelete_Click");
+            timer.Stop();
+            control.OnBeforeSave += (sender, e) => e.Cancel = refuse;
+            control.OnSave += (sender, e) => reported = true;
+            control.GetType().GetMethod("documentControlMain_OnSave", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(control, new object[] { control, new System.ComponentModel.CancelEventArgs() });
+            control.OnBeforeClose += (sender, e) => e.Cancel = refuse;
+            control.OnClose += (sender, e) => reported = true;
+            Call((Control)control, "toolStripButtonClose_Click");
+            bool stopped = !reported;
+            refuse = false;
+            form.Close();
+            manager.DocumentClose(document, true);
+            manager.Logout();
+
+            Xunit.Assert.False(asked);
+            Xunit.Assert.True(stopped);
+        }
+
+        /// <summary>Calls a control's (or its base class's) event handler, as its button or tab does.</summary>
         public static void Call(Control control, string method)
         {
             const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly;
