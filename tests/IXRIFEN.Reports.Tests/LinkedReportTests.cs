@@ -136,12 +136,7 @@ namespace IXRIFEN.Reports.Tests
                 table.ControlCode = "T1";
                 Assert.True(table.Save(), document.LastError?.Message);
                 for (int i = 3; i <= rows; i++)
-                {
-                    var added = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
-                    added.Sequence = i; added.Name = "Row " + i; added.DBCode = "R" + i; added.IsActive = PRIVONEX.enumBoolean.Yes;
-                    added.ExcelIndex = i + 1; added.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
-                    Assert.True(added.Save(), document.LastError?.Message);
-                }
+                    ReportDefinitionTests.AddRow(document, table, i, i + 1);
                 foreach (PRIVONEX.LORRANIA_REPORT_TABLE_ROW row in table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows)
                 {
                     row.ControlCodeLocal = "1." + row.DBCode.Substring(1);

@@ -106,10 +106,7 @@ namespace IXRIFEN.Reports.Tests
             var table = form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true];
             var rows = table.LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().ToList();
             rows.Single(r => r.DBCode == "R2").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm;
-            var last = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
-            last.Sequence = 3; last.Name = "Row 3"; last.DBCode = "R3"; last.IsActive = PRIVONEX.enumBoolean.Yes;
-            last.ExcelIndex = 4; last.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
-            Assert.True(last.Save(), form.LastError?.Message);
+            ReportDefinitionTests.AddRow(form, table, 3, 4);
             Assert.True(manager.DocumentSave(form), form.LastError?.Message);
 
             var organisation = (QUAVEVIA.Document)manager.DocumentNew(Guid.NewGuid(), "QUAVEVIA", "МО с участком");

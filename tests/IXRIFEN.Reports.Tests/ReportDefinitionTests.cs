@@ -46,11 +46,17 @@ namespace IXRIFEN.Reports.Tests
                 header.Sequence = i; header.Name = "Column " + i; header.DBCode = "C" + i; header.IsActive = PRIVONEX.enumBoolean.Yes;
                 header.ExcelIndex = i; header.DataType = PRIVONEX.enumIXRIFEN_RDATATYPE.Integer; header.HeaderType = PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal;
                 Assert.True(header.Save(), form.LastError?.Message);
-                var row = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
-                row.Sequence = i; row.Name = "Row " + i; row.DBCode = "R" + i; row.IsActive = PRIVONEX.enumBoolean.Yes;
-                row.ExcelIndex = i + firstRow; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
-                Assert.True(row.Save(), form.LastError?.Message);
+                AddRow(form, table, i, i + firstRow);
             }
+        }
+
+        /// <summary>An active single row R{sequence}, on Excel row excelIndex, added to a table.</summary>
+        internal static void AddRow(PRIVONEX.Document form, PRIVONEX.LORRANIA_REPORT_TABLE table, int sequence, int excelIndex)
+        {
+            var row = table.LORRANIA_REPORT_TABLE_ROWCollection.NewRow();
+            row.Sequence = sequence; row.Name = "Row " + sequence; row.DBCode = "R" + sequence; row.IsActive = PRIVONEX.enumBoolean.Yes;
+            row.ExcelIndex = excelIndex; row.RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Single;
+            Assert.True(row.Save(), form.LastError?.Message);
         }
 
         internal static string NewCode() => "F" + Guid.NewGuid().ToString("N").Substring(0, 8);
