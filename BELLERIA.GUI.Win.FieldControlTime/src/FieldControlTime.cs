@@ -94,6 +94,7 @@ namespace BELLERIA.GUI.Win.Fields
                 if (((FieldTime)FieldValue).FieldValue != null)
                 {
                     dateTimePicker1.Visible = true;
+                    dateTimePicker1.Checked = true;
                     dateTimePicker1.Value = dtEmptyNow.Add(((FieldTime)FieldValue).Value);
                 }
                 else

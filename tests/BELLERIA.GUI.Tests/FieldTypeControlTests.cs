@@ -85,6 +85,27 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A time field control that showed an empty field and is then bound to a field holding a time shows that
+        /// time with its box ticked, and leaves the field's value as it is.
+        /// </summary>
+        [Fact]
+        public void ATimeControlBoundAfterAnEmptyFieldShowsItsTime()
+        {
+            IField Time(object value) => (IField)SystemUtils.GetAssembly("BELLERIA.BLL.FieldTime", "BELLERIA.BLL.Fields.FieldTime", new object[] { "T", new object[] { value } });
+            var control = (BELLERIA.GUI.Win.Fields.FieldControlBase)SystemUtils.GetAssembly("BELLERIA.GUI.Win.FieldControlTime", "BELLERIA.GUI.Win.Fields.FieldControlTime", new object[] { null });
+            var form = new Form();
+            form.Controls.Add(control);
+            form.Show();
+            control.ControlInit(null, null, Time(null), false, null, true, "T", null, "", "");
+            IField time = Time(new TimeSpan(14, 30, 0));
+            control.ChangeField(time, null);
+            bool ticked = Ui.Find<DateTimePicker>(control, "dateTimePicker1").Checked;
+            form.Close();
+            Assert.True(ticked);
+            Assert.Equal(new TimeSpan(14, 30, 0), time.FieldValue);
+        }
+
         /// <summary>Opens the field type String in its control as the program joins it, selects its values page and hands it to <paramref name="use"/>.</summary>
         static void Values(Action<TabPage> use)
         {
