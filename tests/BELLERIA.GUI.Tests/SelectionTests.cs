@@ -171,5 +171,66 @@ namespace BELLERIA.GUI.Tests
 
             Assert.Equal(expected, found);
         }
+
+        /// <summary>
+        /// The row reference dialog in multi-select gives a selected row that has no document (its document ID is
+        /// empty) with its own ID, and no document.
+        /// </summary>
+        [Fact]
+        public void MultiSelectGivesARowWithoutADocument()
+        {
+            Guid id = Guid.Empty;
+            var picked = RowWithoutADocument(true, (grid, row) => { id = (Guid)((DataRowView)row.DataBoundItem)["RowID"]; return grid.SelectedRows[0]; });
+            Assert.Equal(id, picked.ID);
+            Assert.Equal(Guid.Empty, picked.DocumentID);
+        }
+
+        /// <summary>The same row chosen with OK in single selection.</summary>
+        [Fact]
+        public void ChoosingARowWithoutADocumentGivesIt()
+        {
+            Guid id = Guid.Empty;
+            IRowInfo picked = RowWithoutADocument(false, (grid, row) =>
+            {
+                id = (Guid)((DataRowView)row.DataBoundItem)["RowID"];
+                IRowInfo chosen = null;
+                grid.OK_Fire += r => chosen = r;
+                typeof(BELLERIA.GUI.Win.RowReferenceControl.RowReferenceFDGrid).GetMethod("cmdChoose_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { grid, EventArgs.Empty });
+                return chosen;
+            });
+            Assert.Equal(id, picked?.ID);
+            Assert.Equal(Guid.Empty, picked.DocumentID);
+        }
+
+        /// <summary>Shows the selections' rows in the row reference dialog, selects the first one with its document ID
+        /// made empty and gives what <paramref name="pick"/> takes from the dialog.</summary>
+        static IRowInfo RowWithoutADocument(bool multiSelect, Func<BELLERIA.GUI.Win.RowReferenceControl.RowReferenceFDGrid, DataGridViewRow, IRowInfo> pick)
+        {
+            var manager = LogIn();
+            var selection = (BELLERIA.BLL.Document.Document)manager.DocumentNew(Guid.NewGuid(), "SELTAREN", "SELTAREN");
+            IRow head = selection.PieceByKey("SELTAREN").NewRow();
+            head.FieldByName("Name").AssignValue("Sel " + selection.DocumentID.ToString("N").Substring(0, 8));
+            Assert.True(head.Save());
+            var grid = new BELLERIA.GUI.Win.RowReferenceControl.RowReferenceFDGrid { MultiSelect = multiSelect };
+            var form = new Form();
+            try
+            {
+                form.Controls.Add(grid);
+                form.Show();
+                grid.Init(null, manager, "SELTAREN", null);
+                var rows = (DataGridView)grid.Controls.Find("dgvRowView", true).Single();
+                DataGridViewRow row = rows.Rows[0];
+                ((DataRowView)row.DataBoundItem).Row["DocumentID"] = DBNull.Value;
+                rows.ClearSelection();
+                row.Selected = true;
+                return pick(grid, row);
+            }
+            finally
+            {
+                form.Close();
+                Assert.True(manager.DocumentDelete(selection));
+                manager.Logout();
+            }
+        }
     }
 }

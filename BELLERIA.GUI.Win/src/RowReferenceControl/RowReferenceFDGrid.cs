@@ -326,19 +326,21 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
             if (dgvr == null)
                 return false;
 
-            if (dgvr.Cells["DocumentID"] != null)
+            // A row view may lack the document columns, and a row may have no document (DBNull).
+            DataColumnCollection columns = ((DataRowView)dgvr.DataBoundItem).Row.Table.Columns;
+            if (columns.Contains("DocumentID") && dgvr.Cells["DocumentID"].Value is Guid documentID)
             {
-                row_info.DocumentID = (Guid)dgvr.Cells["DocumentID"].Value;
+                row_info.DocumentID = documentID;
             }
-            if (dgvr.Cells["Document_TypeName"] != null)
+            if (columns.Contains("Document_TypeName"))
             {
                 row_info.DocumentTypeName = dgvr.Cells["Document_TypeName"].Value.ToString();
             }
-            if (dgvr.Cells["Document_Description"] != null)
+            if (columns.Contains("Document_Description"))
             {
                 row_info.DocumentBrief = dgvr.Cells["Document_Description"].Value.ToString();
             }
-            if (dgvr.Cells["Row_Description"] != null)
+            if (columns.Contains("Row_Description"))
             {
                 row_info.Brief = dgvr.Cells["Row_Description"].Value.ToString();
             }
@@ -632,9 +634,8 @@ namespace BELLERIA.GUI.Win.RowReferenceControl
 
                 Guid docID = Guid.Empty;
                 // When the column exists, its value must be a valid Guid string. A DBNull cell
-                // turns into an empty string, which the Guid constructor rejects with a
-                // FormatException.
-                if (drv.Row.Table.Columns.Contains("DocumentID"))
+                // (a row with no document) leaves the empty Guid.
+                if (drv.Row.Table.Columns.Contains("DocumentID") && drv["DocumentID"] != DBNull.Value)
                 {
                     docID = new Guid(drv["DocumentID"].ToString());
 
