@@ -104,5 +104,28 @@ namespace BELLERIA.GUI.Tests
             manager.DocumentClose(localization, true);
             manager.Logout();
         }
+
+        /// <summary>The custom attributes form keeps a value edited before Add when the add dialog is cancelled.</summary>
+        [Fact]
+        public void ACancelledAddKeepsTheEditedAttributes()
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "attributes-" + Guid.NewGuid().ToString("N") + ".xml");
+            System.IO.File.WriteAllText(path, "<attributes><Header caption=\"Header\" control=\"System.Windows.Forms.TextBox\" controlPropertyValue=\"Text\""
+                + " controlAssembly=\"" + typeof(TextBox).Assembly.FullName + "\">red</Header></attributes>");
+            var collection = new BELLERIA.Common.CustomAttributeCollection();
+            string error = string.Empty;
+            Assert.True(collection.Load(path, ref error), error);
+            var form = new BELLERIA.Common.CustomAttributesForm { CustomAttributeCollection = collection };
+            form.Show();
+            Ui.Find<TextBox>(form, "Header").Text = "blue";
+            var cancel = new Timer { Interval = 300 };
+            cancel.Tick += (s, e) => { Form add = Ui.OpenForm("CustomAttributeAddForm"); if (add != null) add.DialogResult = DialogResult.Cancel; };
+            cancel.Start();
+            Ui.Call(form, "commonButtons1_OnAdd");
+            cancel.Dispose();
+            string shown = Ui.Find<TextBox>(form, "Header")?.Text;
+            form.Close();
+            Assert.Equal("blue", shown);
+        }
     }
 }

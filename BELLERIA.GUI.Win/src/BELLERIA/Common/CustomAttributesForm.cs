@@ -343,15 +343,15 @@ namespace BELLERIA.Common
                 int order = CustomAttributeCollection.Collection.Count;
                 CustomAttributeCollection.Add(order + 1, a.CustomAttribute);
                 CustomAttributeCollection.ClearXmlDocument();
+
+                // The form is rebuilt only after an add; a cancelled add leaves the current
+                // controls and their unsaved edits as they are.
+                LoadCustomAttributeCollectionToForm();
+
+                // Marks the form as changed after an add, which enables OK.
+                changed = true;
+                ApplyButtons();
             }
-
-            // The form is rebuilt even when the add dialog was cancelled, which discards unsaved
-            // edits in the current controls.
-            LoadCustomAttributeCollectionToForm();
-
-            // Marks the form as changed even after a cancelled add, which enables OK.
-            changed = true;
-            ApplyButtons();
         }
     }
 }
