@@ -173,9 +173,13 @@ namespace IXRIFEN.GUI.Helper.Actions
                     if (this.UploadStruct)
                         data.JSONStruct = StructJson;
                     
-                    // The save result is written only to debug output; a failed save does not stop
-                    // the loop.
-                    System.Diagnostics.Debug.WriteLine(data.Save().ToString());
+                    // A failed save is logged in the progress window, which then stays open; it
+                    // does not stop the loop.
+                    if (!data.Save())
+                    {
+                        mfc.CloseOnEnd = false;
+                        Rise_OnCancel(IXRIFEN.Resources.IXRIFEN.Strings.Resource.COMMON_ERROR + " " + di.Brief);
+                    }
                 }
             }
 
