@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using FD = BELLERIA; // the resource class keeps its original FD.Common.IconManager.Properties path here
 namespace BELLERIA.Common
 {
@@ -486,12 +488,23 @@ namespace BELLERIA.Common
     /// <summary>
     /// Casts to Bitmap, so any Image that is not a Bitmap, or null, throws and comes back as null.
     /// GetHicon creates a native icon handle that Icon.FromHandle does not take ownership of, so
-    /// disposing the returned Icon does not free it; each call leaves one handle behind.
+    /// the returned Icon is a copy with its own handle and that one is destroyed here (on Windows;
+    /// Mono's GetHicon makes no user32 icon and has no DestroyIcon).
     /// </summary>
     public static Icon ImageToIcon(Image image)
     {
-      try { return Icon.FromHandle(((Bitmap) image).GetHicon()); }
+      try
+      {
+        IntPtr handle = ((Bitmap) image).GetHicon();
+        Icon icon = (Icon) Icon.FromHandle(handle).Clone();
+        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+          DestroyIcon(handle);
+        return icon;
+      }
       catch { return null; }
     }
+
+    [DllImport("user32.dll", CharSet = CharSet.Auto)]
+    private static extern bool DestroyIcon(IntPtr handle);
   }
 }

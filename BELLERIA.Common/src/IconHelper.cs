@@ -1,5 +1,7 @@
+using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace BELLERIA.Common
 {
@@ -31,8 +33,17 @@ namespace BELLERIA.Common
                     g.DrawImage(under, area);
                     g.DrawImage(over, area, 0, 0, over.Width, over.Height, GraphicsUnit.Pixel, attributes);
                 }
-                return Icon.FromHandle(bitmap.GetHicon());
+                // The Icon returned is a copy with its own handle; the handle GetHicon made is
+                // destroyed (on Windows only, as Mono's GetHicon makes no user32 icon).
+                IntPtr handle = bitmap.GetHicon();
+                Icon icon = (Icon)Icon.FromHandle(handle).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    DestroyIcon(handle);
+                return icon;
             }
         }
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto)]
+        private static extern bool DestroyIcon(IntPtr handle);
     }
 }

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Runtime.InteropServices;
 
 namespace BELLERIA.Common
 {
@@ -389,11 +391,20 @@ namespace BELLERIA.Common
             try
             {
                 // The cast runs before GetHicon, so only Bitmap instances can get through; any
-                // other Image type fails here and yields null.
-                return System.Drawing.Icon.FromHandle(((Bitmap)image).GetHicon());
+                // other Image type fails here and yields null. The Icon returned is a copy with
+                // its own handle; the handle GetHicon made is destroyed (on Windows only, as
+                // Mono's GetHicon makes no user32 icon).
+                IntPtr handle = ((Bitmap)image).GetHicon();
+                Icon icon = (Icon)System.Drawing.Icon.FromHandle(handle).Clone();
+                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                    DestroyIcon(handle);
+                return icon;
             }
             catch { return null; }  
         }
+
+        [DllImport("user32.dll", CharSet = CharSet.Auto)]
+        private static extern bool DestroyIcon(IntPtr handle);
 
 
     }
