@@ -109,6 +109,27 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void ACancelledAddKeepsTheEditedAttributes()
         {
+            var shown = EditThenAdd(add => add.DialogResult = DialogResult.Cancel);
+            Assert.Equal("blue", shown["Header"]);
+        }
+
+        /// <summary>The custom attributes form keeps a value edited before Add when an attribute is added, and shows the new one.</summary>
+        [Fact]
+        public void AnAddKeepsTheEditedAttributes()
+        {
+            var shown = EditThenAdd(add =>
+            {
+                Ui.Find<TextBox>(add, "textBoxKey").Text = "Footer";
+                Ui.Call(add, "okButtons1_OK_Click");
+            });
+            Assert.Equal("blue", shown["Header"]);
+            Assert.True(shown.ContainsKey("Footer"));
+        }
+
+        /// <summary>Shows an attributes file's attribute Header (red) in the custom attributes form, edits it to blue, clicks
+        /// Add, answers the add dialog with <paramref name="answer"/> and gives the form's text boxes by name.</summary>
+        static Dictionary<string, string> EditThenAdd(Action<Form> answer)
+        {
             string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "attributes-" + Guid.NewGuid().ToString("N") + ".xml");
             System.IO.File.WriteAllText(path, "<attributes><Header caption=\"Header\" control=\"System.Windows.Forms.TextBox\" controlPropertyValue=\"Text\""
                 + " controlAssembly=\"" + typeof(TextBox).Assembly.FullName + "\">red</Header></attributes>");
@@ -118,14 +139,14 @@ namespace BELLERIA.GUI.Tests
             var form = new BELLERIA.Common.CustomAttributesForm { CustomAttributeCollection = collection };
             form.Show();
             Ui.Find<TextBox>(form, "Header").Text = "blue";
-            var cancel = new Timer { Interval = 300 };
-            cancel.Tick += (s, e) => { Form add = Ui.OpenForm("CustomAttributeAddForm"); if (add != null) add.DialogResult = DialogResult.Cancel; };
-            cancel.Start();
+            var timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) => { Form add = Ui.OpenForm("CustomAttributeAddForm"); if (add != null) answer(add); };
+            timer.Start();
             Ui.Call(form, "commonButtons1_OnAdd");
-            cancel.Dispose();
-            string shown = Ui.Find<TextBox>(form, "Header")?.Text;
+            timer.Dispose();
+            var shown = Ui.FindAll<TextBox>(form).Where(t => t.Name == "Header" || t.Name == "Footer").ToDictionary(t => t.Name, t => t.Text);
             form.Close();
-            Assert.Equal("blue", shown);
+            return shown;
         }
     }
 }

@@ -344,9 +344,10 @@ namespace BELLERIA.Common
                 CustomAttributeCollection.Add(order + 1, a.CustomAttribute);
                 CustomAttributeCollection.ClearXmlDocument();
 
-                // The form is rebuilt only after an add; a cancelled add leaves the current
-                // controls and their unsaved edits as they are.
-                LoadCustomAttributeCollectionToForm();
+                // Only the new attribute's panel is added (docked last, so uppermost, as a rebuild
+                // would place it); the current controls keep their unsaved edits, and a cancelled
+                // add leaves them as they are.
+                LoadCustomAttribute((CustomAttribute)a.CustomAttribute, out Panel panel);
 
                 // Marks the form as changed after an add, which enables OK.
                 changed = true;
