@@ -142,15 +142,15 @@ namespace BELLERIA.GUI.Win.Objects.PRIVONEX
 
         /// <summary>
         /// The worker thread does not take the UI culture on its own, so the interface culture is
-        /// set first; without it, resources loaded during InitFDControls would follow the default
-        /// culture.
+        /// set first; InitFDControls then runs on the UI thread, so the worker never holds the lock
+        /// below while it waits for that thread.
         /// </summary>
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             System.Windows.Forms.Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
         
         public delegate void OnEndHandler();
