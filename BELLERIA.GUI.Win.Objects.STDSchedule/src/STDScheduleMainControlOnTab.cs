@@ -125,12 +125,13 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
             else
             {
                 // The worker is created once and kept. A second background request, during or
-                // after its run, starts nothing. There is no completion handler, so the end of
-                // loading is signalled by InitFDControls itself.
+                // after its run, starts nothing; only a failed load clears it, so that a later
+                // request loads again. The end of loading is signalled by InitFDControls itself.
                 if (init_worker == null)
                 {
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
             }
@@ -149,6 +150,20 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        /// <summary>
+        /// Завершение потока инициализации
+        /// </summary>
+        /// <param name="sender">Фоновое задание</param>
+        /// <param name="e">Аргументы</param>
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                labelProcessInfo.Text = e.Error.Message;
+                init_worker = null;
+            }
         }
 
         /// <summary>
@@ -241,7 +256,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSchedule
 
         /// <summary>
         /// Holds the worker that runs InitFDControls off the UI thread. Null until the first call
-        /// to ShowData(false).
+        /// to ShowData(false), and again after a load that failed.
         /// </summary>
         System.ComponentModel.BackgroundWorker init_worker = null;
 
