@@ -98,16 +98,15 @@ namespace BELLERIA.GUI.Win.Objects.GENPACKAGE
     }
 
     /// <summary>
-    /// Runs on a worker thread, so the interface culture is copied onto it first; otherwise
-    /// resources and formatting loaded here would follow the default culture instead of the one the
-    /// manager holds.
+    /// Runs on a worker thread, so the interface culture is copied onto it first; InitFDControls
+    /// then sets up the grid and label on the thread that owns the control.
     /// </summary>
     private void init_worker_DoWork(object sender, DoWorkEventArgs e)
     {
       System.Windows.Forms.Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
       Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
-      InitFDControls();
+      if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
     }
 
     public delegate void OnEndHandler();
