@@ -135,14 +135,13 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                 private void init_worker_DoWork(Object sender, DoWorkEventArgs e)
                 {
                         // The worker thread does not take the UI thread's culture, so it is set
-                        // here before InitFDControls. Otherwise layouts and resources would
-                        // resolve in the wrong language.
+                        // here; InitFDControls then sets up the inner list on the UI thread.
                         Application.CurrentCulture = Manager.InterfaceCultureInfo;
 
                         Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
                         Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-                        InitFDControls();
+                        if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
                 }
 
                 private void init_worker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs e)
@@ -159,7 +158,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
                 private void OnEnd_Loading()
                 {
-                        // In asynchronous mode this runs on the worker thread. Invoke moves the
+                        // Called from another thread, Invoke moves the
                         // work to the UI thread and blocks the worker until it finishes, so the
                         // label and list are only changed on the thread that created them.
                         if (InvokeRequired)
@@ -236,8 +235,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
                 
                         this.Localize(new BELLERIA.GUI.Win.LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
-                         // The lock is held while OnEnd_Loading runs, including the Invoke onto
-                         // the UI thread.
+                         // The lock is held while OnEnd_Loading runs.
                          lock (this)
                          {
                                 OnEnd_Loading();

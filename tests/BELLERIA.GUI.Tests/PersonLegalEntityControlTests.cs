@@ -77,6 +77,49 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void APersonOpensInItsGuiObject() => OpensInItsGuiObject("STDPerson", "STDPersonObjectControlTab");
 
+        /// <summary>
+        /// A person's documents on their tab, shown in the background as ShowData(false) does: their list is set up on
+        /// the window's thread (no text or state of the tab's controls changes on another thread).
+        /// </summary>
+        [Fact]
+        public void APersonsDocumentsShownInTheBackgroundAreSetUpOnTheWindowsThread()
+        {
+            var manager = LogIn();
+            manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+            IDocument document = manager.DocumentById("STDPerson", manager.DocumentsList("STDPerson").First().ID, false);
+            RowCollectionControlBase tab = null;
+            int window = 0;
+            bool elsewhere = false;
+            Ui.Run(() => new Form(),
+                form =>
+                {
+                    window = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
+                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
+                    form.Controls.Add(control);
+                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDPerson.STDPersonDocumentsControlOnTab");
+                    tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
+                    form.Controls.Add(tab);
+                    foreach (Control c in Ui.FindAll<Control>(tab))
+                    {
+                        c.TextChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
+                        c.EnabledChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
+                    }
+                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey("STDPersonDocuments"), control, false, true);
+                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
+                    return true;
+                },
+                form =>
+                {
+                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
+                    form.Close();
+                    return true;
+                });
+            manager.DocumentClose(document, true);
+            manager.Logout();
+            Assert.False(elsewhere);
+        }
+
         [Fact]
         public void ALegalEntityOpensInItsGuiObject() => OpensInItsGuiObject("STDLegalEntity", "STDLegalEntityObjectControlTab");
 
