@@ -84,7 +84,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 		/// <summary>
 		/// When already loaded this only swaps back to the list. Otherwise synchronized loads on
 		/// the calling thread; false starts one background worker, and later calls while it exists
-		/// do nothing.
+		/// do nothing. A failed one is dropped, so the next call loads again.
 		/// </summary>
 		public void ShowData(bool synchronized)
         {
@@ -103,6 +103,7 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
                     {
                         init_worker = new System.ComponentModel.BackgroundWorker();
                         init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                        init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                         init_worker.RunWorkerAsync();
                     }
                 }
@@ -120,6 +121,15 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
+        }
+
+        void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                System.Diagnostics.Debug.WriteLine("DOCUIEVENTSControlTab - loading failed: " + e.Error);
+                init_worker = null;
+            }
         }
 
 

@@ -74,7 +74,8 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
 
         /// <summary>
         /// With synchronized true the layout is built on the calling thread before this returns.
-        /// With false it returns at once, and the loading label stays until OnEnd_Loading runs.
+        /// With false it returns at once, and the loading label stays until OnEnd_Loading runs, or
+        /// shows the error of a failed load.
         /// </summary>
         public void ShowData(bool synchronized)
         {
@@ -90,14 +91,24 @@ namespace BELLERIA.GUI.Win.Objects.OBJECTTYPE
             else
             {
                 // Only one worker is created per instance. Calling ShowData(false) again while it
-                // runs does not start a second load.
+                // runs does not start a second load; a failed one is dropped, so the next call loads again.
                 if (init_worker == null)
                 {
                     // BackGroundWorker
                     init_worker = new BackgroundWorker();
                     init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+                    init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                     init_worker.RunWorkerAsync();
                 }
+            }
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                labelProcessInfo.Text = e.Error.Message;
+                init_worker = null;
             }
         }
 

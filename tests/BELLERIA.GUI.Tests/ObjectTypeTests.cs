@@ -597,6 +597,52 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A field's events tab and the type's UI events tab, shown in the background (ShowData(false)) while they have
+        /// no document control, fail to load; given it, they load in the background: the failed load's worker was kept,
+        /// and every later background load was refused.
+        /// </summary>
+        [Theory]
+        [InlineData(typeof(FIELDEVENTSControlOnTab))]
+        [InlineData(typeof(DOCUIEVENTSControlTab))]
+        public void ATabWhoseBackgroundLoadFailedLoadsInTheBackgroundNextTime(Type tabType)
+        {
+            var manager = LogIn();
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), false);
+            var gui = new GUIManager(manager);
+            var form = new Form();
+            try
+            {
+                var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
+                IRowCollection rows = tabType == typeof(DOCUIEVENTSControlTab) ? (IRowCollection)type.DOCUIEVENTSCollection
+                    : type.PARTCollection.Rows.Cast<PART>().SelectMany(p => p.FIELDCollection.Rows.Cast<FIELD>()).First().FIELDEVENTSCollection;
+                var tab = (RowCollectionControlBase)Activator.CreateInstance(tabType, control.GUIObjectManager, control);
+                form.Controls.Add(tab);
+                form.Show();
+                MethodInfo showData = tabType.GetMethod("ShowData", new[] { typeof(bool) });
+                tab.Init(gui, rows);
+                showData.Invoke(tab, new object[] { false });
+                var worker = (System.ComponentModel.BackgroundWorker)tabType.GetField("init_worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab);
+                for (int i = 0; i < 100 && worker.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                Assert.False(worker.IsBusy);
+
+                tab.Init(gui, rows, control, false, false);
+                for (int i = 0; i < 100 && !(bool)tabType.GetProperty("Loaded").GetValue(tab); i++)
+                {
+                    showData.Invoke(tab, new object[] { false });
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(50);
+                }
+                Assert.True((bool)tabType.GetProperty("Loaded").GetValue(tab));
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
         /// <summary>The seeded type's section opened in its editor, as the «Раздел» tab's Edit opens it.</summary>
         static Control EditPart(OBJECTTYPEObjectControlTab control)
         {
