@@ -529,8 +529,8 @@ namespace BELLERIA.BLL.Fields
             }
             set
             {
-                // Setting an id does not release a loaded document and raises no events. Callers
-                // that need the new document to load must clear the old one first.
+                // Setting an id releases a loaded document, so the new one loads lazily from the
+                // id, and raises no events.
                 if (value.Equals(Guid.Empty))
                 {
                     summary = string.Empty;
@@ -542,6 +542,7 @@ namespace BELLERIA.BLL.Fields
                     fieldValue_ = null;
                     summary = string.Empty;
                     document_id = value;
+                    documentRelease();
                 }
 
             }

@@ -82,6 +82,23 @@ namespace BELLERIA.Core.Tests
             manager.Logout();
         }
 
+        /// <summary>A field's numerator given the id of another numerator is that numerator, not the one it held before.</summary>
+        [Fact]
+        public void AFieldsNumeratorGivenAnotherIdIsThatNumerator()
+        {
+            Guid first = (Guid)Database.Scalar("SELECT documentid FROM fd_document WHERE typename = 'STDNumerator' ORDER BY documentid LIMIT 1");
+            Guid second = (Guid)Database.Scalar("SELECT documentid FROM fd_document WHERE typename = 'STDNumerator' ORDER BY documentid OFFSET 1 LIMIT 1");
+            var manager = SiteFile.LogIn();
+            var type = (OT.Document)manager.DocumentById("OBJECTTYPE", SolmeraType, true);
+            var numerator = SolmeraPart(type).FIELDCollection.Rows.Cast<OT.FIELD>().Single(f => f.Name == "Code").FIELD_TheNumerator;
+            numerator.DocumentID = first;
+            Assert.Equal(first, numerator.Value.DocumentID);
+            numerator.DocumentID = second;
+            Assert.Equal(second, numerator.Value.DocumentID);
+            manager.DocumentClose(type, true);
+            manager.Logout();
+        }
+
         [Fact]
         public void APartJournalKeepsWhatItAllows()
         {
