@@ -309,9 +309,9 @@ namespace BELLERIA.BLL.Fields
 			if (File.Exists(tempdir) && !owerwrite)
 				return tempdir;
 
-			// The result of SaveFile is not checked, so the returned path may not have been
-			// written.
-			SaveFile(tempdir, owerwrite);
+			// A path that SaveFile did not write is not returned.
+			if (!SaveFile(tempdir, owerwrite))
+				return null;
 
 			owned_file_in_tmp = tempdir;
 
@@ -868,6 +868,7 @@ namespace BELLERIA.BLL.Fields
 				filedata = null;
 				file_loaded = false;
 				file_inbd = false;
+				file_ondisk = false;
 			}
 			else
 			{
@@ -887,6 +888,7 @@ namespace BELLERIA.BLL.Fields
 					filedata = Convert.FromBase64String(value);
 					file_loaded = true;
 					file_inbd = false;
+					file_ondisk = false;
 					changed_ = true;
 					file_changed = true;
 				}

@@ -120,6 +120,35 @@ namespace BELLERIA.Core.Tests
             File.Delete(path);
         }
 
+        /// <summary>
+        /// An installer file on disk given new data from XML holds that data, and its copy in the session's temp
+        /// folder is that data; once its data is emptied through Base64, no copy is reported.
+        /// </summary>
+        [Fact]
+        public void InstallerFileSetFromXmlIsWhatItsTempCopyHoldsAndAnEmptiedOneGivesNoCopy()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "installer-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(path, new byte[] { 9, 9 });
+            string site = SiteFile.Write();
+            File.WriteAllText(site, File.ReadAllText(site).Replace("TEMP=\"\"", $"TEMP=\"{Path.GetTempPath()}\""));
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect(site));
+            Assert.Equal(LoginResult.Success, manager.Login("local", "admin", "admin", false, out BELLERIA.Common.ExecutionResult result));
+            var config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", Seeded("FDDataBaseConfig"), true);
+            var file = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single().FIELD_InstallFile;
+            file.Value = path;
+            file.FieldFromXML("{name:}new.bin{ext:}bin{data:}" + Convert.ToBase64String(new byte[] { 1, 2, 3 }));
+            Assert.Equal(new byte[] { 1, 2, 3 }, file.GetBytes());
+            string copy = file.SaveFile2Temp();
+            Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(copy));
+            file.FieldDataFromBase64(null);
+            Assert.Null(file.SaveFile2Temp());
+            manager.DocumentClose(config, true);
+            manager.Logout();
+            File.Delete(path);
+            Directory.Delete(Path.GetDirectoryName(copy), true);
+        }
+
         [Fact]
         public void LocalisationEntryTakesAnEditAndReopensWithIt()
         {
