@@ -749,7 +749,7 @@ namespace IXRIFEN.Report.Helper
 								{
 									// Tables with repeating rows are skipped here. Their preset
 									// cells are filled per row in fillDistrRow during expansion.
-									if ((Boolean)struct_root_element.PropertiesDictionary["HasThRepeatRows"].Value)
+									if ((Boolean)j_table.PropertiesDictionary["HasThRepeatRows"].Value)
 									{
 									}
 									else

@@ -93,6 +93,22 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
+        /// <summary>An organisation «МО с участком» (not saved) with one department and one active therapeutic district.</summary>
+        static QUAVEVIA.Document OrganisationWithADistrict(DocumentManager manager)
+        {
+            var organisation = (QUAVEVIA.Document)manager.DocumentNew(Guid.NewGuid(), "QUAVEVIA", "МО с участком");
+            var main = organisation.QUAVEVIACollection.NewRow();
+            main.Name = "МО с участком";
+            Assert.True(main.Save(), organisation.LastError?.Message);
+            var department = organisation.QUAVEVIA_DEPARTMENTSCollection.NewRow();
+            department.Name = "Отделение";
+            Assert.True(department.Save(), organisation.LastError?.Message);
+            var district = organisation.IXRIFEN_THERAP_DISTRICTCollection.NewRow();
+            district.ThDRAROLIO = department; district.IsActive = QUAVEVIA.enumBoolean.Yes; district.Code = "1";
+            Assert.True(district.Save(), organisation.LastError?.Message);
+            return organisation;
+        }
+
         /// <summary>
         /// A form whose table has a repeating row R2 between ordinary rows R1 and R3, made into a report for an
         /// organisation with one therapeutic district: R2 gives way to the district's row, and R3 stays in the
@@ -109,16 +125,7 @@ namespace IXRIFEN.Reports.Tests
             ReportDefinitionTests.AddRow(form, table, 3, 4);
             Assert.True(manager.DocumentSave(form), form.LastError?.Message);
 
-            var organisation = (QUAVEVIA.Document)manager.DocumentNew(Guid.NewGuid(), "QUAVEVIA", "МО с участком");
-            var main = organisation.QUAVEVIACollection.NewRow();
-            main.Name = "МО с участком";
-            Assert.True(main.Save(), organisation.LastError?.Message);
-            var department = organisation.QUAVEVIA_DEPARTMENTSCollection.NewRow();
-            department.Name = "Отделение";
-            Assert.True(department.Save(), organisation.LastError?.Message);
-            var district = organisation.IXRIFEN_THERAP_DISTRICTCollection.NewRow();
-            district.ThDRAROLIO = department; district.IsActive = QUAVEVIA.enumBoolean.Yes; district.Code = "1";
-            Assert.True(district.Save(), organisation.LastError?.Message);
+            var organisation = OrganisationWithADistrict(manager);
 
             var report = (RALDEVIK.Document)new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 5 }, false)
                 .CreateReport(form, organisation, StaticHelpers.GetReportRules(manager, form.DocumentID));
@@ -130,6 +137,42 @@ namespace IXRIFEN.Reports.Tests
                     .CollectionsDictionary[rows].Items.Cast<JsonableElement>().Select(r => r.Code).ToArray();
             Assert.Equal(new[] { "R1", "R2_2", "R3" }, Codes(data, "RALDEVIK_PIECE", "LORRANIA_REPORT_TABLE_ROW"));
             Assert.Equal(new[] { "R1", "R2_2", "R3" }, Codes(structure, "RALDEVIK_PIECE_STRUCT", "LORRANIA_REPORT_TABLE_ROW_STRUCT"));
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(organisation, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// A form whose first table has a repeating row and whose second table TB2 has a cell preset to the
+        /// organisation's name: the report made for an organisation has that name in TB2's cell.
+        /// </summary>
+        [Fact]
+        public void APresetCellIsFilledInATableWithoutRepeatingRowsWhenAnotherTableHasOne()
+        {
+            var manager = SiteFile.LogIn();
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            var piece = form.RALDEVIK_PIECECollection[0, true];
+            piece.LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>()
+                .Single(r => r.DBCode == "R2").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.RepeatedWithFreeSumm;
+            var table = piece.LORRANIA_REPORT_TABLECollection.NewRow();
+            table.Sequence = 2; table.Name = "Table 2"; table.DBCode = "TB2"; table.IsActive = PRIVONEX.enumBoolean.Yes;
+            Assert.True(table.Save(), form.LastError?.Message);
+            var header = table.LORRANIA_REPORT_TABLE_HEADERCollection.NewRow();
+            header.Sequence = 1; header.Name = "Column 1"; header.DBCode = "C1"; header.IsActive = PRIVONEX.enumBoolean.Yes;
+            header.ExcelIndex = 1; header.DataType = PRIVONEX.enumIXRIFEN_RDATATYPE.String; header.HeaderType = PRIVONEX.enumIXRIFEN_COLUMN_TYPE.Normal;
+            Assert.True(header.Save(), form.LastError?.Message);
+            ReportDefinitionTests.AddRow(form, table, 1, 5);
+            var cell = table.IXRIFEN_RPORT_EXTRA_CELLSCollection.NewRow();
+            cell.HeaderRef = header; cell.RowRef = table.LORRANIA_REPORT_TABLE_ROWCollection[0, true];
+            cell.IsActive = PRIVONEX.enumBoolean.Yes; cell.PresetDRAROLIOData = PRIVONEX.enumIXRIFEN_PRESET_DRAROLIO_DATA.FIO;
+            Assert.True(cell.Save(), form.LastError?.Message);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            var organisation = OrganisationWithADistrict(manager);
+
+            var report = (RALDEVIK.Document)new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 5 }, false)
+                .CreateReport(form, organisation, StaticHelpers.GetReportRules(manager, form.DocumentID));
+            var data = (JsonableElement)JSONHelper.ParseJSON(report.RALDEVIK_DATACollection[0, true].ReportJSONData, "Code");
+            Assert.Equal("МО с участком", StaticHelpers.GetJSONDataCellProperty(data, "P1", "TB2", "R1", "C1")?.Value);
             manager.DocumentClose(report, true);
             manager.DocumentClose(organisation, true);
             manager.Logout();
