@@ -159,12 +159,12 @@ namespace BELLERIA.BLL
                     // A failed open returns null with the execResult set by documentByID.
                     if (readOnly)
                     {
-                        doc = documentByID(getRowPathResult.Result[0]["GETROW_TYPENAME"].ToString(), DocumentIDguid, true, out execResult);
+                        doc = documentByID(getRowPathResult.Result[0]["GETROW_TYPENAME"].ToString(), DocumentIDguid, true, false, false, language, out execResult);
                         if (!execResult.Success) return null;
                     }
                     else
                     {
-                        doc = documentByID(getRowPathResult.Result[0]["GETROW_TYPENAME"].ToString(), DocumentIDguid, false, out execResult);
+                        doc = documentByID(getRowPathResult.Result[0]["GETROW_TYPENAME"].ToString(), DocumentIDguid, false, false, false, language, out execResult);
                         if (!execResult.Success) return null;
                     }
 
