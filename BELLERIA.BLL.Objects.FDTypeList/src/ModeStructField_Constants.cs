@@ -27,7 +27,7 @@ namespace BELLERIA.BLL.Objects.FDTypeList
         /// </summary>
         public static string ModeStructField_Caption(CultureInfo Culture)
         {
-            ResourceManager resmgr = Resources.Document.ResourceManager;
+            ResourceManager resmgr = Resources.ModeStructField_DefView.ResourceManager;
 			return resmgr.GetString("Caption", Culture);
         }
 
