@@ -222,7 +222,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 		/// </summary>
 		private void InitializeComponent()
 		{
-		    this.rowControlSTDCryptoProvider = new BELLERIA.GUI.Win.Objects.STDCryptoProvider.STDCryptoProviderRowControl(GUIObjectManager);
+		    if (this.rowControlSTDCryptoProvider == null)
+		        this.rowControlSTDCryptoProvider = new BELLERIA.GUI.Win.Objects.STDCryptoProvider.STDCryptoProviderRowControl(GUIObjectManager);
 		    this.labelProcessInfo = new System.Windows.Forms.Label();
 		    this.SuspendLayout();
 		    // 

@@ -483,7 +483,8 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
         
         private void InitializeComponent()
         {
-            this.rowControlSTD_SMTPServerMain = new STD_SMTPServerMainRowControl( this.GUIObjectManager );
+            if (this.rowControlSTD_SMTPServerMain == null)
+                this.rowControlSTD_SMTPServerMain = new STD_SMTPServerMainRowControl( this.GUIObjectManager );
             this.labelProcessInfo = new System.Windows.Forms.Label();
 
             this.SuspendLayout();

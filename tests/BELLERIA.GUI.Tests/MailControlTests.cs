@@ -138,6 +138,20 @@ namespace BELLERIA.GUI.Tests
         public void CryptoProviderOpensInItsControlTakesANewNameAndIsDeleted() =>
             OpenEditReopenDelete("STDCryptoProvider", "STDCryptoProviderObjectControlTab", "STDCryptoProvider", "Name", Stamp("Крипто-провайдер"));
 
+        /// <summary>
+        /// The seeded crypto provider and SMTP server open in their controls with one row panel on their main tab, and a
+        /// language change of that panel reaches the tab.
+        /// </summary>
+        [Theory]
+        [InlineData("STDCryptoProvider", "STDCryptoProviderControlOnTab", "STDCryptoProviderRowControl")]
+        [InlineData("STDSMTPServer", "STD_SMTPServerMainControlOnTab", "STD_SMTPServerMainRowControl")]
+        public void TabHasOneRowPanelWhoseLanguageChangeReachesIt(string typeName, string tabType, string panelType)
+        {
+            var manager = LogIn();
+            IDocument document = manager.DocumentById(typeName, manager.DocumentsList(typeName).First().ID, false);
+            Ui.AssertOneRowPanelReachingItsTab(manager, document, tabType, panelType);
+        }
+
         static DataGridView Grid(Control control) =>
             control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
 
