@@ -101,28 +101,15 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
-        /// A handler that vetoes closing the repeat periods without giving a reason keeps them open: the close
-        /// button of their GUI object raises no close.
+        /// A delete, save or close of the repeat periods that a subscriber refuses without a reason stops there: the
+        /// user is not asked to confirm the delete, and the save and the close are not reported.
         /// </summary>
         [Fact]
-        public void RepeatPeriodsStayOpenWhenTheirCloseIsVetoedWithoutAReason()
+        public void RepeatPeriodStepsRefusedWithoutAReasonStop()
         {
             var manager = LogIn();
             IDocument document = manager.DocumentById("STDScheduleRepeatPeriod", manager.DocumentsList("STDScheduleRepeatPeriod").First().ID, false);
-            var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false);
-            var form = new Form();
-            form.Controls.Add((Control)control);
-            form.Show();
-            bool veto = true;
-            int closed = 0;
-            control.OnBeforeClose += (s, e) => e.Cancel = veto;
-            control.OnClose += (s, e) => closed++;
-            Ui.Find<ToolStrip>((Control)control, "toolStrip1").Items["toolStripButtonClose"].PerformClick();
-            Assert.Equal(0, closed);
-            veto = false;
-            form.Close();
-            manager.DocumentClose(document, true);
-            manager.Logout();
+            Ui.AssertStepsRefusedWithoutAReasonStop(manager, document, new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, false, false));
         }
 
         /// <summary>The repeats open in their control and take a new number of seconds.</summary>
