@@ -124,7 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if(InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		private void OnEnd_Loading()

@@ -114,23 +114,22 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
         }
 
         /// <summary>
-        /// A worker thread does not take on the interface culture by itself. The culture is set
-        /// before the controls are built so that resources and formats follow the interface
-        /// language.
+        /// A worker thread does not take on the interface culture by itself, so it is set here. The
+        /// controls are then built on the UI thread.
         /// </summary>
         private void init_worker_DoWork( object sender, System.ComponentModel.DoWorkEventArgs e )
         {
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke( new OnEndHandler( InitFDControls ) ); else InitFDControls();
         }
 
         public delegate void OnEndHandler();
 
         /// <summary>
-        /// Called from the worker as well. It then blocks on Invoke so that loaded_ and the refresh
-        /// are handled on the UI thread. Item selection is raised only if this control has focus.
+        /// Called from another thread, it blocks on Invoke so that loaded_ and the refresh are
+        /// handled on the UI thread. Item selection is raised only if this control has focus.
         /// </summary>
         private void OnEnd_Loading()
         {
@@ -404,7 +403,7 @@ namespace BELLERIA.GUI.Win.Objects.STDSMTPServer
             Application.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = this.Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = this.Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke( new OnEndHandler( InitFDControls ) ); else InitFDControls();
         }
 
         public delegate void OnEndHandler();

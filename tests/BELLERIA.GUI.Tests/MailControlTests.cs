@@ -152,6 +152,48 @@ namespace BELLERIA.GUI.Tests
             Ui.AssertOneRowPanelReachingItsTab(manager, document, tabType, panelType);
         }
 
+        /// <summary>
+        /// The SMTP server's main tab and the control on it, and the crypto provider's control on its tab, shown in the
+        /// background as ShowData(false) does, set their row panel up on the window's thread: the panel's before-edit
+        /// check runs there.
+        /// </summary>
+        [Theory]
+        [InlineData("STDSMTPServer", "STD_SMTPServerMainControlTab", "STD_SMTPServerMain", "STD_SMTPServerMainRowControl")]
+        [InlineData("STDSMTPServer", "STD_SMTPServerMainControlOnTab", "STD_SMTPServerMain", "STD_SMTPServerMainRowControl")]
+        [InlineData("STDCryptoProvider", "STDCryptoProviderControlOnTab", "STDCryptoProvider", "STDCryptoProviderRowControl")]
+        public void TabShownInTheBackgroundSetsItsPanelUpOnTheWindowsThread(string typeName, string tabType, string part, string panelType)
+        {
+            var manager = LogIn();
+            IDocument document = manager.DocumentById(typeName, manager.DocumentsList(typeName).First().ID, false);
+            BELLERIA.GUI.Win.RowCollectionControlBase tab = null;
+            int window = 0, edit = -1;
+            Ui.Run(() => new Form(),
+                form =>
+                {
+                    window = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
+                    var control = (BELLERIA.GUI.Win.DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
+                    form.Controls.Add(control);
+                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects." + typeName + "." + tabType);
+                    tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
+                    form.Controls.Add(tab);
+                    ((BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(tab, panelType)).OnBeforeEdit +=
+                        (s, e) => edit = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey(part), control, false, true);
+                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
+                    return true;
+                },
+                form =>
+                {
+                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
+                    form.Close();
+                    return true;
+                });
+            manager.DocumentClose(document, true);
+            manager.Logout();
+            Assert.Equal(window, edit);
+        }
+
         static DataGridView Grid(Control control) =>
             control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
 
