@@ -124,7 +124,7 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 			Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if(InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		private void OnEnd_Loading()
@@ -222,7 +222,8 @@ namespace BELLERIA.GUI.Win.Objects.STDCryptoProvider
 		/// </summary>
 		private void InitializeComponent()
 		{
-		    this.rowControlSTDCryptoProvider = new BELLERIA.GUI.Win.Objects.STDCryptoProvider.STDCryptoProviderRowControl(GUIObjectManager);
+		    if (this.rowControlSTDCryptoProvider == null)
+		        this.rowControlSTDCryptoProvider = new BELLERIA.GUI.Win.Objects.STDCryptoProvider.STDCryptoProviderRowControl(GUIObjectManager);
 		    this.labelProcessInfo = new System.Windows.Forms.Label();
 		    this.SuspendLayout();
 		    // 
