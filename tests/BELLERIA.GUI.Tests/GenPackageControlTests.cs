@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BELLERIA.BLL;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
-using BELLERIA.GUI.Win;
 using Npgsql;
 using Xunit;
 using GENPACKAGE = BELLERIA.BLL.Objects.GENPACKAGE;
@@ -46,38 +45,8 @@ namespace BELLERIA.GUI.Tests
         public void TargetsShownInTheBackgroundAreSetUpOnTheWindowsThread()
         {
             var manager = LogIn();
-            var package = (GENPACKAGE.Document)manager.DocumentById("GENPACKAGE", Seeded(), false);
-            RowCollectionControlBase tab = null;
-            int window = 0;
-            bool elsewhere = false;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    window = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
-                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(package, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.GENPACKAGE.GENERATOR_TARGETControlOnTab");
-                    tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    foreach (Control c in Ui.FindAll<Control>(tab))
-                    {
-                        c.TextChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
-                        c.EnabledChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
-                    }
-                    tab.Init(guiManager, package.GENERATOR_TARGETCollection, control, false, true);
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(package, true);
-            manager.Logout();
-            Assert.False(elsewhere);
+            Ui.AssertShownInTheBackgroundOnTheWindowsThread(manager, manager.DocumentById("GENPACKAGE", Seeded(), false),
+                "BELLERIA.GUI.Win.Objects.GENPACKAGE.GENERATOR_TARGETControlOnTab", "GENERATOR_TARGET");
         }
 
         [Fact]

@@ -165,32 +165,13 @@ namespace BELLERIA.GUI.Tests
         {
             var manager = LogIn();
             IDocument document = manager.DocumentById(typeName, manager.DocumentsList(typeName).First().ID, false);
-            BELLERIA.GUI.Win.RowCollectionControlBase tab = null;
             int window = 0, edit = -1;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    window = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
-                    var control = (BELLERIA.GUI.Win.DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects." + typeName + "." + tabType);
-                    tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    ((BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(tab, panelType)).OnBeforeEdit +=
-                        (s, e) => edit = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey(part), control, false, true);
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(document, true);
-            manager.Logout();
+            Ui.ShowInTheBackground(manager, document, "BELLERIA.GUI.Win.Objects." + typeName + "." + tabType, part, (tab, thread) =>
+            {
+                window = thread;
+                ((BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(tab, panelType)).OnBeforeEdit +=
+                    (s, e) => edit = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            });
             Assert.Equal(window, edit);
         }
 

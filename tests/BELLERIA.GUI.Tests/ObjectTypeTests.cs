@@ -611,6 +611,7 @@ namespace BELLERIA.GUI.Tests
             var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), false);
             var gui = new GUIManager(manager);
             var form = new Form();
+            var context = System.Threading.SynchronizationContext.Current;
             try
             {
                 var control = (OBJECTTYPEObjectControlTab)gui.DocumentTypedControl(type, false, false);
@@ -621,6 +622,9 @@ namespace BELLERIA.GUI.Tests
                 form.Show();
                 MethodInfo showData = tabType.GetMethod("ShowData", new[] { typeof(bool) });
                 tab.Init(gui, rows);
+                // Mono posts a worker's completion through a window context to the process's first window thread, which an
+                // earlier test may have ended; without a window context it comes on a pool thread.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
                 showData.Invoke(tab, new object[] { false });
                 var worker = (System.ComponentModel.BackgroundWorker)tabType.GetField("init_worker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tab);
                 for (int i = 0; i < 100 && worker.IsBusy; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
@@ -637,6 +641,7 @@ namespace BELLERIA.GUI.Tests
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
                 form.Close();
                 manager.DocumentClose(type, true);
                 manager.Logout();

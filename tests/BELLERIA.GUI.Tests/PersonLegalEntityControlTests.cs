@@ -86,38 +86,8 @@ namespace BELLERIA.GUI.Tests
         {
             var manager = LogIn();
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
-            IDocument document = manager.DocumentById("STDPerson", manager.DocumentsList("STDPerson").First().ID, false);
-            RowCollectionControlBase tab = null;
-            int window = 0;
-            bool elsewhere = false;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    window = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
-                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDPerson.STDPersonDocumentsControlOnTab");
-                    tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    foreach (Control c in Ui.FindAll<Control>(tab))
-                    {
-                        c.TextChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
-                        c.EnabledChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
-                    }
-                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey("STDPersonDocuments"), control, false, true);
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(document, true);
-            manager.Logout();
-            Assert.False(elsewhere);
+            Ui.AssertShownInTheBackgroundOnTheWindowsThread(manager, manager.DocumentById("STDPerson", manager.DocumentsList("STDPerson").First().ID, false),
+                "BELLERIA.GUI.Win.Objects.STDPerson.STDPersonDocumentsControlOnTab", "STDPersonDocuments");
         }
 
         [Fact]

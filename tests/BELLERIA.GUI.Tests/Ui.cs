@@ -92,6 +92,53 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>Shows the document's control in a form on a window thread of its own, puts a new tab of the named class
+        /// (of the control's assembly) for the document's part beside it, lets watch subscribe to the tab (given the window
+        /// thread's id), shows the tab in the background as ShowData(false) does and waits until it has loaded. Closes the
+        /// document and logs out.</summary>
+        public static void ShowInTheBackground(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string part, Action<Control, int> watch)
+        {
+            BELLERIA.GUI.Win.RowCollectionControlBase tab = null;
+            Run(() => new Form(),
+                form =>
+                {
+                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
+                    var control = (BELLERIA.GUI.Win.DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
+                    form.Controls.Add(control);
+                    Type type = control.GetType().Assembly.GetType(tabType);
+                    tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
+                    form.Controls.Add(tab);
+                    watch(tab, Thread.CurrentThread.ManagedThreadId);
+                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey(part), control, false, true);
+                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
+                    return true;
+                },
+                form =>
+                {
+                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
+                    form.Close();
+                    return true;
+                });
+            manager.DocumentClose(document, true);
+            manager.Logout();
+        }
+
+        /// <summary>As ShowInTheBackground: the tab is set up on the window's thread (no text or state of its controls
+        /// changes on another thread).</summary>
+        public static void AssertShownInTheBackgroundOnTheWindowsThread(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string part)
+        {
+            bool elsewhere = false;
+            ShowInTheBackground(manager, document, tabType, part, (tab, window) =>
+            {
+                foreach (Control c in FindAll<Control>(tab))
+                {
+                    c.TextChanged += (s, e) => elsewhere |= Thread.CurrentThread.ManagedThreadId != window;
+                    c.EnabledChanged += (s, e) => elsewhere |= Thread.CurrentThread.ManagedThreadId != window;
+                }
+            });
+            Xunit.Assert.False(elsewhere);
+        }
+
         /// <summary>Shows the document's control in a form and refuses its delete, save and close without a reason, as a
         /// subscriber would: the user is not asked to confirm the delete, and the save and the close are not reported.
         /// Closes the document and logs out.</summary>
