@@ -218,6 +218,59 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(window, edit);
         }
 
+        /// <summary>
+        /// The control on the schedule's main tab, shown in the background in a session whose interface culture is not
+        /// set yet (a login without the dialog): the failed load is shown in place of the loading text, and once the
+        /// culture is set a new request loads it.
+        /// </summary>
+        [Fact]
+        public void ScheduleControlWhoseBackgroundLoadFailedLoadsOnANewRequest()
+        {
+            var manager = LogIn();
+            IDocument document = manager.DocumentById("STDSchedule", manager.DocumentsList("STDSchedule").First().ID, false);
+            RowCollectionControlBase tab = null;
+            string loading = null, failed = null;
+            bool loaded = false;
+            DateTime end = DateTime.Now.AddSeconds(20);
+            Action show = () => tab.GetType().GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
+            Ui.Run(() => new Form(),
+                form =>
+                {
+                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
+                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
+                    form.Controls.Add(control);
+                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDSchedule.STDScheduleMainControlOnTab");
+                    tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
+                    form.Controls.Add(tab);
+                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey("STDScheduleMain"), control, false, true);
+                    loading = Ui.Find<Label>(tab, "labelProcessInfo").Text;
+                    // Mono posts a worker's completion through a window context to the process's first window thread,
+                    // which an earlier test may have ended; without a window context it comes on a pool thread.
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+                    show();
+                    return true;
+                },
+                form =>
+                {
+                    failed = Ui.Find<Label>(tab, "labelProcessInfo").Text;
+                    if (failed == loading && DateTime.Now < end) return false;
+                    manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
+                    show();
+                    return true;
+                },
+                form =>
+                {
+                    loaded = (bool)tab.GetType().GetProperty("Loaded").GetValue(tab);
+                    if (!loaded && DateTime.Now < end) return false;
+                    form.Close();
+                    return true;
+                });
+            manager.DocumentClose(document, true);
+            manager.Logout();
+            Assert.NotEqual(loading, failed);
+            Assert.True(loaded);
+        }
+
         static DataGridView Grid(Control control) =>
             control as DataGridView ?? control.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
 
