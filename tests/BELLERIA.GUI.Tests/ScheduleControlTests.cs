@@ -189,32 +189,13 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
             IDocument document = manager.DocumentById("STDSchedule", manager.DocumentsList("STDSchedule").First().ID, false);
-            RowCollectionControlBase tab = null;
             int window = 0, edit = -1;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    window = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
-                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDSchedule." + tabType);
-                    tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    ((BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(tab, "STDScheduleMainRowControl")).OnBeforeEdit +=
-                        (s, e) => edit = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey("STDScheduleMain"), control, false, true);
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(document, true);
-            manager.Logout();
+            Ui.ShowInTheBackground(manager, document, "BELLERIA.GUI.Win.Objects.STDSchedule." + tabType, "STDScheduleMain", (tab, thread) =>
+            {
+                window = thread;
+                ((BELLERIA.GUI.Win.Common.PieceRowControlBase)Ui.FindType(tab, "STDScheduleMainRowControl")).OnBeforeEdit +=
+                    (s, e) => edit = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            });
             Assert.Equal(window, edit);
         }
 
