@@ -1,6 +1,4 @@
-using System;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using FD = BELLERIA; // the resource class keeps its original FD.Common.IconManager.Properties path here
 namespace BELLERIA.Common
 {
@@ -488,23 +486,13 @@ namespace BELLERIA.Common
     /// <summary>
     /// Casts to Bitmap, so any Image that is not a Bitmap, or null, throws and comes back as null.
     /// GetHicon creates a native icon handle that Icon.FromHandle does not take ownership of, so
-    /// the returned Icon is a copy with its own handle and that one is destroyed here (on Windows;
-    /// Mono's GetHicon makes no user32 icon and has no DestroyIcon).
+    /// the returned Icon is a copy with its own handle, and that one is destroyed
+    /// (IconHelper.IconFromBitmap).
     /// </summary>
     public static Icon ImageToIcon(Image image)
     {
-      try
-      {
-        IntPtr handle = ((Bitmap) image).GetHicon();
-        Icon icon = (Icon) Icon.FromHandle(handle).Clone();
-        if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-          DestroyIcon(handle);
-        return icon;
-      }
+      try { return IconHelper.IconFromBitmap((Bitmap) image); }
       catch { return null; }
     }
-
-    [DllImport("user32.dll", CharSet = CharSet.Auto)]
-    private static extern bool DestroyIcon(IntPtr handle);
   }
 }

@@ -33,14 +33,21 @@ namespace BELLERIA.Common
                     g.DrawImage(under, area);
                     g.DrawImage(over, area, 0, 0, over.Width, over.Height, GraphicsUnit.Pixel, attributes);
                 }
-                // The Icon returned is a copy with its own handle; the handle GetHicon made is
-                // destroyed (on Windows only, as Mono's GetHicon makes no user32 icon).
-                IntPtr handle = bitmap.GetHicon();
-                Icon icon = (Icon)Icon.FromHandle(handle).Clone();
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                    DestroyIcon(handle);
-                return icon;
+                return IconFromBitmap(bitmap);
             }
+        }
+
+        /// <summary>
+        /// The bitmap as an Icon that is a copy with its own handle; the handle GetHicon made is
+        /// destroyed (on Windows only, as Mono's GetHicon makes no user32 icon).
+        /// </summary>
+        internal static Icon IconFromBitmap(Bitmap bitmap)
+        {
+            IntPtr handle = bitmap.GetHicon();
+            Icon icon = (Icon)Icon.FromHandle(handle).Clone();
+            if (Environment.OSVersion.Platform == PlatformID.Win32NT)
+                DestroyIcon(handle);
+            return icon;
         }
 
         [DllImport("user32.dll", CharSet = CharSet.Auto)]

@@ -1,6 +1,4 @@
-using System;
 using System.Drawing;
-using System.Runtime.InteropServices;
 
 namespace BELLERIA.Common
 {
@@ -391,20 +389,11 @@ namespace BELLERIA.Common
             try
             {
                 // The cast runs before GetHicon, so only Bitmap instances can get through; any
-                // other Image type fails here and yields null. The Icon returned is a copy with
-                // its own handle; the handle GetHicon made is destroyed (on Windows only, as
-                // Mono's GetHicon makes no user32 icon).
-                IntPtr handle = ((Bitmap)image).GetHicon();
-                Icon icon = (Icon)System.Drawing.Icon.FromHandle(handle).Clone();
-                if (Environment.OSVersion.Platform == PlatformID.Win32NT)
-                    DestroyIcon(handle);
-                return icon;
+                // other Image type fails here and yields null.
+                return IconHelper.IconFromBitmap((Bitmap)image);
             }
             catch { return null; }  
         }
-
-        [DllImport("user32.dll", CharSet = CharSet.Auto)]
-        private static extern bool DestroyIcon(IntPtr handle);
 
 
     }
