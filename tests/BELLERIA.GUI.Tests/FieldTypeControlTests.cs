@@ -59,6 +59,14 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(2, edited);
         }
 
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
         /// <summary>
         /// A child field control whose document reference setting names no reference field of its row takes the
         /// child value from the row's own document, as when the setting is empty.
@@ -66,9 +74,7 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void AChildFieldWhoseReferenceNamesNoReferenceFieldReadsItsOwnDocument()
         {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
-            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            var manager = LogIn();
             IDocument type = manager.DocumentById("FIELDTYPE", new Guid("3897a307-dedf-4018-8538-c90a9686f7f9"), true);
             IRow row = ((IPieceCollection)type).PieceByKey("FIELDTYPE")[0];
             IField field = row.FieldByName("Maximum");
@@ -109,9 +115,7 @@ namespace BELLERIA.GUI.Tests
         /// <summary>Opens the field type String in its control as the program joins it, selects its values page and hands it to <paramref name="use"/>.</summary>
         static void Values(Action<TabPage> use)
         {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
-            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            var manager = LogIn();
             IDocument type = manager.DocumentById("FIELDTYPE", new Guid("3897a307-dedf-4018-8538-c90a9686f7f9"), false);
             var form = new Form();
             try

@@ -605,6 +605,14 @@ namespace BELLERIA.GUI.Tests
             Assert.Equal(new[] { chosen.ID }, links);
         }
 
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out BELLERIA.Common.ExecutionResult result));
+            return manager;
+        }
+
         /// <summary>
         /// The table changes' tab of the report form МЭО-1, loading in the background as ShowData(false) does, is shown
         /// with ShowData(true), as its page's Enter does, while that load holds it: it loads without hanging the window.
@@ -612,9 +620,7 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void TableChangesTabShownWhileLoadingInTheBackgroundLoads()
         {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
-            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out BELLERIA.Common.ExecutionResult result));
+            var manager = LogIn();
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
             PRIVONEX.Document document = Meo1(manager);
             bool shown = false, hung = false, loaded = false;
@@ -665,9 +671,7 @@ namespace BELLERIA.GUI.Tests
         [Fact]
         public void ReportFormStepsRefusedWithoutAReasonStop()
         {
-            var manager = new DocumentManager();
-            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
-            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out BELLERIA.Common.ExecutionResult result));
+            var manager = LogIn();
             PRIVONEX.Document document = Meo1(manager);
             var control = new BELLERIA.GUI.Win.GUIManager(manager).DocumentTypedControl(document, string.Empty, false, false);
             Assert.Equal("PRIVONEXObjectControlTab", control.GetType().Name);
