@@ -91,7 +91,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         }
 
         /// <summary>
-        /// When synchronized is false, loading runs on a background worker. Only one worker is ever
+        /// When synchronized is false, loading is started from a background worker. Only one worker is ever
         /// started, so repeated calls before loading finishes do not start a second load. Once
         /// loaded_ is set, the call only brings the list back into view.
         /// </summary>
@@ -123,19 +123,18 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
         private void init_worker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
             // The worker thread does not take on the UI thread's culture, so the interface culture
-            // is set here. Without it, resources and formatting built during loading would use the
-            // machine default language.
+            // is set here; InitFDControls then runs on the UI thread, so the worker never holds the
+            // lock below while it waits for that thread.
             System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         private void OnEnd_Loading()
         {
-            // OnEnd_Loading can be reached from the background worker, and control properties must
-            // be changed on the UI thread, so the call is marshalled through Invoke and runs again
-            // there.
+            // Called from another thread, control properties must still be changed on the UI
+            // thread, so the call is marshalled through Invoke and runs again there.
             if (InvokeRequired)
             {
                 OnEndHandler c = new OnEndHandler(OnEnd_Loading);

@@ -138,12 +138,12 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// The worker thread does not take the UI culture, so it is set here before any
-			// resources are loaded.
+			// The worker thread does not take the UI culture, so it is set here; InitFDControls then
+			// sets up the controls on the UI thread.
 			System.Windows.Forms.Application.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
 		}
 
 		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -157,8 +157,8 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 
 		private void OnEnd_Loading()
 		{
-			// May run on the background worker thread. Invoke blocks until the UI thread has run
-			// the same method, so UI state changes only on the UI thread.
+			// Called from another thread, Invoke blocks until the UI thread has run the same
+			// method, so UI state changes only on the UI thread.
 			if (this.InvokeRequired)
 			{
 				OnEndHandler c = new OnEndHandler(OnEnd_Loading);
@@ -200,7 +200,7 @@ namespace BELLERIA.GUI.Win.Objects.FDGenerationPack
 				true, true, false, false));
 
 			FDGenInstallersControl.ShowData();
-			// Serialises the end of loading when this runs on the worker thread.
+			// Serialises the end of loading.
 			lock (this)
 			{
 				OnEnd_Loading();
