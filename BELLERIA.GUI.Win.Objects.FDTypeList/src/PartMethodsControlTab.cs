@@ -154,12 +154,12 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
             //
             
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
-            // A worker thread does not take the interface culture, so it is set here before
-            // InitFDControls loads resources; without it the text would come out in the wrong
-            // language.
+            // A worker thread does not take the interface culture, so it is set here; InitFDControls
+            // then runs on the UI thread, so the worker never holds the lock there while it waits
+            // for that thread.
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
@@ -175,7 +175,7 @@ namespace BELLERIA.GUI.Win.Objects.FDTypeList
         public delegate void OnEndHandler();
         private void OnEnd_Loading()
         {
-            // This can be reached from the background worker, so it hops onto the UI thread.
+            // Called from another thread, this hops onto the UI thread.
             // Invoke waits until the UI work has finished.
             if (InvokeRequired)
             {
