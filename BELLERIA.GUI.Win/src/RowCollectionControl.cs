@@ -1212,7 +1212,7 @@ namespace BELLERIA.GUI.Win
                 bool first_time=false;
                 // Rows are reloaded only when the instance changes; passing the same collection
                 // again keeps the current view.
-                if (!rowCollection_.Equals(rowCollection)) first_time = true;
+                if (rowCollection_ == null || !rowCollection_.Equals(rowCollection)) first_time = true;
 
                 internal_unsubscribe_collection(rowCollection_);
 

@@ -168,7 +168,7 @@ namespace BELLERIA.GUI.Win
             treeCollectionControlBaseTree.ChangeRowCollection(rowCollection);
             // The tree is switched first so it can rebuild before this control's own collection
             // reference is replaced.
-            if (!rowCollection_.Equals(rowCollection)) rowCollection_ = rowCollection;
+            if (rowCollection_ == null || !rowCollection_.Equals(rowCollection)) rowCollection_ = rowCollection;
         }
 
         /// <summary>

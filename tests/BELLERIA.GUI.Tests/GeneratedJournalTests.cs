@@ -121,5 +121,21 @@ namespace BELLERIA.GUI.Tests
                 Assert.Equal(new[] { "done" }, calendar.Items.Cast<BELLERIA.GUI.Win.Common.Agenda.CalendarItem>().Select(i => i.Text).ToArray());
             }
         }
+
+        /// <summary>
+        /// Each time step of the calendar view's context menu, the 15-minute one too, sets the calendar's time scale.
+        /// </summary>
+        [Fact]
+        public void TheCalendarViewsTimeStepsSetItsTimeScale()
+        {
+            using (var agenda = new BELLERIA.GUI.Win.Journal.AgendaJournal())
+            {
+                agenda.Init(null);
+                var calendar = All(agenda).OfType<BELLERIA.GUI.Win.Common.Agenda.Calendar>().Single();
+                var steps = calendar.ContextMenuStrip.Items.OfType<ToolStripMenuItem>().Single().DropDownItems.Cast<ToolStripItem>();
+                var scales = steps.Select(step => { step.PerformClick(); return (int)calendar.TimeScale; }).ToArray();
+                Assert.Equal(new[] { 5, 10, 15, 30, 60 }, scales);
+            }
+        }
     }
 }

@@ -533,6 +533,36 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
+        /// The seeded type given again to its GUI object moves every tab to the type's pieces, the tabs not opened yet
+        /// too (their lists had no collection yet); the states' tab, opened then, lists the type's states.
+        /// </summary>
+        [Fact]
+        public void TheSeededTypeGivenAgainToItsControlMovesTheTabsNotOpenedYet()
+        {
+            var manager = LogIn();
+            var type = (BELLERIA.BLL.Objects.OBJECTTYPE.Document)manager.DocumentById("OBJECTTYPE", new Guid("4478bc08-e0eb-4e13-8588-6b162768dcf1"), false);
+            var form = new Form();
+            try
+            {
+                var control = (OBJECTTYPEObjectControlTab)new GUIManager(manager).DocumentTypedControl(type, false, false);
+                form.Controls.Add(control);
+                form.Show();
+                control.Document = type;
+                var tabs = Ui.Find<TabControl>(control, "tabControlOBJECTTYPE");
+                tabs.SelectedTab = tabs.TabPages["tabPageDOCSTATUS"];
+                Ui.Call(control, "tabControlOBJECTTYPE_Click");
+                Control states = Ui.FindType(tabs.SelectedTab, "DOCSTATUSControlTab");
+                Assert.Equal(type.DOCSTATUSCollection.Count, Ui.FindAll<DataGridView>(Ui.Find<Control>(states, "DOCSTATUSControl")).First().Rows.Count);
+            }
+            finally
+            {
+                form.Close();
+                manager.DocumentClose(type, true);
+                manager.Logout();
+            }
+        }
+
+        /// <summary>
         /// Add on the validators' page of a seeded field opens the validator's row form, whose «Платформа» offers the
         /// seeded generator target «Клиент Windows» (generator_target_defview); chosen there with a script and saved,
         /// the validator is read back when the type is opened again.
@@ -702,6 +732,50 @@ namespace BELLERIA.GUI.Tests
                 }
                 Assert.NotNull(grid);
                 Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => r.Cells.Cast<DataGridViewCell>().Any(c => "SOLMERA".Equals(c.Value)));
+            }
+            finally
+            {
+                form.Close();
+                manager.Logout();
+            }
+        }
+
+        /// <summary>
+        /// In the object types' journal, refreshed again (its system columns still hidden), «Search Next» on a pattern
+        /// that every row matches moves from the first row to the second.
+        /// </summary>
+        [Fact]
+        public void SearchNextInTheJournalMovesOnToTheNextMatch()
+        {
+            var manager = LogIn();
+            // A language of its own, as the login form's language list gives it.
+            manager.InterfaceCultureInfo = new System.Globalization.CultureInfo("ru-RU");
+            var journalManager = (IGUIJournalManager)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE", "JournalManager", new object[] { manager, new GUIManager(manager) });
+            journalManager.JournalParametersContainer.DocumentTypeName = "OBJECTTYPE";
+            journalManager.CallerID = Guid.NewGuid().ToString("N");
+            var journal = (UserControl)journalManager.GetType().InvokeMember("JournalUserControl", BindingFlags.GetProperty, null, journalManager, null);
+            var form = new ZalveVel.JournalForm();
+            try
+            {
+                form.AddJournalControl(journal);
+                form.Show();
+                var control = (BELLERIA.GUI.Win.Journal.JournalControl)((IJournalUserControl)journal).IJournal;
+                Assert.True(control.RefreshJournal());
+                Assert.True(control.RefreshJournal());
+                Application.DoEvents();
+                DataGridView grid = All(control).OfType<DataGridView>().First(g => g.Columns.Contains("Document_TypeName"));
+                Assert.True(grid.Rows.Count > 1);
+                // The second refresh binds a new view: its columns are localised again, the system ones hidden.
+                Assert.False(grid.Columns["DocumentID"].Visible);
+                ((ToolStripTextBox)typeof(BELLERIA.GUI.Win.Journal.JournalControl).GetField("toolStripTextBoxSearch", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).Text = "OBJECTTYPE";
+                ((ToolStripComboBox)typeof(BELLERIA.GUI.Win.Journal.JournalControl).GetField("toolStripComboBoxColumns", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control)).Text = grid.Columns["Document_TypeName"].HeaderText;
+                var found = new int[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    Ui.Call(control, "toolStripButtonSearchNext_Click");
+                    found[i] = grid.CurrentCell.RowIndex;
+                }
+                Assert.Equal(new[] { 0, 1 }, found);
             }
             finally
             {

@@ -180,6 +180,7 @@ namespace BELLERIA.GUI.Win.Journal
           this.ts15minToolStripMenuItem.Name = "ts15minToolStripMenuItem";
           this.ts15minToolStripMenuItem.Size = new System.Drawing.Size(140, 24);
           this.ts15minToolStripMenuItem.Text = "15 минут";
+          this.ts15minToolStripMenuItem.Click += new System.EventHandler(this.ts15minToolStripMenuItem_Click);
           // 
           // ts30minToolStripMenuItem
           // 

@@ -405,6 +405,11 @@ namespace BELLERIA.GUI.Win.Journal
             calendarAgenda.TimeScale = CalendarTimeScale.TenMinutes;
         }
 
+        private void ts15minToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            calendarAgenda.TimeScale = CalendarTimeScale.FifteenMinutes;
+        }
+
         private void ts30minToolStripMenuItem_Click(object sender, EventArgs e)
         {
             calendarAgenda.TimeScale = CalendarTimeScale.ThirtyMinutes;

@@ -296,7 +296,7 @@ namespace BELLERIA.GUI.Win.Journal
 		/// </summary>
 		private string last_search = string.Empty;
         private string last_search_column = string.Empty;
-        private int last_search_rowindex = 0;
+        private int last_search_rowindex = -1;
         private int last_search_columnindex = -1;
 
         protected string codename_ = string.Empty;
@@ -1939,7 +1939,7 @@ namespace BELLERIA.GUI.Win.Journal
         private int searchInColumn(string pattern, string column_text, bool forward, bool select)
         {
             // searchInColumn keeps its state between calls. last_search_columnindex is -1 until
-            // the column is found by header text. last_search_rowindex 0 also means no hit yet.
+            // the column is found by header text. last_search_rowindex -1 means no hit yet.
             int start_i = 0;
 
             if (last_search_columnindex == -1)
@@ -1957,10 +1957,9 @@ namespace BELLERIA.GUI.Win.Journal
             if (last_search_columnindex == -1) return -1;
             if (forward)
             {
-                // Row 0 doubles as "nothing found yet", so a search from there includes row 0.
-                // After any other hit the search starts at the next row. Example: a hit at row 4
-                // makes the next forward search start at row 5.
-                start_i = last_search_rowindex == 0 ? last_search_rowindex : last_search_rowindex + 1;
+                // The search starts at the row after the last hit (row 0 when nothing was found
+                // yet). Example: a hit at row 4 makes the next forward search start at row 5.
+                start_i = last_search_rowindex + 1;
                 for (int i = start_i; i < dataGridViewJournal.Rows.Count; i++)
                 {
                     string val = dataGridViewJournal[last_search_columnindex, i].Value.ToString();
@@ -2008,7 +2007,7 @@ namespace BELLERIA.GUI.Win.Journal
             if (pattern != last_search ||
                 last_search_column != column_name)
             {
-                last_search_rowindex = 0;
+                last_search_rowindex = -1;
                 last_search_columnindex = -1;
                 last_search = pattern;
                 last_search_column = column_name;
@@ -2021,7 +2020,7 @@ namespace BELLERIA.GUI.Win.Journal
             if (pattern != last_search ||
                 last_search_column != column_name)
             {
-                last_search_rowindex = 0;
+                last_search_rowindex = -1;
                 last_search_columnindex = -1;
                 last_search = pattern;
                 last_search_column = column_name;
