@@ -769,9 +769,9 @@ namespace BELLERIA.BLL.Document
             documentID_.CopyTo(((Row)row).documentID_);
             ((Row)row).id_.FieldValue = id;
             ((Row)row).documentID_.FieldValue = doc_id;
-            if (row.ParentRowID != null)
+            if (((Row)row).parentRowID_ != null)
                 if (parent_row_id != Guid.Empty) ((Row)row).parentRowID_.FieldValue = parent_row_id;
-            if (row.ParentTreeRowID != null)
+            if (((Row)row).parentTreeRowID_ != null)
                 ((Row)row).parentTreeRowID_.FieldValue = parent_tree_row_id;
         }
         /// <summary>

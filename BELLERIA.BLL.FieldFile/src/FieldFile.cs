@@ -851,7 +851,7 @@ namespace BELLERIA.BLL.Fields
         /// <inheritdoc/>
         public override string FieldForXML()
 		{
-			if (file_inbd && !file_loaded)
+			if (file_inbd && !file_loaded || file_ondisk)
 				LoadFileToArray();
 
 			if (filedata != null && filedata.Length > 0)
@@ -1159,7 +1159,7 @@ namespace BELLERIA.BLL.Fields
             // Name + "_FN", the bytes under Name as Base64 (null when there is no data).
             if (parent != null && WithPartial)
             {
-                if (file_inbd && !file_loaded)
+                if (file_inbd && !file_loaded || file_ondisk)
                     LoadFileToArray();
                 var constructor = parent as BELLERIA.JSON.IFDJsonableConstructor;
                 constructor.AddProperty(this.Name + file_name_postfix, DbType.String, typeof(string), file_name);

@@ -149,6 +149,31 @@ namespace BELLERIA.Core.Tests
             Directory.Delete(Path.GetDirectoryName(copy), true);
         }
 
+        /// <summary>
+        /// An installer file assigned from a disk path after it held other bytes: its XML export, and its JSON
+        /// export, carry the disk file's name and bytes.
+        /// </summary>
+        [Fact]
+        public void InstallerFileAssignedFromADiskPathIsExportedToXmlWithThatFilesBytes()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "installer-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(path, new byte[] { 9, 9 });
+            var manager = SiteFile.LogIn();
+            var config = (FDDataBaseConfig.Document)manager.DocumentById("FDDataBaseConfig", Seeded("FDDataBaseConfig"), true);
+            var file = config.FDDBCWorkPlacesCollection.Rows.Cast<FDDataBaseConfig.FDDBCWorkPlaces>().Single().FIELD_InstallFile;
+            file.Value = new byte[] { 1, 2, 3 };
+            file.Value = path;
+            Assert.Equal("{name:}" + Path.GetFileName(path) + "{ext:}bin{data:}" + Convert.ToBase64String(new byte[] { 9, 9 }), file.FieldForXML());
+            file.Value = new byte[] { 1, 2, 3 };
+            file.Value = path;
+            var json = new BELLERIA.JSON.JsonableElement("FDDBCWorkPlaces");
+            file.FieldForJSON(json, true);
+            Assert.Equal(Convert.ToBase64String(new byte[] { 9, 9 }), json.PropertiesDictionary[file.Name].Value);
+            manager.DocumentClose(config, true);
+            manager.Logout();
+            File.Delete(path);
+        }
+
         [Fact]
         public void LocalisationEntryTakesAnEditAndReopensWithIt()
         {

@@ -70,5 +70,29 @@ namespace BELLERIA.Core.Tests
             manager.DocumentClose(dravobex, true);
             manager.Logout();
         }
+
+        /// <summary>
+        /// A dictionary row pasted into a new row of its dictionary, whose rows have no child rows, and into a row
+        /// under a row of its own type: each target takes the pasted name and keeps its own ID and parent row.
+        /// </summary>
+        [Fact]
+        public void ADictionaryRowPastedIntoAnotherRowKeepsThatRowsIdAndParent()
+        {
+            var manager = SiteFile.LogIn();
+            var solmera = (SOLMERA.Document)manager.DictionaryByTypeName("SOLMERA", false);
+            IRow source = FindByCode(solmera.SOLMERACollection, "2");
+            IRow target = solmera.SOLMERACollection.NewRow();
+            Guid id = target.ID;
+            source.PasteTo(target, solmera.SOLMERACollection);
+            Assert.Equal(source.FieldByName("Name").FieldValue, target.FieldByName("Name").FieldValue);
+            Assert.Equal(id, target.ID);
+
+            IRow child = new Row(solmera.SOLMERACollection, target);
+            source.PasteTo(child, solmera.SOLMERACollection);
+            Assert.Equal(source.FieldByName("Name").FieldValue, child.FieldByName("Name").FieldValue);
+            Assert.Equal(target.ID, child.ParentRowID);
+            manager.DocumentClose(solmera, true);
+            manager.Logout();
+        }
     }
 }
