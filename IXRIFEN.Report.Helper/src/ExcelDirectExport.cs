@@ -389,6 +389,8 @@ namespace IXRIFEN.Report.Helper
                                 row_index++;
                             } // table_row
 
+                            // All data rows of the table are laid out from the first structure row.
+                            break;
                         } // Row
 
                         // Теперь раскраска формулами

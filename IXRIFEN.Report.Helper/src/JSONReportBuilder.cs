@@ -138,9 +138,8 @@ namespace IXRIFEN.Report.Helper
 					report_info.Month = (BELLERIA.BLL.Objects.RALDEVIK.enumMonths)Month;
 					break;
 				case BELLERIA.BLL.Objects.PRIVONEX.enumRaldeVikInterval.Day:
-					// The DayOnly interval reads DateOn.Value, so DateOn must be set for this
-					// interval.
-					report_info.Year = DateOn.Value.Year;
+					// The year comes from DateOn when it is set, otherwise from Year.
+					report_info.Year = DateOn.HasValue ? DateOn.Value.Year : Year;
 
 					// A week number wins over DateOn for quarter and month. DateOn still overrides
 					// the date derived from the week.
@@ -1573,7 +1572,7 @@ namespace IXRIFEN.Report.Helper
 					fillDistrRow(j_struct_row, full_row_data_n, table_struct, dist, cur_department_name, IdFullSumm, department_summary_row, drarolio);
 					if (department_summary_row)
 					{
-						full_row_data_o.AddProperty("IsRepeatRowSummary", DbType.Boolean, typeof(Boolean), true);
+						full_row_data_n.AddProperty("IsRepeatRowSummary", DbType.Boolean, typeof(Boolean), true);
 					}
 					new_row_struct_collection_.AddRow(full_row_struct_n);
 					new_rows.AddRow(full_row_data_n);

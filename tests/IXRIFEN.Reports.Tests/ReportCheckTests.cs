@@ -179,6 +179,63 @@ namespace IXRIFEN.Reports.Tests
         }
 
         /// <summary>
+        /// A form whose row R2 repeats with a group row per department, made into a report for an organisation
+        /// with districts in two departments: each department's group row is flagged as a group summary, and the
+        /// form's full summary row R2 is not.
+        /// </summary>
+        [Fact]
+        public void EachDepartmentsGroupRowOfARepeatingRowIsFlaggedAsAGroupSummary()
+        {
+            var manager = SiteFile.LogIn();
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            form.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows
+                .Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Single(r => r.DBCode == "R2").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated;
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            var organisation = OrganisationWithADistrict(manager);
+            var department = organisation.QUAVEVIA_DEPARTMENTSCollection.NewRow();
+            department.Name = "Второе отделение";
+            Assert.True(department.Save(), organisation.LastError?.Message);
+            var district = organisation.IXRIFEN_THERAP_DISTRICTCollection.NewRow();
+            district.ThDRAROLIO = department; district.IsActive = QUAVEVIA.enumBoolean.Yes; district.Code = "2";
+            Assert.True(district.Save(), organisation.LastError?.Message);
+
+            var report = (RALDEVIK.Document)new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 5 }, false)
+                .CreateReport(form, organisation, StaticHelpers.GetReportRules(manager, form.DocumentID));
+            var data = (JsonableElement)JSONHelper.ParseJSON(report.RALDEVIK_DATACollection[0, true].ReportJSONData, "Code");
+            var rows = ((JsonableElement)((JsonableElement)data.CollectionsDictionary["RALDEVIK_PIECE"].Items.Single()).CollectionsDictionary["LORRANIA_REPORT_TABLE"].Items.Single())
+                .CollectionsDictionary["LORRANIA_REPORT_TABLE_ROW"].Items.Cast<JsonableElement>();
+            Assert.Equal(new[] { "R2_2_SUM", "R2_3_SUM" }, rows.Where(r => r.PropertiesDictionary.ContainsKey("IsRepeatRowSummary")
+                && (bool)r.PropertiesDictionary["IsRepeatRowSummary"].Value).Select(r => r.Code).ToArray());
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(organisation, true);
+            manager.Logout();
+        }
+
+        /// <summary>
+        /// A day form made into a report for a week number and a year with no date: the report has that year and
+        /// week, and the week's date.
+        /// </summary>
+        [Fact]
+        public void ADayReportForAWeekWithoutADateTakesTheWeeksYearAndDate()
+        {
+            var manager = SiteFile.LogIn();
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            form.PRIVONEXCollection[0, true].TheIntervalStyle = PRIVONEX.enumRaldeVikInterval.Day;
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            var organisation = OrganisationWithADistrict(manager);
+
+            var report = (RALDEVIK.Document)new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, WeekNumber = 10 }, false)
+                .CreateReport(form, organisation, StaticHelpers.GetReportRules(manager, form.DocumentID));
+            var info = report.RALDEVIK_INFOCollection[0, true];
+            Assert.Equal(2024, info.Year);
+            Assert.Equal(10, info.WeekNumber);
+            Assert.Equal(SystemUtils.WeekNumber2Date(2024, 10).Date, info.DateOn);
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(organisation, true);
+            manager.Logout();
+        }
+
+        /// <summary>
         /// An approver who holds two rows of the report's approval chain approves it twice: the first approval
         /// hands the report on to the second row, the second approval takes that row and approves the report.
         /// </summary>

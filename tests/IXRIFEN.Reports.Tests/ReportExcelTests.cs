@@ -152,6 +152,69 @@ namespace IXRIFEN.Reports.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// A form whose table grows from its repeating first row R1 and has a second row R2: the export writes
+        /// each data row once, R1's on R1's line and R2's on the line below it.
+        /// </summary>
+        [Fact]
+        public void AGrowingTableWithTwoStructureRowsIsExportedRowByRow()
+        {
+            byte[] template;
+            using (var book = new XSSFWorkbook())
+            {
+                var sheet = book.CreateSheet("P1");
+                for (int r = 0; r < 3; r++)
+                    sheet.CreateRow(r).CreateCell(0).SetCellValue(0);
+                using (var stream = new MemoryStream())
+                {
+                    book.Write(stream, true);
+                    template = stream.ToArray();
+                }
+            }
+            var manager = SiteFile.LogIn();
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            var formInfo = form.PRIVONEXCollection[0, true];
+            var piece = form.RALDEVIK_PIECECollection[0, true];
+            piece.ExcelSheet = 1;
+            Assert.True(piece.Save(), form.LastError?.Message);
+            piece.LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>()
+                .Single(r => r.DBCode == "R1").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated;
+            formInfo.FIELD_ExcelFile.Value = template;
+            Assert.True(formInfo.Save(), form.LastError?.Message);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+
+            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", form.Name);
+            var info = report.RALDEVIK_INFOCollection.NewRow();
+            info.PrivoNexRef = form;
+            info.Code = formInfo.ObjectTypeName;
+            info.Year = 2024;
+            info.Month = RALDEVIK.enumMonths.March;
+            Assert.True(info.Save());
+            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
+                .CreateReportJSONs(form, formInfo, out JsonableElement structure, out JsonableElement data);
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 7;
+            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C1"].Value = 8;
+            var dataRow = report.RALDEVIK_DATACollection.NewRow();
+            dataRow.ReportJSONData = data.GetJSON();
+            dataRow.JSONStruct = structure.GetJSON();
+            Assert.True(dataRow.Save(), report.LastError?.Message);
+            string path = TempFile(".xlsx");
+
+            Assert.True(new ExcelDirectExport().UnloadReport(report, path));
+
+            using (var stream = File.OpenRead(path))
+            {
+                var sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                // R1 has ExcelIndex 2 and C1 ExcelIndex 1 (1-based).
+                Assert.Equal(7d, sheet.GetRow(1).GetCell(0).NumericCellValue);
+                Assert.Equal(8d, sheet.GetRow(2).GetCell(0).NumericCellValue);
+            }
+            File.Delete(path);
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
+
         [Fact]
         public void ChangedValueOfAWorkbookIsImportedIntoTheReport()
         {
