@@ -83,12 +83,13 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 			else
 			{
 				// The background load is started at most once for the life of the control. The
-				// worker is never cleared, so later background calls do nothing even before
-				// loading ends.
+				// worker is cleared only when its load fails, so later background calls do nothing
+				// even before loading ends, and a request after a failed load loads again.
 				if ( init_worker == null )
 				{
 					init_worker = new BackgroundWorker();
 					init_worker.DoWork += new DoWorkEventHandler(init_worker_DoWork);
+					init_worker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
 					init_worker.RunWorkerAsync();
 				}
 			}
@@ -96,17 +97,26 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
 
 		private void init_worker_DoWork(object sender, DoWorkEventArgs e)
 		{
-			// A new worker thread does not take the UI thread's culture, so these three lines make
-			// the layout and resource lookups in InitFDControls follow the interface language.
+			// A new worker thread does not take the UI thread's culture, so it is set here;
+			// InitFDControls then runs on the UI thread.
 			Application.CurrentCulture = base.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentCulture = base.Manager.InterfaceCultureInfo;
 			System.Threading.Thread.CurrentThread.CurrentUICulture = base.Manager.InterfaceCultureInfo;
-			InitFDControls();
+			if ( InvokeRequired ) Invoke( new OnEndHandler( InitFDControls ) ); else InitFDControls();
+		}
+
+		private void init_worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+		{
+			if ( e.Error != null )
+			{
+				labelProcessInfo.Text = e.Error.Message;
+				init_worker = null;
+			}
 		}
 
 		/// <summary>
-		/// In a background load this is reached from the worker thread. Invoke runs it again on the
-		/// UI thread and blocks the worker until the label is hidden and the grid shown.
+		/// Called from another thread, Invoke runs it again on the UI thread and blocks the caller
+		/// until the label is hidden and the grid shown.
 		/// </summary>
 		private void OnEnd_Loading()
 		{

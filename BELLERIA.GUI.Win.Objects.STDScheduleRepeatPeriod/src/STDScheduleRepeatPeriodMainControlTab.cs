@@ -18,7 +18,7 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
         private STDScheduleRepeatPeriodMainRowControl STDScheduleRepeatPeriodMainRowControl_onTab;
 
         /// <summary>
-        /// Used only for asynchronous loading and never reset.
+        /// Used only for asynchronous loading; reset only when a load fails.
         /// </summary>
         private System.ComponentModel.BackgroundWorker init_worker = null;
 
@@ -132,12 +132,13 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
                 return;
             }
 
-            // Only one worker is ever created. Further calls while it runs, or after it has ended
-            // without loading, start nothing.
+            // Only one worker runs at a time. Further calls while it runs start nothing; a failed
+            // load clears it, so that a later call loads again.
             if (init_worker == null)
             {
                 init_worker = new System.ComponentModel.BackgroundWorker();
                 init_worker.DoWork += new System.ComponentModel.DoWorkEventHandler(init_worker_DoWork);
+                init_worker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(init_worker_RunWorkerCompleted);
                 init_worker.RunWorkerAsync();
             }
         }
@@ -151,6 +152,15 @@ namespace BELLERIA.GUI.Win.Objects.STDScheduleRepeatPeriod
             Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
             InitFDControls();
+        }
+
+        private void init_worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                init_worker = null;
+                System.Windows.Forms.Application.OnThreadException(e.Error);
+            }
         }
 
         public delegate void OnEndHandler();

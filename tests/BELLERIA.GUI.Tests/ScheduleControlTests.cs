@@ -200,15 +200,17 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
-        /// The control on the schedule's main tab, shown in the background in a session whose interface culture is not
-        /// set yet (a login without the dialog): the failed load is shown in place of the loading text, and once the
-        /// culture is set a new request loads it.
+        /// The control on the schedule's (or the repeat periods') main tab, shown in the background in a session whose
+        /// interface culture is not set yet (a login without the dialog): the failed load is shown in place of the
+        /// loading text, and once the culture is set a new request loads it.
         /// </summary>
-        [Fact]
-        public void ScheduleControlWhoseBackgroundLoadFailedLoadsOnANewRequest()
+        [Theory]
+        [InlineData("STDSchedule", "STDScheduleMainControlOnTab", "STDScheduleMain")]
+        [InlineData("STDScheduleRepeatPeriod", "STDScheduleRepeatPeriodMainControlOnTab", "STDScheduleRepeatPeriodMain")]
+        public void ScheduleControlWhoseBackgroundLoadFailedLoadsOnANewRequest(string typeName, string tabType, string part)
         {
             var manager = LogIn();
-            IDocument document = manager.DocumentById("STDSchedule", manager.DocumentsList("STDSchedule").First().ID, false);
+            IDocument document = manager.DocumentById(typeName, manager.DocumentsList(typeName).First().ID, false);
             RowCollectionControlBase tab = null;
             string loading = null, failed = null;
             bool loaded = false;
@@ -220,10 +222,10 @@ namespace BELLERIA.GUI.Tests
                     var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
                     var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
                     form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.STDSchedule.STDScheduleMainControlOnTab");
+                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects." + typeName + "." + tabType);
                     tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
                     form.Controls.Add(tab);
-                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey("STDScheduleMain"), control, false, true);
+                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey(part), control, false, true);
                     loading = Ui.Find<Label>(tab, "labelProcessInfo").Text;
                     // Mono posts a worker's completion through a window context to the process's first window thread,
                     // which an earlier test may have ended; without a window context it comes on a pool thread.
