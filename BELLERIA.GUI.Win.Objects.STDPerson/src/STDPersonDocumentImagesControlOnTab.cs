@@ -147,12 +147,11 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         private void init_worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // A BackgroundWorker thread does not take the UI thread's culture, so the interface
-            // culture is set here. Otherwise layout lookup and localization in InitFDControls
-            // would run in the system language.
+            // culture is set here; InitFDControls then sets up the list on the UI thread.
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
-            InitFDControls();
+            if (InvokeRequired) Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         /// <summary>
@@ -174,8 +173,8 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
         /// </summary>
         private void OnEnd_Loading()
         {
-            // When loading ran on the worker, this re-enters on the UI thread through Invoke.
-            // Invoke blocks the worker until the label and the list have been switched.
+            // Called from another thread, this re-enters on the UI thread through Invoke.
+            // Invoke blocks the caller until the label and the list have been switched.
             if (this.InvokeRequired)
             {
                 OnEndHandler everyDayHandler = new OnEndHandler(OnEnd_Loading);
@@ -249,8 +248,7 @@ namespace BELLERIA.GUI.Win.Objects.STDPerson
 
             Localize(new LocalizeParameters(Application.CurrentCulture, false, true, false, manager_.MultiLanguage_System));
 
-            // OnEnd_Loading is entered under a lock on this instance. On the background path that
-            // lock stays held until the Invoke above returns.
+            // OnEnd_Loading is entered under a lock on this instance.
             lock (this)
             {
                 OnEnd_Loading();
