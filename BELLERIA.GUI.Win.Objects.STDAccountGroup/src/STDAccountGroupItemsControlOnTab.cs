@@ -120,11 +120,11 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             // Подготавливаем окружение
             Application.CurrentCulture = Manager.InterfaceCultureInfo;
             // A worker thread does not take the UI thread's culture, so both cultures are set
-            // here. Resources loaded during initialisation then come in the interface language.
+            // here; InitFDControls then runs on the UI thread.
             System.Threading.Thread.CurrentThread.CurrentCulture = Manager.InterfaceCultureInfo;
             System.Threading.Thread.CurrentThread.CurrentUICulture = Manager.InterfaceCultureInfo;
 
-            InitFDControls();
+            if (this.InvokeRequired) this.Invoke(new OnEndHandler(InitFDControls)); else InitFDControls();
         }
 
         // OnEnd_Loading
@@ -134,9 +134,9 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
             // синхронизируемся с потоком обработки формы
             if (this.InvokeRequired)
             {
-                // Invoke blocks the worker until the UI thread has run this method again, where
+                // Invoke blocks the caller until the UI thread has run this method again, where
                 // InvokeRequired is false, so the label is hidden and loaded_ set before the
-                // worker finishes.
+                // caller goes on.
                 OnEndHandler handler = new OnEndHandler(OnEnd_Loading);
                 this.Invoke(handler, new Object[] { });
             }
@@ -165,7 +165,7 @@ namespace BELLERIA.GUI.Win.Objects.STDAccountGroup
         // Метод, выполняющий инициализацию контрола
         private void InitFDControls()
         {
-            // Runs on either the UI thread or the worker, depending on how ShowData was called.
+            // Runs on the UI thread; a background ShowData reaches it through Invoke.
             typeName_ = "STDAccountGroupItems";
 // The layout file name depends on the type name, the document mode, the language code and the
 // layouts path. Changing typeName_ or the mode points the grid at a different settings file.

@@ -73,6 +73,20 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>
+        /// The items of an account group on their tab, shown in the background as ShowData(false) does: their list is set
+        /// up on the window's thread.
+        /// </summary>
+        [Fact]
+        public void AccountGroupItemsShownInTheBackgroundAreSetUpOnTheWindowsThread()
+        {
+            var manager = LogIn();
+            var document = (BELLERIA.BLL.Objects.STDAccountGroup.Document)manager.DictionaryByTypeName("STDAccountGroup", false);
+            PersonLegalEntityControlTests.AssertNestedPartShownInTheBackgroundOnTheWindowsThread(manager, document,
+                "BELLERIA.GUI.Win.Objects.STDAccountGroup.STDAccountGroupItemsControlOnTab",
+                () => ((Row)document.STDAccountGroupCollection.Rows.Cast<IRow>().First()).PieceByKey("STDAccountGroupItems"));
+        }
+
         static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
