@@ -338,6 +338,8 @@ namespace FDXMLLoader
                             Parallel.ForEach(ffiles, new ParallelOptions { MaxDegreeOfParallelism = MaxLoadThreads }, (file)=>
                             {
                                 BELLERIA.BLL.DocumentManager _documentManager = pool.GetObject();
+                                // A failed pooled login (its dialog shows the error) gives no manager: the file is left.
+                                if (_documentManager == null) return;
 
                                 if (this.checkBoxOneType.Checked)
                                 {
@@ -710,8 +712,7 @@ namespace FDXMLLoader
                     document.Language = lng;
                     if (document.Language == lng)
                     {
-                        ebInfo.Text = lng + Environment.NewLine + ebInfo.Text;
-                        ebInfo.Refresh();
+                        this.AddLog(lng);
                         document.Save();
                     }
                 }

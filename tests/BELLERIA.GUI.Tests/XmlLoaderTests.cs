@@ -1,11 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.Serialization;
+using System.Threading;
+using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Linq;
 using BELLERIA.BLL;
+using BELLERIA.BLL.ConfigurationProvider;
 using BELLERIA.BLL.Document;
 using BELLERIA.Common;
 using Npgsql;
@@ -25,6 +30,7 @@ namespace BELLERIA.GUI.Tests
             string folder = Path.Combine(Path.GetTempPath(), "fdxml-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string file = Path.Combine(folder, "settings.xml");
+            string db = XDocument.Load("MITEBEXSites.xml").Root.Element("SITE").Attribute("DB").Value;
 
             var manager = new DocumentManager();
             Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
@@ -44,7 +50,7 @@ namespace BELLERIA.GUI.Tests
             Assert.True(loader.WaitForExit(120000));
             Assert.Equal(0, loader.ExitCode);
 
-            using (var connection = new NpgsqlConnection("Server=localhost;Port=5432;Database=zalvevel;User Id=zalvevel;Password=zalvevel"))
+            using (var connection = new NpgsqlConnection($"Server=localhost;Port=5432;Database={db};User Id=zalvevel;Password=zalvevel"))
             {
                 connection.Open();
                 using (var command = new NpgsqlCommand("SELECT name FROM fd_document WHERE typename = 'FDDBSettings'", connection))
@@ -91,6 +97,133 @@ namespace BELLERIA.GUI.Tests
                 Assert.True(manager.RowSave(row, out result));
                 manager.Logout();
             }
+        }
+
+        /// <summary>
+        /// A multithreaded load of a folder in one-type mode with «all languages» ticked: the workers note each language
+        /// they save in through the log, which shows it when the run ends, and change no text of the window from their
+        /// own threads.
+        /// </summary>
+        [Fact]
+        public void MultithreadedOneTypeLoadWithAllLanguagesLeavesTheWindowToItsThread()
+        {
+            var manager = LogIn();
+            string folder = SavedPersons(manager);
+            bool elsewhere = false;
+            string log = null;
+            Ui.Run(() => Loader(manager, "admin"),
+                main =>
+                {
+                    int window = Thread.CurrentThread.ManagedThreadId;
+                    Ui.Find<TextBox>(main, "ebInfo").TextChanged += (s, e) => elsewhere |= Thread.CurrentThread.ManagedThreadId != window;
+                    Load(main, folder);
+                    log = Ui.Find<TextBox>(main, "ebInfo").Text;
+                    main.Close();
+                    return true;
+                });
+            Assert.False(elsewhere);
+            Assert.Contains(manager.Languages().First(), log.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+        }
+
+        /// <summary>
+        /// A multithreaded load of a folder whose pooled login fails (its error is answered): the files are left, the
+        /// run ends and says so, and no manager is used without a login.
+        /// </summary>
+        [Fact]
+        public void MultithreadedLoadWhosePooledLoginFailsEnds()
+        {
+            var manager = LogIn();
+            string folder = SavedPersons(manager);
+            string log = null;
+            bool done = false;
+            var answer = new Thread(() =>
+            {
+                while (!Volatile.Read(ref done))
+                {
+                    try
+                    {
+                        foreach (Form box in Application.OpenForms.Cast<Form>().ToList().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
+                            box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
+                    }
+                    catch (InvalidOperationException) { }
+                    Thread.Sleep(200);
+                }
+            }) { IsBackground = true };
+            answer.Start();
+            try
+            {
+                Ui.Run(() => Loader(manager, "wrong password"),
+                    main =>
+                    {
+                        Load(main, folder);
+                        log = Ui.Find<TextBox>(main, "ebInfo").Text;
+                        main.Close();
+                        return true;
+                    });
+            }
+            finally
+            {
+                Volatile.Write(ref done, true);
+            }
+            Assert.Contains("Done", log.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
+        }
+
+        static DocumentManager LogIn()
+        {
+            var manager = new DocumentManager();
+            Assert.True(manager.ConfigurationFileConnect("MITEBEXSites.xml"));
+            Assert.Equal(LoginResult.Success, manager.Login("zalvevel", "admin", "admin", false, out ExecutionResult result));
+            return manager;
+        }
+
+        /// <summary>A new folder with the seeded persons (two documents of one type) written out as XML.</summary>
+        static string SavedPersons(DocumentManager manager)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "fdxml-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            foreach (IDocumentInfo info in manager.DocumentsList("STDPerson"))
+            {
+                IDocument document = manager.DocumentById(info.TypeName, info.ID);
+                Assert.True(document.SaveXML(Path.Combine(folder, "STDPerson_" + info.ID + ".xml")));
+                manager.DocumentClose(document, true);
+            }
+            Assert.Equal(2, Directory.GetFiles(folder).Length);
+            return folder;
+        }
+
+        /// <summary>
+        /// FDXMLLoader's form as its constructor builds it, with the given manager logged in and the pooled logins'
+        /// parameters (the site file's site, admin and the given password): its constructor would log in with the
+        /// command line, which here is the test runner's.
+        /// </summary>
+        static FDXMLLoader.FDXMLLoader Loader(DocumentManager manager, string password)
+        {
+            var loader = (FDXMLLoader.FDXMLLoader)FormatterServices.GetUninitializedObject(typeof(FDXMLLoader.FDXMLLoader));
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(loader, null);
+            var logPars = new LoginParameters { FileName = Path.GetFullPath("MITEBEXSites.xml"), SiteName = "zalvevel", Login = "admin", Password = password };
+            var fields = new Dictionary<string, object>
+            {
+                ["logPars"] = logPars, ["documentManager"] = manager, ["Site"] = string.Empty, ["loaded_docs_object"] = new object(),
+                ["Languages"] = new List<string>(), ["full_log_"] = string.Empty, ["full_log_lock"] = new object(),
+                ["Config_file"] = string.Empty, ["Site_name"] = string.Empty, ["User_name"] = string.Empty, ["User_password"] = string.Empty, ["XML_Path_in"] = string.Empty,
+            };
+            foreach (var field in fields)
+                typeof(FDXMLLoader.FDXMLLoader).GetField(field.Key, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(loader, field.Value);
+            typeof(FDXMLLoader.FDXMLLoader).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(loader, null);
+            return loader;
+        }
+
+        /// <summary>Loads the folder's STDPerson files with all languages, multithreaded (two threads), by the Load button.</summary>
+        static void Load(Form main, string folder)
+        {
+            Ui.Find<CheckBox>(main, "checkBoxDirectory").Checked = true;
+            Ui.Find<BELLERIA.GUI.Win.PathSelect>(main, "pathSelectGeneratorTemplate").Path = folder;
+            Ui.Find<CheckBox>(main, "checkBoxOneType").Checked = true;
+            Ui.Find<ComboBox>(main, "comboBoxType").Text = "STDPerson";
+            Ui.Find<CheckBox>(main, "checkBoxExtendAllLanguages").Checked = true;
+            Ui.Find<CheckBox>(main, "checkBoxMT").Checked = true;
+            Ui.Find<NumericUpDown>(main, "numericUpDownMaxThreads").Value = 2;
+            Ui.Find<Button>(main, "buttonLoadXML").PerformClick();
         }
     }
 }
