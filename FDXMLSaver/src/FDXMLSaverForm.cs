@@ -72,6 +72,7 @@ namespace FDXMLSaver
             if (!lp.Login(ref logPars))
             {
                 Close();
+                return;
             }
 
             // сохранение параметров подключения
@@ -198,6 +199,8 @@ namespace FDXMLSaver
                         document_info =>
                         {
                             DocumentManager temp_manager = pool.GetObject();
+                            // A failed pooled login (its dialog shows the error) gives no manager: the document is left.
+                            if (temp_manager == null) return;
                             
                             bool bsavedocument = true;
                             if (System.IO.File.Exists(
@@ -220,24 +223,33 @@ namespace FDXMLSaver
 
                             if (bsavedocument)
                             {
-                                IDocument document = temp_manager.DocumentById(document_info.TypeName, document_info.ID);
-
-                                if (document != null)
+                                // A document that fails to load or save is logged and the loop moves on, as in selection mode,
+                                // so its manager goes back to the pool.
+                                try
                                 {
-                                    message = string.Format(BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.GetString("DOCUMENT_ID_MESSAGE"), document.Name, document.DocumentID.ToString());
-                                    AddLog(message);
+                                    IDocument document = temp_manager.DocumentById(document_info.TypeName, document_info.ID);
 
-                                    // The document is known to be non-null here, so no fallback
-                                    // brief is needed.
-                                    SaveDocument(temp_manager, document, dir_save, string.Empty, json);
+                                    if (document != null)
+                                    {
+                                        message = string.Format(BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.GetString("DOCUMENT_ID_MESSAGE"), document.Name, document.DocumentID.ToString());
+                                        AddLog(message);
 
-                                    temp_manager.DocumentClose(document, true);
-                                    document = null;
+                                        // The document is known to be non-null here, so no fallback
+                                        // brief is needed.
+                                        SaveDocument(temp_manager, document, dir_save, string.Empty, json);
+
+                                        temp_manager.DocumentClose(document, true);
+                                        document = null;
+                                    }
+                                    else
+                                    {
+                                        message = string.Format(BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.GetString("DOCUMENT_ID_MESSAGE"), document_info.Brief, "Failed!!!");
+                                        AddLog(message);
+                                    }
                                 }
-                                else
+                                catch (Exception ex)
                                 {
-                                    message = string.Format(BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.GetString("DOCUMENT_ID_MESSAGE"), document_info.Brief, "Failed!!!");
-                                    AddLog(message);
+                                    AddLog(ex.Message);
                                 }
                             }
 
@@ -295,19 +307,26 @@ namespace FDXMLSaver
                                     continue;
                                 }
 
-                                IDocument document = manager.DocumentById(document_info.TypeName, document_info.ID);
-
-                                if (document != null)
+                                try
                                 {
-                                    message = string.Format(BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.GetString("DOCUMENT_ID_MESSAGE"), document.Name, document.DocumentID.ToString());
-                                    AddLog(message);
-                                }
-                                // A null document still goes to SaveDocument, which logs it with
-                                // the brief as failed.
-                                SaveDocument(manager, document, dir_save, document_info.Brief, checkBoxJSON.Checked);
+                                    IDocument document = manager.DocumentById(document_info.TypeName, document_info.ID);
 
-                                manager.DocumentClose(document, true);
-                                document = null;
+                                    if (document != null)
+                                    {
+                                        message = string.Format(BELLERIA.Common.ResourceManager.WinApps_FDXMLSaver_ResourceManager.GetString("DOCUMENT_ID_MESSAGE"), document.Name, document.DocumentID.ToString());
+                                        AddLog(message);
+                                    }
+                                    // A null document still goes to SaveDocument, which logs it with
+                                    // the brief as failed.
+                                    SaveDocument(manager, document, dir_save, document_info.Brief, checkBoxJSON.Checked);
+
+                                    manager.DocumentClose(document, true);
+                                    document = null;
+                                }
+                                catch (Exception ex)
+                                {
+                                    AddLog(ex.Message);
+                                }
                             }
                            
                         }
