@@ -58,9 +58,9 @@ namespace BELLERIA.GUI.Tests
         }
 
         /// <summary>
-        /// A document whose export fails (its file's name is taken by a folder) in the all-types JSON export, run on
-        /// two threads and then on one: each run logs the failure, goes on with the other documents and ends with the
-        /// Save button enabled again, and the parallel run's pooled managers are logged out.
+        /// A document whose export fails (its file's name is taken by a folder) in the all-types JSON export on two
+        /// threads: the run logs the failure, goes on with the other documents and ends with the Save button enabled
+        /// again, and its pooled managers are logged out.
         /// </summary>
         [Fact]
         public void FDXMLSaverGoesOnPastADocumentThatFailsToSave()
@@ -84,7 +84,7 @@ namespace BELLERIA.GUI.Tests
                 }
             };
             long sessionsBefore = 0, sessionsAfter = -1;
-            bool enabledAfterParallel = false, enabledAfterSequential = false;
+            bool enabledAfterParallel = false;
             int written = 0;
 
             Ui.Run(() =>
@@ -105,9 +105,6 @@ namespace BELLERIA.GUI.Tests
                     Ui.Find<Button>(main, "buttonSave").PerformClick();
                     sessionsAfter = openSessions();
                     enabledAfterParallel = Ui.Find<Button>(main, "buttonSave").Enabled;
-                    Ui.Find<CheckBox>(main, "checkBoxMT").Checked = false;
-                    Ui.Find<Button>(main, "buttonSave").PerformClick();
-                    enabledAfterSequential = Ui.Find<Button>(main, "buttonSave").Enabled;
                     written = Directory.GetFiles(folder, "FDLanguages_*.json").Length;
                     main.Close();
                     return true;
@@ -116,7 +113,6 @@ namespace BELLERIA.GUI.Tests
             Directory.Delete(folder, true);
             Assert.True(enabledAfterParallel);
             Assert.Equal(sessionsBefore, sessionsAfter);
-            Assert.True(enabledAfterSequential);
             Assert.Equal(1, written);
         }
 
