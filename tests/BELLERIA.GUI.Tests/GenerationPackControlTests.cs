@@ -57,26 +57,10 @@ namespace BELLERIA.GUI.Tests
         public void DocumentsToDatabaseTabShownWhileLoadingInTheBackgroundLoads()
         {
             var manager = LogIn();
-            bool shown = false, hung = false, loaded = false;
+            bool hung = false, loaded = false;
             Ui.ShowInTheBackground(manager, manager.DocumentById("FDGenerationPack", Seeded(), false),
-                "BELLERIA.GUI.Win.Objects.FDGenerationPack.FDGenDocToDBControlTab", "FDGenDocToDB", (tab, thread) =>
-                {
-                    Func<bool> isLoaded = () => (bool)tab.GetType().GetProperty("Loaded").GetValue(tab);
-                    // The load shows the list; right after it the tab is shown, once the load holds the tab (a hang is
-                    // broken after 20 s).
-                    Ui.FindType(Ui.FindType(tab, "FDGenDocToDBControlOnTab"), "RowCollectionControl").VisibleChanged += (s, e) => tab.BeginInvoke(new Action(() =>
-                    {
-                        if (shown) return;
-                        for (DateTime end = DateTime.Now.AddSeconds(5); !isLoaded() && DateTime.Now < end && System.Threading.Monitor.TryEnter(tab); System.Threading.Thread.Sleep(10))
-                            System.Threading.Monitor.Exit(tab);
-                        var window = System.Threading.Thread.CurrentThread;
-                        using (new System.Threading.Timer(_ => window.Interrupt(), null, 20000, System.Threading.Timeout.Infinite))
-                            try { tab.GetType().GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { true }); }
-                            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is System.Threading.ThreadInterruptedException) { hung = true; }
-                        loaded = isLoaded();
-                        shown = true;
-                    }));
-                });
+                "BELLERIA.GUI.Win.Objects.FDGenerationPack.FDGenDocToDBControlTab", "FDGenDocToDB",
+                (tab, thread) => Ui.ShowWhileLoading(tab, "FDGenDocToDBControlOnTab", (h, l) => { hung = h; loaded = l; }));
             Assert.False(hung);
             Assert.True(loaded);
         }

@@ -704,6 +704,19 @@ namespace BELLERIA.GUI.Tests
         static System.Collections.Generic.IEnumerable<Control> All(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
 
+        /// <summary>The object types' journal, loaded by its alias as MainMDI loads a journal, shown in the form.</summary>
+        static UserControl ShowJournal(DocumentManager manager, ZalveVel.JournalForm form)
+        {
+            var journalManager = (IGUIJournalManager)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE", "JournalManager", new object[] { manager, new GUIManager(manager) });
+            Assert.NotNull(journalManager);
+            journalManager.JournalParametersContainer.DocumentTypeName = "OBJECTTYPE";
+            journalManager.CallerID = Guid.NewGuid().ToString("N");
+            var journal = (UserControl)journalManager.GetType().InvokeMember("JournalUserControl", BindingFlags.GetProperty, null, journalManager, null);
+            form.AddJournalControl(journal);
+            form.Show();
+            return journal;
+        }
+
         /// <summary>
         /// The object types' journal, loaded by its alias and read as MainMDI shows a journal, lists the seeded type.
         /// </summary>
@@ -711,17 +724,10 @@ namespace BELLERIA.GUI.Tests
         public void TheJournalOpenedByItsAliasListsTheSeededType()
         {
             var manager = LogIn();
-            var gui = new GUIManager(manager);
-            var journalManager = (IGUIJournalManager)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE", "JournalManager", new object[] { manager, gui });
-            Assert.NotNull(journalManager);
-            journalManager.JournalParametersContainer.DocumentTypeName = "OBJECTTYPE";
-            journalManager.CallerID = Guid.NewGuid().ToString("N");
-            var journal = (UserControl)journalManager.GetType().InvokeMember("JournalUserControl", BindingFlags.GetProperty, null, journalManager, null);
             var form = new ZalveVel.JournalForm();
             try
             {
-                form.AddJournalControl(journal);
-                form.Show();
+                UserControl journal = ShowJournal(manager, form);
                 ((IJournalUserControl)journal).IJournal.RefreshJournal();
                 DataGridView grid = null;
                 for (int i = 0; i < 100 && (grid == null || grid.Rows.Count == 0); i++)
@@ -750,16 +756,10 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             // A language of its own, as the login form's language list gives it.
             manager.InterfaceCultureInfo = new System.Globalization.CultureInfo("ru-RU");
-            var journalManager = (IGUIJournalManager)SystemUtils.GetAssembly("BELLERIA.GUI.Win.Journal.journal_viewOBJECTTYPE", "JournalManager", new object[] { manager, new GUIManager(manager) });
-            journalManager.JournalParametersContainer.DocumentTypeName = "OBJECTTYPE";
-            journalManager.CallerID = Guid.NewGuid().ToString("N");
-            var journal = (UserControl)journalManager.GetType().InvokeMember("JournalUserControl", BindingFlags.GetProperty, null, journalManager, null);
             var form = new ZalveVel.JournalForm();
             try
             {
-                form.AddJournalControl(journal);
-                form.Show();
-                var control = (BELLERIA.GUI.Win.Journal.JournalControl)((IJournalUserControl)journal).IJournal;
+                var control = (BELLERIA.GUI.Win.Journal.JournalControl)((IJournalUserControl)ShowJournal(manager, form)).IJournal;
                 Assert.True(control.RefreshJournal());
                 Assert.True(control.RefreshJournal());
                 Application.DoEvents();

@@ -82,7 +82,7 @@ namespace BELLERIA.GUI.Tests
         {
             var manager = LogIn();
             var document = (BELLERIA.BLL.Objects.STDAccountGroup.Document)manager.DictionaryByTypeName("STDAccountGroup", false);
-            PersonLegalEntityControlTests.AssertNestedPartShownInTheBackgroundOnTheWindowsThread(manager, document,
+            Ui.AssertShownInTheBackgroundOnTheWindowsThread(manager, document,
                 "BELLERIA.GUI.Win.Objects.STDAccountGroup.STDAccountGroupItemsControlOnTab",
                 () => ((Row)document.STDAccountGroupCollection.Rows.Cast<IRow>().First()).PieceByKey("STDAccountGroupItems"));
         }

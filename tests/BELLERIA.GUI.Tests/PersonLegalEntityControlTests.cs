@@ -100,44 +100,8 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
             var document = (BELLERIA.BLL.Document.Document)manager.DocumentById("STDPerson", manager.DocumentsList("STDPerson").First().ID, false);
-            AssertNestedPartShownInTheBackgroundOnTheWindowsThread(manager, document, "BELLERIA.GUI.Win.Objects.STDPerson.STDPersonDocumentImagesControlOnTab",
+            Ui.AssertShownInTheBackgroundOnTheWindowsThread(manager, document, "BELLERIA.GUI.Win.Objects.STDPerson.STDPersonDocumentImagesControlOnTab",
                 () => ((Row)document.PieceByKey("STDPersonDocuments").NewRow()).PieceByKey("STDPersonDocumentImages"));
-        }
-
-        /// <summary>As Ui.AssertShownInTheBackgroundOnTheWindowsThread, for the tab of a part nested in a row of the document:
-        /// rows gives that part's rows (OrganisationDocumentTests uses it too).</summary>
-        internal static void AssertNestedPartShownInTheBackgroundOnTheWindowsThread(DocumentManager manager, IDocument document, string tabType, Func<IRowCollection> rows)
-        {
-            RowCollectionControlBase tab = null;
-            bool elsewhere = false;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
-                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(document, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType(tabType);
-                    tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    int window = System.Threading.Thread.CurrentThread.ManagedThreadId;
-                    foreach (Control c in Ui.FindAll<Control>(tab))
-                    {
-                        c.TextChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
-                        c.EnabledChanged += (s, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != window;
-                    }
-                    tab.Init(guiManager, rows(), control, false, true);
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!(bool)tab.GetType().GetProperty("Loaded").GetValue(tab)) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(document, true);
-            manager.Logout();
-            Assert.False(elsewhere);
         }
 
         [Fact]

@@ -623,43 +623,10 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             manager.InterfaceCultureInfo = System.Threading.Thread.CurrentThread.CurrentCulture; // as the login dialog sets it
             PRIVONEX.Document document = Meo1(manager);
-            bool shown = false, hung = false, loaded = false;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    var guiManager = new BELLERIA.GUI.Win.GUIManager(manager);
-                    var control = (BELLERIA.GUI.Win.DocumentControlBase)guiManager.DocumentTypedControl(document, string.Empty, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_TABLE_PREVControlTab");
-                    var tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    tab.Init(guiManager, document.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true].RALDEVIK_TABLE_PREVCollection, control, false, true);
-                    Func<bool> isLoaded = () => (bool)type.GetProperty("Loaded").GetValue(tab);
-                    // The load's last step on the window's thread shows the list; right after it the tab is shown, once
-                    // the load holds the tab (a hang is broken after 20 s).
-                    Ui.FindType(Ui.FindType(tab, "RALDEVIK_TABLE_PREVControlOnTab"), "RowCollectionControl").VisibleChanged += (s, e) => tab.BeginInvoke(new Action(() =>
-                    {
-                        if (shown) return;
-                        for (DateTime end = DateTime.Now.AddSeconds(5); !isLoaded() && DateTime.Now < end && System.Threading.Monitor.TryEnter(tab); System.Threading.Thread.Sleep(10))
-                            System.Threading.Monitor.Exit(tab);
-                        var window = System.Threading.Thread.CurrentThread;
-                        using (new System.Threading.Timer(_ => window.Interrupt(), null, 20000, System.Threading.Timeout.Infinite))
-                            try { type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { true }); }
-                            catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is System.Threading.ThreadInterruptedException) { hung = true; }
-                        loaded = isLoaded();
-                        shown = true;
-                    }));
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!shown) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(document, true);
-            manager.Logout();
+            bool hung = false, loaded = false;
+            Ui.ShowInTheBackground(manager, document, "BELLERIA.GUI.Win.Objects.PRIVONEX.RALDEVIK_TABLE_PREVControlTab",
+                () => document.RALDEVIK_PIECECollection[0, true].LORRANIA_REPORT_TABLECollection[0, true].RALDEVIK_TABLE_PREVCollection,
+                (tab, thread) => Ui.ShowWhileLoading(tab, "RALDEVIK_TABLE_PREVControlOnTab", (h, l) => { hung = h; loaded = l; }));
             Assert.False(hung);
             Assert.True(loaded);
         }

@@ -284,43 +284,9 @@ namespace BELLERIA.GUI.Tests
             var manager = LogIn();
             IDocument types = manager.DocumentById("FDTypeList", manager.DocumentsList("FDTypeList").First().ID, false);
             IRow part = ((IPieceCollection)((IPieceCollection)types).PieceByKey("TypeList").Rows.Cast<IRow>().First()).PieceByKey("PartList").NewRow(Guid.NewGuid());
-            bool shown = false, hung = false, loaded = false;
-            Ui.Run(() => new Form(),
-                form =>
-                {
-                    var guiManager = new GUIManager(manager);
-                    var control = (DocumentControlBase)guiManager.DocumentTypedControl(types, false, false);
-                    form.Controls.Add(control);
-                    Type type = control.GetType().Assembly.GetType("BELLERIA.GUI.Win.Objects.FDTypeList.PartMethodsControlTab");
-                    var tab = (RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
-                    form.Controls.Add(tab);
-                    tab.Init(guiManager, ((IPieceCollection)part).PieceByKey("PartMethods"), control, false, true);
-                    Func<bool> isLoaded = () => (bool)type.GetProperty("Loaded").GetValue(tab);
-                    // The load shows the list; right after it the tab is shown, once the load holds the tab (a hang is
-                    // broken after 20 s).
-                    Ui.FindType(Ui.FindType(tab, "PartMethodsControlOnTab"), "RowCollectionControl").VisibleChanged += (s, e) => tab.BeginInvoke(new Action(() =>
-                    {
-                        if (shown) return;
-                        for (DateTime end = DateTime.Now.AddSeconds(5); !isLoaded() && DateTime.Now < end && System.Threading.Monitor.TryEnter(tab); System.Threading.Thread.Sleep(10))
-                            System.Threading.Monitor.Exit(tab);
-                        var window = System.Threading.Thread.CurrentThread;
-                        using (new System.Threading.Timer(_ => window.Interrupt(), null, 20000, System.Threading.Timeout.Infinite))
-                            try { type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { true }); }
-                            catch (TargetInvocationException ex) when (ex.InnerException is System.Threading.ThreadInterruptedException) { hung = true; }
-                        loaded = isLoaded();
-                        shown = true;
-                    }));
-                    type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
-                    return true;
-                },
-                form =>
-                {
-                    if (!shown) return false;
-                    form.Close();
-                    return true;
-                });
-            manager.DocumentClose(types, true);
-            manager.Logout();
+            bool hung = false, loaded = false;
+            Ui.ShowInTheBackground(manager, types, "BELLERIA.GUI.Win.Objects.FDTypeList.PartMethodsControlTab", () => ((IPieceCollection)part).PieceByKey("PartMethods"),
+                (tab, thread) => Ui.ShowWhileLoading(tab, "PartMethodsControlOnTab", (h, l) => { hung = h; loaded = l; }));
             Assert.False(hung);
             Assert.True(loaded);
         }

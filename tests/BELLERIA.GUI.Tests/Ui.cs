@@ -96,7 +96,11 @@ namespace BELLERIA.GUI.Tests
         /// (of the control's assembly) for the document's part beside it, lets watch subscribe to the tab (given the window
         /// thread's id), shows the tab in the background as ShowData(false) does and waits until it has loaded. Closes the
         /// document and logs out.</summary>
-        public static void ShowInTheBackground(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string part, Action<Control, int> watch)
+        public static void ShowInTheBackground(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string part, Action<Control, int> watch) =>
+            ShowInTheBackground(manager, document, tabType, () => ((BELLERIA.BLL.Document.Document)document).PieceByKey(part), watch);
+
+        /// <summary>As above, for the tab of the part whose rows gives (such as a part nested in a row of the document).</summary>
+        public static void ShowInTheBackground(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, Func<BELLERIA.BLL.Document.IRowCollection> rows, Action<Control, int> watch)
         {
             BELLERIA.GUI.Win.RowCollectionControlBase tab = null;
             Run(() => new Form(),
@@ -109,7 +113,7 @@ namespace BELLERIA.GUI.Tests
                     tab = (BELLERIA.GUI.Win.RowCollectionControlBase)Activator.CreateInstance(type, control.GUIObjectManager, control);
                     form.Controls.Add(tab);
                     watch(tab, Thread.CurrentThread.ManagedThreadId);
-                    tab.Init(guiManager, ((BELLERIA.BLL.Document.Document)document).PieceByKey(part), control, false, true);
+                    tab.Init(guiManager, rows(), control, false, true);
                     type.GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { false });
                     return true;
                 },
@@ -123,12 +127,38 @@ namespace BELLERIA.GUI.Tests
             manager.Logout();
         }
 
+        /// <summary>Before the tab's ShowData(false): once that load shows the list of the tab's inner control onTab (its last
+        /// step on the window's thread), shows the tab with ShowData(true), as its page's Enter does, while the load holds
+        /// the tab; then done gets whether that call hung (a hang is broken after 20 s) and whether the tab has loaded.</summary>
+        public static void ShowWhileLoading(Control tab, string onTab, Action<bool, bool> done)
+        {
+            bool shown = false;
+            Func<bool> isLoaded = () => (bool)tab.GetType().GetProperty("Loaded").GetValue(tab);
+            FindType(FindType(tab, onTab), "RowCollectionControl").VisibleChanged += (s, e) => tab.BeginInvoke(new Action(() =>
+            {
+                if (shown) return;
+                for (DateTime end = DateTime.Now.AddSeconds(5); !isLoaded() && DateTime.Now < end && Monitor.TryEnter(tab); Thread.Sleep(10))
+                    Monitor.Exit(tab);
+                bool hung = false;
+                var window = Thread.CurrentThread;
+                using (new System.Threading.Timer(_ => window.Interrupt(), null, 20000, Timeout.Infinite))
+                    try { tab.GetType().GetMethod("ShowData", new[] { typeof(bool) }).Invoke(tab, new object[] { true }); }
+                    catch (System.Reflection.TargetInvocationException ex) when (ex.InnerException is ThreadInterruptedException) { hung = true; }
+                shown = true;
+                done(hung, isLoaded());
+            }));
+        }
+
         /// <summary>As ShowInTheBackground: the tab is set up on the window's thread (no text or state of its controls
         /// changes on another thread).</summary>
-        public static void AssertShownInTheBackgroundOnTheWindowsThread(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string part)
+        public static void AssertShownInTheBackgroundOnTheWindowsThread(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, string part) =>
+            AssertShownInTheBackgroundOnTheWindowsThread(manager, document, tabType, () => ((BELLERIA.BLL.Document.Document)document).PieceByKey(part));
+
+        /// <summary>As above, for the tab of the part whose rows gives.</summary>
+        public static void AssertShownInTheBackgroundOnTheWindowsThread(BELLERIA.BLL.DocumentManager manager, BELLERIA.BLL.Document.IDocument document, string tabType, Func<BELLERIA.BLL.Document.IRowCollection> rows)
         {
             bool elsewhere = false;
-            ShowInTheBackground(manager, document, tabType, part, (tab, window) =>
+            ShowInTheBackground(manager, document, tabType, rows, (tab, window) =>
             {
                 foreach (Control c in FindAll<Control>(tab))
                 {

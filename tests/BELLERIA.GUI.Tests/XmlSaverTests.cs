@@ -21,13 +21,7 @@ namespace BELLERIA.GUI.Tests
             string db = XDocument.Load("MITEBEXSites.xml").Root.Element("SITE").Attribute("DB").Value;
             string log = null;
 
-            Ui.Run(() =>
-                {
-                    var login = new Timer { Interval = 300 };
-                    login.Tick += (s, e) => { if (Ui.LogIn("admin", "admin")) login.Stop(); };
-                    login.Start();
-                    return new FDXMLSaver.FDXMLSaver();
-                },
+            Ui.Run(SaverLoggingIn,
                 main =>
                 {
                     Ui.Find<BELLERIA.GUI.Win.PathSelect>(main, "pathSelectXMLSave").Path = folder;
@@ -87,13 +81,7 @@ namespace BELLERIA.GUI.Tests
             bool enabledAfterParallel = false;
             int written = 0;
 
-            Ui.Run(() =>
-                {
-                    var login = new Timer { Interval = 300 };
-                    login.Tick += (s, e) => { if (Ui.LogIn("admin", "admin")) login.Stop(); };
-                    login.Start();
-                    return new FDXMLSaver.FDXMLSaver();
-                },
+            Ui.Run(SaverLoggingIn,
                 main =>
                 {
                     Ui.Find<BELLERIA.GUI.Win.PathSelect>(main, "pathSelectXMLSave").Path = folder;
@@ -114,6 +102,15 @@ namespace BELLERIA.GUI.Tests
             Assert.True(enabledAfterParallel);
             Assert.Equal(sessionsBefore, sessionsAfter);
             Assert.Equal(1, written);
+        }
+
+        /// <summary>FDXMLSaver as its program makes it, its login dialog answered admin/admin.</summary>
+        static Form SaverLoggingIn()
+        {
+            var login = new Timer { Interval = 300 };
+            login.Tick += (s, e) => { if (Ui.LogIn("admin", "admin")) login.Stop(); };
+            login.Start();
+            return new FDXMLSaver.FDXMLSaver();
         }
 
         /// <summary>

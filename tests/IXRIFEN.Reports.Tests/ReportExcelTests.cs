@@ -52,18 +52,11 @@ namespace IXRIFEN.Reports.Tests
             var manager = SiteFile.LogIn();
             // The export starts from the template's Excel file, which the seed keeps with the form.
             var report = NewReport(manager, out var templateInfo);
-            string path = TempFile(".xlsx");
 
-            Assert.True(new ExcelDirectExport().UnloadReport(report, path));
-
-            using (var stream = File.OpenRead(path))
-            {
-                var sheet = new XSSFWorkbook(stream).GetSheetAt(0);
-                // Row R2 has ExcelIndex 3 and column C3 / C4 ExcelIndex 3 / 4 (1-based).
-                Assert.Equal(42d, sheet.GetRow(2).GetCell(2).NumericCellValue);
-                Assert.Equal(12345.5d, sheet.GetRow(2).GetCell(3).NumericCellValue);
-            }
-            File.Delete(path);
+            var sheet = ExportedSheet(report);
+            // Row R2 has ExcelIndex 3 and column C3 / C4 ExcelIndex 3 / 4 (1-based).
+            Assert.Equal(42d, sheet.GetRow(2).GetCell(2).NumericCellValue);
+            Assert.Equal(12345.5d, sheet.GetRow(2).GetCell(3).NumericCellValue);
             manager.DocumentClose(report, true);
             manager.Logout();
         }
@@ -116,20 +109,7 @@ namespace IXRIFEN.Reports.Tests
             form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", form.DocumentID, true);
             formInfo = form.PRIVONEXCollection[0, true];
 
-            var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", form.Name);
-            var info = report.RALDEVIK_INFOCollection.NewRow();
-            info.PrivoNexRef = form;
-            info.Code = formInfo.ObjectTypeName;
-            info.Year = 2024;
-            info.Month = RALDEVIK.enumMonths.March;
-            Assert.True(info.Save());
-            new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
-                .CreateReportJSONs(form, formInfo, out JsonableElement structure, out JsonableElement data);
-            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 7;
-            var dataRow = report.RALDEVIK_DATACollection.NewRow();
-            dataRow.ReportJSONData = data.GetJSON();
-            dataRow.JSONStruct = structure.GetJSON();
-            Assert.True(dataRow.Save(), report.LastError?.Message);
+            var report = ReportOf(manager, form, formInfo, ("R1", 7));
             string path = TempFile(".xlsx");
 
             Assert.True(new ExcelDirectExport().UnloadReport(report, path));
@@ -183,6 +163,33 @@ namespace IXRIFEN.Reports.Tests
             Assert.True(formInfo.Save(), form.LastError?.Message);
             Assert.True(manager.DocumentSave(form), form.LastError?.Message);
 
+            var report = ReportOf(manager, form, formInfo, ("R1", 7), ("R2", 8));
+
+            var exported = ExportedSheet(report);
+            // R1 has ExcelIndex 2 and C1 ExcelIndex 1 (1-based).
+            Assert.Equal(7d, exported.GetRow(1).GetCell(0).NumericCellValue);
+            Assert.Equal(8d, exported.GetRow(2).GetCell(0).NumericCellValue);
+            manager.DocumentClose(report, true);
+            manager.DocumentClose(form, true);
+            manager.Logout();
+        }
+
+        /// <summary>The first sheet of the workbook the report is exported to (the file is deleted).</summary>
+        static ISheet ExportedSheet(RALDEVIK.Document report)
+        {
+            string path = TempFile(".xlsx");
+            Assert.True(new ExcelDirectExport().UnloadReport(report, path));
+            using (var stream = File.OpenRead(path))
+            {
+                var sheet = new XSSFWorkbook(stream).GetSheetAt(0);
+                File.Delete(path);
+                return sheet;
+            }
+        }
+
+        /// <summary>A new report of the form for March 2024 with its data as the builder makes it, C1 of the given rows set.</summary>
+        static RALDEVIK.Document ReportOf(DocumentManager manager, PRIVONEX.Document form, PRIVONEX.PRIVONEX formInfo, params (string row, int value)[] c1)
+        {
             var report = (RALDEVIK.Document)manager.DocumentNew(Guid.NewGuid(), "RALDEVIK", form.Name);
             var info = report.RALDEVIK_INFOCollection.NewRow();
             info.PrivoNexRef = form;
@@ -192,27 +199,13 @@ namespace IXRIFEN.Reports.Tests
             Assert.True(info.Save());
             new JSONReportBuilder(manager, new ReportPeriodInfo { Year = 2024, Month = 3 }, false)
                 .CreateReportJSONs(form, formInfo, out JsonableElement structure, out JsonableElement data);
-            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R1")).PropertiesDictionary["C1"].Value = 7;
-            ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", "R2")).PropertiesDictionary["C1"].Value = 8;
+            foreach (var (row, value) in c1)
+                ((JsonableElement)JSONHelper.FindElement(data, "LORRANIA_REPORT_TABLE_ROW", "Code", row)).PropertiesDictionary["C1"].Value = value;
             var dataRow = report.RALDEVIK_DATACollection.NewRow();
             dataRow.ReportJSONData = data.GetJSON();
             dataRow.JSONStruct = structure.GetJSON();
             Assert.True(dataRow.Save(), report.LastError?.Message);
-            string path = TempFile(".xlsx");
-
-            Assert.True(new ExcelDirectExport().UnloadReport(report, path));
-
-            using (var stream = File.OpenRead(path))
-            {
-                var sheet = new XSSFWorkbook(stream).GetSheetAt(0);
-                // R1 has ExcelIndex 2 and C1 ExcelIndex 1 (1-based).
-                Assert.Equal(7d, sheet.GetRow(1).GetCell(0).NumericCellValue);
-                Assert.Equal(8d, sheet.GetRow(2).GetCell(0).NumericCellValue);
-            }
-            File.Delete(path);
-            manager.DocumentClose(report, true);
-            manager.DocumentClose(form, true);
-            manager.Logout();
+            return report;
         }
 
         [Fact]
