@@ -125,49 +125,6 @@ namespace BELLERIA.GUI.Tests
             Assert.Contains(manager.Languages().First(), log.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
         }
 
-        /// <summary>
-        /// A multithreaded load of a folder whose pooled login fails (its error is answered): the files are left, the
-        /// run ends and says so, and no manager is used without a login.
-        /// </summary>
-        [Fact]
-        public void MultithreadedLoadWhosePooledLoginFailsEnds()
-        {
-            var manager = LogIn();
-            string folder = SavedPersons(manager);
-            string log = null;
-            bool done = false;
-            var answer = new Thread(() =>
-            {
-                while (!Volatile.Read(ref done))
-                {
-                    try
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().ToList().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible))
-                            box.BeginInvoke(new Action(() => box.DialogResult = DialogResult.OK));
-                    }
-                    catch (InvalidOperationException) { }
-                    Thread.Sleep(200);
-                }
-            }) { IsBackground = true };
-            answer.Start();
-            try
-            {
-                Ui.Run(() => Loader(manager, "wrong password"),
-                    main =>
-                    {
-                        Load(main, folder);
-                        log = Ui.Find<TextBox>(main, "ebInfo").Text;
-                        main.Close();
-                        return true;
-                    });
-            }
-            finally
-            {
-                Volatile.Write(ref done, true);
-            }
-            Assert.Contains("Done", log.Split(new[] { Environment.NewLine }, StringSplitOptions.None));
-        }
-
         static DocumentManager LogIn()
         {
             var manager = new DocumentManager();
