@@ -96,18 +96,11 @@ namespace IXRIFEN.Reports.Tests
             }
 
             var manager = SiteFile.LogIn();
-            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
-            var formInfo = form.PRIVONEXCollection[0, true];
-            var piece = form.RALDEVIK_PIECECollection[0, true];
-            piece.ExcelSheet = 1;
-            Assert.True(piece.Save(), form.LastError?.Message);
-            formInfo.FIELD_ExcelFile.Value = template;
-            Assert.True(formInfo.Save(), form.LastError?.Message);
-            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            var form = FormOf(manager, template, piece => { });
             // The form is read again, so its workbook comes from the database, as a stored form's does.
             manager.DocumentClose(form, true);
             form = (PRIVONEX.Document)manager.DocumentById("PRIVONEX", form.DocumentID, true);
-            formInfo = form.PRIVONEXCollection[0, true];
+            var formInfo = form.PRIVONEXCollection[0, true];
 
             var report = ReportOf(manager, form, formInfo, ("R1", 7));
             string path = TempFile(".xlsx");
@@ -152,16 +145,9 @@ namespace IXRIFEN.Reports.Tests
                 }
             }
             var manager = SiteFile.LogIn();
-            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            var form = FormOf(manager, template, piece => piece.LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows
+                .Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>().Single(r => r.DBCode == "R1").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated);
             var formInfo = form.PRIVONEXCollection[0, true];
-            var piece = form.RALDEVIK_PIECECollection[0, true];
-            piece.ExcelSheet = 1;
-            Assert.True(piece.Save(), form.LastError?.Message);
-            piece.LORRANIA_REPORT_TABLECollection[0, true].LORRANIA_REPORT_TABLE_ROWCollection.UnfilteredRows.Cast<PRIVONEX.LORRANIA_REPORT_TABLE_ROW>()
-                .Single(r => r.DBCode == "R1").RowType = PRIVONEX.enumIXRIFEN_ROWTYPE.Repeated;
-            formInfo.FIELD_ExcelFile.Value = template;
-            Assert.True(formInfo.Save(), form.LastError?.Message);
-            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
 
             var report = ReportOf(manager, form, formInfo, ("R1", 7), ("R2", 8));
 
@@ -172,6 +158,22 @@ namespace IXRIFEN.Reports.Tests
             manager.DocumentClose(report, true);
             manager.DocumentClose(form, true);
             manager.Logout();
+        }
+
+        /// <summary>A new form, saved, whose workbook is the template and whose piece reads its first sheet; shape changes
+        /// the piece's tables before the save.</summary>
+        static PRIVONEX.Document FormOf(DocumentManager manager, byte[] template, Action<PRIVONEX.RALDEVIK_PIECE> shape)
+        {
+            var form = ReportDefinitionTests.NewForm(manager, ReportDefinitionTests.NewCode());
+            var piece = form.RALDEVIK_PIECECollection[0, true];
+            piece.ExcelSheet = 1;
+            Assert.True(piece.Save(), form.LastError?.Message);
+            shape(piece);
+            var formInfo = form.PRIVONEXCollection[0, true];
+            formInfo.FIELD_ExcelFile.Value = template;
+            Assert.True(formInfo.Save(), form.LastError?.Message);
+            Assert.True(manager.DocumentSave(form), form.LastError?.Message);
+            return form;
         }
 
         /// <summary>The first sheet of the workbook the report is exported to (the file is deleted).</summary>
