@@ -111,7 +111,7 @@ namespace BELLERIA.GUI.Tests
             string folder = SavedPersons(manager);
             bool elsewhere = false;
             string log = null;
-            Ui.Run(() => Loader(manager, "admin"),
+            Ui.Run(() => Loader(manager),
                 main =>
                 {
                     int window = Thread.CurrentThread.ManagedThreadId;
@@ -150,14 +150,14 @@ namespace BELLERIA.GUI.Tests
 
         /// <summary>
         /// FDXMLLoader's form as its constructor builds it, with the given manager logged in and the pooled logins'
-        /// parameters (the site file's site, admin and the given password): its constructor would log in with the
+        /// parameters (the site file's site, admin/admin): its constructor would log in with the
         /// command line, which here is the test runner's.
         /// </summary>
-        static FDXMLLoader.FDXMLLoader Loader(DocumentManager manager, string password)
+        static FDXMLLoader.FDXMLLoader Loader(DocumentManager manager)
         {
             var loader = (FDXMLLoader.FDXMLLoader)FormatterServices.GetUninitializedObject(typeof(FDXMLLoader.FDXMLLoader));
             typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(loader, null);
-            var logPars = new LoginParameters { FileName = Path.GetFullPath("MITEBEXSites.xml"), SiteName = "zalvevel", Login = "admin", Password = password };
+            var logPars = new LoginParameters { FileName = Path.GetFullPath("MITEBEXSites.xml"), SiteName = "zalvevel", Login = "admin", Password = "admin" };
             var fields = new Dictionary<string, object>
             {
                 ["logPars"] = logPars, ["documentManager"] = manager, ["Site"] = string.Empty, ["loaded_docs_object"] = new object(),
